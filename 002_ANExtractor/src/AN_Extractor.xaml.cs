@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace AN_Extractor
+{
+    public partial class App : Application
+    {
+    }
+}

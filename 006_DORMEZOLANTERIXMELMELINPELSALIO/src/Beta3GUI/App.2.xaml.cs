@@ -1,0 +1,14 @@
+using System.Windows;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Beta3GUI
+{
+    /// <summary>
+    /// The constructor sets no StartupUri, resources or event handlers.
+    /// </summary>
+    public class App : Application
+    {
+        public App()
+        {
+        }
+    }
+}

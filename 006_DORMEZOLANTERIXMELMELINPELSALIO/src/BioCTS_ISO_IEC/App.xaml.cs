@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
+{
+    /// <summary>
+    /// Application type with no members beyond those of Application.
+    /// </summary>
+    public class App : Application
+    {
+    }
+}

@@ -1,0 +1,15 @@
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations
+{
+    /// <summary>
+    /// The first member is the default, so default(eFieldStructure) is SingleInformationItem.
+    /// </summary>
+    public enum eFieldStructure
+    {
+        SingleInformationItem,
+        SubFieldsRepeatingValues,
+        SubFieldsRepeatingSetsOfInformationItems,
+        MutipleInformationItems,
+        Binary,
+        Unknown
+    }
+}

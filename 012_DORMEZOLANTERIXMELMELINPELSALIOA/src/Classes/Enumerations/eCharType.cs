@@ -1,0 +1,17 @@
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations
+{
+    /// <summary>
+    /// Chooses the character set that FieldLevelTests.CharType checks a field against.
+    /// </summary>
+    public enum eCharType
+    {
+        Alpha,
+        AlphaNumeric,
+        Numeric,
+        Hex,
+        HexSpecial,
+        Unicode,
+        Ascii,
+        Binary,
+    }
+}

@@ -1,0 +1,26 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type09.Fields.EFS
+{
+    /// <summary>
+    /// Only descriptive metadata is set here. Shape and value checks, if any, come from the base
+    /// field.
+    /// </summary>
+    public class Field_09_311 : Classes.Tagged.Field
+    {
+        public Field_09_311()
+            : base()
+        { }
+
+        public Field_09_311(Classes.Tagged.Field baseField)
+            : base(baseField)
+        {
+            Name = "Ridge Flow Map Format";
+            Abbreviation = "RFF";
+            Condition = eCondition.Unknown;
+
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type09.Fields.EFS {
+
+	/// <summary>
+	/// Sets only name, abbreviation and condition; no tests beyond the base Field apply.
+	/// </summary>
+	public class Field_09_341 : Field {
+
+		#region Constructors
+
+		public Field_09_341() : base() { }
+
+		public Field_09_341(Field baseField) : base(baseField) {
+			Name = "Incipient Ridges";
+			Abbreviation = "INR";
+			Condition = eCondition.Unknown;
+		}
+
+		#endregion
+
+	}
+}

@@ -1,0 +1,22 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type09.Fields.EFS
+{
+    public class Field_09_348 : Field
+    {
+        public Field_09_348()
+        {
+        }
+
+        public Field_09_348(Field baseField)
+            : base(baseField)
+        {
+            // These values are set after the base call, so they replace whatever baseField
+            // carried.
+            Name = "No Creases Present";
+            Abbreviation = "NCLD";
+            Condition = eCondition.Unknown;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
+{
+    /// <summary>
+    /// Class for handling Type 10 Field 006: Shall Not Be Transmitted
+    /// </summary>
+    public class Field_10_006 : Field_XX_006
+    {
+        #region Constructors
+
+		/// <summary>
+		/// Creates a new instance of 10.006
+		/// </summary>
+		public Field_10_006() { }
+
+		/// <summary>
+		/// Creates a new instance of 10.006
+		/// </summary>
+		/// <param name="baseField">Base field object</param>
+		public Field_10_006(Field baseField) : base(baseField) { }
+
+		#endregion
+    }
+}

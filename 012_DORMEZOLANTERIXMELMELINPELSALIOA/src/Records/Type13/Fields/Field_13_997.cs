@@ -1,0 +1,16 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type13.Fields
+{
+	/// <summary>
+	/// All behaviour comes from Field_XX_997. This class only binds it to record type 13.
+	/// </summary>
+	public class Field_13_997 : Field_XX_997
+	{
+		#region ------ CONSTRUCTORS ------
+		public Field_13_997() { }
+		public Field_13_997(Field baseField) : base(baseField) { }
+		#endregion
+	}
+}

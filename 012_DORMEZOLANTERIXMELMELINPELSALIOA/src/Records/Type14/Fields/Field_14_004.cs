@@ -1,0 +1,21 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tagged.Fields;
+using System.Xml.Serialization;
+
+
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14.Fields
+{
+    /// <summary>
+    /// This class adds nothing to the shared field 4 base. Rules for this field live in that base.
+    /// </summary>
+    public class Field_14_004 : Field_XX_004
+    {
+        public Field_14_004() : base() { }
+
+        public Field_14_004(Field baseField)
+            : base(baseField) { }
+    }
+}

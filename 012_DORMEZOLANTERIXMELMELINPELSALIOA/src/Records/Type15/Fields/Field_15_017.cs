@@ -1,0 +1,46 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type15.Fields
+{
+    /// <summary>
+    /// Scanned vertical pixel scale. It is optional and held as a single numeric information item.
+    /// </summary>
+    public class Field_15_017 : Field
+    {
+        #region Constructors
+
+        public Field_15_017()
+            : base()
+        { }
+        public Field_15_017(Field baseField)
+            : base(baseField)
+        {
+            Name = "Scanned Vertical Pixel Scale";
+            Abbreviation = "SVPS";
+            Condition = eCondition.Optional;
+            Structure = eFieldStructure.SingleInformationItem;
+        }
+
+        #endregion
+        public override bool ProperShape { get { return FieldLevelTests.ProperShape_Is1x1(this); } }
+
+        #region Methods
+
+        public override void Test()
+        {
+            base.Test();
+            FieldLevelTests.SingleInfoItemFieldCounts(this);
+            // Value checks need a 1x1 shape, because any other shape has no single item to read.
+            if (!ProperShape)
+                return;
+            Results.Add(FieldLevelTests.CharType(this, eCharType.Numeric));
+            Results.Add(FieldLevelTests.CharCountRange(this, 1, 5));
+            // The length limit of five digits caps the value at 99999, and zero is rejected.
+            Results.Add(FieldLevelTests.ValueInclusiveRange(this, 1, 99999));
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,43 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Root;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Results;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Results.Factories;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.IO;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Results.Classes;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
+{
+    //Subject Acquisition Profile - Iris
+    public class Field_17_031 : Classes.Tagged.Field
+    {
+        public Field_17_031() { }
+        public Field_17_031(Classes.Tagged.Field baseField)
+            : base(baseField)
+        {
+            Name = "Subject Acquisition Profile - Iris";
+            Abbreviation = "IAP";
+            Condition = eCondition.Optional;
+            Structure = eFieldStructure.SingleInformationItem;
+        }
+        public override bool ProperShape { get { return FieldLevelTests.ProperShape_Is1x1(this); } }
+        public override void Test()
+        {
+            base.Test();
+            FieldLevelTests.SingleInfoItemFieldCounts(this);
+            // This guard keeps the content checks off fields that are not a single item.
+            if (!ProperShape) { return; }
+            Results.Add(FieldLevelTests.CharType(this, eCharType.Numeric));
+            // Exactly two digits are required, so a value such as "2" fails here before the set
+            // check.
+            Results.Add(FieldLevelTests.CharCountEquals(this, 2));
+            // The accepted values are 20, 30 and 40.
+            uint[] tables = { 20, 30, 40 };
+            FieldLevelTests.ValueMemberOf(this, tables, false);
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type19.Fields {
+    /// <summary>
+    /// Adds nothing to Field_XX_993. Its name, condition and tests come from that class.
+    /// </summary>
+    public class Field_19_993 : Field_XX_993 {
+
+        public Field_19_993() {
+        }
+
+        public Field_19_993(Field baseField)
+            : base(baseField) {
+        }
+
+    }
+
+}

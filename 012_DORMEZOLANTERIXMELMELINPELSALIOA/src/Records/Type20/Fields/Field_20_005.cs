@@ -1,0 +1,40 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type20.Fields
+{
+    /// <summary>
+    /// Source Representation Date
+    /// </summary>
+    public class Field_20_005 : Field
+    {
+        #region Constructor(s)
+        /// <summary>
+		/// Standard/Normal constructor
+		/// </summary>
+		public Field_20_005()
+            :
+            base()
+        {
+        }
+        /// <summary>
+        /// The "up" grading constructor
+        /// </summary>
+        /// <param name="field">The field.</param>
+        public Field_20_005(Field baseField)
+            : base(baseField)
+        {
+            // Name, abbreviation and condition are set only by this upgrading constructor. The
+            // default constructor leaves them to the base. With no Test override, only base checks
+            // apply.
+            this.Name = "Source Representation Date";
+            this.Abbreviation = "SRD";
+            this.Condition = eCondition.Unknown;
+        }
+        #endregion Constructor(s)
+    }
+}

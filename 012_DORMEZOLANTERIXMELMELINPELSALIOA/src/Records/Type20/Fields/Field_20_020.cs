@@ -1,0 +1,31 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Root;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Results.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Results.Factories;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type20.Fields
+{
+    //General Comment
+    public class Field_20_020 : Classes.Tagged.Field
+    {
+        public Field_20_020() { }
+        public Field_20_020(Classes.Tagged.Field baseField)
+            : base(baseField)
+        {
+            Name = "Comment";
+            Abbreviation = "COM";
+            Condition = eCondition.Unknown;
+        }
+        public override void Test()
+        {
+            base.Test();
+            // Length of 1 to 126 characters is the only added check. No character type, shape
+            // guard or value test applies.
+            Results.Add(FieldLevelTests.CharCountRange(this, 1, 126));
+        }
+    }
+}

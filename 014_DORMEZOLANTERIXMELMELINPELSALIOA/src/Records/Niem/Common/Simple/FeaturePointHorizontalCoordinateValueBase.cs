@@ -1,0 +1,46 @@
+using System.Xml;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Utilities.NiemUtils;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Common.Simple
+{
+    /// <summary>
+    /// This is the horizontal coordinate of a feature point. The field number comes from the
+    /// caller, and the value holds 1 to 5 numeric characters.
+    /// </summary>
+    public class FeaturePointHorizontalCoordinateValueBase : ValueElement
+    {
+        public static readonly Xml_Information Info = new Xml_Information("FeaturePointHorizontalCoordinateValue", Xml_Namespace.Biom);
+
+        public FeaturePointHorizontalCoordinateValueBase() : base() { }
+
+        public FeaturePointHorizontalCoordinateValueBase(XmlNode root, uint recType, uint fldNum)
+            : base(root, recType,
+            new CharacterConstraints(1, 5, new Numeric()))
+        {
+            this.FieldNumber = fldNum;
+            this.Mnemonic = "HCX";
+        }
+
+        public override void Test()
+        {
+            base.Test();
+        }
+        public override Result TestValue()
+        {
+            string name = this.TestNameFormat("Value");
+            string value = this.GetValueString(this.AllowWhiteSpace);
+
+            // The range is 1 to 99999, and 99999 is the largest five-digit number, so the range
+            // and length limits agree. Zero is rejected even though "0" is a valid single digit.
+            return AssertTest.InclusiveRange(eLevel.FIELD, name, value, 1U, 99999);
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09.Fields.EFS
+{
+    /// <summary>
+    /// This field is described by name and mnemonic only. Its condition is Unknown and it adds no
+    /// tests of its own.
+    /// </summary>
+    public class Field_09_315 : TaggedField
+    {
+        #region Constructors
+
+        public Field_09_315() { }
+
+        public Field_09_315(TaggedField baseField) : base(baseField)
+        {
+            ContentDescription = "Possible Lateral Reversal";
+
+            Mnemonic = "PLR";
+            CondCode = eCondition.Unknown;
+        }
+
+        #endregion Constructors
+    }
+}

@@ -1,0 +1,48 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Errors.Traditional;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Interfaces;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Type12;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type12.InfoItems
+{
+    /// <summary>
+    /// STANDARD: Section A.5.8.1 Table
+    /// </summary>
+    [System.Xml.Serialization.XmlInclude(typeof(Info_12_006_DRDE_2013))]
+    public class InfoItem_12_006_DRDE_An2013 : InformationItem
+    {
+        /// <summary>
+        /// Parameterless constructor for XmlSerializer. No value description is passed here, but
+        /// ValueDescriptions below still returns one.
+        /// </summary>
+        public InfoItem_12_006_DRDE_An2013() : base() { }
+
+
+        /// <summary>
+        /// Copy Constructor
+        /// </summary>
+        public InfoItem_12_006_DRDE_An2013(InformationItem baseInfoItem) : base(baseInfoItem, new Info_12_006_DRDE_2013()) { }
+
+        /// <summary>
+        /// Builds a fresh description on every read, so reads never return the same object.
+        /// </summary>
+        public override StandardInformation.ValueDescriptions.ValueDescriptions ValueDescriptions
+        {
+            get
+            {
+                return new Info_12_006_DRDE_2013();
+            }
+        }
+
+
+        public override void Test()
+        {
+            base.Test();
+            // The tester receives the item itself, and this line appends nothing to Results.
+            ValueContainerTester.AddTestValidDateTimeOffset(this);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Common.Fields;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type13.Fields
+{
+    /// <summary>
+    /// Uses the shared Field_XX_002 rules for the Type 13 record.
+    /// </summary>
+    public class Field_13_002 : Field_XX_002
+    {
+        #region Constructors
+
+        public Field_13_002()
+        {
+        }
+
+        public Field_13_002(TaggedField baseField) : base(baseField)
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,19 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Common.Fields;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type17.Fields
+{
+   /// <summary>
+   /// Adds nothing to the shared 004 field; all behaviour comes from Field_XX_004.
+   /// </summary>
+   public class Field_17_004:Field_XX_004
+   {
+      public Field_17_004()
+      {
+      }
+
+      public Field_17_004(TaggedField baseField) : base(baseField)
+      {
+      }
+   }
+}

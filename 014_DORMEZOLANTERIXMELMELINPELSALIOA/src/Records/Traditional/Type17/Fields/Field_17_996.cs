@@ -1,0 +1,19 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Common.Fields;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type17.Fields
+{
+   /// <summary>
+   /// Adds nothing to the shared 996 field; all behaviour comes from Field_XX_996.
+   /// </summary>
+   public class Field_17_996:Field_XX_996
+   {
+      public Field_17_996()
+      {
+      }
+
+      public Field_17_996(TaggedField baseField) : base(baseField)
+      {
+      }
+   }
+}

@@ -1,0 +1,24 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type20.Fields
+{
+   /// <summary>
+   /// Date field with only a description and mnemonic; no Test override, so just the base class
+   /// checks apply.
+   /// </summary>
+   public class Field_20_005:TaggedField
+   {
+      public Field_20_005()
+      {
+      }
+
+      public Field_20_005(TaggedField baseField) : base(baseField)
+      {
+         ContentDescription = "Source Representation Date";
+         Mnemonic = "SRD";
+         // Condition left Unknown, so no mandatory or optional rule is set here.
+         CondCode = eCondition.Unknown;
+      }
+   }
+}

@@ -1,0 +1,64 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09
+{
+    /// <summary>
+    /// Describes subfield CMI. It shares field number 138 with FI1, FI2, NMN, NRC and REM, and
+    /// Mnemonic tells them apart.
+    /// </summary>
+    public class Info_09_138_CMI_2011 : ValueDescriptions
+    {
+        #region Properties
+
+        #region Abstract Property Implementation
+
+        public override CharacterConstraints CharFormat
+        {
+            get
+            {
+                // Four digits allow indexes up to 9999.
+                return new CharacterConstraints((uint)1, (uint)4, new Numeric());
+            }
+        }
+        public override eCondition CondCode
+        {
+            get { return eCondition.M; }
+        }
+        public override string ContentDescription
+        {
+            get { return "Center Minutia Index Number"; }
+        }
+        public override uint FieldNumber
+        {
+            get { return (uint)138; }
+        }
+        public override string Mnemonic
+        {
+            get { return "CMI"; }
+        }
+        public override uint RecordType
+        {
+            get { return (uint)9; }
+        }
+        public override ValueConstraints ValueConstraints
+        {
+            get
+            {
+                // The limits match MAN and NMN: an index of 0 fails, and any value from 1 to 9999
+                // passes.
+                return new ValueConstraints(eValueType.UnsignedInteger,
+                    new InclusiveRange("1", "9999", false, false));
+            }
+        }
+
+        #endregion
+
+        #endregion
+    }
+}

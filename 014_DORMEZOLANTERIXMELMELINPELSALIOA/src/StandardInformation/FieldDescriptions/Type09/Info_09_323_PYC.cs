@@ -1,0 +1,52 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
+using Enumerations = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using Values = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09
+{
+    /// <summary>
+    /// Complete field description of the Type-09 2011 ANSI/PELSALIO Standard PYC Field
+    /// </summary>
+    public class Info_09_323_PYC_2011 : ValueDescriptions
+    {
+        /// <summary>
+        /// Up to five characters that are digits or character code 45, so a value such as "-9999"
+        /// fits in exactly five.
+        /// </summary>
+        public override CharacterConstraints CharFormat { get { return new CharacterConstraints(1, 5, new NumericSpecial(45)); } }
+
+        public override Enumerations.eCondition CondCode { get { return Enumerations.eCondition.O; } }
+
+        public override string ContentDescription { get { return "Y Coordinate"; } }
+
+        public override uint FieldNumber { get { return 323; } }
+
+        /// <summary>
+        /// The mnemonic that is used to refer to this field in both interactions with this software package and the ANSI/PELSALIO Standard
+        /// </summary>
+        public override string Mnemonic { get { return "PYC"; } }
+
+        public override uint RecordType { get { return 9; } }
+
+        /// <summary>
+        /// The two flags make the 2011 range differ from the 2013 one, which drops them and keeps
+        /// the same bounds of -9999 and 50000.
+        /// </summary>
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(Values.eValueType.Decimal, new InclusiveRange("-9999", "50000", true, false)); } }
+    }
+
+    /// <summary>
+    /// Complete field description of the Type-09 2013 ANSI/PELSALIO Standard PYC Field
+    /// </summary>
+    public class Info_09_323_PYC_2013 : Info_09_323_PYC_2011
+    {
+        /// <summary>
+        /// Same bounds as 2011 but with the default range behaviour instead of the two flags.
+        /// </summary>
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(Values.eValueType.Decimal, new InclusiveRange("-9999", "50000")); } }
+    }
+}

@@ -1,0 +1,67 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09
+{
+	/// <summary>
+	/// First X coordinate of field 341 in record type 9. X1D in field 342 has the same description
+	/// text, so only the number and mnemonic separate them.
+	/// </summary>
+	public class Info_09_341_X1C_2011 : ValueDescriptions
+	{
+		#region Properties
+
+		/// <summary>
+		/// From one to five digits. "99999" fits, while a six-digit value fails here before the
+		/// range check.
+		/// </summary>
+		public override CharacterConstraints CharFormat
+		{
+			get
+			{
+				return new CharacterConstraints(
+					minChars: 1, 
+					maxChars: 5,
+					characterType: new Numeric());
+			}
+		}
+		
+		public override eCondition CondCode
+		{ get { return eCondition.M; }}
+		
+		public override string ContentDescription
+		{ get { return "X Coordinate Point 1"; }}
+		
+		public override uint FieldNumber
+		{ get { return 341; }}
+		
+		public override string Mnemonic
+		{ get { return "X1C"; }}
+		
+		public override uint RecordType
+		{ get { return 9; }}
+
+		/// <summary>
+		/// Accepts 0 through 99999 inclusive, and the same rule applies to the other three point
+		/// coordinates of field 341.
+		/// </summary>
+		public override ValueConstraints ValueConstraints
+		{
+			get
+			{
+				return
+					new ValueConstraints(
+						valType: eValueType.integer,
+						inclusiveRange: new InclusiveRange(minValue: "0", maxValue: "99999", aMinCanBeNull: false, aMaxCanBeNull: false)
+					) ;
+			}
+		}
+		#endregion // Properties
+	}
+}

@@ -1,0 +1,66 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09
+{
+	/// <summary>
+	/// Second X coordinate of field 341 in record type 9. Its rules are identical to X1C, so a
+	/// change to one usually belongs in both.
+	/// </summary>
+	public class Info_09_341_X2C_2011 : ValueDescriptions
+	{
+		#region Properties
+
+		/// <summary>
+		/// One to five digits, matching the width of the 99999 upper bound.
+		/// </summary>
+		public override CharacterConstraints CharFormat
+		{
+			get
+			{
+				return new CharacterConstraints(
+					minChars: 1, 
+					maxChars: 5,
+					characterType: new Numeric());
+			}
+		}
+		
+		public override eCondition CondCode
+		{ get { return eCondition.M; }}
+		
+		public override string ContentDescription
+		{ get { return "X Coordinate Point 2"; }}
+		
+		public override uint FieldNumber
+		{ get { return 341; }}
+		
+		public override string Mnemonic
+		{ get { return "X2C"; }}
+		
+		public override uint RecordType
+		{ get { return 9; }}
+
+		/// <summary>
+		/// Accepts 0 through 99999 inclusive. Zero is a valid coordinate here, unlike the DOL lower
+		/// bound of 1.
+		/// </summary>
+		public override ValueConstraints ValueConstraints
+		{
+			get
+			{
+				return
+					new ValueConstraints(
+						valType: eValueType.integer,
+						inclusiveRange: new InclusiveRange(minValue: "0", maxValue: "99999", aMinCanBeNull: false, aMaxCanBeNull: false)
+					) ;
+			}
+		}
+		#endregion // Properties
+	}
+}

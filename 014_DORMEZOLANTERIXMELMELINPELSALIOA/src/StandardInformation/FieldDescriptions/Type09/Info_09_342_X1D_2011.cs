@@ -1,0 +1,66 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09
+{
+	/// <summary>
+	/// First X coordinate of field 342 in record type 9. It repeats the description of X1C in field
+	/// 341, so the number and mnemonic tell them apart.
+	/// </summary>
+	public class Info_09_342_X1D_2011 : ValueDescriptions
+	{
+		#region Properties
+
+		/// <summary>
+		/// One to five digits. Six digits fail here before the range test.
+		/// </summary>
+		public override CharacterConstraints CharFormat
+		{
+			get
+			{
+				return new CharacterConstraints(
+					minChars: 1, 
+					maxChars: 5,
+					characterType: new Numeric());
+			}
+		}
+		
+		public override eCondition CondCode
+		{ get { return eCondition.M; }}
+		
+		public override string ContentDescription
+		{ get { return "X Coordinate Point 1"; }}
+		
+		public override uint FieldNumber
+		{ get { return 342; }}
+		
+		public override string Mnemonic
+		{ get { return "X1D"; }}
+		
+		public override uint RecordType
+		{ get { return 9; }}
+
+		/// <summary>
+		/// Accepts 0 through 99999 inclusive, the same range used by every coordinate item in this
+		/// group.
+		/// </summary>
+		public override ValueConstraints ValueConstraints
+		{
+			get
+			{
+				return
+					new ValueConstraints(
+						valType: eValueType.integer,
+						inclusiveRange: new InclusiveRange(minValue: "0", maxValue: "99999", aMinCanBeNull: false, aMaxCanBeNull: false)
+					) ;
+			}
+		}
+		#endregion // Properties
+	}
+}

@@ -1,0 +1,65 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09
+{
+	/// <summary>
+	/// Y coordinate item of field 343 in record type 9. It pairs with CLX, and both use the same
+	/// length and range rules.
+	/// </summary>
+	public class Info_09_343_CLY_2011 : ValueDescriptions
+	{
+		#region Properties
+
+		/// <summary>
+		/// One to five digits. Six digits fail here before the range test.
+		/// </summary>
+		public override CharacterConstraints CharFormat
+		{
+			get
+			{
+				return new CharacterConstraints(
+					minChars: 1, 
+					maxChars: 5,
+					characterType: new Numeric());
+			}
+		}
+		
+		public override eCondition CondCode
+		{ get { return eCondition.M; }}
+		
+		public override string ContentDescription
+		{ get { return "Y Coordinate"; }}
+		
+		public override uint FieldNumber
+		{ get { return 343; }}
+		
+		public override string Mnemonic
+		{ get { return "CLY"; }}
+		
+		public override uint RecordType
+		{ get { return 9; }}
+
+		/// <summary>
+		/// Accepts 0 through 99999 inclusive, and zero is allowed.
+		/// </summary>
+		public override ValueConstraints ValueConstraints
+		{
+			get
+			{
+				return
+					new ValueConstraints(
+						valType: eValueType.integer,
+						inclusiveRange: new InclusiveRange(minValue: "0", maxValue: "99999", aMinCanBeNull: false, aMaxCanBeNull: false)
+					) ;
+			}
+		}
+		#endregion // Properties
+	}
+}

@@ -1,0 +1,54 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueExtractors;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueExtractors.ValueExtracts;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type10
+{
+	/// <summary>
+	/// Describes LPCT, lip print characterization text, kept apart from the coded LLCL list.
+	/// </summary>
+	public class Info_10_049_LPCT_2013 : ValueDescriptions
+	{
+		public override CharacterConstraints CharFormat
+		{
+			get { return new CharacterConstraints(1u, null, new Unicode()); }
+		}
+
+		public override eCondition CondCode
+		{
+			// Condition code PC, the same as the other descriptive texts FHDT, LPMT and LPPT.
+			get { return eCondition.PC; }
+		}
+
+		public override string ContentDescription
+		{
+			get { return "Lip Print Characterization Text"; }
+		}
+
+		public override uint FieldNumber
+		{
+			get { return 49u; }
+		}
+
+		public override string Mnemonic
+		{
+			get { return "LPCT"; }
+		}
+
+		public override uint RecordType
+		{
+			get { return 10u; }
+		}
+
+		public override ValueConstraints ValueConstraints
+		{
+			get { return new ValueConstraints(eValueType.String, new Opaque()); }
+		}
+	}
+}

@@ -1,0 +1,67 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type11
+{
+	/// <summary>
+	/// Optional segment recording start time in field 26, the counterpart of END.
+	/// </summary>
+	public class Info_11_026_SRT_2013 : ValueDescriptions
+	{
+		public override CharacterConstraints CharFormat
+		{
+			get
+			{
+				// Exactly 14 digits, the same shape as END and TET. The value goes to Complex
+				// rather than a numeric range.
+				return new CharacterConstraints(14, 14, new Numeric());
+			}
+		}
+		public override eCondition CondCode
+		{
+			get
+			{
+				return eCondition.O;
+			}
+		}
+		public override string ContentDescription
+		{
+			get
+			{
+				return "Segment Recording Start Time";
+			}
+		}
+		public override uint FieldNumber
+		{
+			get
+			{
+				return 26u;
+			}
+		}
+		public override string Mnemonic
+		{
+			get
+			{
+				return "SRT";
+			}
+		}
+		public override uint RecordType
+		{
+			get
+			{
+				return 11u;
+			}
+		}
+		public override ValueConstraints ValueConstraints
+		{
+			get
+			{
+				return new ValueConstraints(eValueType.String, new Complex());
+			}
+		}
+	}
+}

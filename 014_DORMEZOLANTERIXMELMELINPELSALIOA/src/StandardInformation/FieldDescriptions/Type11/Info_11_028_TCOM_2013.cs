@@ -1,0 +1,44 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type11
+{
+    /// <summary>
+    /// Describes subfield TCOM of field 11.028, required timing comment text with no upper length.
+    /// </summary>
+    public class Info_11_028_TCOM_2013 : ValueDescriptions
+  {
+    public override uint RecordType { get { return 11; } }
+    public override uint FieldNumber { get { return 28; } }
+    public override string ContentDescription { get { return "Timing Comments"; } }
+    public override string Mnemonic { get { return "TCOM"; } }
+    public override eCondition CondCode { get { return eCondition.R; } } // REQUIRED
+
+    // 1 1 -------------------------------- BEGIN -----------------
+
+    public override CharacterConstraints CharFormat
+    {
+        get
+        {
+            // A null maximum means only the minimum of one character is enforced.
+            return new CharacterConstraints(1, null, new Unicode());
+        }
+    }
+
+    // 1 2 -------------------------------- BEGIN -----------------
+
+    public override ValueConstraints ValueConstraints
+    {
+      get
+      {
+        // The text is opaque; only its characters are checked.
+        return new ValueConstraints(eValueType.Complex, new Opaque());
+      }
+    }
+  }
+}

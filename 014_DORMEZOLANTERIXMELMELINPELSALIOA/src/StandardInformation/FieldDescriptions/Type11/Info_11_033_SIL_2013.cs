@@ -1,0 +1,51 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type11
+{
+    public class Info_11_033_SIL_2013 : ValueDescriptions
+    {
+        #region Variables/Constant
+
+        #endregion
+
+        #region Properties
+
+        public override CharacterConstraints CharFormat
+        {
+            get { return new CharacterConstraints(1, 4199999, new NumericSpecial(new byte[] { 124 })); }
+        }
+        public override eCondition CondCode
+        {
+            get { return eCondition.I_OneusageCode; }
+        }
+        public override string ContentDescription
+        {
+            get { return "Segment Identifier List"; }
+        }
+        public override uint FieldNumber
+        {
+            get { return 33; }
+        }
+        public override string Mnemonic
+        {
+            get { return "SIL"; }
+        }
+        public override uint RecordType
+        {
+            get { return 11; }
+        }
+        public override ValueConstraints ValueConstraints
+        {
+            get { return new ValueConstraints(eValueType.Subfield_Delimited, new ListInclusiveRange("0", "999999", false, false, '|')); }
+        }
+
+        #endregion
+    }
+
+}

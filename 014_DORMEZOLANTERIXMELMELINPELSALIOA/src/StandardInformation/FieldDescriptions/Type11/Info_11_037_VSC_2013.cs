@@ -1,0 +1,98 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+
+/// <summary>
+/// StandardInformation.FieldDescriptions.Type11 classes contain information pertaining to field descriptions within a Type-11 varuable resolution testure/facial & other body part image record
+/// as defined in the 2011 version of the ANSI / PELSALIO-MELMELIN standard
+/// </summary>
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type11
+{
+    /// <summary>
+    /// contains the vocal style codes as defined in Annex G of ANSI/PELSALIO-MELMELIN 1-2011 Update: 2013. A vocal style code describes the acoustic properties of the utterance at the level of individual phonemes.
+    /// </summary>
+    public class Info_11_037_VSC_2013 : ValueDescriptions
+    {
+        /// <summary>
+        /// gets value description's character format characteristics
+        /// </summary>
+        public override CharacterConstraints CharFormat
+        {
+            get
+            {
+                // One or two digits only, so any table code above 99 can never pass.
+                return new CharacterConstraints(1, 2, new Numeric());
+            }
+        }
+        /// <summary>
+        /// gets field description's condition status
+        /// </summary>
+        public override eCondition CondCode
+        {
+            get
+            {
+                // Conditional status: validated only when the element is present.
+                return eCondition.C;
+            }
+        }
+        /// <summary>
+        /// gets field description's content description
+        /// </summary>
+        public override string ContentDescription
+        {
+            get
+            {
+                return "Vocal Style Code";
+            }
+        }
+        /// <summary>
+        /// gets field description's field number
+        /// </summary>
+        public override uint FieldNumber
+        {
+            get
+            {
+                // Field 37 is shared by several elements, so the mnemonic distinguishes this one.
+                return 37;
+            }
+        }
+        /// <summary>
+        /// gets field description's mnemonic
+        /// </summary>
+        public override string Mnemonic
+        {
+            get
+            {
+                return "VSC";
+            }
+        }
+        /// <summary>
+        /// gets field description's type code
+        /// </summary>
+        public override uint RecordType
+        {
+            get
+            {
+                return 11;
+            }
+        }
+        /// <summary>
+        /// gets field decription's data content value constraints
+        /// </summary>
+        public override ValueConstraints ValueConstraints
+        {
+            get
+            {
+                // The value must be a key in the vocal style code table, compared as a uint. The
+                // two-digit character limit above must stay wide enough for every key in the
+                // table.
+                return new ValueConstraints(eValueType.NUMERIC, new MemberOfTable<uint>(AnsiPelsalioTables2013.TableVocalStyleCodes, true, true));
+            }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Xml.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.ProcessAnnotation.ProcessDescriptionText
+{
+  [System.Xml.Serialization.XmlInclude(typeof(Info_XX_902_PRO_2011))]
+  public class ProcessDescriptionTextBase_2011 : ValueElement
+  {
+    public static readonly Xml_Information Info = new Xml_Information("ProcessDescriptionText", Xml_Namespace.Biom);
+
+    public ProcessDescriptionTextBase_2011 () {}
+
+    public ProcessDescriptionTextBase_2011 (XElement root, UInt32 recType)
+      : base(root, recType) {}
+
+    public override ValueDescriptions ValueDescriptions
+    {
+      // A new description object is returned on every read, so nothing is shared between
+      // instances.
+      get { return new Info_XX_902_PRO_2011(); }
+    }
+  }
+}

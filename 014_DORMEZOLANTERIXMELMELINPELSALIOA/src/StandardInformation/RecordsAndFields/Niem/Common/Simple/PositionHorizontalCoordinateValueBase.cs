@@ -1,0 +1,51 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+using System.Xml.Linq;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple
+{
+    /// <summary>
+    /// Horizontal coordinate value, 1 to 5 digits. The field number depends on the record that
+    /// contains it.
+    /// </summary>
+    public class PositionHorizontalCoordinateValueBase : ValueElement
+    {
+        public PositionHorizontalCoordinateValueBase() { }
+
+        public PositionHorizontalCoordinateValueBase(XElement root, uint recType, uint fldNum)
+            : base(
+                root,
+                recType,
+                new CharacterConstraints(1, 5, new Numeric())
+                )
+        {
+            FieldNumber = fldNum;
+            Mnemonic = "HPO";
+        }
+
+        public static readonly Xml_Information Info
+            = new Xml_Information(
+                "PositionHorizontalCoordinateValue",
+                Xml_Namespace.Biom
+                );
+
+        public override void Test()
+        {
+            base.Test();
+        }
+
+        public override Result TestValue()
+        {
+            var name = TestNameFormat("Value");
+            var value = GetValueString();
+            // Zero is valid for a coordinate, and the upper bound of 99999 matches the 5-digit
+            // limit. The range check therefore adds little beyond the character constraints.
+            return AssertTest.InclusiveRange(eLevel.FOUR, name, value, 0u, 99999);
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Xml.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type01;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Biometric;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type01.Transaction.TransactionCategory
+{
+    /// <summary>
+    /// Type-1 transaction category code, checked against the 2011 description.
+    /// </summary>
+    public class Type01_TransactionCategoryCode_2011 : ValueElement
+    {
+        /// <summary>
+        /// Same element name as the 2013 class; which class is built decides which description
+        /// applies.
+        /// </summary>
+        public static new readonly Xml_Information Info = new Xml_Information("TransactionCategoryCode", Xml_Namespace.Biom);
+
+        #region Constructors
+
+        public Type01_TransactionCategoryCode_2011()
+        {
+        }
+
+        public Type01_TransactionCategoryCode_2011(XElement root, uint recType) : base(root, recType)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        public override ValueDescriptions ValueDescriptions
+        {
+            get { return new Info_01_004_TOT_2011(); }
+        }
+
+        #endregion
+    }
+}

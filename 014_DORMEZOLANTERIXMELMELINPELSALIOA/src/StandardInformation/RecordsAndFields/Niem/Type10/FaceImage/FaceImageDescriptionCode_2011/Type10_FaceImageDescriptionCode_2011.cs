@@ -1,0 +1,117 @@
+using System.Xml.Linq;
+using System.Xml.Serialization;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type10.FaceImage.FaceImageDescriptionCode_2011
+{
+	#region Collection class
+	/// <summary>
+	/// Definition of the element and its metadata.
+	/// </summary>
+	[XmlInclude(typeof(FieldDescriptions.Type10.Info_10_026_SXS_Niem_2011))]
+	public class Type10_FaceImageDescriptionCode_2011 : Classes.Niem.ElementTypes.ValueElement
+	{
+		/// <summary />
+		public static readonly Xml_Information Info = new Xml_Information("FaceImageDescriptionCode", Xml_Namespace.Biom);
+
+		/// <summary />
+		public Type10_FaceImageDescriptionCode_2011()
+		{
+		}
+
+		/// <summary />
+		public Type10_FaceImageDescriptionCode_2011(XElement root, uint recType)
+			: base(root, recType )
+		{
+			// Optional and repeatable up to fifty times within one record.
+			CardinalityMin = 0;
+			CardinalityMax = 50;
+		}
+
+		#region Properties and Methods
+
+		/// <summary>
+		/// The Field code descriptions associated with the value.
+		/// </summary>
+		/// <remarks>
+		/// This property should be overridden if the element has a coded value/range recorded 
+		/// in the Information.xsd via the f:Info and v:Value elements.
+		/// </remarks>
+		/// <value>The value description.</value>
+		public override Library_AN.Values.ValueDescriptions.ValueDescriptions ValueDescriptions
+		{
+			get { return new FieldDescriptions.Type10.Info_10_026_SXS_Niem_2011(); }
+		}
+		/// <summary>
+		/// Unit test of the number of characters in the value. Check the minimum-maximum cardinality.
+		/// </summary>
+		/// <value>A fail</value>
+		/// <remarks><para>Test if the character count of the recorded value is greater than zero and less than or equal to the maximum.</para>
+		/// <para>
+		/// This test is applied to ValueElements with CardinalityMin = 1. The value is retrieved using GetValue.
+		/// </para>
+		/// <para>
+		/// The GetValue method can be overridden by derived classes to handle the return of value types
+		/// that are not strings (char, int, long, etc.).
+		/// </para>
+		/// </remarks>
+		public override Result TestCharCountVc()
+		{
+			// The base result is kept as it is and only renamed, with a "Code-" prefix that tells
+			// this code variant apart from the text variant of the same field in reports.
+			Result result = base.TestCharCountVc();
+			result.Test = TestNameFormat($"Code-{Classes.Niem.NiemCts.ValueContainerTester.CharCountTitle}",
+				Library_AN.SharedConstants.Niem);
+
+			return result;
+		}
+
+		/// <summary>
+		/// Unit test of the character type. Check that all the recorded characters are of a character type.
+		/// </summary>
+		/// <value>A fail</value>
+		/// <remarks><para>Test if the character count of the recorded value is greater than zero and less than or equal to the maximum.</para>
+		/// <para>
+		/// This test is applied to ValueElements with CardinalityMin = 1. The value is retrieved using GetValue.
+		/// </para>
+		/// <para>
+		/// The GetValue method can be overridden by derived classes to handle the return of value types
+		/// that are not strings (char, int, long, etc.).
+		/// </para>
+		/// </remarks>
+		public override Result TestCharTypeVc()
+		{
+			// Same renaming as the count test: the pass or fail outcome is not changed.
+			Result result = base.TestCharTypeVc();
+			result.Test = TestNameFormat($"Code-{Classes.Niem.NiemCts.ValueContainerTester.CharTypeTitle}", Library_AN.SharedConstants.Niem);
+
+			return result;
+		}
+
+		/// <summary>
+		/// Unit test of the value. 
+		/// </summary>
+		/// <remarks>
+		/// The test will fail if the recorded value does not equal a value found in the value descriptions. Each
+		/// element type that has a specified domain of values should override this method. The data is read using the
+		/// ElementsConstraints.xml file and the associated tables in the Standard_Informationation.xml.
+		/// </remarks>
+		/// <value>A fail</value>
+		public override Result TestValueVc()
+		{
+			// The value is still checked against the ValueDescriptions table; overriding that
+			// property in a subclass changes the table without touching this method.
+			Result result = base.TestValueVc();
+			result.Test = TestNameFormat($"Code-{Classes.Niem.NiemCts.ValueContainerTester.ValueTitle}", Library_AN.SharedConstants.Niem);
+
+			return result;
+		}
+
+		#endregion
+
+		#endregion
+	}
+}

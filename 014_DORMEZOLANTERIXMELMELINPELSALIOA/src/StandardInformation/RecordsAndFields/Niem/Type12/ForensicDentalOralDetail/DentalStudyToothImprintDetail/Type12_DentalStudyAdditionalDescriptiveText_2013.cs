@@ -1,0 +1,40 @@
+using System.Xml.Serialization;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Value;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type12;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type12.ForensicDentalOralDetail.DentalStudyToothImprintDetail
+{
+    [XmlInclude(typeof(Info_12_012_SADT_2013))]
+    public class Type12_DentalStudyAdditionalDescriptiveText_2013 : ValueElement
+    {
+        #region Public Constructors
+
+        public static readonly Xml_Information Info = new Xml_Information("DentalStudyAdditionalDescriptiveText",
+            Xml_Namespace.Biom);
+
+        public Type12_DentalStudyAdditionalDescriptiveText_2013()
+        {
+            // Set in both constructors so serialized and parsed instances agree on exactly one
+            // occurrence.
+            CardinalityMin = 1;
+            CardinalityMax = 1;
+        }
+
+        public Type12_DentalStudyAdditionalDescriptiveText_2013(System.Xml.Linq.XElement root, uint recType)
+            : base(root, recType)
+        {
+            CardinalityMin = 1;
+            CardinalityMax = 1;
+        }
+
+        public override ValueDescriptions ValueDescriptions
+        {
+            get { return new Info_12_012_SADT_2013(); }
+        }
+
+        #endregion Public Constructors
+    }
+}

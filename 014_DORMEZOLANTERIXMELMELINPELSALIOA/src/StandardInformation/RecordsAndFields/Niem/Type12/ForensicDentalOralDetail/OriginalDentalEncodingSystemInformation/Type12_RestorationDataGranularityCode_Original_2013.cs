@@ -1,0 +1,44 @@
+using System.Xml.Linq;
+using System.Xml.Serialization;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type12;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type12.ForensicDentalOralDetail.OriginalDentalEncodingSystemInformation
+{
+  /// <summary>
+  /// Lets the serializer handle the description type returned below.
+  /// </summary>
+  [XmlInclude(typeof(Info_12_007_ORDG_2013))]
+  public class Type12_RestorationDataGranularityCode_Original_2013 : ValueElement
+  {
+    /// <summary>
+    /// Required for Serialization
+    /// </summary>
+    public Type12_RestorationDataGranularityCode_Original_2013()
+    {
+      // The same exactly-one bounds are set in both constructors, so deserialized and parsed
+      // instances agree.
+      CardinalityMin = 1;
+      CardinalityMax = 1;
+    }
+
+    /// <summary>
+    /// Exactly one occurrence is expected within ODES.
+    /// </summary>
+    public Type12_RestorationDataGranularityCode_Original_2013(XElement root, uint recType)
+      : base(root, recType)
+    {
+      CardinalityMin = 1;
+      CardinalityMax = 1;
+    }
+
+    public override ValueDescriptions ValueDescriptions
+    {
+      get { return new Info_12_007_ORDG_2013(); }
+    }
+
+    public static readonly Xml_Information Info = new Xml_Information("RestorationDataGranularityCode", Xml_Namespace.Biom);
+  }
+}

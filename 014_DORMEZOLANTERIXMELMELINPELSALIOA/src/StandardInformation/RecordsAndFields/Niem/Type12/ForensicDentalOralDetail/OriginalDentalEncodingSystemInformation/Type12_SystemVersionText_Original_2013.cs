@@ -1,0 +1,42 @@
+using System.Xml.Linq;
+using System.Xml.Serialization;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type12;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type12.ForensicDentalOralDetail.OriginalDentalEncodingSystemInformation
+{
+  /// <summary>
+  /// Lets the serializer handle the description type returned below.
+  /// </summary>
+  [XmlInclude(typeof(Info_12_007_OSVT_2013))]
+  public class Type12_SystemVersionText_Original_2013 : ValueElement
+  {
+    /// <summary>
+    /// Required for Serialization
+    /// </summary>
+    public Type12_SystemVersionText_Original_2013()
+    {
+    }
+
+    /// <summary>
+    /// No cardinality is set here. Whether this element is required depends on the system name code
+    /// rule in ODES.
+    /// </summary>
+    public Type12_SystemVersionText_Original_2013(XElement root, uint recType)
+      : base(root, recType)
+    {
+    }
+
+    public override ValueDescriptions ValueDescriptions
+    {
+      get { return new Info_12_007_OSVT_2013(); }
+    }
+
+    /// <summary>
+    /// The ODES conditional looks up version text by this name.
+    /// </summary>
+    public static readonly Xml_Information Info = new Xml_Information("SystemVersionText", Xml_Namespace.Biom);
+  }
+}

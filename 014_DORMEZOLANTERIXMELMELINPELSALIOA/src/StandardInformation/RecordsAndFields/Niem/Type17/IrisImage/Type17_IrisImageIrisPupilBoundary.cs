@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type17.IrisImage
+{
+    /// <summary>
+    ///     00962 IrisImageIrisPupilBoundary
+    /// </summary>
+    [XmlInclude(typeof (UndefinedElement))]
+[XmlInclude(typeof(Type17_IrisBoundaryShapeCode))]
+[XmlInclude(typeof(Type17_ImageFeatureVertexQuantity))]
+[XmlInclude(typeof(Type17_ImageFeatureVertex))]
+    public class Type17_IrisImageIrisPupilBoundary : FieldTypeElement
+    {
+        /// <summary>
+        /// Refine compares each child node's fully qualified name against the Info names of the
+        /// sub-elements, so those names must match the XML exactly.
+        /// </summary>
+        public static readonly Xml_Information Info = new Xml_Information
+            (
+            "IrisImageIrisPupilBoundary",
+            Xml_Namespace.Biom
+            );
+
+        /// <summary>
+        ///     Constructor
+        /// </summary>
+        public Type17_IrisImageIrisPupilBoundary()
+        {
+        }
+
+        /// <summary>
+        ///     Constructor
+        /// </summary>
+        public Type17_IrisImageIrisPupilBoundary(XElement root, uint recType) : base(root, recType)
+        {
+            // Field 33 with mnemonic IPB, optional and at most once per record.
+            FieldNumber = 33;
+            Mnemonic = "IPB";
+            CardinalityMin = 0;
+            CardinalityMax = 1;
+
+            // Shape code, vertex count and vertices must all be present whenever the boundary
+            // itself appears.
+            MandatoryElements = new List<Xml_Information>
+            {Type17_IrisBoundaryShapeCode.Info,Type17_ImageFeatureVertexQuantity.Info,Type17_ImageFeatureVertex.Info
+            };
+            // Called last so FieldNumber is already set when it is passed to each child element.
+            Refine();
+        }
+
+        /// <summary>
+        ///     sub classes populate
+        /// </summary>
+        public sealed override void Refine()
+        {
+            // Known children become typed elements in document order; comment nodes are skipped;
+            // any other child is kept as an UndefinedElement so it can be reported rather than
+            // lost.
+            foreach (var node in RootNode.Elements())
+                if (node.FullyQualifiedName() ==
+                    Type17_IrisBoundaryShapeCode.Info.FullyQualifiedElementName)
+                    Elements.Add(new Type17_IrisBoundaryShapeCode(node,RecordType,FieldNumber));
+                else if (node.FullyQualifiedName() ==
+                    Type17_ImageFeatureVertexQuantity.Info.FullyQualifiedElementName)
+                    Elements.Add(new Type17_ImageFeatureVertexQuantity(node,RecordType,FieldNumber));
+                else if (node.FullyQualifiedName() ==
+                    Type17_ImageFeatureVertex.Info.FullyQualifiedElementName)
+                    Elements.Add(new Type17_ImageFeatureVertex(node,RecordType,FieldNumber));
+
+                else if (node.FullyQualifiedName() != SharedConstants.CommentId)
+                    Elements.Add(new UndefinedElement(node, Info,RecordType));
+        }
+    }
+}

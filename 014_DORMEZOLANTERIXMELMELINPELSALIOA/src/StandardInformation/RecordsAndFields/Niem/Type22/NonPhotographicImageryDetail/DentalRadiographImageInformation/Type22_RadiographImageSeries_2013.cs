@@ -1,0 +1,55 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type22;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type4.ImageryEncoding_Attributes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type22.NonPhotographicImageryDetail.DentalRadiographImageInformation
+{
+    /// <summary>
+    /// Radiograph image series code. It is one of the mandatory children of the dental radiograph
+    /// information field.
+    /// </summary>
+    [XmlInclude(typeof(Info_22_103_RIS_2013))]
+    public class Type22_RadiographImageSeries_2013 : ValueElement
+    {
+        #region Static Properties
+
+        public static readonly Xml_Information Info =
+            new Xml_Information("RadiographImageSeries", Xml_Namespace.Biom);
+
+        /// <summary>
+        /// Returns a new description object on every read.
+        /// </summary>
+        public override ValueDescriptions ValueDescriptions
+        {
+            get { return new Info_22_103_RIS_2013(); }
+        }
+
+        #endregion Static Properties
+
+        #region Constructors
+
+        /// <summary>
+        /// Default constructor
+        /// </summary>
+        public Type22_RadiographImageSeries_2013()
+        {
+        }
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="root"></param>
+        /// <param name="recType"></param>
+        public Type22_RadiographImageSeries_2013(XElement root, uint recType)
+            : base(root, recType)
+        {
+        }
+
+        #endregion Constructors
+    }
+}

@@ -1,0 +1,62 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type22;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type4.ImageryEncoding_Attributes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type22.NonPhotographicImageryDetail.DentalRadiographImageInformation
+{
+    /// <summary>
+    /// Radiograph size, required exactly once. Both constructors set 1..1 so the rule holds
+    /// whichever one is used.
+    /// </summary>
+    [XmlInclude(typeof(Info_22_103_RGS_2013))]
+    public class Type22_RadiographSize_2013 : ValueElement
+    {
+        #region Static Properties
+
+        public static readonly Xml_Information Info =
+            new Xml_Information("RadiographSize", Xml_Namespace.Biom);
+
+
+        /// <summary>
+        /// Returns a new description object on every read.
+        /// </summary>
+        public override ValueDescriptions ValueDescriptions
+        {
+            get { return new Info_22_103_RGS_2013(); }
+        }
+
+        #endregion Static Properties
+
+        #region Constructors
+
+        /// <summary>
+        /// Default constructor
+        /// </summary>
+        public Type22_RadiographSize_2013()
+        {
+            // The same cardinality is repeated in the run-time constructor below; keep the two in
+            // step.
+            CardinalityMin = 1;
+            CardinalityMax = 1;
+        }
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="root"></param>
+        /// <param name="recType"></param>
+        public Type22_RadiographSize_2013(XElement root, uint recType)
+            : base(root, recType)
+        {
+            CardinalityMin = 1;
+            CardinalityMax = 1;
+        }
+
+        #endregion Constructors
+    }
+}

@@ -1,0 +1,53 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type22;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type22.NonPhotographicImageryDetail.NonPhotographicImageryCommentText_2013
+{
+    /// <summary>
+    /// Comment text for non-photographic imagery. Its values are described by Info_22_020_COM_2013.
+    /// </summary>
+    [XmlInclude(typeof(Info_22_020_COM_2013))]
+    public class Type22_NonPhotographicImageryCommentText_2013 : ValueElement
+    {
+        #region Static Properties
+
+        public static readonly Xml_Information Info =
+            new Xml_Information("NonPhotographicImageryCommentText", Xml_Namespace.Biom);
+
+        /// <summary>
+        /// Returns a new description object on every read.
+        /// </summary>
+        public override ValueDescriptions ValueDescriptions
+        {
+            get { return new Info_22_020_COM_2013(); }
+        }
+
+        #endregion Static Properties
+
+        #region Constructors
+
+        /// <summary>
+        /// Default constructor
+        /// </summary>
+        public Type22_NonPhotographicImageryCommentText_2013()
+        {
+        }
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="root"></param>
+        /// <param name="recType"></param>
+        public Type22_NonPhotographicImageryCommentText_2013(XElement root, uint recType)
+            : base(root, recType)
+        {
+        }
+
+        #endregion Constructors
+    }
+}

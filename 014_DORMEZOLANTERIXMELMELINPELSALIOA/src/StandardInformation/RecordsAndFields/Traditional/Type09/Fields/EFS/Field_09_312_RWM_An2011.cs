@@ -1,0 +1,59 @@
+using System.Linq;
+using System.Xml.Serialization;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
+
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields.EFS
+{
+    /// <summary>
+    /// RWM has the same layout as RQM and RFM: one value per subfield, with each subfield typed by
+    /// its position.
+    /// </summary>
+    [XmlInclude(typeof (SubField_09_312_RWM_An2011))]
+    public class Field_09_312_RWM_An2011 : TaggedField
+    {
+        public Field_09_312_RWM_An2011()
+        {
+        }
+
+        public Field_09_312_RWM_An2011(TaggedField baseField)
+            : base(baseField)
+        {
+            ContentDescription = "EFS Ridge Wavelength Map";
+            Mnemonic = "RWM";
+            CondCode = eCondition.ii;
+            Structure = eFieldStructure.AllSubfields;
+            RefineSubFields();
+        }
+
+        public override bool ProperShape
+        {
+            // The 2011 limit is 1 to 50001 subfields. The 2013 subclass lowers it to 50000.
+            get { return FieldLevelTester.ProperShapeSubFieldsRepeatingValues(this, 1, 50001); }
+        }
+
+        public virtual void RefineSubFields()
+        {
+            for (var i = 0; i < SubFields.Count; i++)
+            {
+                SubFields[i] = new SubField_09_312_RWM_An2011(SubFields[i], (uint) i);
+            }
+        }
+
+        public override void Test()
+        {
+            base.Test();
+            Results.Add(TraditionalCts.FieldLevelTester.SubFieldCountRange(this, 1, 50001));
+            if (!ProperShape) return; // Don't bother if out of shape.
+
+            foreach (var sf in SubFields.Where(sf => sf is ValueSubField).Cast<ValueSubField>())
+            {
+                sf.Test();
+            }
+        }
+    }
+}

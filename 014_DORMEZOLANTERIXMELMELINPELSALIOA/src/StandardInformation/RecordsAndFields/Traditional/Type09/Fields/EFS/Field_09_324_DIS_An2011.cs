@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+
+using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields.EFS
+{
+    /// <summary>
+    /// Includes the item subclass assigned to slot 1 and the descriptions for slots 0 and 2, for
+    /// XML serialization.
+    /// </summary>
+    [XmlInclude(typeof(InfoItem_09_324_DFP_An2011))]
+    [XmlInclude(typeof(Info_09_324_DFC_2011))]
+    [XmlInclude(typeof(Info_09_324_DIT_2011))]
+    public class Field_09_324_DIS_An2011 : TaggedField
+    {
+        public Field_09_324_DIS_An2011() { ; }
+
+        /// <summary>
+        /// Sets the metadata and attaches descriptions to any items copied from the base field.
+        /// </summary>
+        public Field_09_324_DIS_An2011(TaggedField baseField) : base(baseField)
+        {
+            ContentDescription = "EFS Distinctive Features";
+            Mnemonic           = "DIS";
+            CondCode           = eCondition.Mandatory;
+            Structure          = eFieldStructure.Variable;
+
+            RefineInfoItems();
+        }
+
+        /// <summary>
+        /// Requires exactly 3 items per sub-field, even though the count test also accepts 2. A
+        /// sub-field with 2 items passes that count check but skips the item tests.
+        /// </summary>
+        public override bool ProperShape
+        {
+            get { return SubFields.Count >= 1 && SubFields.Count <= 99 && SubFields.ToList().All(sf => sf.InformationItems.Count == 3); }
+        }
+
+        public override void Test()
+        {
+            RefineInfoItems();
+            base.Test();
+            Results.Add(FieldLevelTester.SubFieldCountRange(this, 1, 99));
+            // The argument lists 2 and 3 as accepted item counts per sub-field.
+            SubFieldLevelTester.InfoItemCountMandatoryAndOptionalAllSubfields(this, 4, new List<uint> { 2, 3 });
+            if (!ProperShape) return;
+            TestInfoItems();
+        }
+
+        /// <summary>
+        /// Private, so derived classes cannot change this mapping.
+        /// </summary>
+        private void RefineInfoItems()
+        {
+            foreach (SubField subField in SubFields.ToList())
+            {
+                if (SubFieldUtilities.InfoItemTagPresent(subField, 0))
+                    subField.InformationItems[0] = new InformationItem(subField.InformationItems[0], new Info_09_324_DIT_2011());
+
+                // Unlike the other slots, this one is replaced by a new item rather than wrapped
+                // around the existing one, so the item it replaces is not passed to the new
+                // object.
+                if (SubFieldUtilities.InfoItemTagPresent(subField, 1))
+                    subField.InformationItems[1] = new InfoItem_09_324_DFP_An2011();
+
+                if (SubFieldUtilities.InfoItemTagPresent(subField, 2))
+                    subField.InformationItems[2] = new InformationItem(subField.InformationItems[2], new Info_09_324_DFC_2011());
+            }
+        }
+    }
+}

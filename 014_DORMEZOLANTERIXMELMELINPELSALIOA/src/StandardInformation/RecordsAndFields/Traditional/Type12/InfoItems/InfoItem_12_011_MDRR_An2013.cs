@@ -1,0 +1,27 @@
+using System.Xml.Serialization;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type12;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type12.InfoItems {
+	/// <summary>
+	/// Registers Info_12_011_MDRR_2013 with XmlSerializer for items read back from XML.
+	/// </summary>
+	[XmlInclude(typeof(Info_12_011_MDRR_2013))]
+	public class InfoItem_12_011_MDRR_An2013 : InformationItem {
+		#region Constructors
+		public InfoItem_12_011_MDRR_An2013() : base() { }
+		public InfoItem_12_011_MDRR_An2013(IInformationItem baseInfoItem) : base(baseInfoItem, new Info_12_011_MDRR_2013()) { }
+		#endregion
+
+		public override ValueDescriptions ValueDescriptions { get { return new Info_12_011_MDRR_2013(); } }
+
+		public override void Test() {
+			base.Test();
+			// Only the date-offset check is added here. All other checks come from the base Test.
+			Results.Add(ValueContainerTester.TestValidDateOffset(this));
+		}
+	}
+}

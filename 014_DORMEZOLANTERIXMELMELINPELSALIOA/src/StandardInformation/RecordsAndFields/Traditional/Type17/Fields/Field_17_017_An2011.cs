@@ -1,0 +1,25 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type17;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Common.Fields;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type17.Fields
+{
+    /// <summary>
+    /// Field 17.017 reuses the content and tests of the common 903 field with no changes.
+    /// </summary>
+    public class Field_17_017_An2011 : Field_XX_903_An2011
+    {
+        #region Constructors
+        public Field_17_017_An2011() : base()
+        {
+        }
+        public Field_17_017_An2011(TaggedField baseField) : base(baseField)
+        {
+        }
+
+        #endregion Constructors
+    }
+}

@@ -1,0 +1,60 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueTests;
+using System.Xml.Serialization;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Interfaces;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Common
+{
+	/// <summary>
+	/// Describes the mandatory SER item of field 904. MOD and MAK use the same field number, and
+	/// only Mnemonic and ContentDescription differ among the three.
+	/// </summary>
+	public class Info_XX_904_SER_2011 : ValueDescriptions
+	{
+		public Info_XX_904_SER_2011()
+		{
+		}
+		public Info_XX_904_SER_2011(uint recordType)
+		{
+			RecType = recordType;
+		}
+        /// <summary>
+        /// This property is left out of XML, so deserialization and the parameterless constructor
+        /// both leave RecordType 0.
+        /// </summary>
+        [XmlIgnore]
+        private uint RecType { get; set; }
+		public override CharacterConstraints CharFormat
+		{
+			// Each read returns a new constraint object, allowing 1 to 50 Unicode characters.
+			get { return new CharacterConstraints(1, 50, new Unicode()); }
+		}
+		public override ValueConstraints ValueConstraints
+		{
+			get { return new ValueConstraints(eValueType.String, new Opaque()); }
+		}
+		public override string Mnemonic
+		{
+			get { return "SER"; }
+		}
+		public override eCondition CondCode
+		{
+			get { return eCondition.Mandatory; }
+		}
+		public override string ContentDescription
+		{
+			get { return "Serial Number"; }
+		}
+		public override uint FieldNumber
+		{
+			get { return 904; }
+		}
+		public override uint RecordType
+		{
+			get { return RecType; }
+		}
+	}
+}

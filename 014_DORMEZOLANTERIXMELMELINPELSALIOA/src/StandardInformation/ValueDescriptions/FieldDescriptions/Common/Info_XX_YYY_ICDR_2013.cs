@@ -1,0 +1,71 @@
+using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueTests;
+using System.Xml.Serialization;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Common
+{
+    /// <summary>
+    /// Image capture date range estimate. It is optional, with record type and field number set at
+    /// construction.
+    /// </summary>
+    public class Info_XX_YYY_ICDR_2013 : ValueDescriptions
+    {
+        /// <summary>
+        /// Protected so derived descriptions can read or set the stored numbers.
+        /// </summary>
+        uint recType;
+        [XmlIgnore()]
+        protected uint RecType { get { return recType; } set { recType = value; } }
+        uint fieldNum;
+        [XmlIgnore()]
+        protected uint FieldNum { get { return fieldNum; } set { fieldNum = value; } }
+
+        /// <summary>
+        /// The parameterless form leaves both numbers at 0 unless a subclass overrides the
+        /// properties that report them.
+        /// </summary>
+        public Info_XX_YYY_ICDR_2013() { }
+        public Info_XX_YYY_ICDR_2013(uint recordType, uint fieldNum) { RecType = recordType; FieldNum = fieldNum; }
+
+        public override CharacterConstraints.CharacterConstraints CharFormat
+        {
+            // Two to nine characters from the Alphanumeric_An2K13 set.
+            get { return new DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterConstraints(2, 9, new StandardInformation.ValueDescriptions.CharacterConstraints.CharacterTypes.Alphanumeric_An2K13()); }
+        }
+
+        public override ValueConstraints.ValueConstraints ValueConstraints
+        {
+            // No list or range is given here. The value is checked only by the Complex test.
+            get { return new ValueConstraints.ValueConstraints(eValueType.String, new ValueConstraints.ValueTests.Complex()); }
+        }
+
+        public override string Mnemonic
+        {
+            get { return "ICDR"; }
+        }
+
+        public override eCondition CondCode
+        {
+            get { return eCondition.Optional; }
+        }
+
+        public override string ContentDescription
+        {
+            get { return "Image Capture Date Range Estimate"; }
+        }
+
+        public override uint FieldNumber
+        {
+            get { return FieldNum; }
+        }
+
+        public override uint RecordType
+        {
+            get { return RecType; }
+        }
+    }
+}

@@ -1,0 +1,96 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueTests;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Type01
+{
+    /// <summary>
+    /// This class creates an object that encapsulates the Expected Value Details associated
+    /// with Type-01 Record Information Item Number (1.016) APN.
+    /// </summary>
+
+    public class Info_01_016_APN_2011 : ValueDescriptions
+    {
+        #region Character Format
+
+        public override CharacterConstraints.CharacterConstraints CharFormat
+        {
+            get
+            {
+                // One or more printable ASCII characters are required. The null second bound gives
+                // no maximum length.
+                return new CharacterConstraints.CharacterConstraints(1, null, new AsciiPrintable());
+            }
+        }
+
+        #endregion
+
+        #region Value Constraints
+
+        public override ValueConstraints.ValueConstraints ValueConstraints
+        {
+            get
+            {
+                // The value is an Opaque string. No list of profile names is checked by this
+                // description.
+                return new ValueConstraints.ValueConstraints(eValueType.String, new Opaque());
+            }
+        }
+
+        #endregion
+
+        #region Mnemonic
+
+        public override string Mnemonic
+        {
+            get { return "APN"; }
+        }
+
+        #endregion
+
+        #region Condition Code
+
+        public override eCondition CondCode
+        {
+            // This field is Mandatory in record type 1.
+            get { return eCondition.Mandatory; }
+        }
+
+        #endregion
+
+        #region Content Description
+
+        public override string ContentDescription
+        {
+            get { return "Application Profile Name"; }
+        }
+
+        #endregion
+
+        #region Field Number
+
+        public override uint FieldNumber
+        {
+            // Field 16 is used only by this description among the ones in this set. Changing it
+            // would move the checks to a different field.
+            get { return 16; }
+        }
+
+        #endregion
+
+        #region Record Type
+
+        public override uint RecordType
+        {
+            get { return 1; }
+        }
+
+        #endregion
+
+        #region APPLICATION SPECIFIC VALUES
+
+        #endregion
+    }
+}

@@ -1,0 +1,29 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueTests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Common;
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Type09
+{
+    /// <summary>
+    /// Overrides only the description, field number and record type. The format, value test,
+    /// mnemonic and condition are inherited through Info_XX_007_VLL_2011, so edits there also reach
+    /// field 9.129.
+    /// </summary>
+    public class Info_09_129_VLL_2011 : Info_XX_007_VLL_2011
+    {
+        public override string ContentDescription
+        {
+            get { return "M1 Vertical Line Length"; }
+        }
+        public override uint FieldNumber
+        {
+            get { return 129; }
+        }
+        public override uint RecordType
+        {
+            get { return 9; }
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueTests;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Type09
+{
+   /// <summary>
+   /// Optional direction uncertainty for a core in field 9.320, carried alongside the CDI
+   /// direction.
+   /// </summary>
+   public class Info_09_320_DUY_2011 : ValueDescriptions
+      {
+      public override CharacterConstraints.CharacterConstraints CharFormat
+         {
+         get
+            {
+            return new CharacterConstraints.CharacterConstraints(1, 3, new Numeric());
+            }
+         }
+      public override ValueConstraints.ValueConstraints ValueConstraints
+         {
+         get
+            {
+            // Uncertainty tops out at 180, half of the 0 to 359 direction range. Values from 181
+            // to 999 fit the three-digit width and are rejected only by this range.
+            return new ValueConstraints.ValueConstraints
+               (eValueType.NonNegativeInteger, new InclusiveRange("0", "180"));
+            }
+         }
+      public override string Mnemonic => "DUY";
+
+      public override eCondition CondCode => eCondition.Optional;
+
+      public override string ContentDescription => "Direction Uncertainty";
+
+      public override uint FieldNumber => 320;
+
+      public override uint RecordType => 9;
+      }
+   }

@@ -1,0 +1,42 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueTests;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Type09
+{
+   /// <summary>
+   /// Optional upward direction of a delta in field 9.321. It is limited to one to three numeric
+   /// characters.
+   /// </summary>
+   public  class Info_09_321_DUP_2011 : ValueDescriptions
+      {
+      public override CharacterConstraints.CharacterConstraints CharFormat
+         {
+         get
+            {
+            return new CharacterConstraints.CharacterConstraints(1, 3, new Numeric());
+            }
+         }
+      public override ValueConstraints.ValueConstraints ValueConstraints
+         {
+         get
+            {
+            // This uses the same 0 to 359 limit as DLF and DRT, so a value such as 360 is rejected
+            // by all three delta direction descriptions.
+            return new ValueConstraints.ValueConstraints
+               (eValueType.NonNegativeInteger, new InclusiveRange("0", "359"));
+            }
+         }
+      public override string Mnemonic => "DUP";
+
+      public override eCondition CondCode => eCondition.Optional;
+
+      public override string ContentDescription => "Direction Up";
+
+      public override uint FieldNumber => 321;
+
+      public override uint RecordType => 9;
+      }
+   }

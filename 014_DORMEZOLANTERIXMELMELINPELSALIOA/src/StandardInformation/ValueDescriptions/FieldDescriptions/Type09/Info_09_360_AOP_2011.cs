@@ -1,0 +1,80 @@
+using System;
+using System.Runtime.CompilerServices;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueTests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Type09
+{
+    using CharacterConstraints = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterConstraints;
+    using ValueConstraints = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueConstraints;
+
+    /// <summary>
+    /// Closed-path polygon subfield of field 360, record type 9. It shares the character rule and
+    /// the Complex test with LQP of field 357.
+    /// </summary>
+    public class Info_09_360_AOP_2011 : ValueDescriptions
+    {
+        public override CharacterConstraints CharFormat
+        {
+            get
+            {
+                // Digits plus the two listed extra byte values, 11 to 1188 characters long.
+                return new CharacterConstraints(11, 1188, new NumericSpecial(new Byte[] { 44, 45 }));
+            }
+        }
+
+        public override ValueConstraints ValueConstraints
+        {
+            get
+            {
+                return new ValueConstraints(eValueType.PositiveInteger, new Complex());
+            }
+        }
+
+        public override String Mnemonic
+        {
+            get
+            {
+                return "AOP";
+            }
+        }
+
+        public override eCondition CondCode
+        {
+            get
+            {
+                // Mandatory: a field 360 entry without this polygon does not conform. The polygon
+                // in LQP, by contrast, may be left out.
+                return eCondition.Mandatory;
+            }
+        }
+
+        public override String ContentDescription
+        {
+            get
+            {
+                return "Polygon (closed path)";
+            }
+        }
+
+        public override UInt32 FieldNumber
+        {
+            get
+            {
+                return 360;
+            }
+        }
+
+        public override UInt32 RecordType
+        {
+            get
+            {
+                return 9;
+            }
+        }
+    }
+}

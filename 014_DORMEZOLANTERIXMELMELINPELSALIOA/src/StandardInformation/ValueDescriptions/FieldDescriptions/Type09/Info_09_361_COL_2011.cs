@@ -1,0 +1,81 @@
+using System;
+using System.Runtime.CompilerServices;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueTests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Type09
+{
+    using CharacterConstraints = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterConstraints;
+    using ValueConstraints = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueConstraints;
+
+    /// <summary>
+    /// Label subfield of field 361, record type 9.
+    /// </summary>
+    public class Info_09_361_COL_2011 : ValueDescriptions
+    {
+        public override CharacterConstraints CharFormat
+        {
+            get
+            {
+                // Letters or digits, 1 to 3 characters. For example, "A1" passes, while "A-1"
+                // fails on the hyphen.
+                return new CharacterConstraints(1, 3, new Alphanumeric());
+            }
+        }
+
+        public override ValueConstraints ValueConstraints
+        {
+            get
+            {
+                // Unlike TOC, no table or range applies here, so any label that meets the
+                // character rule is accepted.
+                return new ValueConstraints(eValueType.String, new Opaque());
+            }
+        }
+
+        public override String Mnemonic
+        {
+            get
+            {
+                return "COL";
+            }
+        }
+
+        public override eCondition CondCode
+        {
+            get
+            {
+                // Mandatory, so each entry of field 361 needs a label.
+                return eCondition.Mandatory;
+            }
+        }
+
+        public override String ContentDescription
+        {
+            get
+            {
+                return "Label";
+            }
+        }
+
+        public override UInt32 FieldNumber
+        {
+            get
+            {
+                return 361;
+            }
+        }
+
+        public override UInt32 RecordType
+        {
+            get
+            {
+                return 9;
+            }
+        }
+    }
+}

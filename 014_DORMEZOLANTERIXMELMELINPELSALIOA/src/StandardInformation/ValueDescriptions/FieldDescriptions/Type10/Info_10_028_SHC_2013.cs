@@ -1,0 +1,29 @@
+using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueTests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using System.Xml.Serialization;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Type10
+{
+    /// <summary>
+    /// Hair colour checked against the 2013 table. The three-letter format, condition and numbering
+    /// are inherited unchanged.
+    /// </summary>
+    public class Info_10_028_SHC_2013 : Info_10_028_SHC_2011
+    {
+        public Info_10_028_SHC_2013() { }
+
+        /// <summary>
+        /// Only this constraint differs from the 2011 class, and the string value type is restated
+        /// with it.
+        /// </summary>
+        public override ValueConstraints.ValueConstraints ValueConstraints
+        {
+            get { return new ValueConstraints.ValueConstraints(eValueType.String, new ValueConstraints.ValueTests.MemberOfTable<string>(AnsiPelsalioTables2013.TableHairColorCodes, true, true)); }
+        }
+    }
+}

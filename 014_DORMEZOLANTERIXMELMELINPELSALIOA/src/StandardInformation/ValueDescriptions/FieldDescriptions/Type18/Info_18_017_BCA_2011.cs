@@ -1,0 +1,74 @@
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Type18
+{
+    /// <summary>
+    /// Shares field 17 of record type 18 with the BCG, BCC and BCT classes, which carry the same
+    /// length and value rules. Only Mnemonic and ContentDescription differ.
+    /// </summary>
+    public class Info_18_017_BCA_2011 : ValueDescriptions
+    {
+        #region Inherited Members
+
+        public override StandardInformation.ValueDescriptions.CharacterConstraints.CharacterConstraints
+                                CharFormat
+        {
+            get
+            {
+                // One or two digits, so the text can run from "0" to "99" before the value test is
+                // applied.
+                return new StandardInformation.ValueDescriptions.CharacterConstraints.CharacterConstraints(
+                                1,
+                                2,
+                                new StandardInformation.ValueDescriptions.CharacterConstraints.CharacterTypes.Numeric());
+            }
+        }
+
+        public override StandardInformation.ValueDescriptions.ValueConstraints.ValueConstraints
+                                ValueConstraints
+        {
+            get
+            {
+                // GreaterThan "0" rules out zero and leaves 1 to 99. "0" and "00" pass the
+                // character check but fail here.
+                return new StandardInformation.ValueDescriptions.ValueConstraints.ValueConstraints(
+                                Enumerations.eValueType.PositiveInteger,
+                                new StandardInformation.ValueDescriptions.ValueConstraints.ValueTests.GreaterThan(
+                                    "0"));
+            }
+        }
+
+        public override string Mnemonic
+        {
+            get { return "BCA"; }
+        }
+
+        #endregion Inherited Members
+
+        #region Informational Members
+
+        public override Enumerations.eCondition
+                                CondCode
+        {
+            get { return Enumerations.eCondition.Mandatory; }
+        }
+
+        public override string
+                                ContentDescription
+        {
+            get { return "Base Composition A Length"; }
+        }
+
+        public override uint
+                                FieldNumber
+        {
+            get { return 17; }
+        }
+
+        public override uint
+                                RecordType
+        {
+            get { return 18; }
+        }
+
+        #endregion Informational Members
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Interfaces;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.PositionDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueTests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Type20
+{
+    /// <summary>
+    /// Describes the time index end of field 20.019. It is mandatory, and leading zeros are
+    /// allowed, so a value that starts with 0 is not rejected for that reason.
+    /// </summary>
+    public class Info_20_019_TIE_2011 : ValueDescriptions
+    {
+        /// <summary>
+        /// Gets the CharFormat that defines the value's character constraints for the field.
+        /// </summary>
+        public override CharacterConstraints CharFormat
+        {
+            get
+            {
+                // Requires exactly 12 characters. Only digits and the two extra byte values listed
+                // are allowed. Any shorter or longer value fails the size check before the pattern
+                // is used.
+                return new CharacterConstraints(MinSize: 12,
+                                                MaxSize: 12,
+                                                CharacterType: new NumericSpecial(AdditionalChars: new Byte[] { 0x3A, 0x2E }));
+            }
+        }
+
+        /// <summary>
+        /// Gets the ValueConstraints that defines the value's constraints, if any, beyond its character constraints.
+        /// </summary>
+        public override ValueConstraints ValueConstraints
+        {
+            get
+            {
+                // The pattern and its description come from RegExTests under names keyed to
+                // 20_019_TIE. The record 21 time indexes use their own entries, so editing this
+                // pair does not change them.
+                RegExTests r = new RegExTests();
+                // The value must satisfy both the fixed-length character rule above and this
+                // regular expression.
+                return new ValueConstraints(eValueType.String,
+                                            new RegEx(regExPattern: r.regex_20_019_TIE,
+                                                      Description: r.desc_20_019_TIE));
+            }
+        }
+
+        /// <summary>
+        /// Gets the field's twoDigitFieldMneumonic.
+        /// </summary>
+        public override string Mnemonic { get { return "TIE"; } }
+
+        /// <summary>
+        /// Gets the field's Condition Code (1: Mandatory, 2: Conditional, 3: Dependent, 4: Optional).
+        /// </summary>
+        public override eCondition CondCode { get { return eCondition.Mandatory; } }
+
+        /// <summary>
+        /// Gets the field's content description.
+        /// </summary>
+        public override string ContentDescription { get { return "Time Index End"; } }
+
+        /// <summary>
+        /// Gets the Field Number
+        /// </summary>
+        public override UInt32 FieldNumber { get { return 19; } }
+
+        /// <summary>
+        /// Gets the Record Type
+        /// </summary>
+        public override UInt32 RecordType { get { return 20; } }
+
+        /// <summary>
+        /// Gets a value indicating whether the first character can be a leading 0x30, which is a 0 ("zero").
+        /// </summary>
+        public override bool AllowLeadingZeros { get { return true; } }
+    }
+}

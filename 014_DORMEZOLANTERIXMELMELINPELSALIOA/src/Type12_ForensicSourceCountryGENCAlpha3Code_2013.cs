@@ -1,0 +1,35 @@
+using System.Xml.Linq;
+using System.Xml.Serialization;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type12;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type12.
+   ForensicDentalOralDetail.ForensicDentalSetting
+{
+   /// <summary>
+   /// Holds a GENC alpha-3 country code. It counts toward the one-country-code limit of the
+   /// enclosing setting.
+   /// </summary>
+   [XmlInclude(typeof(Info_12_003_FSCC_Niem_GencA3_2013))]
+   public class Type12_ForensicSourceCountryGENCAlpha3Code_2013 : ValueElement
+   {
+      public new static readonly Xml_Information Info = new Xml_Information("ForensicSourceCountryGENCAlpha3Code");
+
+      public Type12_ForensicSourceCountryGENCAlpha3Code_2013()
+      {
+      }
+
+      public Type12_ForensicSourceCountryGENCAlpha3Code_2013(XElement root, uint recType)
+         : base(root, recType)
+      {
+      }
+
+      public override ValueDescriptions ValueDescriptions
+      {
+         // A new description object is built on every access.
+         get { return new Info_12_003_FSCC_Niem_GencA3_2013(); }
+      }
+   }
+}

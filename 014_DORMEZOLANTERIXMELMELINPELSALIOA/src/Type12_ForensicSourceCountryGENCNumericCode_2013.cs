@@ -1,0 +1,39 @@
+using System.Xml.Linq;
+using System.Xml.Serialization;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type12;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type12.
+   ForensicDentalOralDetail.ForensicDentalSetting
+{
+   /// <summary>
+   /// Holds a GENC numeric country code. The permitted values come from the description class
+   /// returned below.
+   /// </summary>
+   [XmlInclude(typeof(Info_12_003_FSCC_Niem_GencNum_2013))]
+   public class Type12_ForensicSourceCountryGENCNumericCode_2013 : ValueElement
+   {
+      /// <summary>
+      /// Element name matched by ForensicDentalSetting.Refine, where this form also adds to
+      /// CountryCodeCount.
+      /// </summary>
+      public new static readonly Xml_Information Info = new Xml_Information("ForensicSourceCountryGENCNumericCode");
+
+      public Type12_ForensicSourceCountryGENCNumericCode_2013()
+      {
+      }
+
+      public Type12_ForensicSourceCountryGENCNumericCode_2013(XElement root, uint recType)
+         : base(root, recType)
+      {
+      }
+
+      public override ValueDescriptions ValueDescriptions
+      {
+         // A new description object is built on every access.
+         get { return new Info_12_003_FSCC_Niem_GencNum_2013(); }
+      }
+   }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Helpers
+{
+    /// <summary>
+    /// Reads well-known properties by name so callers can handle record types that share no common
+    /// interface.
+    /// </summary>
+    public static class ReflectionHelpers
+    {
+        public static IEnumerable<Field> GetFields(object obj)
+        {
+            return GetPropertyValue<IEnumerable<Field>>(obj, "Fields")
+                ?? Array.Empty<Field>();
+        }
+
+        public static string GetName(object obj)
+        {
+            return GetPropertyValue<string>(obj, "Name") ?? string.Empty;
+        }
+
+        /// <summary>
+        /// Returns null when obj is null, when the property is missing, or when its value is not a
+        /// T. propertyName must not be null.
+        /// </summary>
+        public static T? GetPropertyValue<T>(object obj, string propertyName) where T : class
+        {
+            ArgumentNullException.ThrowIfNull(propertyName);
+
+            // GetProperty throws AmbiguousMatchException when more than one property has this
+            // name, for example through hiding with new.
+            var propInfo = obj?.GetType().GetProperty(propertyName);
+            return propInfo?.GetValue(obj) as T;
+        }
+
+        public static object? GetPropertyValueUntyped(object obj, string propertyName)
+        {
+            ArgumentNullException.ThrowIfNull(propertyName);
+
+            return obj?.GetType().GetProperty(propertyName)?.GetValue(obj);
+        }
+
+        public static IEnumerable? GetResults(object obj)
+        {
+            return GetPropertyValue<IEnumerable>(obj, "Results");
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Header
+{
+    /// <summary>
+    /// Field 5: Capture Device ID
+    /// Version Number: ANSI/INCITS 381-2004
+    /// </summary>
+    public class CaptureDeviceID : Field
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public CaptureDeviceID()
+        {
+            // Name of the Field
+            FieldName = "Capture Device ID";
+
+            // Minimum Length
+            MinLength = 2u;
+
+            // Maximum Length
+            MaxLength = 2u;
+
+            // Special Type
+            SpecialType = eSpecial.Undefined;
+        }
+
+        /// <summary>
+        /// Constructor that seeds with data
+        /// </summary>
+        /// <param name="data">Byte array containing a buffer of data</param>
+        /// <param name="index">Zero based index where Field resides within the buffer</param>
+        public CaptureDeviceID(byte[] data, ulong index)
+            : this()
+        {
+            Data = Parse(data, index);
+        }
+
+        public override void Test()
+        {
+            base.Test();
+
+            if (OverrideData != null) { }
+
+            else
+            {
+                Results.Add(Value());
+            }
+        }
+
+        private Result Value()
+        {
+            return AssertTest.Opaque(eLevel.Shall,
+                                     "Assertion 5: Values not Present in Standard",
+                                     "");
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Representation
+{
+    /// <summary>
+    /// Field 28: Vertical Line Length
+    /// Version Number: ANSI/INCITS 381-2004
+    /// </summary>
+    public class VerticalLineLength : Field
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public VerticalLineLength()
+        {
+            // Name of the Field
+            FieldName = "Vertical Line Length";
+
+            // Minimum Length
+            MinLength = 2u;
+
+            // Maximum Length
+            MaxLength = 2u;
+
+            // Special Type
+            SpecialType = eSpecial.Deprecated;
+        }
+
+        /// <summary>
+        /// Constructor that seeds with data
+        /// </summary>
+        /// <param name="data">Byte array containing a buffer of data</param>
+        /// <param name="index">Zero based index where Field resides within the buffer</param>
+        public VerticalLineLength(byte[] data, ulong index)
+            : this()
+        {
+            Data = Parse(data, index);
+        }
+
+        public override void Test()
+        {
+            base.Test();
+
+            if (OverrideData != null) { }
+
+            else
+            {
+                Results.Add(Value());
+            }
+        }
+
+        private Result Value()
+        {
+            return AssertTest.GreaterThanEqual(eLevel.Shall,
+                                    "Assertion 28: Value",
+                                    Data,
+                                    0u);
+        }
+    }
+}

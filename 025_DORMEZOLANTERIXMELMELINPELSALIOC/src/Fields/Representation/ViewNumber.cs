@@ -1,0 +1,71 @@
+using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Representation
+{
+    /// <summary>
+    /// Field 24: View Number
+    /// Version Number: ANSI/INCITS 381-2004
+    /// </summary>
+    public class ViewNumber : Field
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public ViewNumber()
+        {
+            // Name of the Field
+            FieldName = "View Number";
+
+            // Minimum Length
+            MinLength = 1u;
+
+            // Maximum Length
+            MaxLength = 1u;
+
+            // Special Type
+            SpecialType = eSpecial.Undefined;
+        }
+
+        /// <summary>
+        /// Constructor that seeds with data
+        /// </summary>
+        /// <param name="data">Byte array containing a buffer of data</param>
+        /// <param name="index">Zero based index where Field resides within the buffer</param>
+        public ViewNumber(byte[] data, ulong index)
+            : this()
+        {
+            Data = Parse(data, index);
+        }
+
+        public override void Test()
+        {
+            base.Test();
+
+            if (OverrideData != null) { }
+
+            else
+            {
+                Results.Add(Value());
+            }
+        }
+
+        private Result Value()
+        {
+            return AssertTest.GreaterThanEqual(eLevel.Shall,
+                                    "Assertion 24: Value",
+                                    Data,
+                                    1u);
+        }
+
+        public override void GetTemplate()
+        {
+            Data = new byte[] { 1 };
+        }
+
+    }
+}

@@ -1,0 +1,94 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Globals;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Header
+{
+    /// <summary>
+    /// Class <c>VersionNumber</c>.
+    /// </summary>
+    public class VersionNumber : Field
+    {
+        #region Fields
+
+        /// <summary>
+        /// The version must match these four bytes exactly. AutoFix and Value share this array.
+        /// </summary>
+        private readonly byte[] _valid = [0x30, 0x31, 0x30, 0x00];
+        #endregion
+
+        #region Constructors and Destructors
+
+        /// <summary>
+        /// <c>Constructor</c> for <c>VersionNumber</c> to initialize CTS record.
+        /// </summary>
+        public VersionNumber()
+        {
+            // The version is always four bytes, which matches the valid array.
+            FieldName = "Version Number";
+            MinLength = 4;
+            MaxLength = 4;
+            SpecialType = eSpecial.Other;
+        }
+
+        /// <summary>
+        /// <c>Constructor</c> for <c>VersionNumber</c> to initialize field with parameters.
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="index"></param>
+        public VersionNumber(byte[] data, ulong index = 0) : this() { Data = Parse(data, index); }
+        #endregion
+
+        #region Methods
+
+        /// <inheritdoc/>
+        public override void AutoFix()
+        {
+            // This assigns the shared array itself, not a copy.
+            Data = _valid;
+        }
+
+        /// <inheritdoc/>
+        public override void GetTemplate()
+        {
+            // The template reuses AutoFix, so new records carry the expected version.
+            AutoFix();
+        }
+
+        /// <inheritdoc/>
+        public override void Test()
+        {
+            // The base checks always run first.
+            base.Test();
+
+            // An override skips the exact-match check.
+            if (OverrideData != null) 
+                return;
+
+            // This passes only when all four bytes match.
+            Results.Add(Value());
+        }
+
+        /// <summary>
+        /// 	<c>Value</c> method ensures the field value is correct.
+        /// </summary>
+        /// <returns><cref see="Result"/> object to the <cref see="AssertTest.Method(eLevel, string, byte[], ValueType, bool, int?)"/> equality test.</returns>
+        public Result Value()
+        {
+            // This cites base Table 2, row 2.
+            string assertion = ANSI_INCITS_385.GetBaseFormatTable2Assertion(2);
+
+            // Any differing byte fails the comparison.
+            return AssertTest.Equal(
+                level: eLevel.Level1,
+                assertion: assertion,
+                value: Data,
+                equals: _valid,
+                test: true
+            );
+        }
+        #endregion
+    }
+}

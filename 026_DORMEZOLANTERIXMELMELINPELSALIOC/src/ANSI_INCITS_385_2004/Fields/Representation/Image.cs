@@ -1,0 +1,70 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Representation
+{
+    /// <summary>
+    /// Class <c>Image</c>.
+    /// </summary>
+    public class Image : Field
+    {
+        #region Constructors and Destructors
+
+        /// <summary>
+        /// <c>Constructor</c> for <c>Image</c> to initialize CTS record.
+        /// </summary>
+        public Image()
+        {
+            // Image holds the encoded picture bytes. Zero length is allowed.
+            FieldName = "Image";
+            MinLength = 0;
+            // The upper bound is uint.MaxValue minus 32, which leaves room for the other fields
+            // within a 32-bit length.
+            MaxLength = uint.MaxValue - 32;
+            // The Data special type marks this field as the variable-length payload, not a
+            // fixed-size field.
+            SpecialType = eSpecial.Data;
+        }
+        
+        /// <summary>
+        /// <c>Constructor</c> for <c>Image</c> to initialize field with parameters.
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="index"></param>
+        public Image(byte[] data, ulong index = 0) : this() { Data = Parse(data, index); }
+        #endregion
+
+        #region Tests
+
+        /// <inheritdoc/>
+        public override void Test()
+        {
+            // The base checks are the only content validation of the image bytes.
+            base.Test();
+
+            // With an override set, no opaque result is added.
+            if (OverrideData != null) 
+                return;
+
+            // An opaque result is always added, whatever the image holds.
+            Results.Add(Value());
+        }
+
+        /// <summary>
+        /// 	<c>Value</c> method ensures the field value is correct.
+        /// </summary>
+        /// <returns><cref see="Result"/> object to the <cref see="AssertTest.Method(eLevel, string, byte[], ValueType, bool, int?)"/> equality test.</returns>
+        public static Result Value()
+        {
+            // the SDK says this is opaque...
+
+            return AssertTest.Opaque(
+                level: eLevel.Level1, 
+                assertion: "Value",
+                additionalInfo: "");
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,39 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDataAreas.VendorSpecific.Fields
+{
+	public class VendorSpecific : Field
+	{
+		public VendorSpecific()
+		{
+			FieldName = "Vendor Specific Extended Data Area";
+			MinLength = 0;
+			MaxLength = ushort.MaxValue;
+
+			SpecialType = eSpecial.BigEndian;
+		}
+		public VendorSpecific(byte[] data, ulong index, ulong length) : this()
+		{
+			Data = Parse(data, index, length);
+		}
+
+		public override void Test()
+		{
+			base.Test();
+
+			// Skip Test (Override in Use)
+			if (OverrideData != null) { return; }
+
+			Results.Add(Value());
+		}
+
+		private static Result Value()
+		{
+			return AssertTest.Opaque(eLevel.NOTE, "Value", string.Empty);
+		}
+	}
+}

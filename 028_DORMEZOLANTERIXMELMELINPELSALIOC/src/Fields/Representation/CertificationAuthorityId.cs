@@ -1,0 +1,72 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.Fields.Representation;
+
+/// <summary>
+/// This class is a container for the certification authority ID field, section 6.11.3.3, of the
+/// ISO 19794-2 2011 standard.
+/// </summary>
+public class CertificationAuthorityId : Field
+{
+    /// <summary>
+    /// Main constructor for the class.
+    /// </summary>
+    public CertificationAuthorityId()
+    {
+        FieldName = "Certification Authority ID";
+        MinLength = 2;
+        MaxLength = 2;
+        // A two-byte identifier whose name is looked up in the SELNELIO organization table. Unknown
+        // values are still accepted.
+        SpecialType = eSpecial.SpecialValue;
+    }
+
+    /// <summary>
+    /// Main constructor for parsing hex data.
+    /// </summary>
+    /// <param name="data">Main container of binary data.</param>
+    /// <param name="index">Index in array to start reading data.</param>
+    public CertificationAuthorityId(byte[] data, ulong index) : this()
+    {
+        Data = Parse(data, index);
+    }
+
+    /// <summary>
+    /// Provides a value context, if any, to accompany the value.
+    /// </summary>
+    public override string DataValueContext =>
+        SELNELIOMappings.BiometricOrganizations.GetValueOrDefault(NumericValue) ?? "The Value is Unknown.";
+
+    /// <summary>
+    /// Performs the tests for this field.
+    /// </summary>
+    public override void Test()
+    {
+        base.Test();
+
+        // Override data skips the value test.
+        if (OverrideData is not null) return;
+
+        Results.Add(Value());
+    }
+
+    #region Targeted Tests
+
+    /// <summary>
+    /// Validates field according to ISO/IEC 19794-2:2011 standard.
+    /// </summary>
+    /// <returns>Test result.</returns>
+    public static Result Value()
+    {
+        const eLevel level = eLevel.Fatal;
+        var assertName = ISO_IEC_19794_2.GetFormattedAssertion(25) + ": All Values Allowed";
+        // Every value is allowed, so an unlisted authority only changes the displayed text and
+        // never causes a failure.
+        return AssertTest.Opaque(level, assertName);
+    }
+
+    #endregion
+}

@@ -1,0 +1,79 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.Fields.Representation;
+
+/// <summary>
+/// This class is a container for the image spatial sampling rate (horiz) encoding field, section 6.12.5, of the
+/// ISO 19794-2 2011 standard.
+/// </summary>
+public class ImageSpatialSamplingRate_Horiz : Field
+{
+    /// <summary>
+    /// Main constructor for the class.
+    /// </summary>
+    public ImageSpatialSamplingRate_Horiz()
+    {
+        FieldName = "Image Spatial Sampling Rate (Horiz)";
+        MinLength = 2;
+        MaxLength = 2;
+        // A two-byte rate, so the parsed value lies between 0 and 65535.
+        SpecialType = eSpecial.SpecialValue;
+    }
+
+    /// <summary>
+    /// Main constructor for parsing hex data.
+    /// </summary>
+    /// <param name="data">Main container of binary data.</param>
+    /// <param name="index">Index in array to start reading data.</param>
+    public ImageSpatialSamplingRate_Horiz(byte[] data, ulong index) : this()
+    {
+        Data = Parse(data, index);
+    }
+
+    /// <summary>
+    /// Provides a value context, if any, to accompany the value.
+    /// </summary>
+    public override string DataValueContext
+    {
+        get
+        {
+            // The word is singular only when the value is exactly 1, although such a value fails
+            // the range test.
+            var pluralModifier = NumericValue == 1 ? string.Empty : "s";
+            return $"{NumericValue} Horizontal pixel{pluralModifier} per centimeter.";
+        }
+    }
+
+    /// <summary>
+    /// Performs the tests for this field.
+    /// </summary>
+    public override void Test()
+    {
+        base.Test();
+
+        // Override data skips the range test.
+        if (OverrideData is not null) return;
+
+        Results.Add(Value());
+    }
+
+    #region Targeted Tests
+
+    /// <summary>
+    /// Validates field according to ISO/IEC 19794-2:2011 standard.
+    /// </summary>
+    /// <returns>Test result.</returns>
+    private Result Value()
+    {
+        const eLevel level = eLevel.Fatal;
+        var assertName = ISO_IEC_19794_2.GetFormattedAssertion(30) + ": Value Within Range";
+        // Rates below 98 fail. The upper bound is the largest value two bytes can hold, so only
+        // the lower bound can reject a value.
+        return AssertTest.InclusiveRange(level, assertName, Data, 98u, 65535u);
+    }
+
+    #endregion
+}

@@ -1,0 +1,83 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+
+#nullable enable
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.ExtendedDataTypes.SegmentationArea.Fields;
+
+/// <summary>
+/// The Segmentation Quality Score field within all children of this type.
+/// </summary>
+public class SegmentationQualityScore : Field
+{
+    /// <summary>
+    /// Instantiates a Segmentation Quality Score Field.
+    /// </summary>
+    public SegmentationQualityScore()
+    {
+        FieldName = "Segmentation Quality Score";
+        MinLength = 1;
+        MaxLength = 1;
+        SpecialType = eSpecial.List;
+    }
+
+    /// <summary>
+    /// Instantiates a Segmentation Quality Score Field with the given data at the specified index.
+    /// </summary>
+    /// <param name="data">The data that is being parsed.</param>
+    /// <param name="index">The current index of the data.</param>
+    public SegmentationQualityScore(byte[] data, ulong index)
+    {
+        FieldName = "Segmentation Quality Score";
+        MinLength = 1;
+        MaxLength = 1;
+        SpecialType = eSpecial.List;
+
+        Data = Parse(data, index);
+    }
+
+    /// <inheritdoc/>
+    public override string DataValueContext
+    {
+        get
+        {
+            // 254 and 255 are special markers and are checked before the numeric description.
+            if (NumericValue == 254)
+                return "Special Case: Quality Not Reported.";
+
+            if (NumericValue == 255)
+                return "Special Case: Failed Attempt to calculate quality score.";
+
+            return $"Quality Score of {NumericValue}";
+        }
+    }
+
+    /// <inheritdoc/>
+    public override void Test()
+    {
+        base.Test();
+
+        if (OverrideData is not null)
+            return;
+
+        Results.Add(Value());
+    }
+
+    private Result Value()
+    {
+        string assertion = $"{ISO_IEC_19794_4.GetFormattedAssertion("27")}: {TestType.WithinRange}";
+
+        // The special values warn instead of failing, since they sit outside the 0 to 100 range
+        // checked below.
+        if (NumericValue == 254)
+            return new(eLevel.Fail, assertion, eResult.Warning, "Quality Score was not reported.");
+
+        if (NumericValue == 255)
+            return new(eLevel.Fail, assertion, eResult.Warning, "Quality Score Computation Failed.");
+
+        // Scores 101 to 253 fail the range check.
+        return AssertTest.InclusiveRange(eLevel.Fail, assertion, Data, 0u, 100u);
+    }
+}

@@ -1,0 +1,62 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Properties;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+
+#nullable enable
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.ExtendedDataTypes.SegmentationArea.Fields;
+
+/// <summary>
+/// The Y Coordinate field within all children of this type.
+/// </summary>
+public class YCoordinate : Field
+{
+    /// <summary>
+    /// Instantiates a Y Coordinate Field.
+    /// </summary>
+    public YCoordinate()
+    {
+        FieldName = "Y Coordinate";
+        MinLength = 2;
+        MaxLength = 2;
+        SpecialType = eSpecial.List;
+    }
+
+    /// <summary>
+    /// Instantiates a Y Coordinate with the given data at the specified index.
+    /// </summary>
+    /// <param name="data">The data that is being parsed.</param>
+    /// <param name="index">The current index of the data.</param>
+    public YCoordinate(byte[] data, ulong index)
+    {
+        FieldName = "Y Coordinate";
+        MinLength = 2;
+        MaxLength = 2;
+        SpecialType = eSpecial.List;
+
+        Data = Parse(data, index);
+    }
+
+    /// <inheritdoc/>
+    public override string DataValueContext
+        => $"Vertical Pixel Offset: {NumericValue}, relative to origin (upper left corner of the image).";
+
+    /// <inheritdoc/>
+    public override void Test()
+    {
+        base.Test();
+
+        if (OverrideData is not null)
+            return;
+
+        Results.Add(Value());
+    }
+
+    private static Result Value()
+    {
+        // Any Y value passes; duplicates are caught by the Segmentation uniqueness check instead.
+        return AssertTest.Opaque(eLevel.Fail, "Value", "All Values Allowed.");
+    }
+}

@@ -1,0 +1,74 @@
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Representation.ImageInformation;
+
+/// <summary>
+/// Stores a <see cref="Field"/> of a <see cref="Record"/>.
+/// </summary>
+public class Width : Field
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="Width"/> class.
+    /// </summary>
+    public Width()
+        : base()
+    {
+        FieldName = "Width";
+        MinLength = 2;
+        MaxLength = 2;
+        // NON_ZERO is the special type here, while Height uses POSITIVE_INTEGER.
+        SpecialType = Binary.Enumerations.eSpecial.NON_ZERO;
+    }
+
+    /// <summary>
+    /// Initializes a new instance of the <see cref="Width"/> class.
+    /// </summary>
+    /// <param name="data">
+    /// A <see cref="byte"/> array to parse the data value out of.
+    /// </param>
+    /// <param name="index">
+    /// The <see cref="ulong"/> value to start of parseing the data value at within the passed <see cref="byte"/> array.
+    /// </param>
+    public Width(byte[] data, ulong index)
+        : this()
+    {
+        Data = Parse(data, index);
+    }
+
+    /// <inheritdoc/>
+    public override string DataValueContext
+    {
+        get
+        {
+            // Zero still takes the plural form, as in "0 pixels".
+            string s = NumericValue == 1 ? string.Empty : "s";
+
+            return $"{NumericValue} pixel{s} in the horizontal direction.";
+        }
+    }
+
+    /// <summary>
+    /// Tests the <see cref="Field"/>. Call this or all specific tests here.
+    /// </summary>
+    public override void Test()
+    {
+        base.Test();
+
+        if (OverrideData is not null)
+        {
+            return;
+        }
+
+        Results.Add(Value());
+    }
+
+    /// <summary>
+    /// Tests if the value is allowable.
+    /// </summary>
+    private static Library.Classes.Result Value()
+    {
+        // Range limits, if any, come from the special type in the base test, so this assertion is
+        // opaque.
+        string assertion_description = $"{GetFormattedAssertion("50")} - All Values Allowed";
+
+        return Library.AssertTest.Opaque(BioCTSCore.Enumerations.eLevel.PROPRIETARY, assertion_description, string.Empty);
+    }
+}

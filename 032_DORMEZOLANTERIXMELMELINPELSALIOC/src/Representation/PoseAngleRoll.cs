@@ -1,0 +1,45 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Representation
+{
+    /// <summary>
+    /// Single-byte roll pose angle field of a representation, checked against assertion T-43.
+    /// </summary>
+    public class PoseAngleRoll : Field
+    {
+        public PoseAngleRoll()
+        {
+            FieldName = "Pose Angle - Roll";
+            MinLength = 1;
+            MaxLength = 1;
+            SpecialType = eSpecial.ISO195945;
+        }
+
+        public PoseAngleRoll(byte[] data, ulong index) : this()
+        {
+            Data = Parse(data, index);
+        }
+
+        public override void Test()
+        {
+            base.Test();
+
+            if (OverrideData != null) return;
+
+            Results.Add(Value());
+        }
+
+        private Result Value()
+        {
+            var assertion = string.Format("{0}: {1}", ISO_IEC_19794_5.GetFormattedAssertion(43),
+                TestType.WithinRange);
+
+            // Accepted encoded roll values are 0 through 180 inclusive.
+            return AssertTest.InclusiveRange(eLevel.SHALL, assertion, Data, 0u, 180u);
+        }
+    }
+}

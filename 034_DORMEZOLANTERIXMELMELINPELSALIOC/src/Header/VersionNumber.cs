@@ -1,0 +1,89 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Validators;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fields.Header
+{
+    /// <summary>
+    /// Four-byte version field compared byte by byte against a fixed value.
+    /// </summary>
+    public class VersionNumber : Field
+    {
+        public VersionNumber()
+        {
+            FieldName = "Version Number";
+            MinLength = 4;
+            MaxLength = 4;
+            SpecialType = eSpecial.RANGE;
+        }
+
+        public VersionNumber(byte[] data, ulong index)
+            : this()
+        {
+            Data = Parse(data: data, index: index);
+        }
+
+        public override string DataValueContext => AsciiLib.ToString(data: Data);
+
+        /// <summary>
+        /// Replaces the data with the exact bytes that Value expects.
+        /// </summary>
+        public override void AutoFix()
+        {
+            Data = new byte[] { 0x30, 0x32, 0x30, 0x00 };
+        }
+
+        /// <summary>
+        /// Reuses AutoFix so the template always passes the Value check.
+        /// </summary>
+        public override void GetTemplate() // Need at least 1 template for automated testing.
+        {
+            AutoFix();
+        }
+
+        public override void Test()
+        {
+            base.Test();
+
+            if (OverrideData != null)
+            {
+                return;
+            }
+
+            // Both checks run, so a byte-reversed field fails Value and also gets its own Little
+            // Endian result.
+            Results.Add(item: Value());
+            Results.Add(item: LittleEndian());
+        }
+
+        private Result LittleEndian()
+        {
+            // The expected bytes in reverse order, so the report shows that the field was written
+            // in the wrong byte order.
+            byte[] littleEndian = { 0x00, 0x30, 0x32, 0x30 };
+
+            var result = AssertTest.NotEqual(
+                level: eLevel.SHALL,
+                field: "Little Endian Value",
+                actual: Data,
+                notEqual: littleEndian);
+
+            return result;
+        }
+
+        private Result Value()
+        {
+            byte[] value = { 0x30, 0x32, 0x30, 0x00 };
+
+            var result = AssertTest.Equal(
+                level: eLevel.SHALL,
+                field: "Value",
+                actual: Data,
+                equal: value);
+
+            return result;
+        }
+    }
+} // End of namespace

@@ -1,0 +1,50 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Patron_Format_PIV.Fields;
+
+/// <summary>
+/// Four-byte length of the biometric data block.
+/// </summary>
+public class BDB_Length : Field
+{
+    public BDB_Length() : base()
+    {
+        FieldName = "BDB Length";
+        MinLength = 4;
+        MaxLength = 4;
+        SpecialType = eSpecial.ASCII_BIN;
+    }
+
+    public BDB_Length(byte[] data, ulong index) : this()
+    {
+        Data = Parse(data, index);
+    }
+
+    public override string DataValueContext
+    {
+        get
+        {
+            // Singular only for exactly 1; 0 reads as "0 bytes".
+            string suffix = NumericValue == 1 ? string.Empty : "s";
+            return $"The reported BDB Length is {NumericValue} byte{suffix}.";
+        }
+    }
+
+    public override void Test()
+    {
+        base.Test();
+
+        if (OverrideData is not null)
+            return;
+
+        Results.Add(Value());
+    }
+
+    /// <summary>
+    /// Recorded as opaque; the length is not checked against the data.
+    /// </summary>
+    private static Result Value() => AssertTest.Opaque(Enumerations.eLevel.FILE, "Value", "");
+}

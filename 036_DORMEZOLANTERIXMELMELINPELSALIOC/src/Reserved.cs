@@ -1,0 +1,36 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Patron_Format_PIV.Fields;
+
+public class Reserved : Field
+{
+  public Reserved()
+  {
+    FieldName = "Reserved";
+    MinLength = 4u;
+    MaxLength = 4u;
+    SpecialType = eSpecial.PIV;
+  }
+
+  public Reserved(byte[] data, ulong index) : this() => Data = Parse(data, index);
+
+  public override void Test()
+  {
+    base.Test();
+    if (OverrideData != null)
+    {
+      return;
+    }
+
+    Results.Add(Value());
+  }
+
+  /// <summary>
+  /// The reserved bytes are expected to equal 0. This is the only content check, and it is skipped
+  /// when OverrideData is set.
+  /// </summary>
+  private Result Value() => AssertTest.Equal(eLevel.ITEM, "Value", Data, 0u, true);
+}

@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Xml.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Common.ResponseType.Elems.DNASTRStatsType.Elems
+{
+    /// <summary>
+    /// Value element whose text must name which kind of summary value is given: average, maximum,
+    /// minimum or other.
+    /// </summary>
+    public class DNAStatsSummaryValueCategory : ValueElement
+    {
+        public DNAStatsSummaryValueCategory()
+        {
+            base.Results = new List<Result>();
+        }
+
+        public DNAStatsSummaryValueCategory(XElement root, string typeSpecificPrefix) : this()
+        {
+            base.RootNode = root;
+            base.Namespace = typeSpecificPrefix;
+        }
+
+        public override void Test()
+        {
+            base.Test();
+            base.Results.Add(ValueTest());
+        }
+
+        private Result ValueTest()
+        {
+            // The values are exact strings. "average" or " Average" would fall outside the set.
+            string[] allowedValues = {
+                                         "Average",
+                                         "Maximum",
+                                         "Minimum",
+                                         "Other"
+                                     };
+
+            return AssertTest.MemberOf(eLevel.CODE_SET, "Test Number - Is Value Present EQ Allowed Value?", base.RootNode.Value,
+                allowedValues);
+        }
+
+        public static Xml_Information Info = new Xml_Information("DNAStatsSummaryValueCategory",
+            Xml_Namespace.DNADataRecord_ed3);
+    }
+}

@@ -1,0 +1,24 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Common;
+using System.Xml.Linq;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Pedigrees.PedigreeType.Elems.PedigreeMembers.Elems.PedigreeMember.Elems.PedigreeMemberIds.Elems
+{
+    /// <summary>
+    /// Member id that takes all of its checks from the shared IdType.
+    /// </summary>
+    public sealed class PedigreeMemberId : DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Common.IdType.IdType
+    {
+        public PedigreeMemberId(XElement root, string typeSpecificPrefix)
+            : base(root, typeSpecificPrefix)
+        {
+        }
+
+        public static Xml_Information Info = new Xml_Information("PedigreeMemberId", Xml_Namespace.DNADataRecord_ed3);
+    }
+}

@@ -1,0 +1,68 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
+using System.Xml.Linq;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems
+{
+    /// <summary>
+    /// Class that defines the data block type information for the DnaDataRecord:DnaDataRecordType.
+    /// </summary>
+    public class InstrumentModelType : ValueElement
+    {
+        /// <summary>
+        /// Default constructor that prepares an empty result list before the XML node is attached.
+        /// </summary>
+        public InstrumentModelType() : base()
+        {
+            Results = new List<Result>();
+
+        }
+
+        /// <summary>
+        /// Constructor that accepts the root XML node and the prefix of the default namespace.
+        /// </summary>
+        /// <param name="root"></param>
+        /// <param name="typeSpecificPrefix"></param>
+        public InstrumentModelType(XElement root, string typeSpecificPrefix) : this()
+        {
+            // RootNode must be set before Test, because ValueTest reads its text directly.
+            RootNode = root;
+            Namespace = typeSpecificPrefix;
+        }
+
+        /// <summary>
+        /// Test function for all mandatory and optional element of the DnaDataRecord:DataRecordType
+        /// </summary>
+        public override void Test()
+        {
+            base.Test();
+            // The membership result is appended after the base results for this element.
+            Results.Add(ValueTest());
+
+            return;
+
+        }
+
+        /// <summary>
+        /// xml:Name Test 1
+        /// </summary>
+        /// <returns></returns>
+        private Result ValueTest()
+        {
+            // Model names must match exactly, including case and the absence of spaces, such as
+            // "RapidHit200".
+            var members = new string[] { "RapidHit200", "RapidHitId", "ANDE6C", "Other", "Unknown" };
+            // The XML element name is "InstrumentModel", set in Info, not the class name.
+            return AssertTest.MemberOf(eLevel.SHALL, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, members);
+        }
+
+
+        /// <summary>
+        /// Return info class with the name and the specification's xmlns namespace.
+        /// </summary>
+        public static Xml_Information Info = new Xml_Information("InstrumentModel", Xml_Namespace.DNADataRecord_ed3);
+    }
+}

@@ -1,0 +1,67 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
+using System.Xml.Linq;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LabCertification.Elems.ScopeOfAccreditations.Elems;
+
+/// <summary>
+/// The type that provides a single area covered by the laboratory's accreditation.
+/// </summary>
+public class ScopeOfAccreditation : ValueElement
+{
+    /// <summary>
+    /// Constructor
+    /// </summary>
+    public ScopeOfAccreditation()
+    {
+        // Each instance starts with its own empty result list.
+        Results = [];
+    }
+    /// <summary>
+    /// Constructor
+    /// </summary>
+    ///<param name="root">The XElement of ScopeOfAccreditation.</param>
+    ///<param name="typeSpecificPrefix">Type Specific Namespace Prefix.</param>
+    public ScopeOfAccreditation(XElement root, string typeSpecificPrefix) : this()
+    {
+        // No Parse call here, because this is a leaf value element.
+        RootNode = root;
+        Namespace = typeSpecificPrefix;
+    }
+
+    /// <inheritdoc/>
+    public override void Test()
+    {
+        // The base checks run first, and the allowed-value result follows them.
+        base.Test();
+        Results.Add(ValueTest());
+    }
+    private Result ValueTest()
+    {
+        // Each scope element is checked against this list on its own. A value outside it fails,
+        // while "Other" and "Unknown" pass.
+        string[] options = [
+            "Nuclear",
+            "Mitochondrial",
+            "Database",
+            "RapidDNA",
+            "RT",
+            "Other",
+            "Unknown"
+            ];
+
+        // The check uses the element's full text content as the value to match.
+        return AssertTest.MemberOf(eLevel.MID, $"Test Number - Is Value Present EQ Allowed Value?",
+            RootNode.Value, options);
+    }
+
+    /// <summary>
+    /// Xml Information
+    /// </summary>
+    public static Xml_Information Info = new Xml_Information(
+        "ScopeOfAccreditation",
+        Xml_Namespace.DNADataRecord_ed3);
+}

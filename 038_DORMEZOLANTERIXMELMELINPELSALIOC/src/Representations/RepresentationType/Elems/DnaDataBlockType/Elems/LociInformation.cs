@@ -1,0 +1,63 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.LibraryEntryType.Elems;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
+using System.Xml.Linq;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems
+{
+    /// <summary>
+    /// Class that defines the data block type information for the DnaDataRecord:DnaDataRecordType.
+    /// </summary>
+    public sealed class LociInformation : ContainerElement
+    {
+        /// <summary>
+        /// Sets up results and the mandatory child list; the XML constructor chains here before
+        /// parsing.
+        /// </summary>
+        public LociInformation() : base()
+        {
+            Results = new List<Result>();
+
+            // At least one LocusInformation child is required inside this container.
+            MandatoryElements = new List<Xml_Information>(1)
+            {
+                LocusInformation.Info,
+
+            };
+
+            
+
+        }
+
+        /// <summary>
+        /// Constructor that accepts the root XML node and the prefix of the default namespace.
+        /// </summary>
+        /// <param name="root"></param>
+        /// <param name="typeSpecificPrefix"></param>
+        public LociInformation(XElement root, string typeSpecificPrefix) : this()
+        {
+            // RootNode and Namespace must be set before Parse, which reads them to build the
+            // children.
+            RootNode = root;
+            Namespace = typeSpecificPrefix;
+            //Parse the RootNode to build the elements.
+            Parse();
+        }
+
+        /// <summary>
+        /// Element refiners for the dictionary.
+        /// </summary>
+        public override Dictionary<string, Func<XElement, string, Element>> ElementRefiners => new()
+        {
+            {LocusInformation.Info.Name, (child,prefix) => new LocusInformation(child,prefix)},
+
+        };
+
+
+        /// <summary>
+        /// Return info class with the name and the specification's xmlns namespace.
+        /// </summary>
+        public static Xml_Information Info = new Xml_Information(nameof(LociInformation), Xml_Namespace.DNADataRecord_ed3);
+    }
+}

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using System.Xml.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
+using Result = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes.Result;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems
+{
+    /// <summary>
+    /// Validator for OffenceID; only the inherited value checks apply.
+    /// </summary>
+    public class OffenceID : ValueElement
+    {
+        public static global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("OffenceID", global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.DNADataRecord_ed3);
+
+        public OffenceID()
+        {
+            Results = new List<Result>();
+        }
+
+        public OffenceID(XElement root, string typeSpecificPrefix) : this()
+        {
+            RootNode = root;
+            Namespace = typeSpecificPrefix;
+        }
+
+        public override void Test()
+        {
+            base.Test();
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using System.Xml.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
+using Result = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes.Result;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.RepresentationDonorType.Elems.DonorNameType.Elems
+{
+    /// <summary>
+    /// Validator for MiddleName; only the inherited value checks apply.
+    /// </summary>
+    public class MiddleName : ValueElement
+    {
+        public static new global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("MiddleName", global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.DNADataRecord_ed3);
+
+        public MiddleName()
+        {
+            Results = new List<Result>();
+        }
+
+        public MiddleName(XElement root, string typeSpecificPrefix) : this()
+        {
+            RootNode = root;
+            Namespace = typeSpecificPrefix;
+        }
+
+        public override void Test()
+        {
+            base.Test();
+        }
+    }
+}

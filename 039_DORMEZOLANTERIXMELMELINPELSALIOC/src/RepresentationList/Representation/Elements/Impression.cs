@@ -1,0 +1,32 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.RepresentationList.Representation.Elements
+{
+    /// <summary>
+    /// Value element for the impression type, in the finger image record namespace; only the base
+    /// value tests apply.
+    /// </summary>
+    public class Impression : ValueElement
+    {
+        #region Constructors
+
+        public Impression()
+        {
+            Results = new System.Collections.Generic.List<Library.Classes.Result>();
+        }
+
+        public Impression(System.Xml.XmlNode root): this()
+        {
+            RootNode = root;
+        }
+
+        #endregion
+
+        #region Fields
+
+        public static new Xml_Information Info = new Xml_Information("Impression", Xml_Namespace.FingerImageRecord);
+
+        #endregion
+    }
+}

@@ -1,0 +1,38 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_5_2005.Fields.Representation.FeaturePoint
+{
+    /// <summary>
+    /// Field 21 is a two byte big endian coordinate of one feature point.
+    /// </summary>
+    public class VerticalPosition_Y : Binary.Classes.Field
+    {
+        public VerticalPosition_Y() 
+        { 
+            base.FieldName = "Vertical Position (Y)";
+            base.FieldNumber = 21; 
+            base.MinLength = 2;
+            base.MaxLength = 2; 
+            base.SpecialType = eSpecial.BigEndian; 
+        }
+
+        public VerticalPosition_Y(byte[] data, uint index) : this() { base.Data = base.Parse(data, index); }
+
+        public override void Test() 
+        {
+            base.Test();
+            if (base.OverrideData != null) return;
+            base.Results.Add(this.Value());
+        }
+
+        public Library.Classes.Result Value()
+        {
+            // Any position is accepted; it is not compared with the image's width or height.
+            return AssertTest.Opaque(eLevel.Field, "Value");
+        }
+    }
+}

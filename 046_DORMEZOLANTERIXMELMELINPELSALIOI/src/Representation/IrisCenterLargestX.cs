@@ -1,0 +1,47 @@
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011.Fields.Representation
+{
+	using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+	using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+	using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+	using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+	using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+
+	public class IrisCenterLargestX : Field
+	{
+		public IrisCenterLargestX()
+			: base()
+		{
+			FieldName = "Iris Center Largest X";
+			MinLength = 2;
+			MaxLength = 2;
+			SpecialType = eSpecial.NumericPositive;
+		}
+
+		public IrisCenterLargestX(byte[] data, ulong index)
+			: this()
+		{
+			Data = Parse(data, index);
+		}
+
+		public override void Test()
+		{
+			base.Test();
+			// An override skips the value check.
+			if (OverrideData != null)
+				return;
+
+			Results.Add(Value());
+		}
+
+		private Result Value()
+		{
+			// Zero means unspecified and is accepted as is.
+			Result result = AssertTest.Unspecified(eLevel.INFO, "Value", Data, 0u, true);
+			if (result.Results != eResult.HALT)// data was unspecified, dont fail.
+				return result;
+
+			// Any nonzero two-byte value is within 1 to 65535, so only zero avoids this check.
+			return AssertTest.InclusiveRange(eLevel.INFO, "Value", Data, 1u, 65535u, true);
+		}
+	}
+}

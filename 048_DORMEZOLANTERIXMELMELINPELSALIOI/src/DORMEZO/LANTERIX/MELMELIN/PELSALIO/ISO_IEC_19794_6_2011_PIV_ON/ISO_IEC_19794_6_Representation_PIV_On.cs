@@ -1,0 +1,362 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Interfaces;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.Representation;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON
+{
+    /// <summary>
+    /// The serializer needs each concrete field type listed here to write and read fields held
+    /// through their base type. Add a new field class to this list as well as to
+    /// SetupAvailableFields.
+    /// </summary>
+    [XmlInclude(typeof(QualityBlockCount))]
+    [XmlInclude(typeof(CaptureDateTime))]
+    [XmlInclude(typeof(CaptureDeviceTechID))]
+    [XmlInclude(typeof(CaptureDeviceVendorID))]
+    [XmlInclude(typeof(CaptureDeviceTypeID))]
+    [XmlInclude(typeof(IrisCenterLargestY))]
+    [XmlInclude(typeof(RepresentationLength))]
+    [XmlInclude(typeof(QualityAlgorithmVendorId))]
+    [XmlInclude(typeof(QualityAlgorithmId))]
+    [XmlInclude(typeof(RepresentationNumber))]
+    [XmlInclude(typeof(EyeLabel))]
+    [XmlInclude(typeof(ImageType))]
+    [XmlInclude(typeof(ImageFormat))]
+    [XmlInclude(typeof(IrisImagePropertyBit))]
+    [XmlInclude(typeof(ImageWidth))]
+    [XmlInclude(typeof(ImageHeight))]
+    [XmlInclude(typeof(IrisCenterSmallestY))]
+    [XmlInclude(typeof(BitDepth))]
+    [XmlInclude(typeof(RollAngleOfEye))]
+    [XmlInclude(typeof(RollAngleUncertainty))]
+    [XmlInclude(typeof(IrisCenterSmallestX))]
+    [XmlInclude(typeof(IrisCenterLargestX))]
+    [XmlInclude(typeof(Range))]
+    [XmlInclude(typeof(QualityScore))]
+    [XmlInclude(typeof(IrisDiameterSmallest))]
+    [XmlInclude(typeof(IrisDiameterLargest))]
+    [XmlInclude(typeof(ImageDataLength))]
+    [XmlInclude(typeof(ImageData))]
+    public class ISO_IEC_19794_6_Representation_PIV_On : Representation
+    {
+        /// <summary>
+        /// Reads the value from the first RepresentationNumber field that was parsed.
+        /// </summary>
+        public override uint RepresentationNumber
+        {
+            get
+            {
+                return GetFirstFieldByType(typeof(Fields.Representation.RepresentationNumber)).NumericValue;
+            }
+        }
+
+        /// <summary>
+        /// Compares the format detected from the image bytes with the format declared in the header
+        /// field.
+        /// </summary>
+        private void CompressionAlgorithm_MatchesImage()
+        {
+            eImageFormat representationFormat = GetRepresentationFormat();
+
+            IField field = GetFirstFieldBySpecial(eSpecial.FORMATTED_IMAGE);
+            field.Results.Add(AssertTest.Equal(eLevel.TEST, "Image CGA Matches General Header CGA", ImageFormat, representationFormat));
+        }
+
+        /// <summary>
+        /// The expected length is 52 fixed bytes, plus 5 bytes per quality block, plus the image
+        /// bytes. For example, 2 blocks and a 1000-byte image give 52 + 10 + 1000 = 1062.
+        /// </summary>
+        private Result RepresentationLengthExpected()
+        {
+            IField representationLength = GetFirstFieldByType(typeof(Fields.Representation.RepresentationLength));
+
+            ulong expected = 52;
+            IField blockCount = GetFirstFieldByType(typeof(Fields.Representation.QualityBlockCount));
+            expected = expected + blockCount.NumericValue * 5;
+
+            IField image = GetFirstFieldBySpecial(eSpecial.FORMATTED_IMAGE);
+            expected = expected + image.Length;
+
+            if (representationLength.NumericValue != expected)
+                return new Result(eLevel.TEST, "Representation Length Expected", eResult.FAILED, string.Format("Specified Value {0} != Expected Value {1}", representationLength.NumericValue, expected));
+
+            return new Result(eLevel.TEST, "Representation Length Expected", eResult.PASSED, "");
+        }
+
+        /// <summary>
+        /// Runs only when the image format value is 2. Every other format leaves the bit depth
+        /// unchecked here.
+        /// </summary>
+        private void Bit_Depth()
+        {
+            IField imageFormat = GetFirstFieldByType(typeof(Fields.Representation.ImageFormat));
+            if (imageFormat.NumericValue != 2u)
+                return;
+
+            IField bitDepthField = GetFirstFieldByType(typeof(Fields.Representation.BitDepth));
+            bitDepthField.Results.Add(AssertTest.Equal(eLevel.TEST, "Raw Image Has Pixel Depth of 8", bitDepthField.NumericValue, 8, true));
+        }
+
+        /// <summary>
+        /// A record without a formatted image gets no image tests; the method returns instead.
+        /// </summary>
+        private void ImageFormatTests()
+        {
+            IField imageData = GetFirstFieldBySpecial(eSpecial.FORMATTED_IMAGE);
+            if (imageData == null)
+                return;
+
+            imageData.Results.AddRange(FormattedImage.Test(false));
+        }
+
+        private void Largest_X()
+        {
+            IField imageWidth = GetFirstFieldByType(typeof(Fields.Representation.ImageWidth));
+            IField irisCenterLargestX = GetFirstFieldByType(typeof(Fields.Representation.IrisCenterLargestX));
+            DimensionCompare(eLevel.TEST, "Largest X vs. Image Width", imageWidth, irisCenterLargestX);
+        }
+
+        private void Largest_Y()
+        {
+            IField imageHeight = GetFirstFieldByType(typeof(Fields.Representation.ImageHeight));
+            IField irisCenterLargestY = GetFirstFieldByType(typeof(Fields.Representation.IrisCenterLargestY));
+            DimensionCompare(eLevel.TEST, "Largest Y vs. Image Height", imageHeight, irisCenterLargestY);
+        }
+
+        /// <summary>
+        /// The declared image length must equal the number of image bytes actually read.
+        /// </summary>
+        private void ImageLength()
+        {
+            IField imageLength = GetFirstFieldByType(typeof(Fields.Representation.ImageDataLength));
+            IField imageData = GetFirstFieldBySpecial(eSpecial.FORMATTED_IMAGE);
+
+            imageLength.Results.Add(AssertTest.Equal(eLevel.TEST, "Image Length = Image.Length", imageLength.NumericValue, imageData.Length, true));
+        }
+
+        /// <summary>
+        /// The list is cleared first so that repeated calls do not leave duplicate entries.
+        /// </summary>
+        public override void SetupAvailableFields()
+        {
+            AvailableFields.Clear();
+            AvailableFields.Add(new RepresentationLength());
+            AvailableFields.Add(new CaptureDateTime());
+            AvailableFields.Add(new CaptureDeviceTechID());
+            AvailableFields.Add(new CaptureDeviceVendorID());
+            AvailableFields.Add(new CaptureDeviceTypeID());
+            AvailableFields.Add(new QualityBlockCount());
+            AvailableFields.Add(new QualityScore());
+            AvailableFields.Add(new QualityAlgorithmVendorId());
+            AvailableFields.Add(new QualityAlgorithmId());
+            AvailableFields.Add(new RepresentationNumber());
+            AvailableFields.Add(new EyeLabel());
+            AvailableFields.Add(new ImageType());
+            AvailableFields.Add(new ImageFormat());
+            AvailableFields.Add(new IrisImagePropertyBit());
+            AvailableFields.Add(new ImageWidth());
+            AvailableFields.Add(new ImageHeight());
+            AvailableFields.Add(new BitDepth());
+            AvailableFields.Add(new Range());
+            AvailableFields.Add(new RollAngleOfEye());
+            AvailableFields.Add(new RollAngleUncertainty());
+            AvailableFields.Add(new IrisCenterSmallestX());
+            AvailableFields.Add(new IrisCenterLargestX());
+            AvailableFields.Add(new IrisCenterSmallestY());
+            AvailableFields.Add(new IrisCenterLargestY());
+            AvailableFields.Add(new IrisDiameterSmallest());
+            AvailableFields.Add(new IrisDiameterLargest());
+            AvailableFields.Add(new ImageDataLength());
+            AvailableFields.Add(new ImageData());
+        }
+
+        /// <summary>
+        /// A score, vendor id and algorithm id are expected for every block. If the three counts
+        /// differ, the failure is recorded on the representation itself. The declared count is
+        /// compared with the number of scores only.
+        /// </summary>
+        private void QualityCount_Matches_QualityFieldCount()
+        {
+            IField qualityBlockCount = GetFirstFieldByType(typeof(Fields.Representation.QualityBlockCount));
+
+            var scores = GetAllFieldsByType(typeof(Fields.Representation.QualityScore));
+            var vendors = GetAllFieldsByType(typeof(Fields.Representation.QualityAlgorithmVendorId));
+            var methods = GetAllFieldsByType(typeof(Fields.Representation.QualityAlgorithmId));
+
+            if (scores.Count != vendors.Count || vendors.Count != methods.Count)
+            {
+                Results.Add(new Result(eLevel.TEST, "Quality Block Count vs. Counted Quality Blocks", eResult.FAILED, "Not all Quality Block Fields are present for every Quality Block."));
+            }
+
+            qualityBlockCount.Results.Add(AssertTest.Equal(eLevel.TEST, "Quality Block Count vs. Counted Quality Blocks", qualityBlockCount.NumericValue, scores.Count, false));
+        }
+
+        /// <summary>
+        /// Each field is read at index plus the length of the fields already added. The order of
+        /// the Adds below is therefore the byte order of the record, and moving a line shifts every
+        /// later field.
+        /// </summary>
+        public override void Parse(byte[] data, ulong index)
+        {
+            Fields.Add(new RepresentationLength(data, (index + this.Length)));
+            Fields.Add(new CaptureDateTime(data, (index + this.Length)));
+            Fields.Add(new CaptureDeviceTechID(data, (index + this.Length)));
+            Fields.Add(new CaptureDeviceVendorID(data, (index + this.Length)));
+            Fields.Add(new CaptureDeviceTypeID(data, (index + this.Length)));
+
+            // The block count is kept in a variable because its value sets how many quality
+            // triples follow.
+            var qualityCountField = new QualityBlockCount(data, index + this.Length);
+            Fields.Add(qualityCountField);
+
+            // Each quality block is read as score, vendor id, then algorithm id. A count of zero
+            // reads no blocks and moves straight on to the representation number.
+            for (int i = 0; i < qualityCountField.NumericValue; i++)
+            {
+                Fields.Add(new QualityScore(data, (index + this.Length)));
+                Fields.Add(new QualityAlgorithmVendorId(data, (index + this.Length)));
+                Fields.Add(new QualityAlgorithmId(data, (index + this.Length)));
+            }
+
+            Fields.Add(new RepresentationNumber(data, (index + this.Length)));
+            Fields.Add(new EyeLabel(data, index + this.Length));
+            Fields.Add(new ImageType(data, (index + this.Length)));
+            Fields.Add(new ImageFormat(data, (index + this.Length)));
+            Fields.Add(new IrisImagePropertyBit(data, (index + this.Length)));
+            Fields.Add(new ImageWidth(data, (index + this.Length)));
+            Fields.Add(new ImageHeight(data, (index + this.Length)));
+            Fields.Add(new BitDepth(data, (index + this.Length)));
+            Fields.Add(new Range(data, (index + this.Length)));
+            Fields.Add(new RollAngleOfEye(data, (index + this.Length)));
+            Fields.Add(new RollAngleUncertainty(data, (index + this.Length)));
+            Fields.Add(new IrisCenterSmallestX(data, (index + this.Length)));
+            Fields.Add(new IrisCenterLargestX(data, (index + this.Length)));
+            Fields.Add(new IrisCenterSmallestY(data, (index + this.Length)));
+            Fields.Add(new IrisCenterLargestY(data, (index + this.Length)));
+            Fields.Add(new IrisDiameterSmallest(data, (index + this.Length)));
+            Fields.Add(new IrisDiameterLargest(data, (index + this.Length)));
+            // The image data is read with the length declared in this field, so ImageDataLength
+            // must be parsed immediately before ImageData.
+            var imageLengthField = new ImageDataLength(data, index + this.Length);
+            Fields.Add(imageLengthField);
+            Fields.Add(new ImageData(data, (index + this.Length), imageLengthField.NumericValue));
+        }
+
+        public override void AddXmlElements(XmlDocument doc, XmlElement root)
+        {
+        }
+
+        /// <summary>
+        /// Checks an iris-center coordinate against half the image dimension. Integer division is
+        /// used, and one is added when the dimension is even. For example, a width of 640 expects
+        /// 321, and a width of 481 expects 240.
+        /// </summary>
+        private static void DimensionCompare(eLevel level, string testName, IField imageDimension, IField representationField)
+        {
+            // ANSI/PELSALIO-MELMELIN 1-2000 8.9.5.6.1
+            var representationDimension = (imageDimension.NumericValue % 2 == 0)
+                ? (imageDimension.NumericValue / 2) + 1
+                : (imageDimension.NumericValue / 2);
+
+            representationField.Results.Add(AssertTest.Equal(level, testName, representationField.NumericValue, representationDimension, true));
+        }
+
+        private void Smallest_X()
+        {
+            IField imageWidth = GetFirstFieldByType(typeof(Fields.Representation.ImageWidth));
+            IField irisCenterSmallestX = GetFirstFieldByType(typeof(Fields.Representation.IrisCenterSmallestX));
+            DimensionCompare(eLevel.TEST, "Smallest X vs. Image Width", imageWidth, irisCenterSmallestX);
+        }
+
+        private void Smallest_Y()
+        {
+            IField imageHeight = GetFirstFieldByType(typeof(Fields.Representation.ImageHeight));
+            IField irisCenterSmallestY = GetFirstFieldByType(typeof(Fields.Representation.IrisCenterSmallestY));
+            DimensionCompare(eLevel.TEST, "Smallest Y vs. Image Height", imageHeight, irisCenterSmallestY);
+        }
+
+        /// <summary>
+        /// Only the stored values 10 and 14 map to a compression format. Any other value gives
+        /// UNDEF, so the image/header match test in CompressionAlgorithm_MatchesImage reports a
+        /// mismatch for it.
+        /// </summary>
+        private eImageFormat GetRepresentationFormat()
+        {
+            IField imageFormat = GetFirstFieldByType(typeof(Fields.Representation.ImageFormat));
+            switch (imageFormat.NumericValue)
+            {
+                case 10:
+                    return eImageFormat.JPEG;
+                case 14:
+                    return eImageFormat.JPEG2000;
+            }
+            return eImageFormat.UNDEF;
+        }
+
+        /// <summary>
+        /// Only image type 2 is held to 640x480. Width and height get separate results, so each
+        /// field shows its own pass or fail.
+        /// </summary>
+        private void Vga_Size()
+        {
+            IField imageType = GetFirstFieldByType(typeof(Fields.Representation.ImageType));
+            IField imageWidth = GetFirstFieldByType(typeof(Fields.Representation.ImageWidth));
+            IField imageHeight = GetFirstFieldByType(typeof(Fields.Representation.ImageHeight));
+
+            if (imageType.NumericValue != 2u)
+                return;
+
+            imageWidth.Results.Add(AssertTest.Equal(eLevel.TEST, "VGA Dimensions are 640x480", imageWidth.NumericValue, 640u, true));
+            imageHeight.Results.Add(AssertTest.Equal(eLevel.TEST, "VGA Dimensions are 640x480", imageHeight.NumericValue, 480u, true));
+        }
+
+        /// <summary>
+        /// Also runs only when the image format value is 2, and records its own result on the bit
+        /// depth field.
+        /// </summary>
+        private void Raw_Is_8_Bits()
+        {
+            IField imageFormat = GetFirstFieldByType(typeof(Fields.Representation.ImageFormat));
+            IField bitDepthField = GetFirstFieldByType(typeof(Fields.Representation.BitDepth));
+
+            if (imageFormat.NumericValue != 2u)
+                return;
+
+            bitDepthField.Results.Add(AssertTest.Equal(eLevel.TEST, "Raw Image Has Bit Depth of 8", bitDepthField.NumericValue, 8u, true));
+        }
+
+        /// <summary>
+        /// Base checks run first. Each check below then attaches its results to the field it
+        /// concerns, or to the representation when no single field applies.
+        /// </summary>
+        public override void Test()
+        {
+            base.Test();
+
+            RepresentationLengthTest(null);
+            Results.Add(RepresentationLengthExpected());
+            ImageLength();
+            Smallest_X();
+            Largest_X();
+            Smallest_Y();
+            Largest_Y();
+            Bit_Depth();
+            ImageFormatTests();
+            Vga_Size();
+            Raw_Is_8_Bits();
+            CompressionAlgorithm_MatchesImage();
+            QualityCount_Matches_QualityFieldCount();
+        }
+    }
+}

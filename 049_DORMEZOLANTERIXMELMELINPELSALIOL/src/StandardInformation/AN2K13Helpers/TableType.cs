@@ -1,0 +1,11 @@
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.AN2K13Helpers
+{
+    /// <summary>
+    /// Whether a reference points to a numbered table or a numbered figure.
+    /// </summary>
+    public enum TableType
+    {
+        Table,
+        Figure  
+    }
+}

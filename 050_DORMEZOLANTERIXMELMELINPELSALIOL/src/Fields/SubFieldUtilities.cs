@@ -1,0 +1,298 @@
+using System;
+using System.Collections.Generic;
+
+using System.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
+    public static class SubFieldUtilities {
+        /// <summary>
+        /// This counts non-null entries only, so an item with empty data still counts as a present
+        /// tag.
+        /// </summary>
+        public static int CountInfoItemTagsPresent(ISubField subfield) {
+            if (subfield == null) return 0;
+
+            return subfield.InformationItems.Count(ii => !(ii == null));
+        }
+
+        public static int CountInfoItemsPresent(ISubField subfield) {
+            if (subfield == null) return 0;
+
+            // Unlike the tag count, items whose data is null or zero-length are excluded here.
+            return subfield.InformationItems.Count(ii => !InformationItemIsNullOrEmpty(ii));
+        }
+
+        public static int CountSubFieldsPresent(TraditionalField fld) {
+            if (fld == null) return 0;
+
+            return fld.SubFields.Count(sf => !(sf == null));
+        }
+
+        /// <summary>
+        /// Retrieves a uint value representation from an information item in the traditional field.
+        /// </summary>
+        /// <param name="field">The traditional field instance</param>
+        /// <param name="subfieldNumber">The subfield number</param>
+        /// <param name="informationItemNumber">The information item number</param>
+        /// <returns>The uint value representation or 0.</returns>
+        public static uint GetAsciiToUintAt(TraditionalField field, int subfieldNumber, int informationItemNumber) {
+            // Any failure, whether the item is missing or the value will not convert, comes back
+            // as 0. Callers cannot tell that apart from a stored value of 0.
+            try {
+                uint returnValue;
+                GetInformationItemAt(field, subfieldNumber, informationItemNumber).GetValueUint(out returnValue, true);
+                return returnValue;
+            }
+            catch (NullReferenceException) {
+                return 0;
+            }
+            catch (Exception) {
+                return 0;
+            }
+        }
+
+        public static byte[] GetData(TraditionalField field) { return GetDataAt(field, 0, 0); }
+
+        public static byte[] GetData(IHasValue vd)
+        {
+            // A null source gives an empty array rather than null.
+            return vd == null ? new byte[]{} : vd.RawBytes;
+        }
+        public static byte[] GetData(TaggedField field) { return GetDataAt(field, 0, 0); }
+
+        public static byte[] GetData(ISubField sf) { return GetDataAt(sf, 0); }
+
+        /// <summary>
+        /// Returns null when the subfield or item index is out of range.
+        /// </summary>
+        public static byte[] GetDataAt(TraditionalField field, int subfieldNumber, int informationItemNumber) {
+            InformationItem infoItem = GetInformationItemAt(field, subfieldNumber, informationItemNumber);
+
+            return infoItem?.Data;
+        }
+
+        public static byte[] GetDataAt(TaggedField field, int subfieldNumber, int informationItemNumber) {
+            InformationItem item = GetInformationItemAt(field, subfieldNumber, informationItemNumber);
+            return item?.Data;
+        }
+
+        public static byte[] GetDataAt(ISubField sf, int informationItemNumber) {
+            InformationItem infoItem = GetInformationItemAt(sf, informationItemNumber);
+
+            return infoItem?.Data;
+        }
+
+        public static InformationItem GetInformationItemAt(ISubField subField, int informationItemNumber) {
+            if (subField == null || subField.InformationItems == null) return null;
+
+            List<InformationItem> infoItems = subField.InformationItems.ToList();
+
+            // Only the upper bound is checked, so a negative index throws
+            // ArgumentOutOfRangeException.
+            if (informationItemNumber >= infoItems.Count()) return null;
+
+            InformationItem ii = infoItems[informationItemNumber];
+
+            return ii;
+        }
+
+        /// <summary>
+        /// The index counts only the items of type T, not positions in the whole list. Default(T)
+        /// is returned when there is no such item.
+        /// </summary>
+        public static T GetInformationItemAt<T>(ISubField subField, int informationItemNumber)
+        {
+            if (subField == null || subField.InformationItems == null) return default(T);
+
+            List<T> infoItems = subField.InformationItems.OfType<T>().ToList();
+
+            if (informationItemNumber >= infoItems.Count()) return default(T);
+
+            T ii = infoItems[informationItemNumber];
+
+            return ii;
+        }
+
+        public static InformationItem GetInformationItemAt(TraditionalField field, int subfieldNumber, int informationItemNumber) {
+            SubField sf = GetSubFieldAt(field, subfieldNumber);
+            if (sf == null) return null;
+
+            InformationItem ii = GetInformationItemAt(sf, informationItemNumber);
+
+            return ii;
+        }
+
+        public static T GetInformationItemAt<T>(TraditionalField field, int subfieldNumber, int informationItemNumber)
+        {
+            SubField sf = GetSubFieldAt(field, subfieldNumber);
+            if (sf == null) return default(T);
+
+            T ii = GetInformationItemAt<T>(sf, informationItemNumber);
+
+            return ii;
+        }
+        public static List<InformationItem> GetInformationItemsAt(TraditionalField field, int informationItemNumber) {
+            List<InformationItem> infoItems = new List<InformationItem>();
+            if (field == null) return infoItems;
+
+            // Subfields that are too short for the index are skipped. The result can therefore be
+            // shorter than SubFields, and its positions no longer match subfield numbers.
+            infoItems.AddRange(field.SubFields.Select(sf => GetInformationItemAt(sf, informationItemNumber)).Where(ii => !(ii == null)));
+            return infoItems;
+        }
+
+        public static List<T> GetInformationItemsAt<T>(TraditionalField field, int informationItemNumber)
+        {
+            if (field == null) return new List<T>();
+
+            // Subfields whose item at that index is missing or not a T are dropped from the
+            // result.
+            List<IInformationItem> results= field.SubFields.Select(sf => GetInformationItemAt(sf, informationItemNumber)).OfType<T>().Select(ii=>(IInformationItem)ii).ToList();
+
+            return results.Cast<T>().ToList();
+        }
+
+        public static InformationItem GetSingleInformationItem(TraditionalField field) {
+            InformationItem ii = GetInformationItemAt(field, 0, 0);
+
+            return ii;
+        }
+        public static T GetSingleInformationItem<T>(TraditionalField field)
+        {
+            T ii = GetInformationItemAt<T>(field, 0, 0);
+
+            return ii;
+        }
+
+        public static InformationItem GetSingleInformationItem(ISubField sf) {
+            InformationItem ii = GetInformationItemAt(sf, 0);
+
+            return ii;
+        }
+
+        public static ISubField GetSingleSubField(TaggedField field)
+        {
+            SubField sf = GetSubFieldAt(field, 0);
+
+            return sf;
+        }
+
+        /// <summary>
+        /// A negative subfieldNumber passes the bound check and throws.
+        /// </summary>
+        public static SubField GetSubFieldAt(TraditionalField field, int subfieldNumber) {
+            if (field == null) return null;
+
+            List<SubField> subFields = field.SubFields;
+
+            if (subfieldNumber >= subFields.Count) return null;
+            return subFields[subfieldNumber];
+        }
+
+        public static List<T> GetSubFields<T>(TaggedField field) {
+            // Unlike the other helpers, this returns null rather than an empty list when the field
+            // is null.
+            return field == null ? null : field.SubFields.Where(sf => sf is T).Cast<T>().ToList();
+        }
+
+        public static bool InfoItemTagAndDataPresent(TaggedField field, int subfieldNumber, int informationItemIndex) {
+            SubField sf = GetSubFieldAt(field, subfieldNumber);
+            if (sf == null) return false;
+
+            return InfoItemTagAndDataPresent(sf, informationItemIndex);
+        }
+
+        public static bool InfoItemTagAndDataPresent(ISubField subField, int informationItemIndex) {
+            if (subField == null) return false;
+
+            List<InformationItem> subFieldElements = subField.InformationItems;
+            if (informationItemIndex >= subFieldElements.Count) return false;
+
+            InformationItem infoItem = subFieldElements[informationItemIndex];
+            return !InformationItemIsNullOrEmpty(infoItem);
+        }
+
+        public static bool InfoItemTagPresent(TaggedField field, int subfieldNumber, int informationItemIndex) {
+            SubField sf = GetSubFieldAt(field, subfieldNumber);
+            if (sf == null) return false;
+
+            return InfoItemTagPresent(sf, informationItemIndex);
+        }
+
+        /// <summary>
+        /// This reports only that the index is within the list. The entry may still be null or have
+        /// empty data.
+        /// </summary>
+        public static bool InfoItemTagPresent(ISubField subField, int informationItemIndex) {
+            if (subField == null) return false;
+
+            List<InformationItem> subFieldElements = subField.InformationItems;
+            if (informationItemIndex >= subFieldElements.Count) return false;
+
+            return true;
+        }
+
+        public static bool InformationItemIsNullOrEmpty(IInformationItem infoItem) {
+            return infoItem == null || ByteUtilities.IsNullOrEmpty(infoItem.Data);
+        }
+
+        /// <summary>
+        /// For example, items of 3 and 5 bytes give 8.
+        /// </summary>
+        public static uint LengthNoSeparatorChars(TaggedField field) {
+            if (field == null) return 0;
+
+            return field.SubFields.SelectMany(subfield => subfield.InformationItems).Aggregate<InformationItem, uint>(0, (current, infoItem) => current + (uint) infoItem.Data.Length);
+        }
+
+        /// <summary>
+        /// One separator byte is counted after every item, including the last. Items of 3 and 5
+        /// bytes give 10, and a field with no items gives 0.
+        /// </summary>
+        public static uint LengthWithSeparatorChars(TaggedField field) {
+            uint len = 0;
+            if (field == null) return len;
+
+            foreach (InformationItem infoItem in field.SubFields.SelectMany(subfield => subfield.InformationItems)) {
+                len += (uint) infoItem.Data.Length;
+                len++;
+            }
+
+            return len;
+        }
+
+        public static void SetData(TaggedField field, byte[] data) { SetDataAt(field, 0, 0, data); }
+
+        public static void SetData(SubField sf, byte[] data) { SetDataAt(sf, 0, data); }
+
+        public static void SetDataAt(TaggedField field, int subfieldNumber, int informationItemNumber, byte[] data) {
+            InformationItem infoItem = GetInformationItemAt(field, subfieldNumber, informationItemNumber);
+            if (infoItem == null) return;
+
+            // The new array is assigned directly, with no copy. A missing target is ignored
+            // silently.
+            infoItem.Data = data;
+        }
+
+
+        public static void SetDataAt(SubField sf, int informationItemNumber, byte[] data) {
+            InformationItem infoItem = GetInformationItemAt(sf, informationItemNumber);
+            if (infoItem == null) return;
+
+            infoItem.Data = data;
+        }
+
+        /// <summary>
+        /// The field is 1x1 only when it has exactly one non-null subfield and that subfield has
+        /// exactly one non-null item. The check reads SubFields[0], so it assumes that entry is the
+        /// non-null one.
+        /// </summary>
+        public static bool ShapeIs1X1(TraditionalField field) {
+            return CountSubFieldsPresent(field) == 1
+                ? CountInfoItemTagsPresent(field.SubFields[0]) == 1
+                : false;
+        }
+    }
+}

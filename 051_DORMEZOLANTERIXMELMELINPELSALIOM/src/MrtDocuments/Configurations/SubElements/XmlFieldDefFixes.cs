@@ -1,0 +1,28 @@
+using System;
+using System.Xml.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Configurations.SubElements.Abstract;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Configurations.SubElements
+{
+    /// <summary>
+    /// File-path setting named "XmlFieldDefFixes"; accepts "absolute" and "inherit".
+    /// </summary>
+    [Serializable]
+    public class XmlFieldDefFixes : ConfigInheritableFileTypeElement_Abs
+    {
+        public XmlFieldDefFixes(XElement XmlFieldDefFixes, string fileTypeExtension = null)
+            : base(XmlFieldDefFixes, fileTypeExtension)
+        { }
+        public override string ExpectedName
+        {
+            get { return ElementName; }
+        }
+        /// <summary>
+        /// Also serves as ExpectedName, so the element name in the file must match this text.
+        /// </summary>
+        public static string ElementName
+        {
+            get { return "XmlFieldDefFixes"; }
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using System.Xml.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.GeneralHeader.Elems.Version.Elems
+{
+    /// <summary>
+    /// Major version number of this standard that shall be set to 4.
+    /// </summary>
+    public class Major : ValueElement
+    {
+        /// <summary>
+        /// Defines the Xml_Information for this SubElement.
+        /// </summary>
+        public static Xml_Information Info = new Xml_Information("Major", Xml_Namespace.Common);
+
+        /// <inheritdoc />
+        public Major()
+        {
+            Results = new List<Result>();
+        }
+
+        /// <inheritdoc />
+        public Major(XElement root)
+            : this()
+        {
+            RootNode = root;
+        }
+
+        /// <inheritdoc />
+        public override void Test()
+        {
+            base.Test();
+
+            // The result of the value rule is always added after the base results, so it always
+            // comes last in the list.
+            Results.Add(ValueTest());
+        }
+
+        private Result ValueTest()
+        {
+            // This is an exact string comparison on the raw text, so "4" passes but " 4" or "04"
+            // fails.
+            return AssertTest.Equal(eLevel.MandatoryShouldConformToStandard,
+                "Quality Check Plan R-004 - In an XML document following this document, the version field shall contain major version 4 and minor revision 0.",
+                RootNode.Value, "4");
+        }
+    }
+}

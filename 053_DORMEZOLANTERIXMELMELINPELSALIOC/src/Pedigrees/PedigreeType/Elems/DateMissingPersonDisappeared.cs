@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Xml.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.DateElement;
+
+// ReSharper disable UseObjectOrCollectionInitializer
+// ReSharper disable UnusedMember.Local
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Pedigrees.PedigreeType.Elems
+{
+    /// <summary>
+    /// The date the missing person disappeared. It derives from ValueElement, so no date-specific
+    /// check is run here, only the base checks.
+    /// </summary>
+    public class DateMissingPersonDisappeared : ValueElement
+    {
+        private readonly string _typeSpecificPrefix;
+
+        public DateMissingPersonDisappeared()
+        {
+            Results = new List<Result>();
+        }
+
+        /// <summary>
+        /// The prefix is stored as given. Nothing in this class reads it.
+        /// </summary>
+        public DateMissingPersonDisappeared(XElement root, string typeSpecificPrefix) : this()
+        {
+            RootNode = root;
+            _typeSpecificPrefix = typeSpecificPrefix;
+        }
+
+        public override void Test()
+        {
+            base.Test();
+
+            // Not Tested
+        }
+
+        #region Class Info Vars
+
+        public static Xml_Information Info = new Xml_Information("DateMissingPersonDisappeared", Xml_Namespace.DNADataRecord);
+        #endregion
+    }
+}

@@ -1,0 +1,75 @@
+#region Using Directives
+
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
+
+using System.Collections.Generic;
+using System.Xml.Linq;
+
+#endregion Using Directives
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.DnaDataBlockType
+	.Elems
+{
+	/// <summary>
+	/// Instrument manufacturer value. A value outside the allowed list is recorded as a failure.
+	/// </summary>
+	public class InstrumentManufacturerType : ValueElement
+	{
+		#region Constructors
+
+		public InstrumentManufacturerType()
+		{
+			Results = new List<Result>();
+		}
+
+		public InstrumentManufacturerType(XElement root, string typeSpecificPrefix) : this()
+		{
+			RootNode = root;
+			_typeSpecificPrefix = typeSpecificPrefix;
+		}
+
+		#endregion Constructors
+
+		#region Other Methods
+
+		public override void Test()
+		{
+			base.Test();
+			Results.Add(ValueTest());
+		}
+
+		private Result ValueTest()
+		{
+			// The comparison is against these exact strings, so "Unknown" and "Other" are valid,
+			// while a differently cased name is rejected.
+			var allowedValues = new[] {"ThermoFisher", "ANDE", "Other", "Unknown"};
+
+			return AssertTest.MemberOf(eLevel.FAIL, @"Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
+				allowedValues);
+		}
+
+		#endregion Other Methods
+
+		#region Public Eventhandler
+
+		#endregion Public Eventhandler
+
+		#region Private Eventhandler
+
+		#endregion Private Eventhandler
+
+		#region Fields
+
+		public static Xml_Information Info =
+			new Xml_Information("InstrumentManufacturer", Xml_Namespace.DNADataRecord);
+
+		private readonly string _typeSpecificPrefix;
+
+		#endregion Fields
+	}
+}
