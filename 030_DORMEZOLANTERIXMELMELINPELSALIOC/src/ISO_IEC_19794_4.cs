@@ -10,7 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using eSpecial = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial;
 using Field = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Field;
 

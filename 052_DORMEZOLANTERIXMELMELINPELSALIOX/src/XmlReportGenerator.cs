@@ -96,7 +96,7 @@ public static class XmlReportGenerator
                 // the original order inside each group.
                 foreach (var result in Results)
                 {
-                    if (result.Results != BioCTSCore.Enumerations.eResult.Ok)
+                    if (result.Results != Library.Enumerations.eResult.Ok)
                     {
                         sb.AppendLine(result.ToHtml());
                     }
@@ -116,7 +116,7 @@ public static class XmlReportGenerator
                 sb.AppendLine("<ul>");
                 foreach (var result in Results)
                 {
-                    if (result.Results == BioCTSCore.Enumerations.eResult.Ok)
+                    if (result.Results == Library.Enumerations.eResult.Ok)
                     {
                         sb.AppendLine(result.ToHtml());
                     }

@@ -18,7 +18,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.TreeViewElements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.UIHelpers;
 using DragEventArgs = System.Windows.DragEventArgs;
-using eOverallResult = DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations.eOverallResult;
+using eOverallResult = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC;
 

@@ -12,8 +12,8 @@ public interface IPatronFormat : IByteRange {
 	List<Field> Fields { get; set; }
 	List<Field> GetAllFields { get; }
 	string Name { get; }
-	BioCTSCore.Enumerations.eOverallResult OverallResult { get; }
-	BioCTSCore.Enumerations.eOverallResult OverallResultThisOnly { get; }
+	Library.Enumerations.eOverallResult OverallResult { get; }
+	Library.Enumerations.eOverallResult OverallResultThisOnly { get; }
 	bool Parsed { get; set; }
 	List<Library.Classes.Result> Results { get; set; }
 	Field Specified_Bdb_Length { get; }

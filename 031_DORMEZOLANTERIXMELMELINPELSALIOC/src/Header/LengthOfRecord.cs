@@ -2,8 +2,8 @@ using System;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using eLevel = DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations.eLevel;
-using eResult = DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations.eResult;
+using eLevel = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel;
+using eResult = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult;
 
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Header

@@ -60,6 +60,6 @@ public class ImageData : Field
     private static Library.Classes.Result Value()
     {
         // Image bytes are not interpreted here, so the check reports opaque with no description.
-        return Library.AssertTest.Opaque(BioCTSCore.Enumerations.eLevel.PROPRIETARY, "Value", string.Empty);
+        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.PROPRIETARY, "Value", string.Empty);
     }
 }

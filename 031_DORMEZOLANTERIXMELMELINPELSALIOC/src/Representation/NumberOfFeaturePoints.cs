@@ -70,6 +70,6 @@ public class NumberOfFeaturePoints : Field
         // Every count is accepted, so the result is opaque rather than a pass or an error.
         string assertion_description = $"{GetFormattedAssertion("15")} - All Values Allowed";
 
-        return Library.AssertTest.Opaque(BioCTSCore.Enumerations.eLevel.PROPRIETARY, assertion_description, string.Empty);
+        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, string.Empty);
     }
 }

@@ -1,7 +1,7 @@
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Representation
 {
     using System;
-    using BioCTSCore.Enumerations;
+    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;

@@ -1,4 +1,4 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -142,11 +142,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 			summary.AppendLine();
 
 			// Result counts
-			int passCount = TotalResults(BioCTSCore.Enumerations.eResult.PASS);
-			int messageCount = TotalResults(BioCTSCore.Enumerations.eResult.MESSAGE);
-			int warningCount = TotalResults(BioCTSCore.Enumerations.eResult.WARNING);
-			int errorCount = TotalResults(BioCTSCore.Enumerations.eResult.ERROR);
-			int criticalCount = TotalResults(BioCTSCore.Enumerations.eResult.CRITICAL);
+			int passCount = TotalResults(Library.Enumerations.eResult.PASS);
+			int messageCount = TotalResults(Library.Enumerations.eResult.MESSAGE);
+			int warningCount = TotalResults(Library.Enumerations.eResult.WARNING);
+			int errorCount = TotalResults(Library.Enumerations.eResult.ERROR);
+			int criticalCount = TotalResults(Library.Enumerations.eResult.CRITICAL);
 			// The total is the sum of the five categories only, so each percentage below is a
 			// share of these and the five add up to about 100. Example: 90 pass, 5 warning, 5
 			// error gives 90.0, 5.0 and 5.0 percent.
@@ -275,11 +275,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 			// unparsed file.
 			if (RootNode != null)
 			{
-				passCount += TotalResults(BioCTSCore.Enumerations.eResult.PASS);
-				messageCount += TotalResults(BioCTSCore.Enumerations.eResult.MESSAGE);
-				warningCount += TotalResults(BioCTSCore.Enumerations.eResult.WARNING);
-				errorCount += TotalResults(BioCTSCore.Enumerations.eResult.ERROR);
-				criticalCount += TotalResults(BioCTSCore.Enumerations.eResult.CRITICAL);
+				passCount += TotalResults(Library.Enumerations.eResult.PASS);
+				messageCount += TotalResults(Library.Enumerations.eResult.MESSAGE);
+				warningCount += TotalResults(Library.Enumerations.eResult.WARNING);
+				errorCount += TotalResults(Library.Enumerations.eResult.ERROR);
+				criticalCount += TotalResults(Library.Enumerations.eResult.CRITICAL);
 			}
 
 			return new Report(filePath, OverallResult, passCount, messageCount, warningCount, errorCount, criticalCount, logFilePath);
@@ -310,7 +310,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 		{
 			// Only this element's own passes are counted here; child results go to the generator
 			// through Elements.
-			var resultsHtml = TotalResultsThisOnly(BioCTSCore.Enumerations.eResult.PASS);
+			var resultsHtml = TotalResultsThisOnly(Library.Enumerations.eResult.PASS);
 
 			return XmlReportGenerator.GenerateXmlReport(xmlFilePath, Results, Elements, resultsHtml);
 		}
@@ -500,11 +500,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 				// Test Summary
 				sb.AppendLine(await GetTestSummaryAsync(cancellationToken).ConfigureAwait(false));
 
-				int passCount = TotalResults(BioCTSCore.Enumerations.eResult.PASS);
-				int messageCount = TotalResults(BioCTSCore.Enumerations.eResult.MESSAGE);
-				int warningCount = TotalResults(BioCTSCore.Enumerations.eResult.WARNING);
-				int errorCount = TotalResults(BioCTSCore.Enumerations.eResult.ERROR);
-				int criticalCount = TotalResults(BioCTSCore.Enumerations.eResult.CRITICAL);
+				int passCount = TotalResults(Library.Enumerations.eResult.PASS);
+				int messageCount = TotalResults(Library.Enumerations.eResult.MESSAGE);
+				int warningCount = TotalResults(Library.Enumerations.eResult.WARNING);
+				int errorCount = TotalResults(Library.Enumerations.eResult.ERROR);
+				int criticalCount = TotalResults(Library.Enumerations.eResult.CRITICAL);
 
 				// Result counts
 				sb.AppendLine(CompactFormatter.ResultSummary("", passCount, messageCount, warningCount, errorCount, criticalCount));

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDataAreas.CoreAndDelta.Fields;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDataAreas.Reserved.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 

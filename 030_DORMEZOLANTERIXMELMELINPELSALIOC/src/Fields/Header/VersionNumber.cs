@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;

@@ -108,16 +108,16 @@ public class EyeColour : Field
             {
                 return new Library.Classes.Result
                     (
-                        BioCTSCore.Enumerations.eLevel.PROPRIETARY,
+                        Library.Enumerations.eLevel.PROPRIETARY,
                         assertion_description,
-                        BioCTSCore.Enumerations.eResult.ERROR,
+                        Library.Enumerations.eResult.ERROR,
                         string.Format("Eye Colour using a Reserved Value.")
                     );
             }
             else
             {
                 // Only 0 to 7 remain on this path, so the range assertion passes.
-                return Library.AssertTest.InclusiveRange(BioCTSCore.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x07u);
+                return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x07u);
             }
 
         }
@@ -125,9 +125,9 @@ public class EyeColour : Field
         {
             return new Library.Classes.Result
                     (
-                        BioCTSCore.Enumerations.eLevel.PROPRIETARY,
+                        Library.Enumerations.eLevel.PROPRIETARY,
                         assertion_description,
-                        BioCTSCore.Enumerations.eResult.INDETERMINATE,
+                        Library.Enumerations.eResult.INDETERMINATE,
                         string.Format("Eye Colour was unknown.")
                     );
         }

@@ -88,16 +88,16 @@ public class Gender : Field
         {
             return new Library.Classes.Result
                     (
-                        BioCTSCore.Enumerations.eLevel.PROPRIETARY,
+                        Library.Enumerations.eLevel.PROPRIETARY,
                         assertion_description,
-                        BioCTSCore.Enumerations.eResult.INDETERMINATE,
+                        Library.Enumerations.eResult.INDETERMINATE,
                         string.Format("Gender was unknown.")
                     );
         }
         else
         {
             // Values from 3 to 0xFE fail the range, since 0xFF has already been handled.
-            return Library.AssertTest.InclusiveRange(BioCTSCore.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x02u);
+            return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x02u);
         }
     }
 }

@@ -105,16 +105,16 @@ public class HairColour : Field
             {
                 return new Library.Classes.Result
                     (
-                        BioCTSCore.Enumerations.eLevel.PROPRIETARY,
+                        Library.Enumerations.eLevel.PROPRIETARY,
                         assertion_description,
-                        BioCTSCore.Enumerations.eResult.ERROR,
+                        Library.Enumerations.eResult.ERROR,
                         string.Format("Hair Colour using a Reserved Value.")
                     );
             }
             else
             {
                 // Only 0 to 7 remain on this path, so the range assertion passes.
-                return Library.AssertTest.InclusiveRange(BioCTSCore.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x07u);
+                return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x07u);
             }
 
         }
@@ -122,9 +122,9 @@ public class HairColour : Field
         {
             return new Library.Classes.Result
                     (
-                        BioCTSCore.Enumerations.eLevel.PROPRIETARY,
+                        Library.Enumerations.eLevel.PROPRIETARY,
                         assertion_description,
-                        BioCTSCore.Enumerations.eResult.INDETERMINATE,
+                        Library.Enumerations.eResult.INDETERMINATE,
                         string.Format("Hair Colour was unknown.")
                     );
         }

@@ -77,6 +77,6 @@ public class DeviceType : Field
         string assertion_description = $"{GetFormattedAssertion("61")} - All Values Allowed";
 
         // Any device ID is accepted, so the result is opaque.
-        return Library.AssertTest.Opaque(BioCTSCore.Enumerations.eLevel.PROPRIETARY, assertion_description, string.Empty);
+        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, string.Empty);
     }
 }

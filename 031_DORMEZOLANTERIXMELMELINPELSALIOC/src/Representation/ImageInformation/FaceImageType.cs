@@ -75,6 +75,6 @@ public class FaceImageType : Field
 
         // Only 0 to 2 pass, so a value such as 129 is described as "Full Frontal 3D." and still
         // fails.
-        return Library.AssertTest.InclusiveRange(BioCTSCore.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x02u);
+        return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x02u);
     }
 }

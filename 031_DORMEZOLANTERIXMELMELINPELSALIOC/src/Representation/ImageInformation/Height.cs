@@ -68,6 +68,6 @@ public class Height : Field
         // Range limits come from the special type in the base test, so this assertion is opaque.
         string assertion_description = $"{GetFormattedAssertion("51")} - All Values Allowed";
 
-        return Library.AssertTest.Opaque(BioCTSCore.Enumerations.eLevel.PROPRIETARY, assertion_description, string.Empty);
+        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, string.Empty);
     }
 }

@@ -97,9 +97,9 @@ public class ImageColourSpace : Field
         {
             return new Library.Classes.Result
                 (
-                    BioCTSCore.Enumerations.eLevel.PROPRIETARY,
+                    Library.Enumerations.eLevel.PROPRIETARY,
                     assertion_description,
-                    BioCTSCore.Enumerations.eResult.ERROR,
+                    Library.Enumerations.eResult.ERROR,
                     "Value was a reserved value."
                 );
         }
@@ -107,16 +107,16 @@ public class ImageColourSpace : Field
         {
             return new Library.Classes.Result
                 (
-                    BioCTSCore.Enumerations.eLevel.PROPRIETARY,
+                    Library.Enumerations.eLevel.PROPRIETARY,
                     assertion_description,
-                    BioCTSCore.Enumerations.eResult.WARNING,
+                    Library.Enumerations.eResult.WARNING,
                     "Value falls with Vendor Definition."
                 );
         }
         else
         {
             // The value can only be 0 to 4 on this path unless it is wider than a byte.
-            return Library.AssertTest.InclusiveRange(BioCTSCore.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x04u);
+            return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x04u);
         }
     }
 }

@@ -69,6 +69,6 @@ public class Width : Field
         // opaque.
         string assertion_description = $"{GetFormattedAssertion("50")} - All Values Allowed";
 
-        return Library.AssertTest.Opaque(BioCTSCore.Enumerations.eLevel.PROPRIETARY, assertion_description, string.Empty);
+        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, string.Empty);
     }
 }

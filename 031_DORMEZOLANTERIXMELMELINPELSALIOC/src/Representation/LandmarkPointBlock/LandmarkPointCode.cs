@@ -96,6 +96,6 @@ public class LandmarkPointCode : Field
         ];
         
         // Membership is tested against the raw data, not against the split major and minor values.
-        return Library.AssertTest.MemberOf(BioCTSCore.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, ALLOWED_VALUES);
+        return Library.AssertTest.MemberOf(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, ALLOWED_VALUES);
     }
 }

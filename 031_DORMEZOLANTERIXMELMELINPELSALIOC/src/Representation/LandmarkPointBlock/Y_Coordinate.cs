@@ -64,6 +64,6 @@ public class Y_Coordinate : Field
     private static Library.Classes.Result Value()
     {
         // Any two-byte value is accepted, so the result is opaque.
-        return Library.AssertTest.Opaque(BioCTSCore.Enumerations.eLevel.PROPRIETARY, "Value", string.Empty);
+        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.PROPRIETARY, "Value", string.Empty);
     }
 }

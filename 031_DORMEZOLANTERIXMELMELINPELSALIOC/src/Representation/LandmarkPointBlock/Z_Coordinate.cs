@@ -63,6 +63,6 @@ public class Z_Coordinate : Field
         string assertion_description = $"{GetFormattedAssertion("44")} - Reserved Value is 0";
 
         // Any nonzero Z value fails this equality check.
-        return Library.AssertTest.Equal(BioCTSCore.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u);
+        return Library.AssertTest.Equal(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u);
     }
 }

@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.ExtendedDa
 
             return Library.AssertTest.InclusiveRange
                    (
-                       BioCTSCore.Enumerations.eLevel.SHALL,
+                       Library.Enumerations.eLevel.SHALL,
                        assertion,
                        base.Data,
                        min: 1u,

@@ -1,4 +1,4 @@
-namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations
 {
     /// <summary>
     /// The ways a record type, field number or separator can fail.

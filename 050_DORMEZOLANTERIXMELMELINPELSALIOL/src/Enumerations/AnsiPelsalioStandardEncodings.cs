@@ -1,4 +1,4 @@
-namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations
 {
     public class AnsiPelsalioStandardEncodings
     {

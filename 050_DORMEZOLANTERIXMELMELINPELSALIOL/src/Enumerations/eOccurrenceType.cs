@@ -1,4 +1,4 @@
-namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations
 {
     /// <summary>
     /// Unknown is first, so default(eOccurrenceType) reads Unknown; Range bounds both ends.
