@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using System;
 using System.Text;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using System;
 using System.Text;

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using System;
@@ -182,7 +183,7 @@ namespace AN2K11CL
             string xmlGenerationOption = string.Empty;
             // Re-prompts until the input is recognised. A null from ReadLine (end of input)
             // becomes empty so that ToLower and the comparisons never see null.
-            while (FileIO.DetermineType(inputDir) == FileIO.TypeOfInput.Error)
+            while (FileIO.DetermineType(inputDir) == FileIO.TypeOfInput.Unknown)
             {
                 Console.Write("Please specify the input directory or file: ");
                 inputDir = Console.ReadLine() ?? string.Empty;
@@ -290,7 +291,7 @@ namespace AN2K11CL
             FileIO.TypeOfInput typeOfInput = FileIO.DetermineType(inputDir);
 
             // Ensure the input exists.
-            if (typeOfInput == FileIO.TypeOfInput.Error)
+            if (typeOfInput == FileIO.TypeOfInput.Unknown)
             {
                 Console.WriteLine("Input Location Does not Exist.");
                 Console.WriteLine(StringMarkup.SoftBreak);
@@ -424,12 +425,12 @@ namespace AN2K11CL
             // directly in the per-file folder, and the file is counted only in _total.
             switch (an2k.OverallResult)
             {
-                case DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult.PassResult:
+                case DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult.Pass:
                     _pass++;
                     PassingFilePaths.Add(source);
                     appendDirectoryName = PassFolderName;
                     break;
-                case DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult.FailResult:
+                case DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult.Fail:
                     _fail++;
                     FailingFilePaths.Add(source);
                     appendDirectoryName = FailFolderName;

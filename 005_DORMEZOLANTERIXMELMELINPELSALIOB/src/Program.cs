@@ -151,7 +151,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.CLI
 
                         if(!_commandLineArgumentHandler.TestLevel2)
                         {
-                            TestingOptions.ExcludeTestLevel(eLevel.Level2);
+                            TestingOptions.ExcludeTestLevel(eLevel.L2);
                         }
 
                         // A new reporter is built each round from the current options.

@@ -186,6 +186,92 @@ namespace ANSI_PELSALIO_MRT_CLI_Library
       ConfigFileUserDefined = false;
     }
 
+    /// <summary>
+    /// Turns the flags this handler knows into its options; any other argument goes to
+    /// HandleAdditionalArgument, and HandleAdditionalArguments then runs SetFinalSettings. A bad
+    /// argument is shown to the user and sets BreakFromProgram.
+    /// </summary>
+    public virtual void ParseCommandLineArguments(string[] args)
+    {
+      try
+      {
+        int idx = 0;
+        for (; idx < args.Length; ++idx)
+        {
+          switch (args[idx])
+          {
+            case "-cpath":
+              ConfigFilePath = GetFilePathFromArg(args, idx++);
+              ConfigDir = System.IO.Path.GetDirectoryName(ConfigFilePath);
+              ConfigFileUserDefined = true;
+              break;
+            case "-edir":
+              LogErrorsDir = GetDirPathFromArg(args, idx++);
+              break;
+            case "-sdir":
+              LogSummaryDir = GetDirPathFromArg(args, idx++);
+              break;
+            case "-noelog":
+              LogErrors = false;
+              break;
+            case "-noslog":
+              LogSummary = false;
+              break;
+            case "-qe":
+              OpenErrorLog = false;
+              break;
+            case "-qs":
+              OpenSummary = false;
+              break;
+            case "-q":
+              QuietAllOutput = true;
+              break;
+            case "-cerr":
+              ConsoleErrors = true;
+              break;
+            case "-csum":
+              ConsoleSummary = true;
+              break;
+            case "-noestamp":
+              TimeStampErrors = false;
+              break;
+            case "-nosstamp":
+              TimeStampSummary = false;
+              break;
+            case "-shortpaths":
+              ShortenErrorPaths = true;
+              break;
+            case "-smode":
+              SetModeFromArg(args, idx++);
+              break;
+            case "-sconfig":
+              SetOptionsConfigFromArg(args, idx++);
+              break;
+            case "-sconfigdocs":
+              SetOptionsConfigAndDocsFromArg(args, idx);
+              idx += 2;
+              break;
+            case "-sdocs":
+              SetOptionsDocsFromArg(args, idx++);
+              break;
+            case "-shistory":
+              SetOptionsUpdateHistory(args, idx++);
+              break;
+            default:
+              HandleAdditionalArgument(args, ref idx);
+              break;
+          }
+        }
+        UpdateLogPaths();
+        HandleAdditionalArguments(args, ref idx);
+      }
+      catch (Exception e)
+      {
+        ConsoleOutput.DisplayError(e.Message, false);
+        BreakFromProgram = true;
+      }
+    }
+
     public virtual void SetModeFromArg(string[] args, int idx)
     {
       // Check that the index isn't out of range
@@ -207,8 +293,25 @@ namespace ANSI_PELSALIO_MRT_CLI_Library
         {
           AnsiPelsalioReaderSummaryOptions = new SummaryReportOptions();
         }
-        // The mode string is passed in the configuration slot with no document list.
-        AnsiPelsalioReaderSummaryOptions.SpecifyConfigAndDocumentOptions(modeOptions, null);
+        // The mode chooses what the summary holds: "overview" leaves out the configuration
+        // contents, "contents" includes them, and "history" adds every configuration's update
+        // history to them.
+        switch (modeOptions.ToLower())
+        {
+          case "overview":
+            AnsiPelsalioReaderSummaryOptions.ReportConfigContents = false;
+            break;
+          case "contents":
+            AnsiPelsalioReaderSummaryOptions.ReportConfigContents = true;
+            break;
+          case "history":
+            AnsiPelsalioReaderSummaryOptions.ReportConfigContents = true;
+            AnsiPelsalioReaderSummaryOptions.ReportUpdateHistoryAllConfigs = true;
+            break;
+          default:
+            ArgumentExceptions.ThrowInvalidParameterException(modeOptions, idx + 1);
+            break;
+        }
       }
     }
 
@@ -393,6 +496,31 @@ namespace ANSI_PELSALIO_MRT_CLI_Library
         // False marks the path as a file in the message; the path is still returned if an override
         // does not throw.
         ArgumentExceptions.ThrowInvalidPathException(response, args[idx], false);
+      }
+
+      return response;
+    }
+
+    public string GetDirPathFromArg(string[] args, int idx)
+    {
+      string response = string.Empty;
+
+      if (idx >= args.Length)
+      { // Invalid index
+        return response;
+      }
+
+      if (idx + 1 >= args.Length)
+      { // No path follows the flag
+        ArgumentExceptions.ThrowMissingPathException(args[idx]);
+        return response;
+      }
+
+      response = FileIO.NormalizePathSeparators(args[idx + 1]);
+
+      if (!FileIO.IsValidDirectoryPath(response))
+      {
+        ArgumentExceptions.ThrowInvalidPathException(response, args[idx], true);
       }
 
       return response;

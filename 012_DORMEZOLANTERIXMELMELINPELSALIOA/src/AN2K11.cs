@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -6,7 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
@@ -15,6 +16,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.TableOfContents;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using eIDCTypes = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11Helpers.IdcHelper.eIDCTypes;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
 {
@@ -50,25 +52,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
     public class AN2K11
     {
         private const string EnglishLocality = "en-US";
-
-        /// <summary>
-        /// Other covers unsupported record types and any Type-10 field 3 text that is not
-        /// recognised. Minutiae is produced only by Type-9 records.
-        /// </summary>
-        public enum eIDCTypes
-        {
-            Finger,
-            FrictionRidgeType,
-            Iris,
-            Scar,
-            Mark,
-            Minutiae,
-            Tattoo,
-            Face,
-            Palm,
-            Plantar,
-            Other
-        }
 
         /// <summary>
         /// SmtSameAllowed contains types that can match anything without error BUT raise flags if different SMT codes are present.
@@ -206,12 +189,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             {
                 if (Results.Count == 0)
                 {
-                    return eOverallResult.Unknown;
+                    return eOverallResult.None;
                 }
                 // Any file-level Failed or NotTested result gives Fail. Otherwise the result is
                 // Fail if any record failed, and Pass if not. Warnings never cause Fail. With no
                 // results at all the value is Unknown, which is the state before Test has run.
-                return !Results.Any(result => result.Results == eResult.Failed || result.Results == eResult.NotTested)
+                return !Results.Any(result => result.Results == eResult.Error || result.Results == eResult.Critical)
                            ? (Records.Any(rec => rec.OverallResult == eOverallResult.Fail)
                                   ? eOverallResult.Fail
                                   : eOverallResult.Pass)
@@ -229,7 +212,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         {
             get
             {
-                return Results.Any(result => result.Results == eResult.NotTested || result.Results == eResult.Failed)
+                return Results.Any(result => result.Results == eResult.Critical || result.Results == eResult.Error)
                            ? eOverallResult.Fail
                            : eOverallResult.Pass;
             }
@@ -414,7 +397,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
 
             if (Data == null)
             {
-                Results.Add(new Result(eLevel.File, "No Data", eResult.NotTested, "No data was passed in. The file may have been deleted after loading but before parsing."));
+                Results.Add(new Result(eLevel.L2, "No Data", eResult.Error, "No data was passed in. The file may have been deleted after loading but before parsing."));
             }
             Clear(); //Clear the results so we can re-run the Tests.
             Results.Add(HasData());
@@ -517,7 +500,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         {
             // This flag is true when any Type-4 record is present. It decides which rule applies
             // to 1.011 and 1.012.
-            var testResult = RecordTypePresent(4) == eResult.Passed;
+            var testResult = RecordTypePresent(4) == eResult.Ok;
             var type1s = GetAllRecordsOfType(1);
             // Without a Type-1 record nothing is checked and no result is added.
             if (type1s.Count() < 1)
@@ -546,7 +529,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     // With a Type-4 record present, the value must lie within 19.30 and 20.08
                     // inclusive. For example, 19.69 and 20.08 pass, while 19.29 fails.
                     finalResult = FieldLevelTests.ValueInclusiveRange(type11, 19.30, 20.08).Results;
-                    type11.Results.Add(new Result(eLevel.Transaction, "1.011-Conditional",
+                    type11.Results.Add(new Result(eLevel.L2, "1.011-Conditional",
                                                   finalResult,
                                                   string.Format(
                                                       "Type-4 Record Present. Value {0} Is In Inclusive Range 19.30 to 20.08", strValueElve)));
@@ -554,7 +537,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 if (isTwelvePresent)
                 {
                     finalResult = FieldLevelTests.ValueInclusiveRange(type12, 19.30, 20.08).Results;
-                    type12.Results.Add(new Result(eLevel.Transaction, "1.012-Conditional",
+                    type12.Results.Add(new Result(eLevel.L2, "1.012-Conditional",
                                                   finalResult,
                                                   string.Format(
                                                       "Type-4 Record Present. Value {0} Is In Inclusive Range 19.30 to 20.08", strValueTwelve)));
@@ -570,7 +553,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     // With no Type-4 record, the value must equal "00.00" as compared by
                     // ValueEquals.
                     finalResult = FieldLevelTests.ValueEquals(type11, "00.00").Results;
-                    type11.Results.Add(new Result(eLevel.Transaction, "1.011-Conditional",
+                    type11.Results.Add(new Result(eLevel.L2, "1.011-Conditional",
                                                   finalResult,
                                                   string.Format(
                                                       "Type-4 Record Not Present. Value {0} Equals 00.00", strValueElve)));
@@ -578,7 +561,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 if (isTwelvePresent)
                 {
                     finalResult = FieldLevelTests.ValueEquals(type12, "00.00").Results;
-                    type12.Results.Add(new Result(eLevel.Transaction, "1.012-Conditional",
+                    type12.Results.Add(new Result(eLevel.L2, "1.012-Conditional",
                                                   finalResult,
                                                   string.Format(
                                                       "Type-4 Record Not Present. Value {0} Equals 00.00", strValueTwelve)));
@@ -625,18 +608,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             uint value05 = value45.ToNumber();
             var type411Result =
                 FieldLevelTests.ValueInclusiveRange(type11, 19.49, 19.89).Results;
-            var type411Compare = type411Result == eResult.Passed ? "Is In Inclusive Range 19.49 to 19.89"
+            var type411Compare = type411Result == eResult.Ok ? "Is In Inclusive Range 19.49 to 19.89"
                                      : "Is Not In Inclusive Range 19.49 to 19.89";
             var type411AsDbl = asDbl ? string.Format("{0:0.00}", valElevenDbl) : string.Empty;
             // The expected 4.005 value is 0 when 1.011 lies within 19.49 to 19.89 and 1 otherwise.
             // For example, 19.69 requires 0 and 20.00 requires 1.
-            var value05ResultAsUint = (uint)(type411Result == eResult.Passed ? 0 : 1);
+            var value05ResultAsUint = (uint)(type411Result == eResult.Ok ? 0 : 1);
             var type405Result =
                 FieldLevelTests.ValueEquals(type45, value05ResultAsUint, true).Results;
             var finalComment = string.Format(
                 "Field 1.011 Value {0} {1}, So Field 4.005 Value {2} Equals {3}",
                 type411AsDbl, type411Compare, value05, value05ResultAsUint);
-            type45.Results.Add(new Result(eLevel.Transaction, "4.005-Conditional",
+            type45.Results.Add(new Result(eLevel.L2, "4.005-Conditional",
                                                               type405Result, finalComment));
         }
 
@@ -667,8 +650,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 var comment = string.Format(
                     "If Field 10.039 Present, 2 Or More Type-10 Records Present");
 
-                field39.Results.Add(new Result(eLevel.Transaction, "10.039-CondCode Dependent",
-                                               result ? eResult.Passed : eResult.Failed, comment));
+                field39.Results.Add(new Result(eLevel.L2, "10.039-CondCode Dependent",
+                                               result ? eResult.Ok : eResult.Error, comment));
             }
         }
 
@@ -712,8 +695,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 var comment = string.Format(
                     "If Field 10.23 Equals 'TYPE20', Field 10.997 Present And Type-20 Record Present");
 
-                field23.Results.Add(new Result(eLevel.Transaction, "10.023-Conditional",
-                                               resultIsuue ? eResult.Passed : eResult.Failed, comment));
+                field23.Results.Add(new Result(eLevel.L2, "10.023-Conditional",
+                                               resultIsuue ? eResult.Ok : eResult.Error, comment));
             }
                 
         }
@@ -728,21 +711,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             var records1 = GetAllRecordsOfType(1);
             if (records1 == null || records1.Count == 0)
             {
-                return new Result(eLevel.Transaction, "1.003-CRC-Transaction Record Count", eResult.Failed,
+                return new Result(eLevel.L2, "1.003-CRC-Transaction Record Count", eResult.Error,
                     "Record Type-1 Not Present");
             }
             var recordOne = records1[0];
             var field3 = recordOne.GetFirstOccurrenceByNumber(3);
             if (field3 == null)
             {
-                return new Result(eLevel.Transaction, "1.003-CRC-Transaction Record Count", eResult.Failed,
+                return new Result(eLevel.L2, "1.003-CRC-Transaction Record Count", eResult.Error,
                     "Field 1.003 Not Present");
             }
             //1.003 Should be records following Record 1
             var fld3cnt0 = field3.GetInformationItemAt(0, 1);
             if (fld3cnt0.InformationItemIsNullOrEmpty())
             {
-                return new Result(eLevel.Transaction, "1.003-CRC-Transaction Record Count", eResult.Failed,
+                return new Result(eLevel.L2, "1.003-CRC-Transaction Record Count", eResult.Error,
                     "CRC Data Empty");
             }
             var fldCrcVal = fld3cnt0.Data.ToNumber();
@@ -750,7 +733,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             // and four others gives 4.
             var actualVal = (uint)Records.Count - records1.Count;
             var result =
-                AssertTest.Equal(eLevel.Transaction, "1.003-CRC-Transaction Record Count", fldCrcVal, actualVal, false);
+                AssertTest.Equal(eLevel.L2, "1.003-CRC-Transaction Record Count", fldCrcVal, actualVal, false);
 
             return result;
 
@@ -770,9 +753,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             // No records means NotTested, and Test then stops before the cross-record checks.
             if (Records == null || Records.Count == 0)
             {
-                return new Result(eLevel.File, "Data Parsed", eResult.NotTested, comment);
+                return new Result(eLevel.L2, "Data Parsed", eResult.Error, comment);
             }
-            return new Result(eLevel.File, "Data Parsed", eResult.Passed);
+            return new Result(eLevel.L2, "Data Parsed", eResult.Ok);
 
         }
 
@@ -802,8 +785,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 var ii = fld3.GetInformationItemAt(i, 0);
                 if (ii.InformationItemIsNullOrEmpty())
                 {
-                    fld3.Results.Add(new Result(eLevel.Transaction, "1.003-REC-Matches Records",
-                                                eResult.Failed,
+                    fld3.Results.Add(new Result(eLevel.L2, "1.003-REC-Matches Records",
+                                                eResult.Error,
                                                 string.Format("Empty Or Missing SubField At Zero-Based Index {0} in Field 1.003",
                                                 i)));
                     return;
@@ -821,8 +804,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             // three listed entries against two records present shows "(4) != (3)".
             if (countList.Count != count2.Count)
             {
-                fld3.Results.Add(new Result(eLevel.Transaction, "1.003-REC-Matches Records",
-                                            eResult.Failed,
+                fld3.Results.Add(new Result(eLevel.L2, "1.003-REC-Matches Records",
+                                            eResult.Error,
                                             string.Format(
                                                 "Number of Records Specified in 1.003 ({0}) != Number of Records Present ({1})",
                                                 countList.Count + 1,
@@ -835,8 +818,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             {
                 if (countList[i] != count2[i])
                 {
-                    fld3.Results.Add(new Result(eLevel.Transaction, "1.003-REC-Matches Records",
-                                                eResult.Failed,
+                    fld3.Results.Add(new Result(eLevel.L2, "1.003-REC-Matches Records",
+                                                eResult.Error,
                                                 string.Format(
                                                     "Record Type {0} Not Found At Position {1} In Transaction As Specified in Field 1.003",
                                                     countList[i], i + 1)));
@@ -844,7 +827,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 }
             }
 
-            fld3.Results.Add(new Result(eLevel.Transaction, "1.003-REC-Matches Records", eResult.Passed));
+            fld3.Results.Add(new Result(eLevel.L2, "1.003-REC-Matches Records", eResult.Ok));
 
         }
 
@@ -854,7 +837,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         /// <returns></returns>
         private Result Fld995ACNMatches21_021()
         {
-            var finalResult = eResult.Passed;
+            var finalResult = eResult.Ok;
             // A record appears here once for each field 995 it carries, and each appearance maps
             // to that record's first 995 field.
             var recsWith995 = Records.SelectMany(rec => rec.Fields.Where(theFld => theFld.FieldNumber == 995),
@@ -878,20 +861,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     var acn = acnItem.Data.ToNumber();
                     if (acnValues.Contains(acn))
                     {
-                        field.Results.Add(new Result(eLevel.Transaction, "xx.995-ASC-ACN", eResult.Passed,
+                        field.Results.Add(new Result(eLevel.L2, "xx.995-ASC-ACN", eResult.Ok,
                                                      string.Format("ACN Value: {0} Is Contained In Matching Field 20.021", acn)));
                     }
                     else
                     {
-                        field.Results.Add(new Result(eLevel.Transaction, "xx.995-ASC-ACN", eResult.Failed,
+                        field.Results.Add(new Result(eLevel.L2, "xx.995-ASC-ACN", eResult.Error,
                                                      string.Format("No Field 21.021 Contains Matching ACN Value: {0}", acn)));
-                        finalResult = eResult.Failed;
+                        finalResult = eResult.Error;
                     }
                 }
             }
 
             // The summary fails if any ACN is not found. With no 995 fields it passes.
-            return new Result(eLevel.Transaction, "xx.995-ASC-ACN", finalResult);
+            return new Result(eLevel.L2, "xx.995-ASC-ACN", finalResult);
         }
 
         /// <summary>
@@ -900,7 +883,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         /// <returns></returns>
         private Result Fld995ASPMatches21_016()
         {
-            var finalResult = eResult.Passed;
+            var finalResult = eResult.Ok;
             var recsWith995 = Records.SelectMany(rec => rec.Fields.Where(theFld => theFld.FieldNumber == 995),
                                                  (rec, theFld) => rec).ToList();
             var fields995 = recsWith995.Select(rec => rec.GetFirstOccurrenceByNumber(995)).ToList();
@@ -938,11 +921,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     var asp = aspItem.Data.ToNumber();
                     if (matchingRec == null)
                     {
-                        field.Results.Add(new Result(eLevel.Transaction, "xx.995-ASC-ASP", eResult.Failed,
+                        field.Results.Add(new Result(eLevel.L2, "xx.995-ASC-ASP", eResult.Error,
                                                      string.Format(
                                                          "No Record Type-21 with ACN Value: {0} Found To Compare ASP Value: {1}",
                                                          acn, asp)));
-                        finalResult = eResult.Failed;
+                        finalResult = eResult.Error;
                     }
                     else
                     {
@@ -955,24 +938,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                                            subf.InformationItems[0].Data.ToNumber() == asp);
                         if (aspFound)
                         {
-                            field.Results.Add(new Result(eLevel.Transaction, "xx.995-ASC-ASP", eResult.Passed,
+                            field.Results.Add(new Result(eLevel.L2, "xx.995-ASC-ASP", eResult.Ok,
                                                          string.Format(
                                                              "ASP Value: {0} Contained In Matching Field 21.016 In Record Type-21 with ACN Value: {1}",
                                                              asp, acn)));
                         }
                         else
                         {
-                            field.Results.Add(new Result(eLevel.Transaction, "xx.995-ASC-ASP", eResult.Failed,
+                            field.Results.Add(new Result(eLevel.L2, "xx.995-ASC-ASP", eResult.Error,
                                                          string.Format(
                                                              "No Field 21.016 Contains Matching ASP Value: {0} For Record Type-21 with ACN Value: {1}",
                                                              asp, acn)));
-                            finalResult = eResult.Failed;
+                            finalResult = eResult.Error;
                         }
                     }
                 }
             }
 
-            return new Result(eLevel.Transaction, "xx.995-ASC-ASP", finalResult);
+            return new Result(eLevel.L2, "xx.995-ASC-ASP", finalResult);
         }
 
         /// <summary>
@@ -981,7 +964,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         /// <returns></returns>
         private Result Fld997SRNMatches20_021()
         {
-            var finalResult = eResult.Passed;
+            var finalResult = eResult.Ok;
             var recsWith997 = Records.SelectMany(rec => rec.Fields.Where(theFld => theFld.FieldNumber == 997),
                                                  (rec, theFld) => rec).ToList();
             var fields997 = recsWith997.Select(rec => rec.GetFirstOccurrenceByNumber(997)).ToList();
@@ -1002,19 +985,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     var srn = srnItem.Data.ToNumber();
                     if (srnValues.Contains(srn))
                     {
-                        field.Results.Add(new Result(eLevel.Transaction, "xx.997-SOR-SRN", eResult.Passed,
+                        field.Results.Add(new Result(eLevel.L2, "xx.997-SOR-SRN", eResult.Ok,
                                                      string.Format("SRN Value: {0} Is Contained in Matching Field 20.021", srn)));
                     }
                     else
                     {
-                        field.Results.Add(new Result(eLevel.Transaction, "xx.997-SOR-SRN", eResult.Failed,
+                        field.Results.Add(new Result(eLevel.L2, "xx.997-SOR-SRN", eResult.Error,
                                                      string.Format("No Field 20.021 Contains Matching SRN Value: {0}", srn)));
-                        finalResult = eResult.Failed;
+                        finalResult = eResult.Error;
                     }
                 }
             }
 
-            return new Result(eLevel.Transaction, "xx.997-SOR-SRN", finalResult);
+            return new Result(eLevel.L2, "xx.997-SOR-SRN", finalResult);
         }
 
         /// <summary>
@@ -1023,7 +1006,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         /// <returns></returns>
         private Result Fld997RSPMatches20_016()
         {
-            var finalResult = eResult.Passed;
+            var finalResult = eResult.Ok;
             var recsWith997 = Records.SelectMany(rec => rec.Fields.Where(theFld => theFld.FieldNumber == 997),
                                                  (rec, theFld) => rec).ToList();
             var fields997 = recsWith997.Select(rec => rec.GetFirstOccurrenceByNumber(997)).ToList();
@@ -1058,11 +1041,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     var rsp = rspItem.Data.ToNumber();
                     if (matchingRec == null)
                     {
-                        field.Results.Add(new Result(eLevel.Transaction, "xx.997-SOR-RSP", eResult.Failed,
+                        field.Results.Add(new Result(eLevel.L2, "xx.997-SOR-RSP", eResult.Error,
                                                      string.Format(
                                                          "No Record Type-20 with SRN Value: {0} Found To Compare RSP Value: {1}",
                                                          srn, rsp)));
-                        finalResult = eResult.Failed;
+                        finalResult = eResult.Error;
                     }
                     else
                     {
@@ -1075,24 +1058,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                                            subf.InformationItems[0].Data.ToNumber() == rsp);
                         if (rspFound)
                         {
-                            field.Results.Add(new Result(eLevel.Transaction, "xx.997-SOR-RSP", eResult.Passed,
+                            field.Results.Add(new Result(eLevel.L2, "xx.997-SOR-RSP", eResult.Ok,
                                                          string.Format(
                                                              "RSP Value: {0} Contained In Matching Field 20.016 In Record Type-20 with SRN Value: {1}",
                                                              rsp, srn)));
                         }
                         else
                         {
-                            field.Results.Add(new Result(eLevel.Transaction, "xx.997-SOR-RSP", eResult.Failed,
+                            field.Results.Add(new Result(eLevel.L2, "xx.997-SOR-RSP", eResult.Error,
                                                          string.Format(
                                                              "No Field 20.016 Contains Matching RSP Value: {0} For Record Type-20 with SRN Value: {1}",
                                                              rsp, srn)));
-                            finalResult = eResult.Failed;
+                            finalResult = eResult.Error;
                         }
                     }
                 }
             }
 
-            return new Result(eLevel.Transaction, "xx.997-SOR-RSP", finalResult);
+            return new Result(eLevel.L2, "xx.997-SOR-RSP", finalResult);
         }
 
         /// <summary>
@@ -1117,8 +1100,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             // records present.
             if (totalSubFields != Records.Count)
             {
-                fld3.Results.Add(new Result(eLevel.Transaction, "1.003-IDC-Matches Records",
-                                eResult.Failed,
+                fld3.Results.Add(new Result(eLevel.L2, "1.003-IDC-Matches Records",
+                                eResult.Error,
                                 string.Format(
                                     "Cannot Check IDC Values, Number of Records Specified in 1.003 ({0}) != Number of Records Present ({1})",
                                     totalSubFields,
@@ -1126,7 +1109,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             }
 
             var reason = string.Empty;
-            var result = eResult.Passed;
+            var result = eResult.Ok;
             for (var i = 1; i < Records.Count; i++)
             {
                 var currentRecord = Records[i];
@@ -1138,7 +1121,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 var subFieldIDCEmpty = subFieldIDC.InformationItemIsNullOrEmpty();
                 if (subFieldLenEmpty || subFieldIDCEmpty)
                 {
-                    result = eResult.Failed;
+                    result = eResult.Error;
                     reason = string.Format("Missing Or Empty SubField Data At Zero-Based Position {0} In Field 1.003",
                                     i);
                     // Checking stops at the first problem, so only one reason is reported.
@@ -1152,7 +1135,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                                currentRecord.IDC == fld3IdcString;
                 if (!nonMatch)
                 {
-                    result = eResult.Failed;
+                    result = eResult.Error;
                     reason = string.Format("Record Type {0} With IDC Value {1} Not Present At Position {2}",
                                     fld3RecordTypeString, fld3IdcString, i);
                     break;
@@ -1160,7 +1143,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             }
 
             // On a pass the reason is an empty string.
-            fld3.Results.Add(new Result(eLevel.Transaction, "1.003-IDC-Matches Records", result, reason));
+            fld3.Results.Add(new Result(eLevel.L2, "1.003-IDC-Matches Records", result, reason));
 
         }
 
@@ -1171,7 +1154,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         /// <returns></returns>
         private Result AllIdcValuesRelate()
         {
-            var finalResult = eResult.Passed;
+            var finalResult = eResult.Ok;
             var IDCValues = getIdcValues();
 
             // Equal counts mean no IDC value repeats. For example, the values 0, 1, 1 give a count
@@ -1179,7 +1162,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             if (IDCValues.Count() == IDCValues.Distinct().Count())
             {
                 //There are no common IDC's
-                return new Result(eLevel.Transaction, "xx.002-IDCRelate", eResult.Passed, "No Matching IDC Values");
+                return new Result(eLevel.L2, "xx.002-IDCRelate", eResult.Ok, "No Matching IDC Values");
             }
             //Get a list of the IDC's and the Field that they are from
             var idcFldRecs = Records.Where(rec => rec.RecordType != 1)
@@ -1194,7 +1177,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             //More than one use of IDC, process the IDC Values
             finalResult = CompareAllIdcFields("xx.002-IDCRelate", finalResult, idcFldRecs, idcOccur);
 
-            return new Result(eLevel.Transaction, "xx.002-IDCRelate", finalResult);
+            return new Result(eLevel.L2, "xx.002-IDCRelate", finalResult);
         }
 
         /// <summary>
@@ -1206,13 +1189,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         /// <returns></returns>
         private Result SameIdcImgDimEqual()
         {
-            var finalResult = eResult.Passed;
+            var finalResult = eResult.Ok;
             var idcValues = getIdcValues();
 
             if (idcValues.Count() == idcValues.Distinct().Count())
             {
                 //There are no common IDC's
-                return new Result(eLevel.Transaction, "xx.002-SameDimension", eResult.Passed, "No Matching IDC Values");
+                return new Result(eLevel.L2, "xx.002-SameDimension", eResult.Ok, "No Matching IDC Values");
             }
 
             //Get a list of the IDC's and the Field that they are from
@@ -1235,13 +1218,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             {
                 //No image records by themselves with matching IDC's
                 //- Great can continue!
-                return new Result(eLevel.Transaction, "xx.002-SameDimension", eResult.Passed, "No Image Records With Matching IDC Values");
+                return new Result(eLevel.L2, "xx.002-SameDimension", eResult.Ok, "No Image Records With Matching IDC Values");
             }
 
             //More than one use of IDC, process the IDC Values
             finalResult = CheckEqIdcImgDims("xx.002-SameDimension", finalResult, idcImgRecs, idcOccur);
 
-            return new Result(eLevel.Transaction, "xx.002-SameDimension", finalResult);
+            return new Result(eLevel.L2, "xx.002-SameDimension", finalResult);
         }
 
         /// <summary>
@@ -1251,9 +1234,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         private Result OnlyOneType1()
         {
             // Zero or several Type-1 records give NotTested, which OverallResult treats as Fail.
-            return RecordTypeOccurEquals(1, 1) != eResult.Passed
-                       ? new Result(eLevel.Table, "Type1-Occur Once", eResult.NotTested)
-                       : new Result(eLevel.Table, "Type1-Occur Once", eResult.Passed);
+            return RecordTypeOccurEquals(1, 1) != eResult.Ok
+                       ? new Result(eLevel.L2, "Type1-Occur Once", eResult.Error)
+                       : new Result(eLevel.L2, "Type1-Occur Once", eResult.Ok);
         }
 
         private static Result RecordOccurences()
@@ -1271,9 +1254,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         {
             // A Type-1 record is needed, plus at least one record of another type listed in
             // BinaryTypes or TaggedTypes.
-            return RecordTypePresent(1) == eResult.Passed && (AdditionalRecordPresent() == eResult.Passed)
-                       ? new Result(eLevel.Table, "Transaction-Required Records", eResult.Passed)
-                       : new Result(eLevel.Table, "Transaction-Required Records", eResult.NotTested);
+            return RecordTypePresent(1) == eResult.Ok && (AdditionalRecordPresent() == eResult.Ok)
+                       ? new Result(eLevel.L2, "Transaction-Required Records", eResult.Ok)
+                       : new Result(eLevel.L2, "Transaction-Required Records", eResult.Error);
         }
 
         /// <summary>
@@ -1288,12 +1271,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             var larger = getAcnValues();
             if (larger.Count == 0)
             {
-                return new Result(eLevel.Transaction, "xx.995-ASC-ACN-SeqValues", eResult.Passed,
+                return new Result(eLevel.L2, "xx.995-ASC-ACN-SeqValues", eResult.Ok,
                                   "No ASC-ACN Values Found.");
             }
             if (larger[0] != 1)
             {
-                return new Result(eLevel.Transaction, "xx.995-ASC-ACN-SeqValues", eResult.Failed,
+                return new Result(eLevel.L2, "xx.995-ASC-ACN-SeqValues", eResult.Error,
                                   string.Format("The First SRN Value Is {0}, But 1 Is Required.", larger[0]));
             }
             var smaller = 1;
@@ -1301,7 +1284,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             {
                 if (uint1 > smaller + 1)
                 {
-                    return new Result(eLevel.Transaction, "xx.995-ASC-ACN-SeqValues", eResult.Failed,
+                    return new Result(eLevel.L2, "xx.995-ASC-ACN-SeqValues", eResult.Error,
                             string.Format("{0} Is Not Sequential From Previous Largest IDC Value {1}.",
                                           uint1, smaller));
                 }
@@ -1313,7 +1296,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
 
                 smaller++;
             }
-            return new Result(eLevel.Transaction, "xx.995-ASC-ACN-SeqValues");
+            return new Result(eLevel.L2, "xx.995-ASC-ACN-SeqValues", eResult.Ok);
         }
 
         /// <summary>
@@ -1327,12 +1310,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             var larger = getSrnValues();
             if (larger.Count == 0)
             {
-                return new Result(eLevel.Transaction, "xx.997-SOR-SRN-SeqValues", eResult.Passed,
+                return new Result(eLevel.L2, "xx.997-SOR-SRN-SeqValues", eResult.Ok,
                                   "No SRN-SOR Values Found.");
             }
             if (larger[0] != 1)
             {
-                return new Result(eLevel.Transaction, "xx.997-SOR-SRN-SeqValues", eResult.Failed,
+                return new Result(eLevel.L2, "xx.997-SOR-SRN-SeqValues", eResult.Error,
                                   string.Format("The First SRN Value Is {0}, But 1 Is Required.", larger[0]));
             }
             var smaller = 1;
@@ -1340,7 +1323,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             {
                 if (uint1 > smaller + 1)
                 {
-                    return new Result(eLevel.Transaction, "xx.997-SOR-SRN-SeqValues", eResult.Failed,
+                    return new Result(eLevel.L2, "xx.997-SOR-SRN-SeqValues", eResult.Error,
                             string.Format("{0} Is Not Sequential From Previous Largest IDC Value {1}.",
                                           uint1, smaller));
                 }
@@ -1352,7 +1335,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
 
                 smaller++;
             }
-            return new Result(eLevel.Transaction, "xx.997-SOR-SRN-SeqValues");
+            return new Result(eLevel.L2, "xx.997-SOR-SRN-SeqValues", eResult.Ok);
         }
 
         /// <summary>
@@ -1363,8 +1346,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         {
             // At least one record exists here, because Test stops earlier when Records is empty.
             return Records.First().RecordType != 1
-                       ? new Result(eLevel.Table, "Type1-First", eResult.NotTested)
-                       : new Result(eLevel.Table, "Type1-First", eResult.Passed);
+                       ? new Result(eLevel.L2, "Type1-First", eResult.Error)
+                       : new Result(eLevel.L2, "Type1-First", eResult.Ok);
         }
 
         /// <summary>
@@ -1375,7 +1358,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         /// <returns></returns>
         private Result Type10SameT10DiffIdc()
         {
-            var finalResult = eResult.Passed;
+            var finalResult = eResult.Ok;
             var t10Values = getT10Values();
 
             //Find out if there are any common T10 values.
@@ -1387,7 +1370,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             if (t10Values.Count() == t10Values.Distinct().Count())
             {
                 //There are no common T10's
-                return new Result(eLevel.Transaction, "10.039-T10-DiffIDC", eResult.Passed, "No Matching T10 Values");
+                return new Result(eLevel.L2, "10.039-T10-DiffIDC", eResult.Ok, "No Matching T10 Values");
             }
             // The values of field 10.039 are grouped so that only repeated values are examined.
             var t10Occur = t10Values.GroupBy(x => x);
@@ -1418,21 +1401,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     var idcVal = field39.NumericValue();
                     if (idcValsSeen.Count() != 0 && idcValsSeen.Contains(t10Val))
                     {
-                        field39.Results.Add(new Result(eLevel.Transaction, "10.039-T10-DiffIDC", eResult.Failed,
+                        field39.Results.Add(new Result(eLevel.L2, "10.039-T10-DiffIDC", eResult.Error,
                                                        string.Format(
                                                            "Repeating IDC Value: {0} For Records With Equivalent T10 Value: {1}",
                                                            t10Val, idcVal)));
-                        finalResult = eResult.Failed;
+                        finalResult = eResult.Error;
                     }
                     else
                     {
-                        field39.Results.Add(new Result(eLevel.Transaction, "10.039-T10-DiffIDC", eResult.Passed));
+                        field39.Results.Add(new Result(eLevel.L2, "10.039-T10-DiffIDC", eResult.Ok));
                     }
                     idcValsSeen.Add(t10Val);
                 }
             }
 
-            return new Result(eLevel.Transaction, "10.039-T10-DiffIDC", finalResult);
+            return new Result(eLevel.L2, "10.039-T10-DiffIDC", finalResult);
         }
 
         /// <summary>
@@ -1446,11 +1429,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
 
             // Type 1 and any type outside BinaryTypes and TaggedTypes do not count as additional
             // records.
-            return (additionalTypes.Any(rec => (rec != 1) && RecordTypePresent(rec) == eResult.Passed) ? eResult.Passed : eResult.Failed);
+            return (additionalTypes.Any(rec => (rec != 1) && RecordTypePresent(rec) == eResult.Ok) ? eResult.Ok : eResult.Error);
         }
 
         /// <summary>
-        /// Returns eResult.Passed if the number of records of the given type equals the expected count
+        /// Returns eResult.Ok if the number of records of the given type equals the expected count
         /// </summary>
         /// <returns></returns>
         private eResult RecordTypeOccurEquals(int recType, int expected)
@@ -1459,7 +1442,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             //Equivalent to call to extension method 'Count' on IEnumerable<Record>
             actual = Records.Count(record => record.RecordType == recType);
 
-            return (actual == expected) ? eResult.Passed : eResult.Failed;
+            return (actual == expected) ? eResult.Ok : eResult.Error;
         }
 
         /// <summary>
@@ -1467,7 +1450,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         /// </summary>
         private eResult RecordTypePresent(int recType)
         {
-            return (Records != null && Records.Any((theRec => theRec.RecordType == recType)) ? eResult.Passed : eResult.Failed);
+            return (Records != null && Records.Any((theRec => theRec.RecordType == recType)) ? eResult.Ok : eResult.Error);
         }
 
 
@@ -1597,7 +1580,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         {
             if (idcCompareList == null)
             {
-                finalResult = eResult.Failed;
+                finalResult = eResult.Error;
                 return finalResult;
             }
             // The first entry is the reference for every comparison below. All entries here have
@@ -1621,7 +1604,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                         // failure.
                         if (ii.Type == eIDCTypes.Minutiae)
                         {
-                            ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Passed,
+                            ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Ok,
                                                                "Minutiae Types Found With Same IDC"));
                         }
                     }
@@ -1630,17 +1613,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                         foreach (
                             var ii in idcCompareList.Where(ii => ii.Type != eIDCTypes.Minutiae))
                         {
-                            ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Failed,
+                            ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Error,
                                                                "Position Codes Not Equal"));
                         }
-                        finalResult = eResult.Failed;
+                        finalResult = eResult.Error;
                     }
                     else
                     {
                         foreach (
                             var ii in idcCompareList.Where(ii => ii.Type != eIDCTypes.Minutiae))
                         {
-                            ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Passed,
+                            ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Ok,
                                                                "Position Codes Equal"));
                         }
                     }
@@ -1653,16 +1636,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     {
                         foreach (var ii in idcCompareList)
                         {
-                            ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Failed,
+                            ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Error,
                                                                "Eye Labels Not Equal"));
                         }
-                        finalResult = eResult.Failed;
+                        finalResult = eResult.Error;
                     }
                     else
                     {
                         foreach (var ii in idcCompareList)
                         {
-                            ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Passed,
+                            ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Ok,
                                                                "Eye Labels Equal"));
                         }
                     }
@@ -1671,7 +1654,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 case eIDCTypes.Face: //Face can be matched to any other Field, Equality Checked elsewhere
                     foreach (var ii in idcCompareList)
                     {
-                        ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Passed,
+                        ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Ok,
                                                            "Other Matching IDCs Are Also Face Type."));
                     }
                     break;
@@ -1688,10 +1671,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     {
                         foreach (var ii in idcCompareList)
                         {
-                            ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Warning,
+                            ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Warning,
                                                                "RALSAVIA SMT Codes Differ."));
                         }
-                        if (finalResult != eResult.Failed)
+                        if (finalResult != eResult.Error)
                         {
                             finalResult = eResult.Warning;
                         }
@@ -1700,7 +1683,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     {
                         foreach (var ii in idcCompareList)
                         {
-                            ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Passed,
+                            ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Ok,
                                                                "RALSAVIA SMT Codes Equal."));
                         }
                     }
@@ -1718,10 +1701,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     {
                         foreach (var ii in idcCompareList)
                         {
-                            ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Warning,
+                            ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Warning,
                                                                "Record Types Do Not Match For Unsupported Records With Matching IDC Values."));
                         }
-                        if (finalResult != eResult.Failed)
+                        if (finalResult != eResult.Error)
                         {
                             finalResult = eResult.Warning;
                         }
@@ -1730,7 +1713,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     {
                         foreach (var ii in idcCompareList)
                         {
-                            ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Passed,
+                            ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Ok,
                                                                "Record Types Match For Unsupported Records With Matching IDC Values."));
                         }
                     }
@@ -1790,10 +1773,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     {
                         foreach (var ii in idcCompareList)
                         {
-                            ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Warning,
+                            ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Warning,
                                                                "Scar, Mark, or Tattoo Types Found With Same IDC."));
                         }
-                        if (finalResult != eResult.Failed)
+                        if (finalResult != eResult.Error)
                         {
                             finalResult = eResult.Warning;
                         }
@@ -1819,16 +1802,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                             {
                                 foreach (var ii in idcCompareList)
                                 {
-                                    ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Failed
+                                    ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Error
                                                                    , "Position codes not equal for comparable types with same IDC."));
                                 }
-                                finalResult = eResult.Failed;
+                                finalResult = eResult.Error;
                             }
                             else
                             {
                                 foreach (var ii in idcCompareList)
                                 {
-                                    ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Passed,
+                                    ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Ok,
                                                                        string.Format("Finger and Palm are comparable for rolled hypothenar (position codes 33 and 36)")));
                                 }
                             }
@@ -1837,10 +1820,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                         {
                             foreach (var ii in idcCompareList)
                             {
-                                ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Failed
+                                ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Error
                                     , "Position codes must be 33 or 36 (hypothenar) for Finger and Palm with same IDC."));
                             }
-                            finalResult = eResult.Failed;
+                            finalResult = eResult.Error;
                         }
                     }
                     /*Check for the special case, that if one Type in the matching IDC-List is Minutiae,
@@ -1860,16 +1843,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                         {
                             foreach (var ii in idcCompareList)
                             {
-                                ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Failed
+                                ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Error
                                                                    , "Position Codes Not Equal For Minutiae-comparable types"));
                             }
-                            finalResult = eResult.Failed;
+                            finalResult = eResult.Error;
                         }
                         else
                         {
                             foreach (var ii in idcCompareList)
                             {
-                                ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Passed,
+                                ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Ok,
                                                                    string.Format(
                                                                        "Minutiae comparable to Friction Ridge and One Other Type (Finger, Palm, OR Plantar) With Same Position Code.")));
                             }
@@ -1887,16 +1870,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                         {
                             foreach (var ii in idcCompareList)
                             {
-                                ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Failed
+                                ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Error
                                                                    , "Position Codes Not Equal"));
                             }
-                            finalResult = eResult.Failed;
+                            finalResult = eResult.Error;
                         }
                         else
                         {
                             foreach (var ii in idcCompareList)
                             {
-                                 ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Passed,
+                                 ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Ok,
                                                                    string.Format(
                                                                        "FrictionRidge comparable to Finger, Palm, or Plantar With Same Position Code.")));
                             }
@@ -1908,19 +1891,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                         {
                             if (ii.Type == eIDCTypes.Other)
                             {
-                                ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Warning,
+                                ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Warning,
                                                                    string.Format(
                                                                        "This Biometric Sample Type Is Not Currently Supported For IDC Comparison.")));
                             }
                             else
-                                ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Warning,
+                                ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Warning,
                                                                    string.Format(
                                                                        "This Field Shares An IDC Value With Unsupported Biometric Sample Type(s).")));
                             
                         }
 
                         //Only set to Warning if not already set to failed
-                        if (finalResult != eResult.Failed)
+                        if (finalResult != eResult.Error)
                         {
                             finalResult = eResult.Warning;
                         }
@@ -1934,19 +1917,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                         {
                             if (ii.Type == eIDCTypes.Other)
                             {
-                                ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Warning,
+                                ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Warning,
                                                                    string.Format(
                                                                        "This Biometric Sample Type Is Not Currently Supported For IDC Comparison.")));
                             }
                             else
                             {
-                                ii.IdcField.Results.Add(new Result(eLevel.Transaction, testName, eResult.Failed,
+                                ii.IdcField.Results.Add(new Result(eLevel.L2, testName, eResult.Error,
                                                                    string.Format(
                                                                        "Biometric Sample Type {0} Not Comparable To Sample Types Found With Same IDC.",
                                                                        StringFromIdcType(ii.Type))));
                             }
                         }
-                        finalResult = eResult.Failed;
+                        finalResult = eResult.Error;
                     }
                 }
                 else //idclist type count is 1 <- They are all same type
@@ -2002,18 +1985,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     var fieldWidth = fldRecordsDic.Key.GetFirstOccurrenceByNumber(6);
                     var fieldLength = fldRecordsDic.Key.GetFirstOccurrenceByNumber(7);
                     var fieldWidthResult = fieldWidth.NumericValue() != distinctRecWidth
-                                  ? eResult.Failed
-                                  : eResult.Passed;
-                    fieldWidth.Results.Add(new Result(eLevel.Transaction, testName, fieldWidthResult,
+                                  ? eResult.Error
+                                  : eResult.Ok;
+                    fieldWidth.Results.Add(new Result(eLevel.L2, testName, fieldWidthResult,
                                                        "Image Width Equal Among Records With Same IDC Values"));
                     var fieldLengthResult = fieldLength.NumericValue() != distinctRecLength
-                                  ? eResult.Failed
-                                  : eResult.Passed;
-                    fieldLength.Results.Add(new Result(eLevel.Transaction, testName, fieldLengthResult,
+                                  ? eResult.Error
+                                  : eResult.Ok;
+                    fieldLength.Results.Add(new Result(eLevel.L2, testName, fieldLengthResult,
                                                        "Image Height Equal Among Records With Same IDC Values"));
-                    if (fieldWidthResult == eResult.Failed || fieldLengthResult == eResult.Failed)
+                    if (fieldWidthResult == eResult.Error || fieldLengthResult == eResult.Error)
                     {
-                        finalResult = eResult.Failed;
+                        finalResult = eResult.Error;
                     }
 
                 }
@@ -2128,8 +2111,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             // More than 1000 records gives NotTested, which counts as Fail. Exactly 1000 passes.
             return
                 Records.Count > 1000
-                    ? new Result(eLevel.Table, "Transaction-Size", eResult.NotTested)
-                    : new Result(eLevel.Table, "Transaction-Size", eResult.Passed);
+                    ? new Result(eLevel.L2, "Transaction-Size", eResult.Error)
+                    : new Result(eLevel.L2, "Transaction-Size", eResult.Ok);
         }
 
         /// <summary>
@@ -2187,9 +2170,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 Records.Where(rec => !unreservedTypes.Contains(rec.RecordType))
                        .Select(
                            rec =>
-                           new Result(eLevel.Table, "Records-Reserved", eResult.NotTested,
+                           new Result(eLevel.L2, "Records-Reserved", eResult.Error,
                                       string.Format("Record Type {0} is Unsupported.", rec.RecordType)));
-            var enumResult = reservedFirstErrors.FirstOrDefault() ?? new Result(eLevel.Table, "Records-Reserved");
+            var enumResult = reservedFirstErrors.FirstOrDefault() ?? new Result(eLevel.L2, "Records-Reserved", eResult.Ok);
 
             return enumResult;
         }
@@ -2202,9 +2185,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         {
             // Any Type-3 record gives NotTested, which OverallResult treats as Fail. The same
             // applies to types 5 and 6 below.
-            return RecordTypePresent(3) == eResult.Passed
-                       ? new Result(eLevel.Transaction, "Type3-Zero Occurrences", eResult.NotTested)
-                       : new Result(eLevel.Transaction, "Type3-Zero Occurrences", eResult.Passed);
+            return RecordTypePresent(3) == eResult.Ok
+                       ? new Result(eLevel.L2, "Type3-Zero Occurrences", eResult.Error)
+                       : new Result(eLevel.L2, "Type3-Zero Occurrences", eResult.Ok);
         }
 
         /// <summary>
@@ -2213,9 +2196,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         /// <returns></returns>
         private Result NoType5()
         {
-            return RecordTypePresent(5) == eResult.Passed
-                       ? new Result(eLevel.Transaction, "Type5-Zero Occurrences", eResult.NotTested)
-                       : new Result(eLevel.Transaction, "Type5-Zero Occurrences", eResult.Passed);
+            return RecordTypePresent(5) == eResult.Ok
+                       ? new Result(eLevel.L2, "Type5-Zero Occurrences", eResult.Error)
+                       : new Result(eLevel.L2, "Type5-Zero Occurrences", eResult.Ok);
         }
 
         /// <summary>
@@ -2224,9 +2207,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         /// <returns></returns>
         private Result NoType6()
         {
-            return RecordTypePresent(6) == eResult.Passed
-                       ? new Result(eLevel.Transaction, "Type6-Zero Occurrences", eResult.NotTested)
-                       : new Result(eLevel.Transaction, "Type6-Zero Occurrences", eResult.Passed);
+            return RecordTypePresent(6) == eResult.Ok
+                       ? new Result(eLevel.L2, "Type6-Zero Occurrences", eResult.Error)
+                       : new Result(eLevel.L2, "Type6-Zero Occurrences", eResult.Ok);
         }
 
 
@@ -2242,11 +2225,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             var larger = getIdcValues();
             if (larger.Count == 0)
             {
-                return new Result(eLevel.Transaction, "xx.002-IDCSeqValues", eResult.Failed);
+                return new Result(eLevel.L2, "xx.002-IDCSeqValues", eResult.Error);
             }
             if (larger[0] != 0)
             {
-                return new Result(eLevel.Transaction, "xx.002-IDCSeqValues", eResult.Failed,
+                return new Result(eLevel.L2, "xx.002-IDCSeqValues", eResult.Error,
                                   string.Format("The First IDC Value Is {0}, But 0 Is Required.", larger[0]));
             }
             var smaller = 0; // since IDC's always start at 0
@@ -2254,7 +2237,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             {
                 if (uint1 > smaller + 1)
                 {
-                    return new Result(eLevel.Transaction, "xx.002-IDCSeqValues", eResult.Failed,
+                    return new Result(eLevel.L2, "xx.002-IDCSeqValues", eResult.Error,
                             string.Format("{0} Is Not Sequential From Previous Largest IDC Value {1}.",
                                           uint1, smaller));
                 }
@@ -2268,7 +2251,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 smaller++; // Next Value For Sequentiality
             }
             //We found no errors, so it is okay in this sequences at Level2
-            return new Result(eLevel.Transaction, "xx.002-IDCSeqValues");
+            return new Result(eLevel.L2, "xx.002-IDCSeqValues", eResult.Ok);
         }
 
 
@@ -2276,15 +2259,48 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         {
             if (Data.IsNullOrEmpty())
             {
-                return new Result(eLevel.File, "Data Present", eResult.NotTested, string.Format("There is no Data present."));
+                return new Result(eLevel.L2, "Data Present", eResult.Error, string.Format("There is no Data present."));
             }
-            return new Result(eLevel.File, "Data Present", eResult.Passed);
+            return new Result(eLevel.L2, "Data Present", eResult.Ok);
         }
 
         /// <summary>
         /// Returns a string for the overall result of this object, as well as the results for all children.
         /// </summary>
         /// <returns></returns>
+        /// <summary>
+        /// Counts every result of the transaction (table of contents, transaction, records, fields,
+        /// subfields and information items) by outcome.
+        /// </summary>
+        public Report MakeReport(string logPath)
+        {
+            var all = new List<Result>(Results);
+            if (Table != null)
+            {
+                all.AddRange(Table.Results);
+            }
+            foreach (var record in Records)
+            {
+                all.AddRange(record.Results);
+                foreach (var field in record.Fields)
+                {
+                    all.AddRange(field.Results);
+                    foreach (var subfield in field.SubFields)
+                    {
+                        all.AddRange(subfield.Results);
+                        all.AddRange(subfield.InformationItems.SelectMany(ii => ii.Results));
+                    }
+                }
+            }
+            return new Report(FilePath, OverallResult,
+                              all.Count(r => r.Results == eResult.Ok),
+                              all.Count(r => r.Results == eResult.Message),
+                              all.Count(r => r.Results == eResult.Warning),
+                              all.Count(r => r.Results == eResult.Error),
+                              all.Count(r => r.Results == eResult.Critical),
+                              logPath);
+        }
+
         public override string ToString()
         {
             if (Data == null)
@@ -2331,7 +2347,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             // Only Failed and NotTested results are listed, but the header count includes every
             // result.
             foreach (var result in
-                    Results.Where(result => result.Results == eResult.NotTested || result.Results == eResult.Failed))
+                    Results.Where(result => result.Results == eResult.Critical || result.Results == eResult.Error))
             {
                 sb.Append(StringMarkup.Tab);
                 sb.AppendLine(string.Format("• {0}", result));

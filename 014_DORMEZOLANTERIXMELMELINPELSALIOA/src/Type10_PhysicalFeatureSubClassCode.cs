@@ -1,5 +1,7 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -73,10 +75,10 @@ PhysicalFeatureImage.PhysicalFeatureDescriptionDetail.PhysicalFeatureSubClassCod
             list.AddRange(AnsiPelsalioTables2011.TableTattooClassesAndSubclassesAbstractSubClassCodes);
             list.AddRange(AnsiPelsalioTables2011.TableTattooClassesAndSubclassesSymbolSubClassCodes);
             list.AddRange(AnsiPelsalioTables2011.TableTattooClassesAndSubclassesOtherSubClassCodes);
-            var result = AssertTest.MemberOf(eLevel.ELEMENT, testNameValue, value, list.ToArray());
+            var result = AssertTest.MemberOf(eLevel.L1, testNameValue, value, list.ToArray());
             // The result is rewrapped so the report carries the assessment text naming the value
             // and table, keeping the pass or fail results from the membership test.
-            return new Result(eLevel.ELEMENT, testNameValue, result.Results, assessment);
+            return new Result(eLevel.L1, testNameValue, result.Results, assessment);
         }
 
         #endregion

@@ -12,7 +12,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 
-namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 
 /// <summary>
 /// Base class for all binary defined fields in various formats.  Includes support for bytes long data fields
@@ -242,27 +242,27 @@ public class Field : IField
     /// <summary>
     /// Total number of Critical results stored in field.Results across all Format usage, auxiliary, peripheral
     /// </summary>
-    public virtual int TotalCriticalResults => ResultListAnalysis.GetCountOfResultType(Results, eResult.CRITICAL);
+    public virtual int TotalCriticalResults => ResultListAnalysis.GetCountOfResultType(Results, eResult.Critical);
 
     /// <summary>
     /// Total number of Error results stored in field.Results across all Format usage, auxiliary, peripheral
     /// </summary>
-    public virtual int TotalErrorResults => ResultListAnalysis.GetCountOfResultType(Results, eResult.FAIL);
+    public virtual int TotalErrorResults => ResultListAnalysis.GetCountOfResultType(Results, eResult.Error);
 
     /// <summary>
     /// Total number of Message results stored in field.Results across all Format usage, auxiliary, peripheral
     /// </summary>
-    public virtual int TotalMessageResults => ResultListAnalysis.GetCountOfResultType(Results, eResult.MESSAGE);
+    public virtual int TotalMessageResults => ResultListAnalysis.GetCountOfResultType(Results, eResult.Message);
 
     /// <summary>
     /// Total number of Pass results stored in field.Results across all Format usage, auxiliary, peripheral
     /// </summary>
-    public virtual int TotalPassResults => ResultListAnalysis.GetCountOfResultType(Results, eResult.PASS);
+    public virtual int TotalPassResults => ResultListAnalysis.GetCountOfResultType(Results, eResult.Ok);
 
     /// <summary>
     /// Total number of Warning results stored in field.Results across all Format usage, auxiliary, peripheral
     /// </summary>
-    public virtual int TotalWarningResults => ResultListAnalysis.GetCountOfResultType(Results, eResult.WARNING);
+    public virtual int TotalWarningResults => ResultListAnalysis.GetCountOfResultType(Results, eResult.Warning);
     #endregion
 
     #region Public Methods
@@ -427,7 +427,7 @@ public class Field : IField
     {
         // Both bounds are inclusive. With MinLength 2 and MaxLength 4, lengths 2, 3 and 4 pass,
         // and lengths 1 and 5 do not.
-        Results.Add(AssertTest.InclusiveRange(eLevel.ENTIRE_RECORD, "Length Check", Data.Length, MinLength, MaxLength));
+        Results.Add(AssertTest.InclusiveRange(eLevel.L2, "Length Check", Data.Length, MinLength, MaxLength));
     }
 
     /// <summary>
@@ -450,9 +450,9 @@ public class Field : IField
         _ = ByteUtilities.UnsignedValue(OverrideData, out var overrideValue);
         _ = ByteUtilities.UnsignedValue(_data, out var value);
         Results.Add(overrideValue != value
-            ? new Result(eLevel.ENTIRE_RECORD, "Override Data Check", eResult.FAIL,
+            ? new Result(eLevel.L2, "Override Data Check", eResult.Error,
                 $"Override Data ({expected}) != Data ({calculated})")
-            : new Result(eLevel.ENTIRE_RECORD, "Override Data Check", eResult.PASS, ""));
+            : new Result(eLevel.L2, "Override Data Check", eResult.Ok, ""));
     }
     #endregion
 }

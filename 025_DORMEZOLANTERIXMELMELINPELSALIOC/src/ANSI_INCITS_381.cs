@@ -47,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
         
         public override eBIRType BIRType
         {
-            get { return eBIRType.INTERMEDIATE; }
+            get { return eBIRType.CBEFFHeaderPatronFormatPIV; }
         }
 
 		private void CompressionAlgorithm_MatchesImage()
@@ -59,8 +59,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
 			foreach(Representation rep in Representations)
 			{
 				IField field;
-				field = rep.GetFirstFieldBySpecial(eSpecial.CGA);
-				field.Results.Add(AssertTest.Equal(eLevel.GENERAL, "Assertion 30.1: General Header Specified CGA vs. Image CGA", rep.ImageFormat, generalHeaderFormat));
+				field = rep.GetFirstFieldBySpecial(eSpecial.Image);
+				field.Results.Add(AssertTest.Equal(eLevel.L2, "Assertion 30.1: General Header Specified CGA vs. Image CGA", rep.ImageFormat, generalHeaderFormat));
 			}
 		}
 
@@ -95,11 +95,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
                 // position has, for example three representations at position 2 must each say 3.
                 if (numberofViewsField.NumericValue != countArray[fingerPosition])
                 {
-                    numberofViewsField.Results.Add(new Result(eLevel.GENERAL, "Representations With Same Finger Position Have Same Count of Views", eResult.FAIL, string.Format("Count of views is not consistent. ( Stated: {0} != Counted: {1})", numberofViewsField.NumericValue, countArray[fingerPosition])));
+                    numberofViewsField.Results.Add(new Result(eLevel.L2, "Representations With Same Finger Position Have Same Count of Views", eResult.Error, string.Format("Count of views is not consistent. ( Stated: {0} != Counted: {1})", numberofViewsField.NumericValue, countArray[fingerPosition])));
                 }
                 else
                 {
-                    numberofViewsField.Results.Add(new Result(eLevel.GENERAL, "Representations With Same Finger Position Have Same Count of Views", eResult.PASS, string.Empty));
+                    numberofViewsField.Results.Add(new Result(eLevel.L2, "Representations With Same Finger Position Have Same Count of Views", eResult.Ok, string.Empty));
                 }
             }
         }
@@ -114,11 +114,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
 				// fails the per-view format comparison.
 				case 0:
 				case 1: return eImageFormat.WSQ;
-				case 2: return eImageFormat.JP2;
+				case 2: return eImageFormat.JPEG2000;
 				case 3: return eImageFormat.PNG;
-				case 4: return eImageFormat.JPEGL;
-				case 5: return eImageFormat.JPEGB;
-				default: return eImageFormat.UNSPECIFIED;
+				case 4: return eImageFormat.JPEG;
+				case 5: return eImageFormat.JPEG;
+				default: return eImageFormat.Unknown;
 			}
 		}
 
@@ -163,15 +163,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
 
         private void ImageAcquisitionLevel()
         {
-            ImageAcquisition_PixelDepth("Image Acquisition Level", eLevel.GENERAL);
-            ImageAcquisition_ScanResolutions("Image Acquisition Level", eLevel.GENERAL);
+            ImageAcquisition_PixelDepth("Image Acquisition Level", eLevel.L2);
+            ImageAcquisition_ScanResolutions("Image Acquisition Level", eLevel.L2);
         }
 
         private void ImageFormatTests()
         {
             foreach (Representation r in Representations)
             {
-                IField field = r.GetFirstFieldBySpecial(eSpecial.CGA);
+                IField field = r.GetFirstFieldBySpecial(eSpecial.Image);
                 // A representation with no image field stops the loop, so later representations
                 // are not format-tested either.
                 if(field == null) { return; }
@@ -185,7 +185,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
         /// </summary>
         private Result MinSize()
         {
-            return AssertTest.GreaterThanEqual(eLevel.GENERAL, "Minimum Record Length", Length, 51u);
+            return AssertTest.GreaterThanEqual(eLevel.Parse, "Minimum Record Length", Length, 51u);
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
         private Result NumberOfRepresentations()
         {
             uint numberofRepsSpecified = GeneralHeader.NumberOfRepresentations.NumericValue;
-            return AssertTest.Equal(eLevel.GENERAL, "Number of Representations Specified vs. Number of Representations Counted", numberofRepsSpecified, Representations.Count);
+            return AssertTest.Equal(eLevel.L2, "Number of Representations Specified vs. Number of Representations Counted", numberofRepsSpecified, Representations.Count);
         }
 
         public override ulong Parse(byte[] data, ulong index = 0)
@@ -259,18 +259,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
 			// each representation has it's own value.
 			foreach(Representation rep in Representations)
 			{
-				IField CGAField = rep.GetFirstFieldBySpecial(eSpecial.CGA);
+				IField CGAField = rep.GetFirstFieldBySpecial(eSpecial.Image);
 
 				// bail if we can't fetch pixel depths
-				if (!rep.FormattedImage.GetAvailableFeatures().Contains(eImageFeature.BITDEPTH))
+				if (!rep.FormattedImage.GetAvailableFeatures().Contains(eImageFeature.BitDepth))
 				{
 					continue;
 				}
-				uint? bitDepth = rep.FormattedImage.GetFeature(eImageFeature.BITDEPTH);
+				uint? bitDepth = rep.FormattedImage.GetFeature(eImageFeature.BitDepth);
 
 				if (bitDepth.HasValue)
 				{
-					CGAField.Results.Add(AssertTest.Equal(eLevel.GENERAL, "Specified Pixel Depth vs. Image Metadata Pixel Depth", HeaderPixelDepth.NumericValue, (uint)bitDepth.Value));
+					CGAField.Results.Add(AssertTest.Equal(eLevel.L2, "Specified Pixel Depth vs. Image Metadata Pixel Depth", HeaderPixelDepth.NumericValue, (uint)bitDepth.Value));
 				}
 			}
 		}
@@ -287,20 +287,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
             foreach (Representation r in this.Representations)
             {
                 expectedRecordLength += 14;
-                IField r2 = r.GetFirstFieldBySpecial(eSpecial.CGA);
+                IField r2 = r.GetFirstFieldBySpecial(eSpecial.Image);
                 expectedRecordLength += r2.Length;
             }
 
-            IField field = GeneralHeader.GetFirstFieldBySpecial(eSpecial.RECORDLENGTH);
+            IField field = GeneralHeader.GetFirstFieldBySpecial(eSpecial.RecordLength);
             Result result;
             if (expectedRecordLength != field.LongValue)
             {
-                result = new Result(eLevel.GENERAL, "Assertion 3.3: Specified Record Length vs. Expected Record Length", eResult.FAIL,
+                result = new Result(eLevel.L2, "Assertion 3.3: Specified Record Length vs. Expected Record Length", eResult.Error,
                     string.Format("Record Length 0x{0:X12} != Expected Length 0x{1:X12}", field.LongValue, expectedRecordLength));
             }
             else
             {
-                result = new Result(eLevel.GENERAL, "Assertion 3.3: Specified Record Length vs. Expected Record Length", eResult.PASS, "");
+                result = new Result(eLevel.L2, "Assertion 3.3: Specified Record Length vs. Expected Record Length", eResult.Ok, "");
             }
             field.Results.Add(result);
             return result;
@@ -332,23 +332,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
             IField ScaleUnitsField = GeneralHeader.GetFirstFieldByType(typeof(DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Header.ScaleUnits));
             foreach (Representation rep in Representations)
             {
-                IField CGAField = rep.GetFirstFieldBySpecial(eSpecial.CGA);
-                uint? scaleUnits = rep.FormattedImage.GetFeature(eImageFeature.SCALEUNITS);
+                IField CGAField = rep.GetFirstFieldBySpecial(eSpecial.Image);
+                uint? scaleUnits = rep.FormattedImage.GetFeature(eImageFeature.ScaleUnits);
                 if (scaleUnits.HasValue)
                 {
                     if (ScaleUnitsField.NumericValue != scaleUnits)
                     {
                         string msg = string.Format("Specified Scale Units ({0}) != Found Scale Units ({1})", ScaleUnitsField.NumericValue, scaleUnits);
-                        CGAField.Results.Add(new Result(eLevel.GENERAL, "Header Scale Units Matches Internal Scale Units", eResult.FAIL, msg));                        
+                        CGAField.Results.Add(new Result(eLevel.L2, "Header Scale Units Matches Internal Scale Units", eResult.Error, msg));                        
                         // The header field gets the representation number appended so a failure
                         // can be traced to its view; the view's own result omits it.
                         msg += string.Format(" in Representation {0}", rep.RepresentationNumber);
-                        ScaleUnitsField.Results.Add(new Result(eLevel.GENERAL, "Header Scale Units Matches Internal Scale Units", eResult.FAIL, msg));
+                        ScaleUnitsField.Results.Add(new Result(eLevel.L2, "Header Scale Units Matches Internal Scale Units", eResult.Error, msg));
                     }
                     else
                     {
-                        CGAField.Results.Add(new Result(eLevel.GENERAL, "Header Scale Units Matches Internal Scale Units", eResult.PASS, string.Empty));
-                        ScaleUnitsField.Results.Add(new Result(eLevel.GENERAL, "Header Scale Units Matches Internal Scale Units", eResult.PASS, string.Empty));
+                        CGAField.Results.Add(new Result(eLevel.L2, "Header Scale Units Matches Internal Scale Units", eResult.Ok, string.Empty));
+                        ScaleUnitsField.Results.Add(new Result(eLevel.L2, "Header Scale Units Matches Internal Scale Units", eResult.Ok, string.Empty));
                     }
                 }
             }
@@ -402,8 +402,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
                 // must be numbered 1, the second 2, and so on, in record order; a gap or repeat
                 // fails that view and every check afterwards for that position.
                 field.Results.Add(++ArrayOfCountersforFingerPosition[fingerPosition] == field.NumericValue
-                    ? new Result(eLevel.GENERAL, "View Number is in Order for Finger Position", eResult.PASS, "")
-                    : new Result(eLevel.GENERAL, "View Number is in Order for Finger Position", eResult.FAIL,
+                    ? new Result(eLevel.L2, "View Number is in Order for Finger Position", eResult.Ok, "")
+                    : new Result(eLevel.L2, "View Number is in Order for Finger Position", eResult.Error,
                     string.Format("View Number not in Incremental order, starting with 1. (Should be: {0})", ArrayOfCountersforFingerPosition[fingerPosition])));
             }
         }

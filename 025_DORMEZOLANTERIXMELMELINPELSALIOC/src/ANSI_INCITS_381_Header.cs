@@ -84,7 +84,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
             IField field2;
             field2 = GetFirstFieldByType(typeof(ImageResolution_Horiz));
             // The image resolution must not exceed the scan resolution it was captured at.
-            field2.Results.Add(AssertTest.LessThanEqual(eLevel.GENERAL, "Assertion 11.1: Image Resolution (Horiz.) vs. Scan Resolution (Horiz.)", field2.NumericValue, field.NumericValue));
+            field2.Results.Add(AssertTest.LessThanEqual(eLevel.L2, "Assertion 11.1: Image Resolution (Horiz.) vs. Scan Resolution (Horiz.)", field2.NumericValue, field.NumericValue));
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
             IField field2;
             field2 = GetFirstFieldByType(typeof(ImageResolution_Vert));
             // The vertical image resolution must likewise not exceed the vertical scan resolution.
-            field2.Results.Add(AssertTest.LessThanEqual(eLevel.GENERAL, "Assertion 12.1: Image Resolution (Vert.) vs. Scan Resolution (Vert.)", field2.NumericValue, field.NumericValue));
+            field2.Results.Add(AssertTest.LessThanEqual(eLevel.L2, "Assertion 12.1: Image Resolution (Vert.) vs. Scan Resolution (Vert.)", field2.NumericValue, field.NumericValue));
         }
 	    #endregion
     }

@@ -141,7 +141,7 @@ public class ISO_IEC_19794_2 : DataFormat
         {
         var cellHtField = area.GetFirstFieldByType(typeof(CellHeight));
         var imgHt       = GeneralHeader.GetFirstFieldByType(typeof(Fields.Header.ImageSize_Y)).NumericValue;
-        cellHtField.Results.Add(AssertTest.LessThanEqual(fail,
+        cellHtField.Results.Add(AssertTest.LessThanEqual(L2,
             "Cell Height vs. Image Height",
             cellHtField.NumericValue,
             imgHt));
@@ -189,7 +189,7 @@ public class ISO_IEC_19794_2 : DataFormat
         var padding  = (int)(dataLength % 8);
         var expected = (byte)(padding is 0 ? 0 : data.Data[count - 1] << padding);
 
-        data.Results.Add(AssertTest.Equal(fail,
+        data.Results.Add(AssertTest.Equal(L2,
             "Padding Bits = 0",
             expected,
             0u));
@@ -199,7 +199,7 @@ public class ISO_IEC_19794_2 : DataFormat
         {
         var cellWidthField = area.GetFirstFieldByType(typeof(CellWidth));
         var imgWidth       = GeneralHeader.GetFirstFieldByType(typeof(Fields.Header.ImageSize_X)).NumericValue;
-        cellWidthField.Results.Add(AssertTest.LessThanEqual(fail,
+        cellWidthField.Results.Add(AssertTest.LessThanEqual(L2,
             "Cell Width vs. Image Width",
             cellWidthField.NumericValue,
             imgWidth));
@@ -267,11 +267,11 @@ public class ISO_IEC_19794_2 : DataFormat
             // the views appear in the record.
             if (viewNumberImpression.ViewNumber == viewNumbers[fingerPosition.NumericValue])
                 {
-                result = new Result(fail, testName, eResult.pass, $"View number ({viewNumberImpression.ViewNumber}) is unique for finger position {fingerPosition.NumericValue}");
+                result = new Result(L2, testName, eResult.Ok, $"View number ({viewNumberImpression.ViewNumber}) is unique for finger position {fingerPosition.NumericValue}");
                 }
             else
                 {
-                result = new Result(fail, testName, eResult.failed,  $"Found ({viewNumberImpression.ViewNumber}) != Expected ({viewNumbers[fingerPosition.NumericValue]})");
+                result = new Result(L2, testName, eResult.Error,  $"Found ({viewNumberImpression.ViewNumber}) != Expected ({viewNumbers[fingerPosition.NumericValue]})");
                 }
             viewNumberImpression.Results.Add(result);
             // The counter is advanced even after a mismatch, so one wrong number does not make
@@ -282,7 +282,7 @@ public class ISO_IEC_19794_2 : DataFormat
 
     private Result MinSize()
         {
-        return AssertTest.GreaterThanEqual(fail,
+        return AssertTest.GreaterThanEqual(eLevel.Parse,
             "Minimum Record Length",
             Length,
             24u);
@@ -297,7 +297,7 @@ public class ISO_IEC_19794_2 : DataFormat
             foreach (var f in fields)
                 {
                 var minXField = (MinutiaType_Minutia_X)f;
-                var result = AssertTest.LessThanEqual(fail,
+                var result = AssertTest.LessThanEqual(L2,
                     "Minutia X vs. Image Width",
                     minXField.MinutiaX,
                     imgWidthField.NumericValue);
@@ -315,7 +315,7 @@ public class ISO_IEC_19794_2 : DataFormat
             foreach (var f in fields)
                 {
                 var minYField = (Reserved_Minutia_Y)f;
-                var result = AssertTest.LessThanEqual(fail,
+                var result = AssertTest.LessThanEqual(L2,
                     "Minutia Y vs. Image Height",
                     minYField.MinutiaY,
                     imgHeightField.NumericValue);
@@ -332,7 +332,7 @@ public class ISO_IEC_19794_2 : DataFormat
         var          number         = GeneralHeader.NumberOfRepresentations.NumericValue;
         // This compares the declared view count with the views actually parsed, which can be fewer
         // if the data ended early.
-        return AssertTest.Equal(fail,
+        return AssertTest.Equal(L2,
             testName,
             number,
             Representations.Count);
@@ -386,7 +386,7 @@ public class ISO_IEC_19794_2 : DataFormat
             expectedLength += representation.ExtendedDataAreasLength; // Extended Data
             }
 
-        recLen.Results.Add(AssertTest.Equal(fail,
+        recLen.Results.Add(AssertTest.Equal(L2,
             testName,
             recLen.NumericValue,
             expectedLength));
@@ -453,12 +453,12 @@ public class ISO_IEC_19794_2 : DataFormat
                 }
             if (viewNumbers[fingerPosition.NumericValue] != viewNumberImpression.ViewNumber)
                 {
-                var result = new Result(fail, testName, eResult.failed,  $"View number not in order. Should be {viewNumbers[fingerPosition.NumericValue]}");
+                var result = new Result(L2, testName, eResult.Error,  $"View number not in order. Should be {viewNumbers[fingerPosition.NumericValue]}");
                 viewNumberImpression.Results.Add(result);
                 }
             else
                 {
-                var result = new Result(fail, testName, eResult.pass,  $"View number is in correct order ({viewNumberImpression.ViewNumber})");
+                var result = new Result(L2, testName, eResult.Ok,  $"View number is in correct order ({viewNumberImpression.ViewNumber})");
                 viewNumberImpression.Results.Add(result);
                 }
             // The counter is advanced even on failure, so expected numbers stay aligned with how
@@ -479,7 +479,7 @@ public class ISO_IEC_19794_2 : DataFormat
         if (cellWidth == 0 || cellHeight == 0)
             {
             var zoneData = (CellQualityData)area.GetFirstFieldByType(typeof(CellQualityData));
-            zoneData.Results.Add(new Result(fail, "Zone Quality Area Length = Expected", eResult.failed, $"Cell width ({cellWidth}) and cell height ({cellHeight}) must be greater than zero"));
+            zoneData.Results.Add(new Result(L2, "Zone Quality Area Length = Expected", eResult.Error, $"Cell width ({cellWidth}) and cell height ({cellHeight}) must be greater than zero"));
             return;
             }
 
@@ -498,11 +498,11 @@ public class ISO_IEC_19794_2 : DataFormat
         Result result;
         if (data.Length != expectedLen)
             {
-            result = new Result(fail, "Zone Quality Area Length = Expected", eResult.failed, $"Actual ({data.Length}) != Expected ({expectedLen})");
+            result = new Result(L2, "Zone Quality Area Length = Expected", eResult.Error, $"Actual ({data.Length}) != Expected ({expectedLen})");
             }
         else
             {
-            result = new Result(fail, "Zone Quality Area Length = Expected", eResult.pass, $"Actual ({data.Length}) == Expected ({expectedLen})");
+            result = new Result(L2, "Zone Quality Area Length = Expected", eResult.Ok, $"Actual ({data.Length}) == Expected ({expectedLen})");
             }
         data.Results.Add(result);
         }

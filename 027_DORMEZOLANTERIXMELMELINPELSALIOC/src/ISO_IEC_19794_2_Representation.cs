@@ -107,6 +107,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
             this.AvailableFields.Add(new Fields.Representation.Reserved_Minutia_Y());
             this.AvailableFields.Add(new Fields.Representation.Minutia_Angle());
             this.AvailableFields.Add(new Fields.Representation.Minutia_Quality());
+            this.AvailableFields.Add(new Fields.Representation.ExtendedDataBlockLength());
         }
 
         /// <summary>
@@ -151,7 +152,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
             // in 1..numberOfMinutia.
             var allowedZeroMemberValue = ridgeIndex1[0];
 
-            allowedZeroMemberValue.Results.Add(AssertTest.InclusiveRange(eLevel.LEVEL_2, assertion,
+            allowedZeroMemberValue.Results.Add(AssertTest.InclusiveRange(eLevel.L2, assertion,
                 allowedZeroMemberValue.NumericValue,
                 1u, numberOfMinutia));
 
@@ -163,7 +164,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
                 if (i % zeroValue == 0)
                 {
                     allowedZeroMemberValue = ridgeIndex1[i];
-                    allowedZeroMemberValue.Results.Add(AssertTest.InclusiveRange(eLevel.LEVEL_2, assertion,
+                    allowedZeroMemberValue.Results.Add(AssertTest.InclusiveRange(eLevel.L2, assertion,
                         allowedZeroMemberValue.NumericValue,
                         1u, numberOfMinutia));
                 }
@@ -172,7 +173,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
                 // 1..numberOfMinutia.
                 if (extractionMethod == 0)
                 {
-                    ridgeIndex1[i].Results.Add(AssertTest.InclusiveRange(eLevel.LEVEL_2, assertion,
+                    ridgeIndex1[i].Results.Add(AssertTest.InclusiveRange(eLevel.L2, assertion,
                         ridgeIndex1[i].NumericValue, 1u, numberOfMinutia));
                 }
                 else
@@ -180,7 +181,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
                     // For grouped methods, every member of a group must repeat its starter's
                     // value. For example, with a group size of 4, entries 1 to 3 must equal entry
                     // 0.
-                    ridgeIndex1[i].Results.Add(AssertTest.Equal(eLevel.LEVEL_2, assertion,
+                    ridgeIndex1[i].Results.Add(AssertTest.Equal(eLevel.L2, assertion,
                         ridgeIndex1[i].NumericValue,
                         allowedZeroMemberValue.NumericValue));
                 }
@@ -206,7 +207,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
                 // an unused neighbour slot. The upper bound is always the minutia count.
                 var zeroValue = extractionMethod == 0 ? (uint)1 : 0;
 
-                field.Results.Add(AssertTest.InclusiveRange(eLevel.LEVEL_2, assertion,
+                field.Results.Add(AssertTest.InclusiveRange(eLevel.L2, assertion,
                     field.NumericValue, zeroValue,
                     numberOfMinutia));
             }
@@ -230,7 +231,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
             {
                 if (ridgeIndex2[i].NumericValue != 0) continue;
 
-                ridgeCounts[i].Results.Add(AssertTest.Equal(eLevel.LEVEL_2, assertion,
+                ridgeCounts[i].Results.Add(AssertTest.Equal(eLevel.L2, assertion,
                     ridgeCounts[i].NumericValue, 0u));
             }
         }
@@ -249,7 +250,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
             var edaBlockLength = ExtendedDataAreas.Aggregate<ExtendedData, ulong>(0,
                 (current, extBlock) => current + extBlock.Length);
 
-            extDatBlockField.Results.Add(AssertTest.Equal(eLevel.LEVEL_2, assertion,
+            extDatBlockField.Results.Add(AssertTest.Equal(eLevel.L2, assertion,
                 extDatBlockField.NumericValue,
                 edaBlockLength));
         }
@@ -376,8 +377,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
                     if (groupStarters[i].NumericValue != groupStarters[k].NumericValue) continue;
 
                     isDuplicateFound = true;
-                    var result = new Result(eLevel.LEVEL_2, "Ridge Index 1 Unique Across Groups",
-                        eResult.FAIL, $"Duplicate ridge index 1 value " +
+                    var result = new Result(eLevel.L2, "Ridge Index 1 Unique Across Groups",
+                        eResult.Error, $"Duplicate ridge index 1 value " +
                                       $"({groupStarters[i].NumericValue}) found in group starters");
 
                     // Both starters of a duplicate pair get the failure. A value that appears
@@ -390,8 +391,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
             // A pass is recorded only when no duplicates were found. Failures are attached to the
             // fields themselves, not to this representation.
             if (isDuplicateFound) return;
-            this.Results.Add(new Result(eLevel.LEVEL_2, "Ridge Index 1 Unique Across Groups",
-                eResult.PASS, "All Group Starting Ridge Index 1 were unique"));
+            this.Results.Add(new Result(eLevel.L2, "Ridge Index 1 Unique Across Groups",
+                eResult.Ok, "All Group Starting Ridge Index 1 were unique"));
         }
 
         /// <summary>
@@ -430,8 +431,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
                                 fieldGroup[k].NumericValue == 0) continue;
 
                             isDuplicateFound = true;
-                            var result = new Result(eLevel.LEVEL_2, assertion,
-                                eResult.FAIL, $"Index is not Unique");
+                            var result = new Result(eLevel.L2, assertion,
+                                eResult.Error, $"Index is not Unique");
 
                             fieldGroup[j].Results.Add(result);
                             fieldGroup[k].Results.Add(result);
@@ -447,8 +448,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
             }
 
             // A summary result is always added, and it is FAIL whenever any group had a duplicate.
-            this.Results.Add(new Result(eLevel.LEVEL_2, assertion,
-                isDuplicateFound ? eResult.FAIL : eResult.PASS, ""));
+            this.Results.Add(new Result(eLevel.L2, assertion,
+                isDuplicateFound ? eResult.Error : eResult.Ok, ""));
         }
 
 
@@ -465,7 +466,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
             // pairwise comparison needs both lists to line up by index.
             if (minutiaXs.Count != minutiaYs.Count)
             {
-                Results.Add(new Result(eLevel.LEVEL_2, assertion, eResult.FAIL,
+                Results.Add(new Result(eLevel.L2, assertion, eResult.Error,
                     $"Minutia coordinate count mismatch: X={minutiaXs.Count}, Y={minutiaYs.Count}"));
                 return;
             }
@@ -474,7 +475,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
             var count = minutiaXs.Count - 1;
             // One shared result instance is attached to every field involved in a duplicate, not a
             // separate result per pair.
-            var assertionResult = new Result(eLevel.LEVEL_2, assertion, eResult.FAIL, "");
+            var assertionResult = new Result(eLevel.L2, assertion, eResult.Error, "");
             var duplicateFound = false;
 
             for (var i = 0; i <= count; i++)
@@ -500,11 +501,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
 
             if (duplicateFound)
             {
-                Results.Add(new Result(eLevel.LEVEL_2, assertion, eResult.FAIL, "Not all Minutia Points were Unique"));
+                Results.Add(new Result(eLevel.L2, assertion, eResult.Error, "Not all Minutia Points were Unique"));
             }
             else
             {
-                Results.Add(new Result(eLevel.LEVEL_2, assertion, eResult.PASS,
+                Results.Add(new Result(eLevel.L2, assertion, eResult.Ok,
                     "All Minutia Points were Unique"));
             }
         }

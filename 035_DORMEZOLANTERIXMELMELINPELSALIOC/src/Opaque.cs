@@ -24,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Opaque
         {
             get
             {
-                return eBIRType.OPAQUE;
+                return eBIRType.None;
             }
         }
 
@@ -36,14 +36,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Opaque
             }
         }
 
-        /// <summary>
-        /// Adds one field that starts Size bytes past index, and returns index plus Size, so the
-        /// reported offset moves only past that prefix.
-        /// </summary>
         public override ulong Parse(byte[] data, ulong index, ulong length)
         {
-            Fields.Add(new Fields.Opaque(data, index + Size, length));
-            return index + Size;
+            StartIdx = index;
+            Data = data;
+
+            // The whole byte range becomes a single field, because the block's content is opaque
+            // and is not split any further.
+            Fields.Add(new Fields.Opaque(Data, index, length));
+
+            // Returns the index just past the block, so all length bytes are consumed whatever
+            // they contain.
+            return index + length;
         }
     }
 }

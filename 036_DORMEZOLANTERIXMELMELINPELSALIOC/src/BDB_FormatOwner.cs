@@ -1,5 +1,5 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 
@@ -23,7 +23,7 @@ public class BDB_FormatOwner : Field
         FieldName = "BDB Format Owner";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = eSpecial.ASCII_BIN;
+        SpecialType = eSpecial.None;
     }
 
     public BDB_FormatOwner(byte[] data, ulong index) : this()
@@ -60,5 +60,5 @@ public class BDB_FormatOwner : Field
     /// <summary>
     /// Recorded as opaque; unknown owners are not flagged.
     /// </summary>
-    private static Result Value() => AssertTest.Opaque(Enumerations.eLevel.FILE, "Value", "");
+    private static Result Value() => AssertTest.Opaque(Library.Enumerations.eLevel.L2, "Value", "");
 }

@@ -1,5 +1,5 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using System;
@@ -16,7 +16,7 @@ public class BDB_FormatType : Field
         FieldName = "BDB Format Type";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = eSpecial.ASCII_BIN;
+        SpecialType = eSpecial.None;
     }
 
     public BDB_FormatType(byte[] data, ulong index) : this()
@@ -55,5 +55,5 @@ public class BDB_FormatType : Field
     /// <summary>
     /// Recorded as opaque; unknown codes are not flagged.
     /// </summary>
-    private static Result Value() => AssertTest.Opaque(Enumerations.eLevel.FILE, "Value", "");
+    private static Result Value() => AssertTest.Opaque(Library.Enumerations.eLevel.L2, "Value", "");
 }

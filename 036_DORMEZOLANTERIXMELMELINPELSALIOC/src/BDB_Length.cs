@@ -1,5 +1,5 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 
@@ -15,7 +15,7 @@ public class BDB_Length : Field
         FieldName = "BDB Length";
         MinLength = 4;
         MaxLength = 4;
-        SpecialType = eSpecial.ASCII_BIN;
+        SpecialType = eSpecial.None;
     }
 
     public BDB_Length(byte[] data, ulong index) : this()
@@ -46,5 +46,5 @@ public class BDB_Length : Field
     /// <summary>
     /// Recorded as opaque; the length is not checked against the data.
     /// </summary>
-    private static Result Value() => AssertTest.Opaque(Enumerations.eLevel.FILE, "Value", "");
+    private static Result Value() => AssertTest.Opaque(Library.Enumerations.eLevel.L2, "Value", "");
 }

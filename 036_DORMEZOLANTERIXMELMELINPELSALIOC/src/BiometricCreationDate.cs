@@ -1,5 +1,5 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using System.Collections.Generic;
@@ -24,7 +24,7 @@ public class BiometricCreationDate : Field
         FieldName = "Biometric Creation Date";
         MinLength = 8;
         MaxLength = 8;
-        SpecialType = eSpecial.ASCII_BIN;
+        SpecialType = eSpecial.None;
     }
 
     public BiometricCreationDate(byte[] data, ulong index) : this()
@@ -64,18 +64,18 @@ public class BiometricCreationDate : Field
             // Range 1-31 applies to every month, so 31 February passes.
             if (Day[0] is >= iMin and <= iMax)
             {
-                test = new(Enumerations.eLevel.FILE, "Day Test", Enumerations.eResult.VALID,
+                test = new(Library.Enumerations.eLevel.L2, "Day Test", Library.Enumerations.eResult.Ok,
                     $"Day value {Day[0]} is within valid range {iMin}-{iMax}");
             }
             else
             {
-                test = new(Enumerations.eLevel.FILE, "Day Test", Enumerations.eResult.INVALID,
+                test = new(Library.Enumerations.eLevel.L2, "Day Test", Library.Enumerations.eResult.Error,
                     $"Day value {Day[0]} (0x{Day[0]:X2}) is outside valid range {iMin}-{iMax} (0x{iMin:X2}-0x{iMax:X2})");
             }
         }
         else
         {
-            test = new(Enumerations.eLevel.FILE, "Day Test", Enumerations.eResult.WARNING,
+            test = new(Library.Enumerations.eLevel.L2, "Day Test", Library.Enumerations.eResult.Warning,
                 $"Day is unassigned (0x{iUnassigned:X2})");
         }
 
@@ -98,18 +98,18 @@ public class BiometricCreationDate : Field
             // No lower-bound check is needed because a byte cannot go below 0.
             if (Hour[0] <= iMax)
             {
-                test = new(Enumerations.eLevel.FILE, "Hour Test", Enumerations.eResult.VALID,
+                test = new(Library.Enumerations.eLevel.L2, "Hour Test", Library.Enumerations.eResult.Ok,
                     $"Hour value {Hour[0]} is within valid range {iMin}-{iMax}");
             }
             else
             {
-                test = new(Enumerations.eLevel.FILE, "Hour Test", Enumerations.eResult.INVALID,
+                test = new(Library.Enumerations.eLevel.L2, "Hour Test", Library.Enumerations.eResult.Error,
                     $"Hour value {Hour[0]} (0x{Hour[0]:X2}) exceeds maximum {iMax} (0x{iMax:X2}). Valid range is {iMin}-{iMax}");
             }
         }
         else
         {
-            test = new(Enumerations.eLevel.FILE, "Hour Test", Enumerations.eResult.WARNING,
+            test = new(Library.Enumerations.eLevel.L2, "Hour Test", Library.Enumerations.eResult.Warning,
                 $"Hour is unassigned (0x{iUnassigned:X2})");
         }
 
@@ -131,18 +131,18 @@ public class BiometricCreationDate : Field
 
             if (Minute[0] <= iMax)
             {
-                test = new(Enumerations.eLevel.FILE, "Minute Test", Enumerations.eResult.VALID,
+                test = new(Library.Enumerations.eLevel.L2, "Minute Test", Library.Enumerations.eResult.Ok,
                     $"Minute value {Minute[0]} is within valid range {iMin}-{iMax}");
             }
             else
             {
-                test = new(Enumerations.eLevel.FILE, "Minute Test", Enumerations.eResult.INVALID,
+                test = new(Library.Enumerations.eLevel.L2, "Minute Test", Library.Enumerations.eResult.Error,
                     $"Minute value {Minute[0]} (0x{Minute[0]:X2}) exceeds maximum {iMax} (0x{iMax:X2}). Valid range is {iMin}-{iMax}");
             }
         }
         else
         {
-            test = new(Enumerations.eLevel.FILE, "Minute Test", Enumerations.eResult.WARNING,
+            test = new(Library.Enumerations.eLevel.L2, "Minute Test", Library.Enumerations.eResult.Warning,
                 $"Minute is unassigned (0x{iUnassigned:X2})");
         }
 
@@ -164,18 +164,18 @@ public class BiometricCreationDate : Field
 
             if (Month[0] is >= iMin and <= iMax)
             {
-                test = new(Enumerations.eLevel.FILE, "Month Test", Enumerations.eResult.VALID,
+                test = new(Library.Enumerations.eLevel.L2, "Month Test", Library.Enumerations.eResult.Ok,
                     $"Month value {Month[0]} is within valid range {iMin}-{iMax}");
             }
             else
             {
-                test = new(Enumerations.eLevel.FILE, "Month Test", Enumerations.eResult.INVALID,
+                test = new(Library.Enumerations.eLevel.L2, "Month Test", Library.Enumerations.eResult.Error,
                     $"Month value {Month[0]} (0x{Month[0]:X2}) is outside valid range {iMin}-{iMax} (0x{iMin:X2}-0x{iMax:X2})");
             }
         }
         else
         {
-            test = new(Enumerations.eLevel.FILE, "Month Test", Enumerations.eResult.WARNING,
+            test = new(Library.Enumerations.eLevel.L2, "Month Test", Library.Enumerations.eResult.Warning,
                 $"Month is unassigned (0x{iUnassigned:X2})");
         }
 
@@ -197,18 +197,18 @@ public class BiometricCreationDate : Field
 
             if (Second[0] <= iMax)
             {
-                test = new(Enumerations.eLevel.FILE, "Seconds Test", Enumerations.eResult.VALID,
+                test = new(Library.Enumerations.eLevel.L2, "Seconds Test", Library.Enumerations.eResult.Ok,
                     $"Second value {Second[0]} is within valid range {iMin}-{iMax}");
             }
             else
             {
-                test = new(Enumerations.eLevel.FILE, "Seconds Test", Enumerations.eResult.INVALID,
+                test = new(Library.Enumerations.eLevel.L2, "Seconds Test", Library.Enumerations.eResult.Error,
                     $"Second value {Second[0]} (0x{Second[0]:X2}) exceeds maximum {iMax} (0x{iMax:X2}). Valid range is {iMin}-{iMax}");
             }
         }
         else
         {
-            test = new(Enumerations.eLevel.FILE, "Seconds Test", Enumerations.eResult.WARNING,
+            test = new(Library.Enumerations.eLevel.L2, "Seconds Test", Library.Enumerations.eResult.Warning,
                 $"Second is unassigned (0x{iUnassigned:X2})");
         }
 
@@ -224,9 +224,9 @@ public class BiometricCreationDate : Field
         _ = ByteUtilities.UnsignedValue(Year.ToArray(), out uint iYear);
 
         return iYear != 0
-            ? new(Enumerations.eLevel.FILE, "Year Test", Enumerations.eResult.VALID,
+            ? new(Library.Enumerations.eLevel.L2, "Year Test", Library.Enumerations.eResult.Ok,
                 $"Year value {iYear} (0x{iYear:X4}) is valid")
-            : new(Enumerations.eLevel.FILE, "Year Test", Enumerations.eResult.INVALID,
+            : new(Library.Enumerations.eLevel.L2, "Year Test", Library.Enumerations.eResult.Error,
                 $"Year value 0 (0x0000) is invalid - must be non-zero");
     }
 
@@ -238,9 +238,9 @@ public class BiometricCreationDate : Field
         const byte iZ = 0x5A;
 
         return Z[0] == iZ
-            ? new(Enumerations.eLevel.FILE, "Z Test", Enumerations.eResult.VALID,
+            ? new(Library.Enumerations.eLevel.L2, "Z Test", Library.Enumerations.eResult.Ok,
                 $"Z character is correctly set to 'Z' (0x{iZ:X2})")
-            : new(Enumerations.eLevel.FILE, "Z Test", Enumerations.eResult.INVALID,
+            : new(Library.Enumerations.eLevel.L2, "Z Test", Library.Enumerations.eResult.Error,
                 $"Z character is 0x{Z[0]:X2} but must be 0x{iZ:X2} ('Z')");
     }
 

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -12,7 +13,7 @@ public class BiometricDataQuality : Field
     FieldName = "Biometric Data Quality";
     MinLength = 1u;
     MaxLength = 1u;
-    SpecialType = eSpecial.PIV;
+    SpecialType = eSpecial.None;
   }
 
   public BiometricDataQuality(byte[] data, ulong index) : this() => Data = Parse(data, index);
@@ -44,16 +45,16 @@ public class BiometricDataQuality : Field
     if (value is >= -2 and <= 100)
     {
       return new Result(
-        eLevel.ITEM,
+        eLevel.L1,
         "Value",
-        eResult.PASS,
+        eResult.Ok,
         $"Value {value} is within valid range (-2 to 100)");
     }
 
     return new Result(
-      eLevel.ITEM,
+      eLevel.L1,
       "Value",
-      eResult.FAIL,
+      eResult.Error,
       $"Value {value} is not -2, -1, or 0 to 100");
   }
 }

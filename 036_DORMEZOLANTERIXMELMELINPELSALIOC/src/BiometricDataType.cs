@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -12,7 +13,7 @@ public class BiometricDataType : Field
     FieldName = "Biometric Data Type";
     MinLength = 1u;
     MaxLength = 1u;
-    SpecialType = eSpecial.PIV;
+    SpecialType = eSpecial.None;
   }
 
   public BiometricDataType(byte[] data, ulong index) : this() => Data = Parse(data, index);
@@ -32,5 +33,5 @@ public class BiometricDataType : Field
   /// The single byte is not checked against any set of values. An opaque result is recorded
   /// instead, unless OverrideData is set.
   /// </summary>
-  private static Result Value() => AssertTest.Opaque(eLevel.ITEM, "Value", "");
+  private static Result Value() => AssertTest.Opaque(eLevel.L1, "Value", "");
 }

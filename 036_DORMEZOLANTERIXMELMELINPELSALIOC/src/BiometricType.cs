@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -12,7 +13,7 @@ public class BiometricType : Field
     FieldName = "Biometric Type";
     MinLength = 3u;
     MaxLength = 3u;
-    SpecialType = eSpecial.PIV;
+    SpecialType = eSpecial.None;
   }
 
   public BiometricType(byte[] data, ulong index) : this() => Data = Parse(data, index);
@@ -32,5 +33,5 @@ public class BiometricType : Field
   /// The 3 bytes are never inspected. An opaque result is always recorded, unless OverrideData is
   /// set, which skips it.
   /// </summary>
-  private static Result Value() => AssertTest.Opaque(eLevel.ITEM, "Value", "");
+  private static Result Value() => AssertTest.Opaque(eLevel.L1, "Value", "");
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -12,7 +13,7 @@ public class Creator : Field
     FieldName = "Creator";
     MinLength = 18u;
     MaxLength = 18u;
-    SpecialType = eSpecial.PIV;
+    SpecialType = eSpecial.None;
   }
 
   public Creator(byte[] data, ulong index) : this() => Data = Parse(data, index);
@@ -32,5 +33,5 @@ public class Creator : Field
   /// All 18 bytes are recorded as opaque without any inspection. This result is skipped when
   /// OverrideData is set.
   /// </summary>
-  private static Result Value() => AssertTest.Opaque(eLevel.ITEM, "Value", "");
+  private static Result Value() => AssertTest.Opaque(eLevel.L1, "Value", "");
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -12,7 +13,7 @@ public class FASC_N : Field
     FieldName = "FASC-N";
     MinLength = 25u;
     MaxLength = 25u;
-    SpecialType = eSpecial.PIV;
+    SpecialType = eSpecial.None;
   }
 
   public FASC_N(byte[] data, ulong index) : this() => Data = Parse(data, index);
@@ -32,5 +33,5 @@ public class FASC_N : Field
   /// The 25 bytes are not parsed or checked here. Only an opaque result is recorded, and none at
   /// all when OverrideData is set.
   /// </summary>
-  private static Result Value() => AssertTest.Opaque(eLevel.ITEM, "Value", "");
+  private static Result Value() => AssertTest.Opaque(eLevel.L1, "Value", "");
 }

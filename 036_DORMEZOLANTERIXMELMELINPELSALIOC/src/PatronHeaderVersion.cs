@@ -1,5 +1,5 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using System;
@@ -16,7 +16,7 @@ public class PatronHeaderVersion : Field
         FieldName = "Patron Header Version";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.ASCII_BIN;
+        SpecialType = eSpecial.None;
     }
 
     public PatronHeaderVersion(byte[] data, ulong index) : this()
@@ -45,5 +45,5 @@ public class PatronHeaderVersion : Field
     /// <summary>
     /// Fails any version byte other than 0x03.
     /// </summary>
-    private Result Value() => AssertTest.Equal(Enumerations.eLevel.FILE, "Value", Data, 0x03u, true);
+    private Result Value() => AssertTest.Equal(Library.Enumerations.eLevel.L2, "Value", Data, 0x03u, true);
 }

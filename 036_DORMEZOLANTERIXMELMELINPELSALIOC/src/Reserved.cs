@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -12,7 +13,7 @@ public class Reserved : Field
     FieldName = "Reserved";
     MinLength = 4u;
     MaxLength = 4u;
-    SpecialType = eSpecial.PIV;
+    SpecialType = eSpecial.None;
   }
 
   public Reserved(byte[] data, ulong index) : this() => Data = Parse(data, index);
@@ -32,5 +33,5 @@ public class Reserved : Field
   /// The reserved bytes are expected to equal 0. This is the only content check, and it is skipped
   /// when OverrideData is set.
   /// </summary>
-  private Result Value() => AssertTest.Equal(eLevel.ITEM, "Value", Data, 0u, true);
+  private Result Value() => AssertTest.Equal(eLevel.L1, "Value", Data, 0u, true);
 }

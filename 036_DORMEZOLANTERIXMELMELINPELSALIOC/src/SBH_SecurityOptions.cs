@@ -1,5 +1,5 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 
@@ -15,7 +15,7 @@ public class SBH_SecurityOptions : Field
         FieldName = "SBH Security Options";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.ASCII_BIN;
+        SpecialType = eSpecial.None;
     }
 
     public SBH_SecurityOptions(byte[] data, ulong index) : this()
@@ -53,5 +53,5 @@ public class SBH_SecurityOptions : Field
     /// <summary>
     /// Records the value as opaque; no range is enforced for this field.
     /// </summary>
-    private static Result Value() => AssertTest.Opaque(Enumerations.eLevel.FILE, "Value", "");
+    private static Result Value() => AssertTest.Opaque(Library.Enumerations.eLevel.L2, "Value", "");
 }

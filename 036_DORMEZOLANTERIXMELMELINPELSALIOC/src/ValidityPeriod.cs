@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,7 +21,7 @@ public class ValidityPeriod : Field
     FieldName = "Validity Period";
     MinLength = 16u;
     MaxLength = 16u;
-    SpecialType = eSpecial.PIV;
+    SpecialType = eSpecial.None;
   }
 
   /// <summary>
@@ -76,9 +77,9 @@ public class ValidityPeriod : Field
     if (Day[0] == 255)
     {
       return new Result(
-        eLevel.ITEM,
+        eLevel.L1,
         Testname,
-        eResult.NOT_APPLICABLE,
+        eResult.Message,
         $"{message}: Day is unassigned (0xFF)");
     }
 
@@ -86,16 +87,16 @@ public class ValidityPeriod : Field
     if (Day[0] >= 1 && Day[0] <= 31)
     {
       return new Result(
-        eLevel.ITEM,
+        eLevel.L1,
         Testname,
-        eResult.PASS,
+        eResult.Ok,
         $"{message}: Day value {Day[0]} is within valid range 1-31");
     }
 
     return new Result(
-      eLevel.ITEM,
+      eLevel.L1,
       Testname,
-      eResult.FAIL,
+      eResult.Error,
       $"{message}: Day value {Day[0]} (0x{Day[0]:X2}) is outside valid range 1-31 (0x01-0x1F)");
   }
 
@@ -111,25 +112,25 @@ public class ValidityPeriod : Field
         Hour[0] != 255)
     {
       return new Result(
-        eLevel.ITEM,
+        eLevel.L1,
         Testname,
-        eResult.FAIL,
+        eResult.Error,
         $"{message}: Hour value {Hour[0]} (0x{Hour[0]:X2}) exceeds maximum 23 (0x17). Valid range is 0-23");
     }
 
     if (Hour[0] == 255)
     {
       return new Result(
-        eLevel.ITEM,
+        eLevel.L1,
         Testname,
-        eResult.NOT_APPLICABLE,
+        eResult.Message,
         $"{message}: Hour is unassigned (0xFF)");
     }
 
     return new Result(
-      eLevel.ITEM,
+      eLevel.L1,
       Testname,
-      eResult.PASS,
+      eResult.Ok,
       $"{message}: Hour value {Hour[0]} is within valid range 0-23");
   }
 
@@ -144,25 +145,25 @@ public class ValidityPeriod : Field
         Minute[0] != 255)
     {
       return new Result(
-        eLevel.ITEM,
+        eLevel.L1,
         Testname,
-        eResult.FAIL,
+        eResult.Error,
         $"{message}: Minute value {Minute[0]} (0x{Minute[0]:X2}) exceeds maximum 59 (0x3B). Valid range is 0-59");
     }
 
     if (Minute[0] == 255)
     {
       return new Result(
-        eLevel.ITEM,
+        eLevel.L1,
         Testname,
-        eResult.NOT_APPLICABLE,
+        eResult.Message,
         $"{message}: Minute is unassigned (0xFF)");
     }
 
     return new Result(
-      eLevel.ITEM,
+      eLevel.L1,
       Testname,
-      eResult.PASS,
+      eResult.Ok,
       $"{message}: Minute value {Minute[0]} is within valid range 0-59");
   }
 
@@ -177,9 +178,9 @@ public class ValidityPeriod : Field
     if (Month[0] == 255)
     {
       return new Result(
-        eLevel.ITEM,
+        eLevel.L1,
         Testname,
-        eResult.NOT_APPLICABLE,
+        eResult.Message,
         $"{message}: Month is unassigned (0xFF)");
     }
 
@@ -187,16 +188,16 @@ public class ValidityPeriod : Field
         Month[0] <= 12)
     {
       return new Result(
-        eLevel.ITEM,
+        eLevel.L1,
         Testname,
-        eResult.PASS,
+        eResult.Ok,
         $"{message}: Month value {Month[0]} is within valid range 1-12");
     }
 
     return new Result(
-      eLevel.ITEM,
+      eLevel.L1,
       Testname,
-      eResult.FAIL,
+      eResult.Error,
       $"{message}: Month value {Month[0]} (0x{Month[0]:X2}) is outside valid range 1-12 (0x01-0x0C)");
   }
 
@@ -211,25 +212,25 @@ public class ValidityPeriod : Field
         Second[0] != 255)
     {
       return new Result(
-        eLevel.ITEM,
+        eLevel.L1,
         Testname,
-        eResult.FAIL,
+        eResult.Error,
         $"{message}: Second value {Second[0]} (0x{Second[0]:X2}) exceeds maximum 59 (0x3B). Valid range is 0-59");
     }
 
     if (Second[0] == 255)
     {
       return new Result(
-        eLevel.ITEM,
+        eLevel.L1,
         Testname,
-        eResult.NOT_APPLICABLE,
+        eResult.Message,
         $"{message}: Second is unassigned (0xFF)");
     }
 
     return new Result(
-      eLevel.ITEM,
+      eLevel.L1,
       Testname,
-      eResult.PASS,
+      eResult.Ok,
       $"{message}: Second value {Second[0]} is within valid range 0-59");
   }
 
@@ -241,23 +242,23 @@ public class ValidityPeriod : Field
     const string Testname = "Year Test";
 
     // Year must be non-zero
-    ByteUtilities.UnsignedValue(new ReadOnlySpan<byte>(Year.ToArray()), out uint yearValue);
+    ByteUtilities.UnsignedValue(Year.ToArray(), out uint yearValue);
 
     // Both year bytes form a single value, and only 0 fails. There is no unassigned case, so a
     // year of all 0xFF bytes passes.
     if (yearValue != 0)
     {
       return new Result(
-        eLevel.ITEM,
+        eLevel.L1,
         Testname,
-        eResult.PASS,
+        eResult.Ok,
         $"{message}: Year value {yearValue} (0x{yearValue:X4}) is valid");
     }
 
     return new Result(
-      eLevel.ITEM,
+      eLevel.L1,
       Testname,
-      eResult.FAIL,
+      eResult.Error,
       $"{message}: Year value 0 (0x0000) is invalid - must be non-zero");
   }
 
@@ -273,16 +274,16 @@ public class ValidityPeriod : Field
     if (Z[0] != 90)
     {
       return new Result(
-        eLevel.ITEM,
+        eLevel.L1,
         Testname,
-        eResult.FAIL,
+        eResult.Error,
         $"{message}: Z character is 0x{Z[0]:X2} but must be 0x5A ('Z')");
     }
 
     return new Result(
-      eLevel.ITEM,
+      eLevel.L1,
       Testname,
-      eResult.PASS,
+      eResult.Ok,
       $"{message}: Z character is correctly set to 'Z' (0x5A)");
   }
 

@@ -153,7 +153,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
             return NullOrEmpty ( array ) || ( ( from byte val in array where !IsHex ( val, special ) select val ).ToList ( ) ).Count ( ) == 0;
         }
 
-        public static bool AllNumeric ( byte[] array )
+        public static bool AllNumeric ( this byte[] array )
         {
             return NullOrEmpty ( array ) || ( ( from byte b in array where !IsNumeric ( b ) select b ).ToList ( ) ).Count ( ) == 0;
         }
@@ -273,7 +273,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
             return result;
         }
 
-        public static byte[] DigitsInNumberToAsciiBytes ( uint number )
+        public static byte[] DigitsInNumberToAsciiBytes ( this uint number )
         {
             // Invariant culture gives plain digits with no group separators, e.g. 1234 -> bytes
             // 49,50,51,52.
@@ -687,7 +687,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
             return double.TryParse ( numString, out num );
         }
 
-        public static bool ToNumber ( byte[] array, out uint uValue )
+        public static bool ToNumber ( this byte[] array, out uint uValue )
         {
             uValue = 0;
 
@@ -699,6 +699,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
             }
 
             return uint.TryParse ( Encoding.ASCII.GetString ( array ), out uValue );
+        }
+
+        /// <summary>
+        /// The decimal number the ASCII digits spell, e.g. "123" gives 123; 0 when they do not
+        /// form one (see the two-argument form).
+        /// </summary>
+        public static uint ToNumber ( this byte[] array )
+        {
+            ToNumber ( array, out uint uValue );
+            return uValue;
         }
 
         public static bool ToSignedNumber ( byte[] array, out int num )

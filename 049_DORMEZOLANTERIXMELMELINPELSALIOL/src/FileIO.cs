@@ -69,6 +69,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
         public const string XmlOutputFolder = "XML Output";
 
         /// <summary>
+        /// Folder for error logs chosen in a program's options; Log uses it when no existing
+        /// output location is given and it exists itself.
+        /// </summary>
+        public static string ConfiguredLogDirectory { get; set; }
+
+        /// <summary>
         /// Gets the time stamp.
         /// </summary>
         /// <value>
@@ -127,11 +133,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
         public static string ApplicationName(string replaceWithSpace = null)
         {
             // The replace argument is the text to turn into spaces, e.g. "_" turns "My_App" into
-            // "My App". GetEntryAssembly can be null when there is no managed entry point, such as
-            // under some test hosts.
+            // "My App".
             return string.IsNullOrEmpty(replaceWithSpace)
-                ? Assembly.GetEntryAssembly().GetName().Name
-                : Assembly.GetEntryAssembly().GetName().Name.Replace(replaceWithSpace, " ");
+                ? ApplicationAssembly.GetName().Name
+                : ApplicationAssembly.GetName().Name.Replace(replaceWithSpace, " ");
+        }
+
+        /// <summary>
+        /// The program's entry assembly; this library itself where there is no managed entry point
+        /// (GetEntryAssembly is null, e.g. under a test host).
+        /// </summary>
+        private static Assembly ApplicationAssembly
+        {
+            get { return Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly(); }
         }
 
         /// <summary>
@@ -142,7 +156,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
         /// </value>
         public static Version ApplicationVersion
         {
-            get { return Assembly.GetEntryAssembly().GetName().Version; }
+            get { return ApplicationAssembly.GetName().Version; }
         }
 
         /// <summary>
@@ -150,7 +164,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
         /// </summary>
         /// <param name="sb">The sb.</param>
         /// <param name="replaceWithSpace">The replace with space.</param>
-        public static void ApplicationNameAndVersion(StringBuilder sb, string replaceWithSpace = "_")
+        public static void ApplicationNameAndVersion(this StringBuilder sb, string replaceWithSpace = "_")
         {
             // A null builder does nothing and throws nothing.
             if (sb == null)
@@ -233,7 +247,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
             {
                 result = TypeOfInput.File;
             }
-            else if ((attr & FileAttributes.Archive) == FileAttributes.Archive)
+            else if ((attr & (FileAttributes.Archive | FileAttributes.ReadOnly)) != 0)
             {
                 result = TypeOfInput.File;
             }
@@ -649,9 +663,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
         {
             // Falls back to the user's Documents folder when no existing folder is given, and the
             // log is named after the entry assembly.
-            outputLocation = IsDirectoryAndExists(outputLocation)
-                ? outputLocation : Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string dllName = Assembly.GetEntryAssembly().GetName().Name;
+            outputLocation = IsDirectoryAndExists(outputLocation) ? outputLocation
+                : IsDirectoryAndExists(ConfiguredLogDirectory) ? ConfiguredLogDirectory
+                : Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            string dllName = ApplicationAssembly.GetName().Name;
             string filename = string.Format("{0}_ErrorLog{1}", dllName, LogFileOutputExtension);
             string filePath = CombinePaths(outputLocation, filename);
             Log(message, filePath, openErrorLog);
@@ -1039,6 +1054,45 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
             {
                 ReportFileAccessError(testFilePath, e);
                 return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Serializes output (with the extra types) to outputPath\&lt;test file name&gt;.xml.
+        /// </summary>
+        /// <returns>The file written, or an empty string on failure.</returns>
+        public static string XmlOutput(string testFilePath, string outputPath, object output, Type[] extra)
+        {
+            return XmlOutput(SetupXmlSerializer(output, extra), testFilePath, outputPath, output);
+        }
+
+        /// <summary>
+        /// Serializes output (with the extra types) to outputPath\timeStamp\XML Output\&lt;test file name&gt;.xml.
+        /// </summary>
+        /// <returns>The file written, or an empty string on failure.</returns>
+        public static string XmlOutput(string testFilePath, string outputPath, string timeStamp, object output, Type[] extra)
+        {
+            return XmlOutput(SetupXmlSerializer(output, extra), testFilePath, outputPath, timeStamp, output);
+        }
+
+        /// <summary>
+        /// Writes converted text to outputPath\timeStamp\&lt;prefix&gt;&lt;test file name&gt;, numbered
+        /// when the name is taken.
+        /// </summary>
+        /// <returns>The file written, or null on failure.</returns>
+        public static string ConvertOutput(string testFilePath, string outputPath, string timeStamp, string output, string prefix = "")
+        {
+            try
+            {
+                string directory = CombinePaths(outputPath, timeStamp);
+                Directory.CreateDirectory(directory);
+                string filePath = GetFilePathNoDuplicateIndexed(CombinePaths(directory, prefix + GetFileNameFromPath(testFilePath)));
+                return Write(filePath, output) ? filePath : null;
+            }
+            catch (Exception e)
+            {
+                Log(GenerateOutputFromException(e));
+                return null;
             }
         }
 

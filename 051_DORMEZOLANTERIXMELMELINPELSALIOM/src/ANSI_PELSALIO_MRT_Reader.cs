@@ -9,8 +9,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MR
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Configurations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.Reporting;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.Terminal;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.Validation;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT
 {
@@ -200,9 +198,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             BaseMrtConfigs.ForEach(c => unlinkedConfigs.Remove(c));
             BaseMrtConfigs.ForEach(c => c.SetAsBaseConfig());
             LinkedMrtConfigs.Add(d, BaseMrtConfigs);
+            List<MrtConfig> addToParentMrtConfigs;
             do
             {
-                var addToParentMrtConfigs = new List<MrtConfig>();
+                addToParentMrtConfigs = new List<MrtConfig>();
                 foreach (MrtConfig construct in LinkedMrtConfigs[d])
                 {
                     OnStatusUpdatedEvent(string.Format("Searching for children configurations of {0}...", construct.GetName()));

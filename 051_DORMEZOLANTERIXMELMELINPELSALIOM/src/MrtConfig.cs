@@ -910,7 +910,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 
             if (Config.Ele_SchemaDir != null)
             {
-                if (GetValidPath(Config.Ele_SchemaDir, out path))
+                if (GetValidPath(Config.Ele_SchemaDir, out path, false))
                 {
                     // SchemaDirPath is kept even if the schema check below fails, so children will
                     // not inherit a different directory over an invalid one.

@@ -80,7 +80,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
                         errors.Add(e);
                         errors.AddRange(e.ElementsErrorsOnly);
                     }
-                    if (e.OverallResult != eOverallResult.PASS)
+                    if (e.OverallResult != eOverallResult.Pass)
                     {
                         errors.Add(e);
                     }
@@ -207,6 +207,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
 
         #region METHOD
 
+        /// <summary>
+        /// Joins a prefix that already ends in ":" (or is empty) with a bare element name.
+        /// </summary>
+        public static string CombinePrefixAndName(string prefix, string name)
+        {
+            return $"{prefix}{name}";
+        }
+
         public List<Element> GetAllElements()
         {
             List<Element> allElements = new List<Element>() { this };
@@ -227,7 +235,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
         /// <returns></returns>
         public List<Element> GetElementsByName(Xml_Information xInfo, bool recursive = false)
         {
-            List<Element> elements = this.Elements.Where(e => e.RootNode.Name == xInfo.FullyQualifiedElementName).ToList();
+            List<Element> elements = this.Elements.Where(e => e.GetRootName() == xInfo.FullyQualifiedElementName).ToList();
             if (recursive == false)
             {
                 return elements;
@@ -354,7 +362,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
                 return "<h4>There were no tests performed for this element.</h4>";
             }
 
-            int ok = TotalResultsThisOnly(eResult.OK);
+            int ok = TotalResultsThisOnly(eResult.Ok);
             int errors = Results.Count - ok;
 
             returnMessage.AppendLine($"<h4>Total Number of Results: {Results.Count} (Number of Issues Found: {errors})</h4>");
@@ -363,7 +371,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
                 returnMessage.AppendLine("<ul>");
                 foreach (Result r in Results)
                 {
-                    if (r.Results != eResult.OK)
+                    if (r.Results != eResult.Ok)
                     {
                         returnMessage.AppendLine(r.ToHtml());
                     }
@@ -381,7 +389,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
                 returnMessage.AppendLine("<ul>");
                 foreach (Result r in Results)
                 {
-                    if (r.Results == eResult.OK)
+                    if (r.Results == eResult.Ok)
                     {
                         returnMessage.AppendLine(r.ToHtml());
                     }
@@ -404,6 +412,25 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
         {
             ResultListFormatter formatter = new ResultListFormatter();
             return formatter.PrintResults(Results, errorsOnly, null, true);
+        }
+
+        public string PrintResultsReport()
+        {
+            return PrintResultsReport(false);
+        }
+
+        public string PrintResultsReport(bool errorsOnly)
+        {
+            StringBuilder returnMessage = new StringBuilder();
+            returnMessage.AppendLine(Title);
+            returnMessage.AppendLine(StringMarkup.SoftBreak);
+            returnMessage.AppendLine(PrintResults(errorsOnly));
+            returnMessage.AppendLine(StringMarkup.SoftBreak);
+            foreach (Element e in Elements)
+            {
+                returnMessage.AppendLine(e.PrintResultsReport(errorsOnly));
+            }
+            return returnMessage.ToString();
         }
 
         public bool ShouldSerializeElements()
@@ -506,9 +533,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
                     if (!showPassingTests)
                     {
                         List<Result> failedResults = Results
-                            .Where(r => r.Results == eResult.WARNING ||
-                                       r.Results == eResult.ERROR ||
-                                       r.Results == eResult.CRITICAL_ERROR)
+                            .Where(r => r.Results == eResult.Warning ||
+                                       r.Results == eResult.Error ||
+                                       r.Results == eResult.Critical)
                             .ToList();
 
                         if (failedResults.Count > 0)
@@ -578,9 +605,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
             // Get result symbol
             string resultSymbol = child.OverallResult switch
             {
-                eOverallResult.PASS => "✓",
-                eOverallResult.FAIL => "✗",
-                eOverallResult.WARNING => "⚠",
+                eOverallResult.Pass => "✓",
+                eOverallResult.Fail => "✗",
+                eOverallResult.Warning => "⚠",
                 _ => ""
             };
 
@@ -601,11 +628,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
             // Show tests summary if available
             if (child.Results?.Count > 0)
             {
-                int passCount = child.Results.Count(r => r.Results == eResult.OK);
-                int msgCount = child.Results.Count(r => r.Results == eResult.MESSAGE);
-                int warnCount = child.Results.Count(r => r.Results == eResult.WARNING);
-                int errorCount = child.Results.Count(r => r.Results == eResult.ERROR);
-                int criticalCount = child.Results.Count(r => r.Results == eResult.CRITICAL_ERROR);
+                int passCount = child.Results.Count(r => r.Results == eResult.Ok);
+                int msgCount = child.Results.Count(r => r.Results == eResult.Message);
+                int warnCount = child.Results.Count(r => r.Results == eResult.Warning);
+                int errorCount = child.Results.Count(r => r.Results == eResult.Error);
+                int criticalCount = child.Results.Count(r => r.Results == eResult.Critical);
                 int totalTests = passCount + msgCount + warnCount + errorCount + criticalCount;
 
                 if (totalTests > 0)
@@ -635,9 +662,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
                     {
                         returnMessage.AppendLine($"{elementChildIndent}¦");
                         List<Result> failedResults = child.Results
-                            .Where(r => r.Results == eResult.WARNING ||
-                                       r.Results == eResult.ERROR ||
-                                       r.Results == eResult.CRITICAL_ERROR)
+                            .Where(r => r.Results == eResult.Warning ||
+                                       r.Results == eResult.Error ||
+                                       r.Results == eResult.Critical)
                             .ToList();
 
                         string issuesMarker = hasElements || hasValue ? "+-" : "+-";
@@ -652,8 +679,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
 
                             string symbol = result.Results switch
                             {
-                                eResult.CRITICAL_ERROR => "✗✗",
-                                eResult.ERROR => "✗",
+                                eResult.Critical => "✗✗",
+                                eResult.Error => "✗",
                                 _ => "⚠"
                             };
 
@@ -723,9 +750,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
             string indent = CompactFormatter.GetIndent(indentLevel);
             string resultSymbol = OverallResultThisOnly switch
             {
-                eOverallResult.PASS => "✓",
-                eOverallResult.FAIL => "✗",
-                eOverallResult.WARNING => "⚠",
+                eOverallResult.Pass => "✓",
+                eOverallResult.Fail => "✗",
+                eOverallResult.Warning => "⚠",
                 _ => ""
             };
 
@@ -741,11 +768,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
 
             string symbol = result.Results switch
             {
-                eResult.OK => "✓",
-                eResult.MESSAGE => "ℹ",
-                eResult.WARNING => "⚠",
-                eResult.ERROR => "✗",
-                eResult.CRITICAL_ERROR => "✗✗",
+                eResult.Ok => "✓",
+                eResult.Message => "ℹ",
+                eResult.Warning => "⚠",
+                eResult.Error => "✗",
+                eResult.Critical => "✗✗",
                 _ => ""
             };
 
@@ -769,11 +796,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
         protected virtual string FormatTestSummary(int indentLevel)
         {
             string indent = CompactFormatter.GetIndent(indentLevel);
-            int passCount = Results?.Count(r => r.Results == eResult.OK) ?? 0;
-            int msgCount = Results?.Count(r => r.Results == eResult.MESSAGE) ?? 0;
-            int warnCount = Results?.Count(r => r.Results == eResult.WARNING) ?? 0;
-            int errorCount = Results?.Count(r => r.Results == eResult.ERROR) ?? 0;
-            int criticalCount = Results?.Count(r => r.Results == eResult.CRITICAL_ERROR) ?? 0;
+            int passCount = Results?.Count(r => r.Results == eResult.Ok) ?? 0;
+            int msgCount = Results?.Count(r => r.Results == eResult.Message) ?? 0;
+            int warnCount = Results?.Count(r => r.Results == eResult.Warning) ?? 0;
+            int errorCount = Results?.Count(r => r.Results == eResult.Error) ?? 0;
+            int criticalCount = Results?.Count(r => r.Results == eResult.Critical) ?? 0;
             int totalTests = passCount + msgCount + warnCount + errorCount + criticalCount;
 
             if (totalTests == 0)

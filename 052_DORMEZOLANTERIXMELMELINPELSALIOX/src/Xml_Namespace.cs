@@ -26,6 +26,11 @@ public class Xml_Namespace
     public static Xml_Namespace Common { get; set; } = new("cmn", "http://standards.iso.org/iso-iec/19794/-1/ed-2/amd/2", "");
     public static Xml_Namespace XmlSchemaInstance { get; set; } = new("xsi", "http://www.w3.org/2001/XMLSchema-instance", "");
 
+    // ANSI/NIST-ITL NIEM Namespaces
+    public static Xml_Namespace Biom { get; set; } = new("biom", "http://niem.gov/niem/biometrics/1.0", "");
+    public static Xml_Namespace Nc { get; set; } = new("nc", "http://niem.gov/niem/niem-core/2.0", "");
+    public static Xml_Namespace Melmelin { get; set; } = new("melmelin", "http://biometrics.pelsalio.dormezo/standard/2011", "");
+
     // CODIS Namespaces
     public static Xml_Namespace CMF_3_3_R11 { get; set; } = new(string.Empty, "urn:CODISImportFile-schema", string.Empty);
 
@@ -44,5 +49,6 @@ public class Xml_Namespace
 
     // DNARecord Namespaces
     public static Xml_Namespace DNADataRecord_ed2 { get; set; } = new(string.Empty, "http://standards.iso.org/iso-iec/19794/-14/ed-2", string.Empty);
+    public static Xml_Namespace DNADataRecord => DNADataRecord_ed2;
     public static Xml_Namespace DNADataRecord_ed3 { get; set; } = new(string.Empty, "http://standards.iso.org/iso-iec/19794/-14/ed-3", string.Empty);
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -32,10 +33,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.TableOfContents
             {
                 if (Results.Count == 0)
                 {
-                    return eOverallResult.NA;
+                    return eOverallResult.None;
                 }
 
-                return Results.Any(result => result.Results == eResult.Fail || result.Results == eResult.Prohibited) ? eOverallResult.Failed : eOverallResult.Passed;
+                return Results.Any(result => result.Results == eResult.Error || result.Results == eResult.Critical) ? eOverallResult.Fail : eOverallResult.Pass;
             }
         }
 
@@ -63,16 +64,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.TableOfContents
         /// </summary>
         /// <param name="field"></param>
         /// <returns></returns>
-        private static Result Field01_003_Location(IField field, string message = "", eResult result = eResult.Prohibited)
+        private static Result Field01_003_Location(IField field, string message = "", eResult result = eResult.Error)
         {
             // A null field counts as out of place. On a miss the outcome is the result argument,
             // Prohibited by default; Parse passes Warning for the position check.
             if (field == null || field.RecordType != 1 || field.FieldNumber != 3)
             {
-                return new Result(eLevel.Logical, "Field 1.003 Location", result, "");
+                return new Result(eLevel.L2, "Field 1.003 Location", result, "");
             }
 
-            return new Result(eLevel.Logical, "Field 1.003 Location", eResult.Pass, "");
+            return new Result(eLevel.L2, "Field 1.003 Location", eResult.Ok, "");
         }
         /// <summary>
         /// Keyed in on length field for the items and set the TableItem Length. 
@@ -138,9 +139,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.TableOfContents
             uint length = Contents.Aggregate((uint)0, (current, ci) => current + ci.Length);
             if (length != Data.Length)
             {
-                return new Result(eLevel.Logical, "Size of File == Summation of Reported Lengths", eResult.Fail, "");
+                return new Result(eLevel.L2, "Size of File == Summation of Reported Lengths", eResult.Error, "");
             }
-            return new Result(eLevel.Logical, "Size of File == Summation of Reported Lengths", eResult.Pass, "");
+            return new Result(eLevel.L2, "Size of File == Summation of Reported Lengths", eResult.Ok, "");
         }
 
         /// <summary>
@@ -161,7 +162,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.TableOfContents
             // A fresh parser rescans from the start until 1.003 is found or the data runs out. If
             // the third field already is 1.003 the loop does not run.
             fp = new TaggedFieldParser(Data);
-            while (Field01_003_Location(field, "").Results != eResult.Pass)
+            while (Field01_003_Location(field, "").Results != eResult.Ok)
             {
                 if (fp.CanParse())
                     field = fp.GetField();
@@ -173,14 +174,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.TableOfContents
 
             // Without 1.003 there is nothing to list, so every earlier result, including the
             // warning, is replaced by the single Prohibited result and Contents stays empty.
-            if (val03.Results != eResult.Pass)
+            if (val03.Results != eResult.Ok)
             {
                 Results.Clear();
                 Results.Add(val03);
                 return;
             }
 
-            foreach (AN2K11.Classes.Tagged.SubField subField in field.SubFields)
+            foreach (Classes.Tagged.SubField subField in field.SubFields)
             {
                 if (subField == null) continue;
                 // Only subfields with exactly two non-empty items become entries. Others are
@@ -271,7 +272,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.TableOfContents
 
             // Only Fail and Prohibited entries are listed, but the count in the header above
             // includes every result.
-            foreach (Result r in Results.Where(result => result.Results == eResult.Prohibited || result.Results == eResult.Fail))
+            foreach (Result r in Results.Where(result => result.Results == eResult.Critical || result.Results == eResult.Error))
             {
                 output.Append(StringMarkup.Tab);
                 output.AppendLine(String.Format("• {0}", r));

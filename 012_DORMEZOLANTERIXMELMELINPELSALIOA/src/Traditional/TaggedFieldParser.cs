@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
@@ -297,8 +297,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Traditional
         private static Result IsZero(Byte value)
         {
             return value != Constants.ZERO
-                ? new Result(eLevel.File, "No Leading 0 on Record Type", eResult.PASS)
-                : new Result(eLevel.File, "No Leading 0 on Record Type", eResult.PELSALIO_ERROR);
+                ? new Result(eLevel.L2, "No Leading 0 on Record Type", eResult.Ok)
+                : new Result(eLevel.L2, "No Leading 0 on Record Type", eResult.Error);
         }
 
         

@@ -65,28 +65,39 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
         /// <summary>
         /// Overall Element results based off of Result and its' Elements
         /// </summary>
-        public eOverallResult OverallResults
+        public eOverallResult OverallResult
         {
-            // Order matters: the element's own FAIL or ERROR results decide first, then any child
-            // in Error. With no children, All over an empty list is true, so a childless element
-            // without failures is Pass whatever else its own results hold. Each call re-walks the
-            // subtree, up to twice per child.
+            // Order matters: the element's own Error or Critical results decide first, then any
+            // child in Fail. With no children, All over an empty list is true, so a childless
+            // element without failures is Pass whatever else its own results hold. Each call
+            // re-walks the subtree, up to twice per child.
             get
             {
-                //If any MandatoryElementTest or CardinalityTest are false, then Error
-                if (Results.Any(res => res.Results == eResult.FAIL || res.Results == eResult.ERROR))
-                    return eOverallResult.Error;
-                //Else if any element has an Error then its' parent has an Error
-                else if (Elements.Any(e => e.OverallResults == eOverallResult.Error))
-                    return eOverallResult.Error;
+                //If any MandatoryElementTest or CardinalityTest are false, then Fail
+                if (Results.Any(res => res.Results == eResult.Error || res.Results == eResult.Critical))
+                    return eOverallResult.Fail;
+                //Else if any element has a Fail then its' parent has a Fail
+                else if (Elements.Any(e => e.OverallResult == eOverallResult.Fail))
+                    return eOverallResult.Fail;
                 
                 //Else if all TestResult are True, return Pass
-                else if (Elements.All(e => e.OverallResults == eOverallResult.Pass))
+                else if (Elements.All(e => e.OverallResult == eOverallResult.Pass))
                     return eOverallResult.Pass;
                 else
-                    return eOverallResult.Deviated;
+                    return eOverallResult.Warning;
             }
         }
+
+        /// <summary>
+        /// Verdict of this element's own results, without its children.
+        /// </summary>
+        public eOverallResult OverallResultThisOnly
+        {
+            get { return ResultMapper.MapToOverallResult(Results); }
+        }
+
+        [XmlIgnore]
+        public ResultListFormatter ResultsFormatter { get; } = new ResultListFormatter();
 
         #endregion
 
@@ -122,7 +133,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
         {
             // Formats this element's own Results list only; nested elements print through their
             // own ToString.
-            return ResultListFormatter.PrintResults(Results, errorsOnly, null, true);
+            return ResultsFormatter.PrintResults(Results, errorsOnly, null, true);
+        }
+
+        public string PrintResultsReport()
+        {
+            return ToString(false);
+        }
+
+        /// <summary>
+        /// The element's report is its ToString: its own results, then its children's.
+        /// </summary>
+        public string PrintResultsReport(bool errorsOnly)
+        {
+            return ToString(errorsOnly);
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using eIDCTypes = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11Helpers.IdcHelper.eIDCTypes;
 using System;
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -11,19 +12,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation
         /// it gets without changing what the next caller sees.
         /// </summary>
         public List<eIDCTypes> IdcFingerPalmAllowed
-        { get { return new List<eIDCTypes>() { eIDCTypes.minutiae, eIDCTypes.finger, eIDCTypes.frictionridge, eIDCTypes.palm }; } }
+        { get { return new List<eIDCTypes>() { eIDCTypes.Minutiae, eIDCTypes.Finger, eIDCTypes.FrictionRidgeType, eIDCTypes.Palm }; } }
         public List<eIDCTypes> IdcFrictionRidgeAllowed
-        { get { return new List<eIDCTypes>() { eIDCTypes.frictionridge, eIDCTypes.finger, eIDCTypes.plantar, eIDCTypes.palm }; } }
+        { get { return new List<eIDCTypes>() { eIDCTypes.FrictionRidgeType, eIDCTypes.Finger, eIDCTypes.Plantar, eIDCTypes.Palm }; } }
         public List<eIDCTypes> IdcMinutiaeAllowed
-        { get { return new List<eIDCTypes>() { eIDCTypes.minutiae, eIDCTypes.finger, eIDCTypes.frictionridge, eIDCTypes.palm, eIDCTypes.plantar }; } }
+        { get { return new List<eIDCTypes>() { eIDCTypes.Minutiae, eIDCTypes.Finger, eIDCTypes.FrictionRidgeType, eIDCTypes.Palm, eIDCTypes.Plantar }; } }
         /// <summary>
         /// Face and iris appear only here, apart from the conversions below, and not in any of the
         /// friction-ridge lists.
         /// </summary>
         public List<eIDCTypes> IdcReqTypesSame
-        { get { return new List<eIDCTypes>() { eIDCTypes.face, eIDCTypes.iris }; } }
+        { get { return new List<eIDCTypes>() { eIDCTypes.Face, eIDCTypes.Iris }; } }
         public List<eIDCTypes> IdcSmt
-        { get { return new List<eIDCTypes>() { eIDCTypes.scar, eIDCTypes.mark, eIDCTypes.tattoo }; } }
+        { get { return new List<eIDCTypes>() { eIDCTypes.Scar, eIDCTypes.Mark, eIDCTypes.Tattoo }; } }
         public eIDCTypes IdcTypeFromString(string type)
         {
             // A null type throws here. Input is matched regardless of case, so "Palm" and "PALM"
@@ -31,29 +32,29 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation
             switch (type.ToUpper())
             {
                 case "FACE":
-                    return eIDCTypes.face;
+                    return eIDCTypes.Face;
                 case "FINGER":
-                    return eIDCTypes.finger;
+                    return eIDCTypes.Finger;
                 case "FRICTIONRIDGE":
-                    return eIDCTypes.frictionridge;
+                    return eIDCTypes.FrictionRidgeType;
                 case "IRIS":
-                    return eIDCTypes.iris;
+                    return eIDCTypes.Iris;
                 case "MARK":
-                    return eIDCTypes.mark;
+                    return eIDCTypes.Mark;
                 case "MINUTIAE":
-                    return eIDCTypes.minutiae;
+                    return eIDCTypes.Minutiae;
                 case "PALM":
-                    return eIDCTypes.palm;
+                    return eIDCTypes.Palm;
                 case "PLANTAR":
-                    return eIDCTypes.plantar;
+                    return eIDCTypes.Plantar;
                 case "SCAR":
-                    return eIDCTypes.scar;
+                    return eIDCTypes.Scar;
                 case "TATTOO":
-                    return eIDCTypes.tattoo;
+                    return eIDCTypes.Tattoo;
                 // Any unrecognised label, including "OTHER" itself, falls back to other rather
                 // than failing.
                 default:
-                    return eIDCTypes.other;
+                    return eIDCTypes.Other;
             }
         }
         /// <summary>
@@ -63,25 +64,25 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation
         {
             switch (type)
             {
-                case eIDCTypes.face:
+                case eIDCTypes.Face:
                     return "FACE";
-                case eIDCTypes.finger:
+                case eIDCTypes.Finger:
                     return "FINGER";
-                case eIDCTypes.frictionridge:
+                case eIDCTypes.FrictionRidgeType:
                     return "FRICTIONRIDGE";
-                case eIDCTypes.iris:
+                case eIDCTypes.Iris:
                     return "IRIS";
-                case eIDCTypes.mark:
+                case eIDCTypes.Mark:
                     return "MARK";
-                case eIDCTypes.minutiae:
+                case eIDCTypes.Minutiae:
                     return "MINUTIAE";
-                case eIDCTypes.palm:
+                case eIDCTypes.Palm:
                     return "PALM";
-                case eIDCTypes.plantar:
+                case eIDCTypes.Plantar:
                     return "PLANTAR";
-                case eIDCTypes.scar:
+                case eIDCTypes.Scar:
                     return "SCAR";
-                case eIDCTypes.tattoo:
+                case eIDCTypes.Tattoo:
                     return "TATTOO";
                 // Values with no label of their own come back as "OTHER". Passing that back
                 // through IdcTypeFromString gives other again.

@@ -26,12 +26,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
                                                    startValue,
                                                    allowDuplicates ? "allowing" : "not allowing");
             var resultExplanation = new StringBuilder(testDescription);
-            eResult result = eResult.PASS;
+            eResult result = eResult.Ok;
             // An empty list passes with only a note, so a record that has none of these values is
             // never failed here.
             if (theList.Count == 0)
             {
-                return new Result(eLevel.AN, testName, eResult.PASS, string.Format(" No {0} values found.", mnemonic));
+                return new Result(eLevel.L2, testName, eResult.Ok, string.Format(" No {0} values found.", mnemonic));
             }
             // The CSV text is captured before sorting, so messages show the values in their
             // original order.
@@ -44,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
             // even though the message calls it the minimum.
             if (theList[0] != startValue)
             {
-                result = eResult.FAIL;
+                result = eResult.Error;
                 resultExplanation.Append(string.Format(" The minimum {0} value is ({1}), but ({2}) is required.",
                                                        mnemonic,
                                                        theList[0],
@@ -63,7 +63,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
                 var newVal = current + 1;
                 if (item > newVal)
                 {
-                    result = eResult.FAIL;
+                    result = eResult.Error;
                     string missing = GetMissing(newVal, item);
                     resultExplanation.Append(string.Format(" There is a gap in the {0} sequence [{1}] " +
                                                            "starting at value ({2}) and ending at {0} value ({3}). " +
@@ -94,7 +94,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
                     // an item below the highest value seen earlier. An example is 3 following 5.
                     if (item < current)
                     {
-                        result = eResult.FAIL;
+                        result = eResult.Error;
                         resultExplanation.Append(string.Format(" There is an invalid value ({2}) in the {0} sequence [{1}].",
                                                                mnemonic,
                                                                values,
@@ -108,13 +108,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
                 // twice.
                 if(duplicates.ToList().Any())
                 {
-                    result = eResult.FAIL;
+                    result = eResult.Error;
                     resultExplanation.Append(string.Format(" The following duplicates were found in the {0} sequence: [{1}].",
                                                            mnemonic,
                                                            CsvFormat.GetCsvFromList(duplicates, true)));
                 }
             }
-            if (result == eResult.PASS)
+            if (result == eResult.Ok)
             {
                 resultExplanation.Append(string.Format(" The {0} values present [{1}] form a sequential " +
                                                        "list starting at ({2}) and ending at ({3}) with " +
@@ -124,7 +124,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
                                                        theList.Min(),
                                                        theList.Max()));
             }
-            return new Result(eLevel.AN, testName, result, resultExplanation.ToString());
+            return new Result(eLevel.L2, testName, result, resultExplanation.ToString());
         }
 
         public static Result TestUniversalLatentWorkstationFormat(string strValue, string testName)
@@ -144,7 +144,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
                                                "{{D}}D/YYYY {{h}}h:mm:ss{{AM|PM}} - UFT\" where UFT is unformatted " +
                                                "text, and leading zeros are optional for Month, Day, and Hour.",
                                                strValue);
-            return new Result(eLevel.DATA_FORMAT, testName, matchesRegEx && dateTimeMatches ? eResult.PASS : eResult.FAIL, description);
+            return new Result(eLevel.L1, testName, matchesRegEx && dateTimeMatches ? eResult.Ok : eResult.Error, description);
         }
 
         /// <summary>

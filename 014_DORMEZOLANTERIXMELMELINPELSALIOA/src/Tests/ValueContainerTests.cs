@@ -48,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 			// Detect control chars.
 			if (ctrlChars.Count == 0) {
 				// Found no control chars - Success
-				vc.Results.Add(new Result(eLevel.VALUE, name, eResult.OK,
+				vc.Results.Add(new Result(eLevel.L1, name, eResult.Ok,
 					string.Format("{0}No ASCII control characters are present in this value.",
 						"No ASCII control characters should be used in Unicode fields. There is, however, no prohibition on their use. "
 						)));
@@ -64,7 +64,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 						"No ASCII control characters should be used in Unicode fields. There is, however, no prohibition on their use. ",
 						ctrlCharList);
 
-				vc.Results.Add(new Result(eLevel.VALUE, name, eResult.WARNING, resultMessage));
+				vc.Results.Add(new Result(eLevel.L1, name, eResult.Warning, resultMessage));
 			}
 		}
 
@@ -80,7 +80,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 
 			// warn if leading or trail whitespace was detected.
 			if (vc.HasLeadingOrTrailingWhiteSpace) {
-				vc.Results.Add(new Result(eLevel.VALUE, name, eResult.WARNING, conformeMsg));
+				vc.Results.Add(new Result(eLevel.L1, name, eResult.Warning, conformeMsg));
 			}
 		}
 
@@ -96,7 +96,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 			string msg = "Valid in previous versions of the standard--not valid for applications claiming conformance to this version of the standard.";
 
 			// return
-			return new Result(eLevel.VALUE, name, eResult.NOT_OK, msg);
+			return new Result(eLevel.L1, name, eResult.Error, msg);
 		}
 
 		/// <summary>
@@ -113,7 +113,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 				"stored prior to the adoption of this version of the standard.";
 
 			// return
-			return new Result(eLevel.VALUE, name, eResult.WARNING, msg);
+			return new Result(eLevel.L1, name, eResult.Warning, msg);
 		}
 
 		/// <summary>
@@ -126,7 +126,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 		public virtual Result TestCharCount(IHasValueDescription vc)
 		{
 			string name =
-				 vc.SpecifiedCharacterEncoding == eCharacterEncoding.BINARY
+				 vc.SpecifiedCharacterEncoding == eCharacterEncoding.Binary
 				? vc.TestNameFormat(ByteCountTitle)
 				: vc.TestNameFormat(CharCountTitle);
 
@@ -139,12 +139,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 			// An empty or null value always counts as 0.
 			if (string.IsNullOrEmpty(value) == false)
 				charCount =
-					vc.SpecifiedCharacterEncoding == eCharacterEncoding.BINARY
+					vc.SpecifiedCharacterEncoding == eCharacterEncoding.Binary
 					? vc.RawBytes.Length
 					: value.Length;
 
 			// Format the particular message for characters or bytes.
-			string charOrByte = vc.SpecifiedCharacterEncoding == eCharacterEncoding.BINARY ? "byte length" : "character count";
+			string charOrByte = vc.SpecifiedCharacterEncoding == eCharacterEncoding.Binary ? "byte length" : "character count";
 
 			// This is the special case for handling null char counts and value tests (e.g. Length={greater than 0})
 			// We need to adjust these depending on how the test was implemented.
@@ -173,7 +173,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 
 			// if no value - failure
 			if (vc.HasValue == false)
-				return new Result(eLevel.VALUE, name, eResult.NOT_OK, NoValueMessage);
+				return new Result(eLevel.L1, name, eResult.Error, NoValueMessage);
 
 			string message =
 				 string.Format("The character type of the value present shall be {0}.",
@@ -187,8 +187,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 			// check container's value string to see if it is the correct cht type
 			bool valid = vc.ValueDescriptions.CharFormat.CharType.StringIsOfType(value);
 
-			return new Result(eLevel.VALUE, name,
-				valid ? eResult.OK : eResult.NOT_OK,
+			return new Result(eLevel.L1, name,
+				valid ? eResult.Ok : eResult.Error,
 				message);
 		}
 
@@ -207,7 +207,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 			List<string> lst = CsvFormat.GetListFromString(value, listSeparator).Where(val => val != string.Empty).ToList();
 			string valueCount = lst.Count.ToString(CultureInfo.InvariantCulture);
 
-			return test.ValidValue(name, valueCount, eValueType.INTEGER, "list count");
+			return test.ValidValue(name, valueCount, eValueType.Integer, "list count");
 		}
 
 		/// <summary>
@@ -231,11 +231,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 
 			// vertNum is the minimum vertex count and is also written into the message. The
 			// default of 3 is the fewest vertices that can close a polygon.
-			eResult result = (rgxDataFormats.TestPolygonFormatCommaAndDash(value, vertNum) ? eResult.OK : eResult.NOT_OK);
+			eResult result = (rgxDataFormats.TestPolygonFormatCommaAndDash(value, vertNum) ? eResult.Ok : eResult.Error);
 
 			string message = string.Format("The value present ({0}) must define a polygon (closed path) in the form X1,Y1-X2,Y2...-Xn,Yn. The number of vertices (n) must be at least " + vertNum + ".", value);
 
-            return new Result(eLevel.VALUE, testName, result, message);
+            return new Result(eLevel.L1, testName, result, message);
         }
 
         //we need to check that the date is in YYYYMMDD format as well as ensuring that the values for each equal valid representations for the intended dates
@@ -249,9 +249,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 			// result message
 			string message = string.Format("{0} is Valid Local Date Format", value);
 
-            eResult result = (DateTimeUtils.IsLocalDate(value) ? eResult.OK : eResult.NOT_OK);
+            eResult result = (DateTimeUtils.IsLocalDate(value) ? eResult.Ok : eResult.Error);
 
-            return new Result(eLevel.VALUE, testName, result, message);
+            return new Result(eLevel.L1, testName, result, message);
         }
 
         public virtual Result TestValidLocalDateEstimate(IHasValueDescription vc)
@@ -271,7 +271,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 
             // validate value length is 8
             if (length != 8)
-                return new Result(eLevel.VALUE, testName, eResult.NOT_OK, string.Format("{0} The length of the date present ({1}) is not valid.", "The value is a valid local date format (YYYYMMDD) with zeros entered for portions of the date that are not known.", length));
+                return new Result(eLevel.L1, testName, eResult.Error, string.Format("{0} The length of the date present ({1}) is not valid.", "The value is a valid local date format (YYYYMMDD) with zeros entered for portions of the date that are not known.", length));
 
 			// verify that the year, month, and day values are of valid formats (i.e. numeric, and the right size
 			string year, month, day;
@@ -283,10 +283,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 			bool isValidYear = (DateTimeUtils.IsLocalYear(year) || year == "0000");
 			bool isValidMonth = (DateTimeUtils.IsLocalMonth(month) || month == "00");
 			bool isValidDay = (DateTimeUtils.IsLocalDay(day) || day == "00");
-			eResult result = (isValidYear) && (isValidMonth) && (isValidDay) ? eResult.OK : eResult.NOT_OK;
+			eResult result = (isValidYear) && (isValidMonth) && (isValidDay) ? eResult.Ok : eResult.Error;
 
 			// result message
-			return new Result(eLevel.VALUE, testName, result, "The value is a valid local date format (YYYYMMDD) with zeros entered for portions of the date that are not known.");
+			return new Result(eLevel.L1, testName, result, "The value is a valid local date format (YYYYMMDD) with zeros entered for portions of the date that are not known.");
 		}
 
 		public virtual Result TestValidLocalDateTime(IHasValueDescription vc, string testName = "")
@@ -300,10 +300,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 			// result message
 			string message = string.Format("{0} is Valid Local Date/Time Format", value);
 
-            eResult result = (DateTimeUtils.IsLocalDateTime(value) ? eResult.OK : eResult.NOT_OK);
+            eResult result = (DateTimeUtils.IsLocalDateTime(value) ? eResult.Ok : eResult.Error);
 
             // return
-            return new Result(eLevel.VALUE, vc.TestNameFormat(testName), result, message);
+            return new Result(eLevel.L1, vc.TestNameFormat(testName), result, message);
         }
 
         public virtual Result TestValidLocalDateTimeNiem(IHasValueDescription vc, string testName = "")
@@ -317,10 +317,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 			// result message
 			string message = string.Format("{0} is Valid Local Date/Time Format", value);
 
-            eResult result = (DateTimeUtils.IsLocalDateTimeXml(value) ? eResult.OK : eResult.NOT_OK);
+            eResult result = (DateTimeUtils.IsLocalDateTimeXml(value) ? eResult.Ok : eResult.Error);
 
             // return
-            return new Result(eLevel.VALUE, vc.TestNameFormat(testName, null), result, message);
+            return new Result(eLevel.L1, vc.TestNameFormat(testName, null), result, message);
         }
 
         public virtual Result TestValidUtcDate(IHasValueDescription vc, string testName = "")
@@ -333,10 +333,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 			// result message
 			string message = string.Format("{0} is Valid UTC/GMT Date Format", value);
 
-            eResult result = (DateTimeUtils.IsUTC(value) ? eResult.OK : eResult.NOT_OK);
+            eResult result = (DateTimeUtils.IsUTC(value) ? eResult.Ok : eResult.Error);
 
             // return
-            return new Result(eLevel.VALUE, testName, result, message);
+            return new Result(eLevel.L1, testName, result, message);
         }
 
         public virtual Result TestValidUtcDateNiem(IHasValueDescription vc, string testName = "")
@@ -349,10 +349,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 			// result message
 			string message = string.Format("{0} is Valid UTC/GMT Date Format", value);
 
-            eResult result = (DateTimeUtils.IsUTCXml(value) ? eResult.OK : eResult.NOT_OK);
+            eResult result = (DateTimeUtils.IsUTCXml(value) ? eResult.Ok : eResult.Error);
 
             // return
-            return new Result(eLevel.VALUE, testName, result, message);
+            return new Result(eLevel.L1, testName, result, message);
         }
 
         public virtual Result TestValue(IHasValueDescription vc)
@@ -382,12 +382,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 			string name = vc.TestNameFormat("NoLeadingZeros", prefix);
 			string result = string.Format("Leading zero numbers {0} present in the Numeric value present; leading zeros {1} permitted for this value.", containsNoLeadingZeroNumbers ? "are not" : "are", vc.ValueDescriptions.AllowLeadingZeros ? "are" : "are not");
 
-			eResult res = eResult.OK;
+			eResult res = eResult.Ok;
 			// The value fails only when leading zeros are both present and not allowed. Whenever
 			// they are allowed the result is always OK.
 			if (vc.ValueDescriptions.AllowLeadingZeros == false && containsNoLeadingZeroNumbers == false)
-				res = eResult.NOT_OK;
-			vc.Results.Add(new Result(eLevel.VALUE, name, res, result));
+				res = eResult.Error;
+			vc.Results.Add(new Result(eLevel.L1, name, res, result));
 		}
 
 		/// <summary>
@@ -411,7 +411,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 					 value);
 
 			// add..
-			vc.Results.Add(new Result(eLevel.VALUE, name, eResult.OK, message));
+			vc.Results.Add(new Result(eLevel.L1, name, eResult.Ok, message));
 		}
 
 		/// <summary>
@@ -426,13 +426,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 
 			// Whether the offset is valid depends only on the regular expression in
 			// RegExDataFormatTests; the message describes the expected form.
-			eResult result = new RegExDataFormatTests().ValidDateTimeOffset(value) ? eResult.OK : eResult.NOT_OK;
+			eResult result = new RegExDataFormatTests().ValidDateTimeOffset(value) ? eResult.Ok : eResult.Error;
 
 			// result message
 			string msg = string.Format("The value present ({0}) must be a date/time offset estimate in the form YyyMmmDddhhhmmm. Leading zeros are not required. Any of the values Yyy, Mmm, Ddd, hhh, or mmm may be omitted.", value);
 
 			// add the result
-			vc.Results.Add(new Result(eLevel.VALUE, name, result, msg));
+			vc.Results.Add(new Result(eLevel.L1, name, result, msg));
 		}
 
 		/// <summary>
@@ -481,13 +481,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 			}
 
 			StringBuilder msg = new StringBuilder();
-			eResult res2 = eResult.OK;
+			eResult res2 = eResult.Ok;
 			if (duplicates.Count != 0) {
 				string s = CsvFormat.GetCsvFromList(failList);
 
 				msg.Append(string.Format("Found duplicate {0}, {1}. ",
 					failList.Count > 1 ? "vertices" : "vertex", s));
-				res2 = eResult.NOT_OK;
+				res2 = eResult.Error;
 			}
 			// The unique count excludes repeats. For example, "1,1-2,2-1,1" gives one duplicate
 			// "(1,1)" and "2 unique vertices found".
@@ -496,7 +496,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 				pntLst.Count() > 1 ? "vertices" : "vertex"));
 			// This result is reported at file level, unlike the other checks here, which report at
 			// value level.
-			valueContainer.Results.Add(new Result(eLevel.FILE, testName, res2, msg.ToString()));
+			valueContainer.Results.Add(new Result(eLevel.L2, testName, res2, msg.ToString()));
         }
 
 		/// <summary>
@@ -512,13 +512,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 			string value = vc.GetValueString();
 
 			// The message notes the minimum of 2 characters that the regular expression applies.
-			eResult result = new RegExDataFormatTests().ValidDateOffset(value) ? eResult.OK : eResult.NOT_OK;
+			eResult result = new RegExDataFormatTests().ValidDateOffset(value) ? eResult.Ok : eResult.Error;
 
 			// result message
 			string msg = string.Format("The value present ({0}) must be a date offset estimate in the form YyyMmmDdd. Leading zeros are not required (e.g. Y03 is the same as Y3). Any of the values Yyy, Mmm, or Ddd may be omitted. Note: The standard contains discrepanices regarding the minimum characters allowed; these test use a minimum character count of 2.", value);
 
 			// return
-			return new Result(eLevel.VALUE, name, result, msg);
+			return new Result(eLevel.L1, name, result, msg);
 		}
 	}
 }

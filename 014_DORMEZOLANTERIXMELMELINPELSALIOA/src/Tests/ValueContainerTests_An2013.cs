@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
             string value = vc.GetValueString();
 
             if (!vc.HasValue)
-                return new Result(eLevel.ERROR, name, eResult.FAIL, NoValueMessage);
+                return new Result(eLevel.L1, name, eResult.Error, NoValueMessage);
 
             CharacterType charType = vc.ValueDescriptions.CharFormat.CharType;
 
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
                 message = "The data is binary data, which is interpreted as a non-negative Integer value. No character type test is performed.";
 
             bool result = charType.StringIsOfType(value);
-            return new Result(eLevel.ERROR, name, result ? eResult.PASS : eResult.FAIL, message);
+            return new Result(eLevel.L1, name, result ? eResult.Ok : eResult.Error, message);
         }
         #endregion // Methods
 

@@ -366,7 +366,7 @@ public class BIR
     /// <exception cref="System.ArgumentNullException"></exception>
     public void Parse(byte[] data)
     {
-        ArgumentNullException.ThrowIfNull(data);
+        if (data == null) throw new ArgumentNullException(nameof(data));
 
         // Earlier results are cleared first, so parsing the same object twice does not add results
         // on top of the previous ones.
@@ -434,19 +434,19 @@ public class BIR
             string errorMessage = $"Exception during testing: {ex.GetType().Name} - {ex.Message}";
 
             SBH?.Results.Add(new Result(
-                eLevel.Parsing,
+                eLevel.Parse,
                 "Test Execution Error",
                 eResult.Critical,
                 errorMessage));
 
             BDB?.Results.Add(new Result(
-                eLevel.Parsing,
+                eLevel.Parse,
                 "Test Execution Error",
                 eResult.Critical,
                 errorMessage));
 
             SB?.Results.Add(new Result(
-                eLevel.Parsing,
+                eLevel.Parse,
                 "Test Execution Error",
                 eResult.Critical,
                 errorMessage));
@@ -740,7 +740,7 @@ public class BIR
                               $"was not found at byte index {expectedIndex}.";
 
         results.Add(new Result(
-            eLevel.Parsing,
+            eLevel.Parse,
             "Unable to Parse " + componentName + ". ",
             eResult.Critical,
             errorMessage));
@@ -763,7 +763,7 @@ public class BIR
         if (resultsProperty?.GetValue(component) is List<Result> results)
         {
             results.Add(new Result(
-                eLevel.Parsing,
+                eLevel.Parse,
                 "BIR Parse Error",
                 eResult.Critical,
                 errorMessage));
@@ -993,7 +993,7 @@ public class BIR
         {
             eOverallResult.Pass => "✓",
             eOverallResult.Fail => "✗",
-            eOverallResult.Anomalous => "⚠",
+            eOverallResult.Warning => "⚠",
             _ => ""
         };
 
@@ -1015,7 +1015,7 @@ public class BIR
 
         // Show summary line if field has tests
         int totalTests = field.Results?.Count ?? 0;
-        int passTests = field.Results?.Count(r => r.Results == eResult.Pass) ?? 0;
+        int passTests = field.Results?.Count(r => r.Results == eResult.Ok) ?? 0;
         int messages = field.Results?.Count(r => r.Results == eResult.Message) ?? 0;
         int warnings = field.Results?.Count(r => r.Results == eResult.Warning) ?? 0;
         int errors = field.Results?.Count(r => r.Results == eResult.Error) ?? 0;
@@ -1078,7 +1078,7 @@ public class BIR
                 // Every result kind has its own icon. Unknown values show no icon.
                 string resultIcon2 = r.Results switch
                 {
-                    eResult.Pass => "✓",
+                    eResult.Ok => "✓",
                     eResult.Message => "ℹ",
                     eResult.Warning => "⚠",
                     eResult.Error => "✗",
@@ -1500,7 +1500,7 @@ public class BIR
         }
 
         BDB.Results.Add(new Result(
-            eLevel.Parsing,
+            eLevel.Parse,
             "Unable to Parse BDB",
             eResult.Critical,
             sb.ToString()));
@@ -1915,7 +1915,7 @@ public class BIR
                 {
                     fieldsWithIssues++;
                 }
-                else if (field.Results.Any(r => r.Results is eResult.Pass or eResult.Message))
+                else if (field.Results.Any(r => r.Results is eResult.Ok or eResult.Message))
                 {
                     fieldsPassed++;
                 }
@@ -2021,7 +2021,7 @@ public class BIR
         catch (Exception ex)
         {
             BDB.Results.Add(new Result(
-                eLevel.Parsing,
+                eLevel.Parse,
                 "Parse Exception",
                 eResult.Critical,
                 ex.Message));
@@ -2049,7 +2049,7 @@ public class BIR
         catch (Exception ex)
         {
             SB.Results.Add(new Result(
-                eLevel.Parsing,
+                eLevel.Parse,
                 "Parse Exception",
                 eResult.Critical,
                 ex.Message));
@@ -2082,7 +2082,7 @@ public class BIR
         catch (Exception ex)
         {
             SBH.Results.Add(new Result(
-                eLevel.Parsing,
+                eLevel.Parse,
                 "Parse Exception",
                 eResult.Critical,
                 ex.Message));
@@ -2104,7 +2104,7 @@ public class BIR
         Field formatOwner = sbh.SpecifiedFormatOwner;
 
         formatOwner.Results.Add(AssertTest.Equal(
-            eLevel.ShallAssertion,
+            eLevel.L2,
             "BDB Format Owner Matches BDB",
             formatOwner.Data,
             BDB!.BiometricFormatOwner));
@@ -2122,7 +2122,7 @@ public class BIR
         Field formatType = sbh.SpecifiedFormatType;
 
         formatType.Results.Add(AssertTest.Equal(
-            eLevel.ShallAssertion,
+            eLevel.L2,
             "BDB Format Type Matches BDB",
             formatType.Data,
             BDB!.BiometricFormatType));
@@ -2144,7 +2144,7 @@ public class BIR
         if (BDB != null)
         {
             bdbLengthField.Results.Add(AssertTest.Equal(
-                eLevel.ShallAssertion,
+                eLevel.L2,
                 "SBH Specified BDB Length = BDB.Length",
                 bdbLengthField.Data,
                 BDB.Length));
@@ -2154,7 +2154,7 @@ public class BIR
             // An SBH that gives a positive BDB length while no BDB object exists is reported as
             // critical. A zero length with no BDB adds no result.
             bdbLengthField.Results.Add(new Result(
-                eLevel.ShallAssertion,
+                eLevel.Parse,
                 "SBH Specified BDB Length = BDB.Length",
                 eResult.Critical,
                 "(Length > 0; No BDB Present)"));
@@ -2174,7 +2174,7 @@ public class BIR
 
         // The SBH value passes when it lies between the BDB's minimum and maximum, ends included.
         biometricDataType.Results.Add(AssertTest.InclusiveRange(
-            eLevel.ShallAssertion,
+            eLevel.L2,
             "Biometric Data Type Range Matches BDB",
             biometricDataType.Data,
             BDB!.BiometricDataTypeMin,
@@ -2193,7 +2193,7 @@ public class BIR
         Field biometricType = sbh.SpecifiedBiometricType;
 
         biometricType.Results.Add(AssertTest.Equal(
-            eLevel.ShallAssertion,
+            eLevel.L2,
             "Biometric Type Matches BDB",
             biometricType.Data,
             BDB!.BiometricType));
@@ -2234,7 +2234,7 @@ public class BIR
             // The SB length check compares the numeric value of the SBH field with the SB's
             // length.
             sbLengthField.Results.Add(AssertTest.Equal(
-                eLevel.ShallAssertion,
+                eLevel.L2,
                 "SBH Specified SB Length = SB.Length",
                 sbLengthField.NumericValue,
                 SB.Length));
@@ -2244,7 +2244,7 @@ public class BIR
             // An SBH that gives a positive SB length while no SB object exists is reported as
             // critical. A zero length adds no result.
             sbLengthField.Results.Add(new Result(
-                eLevel.ShallAssertion,
+                eLevel.Parse,
                 "SBH Specified SB Length = SB.Length",
                 eResult.Critical,
                 "(Length > 0; No SB Present)"));

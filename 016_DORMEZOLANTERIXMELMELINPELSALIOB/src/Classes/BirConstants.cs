@@ -8,7 +8,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
 	public static class BirConstants
 	{
 		public const string BdbDisplayName = "Biometric Data Block (BDB)";
-		public const eLevel DefaultTestLevel = eLevel.Record;
+		public const eLevel DefaultTestLevel = eLevel.L2;
 		public const string FieldCoverageHeader = "FIELD COVERAGE";
 		public const string HashComputationError = "Unable to compute Hash Algorithm";
 		public const string IssueAnalysisHeader = "ISSUE ANALYSIS";

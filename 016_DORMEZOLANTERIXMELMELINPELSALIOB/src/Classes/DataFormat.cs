@@ -99,7 +99,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
         /// Gets all failing fields.
         /// </summary>
         /// <value>All failing.</value>
-        public List<Field> GetAllFailing { get { return GetAllFields.Where(fld => fld.OverallResult == eOverallResult.FAIL).ToList(); } }
+        public List<Field> GetAllFailing { get { return GetAllFields.Where(fld => fld.OverallResult == eOverallResult.Fail).ToList(); } }
 
         /// <summary>
         /// Gets all fields.
@@ -146,7 +146,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
                 // The block's own results, the header verdict and each representation verdict
                 // carry equal weight in the roll-up; a missing header counts as NOT_EVALUATED
                 // rather than being skipped.
-                List<eOverallResult> f = new List<eOverallResult> { OverallResultThisOnly, GeneralHeader?.OverallResult ?? eOverallResult.NOT_EVALUATED };
+                List<eOverallResult> f = new List<eOverallResult> { OverallResultThisOnly, GeneralHeader?.OverallResult ?? eOverallResult.None };
                 if (Representations != null)
                 {
                     f.AddRange(Representations.Select(rep => rep.OverallResult));
@@ -207,31 +207,31 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
         /// Gets the total critical results.
         /// </summary>
         /// <value>The total critical results.</value>
-        public virtual int TotalCriticalResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.CRITICAL) + GeneralHeader.TotalCriticalResults + Representations.Sum(rep => rep.TotalCriticalResults); } }
+        public virtual int TotalCriticalResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Critical) + GeneralHeader.TotalCriticalResults + Representations.Sum(rep => rep.TotalCriticalResults); } }
 
         /// <summary>
         /// Gets the total error results.
         /// </summary>
         /// <value>The total error results.</value>
-        public virtual int TotalErrorResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.ERROR) + GeneralHeader.TotalErrorResults + Representations.Sum(rep => rep.TotalErrorResults); } }
+        public virtual int TotalErrorResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Error) + GeneralHeader.TotalErrorResults + Representations.Sum(rep => rep.TotalErrorResults); } }
 
         /// <summary>
         /// Gets the total message results.
         /// </summary>
         /// <value>The total message results.</value>
-        public virtual int TotalMessageResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.MESSAGE) + GeneralHeader.TotalMessageResults + Representations.Sum(rep => rep.TotalMessageResults); } }
+        public virtual int TotalMessageResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Message) + GeneralHeader.TotalMessageResults + Representations.Sum(rep => rep.TotalMessageResults); } }
 
         /// <summary>
         /// Gets the total pass results.
         /// </summary>
         /// <value>The total pass results.</value>
-        public virtual int TotalPassResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.PASS) + GeneralHeader.TotalPassResults + Representations.Sum(rep => rep.TotalPassResults); } }
+        public virtual int TotalPassResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Ok) + GeneralHeader.TotalPassResults + Representations.Sum(rep => rep.TotalPassResults); } }
 
         /// <summary>
         /// Gets the total warning results.
         /// </summary>
         /// <value>The total warning results.</value>
-        public virtual int TotalWarningResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.WARNING) + GeneralHeader.TotalWarningResults + Representations.Sum(rep => rep.TotalWarningResults); } }
+        public virtual int TotalWarningResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Warning) + GeneralHeader.TotalWarningResults + Representations.Sum(rep => rep.TotalWarningResults); } }
 
         /// <summary>
         /// Gets or sets the valid header.
@@ -367,7 +367,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
             // and no field result is recorded.
             if (Data == null || Data.Length == 0)
             {
-                return new Result(eLevel.FILE, "No Data", eResult.ERROR, "Data is null or empty.");
+                return new Result(eLevel.L2, "No Data", eResult.Error, "Data is null or empty.");
             }
             // Example: testNumber "7.1" gives "7.1: Specified Record Length vs. Counted Record
             // Length".
@@ -375,13 +375,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
             IField record_len = GeneralHeader.GetFirstFieldBySpecial(eSpecial.RecordLength);
             if (record_len == null)
             {
-                return new Result(eLevel.FIELD, testName, eResult.ERROR, "Record Length field not found in General Header.");
+                return new Result(eLevel.L1, testName, eResult.Error, "Record Length field not found in General Header.");
             }
             int size = record_len.Data.Length;
             // Both messages print the values in hex padded to the field width, so a 4-byte field
             // set to 100 against a counted 120 shows both numbers at the same width.
-            Result failResult = new Result(eLevel.FIELD, testName, eResult.ERROR, "Record Length " + Hex.NiceHexString(record_len.LongValue, size) + " != Counted Length " + Hex.NiceHexString(Length, size));
-            Result passResult = new Result(eLevel.FIELD, testName, eResult.PASS, "Record Length " + Hex.NiceHexString(record_len.LongValue, size) + " == Counted Length " + Hex.NiceHexString(Length, size));
+            Result failResult = new Result(eLevel.L1, testName, eResult.Error, "Record Length " + Hex.NiceHexString(record_len.LongValue, size) + " != Counted Length " + Hex.NiceHexString(Length, size));
+            Result passResult = new Result(eLevel.L1, testName, eResult.Ok, "Record Length " + Hex.NiceHexString(record_len.LongValue, size) + " == Counted Length " + Hex.NiceHexString(Length, size));
             // The outcome is attached to the record-length field as well as returned, so it shows
             // under that field in reports and counts in the field totals.
             if (record_len.LongValue != Length)

@@ -95,31 +95,31 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
         /// Gets the total critical results for this instance.
         /// </summary>
         /// <value>The total critical results.</value>
-        public virtual int TotalCriticalResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.CRITICAL) + Fields.Sum(fld => fld.TotalCriticalResults); } }
+        public virtual int TotalCriticalResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Critical) + Fields.Sum(fld => fld.TotalCriticalResults); } }
 
         /// <summary>
         /// Gets the total error results for this instance.
         /// </summary>
         /// <value>The total error results.</value>
-        public virtual int TotalErrorResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.ERROR) + Fields.Sum(fld => fld.TotalErrorResults); } }
+        public virtual int TotalErrorResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Error) + Fields.Sum(fld => fld.TotalErrorResults); } }
 
         /// <summary>
         /// Gets the total message results for this instance.
         /// </summary>
         /// <value>The total message results.</value>
-        public virtual int TotalMessageResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.MESSAGE) + Fields.Sum(fld => fld.TotalMessageResults); } }
+        public virtual int TotalMessageResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Message) + Fields.Sum(fld => fld.TotalMessageResults); } }
 
         /// <summary>
         /// Gets the total pass results for this instance.
         /// </summary>
         /// <value>The total pass results.</value>
-        public virtual int TotalPassResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.PASS) + Fields.Sum(fld => fld.TotalPassResults); } }
+        public virtual int TotalPassResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Ok) + Fields.Sum(fld => fld.TotalPassResults); } }
 
         /// <summary>
         /// Gets the total warning results for this instance.
         /// </summary>
         /// <value>The total warning results.</value>
-        public virtual int TotalWarningResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.WARNING) + Fields.Sum(fld => fld.TotalWarningResults); } }
+        public virtual int TotalWarningResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Warning) + Fields.Sum(fld => fld.TotalWarningResults); } }
 
         /// <summary>
         /// Automatically fix this instance.
@@ -228,7 +228,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
             if (ext_data_len_fld == null) { return; }
             // The stated area length is compared with the sum of all field lengths, including the
             // length field itself, and the outcome is stored on that field.
-            ext_data_len_fld.Results.Add(AssertTest.Equal(eLevel.FIELD, "Extended Data Area Length", ext_data_len_fld.NumericValue, Length));
+            ext_data_len_fld.Results.Add(AssertTest.Equal(eLevel.L1, "Extended Data Area Length", ext_data_len_fld.NumericValue, Length));
         }
     }
 }

@@ -45,14 +45,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
                 // With no fields at all, All is true, so the answer is NOT_RUN.
                 if (Results.Count == 0)
                 {
-                    if (Fields.All(fld => fld.OverallResult == eOverallResult.NOT_RUN))
-                        return eOverallResult.NOT_RUN;
+                    if (Fields.All(fld => fld.OverallResult == eOverallResult.None))
+                        return eOverallResult.None;
                 }
-                if (Results.Any(result => result.Results == eResult.CRITICAL || result.Results == eResult.ERROR)) return eOverallResult.FAILED;
+                if (Results.Any(result => result.Results == eResult.Critical || result.Results == eResult.Error)) return eOverallResult.Fail;
                 // One failed field fails the whole collection. Fields that are NOT_RUN do not
                 // block a PASS here.
-                if (Fields.Any(fld => fld.OverallResult == eOverallResult.FAILED)) return eOverallResult.FAILED;
-                return eOverallResult.PASS;
+                if (Fields.Any(fld => fld.OverallResult == eOverallResult.Fail)) return eOverallResult.Fail;
+                return eOverallResult.Pass;
             }
         }
 
@@ -75,7 +75,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
         {
             var sb = new System.Text.StringBuilder();
             sb.AppendLine(string.Format("Begin {0}", Name));
-            sb.AppendLine(ResultListFormatter.PrintResults(Results));
+            sb.AppendLine(new ResultListFormatter().PrintResults(Results));
             sb.AppendLine();
             foreach (var field in Fields)
             {

@@ -132,31 +132,31 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
         /// Gets the total critical results.
         /// </summary>
         /// <value>The total critical results.</value>
-        public virtual int TotalCriticalResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.CRITICAL) + Fields.Sum(fld => fld.TotalCriticalResults); } }
+        public virtual int TotalCriticalResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Critical) + Fields.Sum(fld => fld.TotalCriticalResults); } }
 
         /// <summary>
         /// Gets the total error results.
         /// </summary>
         /// <value>The total error results.</value>
-        public virtual int TotalErrorResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.ERROR) + Fields.Sum(fld => fld.TotalErrorResults); } }
+        public virtual int TotalErrorResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Error) + Fields.Sum(fld => fld.TotalErrorResults); } }
 
         /// <summary>
         /// Gets the total message results.
         /// </summary>
         /// <value>The total message results.</value>
-        public virtual int TotalMessageResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.MESSAGE) + Fields.Sum(fld => fld.TotalMessageResults); } }
+        public virtual int TotalMessageResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Message) + Fields.Sum(fld => fld.TotalMessageResults); } }
 
         /// <summary>
         /// Gets the total pass results.
         /// </summary>
         /// <value>The total pass results.</value>
-        public virtual int TotalPassResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.PASS) + Fields.Sum(fld => fld.TotalPassResults); } }
+        public virtual int TotalPassResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Ok) + Fields.Sum(fld => fld.TotalPassResults); } }
 
         /// <summary>
         /// Gets the total warning results.
         /// </summary>
         /// <value>The total warning results.</value>
-        public virtual int TotalWarningResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.WARNING) + Fields.Sum(fld => fld.TotalWarningResults); } }
+        public virtual int TotalWarningResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Warning) + Fields.Sum(fld => fld.TotalWarningResults); } }
 
         /// <summary>
         /// Automatically fixes the specified this object.

@@ -238,7 +238,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
 		/// </summary>
 		public virtual int TotalPassResults
 		{
-			get { return (ResultListAnalysis.GetCountOfResultType(Results, eResult.Pass)); }
+			get { return (ResultListAnalysis.GetCountOfResultType(Results, eResult.Ok)); }
 		}
 
 		/// <summary>

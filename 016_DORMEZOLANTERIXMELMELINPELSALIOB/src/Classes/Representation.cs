@@ -241,7 +241,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
 		{
 			get
 			{
-				return	(ResultListAnalysis.GetCountOfResultType(Results, eResult.Pass)) +
+				return	(ResultListAnalysis.GetCountOfResultType(Results, eResult.Ok)) +
 						(Fields.Sum(fld => fld.TotalPassResults)) +
 						(ExtendedDataAreas.Sum(extData => extData.TotalPassResults));
 			}
@@ -544,7 +544,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
 			if (height == null || fieldHeight == null)
 				return;
 
-			Result r = AssertTest.Equal(eLevel.RepresentationLevel, "Representation Specified Image Height vs. Internal Image Height", fieldHeight.NumericValue, height.Value);
+			Result r = AssertTest.Equal(eLevel.L2, "Representation Specified Image Height vs. Internal Image Height", fieldHeight.NumericValue, height.Value);
 
 			fieldHeight.Results.Add(r);
 			imageData.Results.Add(r);
@@ -573,7 +573,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
 			if (width == null || fieldWidth == null)
 				return;
 
-			Result r = AssertTest.Equal(eLevel.RepresentationLevel, "Representation Specified Image Width vs. Internal Image Width", fieldWidth.NumericValue, width.Value);
+			Result r = AssertTest.Equal(eLevel.L2, "Representation Specified Image Width vs. Internal Image Width", fieldWidth.NumericValue, width.Value);
 
 			fieldWidth.Results.Add(r);
 			imageData.Results.Add(r);
@@ -601,11 +601,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
 			// both levels.
 			if (f.NumericValue != Length)
 			{
-				r = new Result(eLevel.RepresentationLevel, name, eResult.Error, "Representation Length " + Hex.NiceHexString(f.NumericValue, dataLength) + " != Counted Length " + Hex.NiceHexString(Length, dataLength));
+				r = new Result(eLevel.L2, name, eResult.Error, "Representation Length " + Hex.NiceHexString(f.NumericValue, dataLength) + " != Counted Length " + Hex.NiceHexString(Length, dataLength));
 			}
 			else
 			{
-				r = new Result(eLevel.RepresentationLevel, name, eResult.Pass, "Representation Length " + Hex.NiceHexString(f.NumericValue, dataLength) + " == Counted Length " + Hex.NiceHexString(Length, dataLength));
+				r = new Result(eLevel.L2, name, eResult.Ok, "Representation Length " + Hex.NiceHexString(f.NumericValue, dataLength) + " == Counted Length " + Hex.NiceHexString(Length, dataLength));
 			}
 
 			Results.Add(r);
@@ -636,7 +636,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
 				// When the bit-depth field is missing, 8 bits per pixel is assumed, the same
 				// default as SpecifiedBitsPerPixel.
 				uint bitsPerPixel = (fldBitsPerPixel != null) ? (fldBitsPerPixel.NumericValue) : 8;
-				FormattedImage = Library.Image.GetImage(imageData, eImageFormat.RawGrayscale, width, height, bitsPerPixel);
+				FormattedImage = Library.Image.GetImage(imageData, eImageFormat.Raw, width, height, bitsPerPixel);
 			}
 			catch (Exception) { FormattedImage = null; }
 		}
@@ -655,7 +655,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
 
 			// Data whose format is not recognised is treated as raw grayscale, with its dimensions
 			// taken from the width and height fields instead of an image header.
-			if (ImageFormat == eImageFormat.RawGrayscale || ImageFormat == eImageFormat.Unknown)
+			if (ImageFormat == eImageFormat.Raw || ImageFormat == eImageFormat.Unknown)
 			{
 				CreateRawFormattedImageFromRepresentation(imgField.Data);
 				return;

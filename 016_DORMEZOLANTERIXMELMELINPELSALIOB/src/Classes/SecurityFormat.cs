@@ -148,7 +148,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
 		/// Gets the total number of test results with a Pass result.
 		/// </summary>
 		/// <returns>Count of Pass results.</returns>
-		public virtual int TotalPassResults => ResultListAnalysis.GetCountOfResultType(Results, eResult.Pass);
+		public virtual int TotalPassResults => ResultListAnalysis.GetCountOfResultType(Results, eResult.Ok);
 
 		/// <summary>
 		/// Gets the total number of test results with a Warning result.

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Interfaces;
 

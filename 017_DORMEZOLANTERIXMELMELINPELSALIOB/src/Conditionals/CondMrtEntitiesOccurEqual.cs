@@ -4,7 +4,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
     using System.Linq;
 
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Functions;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common.Values;

@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
     public CondMrtEntitiesValueCompareTest(IHasFieldDefAndValue primary,
                                     IContainsFieldDefs parentOfIfv,
                                     FieldRefCompareTest ifvTest,
-                                    eConditionalScope scope = eConditionalScope.ScopeFirst,
+                                    eConditionalScope scope = eConditionalScope.First,
                                     int? idx = null)
     {
       CondUtils = new MrtConditionalUtils();
@@ -77,35 +77,35 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
       HasFieldDefAndValueTester valueTester = new HasFieldDefAndValueTester();
       switch (Scope)
       {
-        case eConditionalScope.ScopeAny:
-        case eConditionalScope.ScopeAll:
+        case eConditionalScope.Any:
+        case eConditionalScope.All:
           // Any and All evaluate every non-null occurrence; the two differ only in how Status
           // combines the results.
           ValueTestResults =
             IfvFoundList.Where(vt => vt != null)
                        .Select(
                          vt =>
-                         valueTester.GetFieldRefValueCompareTestResult(PrimaryEntity, vt, "", ifvTest))
+                         valueTester.GetFieldRefValueCompareTestResult(PrimaryEntity, vt, "", ifvTest, null))
                        .ToList();
           break;
-        case eConditionalScope.ScopeFirst:
+        case eConditionalScope.First:
 
           var firstFoundEntity = IfvFoundList.FirstOrDefault();
           if (firstFoundEntity == null) return;
-          ValueTestResults.Add(valueTester.GetFieldRefValueCompareTestResult(PrimaryEntity, firstFoundEntity, "", ifvTest));
+          ValueTestResults.Add(valueTester.GetFieldRefValueCompareTestResult(PrimaryEntity, firstFoundEntity, "", ifvTest, null));
           break;
-        case eConditionalScope.ScopeLast:
+        case eConditionalScope.Last:
           var lastFoundEntity = IfvFoundList.LastOrDefault();
           if (lastFoundEntity == null) return;
-          ValueTestResults.Add(valueTester.GetFieldRefValueCompareTestResult(PrimaryEntity, lastFoundEntity, "", ifvTest));
+          ValueTestResults.Add(valueTester.GetFieldRefValueCompareTestResult(PrimaryEntity, lastFoundEntity, "", ifvTest, null));
           break;
-        case eConditionalScope.ScopeIndex:
+        case eConditionalScope.Index:
           // An out-of-range or missing index leaves the results empty, which makes Status false
           // rather than throwing.
           if (!Index.HasValue || ((Index < 0) || (Index >= IfvFoundList.Count))) return;
           var indexedEntity = IfvFoundList[Index.Value];
           if (indexedEntity == null) return;
-          ValueTestResults.Add(valueTester.GetFieldRefValueCompareTestResult(PrimaryEntity, indexedEntity, "", ifvTest));
+          ValueTestResults.Add(valueTester.GetFieldRefValueCompareTestResult(PrimaryEntity, indexedEntity, "", ifvTest, null));
           break;
         default:
           return;
@@ -171,7 +171,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
         List<uint> indexesTrue= new List<uint>();
         foreach (var res in ValueTestResults)
         {
-          if ((res != null) && (res.Results == eResult.pass))
+          if ((res != null) && (res.Results == eResult.Ok))
             indexesTrue.Add(cnt);
           cnt++;
         }
@@ -194,19 +194,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
         string strScope;
         switch (Scope)
         {
-          case eConditionalScope.ScopeAny:
+          case eConditionalScope.Any:
             strScope = "any occurrence";
             break;
-          case eConditionalScope.ScopeAll:
+          case eConditionalScope.All:
             strScope = "all occurrences";
             break;
-          case eConditionalScope.ScopeFirst:
+          case eConditionalScope.First:
             strScope = "the first occurrence found";
             break;
-          case eConditionalScope.ScopeLast:
+          case eConditionalScope.Last:
             strScope = "the last occurrence found";
             break;
-          case eConditionalScope.ScopeIndex:
+          case eConditionalScope.Index:
             strScope = string.Format("the occurrence found in position {0}", Index);
             break;
           // An unknown scope is described as first occurrence, though the constructor gives it no
@@ -233,9 +233,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
           return false;
         // Any needs one passing occurrence; every other scope needs all of its results to pass,
         // which for single-result scopes means that one result.
-        return Scope==eConditionalScope.ScopeAny
-                 ? ValueTestResults.Any(r => r.Results == eResult.pass)
-                 : ValueTestResults.All(r => r.Results == eResult.pass);
+        return Scope==eConditionalScope.Any
+                 ? ValueTestResults.Any(r => r.Results == eResult.Ok)
+                 : ValueTestResults.All(r => r.Results == eResult.Ok);
       }
     }
     #endregion // Properties

@@ -263,7 +263,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
 
                 foreach (var result in this.EqTestResults)
                 {
-                    if (result != null && result.Results == eResult.OK)
+                    if (result != null && result.Results == eResult.Ok)
                     {
                         validOccur.Add(occur);
                     }
@@ -324,8 +324,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
                 // them to be OK. An empty result list always fails, so nothing found does not
                 // count as a pass.
                 return this.PrimaryFound != null && this.EqTestResults != null && this.EqTestResults.Any() && (this.Scope == eConditionalScope.Any
-                    ? this.EqTestResults.Any(r => r.Results == eResult.OK)
-                    : this.EqTestResults.All(r => r.Results == eResult.OK));
+                    ? this.EqTestResults.Any(r => r.Results == eResult.Ok)
+                    : this.EqTestResults.All(r => r.Results == eResult.Ok));
             }
         }
     }

@@ -29,7 +29,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
         protected eConditionalScope             Scope;
         protected int?                          Index;
         protected IContainsFieldDefs            ParentOfVt;
-        public CondMrtEntityValueTest(IContainsFieldDefs parentOfVt, FieldRefValueTests valueTest, eConditionalScope scope = eConditionalScope.first, int? idx = null)
+        public CondMrtEntityValueTest(IContainsFieldDefs parentOfVt, FieldRefValueTests valueTest, eConditionalScope scope = eConditionalScope.First, int? idx = null)
         {
             CondUtils = new MrtConditionalUtils();
             ValueTest = valueTest;
@@ -60,33 +60,33 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
             var valueTester = new HasFieldDefAndValueTester();
             switch (Scope)
             {
-                case eConditionalScope.any:
-                case eConditionalScope.all:
+                case eConditionalScope.Any:
+                case eConditionalScope.All:
                     // Null matches are skipped, so the result count can be smaller than the number
                     // of matches.
-                    ValueTestResults = VtFoundList.Where(vt => vt != null).Select(vt => valueTester.GetFieldRefValueTestResult(vt, ValueTest: ValueTest)).ToList();    
+                    ValueTestResults = VtFoundList.Where(vt => vt != null).Select(vt => valueTester.GetFieldRefValueTestResult(vt, "", new FieldRefValueTestInfo(), ValueTest, null)).ToList();    
                     break;
-                case eConditionalScope.first:
+                case eConditionalScope.First:
                     var firstentity = VtFoundList.FirstOrDefault();
                     if(firstentity == null)
                         return;
-                    ValueTestResults.Add(valueTester.GetFieldRefValueTestResult(firstentity, ValueTest: ValueTest));
+                    ValueTestResults.Add(valueTester.GetFieldRefValueTestResult(firstentity, "", new FieldRefValueTestInfo(), ValueTest, null));
                     break;
-                case eConditionalScope.last:
+                case eConditionalScope.Last:
                     var lastentity = VtFoundList.LastOrDefault();
                     if (lastentity == null)
                         return;
-                    ValueTestResults.Add(valueTester.GetFieldRefValueTestResult(lastentity, ValueTest: ValueTest));
+                    ValueTestResults.Add(valueTester.GetFieldRefValueTestResult(lastentity, "", new FieldRefValueTestInfo(), ValueTest, null));
                     break;
                 // idx is zero-based. A missing or out-of-range index leaves the results empty, so
                 // Status is false.
-                case eConditionalScope.idx:
+                case eConditionalScope.Index:
                     if (!Index.HasValue || Index < 0 || Index >= VtFoundList.Count)
                         return;
                     var idxentity = VtFoundList[Index.Value];
                     if(idxentity == null)
                         return;
-                    ValueTestResults.Add(valueTester.GetFieldRefValueTestResult(idxentity, ValueTest: ValueTest));
+                    ValueTestResults.Add(valueTester.GetFieldRefValueTestResult(idxentity, "", new FieldRefValueTestInfo(), ValueTest, null));
                     break;
                 default:
                     return;
@@ -134,7 +134,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
                 {
                     // Only passing positions are collected, despite the list's name. For example,
                     // results Pass, Fail, Pass give "1,3" out of 3 instances.
-                    if(r.Results == eResult.Pass)
+                    if(r.Results == eResult.Ok)
                         problems.Add(i);
                     i++;
                 }
@@ -155,19 +155,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
                 string sstr;
                 switch (Scope)
                 {
-                    case eConditionalScope.any:
+                    case eConditionalScope.Any:
                         sstr = "any occurrence";
                         break;
-                    case eConditionalScope.all:
+                    case eConditionalScope.All:
                         sstr = "all occurrences";
                         break;
-                    case eConditionalScope.first:
+                    case eConditionalScope.First:
                         sstr = "the first occurrence found";
                         break;
-                    case eConditionalScope.last:
+                    case eConditionalScope.Last:
                         sstr = "the last occurrence found";
                         break;
-                    case eConditionalScope.idx:
+                    case eConditionalScope.Index:
                         // Index is shown as given, so the position stays zero-based and is blank
                         // when there is no index.
                         sstr = $"the occurrence found in position {Index}";
@@ -191,10 +191,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
 
                 // "any" needs a single pass. Every other scope needs all of its results to pass,
                 // and first, last and idx have only one result.
-                if (Scope == eConditionalScope.any)
-                    return ValueTestResults.Any(r => r.Results == eResult.Pass);
+                if (Scope == eConditionalScope.Any)
+                    return ValueTestResults.Any(r => r.Results == eResult.Ok);
 
-                return ValueTestResults.All(r => r.Results == eResult.Pass);
+                return ValueTestResults.All(r => r.Results == eResult.Ok);
             }
         }
     }

@@ -169,7 +169,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
                 }
                 else
                 {
-                    var vt = new ValueTypeStrings().GetString(this.IfcFound.GetValueType(false));
+                    var vt = new ValueTypeStrings().GetString(new HasValueUtil().GetValueType(this.IfcFound, new HasFieldDefAndValueTester().TestHexAsString(this.IfcFound), false));
                     ret.Add(string.Format("{0} has {1} value {2}", this.IfcFieldRef, vt, this.IfcFound.GetValueString(false)));
                 }
 
@@ -202,7 +202,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
             {
                 // Both branches require a comparison to have run, so a negated test does not pass
                 // when the field is absent or empty.
-                return this.NegateTest ? this.EqTestResult != null && this.EqTestResult.Results != eResult.OK : this.EqTestResult != null && this.EqTestResult.Results == eResult.OK;
+                return this.NegateTest ? this.EqTestResult != null && this.EqTestResult.Results != eResult.Ok : this.EqTestResult != null && this.EqTestResult.Results == eResult.Ok;
             }
         }
     }

@@ -67,11 +67,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
         {
           strVFdType = "Field";
         }
-        else if (fdType == FieldDef.eFieldDefType.FDMRTSUBFIELD)
+        else if (fdType == FieldDef.eFieldDefType.FieldMultipleEntries)
         {
           strVFdType = "Subfield";
         }
-        else if (fdType == FieldDef.eFieldDefType.FDMRTINFORMATION_ITEM)
+        else if (fdType == FieldDef.eFieldDefType.InformationItem)
         {
           strVFdType = "Information Item";
         }
@@ -105,7 +105,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
     {
       var tagRec = parentContainer as TaggedRecordMrt;
       var type = fDef.FieldDefType;
-      if ((tagRec != null) && (type != FieldDef.eFieldDefType.FDMRTTAG) && (type != FieldDef.eFieldDefType.FDMRTINFORMATION_ITEM))
+      if ((tagRec != null) && (type != FieldDef.eFieldDefType.XmlContainer) && (type != FieldDef.eFieldDefType.InformationItem))
       {
         return (uint)tagRec.CountSubFieldsByFieldNumber(fDef.Ele_FieldID.ValueFieldNumber);
       }
@@ -118,7 +118,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
     protected bool IsTaggedField(IContainsFieldDefs mrtRecord, FieldDef.eFieldDefType fType)
     {
       var tagRec = mrtRecord as TaggedRecordMrt;
-      if ((tagRec != null) && (fType != FieldDef.eFieldDefType.FDMRTTAG) && (fType != FieldDef.eFieldDefType.FDMRTINFORMATION_ITEM))
+      if ((tagRec != null) && (fType != FieldDef.eFieldDefType.XmlContainer) && (fType != FieldDef.eFieldDefType.InformationItem))
       {
         return true;
       }

@@ -90,11 +90,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Cts
             if (testingOptions != null)
                 TestingOptions = testingOptions;
 
-            // With no config the path is empty. File.Exists is false for it, so setup falls back
-            // to the XML file alone.
+            // With no config the path is empty. Directory.Exists is false for it, so setup falls
+            // back to the XML file alone.
             string s = c == null ? string.Empty : c.SchemaDirPath;
 
-            if (File.Exists(s))
+            if (Directory.Exists(s))
                 Setup(s, xmlPath);
             else
                 Setup(xmlPath);

@@ -7,9 +7,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.CodeTableProcessor;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Extensions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings;
@@ -18,9 +16,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.ExtendedData;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.RecordDefinitions;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
 {
@@ -149,6 +145,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
             SetInfoItemInfo();
         }
 
+        /// <summary>
+        /// Pushes the field's mnemonic, condition code, field number and record type into its
+        /// subfields and information items, which keep the values they had when created.
+        /// </summary>
+        protected void SetInfoItemInfo()
+        {
+            if (SubFields == null) return;
+            foreach (var sf in SubFields)
+            {
+                sf.ParentFieldNumber = FieldNumber;
+                sf.ParentRecordType = RecordType;
+                foreach (var ii in sf.InformationItems)
+                {
+                    ii.Mnemonic = Mnemonic;
+                    ii.CondCode = CondCode;
+                    ii.ParentFieldNumber = FieldNumber;
+                    ii.ParentRecordType = RecordType;
+                }
+            }
+        }
+
         #endregion Constructors
 
         #region Properties
@@ -236,7 +253,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
         public string GetValueString(bool allowWhiteSpace = false)
         {
            // Binary content is always rendered as hex.
-           return base.GetValueString(eValueType.Hex);
+           return base.GetValueString(eValueType.Hexadecimal);
         }
 
         /// <summary>

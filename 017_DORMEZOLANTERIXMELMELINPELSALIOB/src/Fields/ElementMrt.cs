@@ -21,6 +21,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.Character
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MetaData;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.SubElements;
@@ -411,7 +412,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
                     continue;
                 }
 
-                if (fieldDef.FieldDefType == FieldDef.eFieldDefType.UserDefined_14)
+                if (fieldDef.FieldDefType == FieldDef.eFieldDefType.FieldUdfSubfields)
                 {
                     Elements.Add(new UserDefinedElementMrt(element, ParseXmlInfoFromRoot, RecordType,
                                                            fieldDef));
@@ -450,10 +451,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
             // result type.
             ResultMrt.ConvertToMrtResults(Results);
 
-            if (FieldDef.FieldDefType == FieldDef.eFieldDefType.NonBinaryStd_7 ||
-                FieldDef.FieldDefType == FieldDef.eFieldDefType.Binary_5 ||
-                FieldDef.FieldDefType == FieldDef.eFieldDefType.CodeTableEntry_10 ||
-                FieldDef.FieldDefType == FieldDef.eFieldDefType.ASCII_6)
+            if (FieldDef.FieldDefType == FieldDef.eFieldDefType.FieldSingleEntry ||
+                FieldDef.FieldDefType == FieldDef.eFieldDefType.InformationItem ||
+                FieldDef.FieldDefType == FieldDef.eFieldDefType.FieldMultipleEntries ||
+                FieldDef.FieldDefType == FieldDef.eFieldDefType.MultipleFieldDefs)
             {
                 Results.Add(TestValueElementFormat());
                 ValueTester.AddTestWhiteSpace(this, AllowWhiteSpace);
@@ -570,7 +571,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
             if (ChildInfo == null || !ChildInfo.ChildFieldDefs.Any())
                 return null;
             List<FieldDef> children = ChildInfo.ChildFieldDefs.Select(fdp => fdp.Value).Where(fd => fd != null).ToList();
-            return children.Where(fd => fd.Ele_InfoItem != null && fd.Ele_InfoItem.Type == InfoItem.eInfoItemType.SequenceOrder_2)
+            return children.Where(fd => fd.Ele_InfoItem != null && fd.Ele_InfoItem.Type == InfoItem.eInfoItemType.Child)
                            .OrderBy(fd => fd.Ele_InfoItem.Value).ToList();
         }
 
@@ -604,7 +605,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
         protected virtual void AddUserDefinedResultToElement(Element ele)
         {
             string          resultTestName = ele.TestNameFormat("FieldNotDefined");
-            ele.Results.Add(new Result(eLevel.INFORMATION, resultTestName, eResult.UNKNOWN, "This Element is user-defined."));
+            ele.Results.Add(new Result(eLevel.L1, resultTestName, eResult.Message, "This Element is user-defined."));
         }
 
         protected virtual Result TestValueElementFormat()
@@ -630,7 +631,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
                 return;
             ChildDefs = GetOrderedChildren();
             // Under a user-defined definition, the whole subtree gets an INFORMATION result.
-            if (FieldDef.FieldDefType == FieldDef.eFieldDefType.UserDefined_14)
+            if (FieldDef.FieldDefType == FieldDef.eFieldDefType.FieldUdfSubfields)
             {
                 foreach (Element e in Elements)
                 {

@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
             // A placeholder mnemonic and the UNDEFINED condition mark the field as outside the
             // standard.
             Mnemonic = "???";
-            CondCode = eCondition.UNDEFINED;
+            CondCode = eCondition.Unknown;
             ContentDescription = "Undefined Binary Field";
         }
 
@@ -158,7 +158,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
             ResultMrt.ConvertToMrtResults(Results);
 
             // Only test a value if one is present or is required to be present.
-            if (!HasValue && CondCode != eCondition.M)
+            if (!HasValue && CondCode != eCondition.Mandatory)
                 return;
 
             ValueTester.AddTestCharCount(this);

@@ -25,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields {
     [XmlInclude(typeof(UserDefinedTaggedField))]
     [XmlInclude(typeof(UndefinedTaggedField))]
     [XmlInclude(typeof(SubField))]
-    public class TaggedFieldMrt : TaggedField, ITraditionalFieldMrt {
+    public class TaggedFieldMrt : TaggedField, ITraditionalFieldMrt, IHasFieldDefAndValue, IContainsFieldDefs {
         #region  XML Serialization
 
         protected const string XmlSerializationNs = "https://conformance.example/biometrics/test-software/DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields.Traditional.Tagged";
@@ -140,7 +140,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields {
 
             // Value checks apply only to single-value data elements. The code table check needs a
             // transaction because the lookup processor comes from it.
-            if (FieldDef.FieldDefType == FieldDef.eFieldDefType.DataElement) {
+            if (FieldDef.FieldDefType == FieldDef.eFieldDefType.FieldSingleEntry) {
                 ValueTester.AddTestCharCount(this);
                 ValueTester.AddTestCharType(this);
                 ValueTester.AddTestValueRange(this);
@@ -201,7 +201,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields {
                     .ToList();
 
             return fields
-                .Where(fd => fd.Ele_InfoItem != null && fd.Ele_InfoItem.Type == InfoItem.eInfoItemType.Data)
+                .Where(fd => fd.Ele_InfoItem != null && fd.Ele_InfoItem.Type == InfoItem.eInfoItemType.Child)
                 .OrderBy(fd => fd.Ele_InfoItem.Value)
                 .ToList();
         }
@@ -227,14 +227,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields {
                 // Only "M" and "M^" require at least one occurrence. Every other conditional code
                 // expects 0 or more, so it always passes and serves to record the result.
                 int expected = cc == "M" || cc == "M^" ? 1 : 0;
-                eResult result = count >= expected ? eResult.PASS : eResult.FAIL;
+                eResult result = count >= expected ? eResult.Ok : eResult.Error;
                 string expectedStr = string.Format("{0} or greater", expected);
                 string actual = string.Format("For information item with conditional code value {0}, the expected occurrence is {1}. The number present is {2}.", cc, expectedStr, count);
 
                 string tstName = new TestNameFormatterMrt().TestNameFormat(cd, CondCode.ElementName);
 
                 sf.Results.Add(
-                    new ResultMrt(eLevel.STRUCTURE, tstName, result, cd.Ele_CondCode, actual));
+                    new ResultMrt(eLevel.Parse, tstName, result, cd.Ele_CondCode, actual));
             }
         }
 
@@ -353,39 +353,39 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields {
                         cd.Ele_FieldRef.GetValueRaw(false), minOccur, occurrence);
                     // The minimum is checked against items with data, not against separators, so
                     // an empty item present in the file does not satisfy it.
-                    eResult result = occurrence >= minOccur ? eResult.PASS : eResult.FAIL;
+                    eResult result = occurrence >= minOccur ? eResult.Ok : eResult.Error;
 
                     string tstName = new TestNameFormatterMrt().TestNameFormat(cd, MinOccur.ElementName);
 
                     sf.Results.Add(
-                        new ResultMrt(eLevel.STRUCTURE, tstName, result, new MrtTestReference(cd.Ele_MinOccur), actual));
+                        new ResultMrt(eLevel.Parse, tstName, result, new MrtTestReference(cd.Ele_MinOccur), actual));
                 }
 
                 if (cd.Ele_MaxOccur != null) {
                     uint maxOccur = cd.Ele_MaxOccur.Value;
-                    bool unlimited = cd.Ele_MaxOccur.ValueType == MaxOccur.eMaxOccurType.Unlimited;
+                    bool unlimited = cd.Ele_MaxOccur.ValueType == MaxOccur.eMaxOccurType.Unbound;
                     string actual = string.Format("The the maximum number of occurrences of information item ({0}) allowed is {1}. The number present is {2}. Occurrence is determined by the presence of data, not information item separators.",
                         cd.Ele_FieldRef.GetValueRaw(false), unlimited ? "unlimited" : cd.Ele_MaxOccur.GetValueRaw(false), occurrence);
                     // An unlimited maximum always passes whatever the count. Otherwise only counts
                     // strictly above the maximum fail, so a count equal to it passes.
-                    eResult result = unlimited ? eResult.PASS : occurrence > maxOccur ? eResult.FAIL : eResult.PASS;
+                    eResult result = unlimited ? eResult.Ok : occurrence > maxOccur ? eResult.Error : eResult.Ok;
 
                     string tstName = new TestNameFormatterMrt().TestNameFormat(cd, MaxOccur.ElementName);
 
                     sf.Results.Add(
-                        new ResultMrt(eLevel.STRUCTURE, tstName, result, new MrtTestReference(cd.Ele_MaxOccur), actual));
+                        new ResultMrt(eLevel.Parse, tstName, result, new MrtTestReference(cd.Ele_MaxOccur), actual));
                 }
             }
         }
 
         protected virtual void AddUserDefinedResultToInfoItem(IInformationItem ii) {
             string tstName = ii.TestNameFormat("FieldNotDefined");
-            ii.Results.Add(new Result(eLevel.STRUCTURE, tstName, eResult.PASS, "This information item is user-defined."));
+            ii.Results.Add(new Result(eLevel.Parse, tstName, eResult.Ok, "This information item is user-defined."));
         }
 
         protected virtual void AddUserDefinedResultToSubField(SubField sf) {
             string tstName = sf.TestNameFormat("FieldNotDefined");
-            sf.Results.Add(new Result(eLevel.STRUCTURE, tstName, eResult.PASS, "This SubField is user-defined."));
+            sf.Results.Add(new Result(eLevel.Parse, tstName, eResult.Ok, "This SubField is user-defined."));
         }
 
         protected virtual uint GetNumberOfInfoItemsPresentInSubfield(FieldDef infoItemFldDef, SubField sf) {
@@ -472,10 +472,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields {
             }
         }
 
-        protected virtual void RefineInformationItems(InfoItemsVary.eInfoItemsVaryType type = InfoItemsVary.eInfoItemsVaryType.Ordered) {
+        protected virtual void RefineInformationItems(InfoItemsVary.eInfoItemsVaryType type = InfoItemsVary.eInfoItemsVaryType.No) {
             if (ChildDefs == null) return;
 
-            bool typeIsVaryByType = type == InfoItemsVary.eInfoItemsVaryType.VaryByType;
+            bool typeIsVaryByType = type == InfoItemsVary.eInfoItemsVaryType.Type;
             if (typeIsVaryByType) {
                 RefineInformationItemVariesByType();
                 return;
@@ -483,10 +483,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields {
 
             // It is possible the number of subfield separators could be 0 if there are 2 or more subfields -> [28.999] 9.999
 
-            bool typeIsMayRepeat = type == InfoItemsVary.eInfoItemsVaryType.Repeat;
+            bool typeIsMayRepeat = type == InfoItemsVary.eInfoItemsVaryType.Num;
             if (typeIsMayRepeat) {
                 ChildDefsMayRepeat = ChildDefs
-                    .Where(cd => cd.Ele_InfoItemsVary != null && cd.Ele_InfoItemsVary.ValueType == InfoItemsVary.eInfoItemsVaryType.Repeat)
+                    .Where(cd => cd.Ele_InfoItemsVary != null && cd.Ele_InfoItemsVary.ValueType == InfoItemsVary.eInfoItemsVaryType.Num)
                     .ToList();
             }
 
@@ -566,7 +566,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields {
                 // [1.2] 2.006 /7 -> { [1.2] 2.006 /7 }
 
                 // The information item in the SubField is used to create it's /1 equivalent
-                SubFields[sfIdx].InformationItems[0] = new InformationItemMrt(ii, fieldDef, this, 1) {CondCode = Library_AN.Enumerations.eCondition.M};
+                SubFields[sfIdx].InformationItems[0] = new InformationItemMrt(ii, fieldDef, this, 1) {CondCode = Library_AN.Enumerations.eCondition.Mandatory};
             }
         }
 
@@ -597,27 +597,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields {
             // UserDefinedTagged adds no count tests, since its items were already marked
             // user-defined during initialisation.
             switch (FieldDef.FieldDefType) {
-                case FieldDef.eFieldDefType.DataElement:
-                case FieldDef.eFieldDefType.Repeat:
+                case FieldDef.eFieldDefType.FieldSingleEntry:
+                case FieldDef.eFieldDefType.FieldMultipleEntries:
                     FieldLevelTestsMrt.AddTestSingleInfoItemSeparatorCounts(this);
                     break;
 
-                case FieldDef.eFieldDefType.TaggedInfoItemUnknownNumberOfInfoItems:
-                case FieldDef.eFieldDefType.TaggedInfoItemKnownNumberOfInfoItems:
-                case FieldDef.eFieldDefType.TaggedInfoItemVaryingType:
+                case FieldDef.eFieldDefType.FieldMultipleInfoItemSets:
+                case FieldDef.eFieldDefType.FieldSingleInfoItemSet:
+                case FieldDef.eFieldDefType.FieldMutlipleInfoItemSets_VaryBySet:
                     FieldLevelTestsMrt.AddTestInfoItemSeparatorCountTest(this);
                     AddTestInfoItemDataPresentTest();
                     AddTestInfoItemDataOccurrenceTest();
                     break;
 
-                case FieldDef.eFieldDefType.TaggedInfoItemRepeatingValueMayRepeat:
-                case FieldDef.eFieldDefType.TaggedInfoItemRepeatingValueKnownRepeats:
+                case FieldDef.eFieldDefType.FieldMultipleInfoItemSets_EntriesMayRepeat:
+                case FieldDef.eFieldDefType.FieldSingleInfoItemSet_EntriesMayRepeat:
                     FieldLevelTestsMrt.AddTestInfoItemSeparatorCountRepeatingTest(this);
                     AddTestInfoItemDataPresentTest();
                     AddTestInfoItemDataOccurrenceTest();
                     break;
 
-                case FieldDef.eFieldDefType.UserDefinedTagged:
+                case FieldDef.eFieldDefType.FieldUdfSubfields:
                     break;
             }
         }
@@ -647,8 +647,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields {
             // Types not listed here, including DataElement, keep their information items
             // unrefined.
             switch (FieldDef.FieldDefType) {
-                case FieldDef.eFieldDefType.TaggedInfoItemKnownNumberOfInfoItems:
-                case FieldDef.eFieldDefType.TaggedInfoItemUnknownNumberOfInfoItems:
+                case FieldDef.eFieldDefType.FieldSingleInfoItemSet:
+                case FieldDef.eFieldDefType.FieldMultipleInfoItemSets:
                     // Child InfoItem rule:
                     //  All child InfoItems in FieldDef are assumed to appear,
                     //  but may appear in any order.  An identical rule is applied to child subfields.
@@ -656,26 +656,26 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields {
                     RefineInformationItems();
                     break;
 
-                case FieldDef.eFieldDefType.UserDefinedTagged:
+                case FieldDef.eFieldDefType.FieldUdfSubfields:
                     RefineUserDefinedSubfields();
                     break;
 
-                case FieldDef.eFieldDefType.Repeat:
+                case FieldDef.eFieldDefType.FieldMultipleEntries:
                     RefineInformationItemsRepeatingValue(FieldDef);
                     break;
 
-                case FieldDef.eFieldDefType.TaggedInfoItemRepeatingValueKnownRepeats:
-                case FieldDef.eFieldDefType.TaggedInfoItemRepeatingValueMayRepeat:
+                case FieldDef.eFieldDefType.FieldSingleInfoItemSet_EntriesMayRepeat:
+                case FieldDef.eFieldDefType.FieldMultipleInfoItemSets_EntriesMayRepeat:
                     // Child InfoItem rule:
                     // InfoItems will appear in any order and may repeat.
                     // This rule is not satisfied if the order specified in the ASCII is maintained.
                     // An identical rule is applied to child subfields.
 
-                    RefineInformationItems(InfoItemsVary.eInfoItemsVaryType.Repeat);
+                    RefineInformationItems(InfoItemsVary.eInfoItemsVaryType.Num);
                     break;
 
-                case FieldDef.eFieldDefType.TaggedInfoItemVaryingType:
-                    RefineInformationItems(InfoItemsVary.eInfoItemsVaryType.VaryByType);
+                case FieldDef.eFieldDefType.FieldMutlipleInfoItemSets_VaryBySet:
+                    RefineInformationItems(InfoItemsVary.eInfoItemsVaryType.Type);
                     break;
             }
 

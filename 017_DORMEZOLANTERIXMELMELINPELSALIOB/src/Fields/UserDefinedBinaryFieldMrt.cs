@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
       // Every user-defined binary field is reported under this fixed mnemonic and conditional
       // code, whatever the field definition says.
       Mnemonic = "UDF";
-      CondCode = eCondition.C;
+      CondCode = eCondition.Dependent;
       // This runs after the mnemonic and condition are set, so the override lookup sees the field
       // in its user-defined form.
       SetUdfOverrideList();

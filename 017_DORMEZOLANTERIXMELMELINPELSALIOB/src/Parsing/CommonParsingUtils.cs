@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Parsing
          {
            // One element is made for each applies-to field, all sharing the same node and
            // definition.
-           retVal.Add(new ElementMrt(node: node, recordType: x.RecordType, fieldDef: fldDef, fieldNumber: x.FieldIdentifier, mnemonic: x.Mnem, parent: parent, fdci: null));
+           retVal.Add(new ElementMrt(root: node, recType: x.RecordType, fieldDef: fldDef, fieldIdentifier: x.FieldIdentifier, mnem: x.Mnem, parent: parent, childInfo: null));
          }
        }
 
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Parsing
        {
          foreach (var x in appliesTo)
          {
-           retVal.Add(new ElementMrt(node: node, recordType: x.RecordType, fieldDef: fldDef, fieldNumber: x.FieldIdentifier, mnemonic: x.Mnem, parent: parent, fdci: null));
+           retVal.Add(new ElementMrt(root: node, recType: x.RecordType, fieldDef: fldDef, fieldIdentifier: x.FieldIdentifier, mnem: x.Mnem, parent: parent, childInfo: null));
          }
        }
 
@@ -65,7 +65,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Parsing
           // 6.
           var index = Math.Min(repeatingIisIndex++, appliesToRii.Count - 1);
           var per = appliesToRii[index];
-          retVal.Add(new ElementMrt(node: node, recordType: per.RecordType, fieldDef: fldDef, fieldNumber: per.FieldIdentifier, mnemonic: per.Mnem, parent: parent, fdci: null));
+          retVal.Add(new ElementMrt(root: node, recType: per.RecordType, fieldDef: fldDef, fieldIdentifier: per.FieldIdentifier, mnem: per.Mnem, parent: parent, childInfo: null));
         }
       }
       

@@ -165,7 +165,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Parsing
                 // the repeating or fixed branches.
                 var hasMaximumSize = fdef.Ele_MaxLength.ValueType == MaxLength.eMaxLengthType.Size && minLength != fdef.Ele_MaxLength.Value;
 
-                var isRepeating = fdef.Ele_MaxOccur.ValueType == MaxOccur.eMaxOccurType.A;
+                var isRepeating = fdef.Ele_MaxOccur.ValueType == MaxOccur.eMaxOccurType.Unbound;
 
                 // The branches are ordered: variable or file length, then a size range, then
                 // unbounded repeats, then a fixed count of occurrences.

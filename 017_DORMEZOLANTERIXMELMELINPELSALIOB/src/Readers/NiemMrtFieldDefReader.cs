@@ -8,7 +8,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MR
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.SubElements;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.SubElements.TechNotes;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.SubElements.TechNotes;
 
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Readers
@@ -238,8 +238,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Readers
                         &&
                         (e.Value.Ele_FieldID != null)
                         &&
-                        ((e.Value.Ele_FieldID.ValueType == FieldID.eFieldIDType.XmlTag)
-                            || (e.Value.Ele_FieldID.ValueType == FieldID.eFieldIDType.NiemXmlTag))
+                        ((e.Value.Ele_FieldID.ValueType == FieldID.eFieldIDType.Field)
+                            || (e.Value.Ele_FieldID.ValueType == FieldID.eFieldIDType.HasRange))
                 );
 
             List<FieldDef> fldsX =

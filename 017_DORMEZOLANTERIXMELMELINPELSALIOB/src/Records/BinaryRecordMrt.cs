@@ -14,7 +14,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Testing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MetaData;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions;
@@ -176,13 +175,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records
       // When MaxOccur is a star, any number of occurrences passes and the numeric value is not
       // used.
       var maxAllowedOccurrences = fldDef.Ele_MaxOccur.Value;
-      var maxOccurIsStar = fldDef.Ele_MaxOccur.ValueType == MaxOccur.eMaxOccurType.Star;
+      var maxOccurIsStar = fldDef.Ele_MaxOccur.ValueType == MaxOccur.eMaxOccurType.Unbound;
       var numberOfFieldsPresent = CountFieldsByNumber(fldDef.Ele_FieldID.ValueFieldNumber);
       var msg = $"The the maximum number of field occurrences allowed is {fldDef.Ele_MaxOccur.GetValueRaw()}. The number of fields present is {numberOfFieldsPresent}.";
       // The limit is inclusive, e.g. max 2 with 2 present passes and with 3 fails.
-      eResult eResult = maxOccurIsStar ? eResult.Pass : numberOfFieldsPresent <= maxAllowedOccurrences ? eResult.Pass : eResult.Fail;
+      eResult eResult = maxOccurIsStar ? eResult.Ok : numberOfFieldsPresent <= maxAllowedOccurrences ? eResult.Ok : eResult.Error;
       var testName = new TestNameFormatterMrt().TestNameFormat(fldDef, MaxOccur.ElementName);
-      Results.Add(new ResultMrt(eLevel.Level1, testName, eResult, new MrtTestReference(fldDef.Ele_MaxOccur), msg));
+      Results.Add(new ResultMrt(eLevel.L1, testName, eResult, new MrtTestReference(fldDef.Ele_MaxOccur), msg));
     }
 
     private void AddTestMinOccur(FieldDef fldDef)
@@ -193,9 +192,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records
       var numberOfFieldsPresent = CountFieldsByNumber(fldDef.Ele_FieldID.ValueFieldNumber);
       var msg = $"The the minimum number of field occurrences allowed is {minAllowedOccurrences}. The number of fields present is {numberOfFieldsPresent}.";
       // The limit is inclusive, so min 1 with 0 present fails.
-      eResult eResult = numberOfFieldsPresent >= minAllowedOccurrences ? eResult.Pass : eResult.Fail;
+      eResult eResult = numberOfFieldsPresent >= minAllowedOccurrences ? eResult.Ok : eResult.Error;
       var testName = new TestNameFormatterMrt().TestNameFormat(fldDef, MinOccur.ElementName);
-      Results.Add(new ResultMrt(eLevel.Level1, testName, eResult, new MrtTestReference(fldDef.Ele_MinOccur), msg));
+      Results.Add(new ResultMrt(eLevel.L1, testName, eResult, new MrtTestReference(fldDef.Ele_MinOccur), msg));
     }
 
     [System.Xml.Serialization.XmlIgnore]
@@ -287,7 +286,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records
       RecordMrtTester.AddTestTOTFieldDetailTests(this, true);
       // Dependency and inter-field tests are Level 2 and are skipped when that level is excluded;
       // this requires a parent transaction.
-      if(ParentTransaction!.TestingOptions.ShouldExcludeTestLevel(eLevel.Level2))
+      if(ParentTransaction!.TestingOptions.ShouldExcludeTestLevel(eLevel.L2))
         return;
       RecordMrtTester.AddTestDependPresenceReq(this);
       RecordMrtTester.AddTestDependPresenceOpt(this);

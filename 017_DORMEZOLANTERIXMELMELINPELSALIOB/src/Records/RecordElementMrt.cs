@@ -185,7 +185,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records
 
                 // A definition that resolves but is marked user-defined is filed with the
                 // user-defined elements, so it never reaches the field tests.
-                if (fieldDef.FieldDefType == FieldDef.eFieldDefType.UserDefined)
+                if (fieldDef.FieldDefType == FieldDef.eFieldDefType.UdfSingle)
                 {
                     Elements.Add(new UserDefinedElementMrt(childNode, ParseXmlInfoFromRoot, RecordType, fieldDef));
                     continue;
@@ -429,7 +429,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records
             // Level-three exclusion only skips the dependency and inter-field tests; the
             // occurrence, allowed-record and field-detail tests above always run.
             // ParentTransaction must be set here, which the parameterless constructor does not do.
-            if (ParentTransaction.TestingOptions.ShouldExcludeTestLevel(eLevel.Three))
+            if (ParentTransaction.TestingOptions.ShouldExcludeTestLevel(eLevel.L3))
             {
                 return;
             }
@@ -500,7 +500,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records
             // When every identifier is a local type, repeated fields under one parent count as a
             // single occurrence. For example, five matches spread over two distinct parent nodes
             // give 2, not 5.
-            if (fldIds.All(fid => FieldID.GetType(fid) == FieldID.eFieldIDType.LocalType))
+            if (fldIds.All(fid => FieldID.GetType(fid) == FieldID.eFieldIDType.Field))
             {
                 var indxs = new List<XElement> {fieldsWithSameTypeInRecord[0].RootNode.Parent};
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Readers;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Reporting;
@@ -10,13 +9,13 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Utils;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MetaData;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.RecordTypeDesc;
+using SubElements = DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.SubElements;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records {
     [XmlInclude(typeof(UserDefinedTaggedField))]
@@ -149,7 +148,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records {
             // With a variable max, the test always passes and Value is ignored; otherwise the
             // count must not exceed Value, e.g. max 2 with 3 present fails.
             var max = fldDef.Ele_MaxOccur.Value;
-            var isVariable = (fldDef.Ele_MaxOccur.ValueType == SubElements.MaxOccur.eMaxOccurType.Variable);
+            var isVariable = (fldDef.Ele_MaxOccur.ValueType == SubElements.MaxOccur.eMaxOccurType.Unbound);
             // Occurrences are counted as subfields of the field number, not as separate tagged
             // fields.
             var instanceCount = CountSubFieldsByFieldNumber(fldDef.Ele_FieldID.ValueFieldNumber);
@@ -157,13 +156,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records {
             var message = $@"The the maximum number of occurrences (represented by Sub Fields) allowed is {fldDef.Ele_MaxOccur.GetValueRaw(false)}. The number present is {instanceCount}.";
 
             var result = isVariable
-                ? eResult.Pass
+                ? eResult.Ok
                 : (instanceCount <= max)
-                    ? eResult.Pass
-                    : eResult.Fail;
+                    ? eResult.Ok
+                    : eResult.Error;
 
             var testName = new TestNameFormatterMrt().TestNameFormat(fldDef, SubElements.MaxOccur.ElementName, 0);
-            Results.Add(new ResultMrt(eLevel.FIELD, testName, result, new MrtTestReference(fldDef.Ele_MaxOccur),
+            Results.Add(new ResultMrt(eLevel.L1, testName, result, new MrtTestReference(fldDef.Ele_MaxOccur),
                 message));
         }
 
@@ -179,11 +178,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records {
 
             // With min 1 and 0 present this fails, so a required field that is absent reports here
             // as well.
-            var result = (instanceCount >= min) ? eResult.Pass : eResult.Fail;
+            var result = (instanceCount >= min) ? eResult.Ok : eResult.Error;
 
             var testName = new TestNameFormatterMrt().TestNameFormat(fldDef, SubElements.MinOccur.ElementName, 0);
-            Results.Add(new ResultMrt(eLevel.FIELD, testName, result, new MrtTestReference(fldDef.Ele_MinOccur),
+            Results.Add(new ResultMrt(eLevel.L1, testName, result, new MrtTestReference(fldDef.Ele_MinOccur),
                 message));
+        }
+
+        /// <summary>
+        /// Number of subfields present in all fields with this field number.
+        /// </summary>
+        public uint CountSubFieldsByFieldNumber(uint fieldNumber) {
+            return (uint)Fields.Where(f => f.FieldNumber == fieldNumber).Sum(f => f.CountSubFieldsPresent());
         }
 
         [XmlIgnore]
@@ -332,7 +338,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records {
             // When the FILE level is excluded, the dependency and inter-field tests are skipped;
             // every test above still runs. This needs ParentTransaction set, which only the data
             // constructor does.
-            if (ParentTransaction.TestingOptions.ShouldExcludeTestLevel(eLevel.FILE)) {
+            if (ParentTransaction.TestingOptions.ShouldExcludeTestLevel(eLevel.L2)) {
                 return;
             }
 

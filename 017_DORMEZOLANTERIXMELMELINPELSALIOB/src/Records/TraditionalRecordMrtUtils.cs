@@ -1,8 +1,5 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.DatasetDescriptors;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.DataStructures.Filters;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtXmlLibrary;
 using MetaData = DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MetaData;
 using FieldDef = DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.FieldDef;
 

@@ -73,8 +73,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Reporting
             // Files that are neither PASS nor FAIL count toward the total only, so passing plus
             // failing can be less than the total.
             mrtConfigStatsStr.AppendLine(string.Format("Total Number of Files Tested: {0}", mrtConfigReports.Count));
-            mrtConfigStatsStr.AppendLine(string.Format("Total Number of Passing Files: {0}", mrtConfigReports.Count(r => r.Report.OverallResult == eOverallResult.PASS)));
-            mrtConfigStatsStr.AppendLine(string.Format("Total Number of Failing Files: {0}", mrtConfigReports.Count(r => r.Report.OverallResult == eOverallResult.FAIL)));
+            mrtConfigStatsStr.AppendLine(string.Format("Total Number of Passing Files: {0}", mrtConfigReports.Count(r => r.Report.OverallResult == eOverallResult.Pass)));
+            mrtConfigStatsStr.AppendLine(string.Format("Total Number of Failing Files: {0}", mrtConfigReports.Count(r => r.Report.OverallResult == eOverallResult.Fail)));
 
             var mrtConfigsXml = mrtConfigReports.Where(r=> r.FileIsXml).ToList();
             var mrtConfigsTraditional = mrtConfigReports.Where(r => !r.FileIsXml).ToList();
@@ -86,17 +86,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Reporting
                 mrtConfigStatsStr.AppendLine("XML File Overview:");
                 mrtConfigStatsStr.AppendLine(string.Format("Total Number of XML Files Tested: {0}", mrtConfigsXml.Count));
                 mrtConfigStatsStr.AppendLine(string.Format("Total Number of Passing XML Files: {0}",
-                        mrtConfigsXml.Count(r => r.Report.OverallResult == eOverallResult.PASS)));
+                        mrtConfigsXml.Count(r => r.Report.OverallResult == eOverallResult.Pass)));
                 mrtConfigStatsStr.AppendLine(string.Format("Total Number of Failing XML Files: {0}",
-                        mrtConfigsXml.Count(r => r.Report.OverallResult == eOverallResult.FAIL)));
+                        mrtConfigsXml.Count(r => r.Report.OverallResult == eOverallResult.Fail)));
 
                 mrtConfigStatsStr.AppendLine();
                 mrtConfigStatsStr.AppendLine("Traditional File Overview:");
                 mrtConfigStatsStr.AppendLine(string.Format("Total Number of Traditional Files Tested: {0}", mrtConfigsTraditional.Count));
                 mrtConfigStatsStr.AppendLine(string.Format("Total Number of Passing Traditional Files: {0}",
-                        mrtConfigsTraditional.Count(r => r.Report.OverallResult == eOverallResult.PASS)));
+                        mrtConfigsTraditional.Count(r => r.Report.OverallResult == eOverallResult.Pass)));
                 mrtConfigStatsStr.AppendLine(string.Format("Total Number of Failing Traditional Files: {0}",
-                        mrtConfigsTraditional.Count(r => r.Report.OverallResult == eOverallResult.FAIL)));
+                        mrtConfigsTraditional.Count(r => r.Report.OverallResult == eOverallResult.Fail)));
 
                 mrtConfigStatsStr.AppendLine();
                 mrtConfigStatsStr.AppendLine("Individual XML File Summaries:");

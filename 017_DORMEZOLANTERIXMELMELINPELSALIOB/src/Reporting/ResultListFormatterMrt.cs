@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Processors;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;

@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
 
                 // The counter is incremented after use, so the first subfield gets ordinal 1.
                 var tName = new TestNameFormatterMrt().TestNameFormat(field.FieldDef, InfoItemCount.ElementName, num++);
-                var res = new ResultMrt(eLevel.LEVEL_0, tName, result, new List<MrtTestReference>
+                var res = new ResultMrt(eLevel.Parse, tName, result, new List<MrtTestReference>
                 {
                     new MrtTestReference(reason, false), new MrtTestReference(field.FieldDef.Ele_InfoItemsVary), new MrtTestReference(field.FieldDef.Ele_InfoItemCount)
                 },
@@ -115,7 +115,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 // count.
                 var resultParam = GetInformationItemsExpectedDescriptionAndResult(sf, expIiCount, out result);
 
-                var res = new ResultMrt(eLevel.LEVEL_0, testName, result, 
+                var res = new ResultMrt(eLevel.Parse, testName, result, 
                     new List<MrtTestReference> { new MrtTestReference(reason, false), new MrtTestReference(field.FieldDef.Ele_InfoItemCount) }, resultParam);
                 sf.Results.Add(res);
             }
@@ -140,7 +140,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
 
             // An unlimited maximum makes the numeric Value irrelevant. The result line checks this
             // flag first, so whatever Value holds is never compared.
-            var maxOccurSizeIsUnlimited = field.FieldDef.Ele_MaxOccur.ValueType == MaxOccur.eMaxOccurType.Unlimited;
+            var maxOccurSizeIsUnlimited = field.FieldDef.Ele_MaxOccur.ValueType == MaxOccur.eMaxOccurType.Unbound;
 
             var reason = string.Format("For tagged fields, the <{0}> value ({1}) is used to specify the maximum number of subfields.", 
                 MaxOccur.ElementName, field.FieldDef.Ele_MaxOccur.GetValueRaw());
@@ -150,9 +150,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
 
             // The subfield count is compared against a uint maximum, for example 4 subfields
             // against a maximum of 3 gives DATA_ERROR.
-            var result = maxOccurSizeIsUnlimited ? eResult.EXPECTED : field.SubFields.Count <= max ? eResult.EXPECTED : eResult.DATA_ERROR;
+            var result = maxOccurSizeIsUnlimited ? eResult.Ok : field.SubFields.Count <= max ? eResult.Ok : eResult.Error;
             var testName = new TestNameFormatterMrt().TestNameFormat(field.FieldDef, MaxOccur.ElementName);
-            field.Results.Add(new ResultMrt(eLevel.LEVEL_0, testName, result, 
+            field.Results.Add(new ResultMrt(eLevel.Parse, testName, result, 
                 new List<MrtTestReference> { new MrtTestReference(reason, false), new MrtTestReference(field.FieldDef.Ele_MaxOccur) }, resultParam));
         }
 
@@ -185,9 +185,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
 
             // For example, a MinOccur of 0 with 0 subfields gives DATA_ERROR, because the enforced
             // minimum is 1.
-            var result = field.SubFields.Count >= min ? eResult.EXPECTED : eResult.DATA_ERROR;
+            var result = field.SubFields.Count >= min ? eResult.Ok : eResult.Error;
             var testName = new TestNameFormatterMrt().TestNameFormat(field.FieldDef, MinOccur.ElementName);
-            field.Results.Add(new ResultMrt(eLevel.LEVEL_0, testName, result, 
+            field.Results.Add(new ResultMrt(eLevel.Parse, testName, result, 
                 new List<MrtTestReference> { new MrtTestReference(reason, false), new MrtTestReference(field.FieldDef.Ele_MinOccur) }, resultParam));
         }
 
@@ -209,7 +209,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             var num = 1u;
             foreach (var sf in field.SubFields)
             {
-                if (field.FieldDef.FieldDefType.Equals(FieldDef.eFieldDefType.SinglePartSingleItem))
+                if (field.FieldDef.FieldDefType.Equals(FieldDef.eFieldDefType.FieldSingleEntry))
                 {
                     reason = new List<MrtTestReference>
                     {
@@ -218,7 +218,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                             InfoItem.ElementName), false), new MrtTestReference(field.FieldDef.Ele_ContentType)
                     };
                 }
-                else if (field.FieldDef.FieldDefType.Equals(FieldDef.eFieldDefType.SinglePartMultiItem))
+                else if (field.FieldDef.FieldDefType.Equals(FieldDef.eFieldDefType.FieldMultipleEntries))
                 {
                     reason = new List<MrtTestReference>
                     {
@@ -233,7 +233,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 // type.
                 var desc = GetInformationItemsExpectedDescriptionAndResult(sf, DefaultMinInformationItemCount, out result);
                 var tName = new TestNameFormatterMrt().TestNameFormat(field.FieldDef, InfoItemCount.ElementName, num++);
-                var res = new ResultMrt(eLevel.LEVEL_0, tName, result, reason, desc);
+                var res = new ResultMrt(eLevel.Parse, tName, result, reason, desc);
                 sf.Results.Add(res);
             }
         }
@@ -255,8 +255,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             // equality. For example, 2 present against 3 expected passes only when the flag is
             // negative.
             result = (compareFlag == 0 ? iiCountExpected == iiCountTagFile : compareFlag < 0 ? iiCountTagFile <= iiCountExpected : iiCountTagFile >= iiCountExpected) ?
-                eResult.EXPECTED :
-                eResult.DATA_ERROR;
+                eResult.Ok :
+                eResult.Error;
 
             // The padding spaces belong to the fragment so the template reads "The number" or "The
             // minimum number" without doubled spaces.

@@ -7,9 +7,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Files;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.BinaryDataContextual;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.SubElements;
@@ -17,13 +15,11 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MR
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.TOTFieldDetails;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables.TableTypes;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables.TableTypes;
 using System.Globalization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.BytePositions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common;
 
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.LanguageFormatting;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using Enumerations = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using ValueTest = DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common.Values.ValueTest;
@@ -66,10 +62,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             // An empty or null value counts as length 0. For binary encoding the length is the raw
             // byte count, not the length of the string form. For example, 4 raw bytes give 4,
             // whatever their text form.
-            int length = string.IsNullOrEmpty(valueToTest) ? 0 : fdv.SpecifiedCharacterEncoding == CharacterEncoding.eCharacterEncoding.eBinary ? fdv.RawBytes.Length : valueToTest.Length;
+            int length = string.IsNullOrEmpty(valueToTest) ? 0 : fdv.SpecifiedCharacterEncoding == CharacterEncoding.eCharacterEncoding.Binary ? fdv.RawBytes.Length : valueToTest.Length;
             // This label goes into both messages, so binary fields report a "byte length" and all
             // other fields a "character count".
-            string msgLengthType = fdv.SpecifiedCharacterEncoding == CharacterEncoding.eCharacterEncoding.eBinary ? "byte length" : "character count";
+            string msgLengthType = fdv.SpecifiedCharacterEncoding == CharacterEncoding.eCharacterEncoding.Binary ? "byte length" : "character count";
 
             // Index 0 holds the minimum test and index 1 holds the maximum test. The two results
             // below depend on this order.
@@ -170,15 +166,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
 
                 testReferences.Add(new MrtTestReference(string.Format("When <{0}> contains value ({1}), the <{2}> test applies to only some characters of the data, which cannot be determined from the given MRT definitions. No test is performed.",
                        CodeTableOpt.ElementName, "Part", CodeTable.ElementName), false));
-                fdv.Results.Add(new ResultMrt(Enumerations.eLevel.eFile, testName, Enumerations.eResult.eWarning, testReferences, message));
+                fdv.Results.Add(new ResultMrt(Enumerations.eLevel.L2, testName, Enumerations.eResult.Warning, testReferences, message));
                 return;
             }
 
             // A failed lookup is a failure by default. The "Opt" setting lowers this to a warning.
-            Enumerations.eResult optResult = Enumerations.eResult.eFailure;
+            Enumerations.eResult optResult = Enumerations.eResult.Error;
             if (isOptionalTestOrValue)
             {
-                optResult = Enumerations.eResult.eWarning;
+                optResult = Enumerations.eResult.Warning;
 
                 testReferences.Add(new MrtTestReference(string.Format("When <{0}> contains value ({1}), the <{2}> test is optional.",
                             CodeTableOpt.ElementName, "Opt", CodeTable.ElementName), false));
@@ -210,12 +206,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
 
             // The value passes if it belongs to at least one listed table. Otherwise the default
             // or "Opt" outcome applies.
-            Enumerations.eResult resultCodeTable = lookupResults.Any(r => r.Results == Enumerations.eResult.ePassed) ? Enumerations.eResult.ePassed : optResult;
+            Enumerations.eResult resultCodeTable = lookupResults.Any(r => r.Results == Enumerations.eResult.Ok) ? Enumerations.eResult.Ok : optResult;
 
             testReferences.Add(new MrtTestReference(ctEle));
             // The lookup codes document path is referenced together with the code table element.
             testReferences.Add(new MrtTestReference(lookupCodes.Document.DocumentPath));
-            fdv.Results.Add(new ResultMrt(Enumerations.eLevel.eFile, testName, resultCodeTable, testReferences, messageCodes));
+            fdv.Results.Add(new ResultMrt(Enumerations.eLevel.L2, testName, resultCodeTable, testReferences, messageCodes));
         }
 
         /// <summary>
@@ -263,7 +259,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             Result result = vt.ValidValue(testName, valueToTest, "value");
             // The result is rewrapped at file level under the given test name and tied to the
             // caller's references.
-            fdv.Results.Add(new ResultMrt(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.eFile, testName, result.Results, result.Message), refs));
+            fdv.Results.Add(new ResultMrt(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2, testName, result.Results, result.Message), refs));
         }
 
         /// <summary>
@@ -311,7 +307,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.TOTFieldDetails.SubElements.ValueRange eValRange = totFldDetail.Ele_ValueRange;
 
             // Tests of type None are dropped before evaluation.
-            List<ValueTest> valTests = totFldDetail.Ele_ValueRange.Value.Where(v => v.TestType != eValueTestType.None).ToList();
+            List<ValueTest> valTests = totFldDetail.Ele_ValueRange.Value.Where(v => v.TestType != eValueTestType.Invalid).ToList();
             AddValueRangeTestsSpecified(fdv, testName, valTests, new List<MrtTestReference>() { new MrtTestReference(eValRange) });
         }
 
@@ -332,7 +328,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             }
             // If every test is of type None, the filtered list is empty and GetValueTestResult
             // returns null.
-            List<ValueTest> valTests = valueTests.Where(v => v.TestType != eValueTestType.None).ToList();
+            List<ValueTest> valTests = valueTests.Where(v => v.TestType != eValueTestType.Invalid).ToList();
 
             return GetValueTestResult(fdv, testName, valueTestInfo, valTests, testRefs);
         }
@@ -373,7 +369,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             string testName = TestNameFormatter.TestNameFormat(fdv.FieldDef, DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common.ValueRange.ElementName);
             DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.SubElements.ValueRange mrtValRange = fdv.FieldDef.Ele_ValueRange;
 
-            List<ValueTest> valTests = mrtValRange.Value.Where(v => v.TestType != eValueTestType.None).ToList();
+            List<ValueTest> valTests = mrtValRange.Value.Where(v => v.TestType != eValueTestType.Invalid).ToList();
 
             AddValueRangeTestsSpecified(fdv, testName, valTests, new List<MrtTestReference>() { new MrtTestReference(mrtValRange) });
         }
@@ -399,8 +395,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             {
                 // If whitespace is allowed, its presence is a pass. Otherwise it is a warning,
                 // never a failure.
-                ve.Results.Add(new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes.Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.eFile, testName,
-                    allowWhiteSpace ? DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.ePassed : DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.eWarning, messageAll));
+                ve.Results.Add(new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes.Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2, testName,
+                    allowWhiteSpace ? DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.Ok : DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.Warning, messageAll));
             }
         }
 
@@ -430,10 +426,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             // If leading zeros are allowed, the result is always a pass. Otherwise it fails only
             // when leading zeros are present.
             DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult testResult = allowLeadingZeros
-                ? DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.ePassed
-                : zerosDetected ? DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.ePassed : DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.eFailure;
+                ? DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.Ok
+                : zerosDetected ? DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.Ok : DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.Error;
 
-            ve.Results.Add(new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes.Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.eFile, testName, testResult, messageLeadingZeros));
+            ve.Results.Add(new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes.Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2, testName, testResult, messageLeadingZeros));
         }
 
         /// <summary>
@@ -513,11 +509,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 string w = string.Format("{0}{1}", charTypeMessage, !extraWhiteSpace && !newLines ? string.Empty
                     : string.Format(" WARNING: The value contains {0}.", extraWhiteSpace ? newLines ? "whitespace and newlines" : "whitespace" : "newlines"));
 
-                fdv.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.eFile, testName, DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.eWarning, w));
+                fdv.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2, testName, DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.Warning, w));
                 return;
             }
 
-            fdv.Results.Add(new ResultMrt(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.eFile, testName, charResult ? DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.ePassed : DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.eFailure, charTypeMessage), refs));
+            fdv.Results.Add(new ResultMrt(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2, testName, charResult ? DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.Ok : DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.Error, charTypeMessage), refs));
         }
 
         /// <summary>
@@ -574,13 +570,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
 
             // Only the first raw test and its first value are used, so any further tests are
             // ignored. An empty value list throws on the index below.
-            List<string> expectedValues = valueTestInfo.GetValuesNoOperators(valueTests[0].RawTest, eValueTestType.Equals);
+            List<string> expectedValues = valueTestInfo.GetValuesNoOperators(valueTests[0].RawTest, eValueTestType.EqualTo);
             DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Equals vt =
                 new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Equals(expectedValues[0], true) { TestHexAsString = TestHexAsString(fdv) };
 
             Result res = vt.ValidValue(testName, valueToTest, "value");
 
-            return new ResultMrt(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.eFile, testName, res.Results, refs, res.Message);
+            return new ResultMrt(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2, testName, res.Results, refs, res.Message);
         }
 
         /// <summary>
@@ -613,7 +609,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             vt.TestHexAsString = TestHexAsString(ifv);
 
             Result res = vt.ValidValue(testName, primary.GetValueString(), "value");
-            return new ResultMrt(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.eFile, testName, res.Results, refs, res.Message);
+            return new ResultMrt(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2, testName, res.Results, refs, res.Message);
         }
 
         /// <summary>
@@ -638,11 +634,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
 
             // Equals and NotEqual both use Equals, with the flag set to true for NotEqual. For
             // GreaterThan and LessThan, true adds "or equal".
-            if (testType == eValueTestType.Equals)
+            if (testType == eValueTestType.EqualTo)
             {
                 valTest = new Equals(valueOfOtherField, false);
             }
-            else if (testType == eValueTestType.NotEqual)
+            else if (testType == eValueTestType.NotEqualTo)
             {
                 valTest = new Equals(valueOfOtherField, true);
             }
@@ -650,7 +646,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             {
                 valTest = new GreaterThan(valueOfOtherField, false);
             }
-            else if (testType == eValueTestType.GreaterThanOrEqual)
+            else if (testType == eValueTestType.GreaterThanEqualTo)
             {
                 valTest = new GreaterThan(valueOfOtherField, true);
             }
@@ -658,7 +654,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             {
                 valTest = new LessThan(valueOfOtherField, false);
             }
-            else if (testType == eValueTestType.LessThanOrEqual)
+            else if (testType == eValueTestType.LessThanEqualTo)
             {
                 valTest = new LessThan(valueOfOtherField, true);
             }
@@ -718,7 +714,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
 
                 vt.TestHexAsString = isHexTest;
                 Result res = vt.ValidValue(testName, valueToTest, "value");
-                compvaluetestresults.Add(new ResultMrt(Enumerations.eLevel.eFile, testName, res.Results, refs, res.Message));
+                compvaluetestresults.Add(new ResultMrt(Enumerations.eLevel.L2, testName, res.Results, refs, res.Message));
             }
 
             if (nonComparativeValueTests.Any())
@@ -733,12 +729,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
 
                 // Several Equals values of the same type are checked as one membership test. For
                 // example, =1, =2 and =3 become a check that the value is one of {1, 2, 3}.
-                if (allTestsHaveSameValueType && nonComparativeValueTests.All(t => t.TestType == eValueTestType.Equals))
+                if (allTestsHaveSameValueType && nonComparativeValueTests.All(t => t.TestType == eValueTestType.EqualTo))
                 {
                     // Empty values parsed from the raw tests are dropped from the set before the
                     // membership check.
                     Result res = new MemberOf(nonComparativeValueTests.Select(t => valueTestInfo.GetValuesNoOperators(t.RawTest, t.TestType).FirstOrDefault()).Where(r => !string.IsNullOrEmpty(r)).ToList(), false) { TestHexAsString = isHexTest }.ValidValue(testName, valueToTest, "value");
-                    noncompvaluetestresults.Add(new ResultMrt(Enumerations.eLevel.eFile, testName, res.Results, refs, res.Message));
+                    noncompvaluetestresults.Add(new ResultMrt(Enumerations.eLevel.L2, testName, res.Results, refs, res.Message));
                 }
                 else
                 {
@@ -753,7 +749,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
 
                         vt.TestHexAsString = isHexTest;
                         Result res = vt.ValidValue(testName, valueToTest, "value");
-                        noncompvaluetestresults.Add(new ResultMrt(Enumerations.eLevel.eFile, testName, res.Results, refs, res.Message));
+                        noncompvaluetestresults.Add(new ResultMrt(Enumerations.eLevel.L2, testName, res.Results, refs, res.Message));
                     }
                 }
             }
@@ -785,17 +781,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             // Binary and any unlisted types are treated as numeric.
             switch (valueType)
             {
-                case eValueDataType.Numeric:
-                case eValueDataType.Binary:
-                    return eValueType.Numeric;
-                case eValueDataType.Hexidecimal:
-                    return eValueType.Hexadecimal;
-                case eValueDataType.Alphabetic:
-                    return eValueType.Alphabetic;
-                case eValueDataType.Date:
-                    return eValueType.Date;
+                case eValueDataType.NonnegativeInteger:
+                    return eValueType.NonNegativeInteger;
+                case eValueDataType.String:
+                    return eValueType.String;
                 default:
-                    return eValueType.Numeric;
+                    return eValueType.NonNegativeInteger;
             }
         }
 
@@ -886,7 +877,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             {
                 valTest = new GreaterThan(valueStrings[0], false);
             }
-            else if (testType == eValueTestType.GreaterThanOrEqual)
+            else if (testType == eValueTestType.GreaterThanEqualTo)
             {
                 valTest = new GreaterThan(valueStrings[0], true);
             }
@@ -894,7 +885,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             {
                 valTest = new LessThan(valueStrings[0], false);
             }
-            else if (testType == eValueTestType.LessThanOrEqual)
+            else if (testType == eValueTestType.LessThanEqualTo)
             {
                 valTest = new LessThan(valueStrings[0], true);
             }
@@ -927,11 +918,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 return false;
             }
 
-            if (testType == eValueTestType.Equals)
+            if (testType == eValueTestType.EqualTo)
             {
                 valTest = new Equals(valueStrings[0], false);
             }
-            else if (testType == eValueTestType.InclusiveRange)
+            else if (testType == eValueTestType.Range)
             {
                 // A range needs both bounds. With only one bound the test is skipped.
                 if (valueStrings.Count < 2)
@@ -990,27 +981,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
 
             if (comparativeValueTests.Count == 1)
             {
-                compResult = comparativeValueTests[0].Results == eResult.ePassed;
+                compResult = comparativeValueTests[0].Results == eResult.Ok;
                 compResultMessage = comparativeValueTests[0].Message;
             }
             else if (comparativeValueTests.Count > 1)
             {
                 // Several comparison tests must all pass, such as >=1 AND <=9. Their messages are
                 // joined with " AND ".
-                compResult = comparativeValueTests.All(t => t.Results == eResult.ePassed);
+                compResult = comparativeValueTests.All(t => t.Results == eResult.Ok);
                 compResultMessage = comparativeValueTests.Select(vt => string.Format("[{0}]", vt.Message)).ToList().GetCsvFromList(" AND ", false);
             }
 
             if (nonComparativeValueTests.Count == 1)
             {
-                nonCompResult = nonComparativeValueTests[0].Results == eResult.ePassed;
+                nonCompResult = nonComparativeValueTests[0].Results == eResult.Ok;
                 nonCompResultMessage = nonComparativeValueTests[0].Message;
             }
             else if (nonComparativeValueTests.Count > 1)
             {
                 // Several non-comparison tests are alternatives, so one pass is enough. Their
                 // messages are joined with " OR ".
-                nonCompResult = nonComparativeValueTests.Any(t => t.Results == eResult.ePassed);
+                nonCompResult = nonComparativeValueTests.Any(t => t.Results == eResult.Ok);
                 nonCompResultMessage = nonComparativeValueTests.Select(vt => string.Format("[{0}]", vt.Message)).ToList().GetCsvFromList(" OR ", false);
             }
 
@@ -1021,8 +1012,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             // non-comparison one first. Otherwise the one present is used.
             string negationMessage = string.IsNullOrEmpty(compResultMessage) ? nonCompResultMessage : string.IsNullOrEmpty(nonCompResultMessage) ? compResultMessage : string.Format("{0}{1}{2}", string.Format("[{0}]", nonCompResultMessage), " OR ", string.Format("[{0}]", compResultMessage));
 
-            return new ResultMrt(Enumerations.eLevel.eFile, testName,
-                valRangeResult ? eResult.ePassed : eResult.eFailure, refs, negationMessage);
+            return new ResultMrt(Enumerations.eLevel.L2, testName,
+                valRangeResult ? eResult.Ok : eResult.Error, refs, negationMessage);
         }
 
         /// <summary>

@@ -82,7 +82,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             int cnt = entitiesPresent == null ? 0 : entitiesPresent.Count;
             // Presence means at least one entity; how many beyond that is left to the MinOccur and
             // MaxOccur tests.
-            eResult result = cnt > 0 ? eResult.Pass : eResult.Fail;
+            eResult result = cnt > 0 ? eResult.Ok : eResult.Error;
             string test = string.Format("Conditional code value ({0}) requires that the " +
                 "entity must be present. Number found: {1}.", cc, cnt);
 
@@ -92,7 +92,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 : new TestNameFormatterMrt().TestNameFormat(entityFldDef, CondCode.ElementName);
             // Results go into the parent's own Results list, so each call adds one entry and
             // calling twice adds duplicates.
-            parent.Results.Add(new ResultMrt(eLevel.Logical, testName, result,
+            parent.Results.Add(new ResultMrt(eLevel.L2, testName, result,
                 entityFldDef.Ele_CondCode, test));
         }
 
@@ -122,7 +122,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             // An Unlimited MaxOccur passes whatever the count, and the stored number is then
             // ignored. Otherwise, with max 3, a count of 3 passes and 4 fails.
             eResult result = entityFldDef.Ele_MaxOccur.ValueType == MaxOccur
-                .eMaxOccurType.Unlimited || cnt <= max ? eResult.Pass : eResult.Fail;
+                .eMaxOccurType.Unbound || cnt <= max ? eResult.Ok : eResult.Error;
 
             // Append result to parent
             string testName = entityFldDef.TypeIsRecordType() ?
@@ -132,9 +132,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                         entityFldDef.Ele_MaxOccur.ExpectedName);
             // The reported limit reads "unlimited" instead of the stored number, so the text
             // matches the rule applied above.
-            parent.Results.Add(new ResultMrt(eLevel.Logical, testName, result,
+            parent.Results.Add(new ResultMrt(eLevel.L2, testName, result,
                 entityFldDef.Ele_MaxOccur, TestDescription(cnt,
-                entityFldDef.Ele_MaxOccur.ValueType == MaxOccur.eMaxOccurType.Unlimited
+                entityFldDef.Ele_MaxOccur.ValueType == MaxOccur.eMaxOccurType.Unbound
                 ? "unlimited" : max.ToString(CultureInfo.InvariantCulture), "maximum")));
         }
 
@@ -163,7 +163,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             uint min = entityFldDef.Ele_MinOccur.Value;
             // Comparison is int against uint, so both widen to long and a zero minimum always
             // passes, including when nothing is present.
-            eResult result = cnt >= min ? eResult.Pass : eResult.Fail;
+            eResult result = cnt >= min ? eResult.Ok : eResult.Error;
 
             // Append result to parent
             string testName = entityFldDef.TypeIsRecordType() ?
@@ -173,7 +173,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                     entityFldDef.Ele_MinOccur.ExpectedName);
             // The minimum is formatted with the invariant culture so the description reads the
             // same on every machine.
-            parent.Results.Add(new ResultMrt(eLevel.Logical, testName, result, 
+            parent.Results.Add(new ResultMrt(eLevel.L2, testName, result, 
                 entityFldDef.Ele_MinOccur, TestDescription(cnt, min.ToString(
                     CultureInfo.InvariantCulture), "minimum")));
         }

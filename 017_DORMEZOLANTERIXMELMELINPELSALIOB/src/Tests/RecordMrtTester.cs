@@ -57,8 +57,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                     bool cond = count != 0;
                     string condString = $"Conditional code value ({fldDefs.Key}) requires that the field must be present. The field is{(cond ? "" : " not")} present.";
                     string name = TestNameFormatter.TestNameFormat(toTestFd, CondCode.ElementName, 0);
-                    rec.Results.Add(new ResultMrt(eLevel.RECORD, name, 
-                        cond ? eResult.PASS : eResult.FAIL,
+                    rec.Results.Add(new ResultMrt(eLevel.L2, name, 
+                        cond ? eResult.Ok : eResult.Error,
                         toTestFd.Ele_CondCode, condString));
                 }
             }
@@ -89,7 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                     // A reference that shares this record as its parent is checked locally.
                     // Otherwise the first record in the transaction of the referenced type that
                     // holds the referenced field is used.
-                    bool isSameParentRecord = Utils.FieldDefsHaveSameParentRecord(rec, da, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value);
+                    bool isSameParentRecord = Utils.FieldDefsHaveSameParentRecord(rec, new[] { da, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value });
                     if (isSameParentRecord)
                     {
                         rec.Results.Add(GetDependAbsenceResult(toTestFd, da, rec, rec));
@@ -130,7 +130,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                     }
                     // A null common parent means the two references cannot be related within this
                     // record's context, so no result is produced for that reference.
-                    Object commonParent = rec.GetClosestCommonParent(dpo, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value);
+                    Object commonParent = rec.GetClosestCommonParent(new[] { dpo, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value });
                     if (commonParent == null)
                     {
                         continue;
@@ -202,7 +202,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                     {
                         continue;
                     }
-                    Object commonParent = rec.GetClosestCommonParent(dpr, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value);
+                    Object commonParent = rec.GetClosestCommonParent(new[] { dpr, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value });
                     if (commonParent == null)
                     {
                         continue;
@@ -271,7 +271,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                     {
                         continue;
                     }
-                    Object commonParent = rec.GetClosestCommonParent(dependValueTests.FldRef, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value);
+                    Object commonParent = rec.GetClosestCommonParent(new[] { dependValueTests.FldRef, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value });
                     if (commonParent == null)
                     {
                         continue;
@@ -344,7 +344,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                     {
                         continue;
                     }
-                    Object commonParent = rec.GetClosestCommonParent(dependValueTests.FldRef, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value);
+                    Object commonParent = rec.GetClosestCommonParent(new[] { dependValueTests.FldRef, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value });
                     if (commonParent == null)
                     {
                         continue;
@@ -416,7 +416,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                     {
                         continue;
                     }
-                    Object commonParent = rec.GetClosestCommonParent(dependValueTests.FldRef, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value);
+                    Object commonParent = rec.GetClosestCommonParent(new[] { dependValueTests.FldRef, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value });
                     if (commonParent == null)
                     {
                         continue;
@@ -489,7 +489,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                     {
                         continue;
                     }
-                    Object commonParent = rec.GetClosestCommonParent(ifo, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value);
+                    Object commonParent = rec.GetClosestCommonParent(new[] { ifo, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value });
                     if (commonParent == null)
                     {
                         continue;
@@ -561,7 +561,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 {
                     continue;
                 }
-                Object commonParent = rec.GetClosestCommonParent(ifc, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value);
+                Object commonParent = rec.GetClosestCommonParent(new[] { ifc, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value });
                 if (commonParent == null)
                 {
                     continue;
@@ -635,7 +635,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                     {
                         continue;
                     }
-                    Object commonParent = rec.GetClosestCommonParent(interFieldValueTests.FldRef, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value);
+                    Object commonParent = rec.GetClosestCommonParent(new[] { interFieldValueTests.FldRef, (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value });
                     if (commonParent == null)
                     {
                         continue;
@@ -799,7 +799,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 // An index is counted as passing only when the first condition held. A pass that
                 // comes only from the condition being absent does not satisfy the "at least one"
                 // requirement.
-                if (first.Status && subResult.Results == eResult.PASS)
+                if (first.Status && subResult.Results == eResult.Ok)
                 {
                     passIdx.Add(index);
                 }
@@ -848,7 +848,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 {
                     presenceConditionMet = true;
                 }
-                if (first.Status && subResult.Results == eResult.PASS)
+                if (first.Status && subResult.Results == eResult.Ok)
                 {
                     passIdx.Add(index);
                 }
@@ -891,7 +891,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 // The reported result is the first passing sub-result if any, otherwise the first
                 // one; its message is then extended and its status overwritten, so the Result
                 // object in listRes is changed in place.
-                Result checkPass = listRes.FirstOrDefault(r => r.Results == eResult.PASS);
+                Result checkPass = listRes.FirstOrDefault(r => r.Results == eResult.Ok);
                 if (checkPass != null)
                 {
                     mrtRes = checkPass;
@@ -905,7 +905,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 if (!presenceConditionMet)
                 {
                     mrtRes.Message = $"{mrtRes.Message} {"The first condition was not met, so there is no requirement."}";
-                    mrtRes.Results = eResult.PASS;
+                    mrtRes.Results = eResult.Ok;
                 }
                 else
                 {
@@ -913,7 +913,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                     // With the first condition met somewhere, the combined result fails unless at
                     // least one candidate both met the condition and passed; otherwise it keeps
                     // the status of the chosen sub-result.
-                    mrtRes.Results = passIdx.Any() ? mrtRes.Results : eResult.FAIL;
+                    mrtRes.Results = passIdx.Any() ? mrtRes.Results : eResult.Error;
                 }
                 return new ResultMrt(mrtRes, refE);
             }
@@ -922,7 +922,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 String zz = passIdx.Any() ?
                     $"The following Record instances passed: {passIdx.GetCsvFromList(true)}" : $"None passed";
                 string note = $"Note: This inter-record test was performed for {recordParents.Count()} Record Type-{recType} instances, with at least one passing instance required. {zz}.";
-                Result checkPass = listRes.FirstOrDefault(r => r.Results == eResult.PASS);
+                Result checkPass = listRes.FirstOrDefault(r => r.Results == eResult.Ok);
                 Result mrtRes;
                 if (checkPass != null)
                 {
@@ -935,12 +935,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 if (!presenceConditionMet)
                 {
                     mrtRes.Message = $"{mrtRes.Message} {"The first condition was not met, so there is no requirement."}";
-                    mrtRes.Results = eResult.PASS;
+                    mrtRes.Results = eResult.Ok;
                 }
                 else
                 {
                     mrtRes.Message = $"{mrtRes.Message} {note}";
-                    mrtRes.Results = passIdx.Any() ? mrtRes.Results : eResult.FAIL;
+                    mrtRes.Results = passIdx.Any() ? mrtRes.Results : eResult.Error;
                 }
                 return new ResultMrt((mrtRes), refE);
             }
@@ -1077,7 +1077,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 {
                     presenceConditionMet = true;
                 }
-                if (first.Status && subResult.Results == eResult.PASS)
+                if (first.Status && subResult.Results == eResult.Ok)
                 {
                     passIdx.Add(index);
                 }
@@ -1134,7 +1134,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 {
                     presenceConditionMet = true;
                 }
-                if (first.Status && subResult.Results == eResult.PASS)
+                if (first.Status && subResult.Results == eResult.Ok)
                 {
                     passIdx.Add(index);
                 }
@@ -1252,8 +1252,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             if (!totRecords[totValue].ContainsKey(rec.RecordType))
             {
                 string name = TestNameFormatter.TestNameFormat(rec.RecordType, TOTRecord.ElementName);
-                rec.Results.Add(new ResultMrt(eLevel.RECORD, name,
-                    eResult.FAIL, reqRef, $"Record Type-{rec.RecordType} not permitted for {TOT.ElementName} value {totValue}."));
+                rec.Results.Add(new ResultMrt(eLevel.L2, name,
+                    eResult.Error, reqRef, $"Record Type-{rec.RecordType} not permitted for {TOT.ElementName} value {totValue}."));
             }
         }
         public string TotMinMaxTestDescription(ValueType present,
@@ -1296,7 +1296,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 }
                 expectedMax = totFld.Ele_Max.Value;
             }
-            eResult fieldOccurStatus = fldCount <= expectedMax ? eResult.PASS : eResult.FAIL;
+            eResult fieldOccurStatus = fldCount <= expectedMax ? eResult.Ok : eResult.Error;
             string name = TestNameFormatter.TestNameFormat(rec.RecordType,
                 $"{TOTField.ElementName}-{MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.TOTFields.SubElements.Max.ElementName}-{string.Format(TestNameFormatterMrt.FieldNumberFormat, rec.RecordType, totFld.Ele_FieldNum.Value)}");
             MrtTestReference refE;
@@ -1308,7 +1308,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             {
                 refE = new MrtTestReference(totFld.Ele_Max);
             }
-            rec.Results.Add(new ResultMrt(eLevel.RECORD, name, fieldOccurStatus, refE, TotMinMaxTestDescription(fldCount, expectedMax, countName, "maximum")));
+            rec.Results.Add(new ResultMrt(eLevel.L2, name, fieldOccurStatus, refE, TotMinMaxTestDescription(fldCount, expectedMax, countName, "maximum")));
         }
         /// <summary>
         /// The minimum is 1 when Req marks the field required and 0 otherwise, unless an XML
@@ -1353,10 +1353,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 // When Req is absent, the reference points to the whole TOT field entry instead.
                 refEs.Add(totFld.Ele_Req != null ? new MrtTestReference(totFld.Ele_Req) : new MrtTestReference(totFld));
             }
-            eResult fieldOccurStatus = fldCount >= expectedMin ? eResult.PASS : eResult.FAIL;
+            eResult fieldOccurStatus = fldCount >= expectedMin ? eResult.Ok : eResult.Error;
             string name = TestNameFormatter.TestNameFormat(rec.RecordType,
                 $"{TOTField.ElementName}-{MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.TOTFields.SubElements.Req.ElementName}-{string.Format(TestNameFormatterMrt.FieldNumberFormat, rec.RecordType, totFld.Ele_FieldNum.Value)}");
-            rec.Results.Add(new ResultMrt(eLevel.RECORD, name, fieldOccurStatus, refEs, TotMinMaxTestDescription(fldCount, expectedMin, countName, "minimum")));
+            rec.Results.Add(new ResultMrt(eLevel.L2, name, fieldOccurStatus, refEs, TotMinMaxTestDescription(fldCount, expectedMin, countName, "minimum")));
         }
     }
 }

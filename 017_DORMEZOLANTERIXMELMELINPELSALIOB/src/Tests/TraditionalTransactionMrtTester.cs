@@ -4,6 +4,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Reporting;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions;
 using FieldDef = DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.FieldDef;
+using SubElements = DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.SubElements;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
 {
@@ -31,15 +32,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             // When the maximum is unbounded the test always passes, even though expectedLimit is
             // still read and reported in the description.
             eResult result = 
-                ((recFldDef.Ele_MaxOccur.ValueType != SubElements.MaxOccur.eMaxOccurType.Unbounded &&
+                ((recFldDef.Ele_MaxOccur.ValueType != SubElements.MaxOccur.eMaxOccurType.Unbound &&
                         (present > expectedLimit)))
-                    ? eResult.Failed
-                    : eResult.Passed;
+                    ? eResult.Error
+                    : eResult.Ok;
 
             string name = new TestNameFormatterMrt().TestNameFormat(recType, recFldDef.Ele_MaxOccur.ExpectedName);
             _tx.Results.Add(
                 new ResultMrt(
-                    eLevel.Transaction, name, result, recFldDef.Ele_MaxOccur,
+                    eLevel.L2, name, result, recFldDef.Ele_MaxOccur,
                     TestDescription(present, expectedLimit, "maximum")));
         }
 
@@ -54,13 +55,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             // minimum of zero always passes, including when no records of the type exist.
             eResult result = 
                 (present >= expectedLimit)
-                    ? eResult.Passed
-                    : eResult.Failed;
+                    ? eResult.Ok
+                    : eResult.Error;
 
             string name = new TestNameFormatterMrt().TestNameFormat(recType, recFldDef.Ele_MinOccur.ExpectedName);
             _tx.Results.Add(
                 new ResultMrt(
-                    eLevel.Transaction, name, result, recFldDef.Ele_MinOccur,
+                    eLevel.L2, name, result, recFldDef.Ele_MinOccur,
                     TestDescription(present, expectedLimit, "minimum")));
         }
 

@@ -4,18 +4,13 @@ using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Reporting;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Processors;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Manifests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.ANSI_PELSALIO_MRT_Data;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.Documents;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.SubElements;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Main;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.TOTRecords;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.TOTRecords.SubElements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -228,10 +223,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             uint maxCount = minMaxInfo.Max;
             // A count above the maximum is reported as a warning, not a failure; a count equal to
             // the maximum succeeds.
-            eResult result = recTypeCount <= maxCount ? eResult.SUCCESS : eResult.WARNING;
+            eResult result = recTypeCount <= maxCount ? eResult.Ok : eResult.Warning;
 
             string testName = new TestNameFormatterMrt().TestNameFormat( recType, string.Format( "{0}-{1}", TOTRecord.ElementName, Record_Max.ElementName ) );
-            tx.Results.Add( new ResultMrt( eLevel.TRANSACTION, testName, result, minMaxInfo.TOTRecords, this._utils.TotMinMaxTestDescription( recTypeCount, maxCount, tot, recType, "maximum" ) ) );
+            tx.Results.Add( new ResultMrt( eLevel.L2, testName, result, minMaxInfo.TOTRecords, this._utils.TotMinMaxTestDescription( recTypeCount, maxCount, tot, recType, "maximum" ) ) );
         }
 
         //..............................................................
@@ -249,10 +244,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             uint minCount = minMaxInfo.Min;
             // A count below the minimum is a warning; with a minimum of 0 this check always
             // succeeds.
-            eResult result = recTypeCount >= minCount ? eResult.SUCCESS : eResult.WARNING;
+            eResult result = recTypeCount >= minCount ? eResult.Ok : eResult.Warning;
 
             string testName = new TestNameFormatterMrt().TestNameFormat( recType, string.Format( "{0}-{1}", TOTRecord.ElementName, Record_Min.ElementName ) );
-            tx.Results.Add( new ResultMrt( eLevel.TRANSACTION, testName, result, minMaxInfo.TOTRecords, this._utils.TotMinMaxTestDescription( recTypeCount, minCount, tot, recType, "minimum" ) ) );
+            tx.Results.Add( new ResultMrt( eLevel.L2, testName, result, minMaxInfo.TOTRecords, this._utils.TotMinMaxTestDescription( recTypeCount, minCount, tot, recType, "minimum" ) ) );
         }
     }
 }

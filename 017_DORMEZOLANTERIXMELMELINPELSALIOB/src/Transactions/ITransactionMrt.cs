@@ -35,5 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions
         /// fldDef should not be used.
         /// </summary>
         bool GetFieldDefOfTOT(out FieldDef fldDef);
+
+        bool GetTypeOfTransaction(out string tot);
     }
 }

@@ -65,6 +65,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions
         }
 
         [XmlIgnore]
+        public ConformanceTestingOptions TestingOptions { get; set; } = new ConformanceTestingOptions();
+
+        [XmlIgnore]
         public NiemMrtFieldDefReader FldDefReader { get; set; }
 
         [XmlArray("Records", Namespace = XmlSerializationNs)]
@@ -86,7 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions
 
             TransactionMrtTester tester = new TransactionMrtTester(this);
 
-            if (!TestingOptions.ShouldExcludeTestLevel(Enumerations.eLevel.Level_3))
+            if (!TestingOptions.ShouldExcludeTestLevel(Library.Enumerations.eLevel.L3))
             {
                 tester.AddTestDependPresenceReq(this);
                 tester.AddTestDependPresenceOpt(this);
@@ -111,7 +114,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions
             if (!Config.ProcessorFieldDefinitions.GetXmlRecFieldDef(child, out fieldDef))
                 return new UndefinedRecord(child);
 
-            if (fieldDef.FieldDefType != FieldDef.eFieldDefType.RT)
+            if (fieldDef.FieldDefType != FieldDef.eFieldDefType.Record)
                 return new UndefinedRecord(child);
 
             return new RecordElementMrt(child, fieldDef, Config, this);

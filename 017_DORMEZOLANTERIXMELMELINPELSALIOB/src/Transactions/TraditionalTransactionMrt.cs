@@ -195,6 +195,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions
 			}
 		}
 		[XmlIgnore]
+		public ConformanceTestingOptions TestingOptions { get; set; } = new ConformanceTestingOptions();
+
+		[XmlIgnore]
 		public MrtConfig Config
 		{
 			get;
@@ -241,6 +244,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions
 			get { return new ResultListFormatterMrt(); }
 		}
 
+		public Library.Enumerations.eOverallResult OverallResultThisOnly
+		{
+			get { return Library.Classes.ResultMapper.MapToOverallResult(this.Results); }
+		}
+
 		public override IStandardInfo StandardUnderTest
 		{
 			get
@@ -280,7 +288,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions
 			// is excluded; the TOT record-count test always runs.
 			if (
 				!this.TestingOptions.ShouldExcludeTestLevel(
-					Enumerations.eLevel.Level2))
+					Library.Enumerations.eLevel.L2))
 			{
 				txTester.AddTestDependPresenceReq(this);
 				txTester.AddTestDependPresenceOpt(this);

@@ -7,20 +7,17 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Extensions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML.Schema.CommonSchemaInfoElements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.ExtendedData;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.RecordDefinitions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records;
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions
 {
@@ -133,7 +130,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions
         {
             var testDesignator = TestNameFormat("ElementUndefined");
             // Reported as an error that carries the element's absolute XPath.
-            Results.Add( new Result(eLevel.Element, testDesignator, eResult.Error, $"Element with path <{RootNode.GetAbsoluteXPath()}> is not defined by the MRT files."));
+            Results.Add( new Result(eLevel.L1, testDesignator, eResult.Error, $"Element with path <{RootNode.GetAbsoluteXPath()}> is not defined by the MRT files."));
         }
 
 

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
             FieldName = "CBEFF Product Identifier";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.Dependant;
+            SpecialType = eSpecial.None;
         }
 
         public CBEFFProductIdentifier(byte[] data, ulong index)
@@ -44,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
         private Result Value()
         {
             // Always adds an opaque result regardless of the bytes read.
-            return Library.AssertTest.Opaque(eLevel.Type1, "Assertion 4: Value", "");
+            return Library.AssertTest.Opaque(eLevel.L1, "Assertion 4: Value", "");
         }
         #endregion
     }

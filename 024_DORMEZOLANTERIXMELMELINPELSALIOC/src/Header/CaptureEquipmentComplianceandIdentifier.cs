@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
             FieldName = "Capture Equipment Compliance and Identifier";
             MinLength = 2;
             MaxLength = 2;
-			SpecialType = eSpecial.Count;
+			SpecialType = eSpecial.None;
         }
 		
         public CaptureEquipmentComplianceandIdentifier(Byte[] data, UInt64 index) : this()
@@ -65,7 +65,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
 		{
 			return AssertTest.InclusiveRange
 			(
-				eLevel.ERROR,						//Level
+				eLevel.L1,						//Level
 				"PIV Profile Valid Value Range",	//Message Prefix
                 Data,								//Value
                 (UInt32)0x8001,                     //Inclusive Minimum
@@ -85,7 +85,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
 			
 			return AssertTest.Equal
 			(
-				eLevel.ERROR,			//Level
+				eLevel.L1,			//Level
 				message,				//Message Prefix
                 (UInt32)CaptureEquipmentCompliance,				//Value
                 8,                      //Specification Constraint
@@ -103,7 +103,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
 			
 			return AssertTest.GreaterThanEqual
 			(
-				eLevel.ERROR,			//Level
+				eLevel.L1,			//Level
 				message,				//Message Prefix
                 (UInt32)CaptureEquipmentID,				//Value
                 (UInt32)1,				//Inclusive Minimum

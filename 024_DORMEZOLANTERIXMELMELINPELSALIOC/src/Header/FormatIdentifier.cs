@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
             FieldName = "Format Identifier";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.Dependant;
+            SpecialType = eSpecial.None;
         }
 
         public FormatIdentifier(byte[] data, ulong index)
@@ -49,13 +49,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
         private Result Value()
         {
             byte[] FMR = new byte[] { 0x46, 0x4D, 0x52, 0x00 }; // FMR\0
-            return Library.AssertTest.Equal(eLevel.Type1, "Assertion 1: Value is Big Endian", Data, FMR);
+            return Library.AssertTest.Equal(eLevel.L1, "Assertion 1: Value is Big Endian", Data, FMR);
         }
 
         private Result NotLittleEndianValue()
         {
             byte[] FMR = new byte[] { 0x00, 0x52, 0x4D, 0x46 }; // \0RMF
-            return Library.AssertTest.NotEqual(eLevel.Type1, "Value is not Little Endian", Data, FMR);
+            return Library.AssertTest.NotEqual(eLevel.L1, "Value is not Little Endian", Data, FMR);
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
             FieldName = "Reserved";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.Dependant;
+            SpecialType = eSpecial.None;
         }
 
         public HeaderReserved(byte[] data, ulong index)
@@ -41,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
         /// </summary>
         private Result Value()
         {
-            return Library.AssertTest.Equal(eLevel.Type1, "Assertion 13: Valid Value", Data, 0u);
+            return Library.AssertTest.Equal(eLevel.L1, "Assertion 13: Valid Value", Data, 0u);
         }
         #endregion
     }

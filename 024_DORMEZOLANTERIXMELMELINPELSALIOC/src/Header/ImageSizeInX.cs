@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
             FieldName = "Image Size In X";
             MinLength = 2;
             MaxLength = 2;
-			SpecialType = eSpecial.Count;
+			SpecialType = eSpecial.ImageWidth;
         }
 		
         public ImageSizeInX(Byte[] data, UInt64 index) : this()
@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
             // No range or value limit is enforced for this field. The result comes from
             // AssertTest.Opaque alone.
             return AssertTest.Opaque(
-                eLevel.ERROR,               //Result Level
+                eLevel.L1,               //Result Level
                 "Value",					//Message Prefix
 				""							//Message Suffix
             );

@@ -6,13 +6,16 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Header
 {
     /// <summary>
-    /// Shares all settings and checks with ImageSizeInX, including its field name and lengths; only
-    /// the type differs, so the header can hold both.
+    /// Shares the lengths and checks of ImageSizeInX; only the name and the special type differ.
     /// </summary>
     public class ImageSizeInY : ImageSizeInX
     {
         #region Constructor
-        public ImageSizeInY() : base() {}
+        public ImageSizeInY() : base()
+        {
+            FieldName = "Image Size In Y";
+            SpecialType = eSpecial.ImageHeight;
+        }
 
         public ImageSizeInY(byte[] data, ulong index)
             : this()

@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
             FieldName = "Number of Finger Views";
             MinLength = 1;
             MaxLength = 1;
-			SpecialType = eSpecial.SuccessiveFields;
+			SpecialType = eSpecial.NumberOfRepresentations;
         }
 		
         public NumberofFingerViews(Byte[] data, UInt64 index) : this()
@@ -53,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
 			// failure.
 			return AssertTest.Equal
 			(
-				eLevel.ERROR,				//Level
+				eLevel.L1,				//Level
 				message,					//Message Prefix
                 Data,						//Value
                 (UInt32)2,					//Specification Constraint

@@ -20,8 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
             FieldName = "Record Length";
             MinLength = 2;
             MaxLength = 2;
-			// Unlike the other fields here, this one uses no special type.
-			SpecialType = eSpecial.None;
+			SpecialType = eSpecial.RecordLength;
         }
 		
         public RecordLength(Byte[] data, UInt64 index) : this()
@@ -50,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
 			// Lengths 26 through 1574 inclusive pass.
 			return AssertTest.InclusiveRange
 			(
-				eLevel.ERROR,					//Level
+				eLevel.L1,					//Level
 				"Assertions 3.1 & 3.2: Value",	//Message Prefix
                 Data,							//Value
                 (UInt32)26,						//Inclusive Minimum

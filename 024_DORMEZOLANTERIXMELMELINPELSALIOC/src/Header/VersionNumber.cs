@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
             FieldName = "Version Number";
             MinLength = 4;
             MaxLength = 4;
-			SpecialType = eSpecial.Count;
+			SpecialType = eSpecial.None;
         }
 		
         public VersionNumber(Byte[] data, UInt64 index) : this()
@@ -55,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
 			Byte[] values = new Byte[]{0x20, 0x32, 0x30, 0x00};
 			return AssertTest.Equal
 			(
-				eLevel.ERROR,						//Level
+				eLevel.L1,						//Level
 				"Assertion 2: Value is Big Endian", //Message Prefix
                 Data,								//Value
 				values,								//Acceptable Values
@@ -73,7 +73,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
 			Byte[] values = new Byte[]{0x00, 0x30, 0x32, 0x20};
 			return AssertTest.NotEqual
 			(
-				eLevel.ERROR,						//Level
+				eLevel.L1,						//Level
 				"Value is not Little Endian",		//Message Prefix
                 Data,					//Value
 				values,						//Acceptable Values

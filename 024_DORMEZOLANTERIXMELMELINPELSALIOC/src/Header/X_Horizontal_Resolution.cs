@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
             FieldName = "X (horizontal) Resolution";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.Dependant;
+            SpecialType = eSpecial.None;
         }
 
         public X_Horizontal_Resolution(byte[] data, ulong index)
@@ -46,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
             string Assertion = String.Format("{0}: Valid Value", ANSI_INCITS_378.GetPIVFormattedAssertion(22));
             // 197 fits in the low byte, so the expected big-endian bytes are 00 C5, which is what
             // AutoFix writes.
-            return Library.AssertTest.Equal(eLevel.Type1, Assertion, Data, 197u);
+            return Library.AssertTest.Equal(eLevel.L1, Assertion, Data, 197u);
         }
         #endregion
 

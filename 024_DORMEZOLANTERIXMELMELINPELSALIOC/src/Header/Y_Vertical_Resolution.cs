@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
             FieldName = "Y (vertical) Resolution";
             MinLength = 2;
             MaxLength = 2;
-			SpecialType = eSpecial.Count;
+			SpecialType = eSpecial.None;
         }
 		
         public Y_Vertical_Resolution(Byte[] data, UInt64 index) : this()
@@ -53,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
 			// failure.
 			return AssertTest.Equal
 			(
-				eLevel.ERROR,			//Level
+				eLevel.L1,			//Level
 				message,				//Message Prefix
                 Data,					//Value
                 (UInt32)197,            //Specification Constraint

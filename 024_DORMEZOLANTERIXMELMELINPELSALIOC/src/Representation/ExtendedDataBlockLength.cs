@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
             FieldName = "Extended Data Block Length";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.Dependant;
+            SpecialType = eSpecial.ExtendedDataAreaLength;
         }
 
         public ExtendedDataBlockLength(byte[] data, ulong index)
@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
         private Result Value()
         {
             string Assertion = String.Format("{0}: Value", ANSI_INCITS_378.GetPIVFormattedAssertion(36));
-            return Library.AssertTest.Equal(eLevel.Type1, Assertion, Data, 0x0000u);
+            return Library.AssertTest.Equal(eLevel.L1, Assertion, Data, 0x0000u);
         }
 
     }

@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
             FieldName = "Finger Position";
             MinLength = 1;
             MaxLength = 1;
-			SpecialType = eSpecial.Count;
+			SpecialType = eSpecial.None;
         }
 		
         public FingerPosition(Byte[] data, UInt64 index) : this()
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
 		{
 			return AssertTest.InclusiveRange
 			(
-				eLevel.ERROR,					//Level
+				eLevel.L1,					//Level
 				"Assertion 14: Value",			//Message Prefix
                 Data,							//Value
 				(UInt32)0,						//Inclusive Minimum

@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
             FieldName = "Finger Quality";
             MinLength = 1;
             MaxLength = 1;
-			SpecialType = eSpecial.Count;
+			SpecialType = eSpecial.None;
         }
 		
         public FingerQuality(Byte[] data, UInt64 index) : this()
@@ -54,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
 			UInt32[] values = new UInt32[]{20, 40, 60, 80, 100, 254, 255};
             return AssertTest.MemberOf
             (
-                eLevel.ERROR,				//Level
+                eLevel.L1,				//Level
                 message,					//Message Prefix
                 Data,						//Value
                 values,						//Acceptable Values

@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
             FieldName = "Minutia Angle";
             MinLength = 1;
             MaxLength = 1;
-			SpecialType = eSpecial.Count;
+			SpecialType = eSpecial.None;
         }
 		
         public MinutiaAngle(Byte[] data, UInt64 index) : this()
@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
 			// Accepts 0 through 179 inclusive. Anything from 180 upward fails.
 			return AssertTest.InclusiveRange
 			(
-				eLevel.ERROR,				//Level
+				eLevel.L1,				//Level
 				"Assertion 23: Value",		//Message Prefix
                 Data,						//Value
 				(UInt32)0,					//Inclusive Minimum

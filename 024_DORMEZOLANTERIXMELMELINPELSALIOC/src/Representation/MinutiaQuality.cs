@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
             FieldName = "Minutia Quality";
             MinLength = 1;
             MaxLength = 1;
-			SpecialType = eSpecial.Count;
+			SpecialType = eSpecial.None;
         }
 		
         public MinutiaQuality(Byte[] data, UInt64 index) : this()
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
 			// level.
 			return AssertTest.InclusiveRange
 			(
-				eLevel.ERROR,				//Level
+				eLevel.L1,				//Level
 				"Assertion 24: Value",		//Message Prefix
                 Data,						//Value
 				(UInt32)0,					//Inclusive Minimum

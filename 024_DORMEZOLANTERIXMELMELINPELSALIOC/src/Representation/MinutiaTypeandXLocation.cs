@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
             FieldName = "Minutia Type and X Location";
             MinLength = 2;
             MaxLength = 2;
-			SpecialType = eSpecial.Count;
+			SpecialType = eSpecial.None;
         }
 		
         public MinutiaTypeandXLocation(Byte[] data, UInt64 index) : this()
@@ -62,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
 		{
 			return AssertTest.InclusiveRange
 			(
-				eLevel.ERROR,					//Level
+				eLevel.L1,					//Level
 				"Assertion 19: Minutia Type Value",			//Message Prefix
                 MinutiaType,							//Value
 				(UInt32)0,						//Inclusive Minimum

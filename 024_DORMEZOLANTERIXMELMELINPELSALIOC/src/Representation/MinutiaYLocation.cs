@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
             FieldName = "Minutia Y Location";
             MinLength = 2;
             MaxLength = 2;
-			SpecialType = eSpecial.Count;
+			SpecialType = eSpecial.None;
         }
 		
         public MinutiaYLocation(Byte[] data, UInt64 index) : this()
@@ -65,7 +65,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
 		{
 			return AssertTest.Equal
 			(
-				eLevel.ERROR,				//Level
+				eLevel.L1,				//Level
 				"Reserved Value",			//Message Prefix
                 Reserved,					//Value
 				(UInt32)0,					//Specification Constraint

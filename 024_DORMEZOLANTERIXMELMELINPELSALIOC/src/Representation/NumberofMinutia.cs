@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
             FieldName = "Number of Minutia";
             MinLength = 1;
             MaxLength = 1;
-			SpecialType = eSpecial.Count;
+			SpecialType = eSpecial.None;
         }
 		
         public NumberofMinutia(Byte[] data, UInt64 index) : this()
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
 			// Counts 0 through 128 inclusive pass. A count of zero is accepted.
 			return AssertTest.InclusiveRange
 			(
-				eLevel.ERROR,				//Level
+				eLevel.L1,				//Level
 				message,					//Message Prefix
                 Data,						//Value
 				(UInt32)0,					//Inclusive Minimum
@@ -69,9 +69,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
 		/// </summary>
 		public override void GetTemplate()
 		{
-			// Builds a two-byte array whose second byte is 1.
-			Byte[] data = new Byte[2];
-			data[1] = 1;
+			// One byte, like the field, holding 1.
+			Byte[] data = new Byte[1];
+			data[0] = 1;
 			
 			Data = data;
 		}

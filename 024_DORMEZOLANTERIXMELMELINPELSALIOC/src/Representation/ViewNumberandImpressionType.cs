@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
             FieldName = "View Number and Impression Type";
             MinLength = 1;
             MaxLength = 1;
-			SpecialType = eSpecial.Count;
+			SpecialType = eSpecial.None;
         }
 		
         public ViewNumberandImpressionType(Byte[] data, UInt64 index) : this()
@@ -67,7 +67,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
 			
 			return AssertTest.Equal
 			(
-				eLevel.ERROR,				//Level
+				eLevel.L1,				//Level
 				message,					//Message Prefix
 				(UInt32)ViewNumber,			//Value
 				(UInt32)0x0,				//Specification Constraint
@@ -85,7 +85,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Rep
 			UInt32[] values = new UInt32[]{0, 2};
 			return AssertTest.MemberOf
 			(
-				eLevel.ERROR,				//Level
+				eLevel.L1,				//Level
 				message,					//Message Prefix
 				ImpressionType,				//Value
 				values,						//Acceptable Values

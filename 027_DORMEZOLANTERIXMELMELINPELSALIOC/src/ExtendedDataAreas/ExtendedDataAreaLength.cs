@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             FieldName = "Extended Data Area Length";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.RESERVED_P_SIGNED_NUMBER;
+            SpecialType = eSpecial.ExtendedDataAreaLength;
         }
 
         public ExtendedDataAreaLength(byte[] data, ulong index)
@@ -47,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
         {
             string assert = ISO_IEC_19794_2.GetFormattedAssertion("26") + " - Value Within Range";
             // Needs to be at least 4 to fit with the 2 bytes of type and length.
-            return (AssertTest.InclusiveRange(eLevel.ERROR, assert, Data, (UInt32)4, (UInt32)65535, true));
+            return (AssertTest.InclusiveRange(eLevel.L1, assert, Data, (UInt32)4, (UInt32)65535, true));
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             FieldName = "Extended Data Area Type Code";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.RESERVED_P_FIELD_ID_NUMBER;
+            SpecialType = eSpecial.None;
         }
 
         public ExtendedDataAreaTypeCode(byte[] data, ulong index)
@@ -72,11 +72,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             if (NumericValue != 0 && (NumericValue >= 0x0004 && NumericValue <= 0x0100) == false)
             {
                 // Allowed ranges are the defined types 1 to 3 and values from 0x0101 upward.
-                return AssertTest.InclusiveTwoRanges(eLevel.ERROR, assert, Data, 0x0001, 0x0003, 0x0101, 0xFFFF);
+                return AssertTest.InclusiveTwoRanges(eLevel.L1, assert, Data, 0x0001, 0x0003, 0x0101, 0xFFFF);
             }
             else
             {
-                return new Result(eLevel.ERROR, assert, eResult.NOTE, (string)($"Value {NumericValue} is reserved."));
+                return new Result(eLevel.L1, assert, eResult.Message, (string)($"Value {NumericValue} is reserved."));
             }
         }
     }

@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Opaque.Fields
             MinLength = 0;
             // 65535 is the largest value a 16-bit unsigned length can hold.
             MaxLength = 65535;
-            SpecialType = eSpecial.OPAQUE;
+            SpecialType = eSpecial.None;
         }
         public Opaque(byte[] data, ulong index, ulong length) :
             this()
@@ -43,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Opaque.Fields
             Result testResult = null;
             // Reports the value at INFO level rather than checking it, since the block's content
             // is unconstrained.
-            testResult = AssertTest.Opaque(eLevel.INFO, "Value", "");
+            testResult = AssertTest.Opaque(eLevel.L1, "Value", "");
 
             return testResult;
         }

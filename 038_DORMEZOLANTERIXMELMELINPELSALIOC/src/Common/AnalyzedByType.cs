@@ -40,17 +40,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
         {
             if (String.IsNullOrEmpty(Value))
             {
-                Results.Add(new Result(eLevel.SHALL,
+                Results.Add(new Result(eLevel.L1,
                     "Quality Check Plan R-117 - AnalyzedBy cannot be null or zero-length string, and must contain text.",
-                    eResult.FAIL,
+                    eResult.Error,
                     "")
                 );
                 return;
             }
 
-            Results.Add(new Result(eLevel.SHALL,
+            Results.Add(new Result(eLevel.L1,
                 "Quality Check Plan R-117 - AnalyzedBy cannot be null or zero-length string, and must contain text.",
-                eResult.OK,
+                eResult.Ok,
                 "")
             );
         }

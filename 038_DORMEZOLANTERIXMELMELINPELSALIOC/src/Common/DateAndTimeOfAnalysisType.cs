@@ -46,18 +46,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             if (!DateTimeUtils.IsUTCRegexCheck(Value))
             {
                 Results.Add(new Result(
-                    eLevel.SHALL,
+                    eLevel.L1,
                     "Quality Check Plan R-308 - If present, the DateAndTimeOfAnalysis field shall encode the date and time of data analysis in UTC.",
-                    eResult.FAIL,
+                    eResult.Error,
                     "DateAndTimeOfAnalysis was not in UTC format."
                 ));
                 return;
             }
 
             Results.Add(new Result(
-                eLevel.SHALL,
+                eLevel.L1,
                 "Quality Check Plan R-308 - If present, the DateAndTimeOfAnalysis field shall encode the date and time of data analysis in UTC.",
-                eResult.OK,
+                eResult.Ok,
                 ""
             ));
         }
@@ -71,18 +71,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             if (!DateTimeUtils.IsValidDateTimeNoFormat(Value))
             {
                 Results.Add(new Result(
-                    eLevel.SHALL,
+                    eLevel.L1,
                     "Is DateTime a Valid DateTime?",
-                    eResult.FAIL,
+                    eResult.Error,
                     ""
                 ));
                 return;
             }
 
             Results.Add(new Result(
-                eLevel.SHALL,
+                eLevel.L1,
                 "Is DateTime a Valid DateTime?",
-                eResult.OK,
+                eResult.Ok,
                 ""
             ));
         }

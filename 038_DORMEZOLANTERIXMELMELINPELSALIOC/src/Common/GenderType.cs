@@ -43,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 "Other",
                 "Unknown"};
 
-            Result r = AssertTest.MemberOf(eLevel.SHALL,
+            Result r = AssertTest.MemberOf(eLevel.L1,
                 "Test Number - Is Value Present EQ Allowed Value?",
                 RootNode.Value,
                 ALLOWED_VALUES);

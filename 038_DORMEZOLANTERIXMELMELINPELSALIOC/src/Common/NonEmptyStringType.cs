@@ -44,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             int XMLLength = (int)RootNode.Value.Length;
             // Empty content such as <x/> or <x></x> gives length 0 and fails this check at class
             // level.
-            return AssertTest.GreaterThanEqual(eLevel.CLASS, "Is Length Greater or Equal to 1?", XMLLength, 1);
+            return AssertTest.GreaterThanEqual(eLevel.L2, "Is Length Greater or Equal to 1?", XMLLength, 1);
         }
 
         public static Xml_Information Info = new Xml_Information(nameof(NonEmptyStringType), Xml_Namespace.DNADataRecord_ed3);

@@ -80,6 +80,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes
             return hashCode;
         }
 
+        /// <summary>
+        /// The result line as an HTML list item, its text HTML-encoded.
+        /// </summary>
+        public string ToHtml()
+        {
+            return "<li>" + System.Net.WebUtility.HtmlEncode(ToString()) + "</li>";
+        }
+
         public override string ToString()
         {
             // Placeholder {4} (the message) appears only when a message exists. The symbol wraps

@@ -1,7 +1,6 @@
 using System;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Extensions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using System.CodeDom;
 

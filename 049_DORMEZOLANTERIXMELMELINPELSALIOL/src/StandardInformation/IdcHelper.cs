@@ -1,3 +1,4 @@
+using eIDCTypes = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11Helpers.IdcHelper.eIDCTypes;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation
 {
     using System.Collections.Generic;
@@ -8,67 +9,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation
     /// </summary>
     public static class IdcHelper
     {
-        /// <summary>
-        /// An enumeration of the imaged data collector values.
-        /// </summary>
-        public enum eIDCTypes
-        {
-            /// <summary>
-            /// Fingerprint.
-            /// </summary>
-            Finger,
-
-            /// <summary>
-            /// Friction Ridge Image.
-            /// </summary>
-            FrictionRidgeType,
-
-            /// <summary>
-            /// Iris.
-            /// </summary>
-            Iris,
-
-            /// <summary>
-            /// Scar.
-            /// </summary>
-            Scar,
-
-            /// <summary>
-            /// Mark.
-            /// </summary>
-            Mark,
-
-            /// <summary>
-            /// Minutiae Image.
-            /// </summary>
-            Minutiae,
-
-            /// <summary>
-            /// Tattoo.
-            /// </summary>
-            Tattoo,
-
-            /// <summary>
-            /// Face.
-            /// </summary>
-            Face,
-
-            /// <summary>
-            /// Palm.
-            /// </summary>
-            Palm,
-
-            /// <summary>
-            /// Plantar.
-            /// </summary>
-            Plantar,
-
-            /// <summary>
-            /// Other.
-            /// </summary>
-            Other
-        }
-
         /// <summary>
         /// Gets the enumeration type from the string.
         /// </summary>

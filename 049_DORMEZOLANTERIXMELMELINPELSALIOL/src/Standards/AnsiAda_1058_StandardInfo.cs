@@ -8,6 +8,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Standards
     /// </summary>
     public class AnsiAda_1058_StandardInfo : IStandardInfo
     {
+        public string Description
+        {
+            get { return @"ANSI/ADA Standard for Forensic Dental Data Set"; }
+        }
+
         public string StandardDocumentName
         {
             get

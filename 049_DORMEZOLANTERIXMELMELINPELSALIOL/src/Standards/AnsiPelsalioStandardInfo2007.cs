@@ -8,6 +8,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Standards
     /// </summary>
     public class AnsiPelsalioStandardInfo2007 : IStandardInfo
     {
+        public virtual string Description
+        {
+            get { return @"American National Standard for Information Systems — Data Format for the Interchange of Fingerprint, Facial & Other Biometric Information — Part 1"; }
+        }
+
         public virtual string StandardTitle
         {
             get { return "ANSI/PELSALIO-MELMELIN 1-2007"; }

@@ -9,6 +9,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Standards
     /// </summary>
     public class AnsiPelsalioStandardInfo2011 : IStandardInfo
     {
+        public virtual string Description
+        {
+            get { return @"American National Standard for Information Systems — Data Format for the Interchange of Fingerprint, Facial & Other Biometric Information"; }
+        }
+
         /// <summary>
         /// Virtual, so a derived edition can override it. The title is the short designation, not
         /// the long title quoted in the summary.

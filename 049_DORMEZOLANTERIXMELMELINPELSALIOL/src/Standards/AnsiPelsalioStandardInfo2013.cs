@@ -9,6 +9,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Standards
     /// </summary>
     public class AnsiPelsalioStandardInfo2013 : IStandardInfo
     {
+        public virtual string Description
+        {
+            get { return @"American National Standard for Information Systems — Data Format for the Interchange of Fingerprint, Facial & Other Biometric Information"; }
+        }
+
         /// <summary>
         /// Not virtual and not derived from the 2011 class, so the 2013 update is a separate type
         /// rather than an override of 2011.

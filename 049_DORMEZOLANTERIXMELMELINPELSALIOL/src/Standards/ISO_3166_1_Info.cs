@@ -4,6 +4,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Standards
 {
     public class ISO_3166_1_Info : IStandardInfo
     {
+        public string Description
+        {
+            get { return @"Codes for the representation of names of countries and their subdivisions — Part 1: Country codes"; }
+        }
+
         public string StandardTitle
         {
             get

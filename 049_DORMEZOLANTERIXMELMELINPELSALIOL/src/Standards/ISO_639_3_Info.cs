@@ -8,6 +8,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Standards
     /// </summary>
     public class ISO_639_3_Info : IStandardInfo
     {
+        public string Description
+        {
+            get { return @"Codes for the representation of names of languages — Part 3: Alpha-3 code for comprehensive coverage of languages"; }
+        }
+
         public string StandardTitle
         {
             get

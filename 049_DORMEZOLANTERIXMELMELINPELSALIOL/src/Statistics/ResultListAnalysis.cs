@@ -7,7 +7,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Statistics
 {
     public static class ResultListAnalysis
     {
-        public static int GetCountOfResultType(List<Result> results, eResult resultType)
+        public static int GetCountOfResultType(this List<Result> results, eResult resultType)
         {
             var returnResults = results.Where(result => result.Results == resultType).ToList();
             return returnResults.Count;

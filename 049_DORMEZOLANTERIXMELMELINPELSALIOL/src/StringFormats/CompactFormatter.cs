@@ -82,7 +82,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats
 			{
 				eOverallResult.Pass => "✓",
 				eOverallResult.Fail => "✗",
-				eOverallResult.NotChecked => "○",
+				eOverallResult.None => "○",
 				_ => string.Empty
 			};
 		}
@@ -105,7 +105,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats
 
 			// Pass and message results are dropped, so a list with only those gives an empty
 			// string rather than a header with nothing under it.
-			var issues = results.Where(r => r.Results == eResult.Error || r.Results == eResult.Warn || r.Results == eResult.Critical).ToList();
+			var issues = results.Where(r => r.Results == eResult.Error || r.Results == eResult.Warning || r.Results == eResult.Critical).ToList();
 			if (issues.Count == 0)
 				return string.Empty;
 
@@ -159,7 +159,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats
 			var sb = new StringBuilder();
 			var branch = isLast ? TreeLast : TreeBranch;
 			// Critical uses two crosses so it stands apart from a plain error at the same indent.
-			var symbol = result switch { eResult.Pass => "✓", eResult.Message => "ℹ", eResult.Warn => "⚠", eResult.Error => "✗", eResult.Critical => "✗✗", _ => string.Empty };
+			var symbol = result switch { eResult.Ok => "✓", eResult.Message => "ℹ", eResult.Warning => "⚠", eResult.Error => "✗", eResult.Critical => "✗✗", _ => string.Empty };
 
 			sb.AppendLine($"{indent}{branch}{symbol} {testName}");
 
@@ -203,7 +203,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats
 			{
 				eOverallResult.Pass => "✓",
 				eOverallResult.Fail => "✗",
-				eOverallResult.NotChecked => "○",
+				eOverallResult.None => "○",
 				_ => string.Empty
 			};
 		}

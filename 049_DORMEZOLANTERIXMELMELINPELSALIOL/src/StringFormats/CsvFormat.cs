@@ -13,7 +13,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats
         /* This is a helper method, to produce comma separated value (CSV) lists from string lists, ex:
                  * In: {"one", "two", "three"}
                  * Out: "one, two, three" */
-        public static string GetCsvFromList<T>(List<T> strList, bool spacePad = true)
+        public static string GetCsvFromList<T>(this List<T> strList, bool spacePad = true)
         {
             if (strList == null || strList.Count == 0)
             {
@@ -31,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats
             return strCsv.Remove(strCsv.LastIndexOf(',')); // remove the extra comma/dash/whatever separator that was tacked on at the end
         }
 
-        public static string GetCsvFromList<T>(List<T> strList, char separator, bool spacePad = true)
+        public static string GetCsvFromList<T>(this List<T> strList, char separator, bool spacePad = true)
         {
             if (strList == null || strList.Count == 0)
             {
@@ -47,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats
             return strCsv.Remove(strCsv.LastIndexOf(separator)); // remove the extra comma/dash/whatever separator that was tacked on at the end
         }
 
-        public static string GetCsvFromList<T>(List<T> strList, string separator, bool spacePad = true)
+        public static string GetCsvFromList<T>(this List<T> strList, string separator, bool spacePad = true)
         {
             if (strList == null || strList.Count == 0)
             {

@@ -31,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats
         /// pattern with top-level alternation binds the anchors to its first and last branches
         /// only.
         /// </summary>
-        public static bool IsExactMatch(string val, string regExStr)
+        public static bool IsExactMatch(this string val, string regExStr)
         {
             var strReg = new StringBuilder(@"^");
             strReg.Append(regExStr);
@@ -41,14 +41,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats
             return rgx.IsMatch(val);
         }
 
-        public static bool IsExactMatchList(string val, string regExStr, string listSeparator, bool allowWhiteSpace = true)
+        public static bool IsExactMatchList(this string val, string regExStr, string listSeparator, bool allowWhiteSpace = true)
         {
             var strList = FormatAsList(regExStr, listSeparator, allowWhiteSpace);
             return IsExactMatch(val, strList);
         }
 
 
-        public static bool IsExactMatchList(string val, string regExStr, char listSeparator, bool allowWhiteSpace = true)
+        public static bool IsExactMatchList(this string val, string regExStr, char listSeparator, bool allowWhiteSpace = true)
         {
             var strList = FormatAsList(regExStr, listSeparator, allowWhiteSpace);
             return IsExactMatch(val, strList);

@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats {
         /// <param name="append">Boolean to determine whether or not to add the lines to the end of the message.</param>
         /// <param name="count">The number of new lines to add.  To overrule, set out count to zero.  Defaulted to one.</param>
         /// <param name="skipIfEmpty">Skip the string if the message is either <see langword="null"/> or <see langword="empty"/>.  Defaulted to true.</param>
-        public static void AddNewLines(System.Text.StringBuilder sb, string message, bool prepend, bool append, uint count = 1, bool skipIfEmpty = true) {
+        public static void AddNewLines(this System.Text.StringBuilder sb, string message, bool prepend = true, bool append = true, uint count = 1, bool skipIfEmpty = true) {
             // A null or empty message still gets newlines when skipIfEmpty is false.
             if (string.IsNullOrEmpty(message) && skipIfEmpty) { return; }
             System.Text.StringBuilder newLine = new System.Text.StringBuilder(message);
@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats {
         /// </summary>
         /// <param name="sb">StringBuilder to add newlines to.</param>
         /// <param name="message">Text to add newlines to.  Can be <see langword="empty"/>.</param>
-        public static void AppendDoubleNewLine(System.Text.StringBuilder sb, string message) {
+        public static void AppendDoubleNewLine(this System.Text.StringBuilder sb, string message) {
             AddNewLines(sb, message, false, true, 2, true);
         }//end AppendDoubleNewLine
 
@@ -44,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats {
         /// Add a newline only if the string doesn't already end with one.
         /// </summary>
         /// <param name="sb">String to check and append/prepend.</param>
-        public static void AppendLineNoDuplicate(System.Text.StringBuilder sb) {
+        public static void AppendLineNoDuplicate(this System.Text.StringBuilder sb) {
             // ToString copies the whole builder on every call, so the cost grows with its length.
             // An empty builder does not end with a newline, so it gets one.
             if (!sb.ToString().EndsWith(System.Environment.NewLine)) {
@@ -58,7 +58,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats {
         /// </summary>
         /// <param name="sb">String to check and append/prepend.</param>
         /// <param name="toAppend">String to append.</param>
-        public static void AppendLineUnlessEmpty(System.Text.StringBuilder sb, string toAppend) {
+        public static void AppendLineUnlessEmpty(this System.Text.StringBuilder sb, string toAppend) {
             if (string.IsNullOrEmpty(toAppend)) { return; }
             sb.AppendLine(toAppend);
         }//end AppendLineUnlessEmpty
@@ -67,7 +67,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats {
         /// <summary>
         /// Append a line as appropriate
         /// </summary>
-        public static void AppendLinesNoDuplicate(System.Text.StringBuilder sb, string message, bool before = true, bool after = true) {
+        public static void AppendLinesNoDuplicate(this System.Text.StringBuilder sb, string message, bool before = true, bool after = true) {
             if (before) {
                 // Only the leading newline is deduplicated; the trailing one below is always added
                 // when after is true.
@@ -88,7 +88,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats {
         /// <param name="sb">String to check and append/prepend.</param>
         /// <param name="message">Text to add newlines to.  Can be <see langword="empty"/>.</param>
 
-        public static void PrependDoubleNewLine(System.Text.StringBuilder sb, string message) {
+        public static void PrependDoubleNewLine(this System.Text.StringBuilder sb, string message) {
             AddNewLines(sb, message, true, false, 2, true);
         }//end PrependDoubleNewLine
 
@@ -98,7 +98,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats {
         /// </summary>
         /// <param name="sourceString">The original string.</param>
         /// <param name="removeString">The substring to remove.</param>
-        public static string RemoveFirstOccurrence(string sourceString, string removeString) {
+        public static string RemoveFirstOccurrence(this string sourceString, string removeString) {
             // Ordinal comparison matches exact characters with no culture rules. Null for either
             // argument makes this throw.
             int index = sourceString.IndexOf(removeString, StringComparison.Ordinal);
@@ -120,7 +120,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats {
         /// <param name="separator">The <see cref="char"/> to split on.</param>
         /// <param name="trim">If <see langword="true"/>, will trim each item of the return list.  Defaulted to true.</param>
         /// <returns>True on success, false on failure.  Will fail if no lines are returned.</returns>
-        public static bool TrySplitString(string stringToSplit, out List<string> returnStrings, string separator, bool trim = true) {
+        public static bool TrySplitString(this string stringToSplit, out List<string> returnStrings, string separator = ",", bool trim = true) {
             returnStrings = null;
             // returnStrings stays null on this false path but is a list, possibly empty, on the
             // later false path.

@@ -137,7 +137,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
             {
                 // Message wording depends on how many values are combined: one value reads as
                 // single, several read as any or all.
-                eCondType type = _theFirstVcs.Count > 1 ? (_passIfAnyValid ? eCondType.AnyPass : eCondType.AllPass) : eCondType.Single;
+                eCondType type = _theFirstVcs.Count > 1 ? (_passIfAnyValid ? eCondType.Any : eCondType.All) : eCondType.Single;
                 return new ConditionalMessage(type, _negate);
             }
         }
@@ -207,6 +207,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                     return _negate;
                 }
                 bool equal = false;
+                // Both sides compare as numbers unless either reads as a string.
+                var valueType = new ValueSetCompareInfo(_theFirstVcs.Select(x => x.GetValueString()).ToList(),
+                    new List<string> { _secondVc.GetValueString() }, true).CompareAsStrings ? eValueType.String : eValueType.Decimal;
 
                 if (_equalToPasses)
                 {
@@ -214,8 +217,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                     // negated below by inverting each result.
                     var equalTest = new Equals(_secondVc.GetValueString(), _negate);
                     equal = _passIfAnyValid ?
-                            _theFirstVcs.ToList().Any(x => equalTest.ValidValue(string.Empty, x.GetValueString()).Results == eResult.Valid) :
-                            _theFirstVcs.ToList().All(x => equalTest.ValidValue(string.Empty, x.GetValueString()).Results == eResult.Valid);
+                            _theFirstVcs.ToList().Any(x => equalTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok) :
+                            _theFirstVcs.ToList().All(x => equalTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok);
 
                 }
                 // Falls through to the ordering test only when the equality test did not pass; a
@@ -230,11 +233,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                         // to fail LessThan.
                         equal = _negate
                                     ? _passIfAnyValid
-                                          ? _theFirstVcs.ToList().Any(x => !(lessThanTest.ValidValue(string.Empty, x.GetValueString()).Results == eResult.Valid))
-                                          : _theFirstVcs.ToList().All(x => !(lessThanTest.ValidValue(string.Empty, x.GetValueString()).Results == eResult.Valid))
+                                          ? _theFirstVcs.ToList().Any(x => !(lessThanTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok))
+                                          : _theFirstVcs.ToList().All(x => !(lessThanTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok))
                                           : _passIfAnyValid
-                                                ? _theFirstVcs.ToList().Any(x => lessThanTest.ValidValue(string.Empty, x.GetValueString()).Results == eResult.Valid)
-                                                : _theFirstVcs.ToList().All(x => lessThanTest.ValidValue(string.Empty, x.GetValueString()).Results == eResult.Valid);
+                                                ? _theFirstVcs.ToList().Any(x => lessThanTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok)
+                                                : _theFirstVcs.ToList().All(x => lessThanTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok);
                     }
                     else
                     {
@@ -242,11 +245,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                         var greaterThanTest = new GreaterThan(_secondVc.GetValueString());
                         equal = _negate ?
                                    _passIfAnyValid ?
-                                                          _theFirstVcs.ToList().Any(x => !(greaterThanTest.ValidValue(string.Empty, x.GetValueString()).Results == eResult.Valid)) :
-                                                          _theFirstVcs.ToList().All(x => !(greaterThanTest.ValidValue(string.Empty, x.GetValueString()).Results == eResult.Valid)) :
+                                                          _theFirstVcs.ToList().Any(x => !(greaterThanTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok)) :
+                                                          _theFirstVcs.ToList().All(x => !(greaterThanTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok)) :
                                     _passIfAnyValid ?
-                                                            _theFirstVcs.ToList().Any(x => greaterThanTest.ValidValue(string.Empty, x.GetValueString()).Results == eResult.Valid) :
-                                                            _theFirstVcs.ToList().All(x => greaterThanTest.ValidValue(string.Empty, x.GetValueString()).Results == eResult.Valid);
+                                                            _theFirstVcs.ToList().Any(x => greaterThanTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok) :
+                                                            _theFirstVcs.ToList().All(x => greaterThanTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok);
                     }
 
                 }

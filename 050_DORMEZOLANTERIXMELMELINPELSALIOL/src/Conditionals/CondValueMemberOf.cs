@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
             get
             {
                 eCondType type = _theVcList.Count > 1 ?
-                                                          (_passIfAnyMemberOf ? eCondType.AnyPass : eCondType.AllPass) :
+                                                          (_passIfAnyMemberOf ? eCondType.Any : eCondType.All) :
                                                           eCondType.Single;
                 return new ConditionalMessage(type, _negate);
             }
@@ -115,9 +115,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                 // Negation is handled inside MemberOf, so the results are combined here without
                 // inversion.
                 var memberOfTest = new MemberOf(_validStringList, _negate);
+                // Values and members compare as numbers unless either side reads as a string.
+                var valueType = new ValueSetCompareInfo(_theVcList.Select(vc => vc.GetValueString()).ToList(), _validStringList, true)
+                    .CompareAsStrings ? eValueType.String : eValueType.Decimal;
                 status = _passIfAnyMemberOf
-                             ? _theVcList.ToList().Any(vc => memberOfTest.ValidValue(string.Empty, vc.GetValueString()).Results == eResult.Valid)
-                             : _theVcList.ToList().All(vc => memberOfTest.ValidValue(string.Empty, vc.GetValueString()).Results == eResult.Valid);
+                             ? _theVcList.ToList().Any(vc => memberOfTest.ValidValue(string.Empty, vc.GetValueString(), valueType).Results == eResult.Ok)
+                             : _theVcList.ToList().All(vc => memberOfTest.ValidValue(string.Empty, vc.GetValueString(), valueType).Results == eResult.Ok);
                 return status;
 
             }

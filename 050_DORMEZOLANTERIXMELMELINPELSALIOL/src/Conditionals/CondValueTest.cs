@@ -106,7 +106,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                 List<string> vList = (_vcList != null && _vcList.ToList().Any()) ? _vcList.Select(vc => vc.GetValueString()).ToList() : new List<string>();
                 return new List<string>()
                        {   _vcList == null || ! _vcList.ToList().Any() ? String.Format(ConditionalMessage.StatementNotPresent, _defaultTestTitle)
-                           : String.Format(CondMessage.StatementDisplayValue, _defaultTestTitle, StringFormats.CsvFormat.GetCsvFromList(vList))
+                           : String.Format(CondMessage.StatementDisplayValue, _defaultTestTitle, Library.StringFormats.CsvFormat.GetCsvFromList(vList))
 
                        };
             }
@@ -124,10 +124,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                 // not every value is always tested.
                 bool retVal = _passIfAnyValid ?
                     _vcList.ToList()
-                        .Any(e => _valueTest.ValidValue(_defaultTestTitle, e.GetValueString(), e.ValueDescriptions.ValueConstraints.ValueType, "value").Results == Enumerations.eResult.Pass)
+                        .Any(e => _valueTest.ValidValue(_defaultTestTitle, e.GetValueString(), e.ValueDescriptions.ValueConstraints.ValueType, "value").Results == Library.Enumerations.eResult.Ok)
                     : //pass if all are valid;
                     _vcList.ToList()
-                        .All(e => _valueTest.ValidValue(_defaultTestTitle, e.GetValueString(), e.ValueDescriptions.ValueConstraints.ValueType, "value").Results == Enumerations.eResult.Pass);
+                        .All(e => _valueTest.ValidValue(_defaultTestTitle, e.GetValueString(), e.ValueDescriptions.ValueConstraints.ValueType, "value").Results == Library.Enumerations.eResult.Ok);
 
                 return retVal;
 

@@ -156,11 +156,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                 // value gets NONE.
                 if (_theFirstVcs.Count > 1)
                 {
-                    cond = _passIfAnyValid ? _ct.ANYZERO : _ct.ALLZERO;
+                    cond = _passIfAnyValid ? _ct.Any : _ct.All;
                 }
                 else
                 {
-                    cond = _ct.NONE;
+                    cond = _ct.Single;
                 }
                 return new ConditionalMessage(cond, _negate);
             }
@@ -259,15 +259,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                         // value must fail it.
                         result = _passIfAnyValid
                             ? !_negate
-                                ? _theFirstVcs.ToList().Any( e=> AssertTest.Equal(_lt.ERROR, string.Empty, e.GetValueString(),
-                                    _secondVc.GetValueString()).Results == _rt.Pass)
-                                : _theFirstVcs.ToList().Any(e => !(AssertTest.Equal(_lt.ERROR, string.Empty, e.GetValueString(),
-                                    _secondVc.GetValueString()).Results == _rt.Pass))
+                                ? _theFirstVcs.ToList().Any( e=> AssertTest.Equal(_lt.L2, string.Empty, e.GetValueString(),
+                                    _secondVc.GetValueString()).Results == _rt.Ok)
+                                : _theFirstVcs.ToList().Any(e => !(AssertTest.Equal(_lt.L2, string.Empty, e.GetValueString(),
+                                    _secondVc.GetValueString()).Results == _rt.Ok))
                             : !_negate
-                                ? _theFirstVcs.ToList().All(e => AssertTest.Equal(_lt.ERROR, string.Empty, e.GetValueString(),
-                                    _secondVc.GetValueString()).Results == _rt.Pass)
-                                : _theFirstVcs.ToList().All(e => !(AssertTest.Equal(_lt.ERROR, string.Empty, e.GetValueString(),
-                                    _secondVc.GetValueString()).Results == _rt.Pass));
+                                ? _theFirstVcs.ToList().All(e => AssertTest.Equal(_lt.L2, string.Empty, e.GetValueString(),
+                                    _secondVc.GetValueString()).Results == _rt.Ok)
+                                : _theFirstVcs.ToList().All(e => !(AssertTest.Equal(_lt.L2, string.Empty, e.GetValueString(),
+                                    _secondVc.GetValueString()).Results == _rt.Ok));
                     }
                     // The ordered test runs only when the equality step gave false, so an
                     // inclusive rule that matched on equality never reaches it. A compareType of 0
@@ -280,29 +280,29 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                         {
                             result = _passIfAnyValid
                                 ? !_negate
-                                    ? _theFirstVcs.ToList().Any(e => AssertTest.GreaterThan(_lt.ERROR, string.Empty,
-                                        e.GetValueString(), theVal).Results == _rt.Pass)
-                                    : _theFirstVcs.ToList().Any(e => !(AssertTest.GreaterThan(_lt.ERROR, string.Empty,
-                                        e.GetValueString(), theVal).Results == _rt.Pass))
+                                    ? _theFirstVcs.ToList().Any(e => AssertTest.GreaterThan(_lt.L2, string.Empty,
+                                        e.GetValueString(), theVal).Results == _rt.Ok)
+                                    : _theFirstVcs.ToList().Any(e => !(AssertTest.GreaterThan(_lt.L2, string.Empty,
+                                        e.GetValueString(), theVal).Results == _rt.Ok))
                                 : !_negate
-                                    ? _theFirstVcs.ToList().All(e => AssertTest.GreaterThan(_lt.ERROR, string.Empty,
-                                        e.GetValueString(), theVal).Results == _rt.Pass)
-                                    : _theFirstVcs.ToList().All(e => !(AssertTest.GreaterThan(_lt.ERROR, string.Empty,
-                                        e.GetValueString(), theVal).Results == _rt.Pass));
+                                    ? _theFirstVcs.ToList().All(e => AssertTest.GreaterThan(_lt.L2, string.Empty,
+                                        e.GetValueString(), theVal).Results == _rt.Ok)
+                                    : _theFirstVcs.ToList().All(e => !(AssertTest.GreaterThan(_lt.L2, string.Empty,
+                                        e.GetValueString(), theVal).Results == _rt.Ok));
                         }
                         else
                         {
                             result = _passIfAnyValid
                                 ? !_negate
-                                    ? _theFirstVcs.ToList().Any(e => AssertTest.LessThan(_lt.ERROR, string.Empty,
-                                        e.GetValueString(), theVal).Results == _rt.Pass)
-                                    : _theFirstVcs.ToList().Any(e => !(AssertTest.LessThan(_lt.ERROR, string.Empty,
-                                        e.GetValueString(), theVal).Results == _rt.Pass))
+                                    ? _theFirstVcs.ToList().Any(e => AssertTest.LessThan(_lt.L2, string.Empty,
+                                        e.GetValueString(), theVal).Results == _rt.Ok)
+                                    : _theFirstVcs.ToList().Any(e => !(AssertTest.LessThan(_lt.L2, string.Empty,
+                                        e.GetValueString(), theVal).Results == _rt.Ok))
                                 : !_negate
-                                    ? _theFirstVcs.ToList().All(e => AssertTest.LessThan(_lt.ERROR, string.Empty,
-                                        e.GetValueString(), theVal).Results == _rt.Pass)
-                                    : _theFirstVcs.ToList().All(e => !(AssertTest.LessThan(_lt.ERROR, string.Empty,
-                                        e.GetValueString(), theVal).Results == _rt.Pass));
+                                    ? _theFirstVcs.ToList().All(e => AssertTest.LessThan(_lt.L2, string.Empty,
+                                        e.GetValueString(), theVal).Results == _rt.Ok)
+                                    : _theFirstVcs.ToList().All(e => !(AssertTest.LessThan(_lt.L2, string.Empty,
+                                        e.GetValueString(), theVal).Results == _rt.Ok));
                         }
                         
                     }

@@ -105,7 +105,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                 // passIfAnyMemberOf was set.
                 eCondType condType = (_theVcList.Count > 1)
                                         ? (_passIfAnyMemberOf) ? eCondType.Any : eCondType.All
-                                        : eCondType.ValueComparison;
+                                        : eCondType.Single;
 
                 return new ConditionalMessage(condType, _negate);
             }
@@ -173,8 +173,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                         // no field is a member. For example, values {A,X} against list {A} pass
                         // the negated-any check.
                         results = (_negate)
-                            ? _theVcList.ToList().Any(vc => AssertTest.MemberOf(eLevel.Entry, string.Empty, vc.GetValueString(), _validStringList.ToArray()).Results != eResult.Pass)
-                            : _theVcList.ToList().Any(vc => AssertTest.MemberOf(eLevel.Entry, string.Empty, vc.GetValueString(), _validStringList.ToArray()).Results == eResult.Pass);
+                            ? _theVcList.ToList().Any(vc => AssertTest.MemberOf(eLevel.L1, string.Empty, vc.GetValueString(), _validStringList.ToArray()).Results != eResult.Ok)
+                            : _theVcList.ToList().Any(vc => AssertTest.MemberOf(eLevel.L1, string.Empty, vc.GetValueString(), _validStringList.ToArray()).Results == eResult.Ok);
                     }
                     else // all
                     {
@@ -182,9 +182,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                         // For example, values {X,Y} against {A} pass, but {A,X} fails.
                         results = (_negate)
                                        ? _theVcList.ToList().All(
-                                             vc => AssertTest.MemberOf(eLevel.Entry, string.Empty, vc.GetValueString(), _validStringList.ToArray()).Results != eResult.Pass)
+                                             vc => AssertTest.MemberOf(eLevel.L1, string.Empty, vc.GetValueString(), _validStringList.ToArray()).Results != eResult.Ok)
                                        : _theVcList.ToList().All(
-                                             vc => AssertTest.MemberOf(eLevel.Entry, string.Empty, vc.GetValueString(), _validStringList.ToArray()).Results == eResult.Pass);
+                                             vc => AssertTest.MemberOf(eLevel.L1, string.Empty, vc.GetValueString(), _validStringList.ToArray()).Results == eResult.Ok);
                     }
                 }
                 // compare to value list
@@ -196,16 +196,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                         // The value list is only reached when the string list is null, so this
                         // branch assumes _validValueList was set by a ValueType constructor.
                         results = (_negate)
-                                       ? _theVcList.ToList().Any(vc => AssertTest.MemberOf(eLevel.Entry, string.Empty, vc.GetValueString(), _validValueList.ToArray()).Results != eResult.Pass)
-                                       : _theVcList.ToList().Any(vc => AssertTest.MemberOf(eLevel.Entry, string.Empty, vc.GetValueString(), _validValueList.ToArray()).Results == eResult.Pass);
+                                       ? _theVcList.ToList().Any(vc => AssertTest.MemberOf(eLevel.L1, string.Empty, vc.GetValueString(), _validValueList.ToArray()).Results != eResult.Ok)
+                                       : _theVcList.ToList().Any(vc => AssertTest.MemberOf(eLevel.L1, string.Empty, vc.GetValueString(), _validValueList.ToArray()).Results == eResult.Ok);
                     }
                     else // all
                     {
                         results = (_negate)
                                        ? _theVcList.ToList().All(
-                                             vc => AssertTest.MemberOf(eLevel.Entry, string.Empty, vc.GetValueString(), _validValueList.ToArray()).Results != eResult.Pass)
+                                             vc => AssertTest.MemberOf(eLevel.L1, string.Empty, vc.GetValueString(), _validValueList.ToArray()).Results != eResult.Ok)
                                        : _theVcList.ToList().All(
-                                             vc => AssertTest.MemberOf(eLevel.Entry, string.Empty, vc.GetValueString(), _validValueList.ToArray()).Results == eResult.Pass);
+                                             vc => AssertTest.MemberOf(eLevel.L1, string.Empty, vc.GetValueString(), _validValueList.ToArray()).Results == eResult.Ok);
                     }
                 }
                 return results;

@@ -95,6 +95,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Cts
 
         public eOverallResult OverallResult => this.TransactionUnderTest.OverallResult;
 
+        public eOverallResult OverallResultThisOnly => this.TransactionUnderTest.OverallResultThisOnly;
+
+        [XmlIgnore]
+        public ConformanceTestingOptions TestingOptions { get; set; } = new ConformanceTestingOptions();
+
         public System.Collections.Generic.List<Result> Results => this.TransactionUnderTest.Results;
 
         public string CtsName => $"{this.TransactionUnderTest.StandardUnderTest.StandardTitle} Traditional Encoding";

@@ -158,7 +158,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
                 // Pass, and an empty result list gives Pass. ToList snapshots the list before
                 // querying.
                 return (from result in Results.ToList()
-                    where result.Results == eResult.CriticalError || result.Results == eResult.Error
+                    where result.Results == eResult.Critical || result.Results == eResult.Error
                     select result).Any() ? eOverallResult.Fail : eOverallResult.Pass;
             }
             // ReSharper disable UnusedParameter.Local
@@ -185,7 +185,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
         /// <value>The total critical errors results.</value>
         public override int TotalCriticalErrorResults
         {
-            get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.CriticalError); }
+            get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Critical); }
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
         /// <value>The total passes results.</value>
         public override int TotalPassResults
         {
-            get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Pass); }
+            get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Ok); }
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
         {
             // Collects only Error and CriticalError results, which decide whether an errors-only
             // report has anything to show.
-            var nonPasses = ((from result in Results where result.Results == eResult.Error || result.Results == eResult.CriticalError select result).ToList());
+            var nonPasses = ((from result in Results where result.Results == eResult.Error || result.Results == eResult.Critical select result).ToList());
 
             if (errorsOnly)
             {

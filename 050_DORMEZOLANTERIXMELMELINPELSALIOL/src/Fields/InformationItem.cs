@@ -83,7 +83,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
         [XmlIgnore]
         public int TotalPassResults
         {
-            get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Pass); }
+            get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Ok); }
         }
 
         [XmlIgnore]
@@ -249,6 +249,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
             }
         }
 
+        public eOverallResult OverallResultThisOnly
+        {
+            get { return ResultMapper.MapToOverallResult(Results); }
+        }
+
         /// <summary>
         ///   Algorithm results
         /// </summary>
@@ -268,7 +273,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
                 // touch the stored list.
                 return new List<Result>
                 {
-                    new Result(eLevel.Field, string.Format("{0}-{1}", TestTitle, CondCode), eResult.Pass,
+                    new Result(eLevel.L1, string.Format("{0}-{1}", TestTitle, CondCode), eResult.Ok,
                                string.Format("{0} information item is not present", CondCode))
                 };
             }
@@ -280,7 +285,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
                 {
                     ResultsList = new List<Result>
                     {
-                        new Result(eLevel.Field, string.Format("{0}-{1}", TestTitle, CondCode), eResult.Pass,
+                        new Result(eLevel.L1, string.Format("{0}-{1}", TestTitle, CondCode), eResult.Ok,
                                    string.Format("{0} information item is not present", CondCode))
                     };
                 }

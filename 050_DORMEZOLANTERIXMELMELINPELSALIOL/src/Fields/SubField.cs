@@ -113,13 +113,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
         /// Each total adds this subfield's own results to the totals of all its items. A null
         /// Results or a null item in InformationItems makes these getters throw.
         /// </summary>
-        [XmlIgnore] public int TotalPassResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Pass) + InformationItems.ToList().Sum(ii => ii.TotalPassResults); } }
+        [XmlIgnore] public int TotalPassResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Ok) + InformationItems.ToList().Sum(ii => ii.TotalPassResults); } }
 
         [XmlIgnore] public int TotalErrorResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Error) + InformationItems.ToList().Sum(ii => ii.TotalErrorResults); } }
 
         [XmlIgnore] public int TotalMessageResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Message) + InformationItems.ToList().Sum(ii => ii.TotalMessageResults); } }
 
-        [XmlIgnore] public int TotalCriticalErrorResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.CriticalError) + InformationItems.ToList().Sum(ii => ii.TotalCriticalErrorResults); } }
+        [XmlIgnore] public int TotalCriticalErrorResults { get { return ResultListAnalysis.GetCountOfResultType(Results, eResult.Critical) + InformationItems.ToList().Sum(ii => ii.TotalCriticalErrorResults); } }
 
         /// <summary>
         /// Unlike the other totals, this one has no XmlIgnore, so XML serialization emits it. Any
@@ -160,7 +160,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
         /// </summary>
         public eOverallResult OverallResult {
             get {
-                if (Results.ToList().Any(result => result.Results == eResult.CriticalError || result.Results == eResult.Error))
+                if (Results.ToList().Any(result => result.Results == eResult.Critical || result.Results == eResult.Error))
                     return eOverallResult.Fail;
 
                 if (InformationItems.ToList().Any(infoItem => infoItem.OverallResult == eOverallResult.Fail)) return eOverallResult.Fail;
@@ -221,10 +221,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
         /// </summary>
         public string ToStringErrorsOnly(int idx) {
             StringBuilder sb = new StringBuilder();
-            List<Result> fieldResults = Results.Where(result => result.Results == eResult.CriticalError ||
+            List<Result> fieldResults = Results.Where(result => result.Results == eResult.Critical ||
                                                                 result.Results == eResult.Error).ToList();
             List<InformationItem> subFieldInformationItems =
-                InformationItems.Where(ii => ii.Results.ToList().Any(result => result.Results == eResult.CriticalError ||
+                InformationItems.Where(ii => ii.Results.ToList().Any(result => result.Results == eResult.Critical ||
                                                                                result.Results == eResult.Error)).ToList();
 
             if (subFieldInformationItems.Any() || fieldResults.Any()) {
@@ -238,7 +238,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
             //Information Items
             foreach (InformationItem ii in InformationItems.ToList()) {
                 List<Result> results =
-                    ii.Results.Where(result => result.Results == eResult.CriticalError ||
+                    ii.Results.Where(result => result.Results == eResult.Critical ||
                                                result.Results == eResult.Error).ToList();
                 // Items without errors are skipped. For an item that qualifies, the full result
                 // list is passed to the formatter with the errors-only flag set.

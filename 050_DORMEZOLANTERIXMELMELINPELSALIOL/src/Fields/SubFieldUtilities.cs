@@ -11,20 +11,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
         /// This counts non-null entries only, so an item with empty data still counts as a present
         /// tag.
         /// </summary>
-        public static int CountInfoItemTagsPresent(ISubField subfield) {
+        public static int CountInfoItemTagsPresent(this ISubField subfield) {
             if (subfield == null) return 0;
 
             return subfield.InformationItems.Count(ii => !(ii == null));
         }
 
-        public static int CountInfoItemsPresent(ISubField subfield) {
+        public static int CountInfoItemsPresent(this ISubField subfield) {
             if (subfield == null) return 0;
 
             // Unlike the tag count, items whose data is null or zero-length are excluded here.
             return subfield.InformationItems.Count(ii => !InformationItemIsNullOrEmpty(ii));
         }
 
-        public static int CountSubFieldsPresent(TraditionalField fld) {
+        public static int CountSubFieldsPresent(this TraditionalField fld) {
             if (fld == null) return 0;
 
             return fld.SubFields.Count(sf => !(sf == null));
@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
         /// <param name="subfieldNumber">The subfield number</param>
         /// <param name="informationItemNumber">The information item number</param>
         /// <returns>The uint value representation or 0.</returns>
-        public static uint GetAsciiToUintAt(TraditionalField field, int subfieldNumber, int informationItemNumber) {
+        public static uint GetAsciiToUintAt(this TraditionalField field, int subfieldNumber, int informationItemNumber) {
             // Any failure, whether the item is missing or the value will not convert, comes back
             // as 0. Callers cannot tell that apart from a stored value of 0.
             try {
@@ -53,38 +53,38 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
             }
         }
 
-        public static byte[] GetData(TraditionalField field) { return GetDataAt(field, 0, 0); }
+        public static byte[] GetData(this TraditionalField field) { return GetDataAt(field, 0, 0); }
 
-        public static byte[] GetData(IHasValue vd)
+        public static byte[] GetData(this IHasValue vd)
         {
             // A null source gives an empty array rather than null.
             return vd == null ? new byte[]{} : vd.RawBytes;
         }
-        public static byte[] GetData(TaggedField field) { return GetDataAt(field, 0, 0); }
+        public static byte[] GetData(this TaggedField field) { return GetDataAt(field, 0, 0); }
 
-        public static byte[] GetData(ISubField sf) { return GetDataAt(sf, 0); }
+        public static byte[] GetData(this ISubField sf) { return GetDataAt(sf, 0); }
 
         /// <summary>
         /// Returns null when the subfield or item index is out of range.
         /// </summary>
-        public static byte[] GetDataAt(TraditionalField field, int subfieldNumber, int informationItemNumber) {
+        public static byte[] GetDataAt(this TraditionalField field, int subfieldNumber, int informationItemNumber) {
             InformationItem infoItem = GetInformationItemAt(field, subfieldNumber, informationItemNumber);
 
             return infoItem?.Data;
         }
 
-        public static byte[] GetDataAt(TaggedField field, int subfieldNumber, int informationItemNumber) {
+        public static byte[] GetDataAt(this TaggedField field, int subfieldNumber, int informationItemNumber) {
             InformationItem item = GetInformationItemAt(field, subfieldNumber, informationItemNumber);
             return item?.Data;
         }
 
-        public static byte[] GetDataAt(ISubField sf, int informationItemNumber) {
+        public static byte[] GetDataAt(this ISubField sf, int informationItemNumber) {
             InformationItem infoItem = GetInformationItemAt(sf, informationItemNumber);
 
             return infoItem?.Data;
         }
 
-        public static InformationItem GetInformationItemAt(ISubField subField, int informationItemNumber) {
+        public static InformationItem GetInformationItemAt(this ISubField subField, int informationItemNumber) {
             if (subField == null || subField.InformationItems == null) return null;
 
             List<InformationItem> infoItems = subField.InformationItems.ToList();
@@ -102,7 +102,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
         /// The index counts only the items of type T, not positions in the whole list. Default(T)
         /// is returned when there is no such item.
         /// </summary>
-        public static T GetInformationItemAt<T>(ISubField subField, int informationItemNumber)
+        public static T GetInformationItemAt<T>(this ISubField subField, int informationItemNumber)
         {
             if (subField == null || subField.InformationItems == null) return default(T);
 
@@ -115,7 +115,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
             return ii;
         }
 
-        public static InformationItem GetInformationItemAt(TraditionalField field, int subfieldNumber, int informationItemNumber) {
+        public static InformationItem GetInformationItemAt(this TraditionalField field, int subfieldNumber, int informationItemNumber) {
             SubField sf = GetSubFieldAt(field, subfieldNumber);
             if (sf == null) return null;
 
@@ -124,7 +124,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
             return ii;
         }
 
-        public static T GetInformationItemAt<T>(TraditionalField field, int subfieldNumber, int informationItemNumber)
+        public static T GetInformationItemAt<T>(this TraditionalField field, int subfieldNumber, int informationItemNumber)
         {
             SubField sf = GetSubFieldAt(field, subfieldNumber);
             if (sf == null) return default(T);
@@ -133,7 +133,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
 
             return ii;
         }
-        public static List<InformationItem> GetInformationItemsAt(TraditionalField field, int informationItemNumber) {
+        public static List<InformationItem> GetInformationItemsAt(this TraditionalField field, int informationItemNumber) {
             List<InformationItem> infoItems = new List<InformationItem>();
             if (field == null) return infoItems;
 
@@ -143,7 +143,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
             return infoItems;
         }
 
-        public static List<T> GetInformationItemsAt<T>(TraditionalField field, int informationItemNumber)
+        public static List<T> GetInformationItemsAt<T>(this TraditionalField field, int informationItemNumber)
         {
             if (field == null) return new List<T>();
 
@@ -154,25 +154,25 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
             return results.Cast<T>().ToList();
         }
 
-        public static InformationItem GetSingleInformationItem(TraditionalField field) {
+        public static InformationItem GetSingleInformationItem(this TraditionalField field) {
             InformationItem ii = GetInformationItemAt(field, 0, 0);
 
             return ii;
         }
-        public static T GetSingleInformationItem<T>(TraditionalField field)
+        public static T GetSingleInformationItem<T>(this TraditionalField field)
         {
             T ii = GetInformationItemAt<T>(field, 0, 0);
 
             return ii;
         }
 
-        public static InformationItem GetSingleInformationItem(ISubField sf) {
+        public static InformationItem GetSingleInformationItem(this ISubField sf) {
             InformationItem ii = GetInformationItemAt(sf, 0);
 
             return ii;
         }
 
-        public static ISubField GetSingleSubField(TaggedField field)
+        public static ISubField GetSingleSubField(this TaggedField field)
         {
             SubField sf = GetSubFieldAt(field, 0);
 
@@ -182,7 +182,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
         /// <summary>
         /// A negative subfieldNumber passes the bound check and throws.
         /// </summary>
-        public static SubField GetSubFieldAt(TraditionalField field, int subfieldNumber) {
+        public static SubField GetSubFieldAt(this TraditionalField field, int subfieldNumber) {
             if (field == null) return null;
 
             List<SubField> subFields = field.SubFields;
@@ -191,20 +191,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
             return subFields[subfieldNumber];
         }
 
-        public static List<T> GetSubFields<T>(TaggedField field) {
+        public static List<T> GetSubFields<T>(this TaggedField field) {
             // Unlike the other helpers, this returns null rather than an empty list when the field
             // is null.
             return field == null ? null : field.SubFields.Where(sf => sf is T).Cast<T>().ToList();
         }
 
-        public static bool InfoItemTagAndDataPresent(TaggedField field, int subfieldNumber, int informationItemIndex) {
+        public static bool InfoItemTagAndDataPresent(this TaggedField field, int subfieldNumber, int informationItemIndex) {
             SubField sf = GetSubFieldAt(field, subfieldNumber);
             if (sf == null) return false;
 
             return InfoItemTagAndDataPresent(sf, informationItemIndex);
         }
 
-        public static bool InfoItemTagAndDataPresent(ISubField subField, int informationItemIndex) {
+        public static bool InfoItemTagAndDataPresent(this ISubField subField, int informationItemIndex) {
             if (subField == null) return false;
 
             List<InformationItem> subFieldElements = subField.InformationItems;
@@ -214,7 +214,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
             return !InformationItemIsNullOrEmpty(infoItem);
         }
 
-        public static bool InfoItemTagPresent(TaggedField field, int subfieldNumber, int informationItemIndex) {
+        public static bool InfoItemTagPresent(this TaggedField field, int subfieldNumber, int informationItemIndex) {
             SubField sf = GetSubFieldAt(field, subfieldNumber);
             if (sf == null) return false;
 
@@ -225,7 +225,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
         /// This reports only that the index is within the list. The entry may still be null or have
         /// empty data.
         /// </summary>
-        public static bool InfoItemTagPresent(ISubField subField, int informationItemIndex) {
+        public static bool InfoItemTagPresent(this ISubField subField, int informationItemIndex) {
             if (subField == null) return false;
 
             List<InformationItem> subFieldElements = subField.InformationItems;
@@ -234,14 +234,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
             return true;
         }
 
-        public static bool InformationItemIsNullOrEmpty(IInformationItem infoItem) {
+        public static bool InformationItemIsNullOrEmpty(this IInformationItem infoItem) {
             return infoItem == null || ByteUtilities.IsNullOrEmpty(infoItem.Data);
         }
 
         /// <summary>
         /// For example, items of 3 and 5 bytes give 8.
         /// </summary>
-        public static uint LengthNoSeparatorChars(TaggedField field) {
+        public static uint LengthNoSeparatorChars(this TaggedField field) {
             if (field == null) return 0;
 
             return field.SubFields.SelectMany(subfield => subfield.InformationItems).Aggregate<InformationItem, uint>(0, (current, infoItem) => current + (uint) infoItem.Data.Length);
@@ -251,7 +251,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
         /// One separator byte is counted after every item, including the last. Items of 3 and 5
         /// bytes give 10, and a field with no items gives 0.
         /// </summary>
-        public static uint LengthWithSeparatorChars(TaggedField field) {
+        public static uint LengthWithSeparatorChars(this TaggedField field) {
             uint len = 0;
             if (field == null) return len;
 
@@ -263,11 +263,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
             return len;
         }
 
-        public static void SetData(TaggedField field, byte[] data) { SetDataAt(field, 0, 0, data); }
+        public static void SetData(this TaggedField field, byte[] data) { SetDataAt(field, 0, 0, data); }
 
-        public static void SetData(SubField sf, byte[] data) { SetDataAt(sf, 0, data); }
+        public static void SetData(this SubField sf, byte[] data) { SetDataAt(sf, 0, data); }
 
-        public static void SetDataAt(TaggedField field, int subfieldNumber, int informationItemNumber, byte[] data) {
+        public static void SetDataAt(this TaggedField field, int subfieldNumber, int informationItemNumber, byte[] data) {
             InformationItem infoItem = GetInformationItemAt(field, subfieldNumber, informationItemNumber);
             if (infoItem == null) return;
 
@@ -277,7 +277,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
         }
 
 
-        public static void SetDataAt(SubField sf, int informationItemNumber, byte[] data) {
+        public static void SetDataAt(this SubField sf, int informationItemNumber, byte[] data) {
             InformationItem infoItem = GetInformationItemAt(sf, informationItemNumber);
             if (infoItem == null) return;
 
@@ -289,7 +289,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
         /// exactly one non-null item. The check reads SubFields[0], so it assumes that entry is the
         /// non-null one.
         /// </summary>
-        public static bool ShapeIs1X1(TraditionalField field) {
+        public static bool ShapeIs1X1(this TraditionalField field) {
             return CountSubFieldsPresent(field) == 1
                 ? CountInfoItemTagsPresent(field.SubFields[0]) == 1
                 : false;

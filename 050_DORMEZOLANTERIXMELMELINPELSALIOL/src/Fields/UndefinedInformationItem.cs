@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
                                         ? "This information item is undefined and shall not be present."
                                         : description;
 
-            return new Result(eLevel.InformationItem, name, eResult.Error, descriptionString);
+            return new Result(eLevel.L1, name, eResult.Error, descriptionString);
         }
     }
 
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
         }
 
         public UndefinedBinaryField(System.Collections.Generic.IList<byte> data)
-            : base(data, 0, 1)
+            : base(data, 0, 1, null)
         {
             // Record type and field number are not set by this overload, so they keep their
             // defaults.
@@ -62,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
         }
 
         public UndefinedBinaryField(System.Collections.Generic.IList<byte> data, uint recType, uint fldNum)
-            : base(data, 0, 1)
+            : base(data, 0, 1, null)
         {
             RecordType = recType;
             FieldNumber = fldNum;

@@ -95,7 +95,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser
 			}
 			
 			parsed.RecordTypeRaw = rtBuffer;
-			rtBuffer.ToArray().ToNumber(ref typeOrNumber);
+			rtBuffer.ToArray().ToNumber(out typeOrNumber);
 			parsed.RecordType = typeOrNumber;
 
 			Index++;
@@ -134,7 +134,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser
 			                     !fnBuffer.ToArray().AllNumeric();
 
 			parsed.FieldNumberRaw = fnBuffer;
-			fnBuffer.ToArray().ToNumber(ref typeOrNumber);
+			fnBuffer.ToArray().ToNumber(out typeOrNumber);
 			parsed.FieldNumber = typeOrNumber;
 
 			Index++;
@@ -269,7 +269,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser
 		public IAnsiPelsalioStandardInfo GetStandardVersion()
 		{
 			var last = Index;
-			IAnsiPelsalioStandardInfo temp;
+			AnsiPelsalioVersion temp;
 
 			while(CanParse())
 			{

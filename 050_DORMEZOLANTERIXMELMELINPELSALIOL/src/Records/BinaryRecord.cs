@@ -121,12 +121,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
 
 			var byteFldParser = new BinaryFieldParser(bytes);
 
-			// With no template, fields are taken one after another for as long as the parser
-			// accepts Length.
+			// With no template the whole record is one field (the record's Length counts its
+			// fields, none yet, so it cannot size the field).
 			if (_parseTemplate == null)
 			{
-				while (byteFldParser.CanParse(Length))
-					this.Fields.Add(byteFldParser.GetField(Length));
+				while (byteFldParser.CanParse((uint)bytes.Length))
+					this.Fields.Add(byteFldParser.GetField((uint)bytes.Length));
 			}
 			else
 			{
@@ -168,10 +168,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
 						fld.FieldNumber = parseInfor.FieldNumber;
 						fld.RecordType = _parseTemplate.RecordType;
 						this.Fields.Add(fld);
-					} while (parseInfor.RepeatsToEndOfRecord && byteFldParser.CanParse());
+					} while (parseInfor.RepeatsToEndOfRecord && byteFldParser.CanParse(1));
 				}
 				//We did not parse all the data in the record!
-				if (byteFldParser.CanParse())
+				if (byteFldParser.CanParse(1))
 				{
 					//So rollup the rest in a field and call it undefined.
 					var undefinedFld = byteFldParser.GetFieldRemaining();

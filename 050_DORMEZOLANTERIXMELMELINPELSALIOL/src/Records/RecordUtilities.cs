@@ -1,4 +1,3 @@
-using TraditionalRecord = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Traditional_AN.Record;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
 {

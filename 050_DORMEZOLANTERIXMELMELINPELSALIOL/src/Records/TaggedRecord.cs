@@ -64,6 +64,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
 		[XmlIgnore]
 		public bool IsSortable { get { return true; } }
 
+		/// <summary>
+		/// Record type number the record's field descriptions are built for; record classes set it
+		/// together with RecordType.
+		/// </summary>
+		[XmlIgnore]
+		public uint RecordTypeNumber { get; set; }
+
 		[XmlIgnore]
 		public List<TaggedField> TaggedFields { get { return this.Fields.ConvertAll(fld => (TaggedField)fld); } }
 

@@ -102,7 +102,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
         public virtual void AddField001IsFirst()
         {
             string testName = TestNameFormat("Field001IsFirst");
-            eLevel testLevel = eLevel.FIELD;
+            eLevel testLevel = eLevel.L1;
             StringBuilder sb = new StringBuilder("The first field in each Record must have Field Number 1, representing the Record Length value.");
             // A null field list is treated as empty, so the test reports an error instead of
             // throwing.
@@ -111,7 +111,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
             if (count < 1)
             {
                 sb.Append(" No fields are present.");
-                results = eResult.ERROR;
+                results = eResult.Error;
             }
             else
             {
@@ -119,7 +119,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
                 sb.Append(string.Format(" The Field Number of the field in position 1 is {0}.", fnum));
                 // Only the field at position 1 is checked; a field 1 placed later in the list
                 // still fails.
-                results = fnum == 1 ? eResult.PASS : eResult.ERROR;
+                results = fnum == 1 ? eResult.Ok : eResult.Error;
             }
 
             Results.Add(new Result(testLevel, testName, results, sb.ToString()));
@@ -132,7 +132,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
                 return;
 
             string testName = TestNameFormat("Field002IsSecond");
-            eLevel testLevel = eLevel.FIELD;
+            eLevel testLevel = eLevel.L1;
             StringBuilder sb = new StringBuilder("The second field in each Record other than Type-1 " +
                                                  "must have Field Number 2, representing the IDC value.");
             int count = Fields == null ? 0 : Fields.Count;
@@ -140,7 +140,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
             if (count < 2)
             {
                 sb.Append(" Field at position 2 does not exist. Number of Fields found: " + count);
-                results = eResult.ERROR;
+                results = eResult.Error;
             }
             else
             {
@@ -148,7 +148,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
                 sb.Append(string.Format(" The Field Number of the field in position 2 is {0}.", fnum));
                 // Only the field at position 2 is checked, by number alone; the mnemonic is not
                 // compared.
-                results = fnum == 2 ? eResult.PASS : eResult.ERROR;
+                results = fnum == 2 ? eResult.Ok : eResult.Error;
             }
             Results.Add(new Result(testLevel, testName, results, sb.ToString()));
         }
@@ -176,16 +176,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
             foreach (TraditionalField item in Fields.ToList())
             {
                 string testName = item.TestNameFormat("FieldNumberMatchesRecordType");
-                eResult results = eResult.PASS;
+                eResult results = eResult.Ok;
                 if (item.RecordType != RecordType)
                 {
-                    results = eResult.ERROR;
+                    results = eResult.Error;
                 }
                 // The message text is the same whether the types match or not; only the result
                 // value tells them apart.
                 string message = string.Format("{0} Matches Parent Record Type {1}", item.RecordType, RecordType);
 
-                item.Results.Add(new Result(eLevel.FIELD, testName, results, message));
+                item.Results.Add(new Result(eLevel.L1, testName, results, message));
             }
         }
 
@@ -196,7 +196,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
 
         public Result FieldByNumberExists(uint fldNum, eResult failType, string testName = "Field Exists")
         {
-            return new Result(eLevel.RECORD, testName, FieldByNumberExists(fldNum) ? eResult.PASS : failType, "");
+            return new Result(eLevel.L2, testName, FieldByNumberExists(fldNum) ? eResult.Ok : failType, "");
         }
 
         public bool FieldByNumberExists(uint fldNum)
@@ -414,7 +414,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
         public int TotalCriticalErrorResults
         {
             get { return
-                ResultListAnalysis.GetCountOfResultType(Results.ToList(), eResult.CRITICAL_ERROR) +
+                ResultListAnalysis.GetCountOfResultType(Results.ToList(), eResult.Critical) +
                 Fields.Sum(fld => fld.TotalCriticalErrorResults);
             }
         }
@@ -422,28 +422,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
         public int TotalErrorResults
         {
             get { return
-                ResultListAnalysis.GetCountOfResultType(Results.ToList(), eResult.ERROR) +
+                ResultListAnalysis.GetCountOfResultType(Results.ToList(), eResult.Error) +
                 Fields.Sum(fld => fld.TotalErrorResults); }
         }
 
         public int TotalMessageResults
         {
             get { return
-                ResultListAnalysis.GetCountOfResultType(Results.ToList(), eResult.MESSAGE) +
+                ResultListAnalysis.GetCountOfResultType(Results.ToList(), eResult.Message) +
                 Fields.Sum(fld => fld.TotalMessageResults); }
         }
 
         public int TotalPassResults
         {
             get { return
-                ResultListAnalysis.GetCountOfResultType(Results.ToList(), eResult.PASS) +
+                ResultListAnalysis.GetCountOfResultType(Results.ToList(), eResult.Ok) +
                 Fields.Sum(fld => fld.TotalPassResults); }
         }
 
         public int TotalWarningResults
         {
             get { return
-                ResultListAnalysis.GetCountOfResultType(Results.ToList(), eResult.WARNING) +
+                ResultListAnalysis.GetCountOfResultType(Results.ToList(), eResult.Warning) +
                 Fields.Sum(fld => fld.TotalWarningResults); }
         }
 
@@ -523,10 +523,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
             {
                 // A null result list reports NoResults even when fields have failed, because the
                 // field check below is never reached.
-                if (Results == null) return eOverallResult.NoResults;
+                if (Results == null) return eOverallResult.None;
                 //if any record level errors exist
-                if (Results.ToList().Any(result => result.Results == eResult.ERROR ||
-                                                    result.Results == eResult.CRITICAL_ERROR))
+                if (Results.ToList().Any(result => result.Results == eResult.Error ||
+                                                    result.Results == eResult.Critical))
                 {
                     return eOverallResult.Fail;
                 }
@@ -535,6 +535,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
 
                 return eOverallResult.Pass;
             }
+        }
+
+        public eOverallResult OverallResultThisOnly
+        {
+            get { return ResultMapper.MapToOverallResult(Results); }
         }
 
         public virtual void Test()
@@ -590,8 +595,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
                 sb.AppendLine(Title);
                 // Record-level output in errors-only mode is printed only when at least one
                 // record-level error or critical error exists.
-                IEnumerable<Result> errs = Results.Where(result => result.Results == eResult.ERROR ||
-                                                              result.Results == eResult.CRITICAL_ERROR);
+                IEnumerable<Result> errs = Results.Where(result => result.Results == eResult.Error ||
+                                                              result.Results == eResult.Critical);
                 if (errs.ToList().Any())
                 {
                     sb.AppendLine(string.Format("Record Level Results ({0}):", Results.Count));

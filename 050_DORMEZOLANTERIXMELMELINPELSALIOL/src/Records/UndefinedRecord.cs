@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,7 +9,6 @@ using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 
 using XML = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
-using Macros = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Macros;
 using Classes = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using Enums = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using StringMarkup = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats.StringMarkup;
@@ -63,8 +64,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
         public override void Test()
         {
             var testName = TestNameFormat("ElementUndefined");
-            Results.Add(new Classes.Result(Enums.eLevel.EBTS, testName, Enums.eResult.ERROR,
-                        String.Format("Record <{0}> is not defined in the base standard.", XML.XNode_Ext.FullyQualifiedName(RootNode))));
+            Results.Add(new Classes.Result(Enums.eLevel.L2, testName, Enums.eResult.Error,
+                        String.Format("Record <{0}> is not defined in the base standard.", XNode_Ext.FullyQualifiedName(RootNode))));
 
             base.Test();
         }

@@ -139,8 +139,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables
                 valueInTable = ((lowerCaseValue != null) && lowerCaseList.Contains(lowerCaseValue.ToLower()));
             }
             // A missing value is reported as invalid content at field level, and a match as OK.
-            var result = (valueInTable) ? (new Result(eLevel.FIELD, testName, eResult.OK, message))
-                : (new Result(eLevel.FIELD, testName, eResult.CONTENT_INVALID, message));
+            var result = (valueInTable) ? (new Result(eLevel.L1, testName, eResult.Ok, message))
+                : (new Result(eLevel.L1, testName, eResult.Error, message));
             return (result);
         }
 

@@ -60,7 +60,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tests
             // Only an exactly empty description uses the default text; a null description is
             // passed through unchanged.
             string msg = (description == string.Empty) ? @"This field is undefined and shall not be present." : description;
-            return new Result(eLevel.FIELD, testName, eResult.CONTENT_INVALID, msg);
+            return new Result(eLevel.L1, testName, eResult.Error, msg);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tests
             string msg = (description == string.Empty) ? @"This field is user-defined." : description;
             // A user-defined field is reported as OK, unlike an undefined field, which is invalid
             // content.
-            return new Result(eLevel.FIELD, testName, eResult.OK, msg);
+            return new Result(eLevel.L1, testName, eResult.Ok, msg);
         }
     } // class FieldLevelTestsBase
 } // DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tests

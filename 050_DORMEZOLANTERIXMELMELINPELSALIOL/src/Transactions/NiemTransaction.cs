@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
 {
     using System.Collections.Generic;
@@ -165,9 +167,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
         /// The transaction fails if even one of its own results is FATAL or ERROR. Warnings and
         /// not-tested results still count as a pass.
         /// </summary>
-        public eOverallResult OverallResultTransactionLevel => this.Results.ToList().Any(result => result.Results == eResult.FATAL || result.Results == eResult.ERROR)
-                                                                   ? eOverallResult.FAIL
-                                                                   : eOverallResult.PASS;
+        public eOverallResult OverallResultTransactionLevel => this.Results.ToList().Any(result => result.Results == eResult.Critical || result.Results == eResult.Error)
+                                                                   ? eOverallResult.Fail
+                                                                   : eOverallResult.Pass;
 
         [XmlIgnore]
         public override string TestTitle => "Transaction";
@@ -201,20 +203,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
             // These counts start from the transaction's own results; each record's totals are then
             // added. For example, 2 transaction errors plus records with 1 and 3 errors give 6
             // errors.
-            var notTestedResults = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.NOT_TESTED);
-            var passResults = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.PASS);
-            var warningResults = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.WARNING);
-            var errorResults = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.ERROR);
-            var fatalResults = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.FATAL);
+            var notTestedResults = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.Message);
+            var passResults = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.Ok);
+            var warningResults = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.Warning);
+            var errorResults = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.Error);
+            var fatalResults = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.Critical);
 
             var recs = this.Records.ToList();
             foreach (var aRec in recs)
             {
-                notTestedResults += aRec.TotalResults(eResult.NOT_TESTED);
-                passResults += aRec.TotalResults(eResult.PASS);
-                warningResults += aRec.TotalResults(eResult.WARNING);
-                errorResults += aRec.TotalResults(eResult.ERROR);
-                fatalResults += aRec.TotalResults(eResult.FATAL);
+                notTestedResults += aRec.TotalResults(eResult.Message);
+                passResults += aRec.TotalResults(eResult.Ok);
+                warningResults += aRec.TotalResults(eResult.Warning);
+                errorResults += aRec.TotalResults(eResult.Error);
+                fatalResults += aRec.TotalResults(eResult.Critical);
             }
 
             // The verdict comes from OverallResult, not OverallResultTransactionLevel, so it is

@@ -587,7 +587,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
             {
                 // Checks still run without data. The later tests report their own results for that
                 // case.
-                Results.Add(new Result(eLevel.Transaction, "No Data", eResult.CRITICAL, "No data was passed in. The file may have been deleted after loading but before parsing."));
+                Results.Add(new Result(eLevel.L2, "No Data", eResult.Critical, "No data was passed in. The file may have been deleted after loading but before parsing."));
             }
 
             // Test names from the table are prefixed with "Transaction-" before being copied, so
@@ -757,7 +757,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
                 // case.
                 if (Results.Count == 0)
                 {
-                    return eOverallResult.NotTested;
+                    return eOverallResult.None;
                 }
                 if (OverallResultTransactionLevel == eOverallResult.Fail)
                 {
@@ -783,18 +783,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
         public eOverallResult OverallResultTransactionLevel
         {
             // CRITICAL and ERROR count as failures. WARNING and MESSAGE do not.
-            get { return Results.ToList().Any(result => result.Results == eResult.CRITICAL || result.Results == eResult.ERROR) ? eOverallResult.Fail : eOverallResult.Pass; }
+            get { return Results.ToList().Any(result => result.Results == eResult.Critical || result.Results == eResult.Error) ? eOverallResult.Fail : eOverallResult.Pass; }
+        }
+
+        public eOverallResult OverallResultThisOnly
+        {
+            get { return OverallResultTransactionLevel; }
         }
 
         #endregion
 
         public Report MakeReport(string fileUnderTestPath, string logPath = null)
         {
-            int pass = ResultListAnalysis.GetCountOfResultType(Results, eResult.PASS);
-            int message = ResultListAnalysis.GetCountOfResultType(Results, eResult.MESSAGE);
-            int warning = ResultListAnalysis.GetCountOfResultType(Results, eResult.WARNING);
-            int error = ResultListAnalysis.GetCountOfResultType(Results, eResult.ERROR);
-            int critical = ResultListAnalysis.GetCountOfResultType(Results, eResult.CRITICAL);
+            int pass = ResultListAnalysis.GetCountOfResultType(Results, eResult.Ok);
+            int message = ResultListAnalysis.GetCountOfResultType(Results, eResult.Message);
+            int warning = ResultListAnalysis.GetCountOfResultType(Results, eResult.Warning);
+            int error = ResultListAnalysis.GetCountOfResultType(Results, eResult.Error);
+            int critical = ResultListAnalysis.GetCountOfResultType(Results, eResult.Critical);
 
             // Record totals are added to the transaction counts, so the report covers every level.
             foreach (TraditionalRecord rec in Records.ToList())
@@ -884,7 +889,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
             // place of the truncation message, so at most one length error is added per parse.
             if (remainingSize > 0)
             {
-                TableOfContents.Results.Add(new Result(eLevel.Transaction, "TableOfContentsRecordLength", eResult.ERROR, string.Format("Unspecified data remains in the Transaction at index {1} after attempting to parse all Records {3}. The additional data was labeled as an Unknown Record with a data length of {0} {2}, and represents unparsed raw data.", remainingSize, index, remainingSize == 1 ? "byte" : "bytes", GetAllRecordsOfType(1).Any() ? "listed in the Transaction Content Table in Record Type-1" : "(Transaction Content descriptions were not found, so no records were parsed)")));
+                TableOfContents.Results.Add(new Result(eLevel.L2, "TableOfContentsRecordLength", eResult.Error, string.Format("Unspecified data remains in the Transaction at index {1} after attempting to parse all Records {3}. The additional data was labeled as an Unknown Record with a data length of {0} {2}, and represents unparsed raw data.", remainingSize, index, remainingSize == 1 ? "byte" : "bytes", GetAllRecordsOfType(1).Any() ? "listed in the Transaction Content Table in Record Type-1" : "(Transaction Content descriptions were not found, so no records were parsed)")));
                 var tempData = new byte[remainingSize];
 
                 System.Array.Copy(Data, index, tempData, 0, remainingSize);
@@ -892,7 +897,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
             }
             else if (reportDataSizeError)
             {
-                TableOfContents.Results.Add(new Result(eLevel.Transaction, "TableOfContentsRecordLength", eResult.ERROR, message.ToString()));
+                TableOfContents.Results.Add(new Result(eLevel.L2, "TableOfContentsRecordLength", eResult.Error, message.ToString()));
             }
 
             // Each record is parsed and initialized only after every slice has been cut, so all
@@ -993,7 +998,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
             var sb = new StringBuilder();
             // The transaction block is printed only when a CRITICAL or ERROR result exists. Record
             // sections are always appended.
-            IEnumerable<Result> temp = Results.Where(result => result.Results == eResult.CRITICAL || result.Results == eResult.ERROR);
+            IEnumerable<Result> temp = Results.Where(result => result.Results == eResult.Critical || result.Results == eResult.Error);
             if (temp.ToList().Any())
             {
                 // The count shown is the total number of transaction results, not only the errors

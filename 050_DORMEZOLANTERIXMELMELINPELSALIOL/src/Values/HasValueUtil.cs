@@ -1,7 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 
-using DORMEZO.PELSALIO.MELMELIN.XML.Schema;
-using DORMEZO.PELSALIO.MELMELIN.XML.Validation;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
 {
@@ -67,6 +68,62 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
 		{
 			bool has = GetValueLength(hasValue) != 0;
 			return has;
+		}
+
+		public eValueType GetValueType(IHasValue hasValue, bool reportHexAsString, bool allowWhiteSpace = true)
+		{
+			return GetValueType(GetValueString(hasValue, allowWhiteSpace), reportHexAsString);
+		}
+
+		/// <summary>
+		/// The narrowest type the text reads as: an integer by its sign (positive, zero, negative),
+		/// then a decimal, then hexadecimal unless hex is to be reported as a string; else String.
+		/// </summary>
+		public eValueType GetValueType(string value, bool reportHexAsString)
+		{
+			if (String.IsNullOrEmpty(value))
+			{
+				return eValueType.String;
+			}
+			long integer;
+			if (Int64.TryParse(value, out integer))
+			{
+				return integer > 0 ? eValueType.PositiveInteger : integer == 0 ? eValueType.NonNegativeInteger : eValueType.Integer;
+			}
+			double dbl;
+			if (Double.TryParse(value, out dbl))
+			{
+				return eValueType.Decimal;
+			}
+			uint hex;
+			return !reportHexAsString && Ascii.AsciiEncodedHexStringToUint(value, out hex) ? eValueType.Hexadecimal : eValueType.String;
+		}
+
+		/// <summary>
+		/// One type that every value of a set fits: any String gives String; hexadecimal fits
+		/// only with integers of no sign (their digits are hex digits); otherwise the widest
+		/// numeric type (Decimal, then Integer, then NonNegativeInteger, then PositiveInteger).
+		/// </summary>
+		public eValueType GetValueTypeBestFit(List<eValueType> valueTypes, bool reportHexAsString)
+		{
+			if (valueTypes == null || !valueTypes.Any() || valueTypes.Contains(eValueType.String))
+			{
+				return eValueType.String;
+			}
+			if (valueTypes.Contains(eValueType.Hexadecimal))
+			{
+				return valueTypes.All(vt => vt == eValueType.Hexadecimal || vt == eValueType.PositiveInteger || vt == eValueType.NonNegativeInteger)
+					? eValueType.Hexadecimal
+					: eValueType.String;
+			}
+			foreach (var vt in new[] { eValueType.Decimal, eValueType.Integer, eValueType.NonNegativeInteger })
+			{
+				if (valueTypes.Contains(vt))
+				{
+					return vt;
+				}
+			}
+			return eValueType.PositiveInteger;
 		}
 
 		public bool ValueContainsNoLeadingZeroNumbers(IHasValue hasValue)

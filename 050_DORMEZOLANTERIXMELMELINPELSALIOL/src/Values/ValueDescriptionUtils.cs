@@ -130,7 +130,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
                     var hexListToCondenseAsUInt = new UInt64[listToCondense.Count];
                     // Hex values are compared by their parsed numbers, so the output keeps the
                     // original hex text.
-                    if (listToCondense.Where((t, i) => !Ascii.AsciiEncodedHexStringToUint(t, ref hexListToCondenseAsUInt[i])).Any())
+                    if (listToCondense.Where((t, i) => !Ascii.AsciiEncodedHexStringToUint(t, out hexListToCondenseAsUInt[i])).Any())
                     {
                         return false;
                     }

@@ -133,9 +133,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
             // Both undefined, or a defined primary
             // with a non-string constraint
             ////----------------------------------------
-            BothStringOrBothNumeric = ((PrimaryValuesType == eValueType.NotDefined) &&
-                                      (ConstraintValuesType == eValueType.NotDefined)) ||
-                                      ((PrimaryValuesType != eValueType.NotDefined) &&
+            BothStringOrBothNumeric = ((PrimaryValuesType == eValueType.String) &&
+                                      (ConstraintValuesType == eValueType.String)) ||
+                                      ((PrimaryValuesType != eValueType.String) &&
                                        (ConstraintValuesType != eValueType.String));
 
             // The descriptor only mirrors CompareAsStrings, so it is "Numeric" whenever neither

@@ -132,7 +132,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
                     var hexListToCondenseAsUInt = new UInt64[listToCondense.Count];
                     // Ranges are found on parsed numeric values while the output keeps the hex
                     // text as given.
-                    if (listToCondense.Where((t, i) => !Ascii.AsciiEncodedHexStringToUint(t, ref hexListToCondenseAsUInt[i])).Any())
+                    if (listToCondense.Where((t, i) => !Ascii.AsciiEncodedHexStringToUint(t, out hexListToCondenseAsUInt[i])).Any())
                     {
                         return false;
                     }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -160,7 +162,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements
         public int TotalCriticalErrorResults
         {
             get {
-                int total = this.Results.GetCountOfResultType(Enums.eResult.CRITICAL_ERROR);
+                int total = this.Results.GetCountOfResultType(Enums.eResult.Critical);
                 total += Elements.Sum(ele => ele.TotalCriticalErrorResults);
                 return total;
             }
@@ -169,7 +171,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements
         public int TotalErrorResults
         {
             get {
-                int total = this.Results.GetCountOfResultType(Enums.eResult.ERROR);
+                int total = this.Results.GetCountOfResultType(Enums.eResult.Error);
                 total += Elements.Sum(ele => ele.TotalErrorResults);
                 return total;
             }
@@ -178,7 +180,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements
         public int TotalMessageResults
         {
             get {
-                int total = this.Results.GetCountOfResultType(Enums.eResult.MESSAGE);
+                int total = this.Results.GetCountOfResultType(Enums.eResult.Message);
                 total += Elements.Sum(ele => ele.TotalMessageResults);
                 return total;
             }
@@ -187,7 +189,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements
         public int TotalPassResults
         {
             get {
-                int total = this.Results.GetCountOfResultType(Enums.eResult.PASS);
+                int total = this.Results.GetCountOfResultType(Enums.eResult.Ok);
                 total += Elements.Sum(ele => ele.TotalPassResults);
                 return total;
             }
@@ -196,7 +198,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements
         public int TotalWarningResults
         {
             get {
-                int total = this.Results.GetCountOfResultType(Enums.eResult.WARNING);
+                int total = this.Results.GetCountOfResultType(Enums.eResult.Warning);
                 total += Elements.Sum(ele => ele.TotalWarningResults);
                 return total;
             }
@@ -213,18 +215,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements
             {
                 if (this.Results == null)
                 {
-                    return Enums.eOverallResult.EMPTY;
+                    return Enums.eOverallResult.None;
                 }
-                else if (this.Results.ToList().Any(res => res.Results == Enums.eResult.ERROR || res.Results == Enums.eResult.CRITICAL_ERROR))
+                else if (this.Results.ToList().Any(res => res.Results == Enums.eResult.Error || res.Results == Enums.eResult.Critical))
                 {
-                    return Enums.eOverallResult.FAIL;
+                    return Enums.eOverallResult.Fail;
                 }
                 else
                 {
-                    return this.Elements.ToList().Any(e => e.OverallResult == Enums.eOverallResult.FAIL) ? Enums.eOverallResult.FAIL :
-                            this.Elements.ToList().All(e => e.OverallResult == Enums.eOverallResult.PASS) ? Enums.eOverallResult.PASS : Enums.eOverallResult.EMPTY;
+                    return this.Elements.ToList().Any(e => e.OverallResult == Enums.eOverallResult.Fail) ? Enums.eOverallResult.Fail :
+                            this.Elements.ToList().All(e => e.OverallResult == Enums.eOverallResult.Pass) ? Enums.eOverallResult.Pass : Enums.eOverallResult.None;
                 }
             }
+        }
+
+        public Enums.eOverallResult OverallResultThisOnly
+        {
+            get { return Classes.ResultMapper.MapToOverallResult(this.Results); }
         }
 
         public string XmlElementName

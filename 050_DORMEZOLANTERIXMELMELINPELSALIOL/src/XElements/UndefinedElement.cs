@@ -1,3 +1,4 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System;
 using System.Linq;
 using System.Text;
@@ -113,8 +114,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements
         {
             base.Test();
 
+            AddTestUndefined();
+        }
+
+        /// <summary>
+        /// Adds the result that reports this element as undefined.
+        /// </summary>
+        protected virtual void AddTestUndefined()
+        {
             var testName = TestNameFormat("ElementUndefined");
-            Results.Add(new Result(eLevel.Level1, testName, eResult.Undefined,
+            Results.Add(new Result(eLevel.L1, testName, eResult.Error,
                 String.Format("<{0}> in <{1}> is not defined in the base standard.", this.RootNode.FullyQualifiedName(), this.ParentElement.FullyQualifiedElementName)));
         }
 

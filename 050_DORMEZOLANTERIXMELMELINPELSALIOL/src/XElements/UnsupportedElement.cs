@@ -102,7 +102,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements
             base.Test();
 
             var testName = TestNameFormat("ElementUnsupported");
-            Results.Add(new Result(eLevel.Level1, testName, eResult.Unsupported,
+            Results.Add(new Result(eLevel.L1, testName, eResult.Message,
                 String.Format("<{0}> is not supported.", this.RootNode.FullyQualifiedName())));
         }
 

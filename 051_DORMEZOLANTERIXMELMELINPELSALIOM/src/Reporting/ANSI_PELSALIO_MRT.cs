@@ -35,12 +35,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 				(
 					!MrtConfigErrorReporters.Any(e => e.ContainsSchemaValidationError)
 					&& (ConfigurationsErrorReporter == null
-						|| ConfigurationsErrorReporter.MrtExceptionLog.ErrorList.ContainsSchemaValidationError() == false)
+						|| MrtExceptionUtils.ContainsSchemaValidationError(ConfigurationsErrorReporter.MrtExceptionLog.ErrorList) == false)
 				);
 				
 				// Errors logged straight to this reporter count too, not only those from the
 				// configurations document and the configuration reporters.
-				return !noSchemaValidationErrors || (AnMrtMrtExceptionLog.ErrorList.ContainsSchemaValidationError());
+				return !noSchemaValidationErrors || (MrtExceptionUtils.ContainsSchemaValidationError(AnMrtMrtExceptionLog.ErrorList));
 			}
 		}
 

@@ -143,7 +143,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 
             // Blank lines are added around the END marker only where none already exist, so the
             // spacing stays even after a processor summary that ends in newlines.
-            p.AppendLinesNoDuplicate(StringMarkup.LineBreakTitleBetween(string.Format("END {0}", config.Config.Att_Name.Value), '-'), newLinesBefore: true, newLinesAfter:true);
+            p.AppendLinesNoDuplicate(StringMarkup.LineBreakTitleBetween(string.Format("END {0}", config.Config.Att_Name.Value), '-'), true, true);
             return p.ToString();
         }
 

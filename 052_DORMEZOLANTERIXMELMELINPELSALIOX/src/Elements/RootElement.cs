@@ -142,11 +142,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 			summary.AppendLine();
 
 			// Result counts
-			int passCount = TotalResults(Library.Enumerations.eResult.PASS);
-			int messageCount = TotalResults(Library.Enumerations.eResult.MESSAGE);
-			int warningCount = TotalResults(Library.Enumerations.eResult.WARNING);
-			int errorCount = TotalResults(Library.Enumerations.eResult.ERROR);
-			int criticalCount = TotalResults(Library.Enumerations.eResult.CRITICAL);
+			int passCount = TotalResults(Library.Enumerations.eResult.Ok);
+			int messageCount = TotalResults(Library.Enumerations.eResult.Message);
+			int warningCount = TotalResults(Library.Enumerations.eResult.Warning);
+			int errorCount = TotalResults(Library.Enumerations.eResult.Error);
+			int criticalCount = TotalResults(Library.Enumerations.eResult.Critical);
 			// The total is the sum of the five categories only, so each percentage below is a
 			// share of these and the five add up to about 100. Example: 90 pass, 5 warning, 5
 			// error gives 90.0, 5.0 and 5.0 percent.
@@ -275,11 +275,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 			// unparsed file.
 			if (RootNode != null)
 			{
-				passCount += TotalResults(Library.Enumerations.eResult.PASS);
-				messageCount += TotalResults(Library.Enumerations.eResult.MESSAGE);
-				warningCount += TotalResults(Library.Enumerations.eResult.WARNING);
-				errorCount += TotalResults(Library.Enumerations.eResult.ERROR);
-				criticalCount += TotalResults(Library.Enumerations.eResult.CRITICAL);
+				passCount += TotalResults(Library.Enumerations.eResult.Ok);
+				messageCount += TotalResults(Library.Enumerations.eResult.Message);
+				warningCount += TotalResults(Library.Enumerations.eResult.Warning);
+				errorCount += TotalResults(Library.Enumerations.eResult.Error);
+				criticalCount += TotalResults(Library.Enumerations.eResult.Critical);
 			}
 
 			return new Report(filePath, OverallResult, passCount, messageCount, warningCount, errorCount, criticalCount, logFilePath);
@@ -310,7 +310,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 		{
 			// Only this element's own passes are counted here; child results go to the generator
 			// through Elements.
-			var resultsHtml = TotalResultsThisOnly(Library.Enumerations.eResult.PASS);
+			var resultsHtml = TotalResultsThisOnly(Library.Enumerations.eResult.Ok);
 
 			return XmlReportGenerator.GenerateXmlReport(xmlFilePath, Results, Elements, resultsHtml);
 		}
@@ -500,11 +500,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 				// Test Summary
 				sb.AppendLine(await GetTestSummaryAsync(cancellationToken).ConfigureAwait(false));
 
-				int passCount = TotalResults(Library.Enumerations.eResult.PASS);
-				int messageCount = TotalResults(Library.Enumerations.eResult.MESSAGE);
-				int warningCount = TotalResults(Library.Enumerations.eResult.WARNING);
-				int errorCount = TotalResults(Library.Enumerations.eResult.ERROR);
-				int criticalCount = TotalResults(Library.Enumerations.eResult.CRITICAL);
+				int passCount = TotalResults(Library.Enumerations.eResult.Ok);
+				int messageCount = TotalResults(Library.Enumerations.eResult.Message);
+				int warningCount = TotalResults(Library.Enumerations.eResult.Warning);
+				int errorCount = TotalResults(Library.Enumerations.eResult.Error);
+				int criticalCount = TotalResults(Library.Enumerations.eResult.Critical);
 
 				// Result counts
 				sb.AppendLine(CompactFormatter.ResultSummary("", passCount, messageCount, warningCount, errorCount, criticalCount));
@@ -553,9 +553,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 		protected Result IsWellFormed()
 		{
 			// A malformed document is an ERROR at the STRUCTURE level, not CRITICAL.
-			eResult resul = _xmlValidator.IsWellFormed() ? eResult.PASS : eResult.ERROR;
+			eResult resul = _xmlValidator.IsWellFormed() ? eResult.Ok : eResult.Error;
 
-			return new Result(eLevel.STRUCTURE, "Is XML File Well Formed?", resul, "");
+			return new Result(eLevel.Parse, "Is XML File Well Formed?", resul, "");
 		}
 
 		/// <summary>
@@ -594,9 +594,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 
 				// Count issues for this element
 				int issueCount = element.Results?.Count(r =>
-					r.Results == eResult.ERROR ||
-					r.Results == eResult.CRITICAL ||
-					r.Results == eResult.WARNING) ?? 0;
+					r.Results == eResult.Error ||
+					r.Results == eResult.Critical ||
+					r.Results == eResult.Warning) ?? 0;
 
 				if (issueCount > 0)
 				{
@@ -641,9 +641,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 				if (element.Results != null)
 				{
 					foreach (var result in element.Results.Where(r =>
-						r.Results == eResult.ERROR ||
-						r.Results == eResult.CRITICAL ||
-						r.Results == eResult.WARNING))
+						r.Results == eResult.Error ||
+						r.Results == eResult.Critical ||
+						r.Results == eResult.Warning))
 					{
                         if(issuesByLevel.TryGetValue(result.Level, out var resultCount))
 						{
@@ -689,9 +689,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 				if (element.Results != null)
 				{
 					foreach (var result in element.Results.Where(r =>
-						r.Results == eResult.ERROR ||
-						r.Results == eResult.CRITICAL ||
-						r.Results == eResult.WARNING))
+						r.Results == eResult.Error ||
+						r.Results == eResult.Critical ||
+						r.Results == eResult.Warning))
 					{
 						// Results with no test text are pooled under a single placeholder key.
 						var test = result.Test ?? "Unknown Test";
@@ -757,15 +757,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 
 				// An element is considered to have issues if any of its results is an error, critical failure or warning
 				bool hasIssues = element.Results.Any(r =>
-					r.Results == eResult.ERROR ||
-					r.Results == eResult.CRITICAL ||
-					r.Results == eResult.WARNING);
+					r.Results == eResult.Error ||
+					r.Results == eResult.Critical ||
+					r.Results == eResult.Warning);
 
 				if (hasIssues)
 				{
 					elementsWithIssues++;
 				}
-				else if (element.Results.Any(r => r.Results == eResult.PASS || r.Results == eResult.MESSAGE))
+				else if (element.Results.Any(r => r.Results == eResult.Ok || r.Results == eResult.Message))
 				{
 					elementsPassed++;
 				}

@@ -56,11 +56,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
             // fails as an ERROR at the IS level.
             if (!string.IsNullOrEmpty(Value))
             {
-                Results.Add(new Result(Library.Enumerations.eLevel.IS, "Mandatory Element Value cannot be null or empty.", Library.Enumerations.eResult.PASS, ""));
+                Results.Add(new Result(Library.Enumerations.eLevel.L1, "Mandatory Element Value cannot be null or empty.", Library.Enumerations.eResult.Ok, ""));
             }
             else
             {
-                Results.Add(new Result(Library.Enumerations.eLevel.IS, "Mandatory Element Value cannot be null or empty.", Library.Enumerations.eResult.ERROR, ""));
+                Results.Add(new Result(Library.Enumerations.eLevel.L1, "Mandatory Element Value cannot be null or empty.", Library.Enumerations.eResult.Error, ""));
             }
         }
 

@@ -1,8 +1,9 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -128,7 +129,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Binary
             IEnumerable<Result> filtered = Results.Where(
                 result =>
                 result.Results == eResult.Error ||
-                result.Results == eResult.CantTest);
+                result.Results == eResult.Message);
             foreach (Result errOrWarn in filtered)
             {
                 str.Append(StringMarkup.Tab);

@@ -1,4 +1,5 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
 using System;
 using System.Collections.Generic;
@@ -97,7 +98,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
             get
             {
                 if (Results.Any(result => result.Results == eResult.Error ||
-                                          result.Results == eResult.Warn))
+                                          result.Results == eResult.Warning))
                 {
                     return eOverallResult.Fail;
                 }
@@ -194,7 +195,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
             foreach (Result result in
                 Results.Where(
                     result => (result.Results == eResult.Error) ||
-                              (result.Results == eResult.Warn)))
+                              (result.Results == eResult.Warning)))
             {
                 sb.Append(StringMarkup.Tab);
                 sb.AppendLine(string.Format("• {0}", result));
@@ -213,7 +214,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
         {
             List<byte> bytes = new List<byte>();
 
-            bytes.AddRange(Hex.DigitsInNumberToHex(RecordType));
+            bytes.AddRange(Ascii.DigitsInNumberToAsciiBytes(RecordType));
             bytes.Add(0x2E); // rt.
             bytes.AddRange(FieldNumberRaw); // rt.fd
             bytes.Add(0x3A); // rt.fd:

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -63,7 +63,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
             }
             set
             {
-                Data = Ascii.CharsInStringToByteArray(value);
+                Ascii.CharactersInStringToAsciiBytes(value, out byte[] bytes);
+                Data = bytes;
             }
         }
 
@@ -141,7 +142,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
                 // Results setter accepts null.
                 if (Results.Any (result => result.Results == eResult.Error
                                            || result.Results == eResult.Warning))
-                    return eOverallResult.BadContents;
+                    return eOverallResult.Fail;
                 return eOverallResult.Pass;
             }
             // Assignments are ignored, because the value always comes from Results.

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
@@ -120,16 +121,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
             get
             {
                 // this Record
-                if (Results.Any(result => result.Results == eResult.WARNING || result.Results == eResult.FAIL)) {
-                    return eOverallResult.FAIL;
+                if (Results.Any(result => result.Results == eResult.Warning || result.Results == eResult.Error)) {
+                    return eOverallResult.Fail;
                 }
 
                 // child Fields
-                if (Fields.Any(fld => fld.OverallResult == eOverallResult.FAIL)) {
-                    return eOverallResult.FAIL;
+                if (Fields.Any(fld => fld.OverallResult == eOverallResult.Fail)) {
+                    return eOverallResult.Fail;
                 }
 
-                return eOverallResult.PASS;
+                return eOverallResult.Pass;
             }
             // The setter is empty. The result is always recomputed from Results and Fields.
             set { }
@@ -378,7 +379,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
                 .AppendLine(StringMarkup.HardBreak);
             // Only WARNING and FAIL results are listed here, the same set that makes OverallResult
             // fail.
-            var records = Results.Where(result => result.Results == eResult.WARNING || result.Results == eResult.FAIL);
+            var records = Results.Where(result => result.Results == eResult.Warning || result.Results == eResult.Error);
             foreach (var item in records) {
                 sb.Append(StringMarkup.Tab)
                     .AppendLine($"• {item}");
@@ -444,7 +445,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
             string message;
 
             foreach (Field field in Fields) {
-                failureMode = eResult.SUCCESS;
+                failureMode = eResult.Ok;
                 // Fields that failed to parse get no record-type result at all.
                 if (field is InvalidFormat) {
                     continue;   // do not process
@@ -452,12 +453,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
                 if (field.RecordType != RecordType) {
                     // A mismatch is only a WARNING on the field. It still counts as failure
                     // wherever warnings are treated as FAIL.
-                    failureMode = eResult.WARNING;
+                    failureMode = eResult.Warning;
                 }
 
                 message = $"{field.RecordType} Matches Parent Record Type {RecordType}";
 
-                field.Results.Add(new Result(eLevel.FIELD, "Field Record Type", failureMode, message));
+                field.Results.Add(new Result(eLevel.L1, "Field Record Type", failureMode, message));
             }
         }
 
@@ -472,7 +473,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
         {
             // A missing field reports the caller's failType, so one check can be a WARNING or a
             // FAIL. The message is always empty.
-            return new Result(eLevel.FIELD, testName, (FieldByNumberExists(fldNum)) ? eResult.SUCCESS : failType, "");
+            return new Result(eLevel.L1, testName, (FieldByNumberExists(fldNum)) ? eResult.Ok : failType, "");
         }
 
         /// <summary>

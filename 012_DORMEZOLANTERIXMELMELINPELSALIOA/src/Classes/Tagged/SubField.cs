@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
 {
     #region - Using Directives
@@ -7,15 +8,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
     using System.Linq;
     using System.Text;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Binary;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.XML;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Enumerations;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Exceptions;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Helpers;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-    using Binary.Interfaces;
     using System.Xml.Serialization;
 
     #endregion
@@ -75,15 +71,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
             {
                 // Only PELSALIO_ERROR and USER_ERROR fail the subfield. Any other result value
                 // counts as a pass.
-                if ( Results.Any( result => result.Results == eResult.PELSALIO_ERROR || result.Results == eResult.USER_ERROR ) )
-                    return eOverallResult.FAILED;
+                if ( Results.Any( result => result.Results == eResult.Error || result.Results == eResult.Critical ) )
+                    return eOverallResult.Fail;
 
                 // A single failed item fails the whole subfield. With no results and no items, the
                 // outcome is PASSED.
-                if ( InformationItems.Any( infoItem => infoItem.OverallResult == eOverallResult.FAILED ) )
-                    return eOverallResult.FAILED;
+                if ( InformationItems.Any( infoItem => infoItem.OverallResult == eOverallResult.Fail ) )
+                    return eOverallResult.Fail;
 
-                return eOverallResult.PASSED;
+                return eOverallResult.Pass;
             }
         }
 
@@ -194,7 +190,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
             Result r;
             // This is the same filter OverallResult uses, so the listed entries are the ones that
             // fail the subfield.
-            foreach (var instance in Results.Where( result => result.Results == eResult.PELSALIO_ERROR || result.Results == eResult.USER_ERROR ))
+            foreach (var instance in Results.Where( result => result.Results == eResult.Error || result.Results == eResult.Critical ))
             {
                 r = instance;
 
@@ -217,7 +213,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
                 sb.AppendLine(string.Format("Results ({0}):", infoItem.Results.Count));
 
 
-                foreach (var instance in infoItem.Results.Where( result => result.Results == eResult.PELSALIO_ERROR || result.Results == eResult.USER_ERROR))
+                foreach (var instance in infoItem.Results.Where( result => result.Results == eResult.Error || result.Results == eResult.Critical))
                 {
                     r = instance;
 

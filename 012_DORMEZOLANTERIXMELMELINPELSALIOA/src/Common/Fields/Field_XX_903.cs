@@ -1,7 +1,6 @@
 using System;
 
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Subfields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
@@ -52,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields
         public Result Format()
         {
             string description = string.Format("{0}.{1:000}-Value", RecordType, FieldNumber);
-            var result = eResult.Valid;
+            var result = eResult.Ok;
             string explanation;
             // The ProperShape check in Test guarantees this single item exists before Format reads
             // its raw bytes.
@@ -63,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields
             // Empty data is reported invalid here, before data[0] is read.
             if (data.Length == 0)
             {
-                result = eResult.Invalid;
+                result = eResult.Error;
                 explanation = "No Data";
             }
             else if (data[0] == (byte)'M')
@@ -73,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields
                 // all be hex digits.
                 var r = FieldLevelTests.CharCountEquals(this, 13);
                 bool bHex = Ascii.AllHex(ByteUtilities.SubSection(data, 1, (uint)(data.Length - 1)));
-                if (r.Results == eResult.Invalid || !bHex) result = eResult.Invalid;
+                if (r.Results == eResult.Error || !bHex) result = eResult.Error;
             }
             else if (data[0] == (byte)'P')
             {
@@ -90,9 +89,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields
                 // Any other first byte is invalid. The explanation prints the two prefixes as
                 // decimal ASCII codes, 77 and 80.
                 explanation = string.Format("First Byte Must Be ASCII Value {0} OR {1}.",(int)'M',(int)'P');
-                result = eResult.Invalid;
+                result = eResult.Error;
             }
-            return new Result(eLevel.Field, simpleMessage, result, explanation);
+            return new Result(eLevel.L1, simpleMessage, result, explanation);
         }
 
         #endregion

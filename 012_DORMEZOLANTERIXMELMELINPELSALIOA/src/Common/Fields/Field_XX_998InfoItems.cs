@@ -1,4 +1,4 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -151,7 +151,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields
                         byte[] byte0 = ByteUtilities.SubSection(Data, 0, 1);
                         assertError = string.Format("Byte 1 Value {0} Does Not Equal 1 to 9",
                                                     Ascii.ToString(byte0));
-                        range = AssertTest.InclusiveRange(eLevel.FOUR,
+                        range = AssertTest.InclusiveRange(eLevel.L1,
                                                           assertMessage,
                                                           byte0,
                                                           1,
@@ -159,9 +159,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields
                                                           false);
                         // Any failure of the zone range becomes a WARNING carrying this method's
                         // own error text. The text from range is dropped.
-                        if (range.Results != eResult.SUCCESS) return new Result(eLevel.FOUR,
+                        if (range.Results != eResult.Ok) return new Result(eLevel.L1,
                                                                                 assertMessage,
-                                                                                eResult.WARNING,
+                                                                                eResult.Warning,
                                                                                 assertError);
                         // charPos is the zero-based index of the band letter, right after the zone
                         // digits.
@@ -171,24 +171,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields
                         byte[] bytes0 = ByteUtilities.SubSection(Data, 0, 2);
                         assertError = string.Format("Bytes 1 to 2 Value {0} Does Not Equal 10 to 60",
                                                     Ascii.ToString(bytes0));
-                        range = AssertTest.InclusiveRange(eLevel.FOUR,
+                        range = AssertTest.InclusiveRange(eLevel.L1,
                                                           assertMessage,
                                                           bytes0,
                                                           10,
                                                           60,
                                                           false);
-                        if (range.Results != eResult.SUCCESS) return new Result(eLevel.FOUR,
+                        if (range.Results != eResult.Ok) return new Result(eLevel.L1,
                                                                                 assertMessage,
-                                                                                eResult.WARNING,
+                                                                                eResult.Warning,
                                                                                 assertError);
                         charPos = 2;
                         break;
                     // Any other length warns here as well, even though CharCountRange in Test
                     // already reports it.
                     default:
-                        return new Result(eLevel.FOUR,
+                        return new Result(eLevel.L1,
                                           assertMessage,
-                                          eResult.WARNING,
+                                          eResult.Warning,
                                           "Length Not 2 or 3 Characters");
                 }
                 #endregion
@@ -201,15 +201,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields
                                                 "Value",
                                                 (charPos + 1),
                                                 Ascii.ToString(latBand));
-                    return new Result(eLevel.FOUR,
+                    return new Result(eLevel.L1,
                                       assertMessage,
-                                      eResult.WARNING,
+                                      eResult.Warning,
                                       assertError);
                 }
                 // Success carries an empty error text.
-                return new Result(eLevel.FOUR,
+                return new Result(eLevel.L1,
                                   assertMessage,
-                                  eResult.SUCCESS,
+                                  eResult.Ok,
                                   "");
             }
             /// <summary>
@@ -320,28 +320,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields
                 string gdc = Ascii.ToString(Data);
                 string assertMessage = gdc + " Member Of Table 6";
                 Result inTable = Tables.ValueInTable(Tables.Table6, gdc, assertMessage);
-                if (inTable.Results == eResult.SUCCESS) return inTable;
+                if (inTable.Results == eResult.Ok) return inTable;
                 // If the value is not in the table, it still passes as user-defined when it is 3
                 // to 6 alphanumeric characters. These repeat checks that Test already recorded, so
                 // a bad format is reported there as well.
                 Result charCount = InformationItemLevelTests.CharCountRange(this, 3, 6);
                 Result type = InformationItemLevelTests.CharType(this, eCharType.AlphaNumeric, null);
-                if (charCount.Results == eResult.SUCCESS &&
-                    type.Results == eResult.SUCCESS)
+                if (charCount.Results == eResult.Ok &&
+                    type.Results == eResult.Ok)
                 {
                     assertMessage = string.Format("{0} Not Member Of Table 6, But Is Valid User-Defined Format",
                                                   gdc);
                     // The assertion text here is "Value", not the table message built above.
-                    return new Result(eLevel.FOUR,
+                    return new Result(eLevel.L1,
                                       "Value",
-                                      eResult.SUCCESS,
+                                      eResult.Ok,
                                       assertMessage);
                 }
                 assertMessage = string.Format("{0} Not Member Of Table 6, And Is Not Valid User-Defined Format",
                                               gdc);
-                return new Result(eLevel.FOUR,
+                return new Result(eLevel.L1,
                                   "Value",
-                                  eResult.WARNING,
+                                  eResult.Warning,
                                   assertMessage);
             }
         }

@@ -1,6 +1,6 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
 
@@ -24,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.InfoItems
             Results = item.Results;
             this.ParentRecordType = item.ParentRecordType;
             this.ParentFieldNumber = item.ParentFieldNumber;
-            this.Condition = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations.eCondition.Mandatory;
+            this.Condition = eCondition.Mandatory;
             this.Value = value;
         }
 

@@ -1,3 +1,5 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
@@ -32,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.InfoItems
             this.ParentRecordType = item.ParentRecordType;
             this.ParentFieldNumber = item.ParentFieldNumber;
             // Always Mandatory, whatever condition the source item carried.
-            this.Condition = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations.eCondition.Mandatory;
+            this.Condition = eCondition.Mandatory;
         }
         #endregion Constructor(s)
 
@@ -45,9 +47,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.InfoItems
             base.Test();
             // Codes 97 to 122 are the ASCII letters 'a' through 'z'. Along with '.', they are
             // allowed in addition to digits.
-            List<byte> ls = ListUtilities.GetListFromRange((byte)97, (byte)122);
+            List<byte> ls = ListUtilities.GetListFromRange<byte>(97, 122);
             ls.Add((byte)'.');
-            this.Results.Add(InformationItemLevelTests.CharType(this, DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations.eCharType.Numeric, ls.ToArray()));
+            this.Results.Add(InformationItemLevelTests.CharType(this, eCharType.Numeric, ls.ToArray()));
             // The value must be 3 to 5 characters long.
             this.Results.Add(InformationItemLevelTests.CharCountRange(this, 3, 5));
         }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 
@@ -30,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.InfoItems
             this.ParentRecordType = item.ParentRecordType;
             this.ParentFieldNumber = item.ParentFieldNumber;
             // Always Mandatory, whatever condition the source item carried.
-            this.Condition = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations.eCondition.Mandatory;
+            this.Condition = eCondition.Mandatory;
         }
         #endregion Constructor(s)
 
@@ -42,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.InfoItems
         {
             // The base tests run first, so their results come before the ones below.
             base.Test();
-            this.Results.Add(InformationItemLevelTests.CharType(this, DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations.eCharType.Numeric, null));
+            this.Results.Add(InformationItemLevelTests.CharType(this, eCharType.Numeric, null));
             this.Results.Add(InformationItemLevelTests.CharCountEquals(this, 1));
 
             // The value must be a single digit, 1 or 2.

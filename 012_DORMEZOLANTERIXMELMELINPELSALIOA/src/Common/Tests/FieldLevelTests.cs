@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
@@ -41,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             if (data == null || ByteUtilities.IsNullOrEmpty(data.Data))
             {
                 testName = TestNameFormat(fld, "CharType: Cannot Test Character Type (Empty Data)");
-                return new Result(eLevel.Standard, testName, eResult.Fail, "");
+                return new Result(eLevel.L1, testName, eResult.Error, "");
             }
             return GenericTests.CharType(data, charType, testName, special);
         }
@@ -125,7 +125,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             String testName = TestNameFormat(field, "SubfieldCount");
             // A null field counts as zero subfields, so a minimum of 0 still passes.
             int count = (field != null) ? field.SubFields.Count : 0;
-            return AssertTest.InclusiveRange(eLevel.Standard, testName, (uint)count, min, max, false);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, (uint)count, min, max, false);
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
         {
             String testName = TestNameFormat(field, "SubfieldCount");
             int count = (field != null) ? field.SubFields.Count : 0;
-            return AssertTest.Equal(eLevel.Standard, testName, (uint)count, occur, false);
+            return AssertTest.Equal(eLevel.L1, testName, (uint)count, occur, false);
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
         {
             String testName = TestNameFormat(field, "SubfieldCount");
             int count = (field != null) ? field.SubFields.Count : 0;
-            return AssertTest.GreaterThanEqual(eLevel.Standard, testName, (uint)count, min, false);
+            return AssertTest.GreaterThanEqual(eLevel.L1, testName, (uint)count, min, false);
         }
 
         /// <summary>
@@ -169,21 +169,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             int subFieldCount = (field.SubFields.Count);
             var equal = (subFieldCount == 1);
             var notNull = ((subFieldCount >= 1) && (field.SubFields[0] != null));
-            var result = (equal && notNull) ? eResult.Pass : eResult.Fail;
-            field.Results.Add(new Result(eLevel.Standard, testName, result, String.Format("{0} Equals 1", subFieldCount)));
+            var result = (equal && notNull) ? eResult.Ok : eResult.Error;
+            field.Results.Add(new Result(eLevel.L1, testName, result, String.Format("{0} Equals 1", subFieldCount)));
             // With no subfield, or a null first one, the info-item count is reported as "0 Equals
             // 1" without being read.
             if (!notNull)
             {
-                field.Results.Add(new Result(eLevel.Standard, testNameInfoItems, eResult.Fail, "0 Equals 1"));
+                field.Results.Add(new Result(eLevel.L1, testNameInfoItems, eResult.Error, "0 Equals 1"));
             }
             else
             {
                 // At least one subfield exists here. With two subfields the subfield count fails,
                 // but the first subfield's items are still judged.
                 var infoItemCount = (subFieldCount == 0)? 0:field.SubFields[0].InformationItems.Count;
-                var result2 = ((infoItemCount == 1) && (field.SubFields[0].InformationItems[0] != null)) ? eResult.Pass : eResult.Fail;
-                field.Results.Add(new Result(eLevel.Standard, testNameInfoItems, result2, String.Format("{0} Equals 1",infoItemCount)));
+                var result2 = ((infoItemCount == 1) && (field.SubFields[0].InformationItems[0] != null)) ? eResult.Ok : eResult.Error;
+                field.Results.Add(new Result(eLevel.L1, testNameInfoItems, result2, String.Format("{0} Equals 1",infoItemCount)));
             }
         }
 
@@ -244,8 +244,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             string testName = TestNameFormat(fld, "Value");
             // A null field, or one without data, returns Fail "Cannot Test Value (Empty)".
             // GetSingleInformationItem is therefore only reached on a field with data.
-            Result r = FldNotNullOrEmpty(fld, eLevel.Standard, testName);
-            if (r.Results != eResult.Pass)
+            Result r = FldNotNullOrEmpty(fld, eLevel.L1, testName);
+            if (r.Results != eResult.Ok)
                 return r;
             InformationItem item = fld.GetSingleInformationItem();
             // Even in the binary case, we might get ASCII-type input - so we'll address that by comparing with value.Equals
@@ -262,16 +262,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
         public static Result ValueEquals(Field fld, String value)
         {
             string testName = TestNameFormat(fld, "Value");
-            Result r = FldNotNullOrEmpty(fld, eLevel.Standard, testName);
-            if (r.Results != eResult.Pass)
+            Result r = FldNotNullOrEmpty(fld, eLevel.L1, testName);
+            if (r.Results != eResult.Ok)
                 return r;
             byte[] data = fld.GetData();
             string fldValue = Ascii.ToString(data);
             string message = string.Format("{0} Equals {1}", fldValue, value);
             // string.Equals is ordinal and case-sensitive here. It compares the whole field data
             // decoded as ASCII.
-            eResult result = value.Equals(fldValue) ? eResult.Pass : eResult.Fail;
-            return new Result(eLevel.Standard, testName, result, message);
+            eResult result = value.Equals(fldValue) ? eResult.Ok : eResult.Error;
+            return new Result(eLevel.L1, testName, result, message);
         }
 
         /// <summary>
@@ -298,7 +298,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             if ((fld1 == null) || (fld2 == null))
             {
                 message = "Cannot Test Empty Fields";
-                result = eResult.Fail;
+                result = eResult.Error;
             }
             else if (!len1 && !len2)
             {
@@ -306,28 +306,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                 // Both values empty gives Skip. Exactly one empty gives Fail.
                 message = "Cannot Test Field {0}.{1:000} And {2}.{3:000} Values (Empty)";
                 message = string.Format(message, fld1.RecordType, fld1.FieldNumber, fld2.RecordType, fld2.FieldNumber);
-                result = eResult.Skip;
+                result = eResult.Message;
             }
             else if (!len1)
             {
                 message = "{0}.{1:000} Value (Empty) Equals {2}.{3:000} Value {4}";
                 message = string.Format(message, fld1.RecordType, fld1.FieldNumber, fld2.RecordType, fld2.FieldNumber, value2);
-                result = eResult.Fail;
+                result = eResult.Error;
             }
             else if (!len2)
             {
                 message = "{0}.{1:000} Value {2} Equals {3}.{4:000} Value (Empty)";
                 message = string.Format(message, fld1.RecordType, fld1.FieldNumber, value1, fld2.RecordType, fld2.FieldNumber);
-                result = eResult.Fail;
+                result = eResult.Error;
             }
             else
             {
                 message = "{0}.{1:000} Value {2} Equals {3}.{4:000} Value {5}";
                 message = string.Format(message, fld1.RecordType, fld1.FieldNumber, value1, fld2.RecordType, fld2.FieldNumber, value2);
-                result = ByteUtilities.ArraysAreEqual(fldvalue1, fldvalue2) ? eResult.Pass : eResult.Fail;
+                result = ByteUtilities.ArraysAreEqual(fldvalue1, fldvalue2) ? eResult.Ok : eResult.Error;
             }
             // This result is reported at Verbose level.
-            return new Result(eLevel.Verbose, "Value", result, message);
+            return new Result(eLevel.L1, "Value", result, message);
         }
 
         #endregion
@@ -345,8 +345,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
         public static Result ValueGreaterThanEqual(Field fld, ValueType value, bool binary = false)
         {
             string testName = TestNameFormat(fld, "Value");
-            Result r = FldNotNullOrEmpty(fld, eLevel.Standard, testName);
-            if (r.Results != eResult.Pass)
+            Result r = FldNotNullOrEmpty(fld, eLevel.L1, testName);
+            if (r.Results != eResult.Ok)
                 return r;
             InformationItem item = fld.GetSingleInformationItem();
             return GenericTests.ValueGreaterThanEquals(item, value, testName, binary);
@@ -368,8 +368,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
         public static Result ValueInclusiveRange(Field fld, ValueType min, ValueType max, bool binary = false)
         {
             string testName = TestNameFormat(fld, "Value");
-            Result r = FldNotNullOrEmpty(fld, eLevel.Standard, testName);
-            if (r.Results != eResult.Pass)
+            Result r = FldNotNullOrEmpty(fld, eLevel.L1, testName);
+            if (r.Results != eResult.Ok)
                 return r;
             InformationItem item = fld.GetSingleInformationItem();
             return GenericTests.ValueRangeInclusive(item, min, max, testName, binary);
@@ -395,7 +395,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 			if (ByteUtilities.IsNullOrEmpty(value))
 			{
 				message = String.Format("Cannot Test Value (Empty)");
-				return new Result(eLevel.Standard, testName, eResult.Fail, message);
+				return new Result(eLevel.L1, testName, eResult.Error, message);
 			}
             // Ok, should be non-empty
             string hex = Ascii.ToString(value);
@@ -404,11 +404,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             uint num = Hex.HexStringToNumber(hex);
             uint valMin = Hex.HexStringToNumber(min);
             uint valMax = Hex.HexStringToNumber(max);
-            Result r = AssertTest.InclusiveRange(eLevel.Standard, testName, num, valMin, valMax);
+            Result r = AssertTest.InclusiveRange(eLevel.L1, testName, num, valMin, valMax);
             message = String.Format("{0} Is In Inclusive Range {1} to {2}", Hex.UintToHexString(num, length), Hex.UintToHexString(valMin, length), Hex.UintToHexString(valMax, length));
             // Only the outcome of the assertion is kept. Its message is replaced by one showing
             // the values in hex, formatted with length.
-            return new Result(eLevel.Standard, testName, r.Results, message);
+            return new Result(eLevel.L1, testName, r.Results, message);
         }
 
         #endregion
@@ -426,8 +426,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
         public static Result ValueMemberOf(Field fld, uint[] valid, bool binary = false)
         {
             string testName = TestNameFormat(fld, "Value");
-            Result r = FldNotNullOrEmpty(fld, eLevel.Standard, testName);
-            if (r.Results != eResult.Pass)
+            Result r = FldNotNullOrEmpty(fld, eLevel.L1, testName);
+            if (r.Results != eResult.Ok)
                 return r;
             InformationItem item = fld.GetSingleInformationItem();
             return GenericTests.ValueMemberOf(item, valid, testName, binary);
@@ -443,8 +443,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
         public static Result ValueMemberOf(Field fld, string[] valid)
         {
             string testName = TestNameFormat(fld, "Value");
-            Result r = FldNotNullOrEmpty(fld, eLevel.Standard, testName);
-            if (r.Results != eResult.Pass)
+            Result r = FldNotNullOrEmpty(fld, eLevel.L1, testName);
+            if (r.Results != eResult.Ok)
                 return r;
             var item = fld.GetSingleInformationItem();
             return GenericTests.ValueMemberOf(item, valid, testName);
@@ -461,8 +461,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
         public static Result ValueMemberOfTable<T>(Field fld, Table<T> theTable) where T : System.IComparable
         {
             string testName = TestNameFormat(fld, "Value");
-            Result r = FldNotNullOrEmpty(fld, eLevel.Standard, testName);
-            if (r.Results != eResult.Pass)
+            Result r = FldNotNullOrEmpty(fld, eLevel.L1, testName);
+            if (r.Results != eResult.Ok)
                 return r;
             InformationItem item = fld.GetSingleInformationItem();
             // The table lookup is always run as non-binary.
@@ -498,8 +498,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
         public static Result ValueIsValidLocalDate(Field fld)
         {
             var testName = TestNameFormat(fld, "Value");
-            Result r = FldNotNullOrEmpty(fld, eLevel.Standard, testName);
-            if (r.Results != eResult.Pass)
+            Result r = FldNotNullOrEmpty(fld, eLevel.L1, testName);
+            if (r.Results != eResult.Ok)
                 return r;
             return GenericTests.ValueIsValidLocalDate(fld.GetSingleInformationItem(), testName);
         }
@@ -513,8 +513,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
         public static Result ValueIsValidUTC(Field fld)
         {
             var testName = TestNameFormat(fld, "Value");
-            Result r = FldNotNullOrEmpty(fld, eLevel.Standard, testName);
-            if (r.Results != eResult.Pass)
+            Result r = FldNotNullOrEmpty(fld, eLevel.L1, testName);
+            if (r.Results != eResult.Ok)
                 return r;
             return GenericTests.ValueIsValidUTC(fld.GetSingleInformationItem(), testName);
         }
@@ -530,8 +530,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
         public static Result FormatIsXXDotXX(Field fld)
         {
             var testName = TestNameFormat(fld, "Value");
-            Result r = FldNotNullOrEmpty(fld, eLevel.Standard, testName);
-            if (r.Results != eResult.Pass)
+            Result r = FldNotNullOrEmpty(fld, eLevel.L1, testName);
+            if (r.Results != eResult.Ok)
                 return r;
             byte[] data = fld.GetData();
             string sData = Ascii.ToString(data);
@@ -542,12 +542,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             if (data.Length != 5) // 2 + '.' + 2
             {
                 message = "Invalid Length";
-                return new Result(eLevel.Standard, testName, eResult.Fail, message);
+                return new Result(eLevel.L1, testName, eResult.Error, message);
             }
             // '.' is allowed as an extra character. A character-type failure is returned as it
             // stands, so wrong characters are reported before layout.
             Result r2 = CharType(fld, eCharType.AlphaNumeric, valid);
-            if (r2.Results != eResult.Pass)
+            if (r2.Results != eResult.Ok)
                 return r2;
             // Alphanumerics already passed, so this rejects letters and a misplaced dot. Example:
             // "12.34" passes, while "AB.CD" and "1.234" fail here.
@@ -556,9 +556,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                 !Ascii.IsNumeric(data[3]) || !Ascii.IsNumeric(data[4]))
             {
                 message = "Invalid Format";
-                return new Result(eLevel.Standard, testName, eResult.Fail, message);
+                return new Result(eLevel.L1, testName, eResult.Error, message);
             }
-            return new Result(eLevel.Standard, testName, eResult.Pass, message);
+            return new Result(eLevel.L1, testName, eResult.Ok, message);
         }
         #endregion
 
@@ -656,7 +656,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             var pass = (fld2 != null);
             String message = String.Format("If Field {0}.{1:000} Present, Then Field {0}.{2:000} Present", rec.RecordType, fld1Num, fld2Num);
             // The result is recorded on field 1 only.
-            fld1.Results.Add(new Result(eLevel.Verbose, name, (pass ? eResult.Pass : eResult.Fail), message));
+            fld1.Results.Add(new Result(eLevel.L1, name, (pass ? eResult.Ok : eResult.Error), message));
         }
 
         /// <summary>
@@ -684,7 +684,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                 {
                     return;
                 }
-                r = new Result(eLevel.Verbose, testName, eResult.Fail, String.Format("Field {0} Does Not Exist", FldNum1));
+                r = new Result(eLevel.L1, testName, eResult.Error, String.Format("Field {0} Does Not Exist", FldNum1));
                 fld14.Results.Add(r);
             }
             else
@@ -697,20 +697,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                 {
                     if (fld14 != null)
                     {
-                        r = new Result(eLevel.Verbose, testName, eResult.Pass, message);
+                        r = new Result(eLevel.L1, testName, eResult.Ok, message);
                         fld13.Results.Add(r);
                         fld14.Results.Add(r);
                     }
                     if (fld14 == null)
                     {
-                        r = new Result(eLevel.Verbose, testName, eResult.Fail, String.Format("Field {0} Does Not Exist", FldNum2));
+                        r = new Result(eLevel.L1, testName, eResult.Error, String.Format("Field {0} Does Not Exist", FldNum2));
                         fld13.Results.Add(r);
                     }
                     return;
                 }
                 if (fld14 != null)
                 {
-                    r = new Result(eLevel.Verbose, testName, eResult.Fail, String.Format("Field {0} Does Not Contain Value {1}", FldNum1, Value));
+                    r = new Result(eLevel.L1, testName, eResult.Error, String.Format("Field {0} Does Not Contain Value {1}", FldNum1, Value));
                     fld13.Results.Add(r);
                     fld14.Results.Add(r);
                 }
@@ -746,7 +746,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             if (fld13 == null)
             {
                 // Fails b/c Cnst_15 is present, and Cnst_13 doesn't exist.
-                r = new Result(eLevel.Verbose, testName, eResult.Fail, String.Format("Field {0} Does Not Exist", FldNum1));
+                r = new Result(eLevel.L1, testName, eResult.Error, String.Format("Field {0} Does Not Exist", FldNum1));
                 fld15.Results.Add(r);
                 return;
             }
@@ -754,11 +754,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             bool val19 = fld13.SubFields.Any(s => (s != null) && s.InformationItems.Any(i => (i != null) && (i.Data.ToNumber() == Value)));
             // This starts as Pass and is replaced on failure. In both cases the same result
             // instance goes on both fields.
-            r = new Result(eLevel.Verbose, testName, eResult.Pass, message);
+            r = new Result(eLevel.L1, testName, eResult.Ok, message);
             if (!val19)
             {
                 // Fails b/c Cnst_15 is present, and Cnst_13 doesn't have value 19.
-                r = new Result(eLevel.Verbose, testName, eResult.Fail, String.Format("Field {0} Does Not Contain {1}", FldNum1, Value));
+                r = new Result(eLevel.L1, testName, eResult.Error, String.Format("Field {0} Does Not Contain {1}", FldNum1, Value));
                 fld13.Results.Add(r);
                 fld15.Results.Add(r);
             }
@@ -808,7 +808,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             // So "08" against "8" fails although both show as 8.
             var result = FieldLevelTests.ValueEquals(fld2, fld3).Results;
             // The outcome is recorded on field 1, under the caller's test name.
-            fld1.Results.Add(new Result(eLevel.Verbose, testName, result, message));
+            fld1.Results.Add(new Result(eLevel.L1, testName, result, message));
         }
 
         /// <summary>
@@ -834,7 +834,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             // field can pass. With two occurrences at least one fails.
             foreach (var fld in fldsFound)
             {
-                fld.Results.Add(new Result(eLevel.Standard, testName, fld.Equals(lastField) ? eResult.Pass : eResult.Fail, ""));
+                fld.Results.Add(new Result(eLevel.L1, testName, fld.Equals(lastField) ? eResult.Ok : eResult.Error, ""));
             }
         }
         #endregion
@@ -859,11 +859,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 
 			var imageResults = img.Test(true);
 			// All() on an empty list is true, so an image that returns no results counts as Pass.
-			var result = imageResults.All(res => (res.Results == eResult.Pass)) ? eResult.Pass : eResult.Fail;
+			var result = imageResults.All(res => (res.Results == eResult.Ok)) ? eResult.Ok : eResult.Error;
 			var testName = string.Format("{0}.{1:000}-Valid Image Format: {2}", rec.RecordType, imgFldNum, rec.ImageFormat);
 			// The summary is added before the detailed results, so it comes first in the field's
 			// list.
-			imgFld.Results.Add(new Result(eLevel.Verbose, testName, result, ""));
+			imgFld.Results.Add(new Result(eLevel.L1, testName, result, ""));
 			imgFld.Results.AddRange(imageResults);
 
 			return;
@@ -905,7 +905,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 				string msg = string.Format("{0} Not Found In Image Metadata", feat);
 				// A missing feature is reported on the image field. Every other outcome goes on
 				// the feature field.
-				imgFld.Results.Add(new Result(eLevel.Verbose, testName, eResult.Fail, msg));
+				imgFld.Results.Add(new Result(eLevel.L1, testName, eResult.Error, msg));
 				return;
 			}
 
@@ -921,10 +921,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 				case eImageFeature.ScaleUnits:
 					featFld.Results.Add(GetScaleUnitsResults(testName, imgRes, num));
 					return;
-				case eImageFeature.HorizontalDensity:
+				case eImageFeature.HorizontalDensityUnits:
 					featFld.Results.Add(GetHorizontalDensityResults(testName, rec, featFld));
 					return;
-				case eImageFeature.VerticalDensity:
+				case eImageFeature.VerticalDensityUnits:
 					featFld.Results.Add(GetVerticalDensityResults(testName, rec, featFld));
 					return;
 				case eImageFeature.Height:
@@ -936,17 +936,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 						featFld.Results.Add(GetJpegWidthOrHeightResults(testName, feat, imgRes, num));
 						return;
 					}
-					var result = (num == actualFeat) ? eResult.Pass : eResult.Fail;
+					var result = (num == actualFeat) ? eResult.Ok : eResult.Error;
 					string message = string.Format("{0} Equals Image {1} {2}", num, feat, actualFeat);
-					featFld.Results.Add(new Result(eLevel.Verbose, testName, result, message));
+					featFld.Results.Add(new Result(eLevel.L1, testName, result, message));
 					return;
 			}
 			// Basic - No Else Needed:
-			var result2 = (num == actualFeat) ? eResult.Pass : eResult.Fail;
+			var result2 = (num == actualFeat) ? eResult.Ok : eResult.Error;
 			// Any feature not handled above is compared directly. actualFeat has a value here
 			// because compression, the only feature let through without one, has already returned.
 			var message2 = string.Format("{0} Equals Image {1} {2}", num, feat, actualFeat);
-			featFld.Results.Add(new Result(eLevel.Verbose, testName, result2, message2));
+			featFld.Results.Add(new Result(eLevel.L1, testName, result2, message2));
 			return;
 		}
 
@@ -958,7 +958,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             if ((imgFormat == eImageFormat.Unknown) || (cgaFldData.IsNullOrEmpty()))
             {
                 message = String.Format("Unknown image format or compression algorithm");
-                return new Result(eLevel.Verbose, testName, eResult.Skip, message);
+                return new Result(eLevel.L1, testName, eResult.Message, message);
             }
 
             // Conversion
@@ -967,29 +967,29 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             // an image format. ASCII data is mapped as it stands.
             eImageFormat cgaImgFormat = GenericTests.StringToImageFormat(fldCga);
             bool imgResIsRaw = (cgaImgFormat == eImageFormat.Raw);
-            eResult res = ((imgFormat == cgaImgFormat)) ? eResult.Pass : eResult.Fail;
+            eResult res = ((imgFormat == cgaImgFormat)) ? eResult.Ok : eResult.Error;
             // In the binary case the message shows the code as a number, not the looked-up name.
             message = String.Format("{0} Matches Image Field Metadata", binary ? cgaFldData.UnsignedValue().ToString() : fldCga);
             // A field declaring no compression while the image is detected as another format gives
             // Skip, not Fail. The message names both.
-            if ((res == eResult.Fail) && (imgResIsRaw))
+            if ((res == eResult.Error) && (imgResIsRaw))
             {
                 // Cga is None (NRF)
-                res = eResult.Skip;
+                res = eResult.Message;
                 message = String.Format("{0} Specified, But {1} Detected", binary ? cgaFldData.UnsignedValue().ToString() : fldCga, imgFormat);
             }
-            return new Result(eLevel.Verbose, testName, res, message);
+            return new Result(eLevel.L1, testName, res, message);
         }
 
         private static Result GetJpegWidthOrHeightResults(string testName, eImageFeature feat, ImageClass imgData, uint fldValue)
         {
             uint? jpegValue = imgData.GetFeature(feat);
-            eResult match = (fldValue == jpegValue) ? eResult.Pass : eResult.Fail;
+            eResult match = (fldValue == jpegValue) ? eResult.Ok : eResult.Error;
             // An exact match on the image's primary value passes at once. Only a mismatch goes on
             // to the per-segment values.
-            if (match == eResult.Pass)
+            if (match == eResult.Ok)
             {
-                return new Result(eLevel.Verbose, testName, match, String.Format("{0} Equals Image {1} {2}", fldValue, feat, jpegValue));
+                return new Result(eLevel.L1, testName, match, String.Format("{0} Equals Image {1} {2}", fldValue, feat, jpegValue));
             }
             // Can't run strict comparison, b/c it is segmented JPEG, will depend upong which image segment the Tests were leveraged against
             var jpgImgRes = (JPEG)imgData;
@@ -997,23 +997,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             // No segment values at all is a Fail.
             if (jpgValues.Count == 0)
             {
-                return new Result(eLevel.Verbose, testName, eResult.Fail, "No Values Specified In Metadata");
+                return new Result(eLevel.L1, testName, eResult.Error, "No Values Specified In Metadata");
             }
             if (jpgValues.Count == 1)
             {
-                var match2 = (fldValue == jpgValues[0]) ? eResult.Pass : eResult.Fail;
+                var match2 = (fldValue == jpgValues[0]) ? eResult.Ok : eResult.Error;
                 var message2 = String.Format("{0} Equals Image {1} {2}", fldValue, feat, jpgValues[0]);
-                return new Result(eLevel.Verbose, testName, match2, message2);
+                return new Result(eLevel.L1, testName, match2, message2);
             }
             // Presume something sensible was put in the field, so we use it if we can
-            var test = AssertTest.MemberOf(eLevel.Verbose, testName, fldValue, jpgValues.ToArray());
+            var test = AssertTest.MemberOf(eLevel.L1, testName, fldValue, jpgValues.ToArray());
             var result = test.Results;
             var message3 = String.Empty; 
             // This builds "480, 240, " and then cuts at the last comma to give "480, 240".
             message3 = jpgValues.Aggregate(message3, (current,uValid) => current + (uValid + ", "));
             message3 = message3.Remove(message3.LastIndexOf(','));
             message3 = String.Format("{0} Member Of Image {1} Values Found In Image {2}", fldValue, feat, message3);
-            return new Result(eLevel.Verbose, testName, result, message3);
+            return new Result(eLevel.L1, testName, result, message3);
         }
 
         private static Result GetScaleUnitsResults(string testName, IImage imgData, uint scaleUnitsFldValue)
@@ -1032,45 +1032,45 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                     if ((scaleUnitsFldValue == 1) || (scaleUnitsFldValue == 2))
                     {
                         valData2 = valData;
-                        result = (valData2.GetValueOrDefault() == 1) && valData2.HasValue ? eResult.Pass : eResult.Fail;
+                        result = (valData2.GetValueOrDefault() == 1) && valData2.HasValue ? eResult.Ok : eResult.Error;
                         message = String.Format("Value Equals {0}, So Image {1} Value {2} Equals 1", scaleUnitsFldValue, eImageFeature.ScaleUnits, valData);
-                        return new Result(eLevel.Verbose, testName, result, message);
+                        return new Result(eLevel.L1, testName, result, message);
                     }
                     else if (scaleUnitsFldValue == 0)
                     {
-                        result = eResult.Pass;
+                        result = eResult.Ok;
                         message = String.Format("Value Equals {0}, So No Scale Provided", scaleUnitsFldValue);
-                        return new Result(eLevel.Verbose, testName, result, message);
+                        return new Result(eLevel.L1, testName, result, message);
                     }
-                    result = eResult.Fail;
+                    result = eResult.Error;
                     message = String.Format("Value {0}, Not Supported", scaleUnitsFldValue);
-                    return new Result(eLevel.Verbose, testName, result, message);
+                    return new Result(eLevel.L1, testName, result, message);
                 // For JPEG, 0 passes without reading the image. Otherwise the image unit value
                 // must exist and equal the field exactly.
                 case eImageFormat.JPEG:
                     // Works with 0 or positive int
                     if (scaleUnitsFldValue == 0)
                     {
-                        result = eResult.Pass;
+                        result = eResult.Ok;
                         message = String.Format("Value Equals {0}, So No Scale Provided", scaleUnitsFldValue);
-                        return new Result(eLevel.Verbose, testName, result, message);
+                        return new Result(eLevel.L1, testName, result, message);
                     }
                     valData2 = valData;
                     uint num = scaleUnitsFldValue;
-                    result = (valData2.GetValueOrDefault() == num) && valData2.HasValue ? eResult.Pass : eResult.Fail;
+                    result = (valData2.GetValueOrDefault() == num) && valData2.HasValue ? eResult.Ok : eResult.Error;
                     message = String.Format("{0} Equals Image {1} {2}", scaleUnitsFldValue, eImageFeature.ScaleUnits, valData);
-                    return new Result(eLevel.Verbose, testName, result, message);
+                    return new Result(eLevel.L1, testName, result, message);
                 // Other image formats give Skip.
                 default:
-                    result = eResult.Skip;
+                    result = eResult.Message;
                     message = String.Format("Not Supported For Image Type {0}", imgFormat);
-                    return new Result(eLevel.Verbose, testName, result, message);
+                    return new Result(eLevel.L1, testName, result, message);
             }
         }
 
         private static Result GetHorizontalDensityResults(string testName, IRecord rec, Field featField)
         {
-            uint? imgVal = rec.FormattedImage.GetFeature(eImageFeature.HorizontalDensity);
+            uint? imgVal = rec.FormattedImage.GetFeature(eImageFeature.HorizontalDensityUnits);
             var imgFormat = rec.FormattedImage.Format;
             var fldValue = featField.GetData().ToNumber();
             eResult result;
@@ -1080,27 +1080,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             // is required up front.
             if (imgVal == null)
             {
-                result = eResult.Skip;
+                result = eResult.Message;
                 message = String.Format("Could not find Image Horizontal Density Value");
-                return new Result(eLevel.Verbose, testName, result, message);
+                return new Result(eLevel.L1, testName, result, message);
             }
             // Field 8 holds the scale-unit code that picks the branch below. Without it nothing
             // can be compared, so the result is Skip.
             Field slcField = rec.GetFirstOccurrenceByNumber(8);
             if (slcField == null)
             {
-                result = eResult.Skip;
+                result = eResult.Message;
                 message = String.Format("Result Based On Missing SLC Field");
-                return new Result(eLevel.Verbose, testName, result, message);
+                return new Result(eLevel.L1, testName, result, message);
             }
             var fldSLCValue = slcField.GetData().ToNumber();
             // Res Can Only Be Derived (If At All) From Image Dimensions.
-            uint? valNum = rec.FormattedImage.GetFeature(eImageFeature.VerticalDensity);
+            uint? valNum = rec.FormattedImage.GetFeature(eImageFeature.VerticalDensityUnits);
             if (valNum == null)
             {
-                result = eResult.Skip;
+                result = eResult.Message;
                 message = String.Format("Could not find Image Vertical Density Value");
-                return new Result(eLevel.Verbose, testName, result, message);
+                return new Result(eLevel.L1, testName, result, message);
             }
             switch (imgFormat)
             {
@@ -1120,10 +1120,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                         var dpmCeiling = (uint)Math.Ceiling(check);
                         bool testFloor = (dpmFloor == fldValue);
                         bool testCeiling = (dpmCeiling == fldValue);
-                        result = (testFloor || testCeiling) ? eResult.Pass : eResult.Fail;
+                        result = (testFloor || testCeiling) ? eResult.Ok : eResult.Error;
                         message = String.Format("{0} Equals Image {1} Value ({2} * {3} {4}) Rounded Up {5} Or Rounded Down {6}",
-                                                fldValue, eImageFeature.HorizontalDensity, imgVal, convert, slc, dpmCeiling, dpmFloor);
-                        return new Result(eLevel.Verbose, testName, result, message);
+                                                fldValue, eImageFeature.HorizontalDensityUnits, imgVal, convert, slc, dpmCeiling, dpmFloor);
+                        return new Result(eLevel.L1, testName, result, message);
                     }
                     // For any other scale code only the ratio can be checked. This field over
                     // field 10 must equal the image's horizontal over vertical density exactly, as
@@ -1133,52 +1133,52 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                     Field ThpsField = rec.GetFirstOccurrenceByNumber(10);
                     if (ThpsField == null)
                     {
-                        result = eResult.Skip;
+                        result = eResult.Message;
                         message = String.Format("Result Based On Missing TVPS Field");
-                        return new Result(eLevel.Verbose, testName, result, message);
+                        return new Result(eLevel.L1, testName, result, message);
                     }
                     var fldThpsValue = ThpsField.GetData().ToNumber();
                     double checkJpegDen = (double)fldValue / fldThpsValue;
                     double checkJpegRes = (double)imgVal.Value / valNum.Value;
-                    result = (checkJpegDen == checkJpegRes) ? eResult.Pass : eResult.Fail;
+                    result = (checkJpegDen == checkJpegRes) ? eResult.Ok : eResult.Error;
                     // The ratio branch reports under its own test name, not the one passed in.
                     testName = TestNameFormat(featField, "Aspect Ratio Matches Metadata");
                     message = String.Format("Aspect Ratio {0}/{1} Equals Image Aspect Ratio {2}/{3}", fldValue, fldThpsValue, imgVal, valNum);
-                    return new Result(eLevel.Verbose, testName, result, message);
+                    return new Result(eLevel.L1, testName, result, message);
                 // For JPEG with code 1 or 2 the image density is compared directly, with no unit
                 // conversion.
                 case eImageFormat.JPEG:
                     // 500 dpi == 500 * 1 pixel/x;
                     if ((fldSLCValue == 1) || (fldSLCValue == 2))
                     {
-                        result = (imgVal == fldValue) ? eResult.Pass : eResult.Fail;
-                        message = String.Format("{0} Equals Image {1} {2}", fldValue, eImageFeature.HorizontalDensity, imgVal);
-                        return new Result(eLevel.Verbose, testName, result, message);
+                        result = (imgVal == fldValue) ? eResult.Ok : eResult.Error;
+                        message = String.Format("{0} Equals Image {1} {2}", fldValue, eImageFeature.HorizontalDensityUnits, imgVal);
+                        return new Result(eLevel.L1, testName, result, message);
                     }
                     Field TvpsField = rec.GetFirstOccurrenceByNumber(10);
                     if (TvpsField == null)
                     {
-                        result = eResult.Skip;
+                        result = eResult.Message;
                         message = String.Format("Result Based On Missing TVPS Field");
-                        return new Result(eLevel.Verbose, testName, result, message);
+                        return new Result(eLevel.L1, testName, result, message);
                     }
                     var fldThpsValue1 = TvpsField.GetData().ToNumber();
                     double checkJpegDen1 = (double)fldValue / fldThpsValue1;
                     double checkJpegRes1 = (double)imgVal.Value / valNum.Value;
-                    result = (checkJpegDen1 == checkJpegRes1) ? eResult.Pass : eResult.Fail;
+                    result = (checkJpegDen1 == checkJpegRes1) ? eResult.Ok : eResult.Error;
                     testName = TestNameFormat(featField, "Aspect Ratio Matches Metadata");
                     message = String.Format("Aspect Ratio {0}/{1} Equals Image Aspect Ratio {2}/{3}", fldValue, fldThpsValue1, imgVal, valNum);
-                    return new Result(eLevel.Verbose, testName, result, message);
+                    return new Result(eLevel.L1, testName, result, message);
                 default:
-                    result = eResult.Skip;
+                    result = eResult.Message;
                     message = String.Format("Not Supported For Image Type {0}", imgFormat);
-                    return new Result(eLevel.Verbose, testName, result, message);
+                    return new Result(eLevel.L1, testName, result, message);
             }
         }
 
         private static Result GetVerticalDensityResults(string testName, IRecord rec, Field featField)
         {
-            uint? valNum = rec.FormattedImage.GetFeature(eImageFeature.VerticalDensity);
+            uint? valNum = rec.FormattedImage.GetFeature(eImageFeature.VerticalDensityUnits);
             var imgFormat = rec.FormattedImage.Format;
             var fldValue = featField.GetData().ToNumber();
             eResult result;
@@ -1187,23 +1187,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             // missing, field 8 missing.
             if (valNum == null)
             {
-                result = eResult.Skip;
+                result = eResult.Message;
                 message = String.Format("Could not find Image Vertical Density Value");
-                return new Result(eLevel.Verbose, testName, result, message);
+                return new Result(eLevel.L1, testName, result, message);
             }
-            var valDen = rec.FormattedImage.GetFeature(eImageFeature.HorizontalDensity);
+            var valDen = rec.FormattedImage.GetFeature(eImageFeature.HorizontalDensityUnits);
             if (valDen == null)
             {
-                result = eResult.Skip;
+                result = eResult.Message;
                 message = String.Format("Could not find Image Horizontal Density Value");
-                return new Result(eLevel.Verbose, testName, result, message);
+                return new Result(eLevel.L1, testName, result, message);
             }
             Field slcField = rec.GetFirstOccurrenceByNumber(8);
             if (slcField == null)
             {
-                result = eResult.Skip;
+                result = eResult.Message;
                 message = String.Format("Result Based On Missing SLC Field");
-                return new Result(eLevel.Verbose, testName, result, message);
+                return new Result(eLevel.L1, testName, result, message);
             }
             var fldSLCValue = slcField.GetData().ToNumber();
             switch (imgFormat)
@@ -1222,10 +1222,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                         var dpmCeiling = (uint)Math.Ceiling(check);
                         bool testFloor = (dpmFloor == fldValue);
                         bool testCeiling = (dpmCeiling == fldValue);
-                        result = (testFloor || testCeiling) ? eResult.Pass : eResult.Fail;
+                        result = (testFloor || testCeiling) ? eResult.Ok : eResult.Error;
                         message = String.Format("{0} Equals Image {1} Value ({2} * {3} {4}) Rounded Up {5} Or Rounded Down {6}",
-                            fldValue, eImageFeature.VerticalDensity, valNum, convert, slc, dpmCeiling, dpmFloor);
-                        return new Result(eLevel.Verbose, testName, result, message);
+                            fldValue, eImageFeature.VerticalDensityUnits, valNum, convert, slc, dpmCeiling, dpmFloor);
+                        return new Result(eLevel.L1, testName, result, message);
                     }
                     // This mirrors the horizontal ratio with this field as denominator: field 9
                     // over this field must equal image horizontal over vertical density. Example:
@@ -1234,43 +1234,43 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                     Field thpsField = rec.GetFirstOccurrenceByNumber(9);
                     if (thpsField == null)
                     {
-                        result = eResult.Skip;
+                        result = eResult.Message;
                         message = String.Format("Result Based On Missing THPS Field");
-                        return new Result(eLevel.Verbose, testName, result, message);
+                        return new Result(eLevel.L1, testName, result, message);
                     }
                     var fldThpsValue = thpsField.GetData().ToNumber();
                     double checkJpegDen = (double)fldThpsValue / fldValue;
                     double checkJpegRes = (double)valDen.Value / valNum.Value;
-                    result = (checkJpegDen == checkJpegRes) ? eResult.Pass : eResult.Fail;
+                    result = (checkJpegDen == checkJpegRes) ? eResult.Ok : eResult.Error;
                     testName = TestNameFormat(featField, "Aspect Ratio Matches Metadata");
                     message = String.Format("Aspect Ratio {0}/{1} Equals Image Aspect Ratio {2}/{3}", fldThpsValue, fldValue, valDen, valNum);
-                    return new Result(eLevel.Verbose, testName, result, message);
+                    return new Result(eLevel.L1, testName, result, message);
                 case eImageFormat.JPEG:
                     // 500 dpi == 500 * 1 pixel/cm;
                     if ((fldSLCValue == 1) || (fldSLCValue == 2))
                     {
-                        result = (valNum == fldValue) ? eResult.Pass : eResult.Fail;
-                        message = String.Format("{0} Equals Image {1} {2}", fldValue, eImageFeature.VerticalDensity, valNum);
-                        return new Result(eLevel.Verbose, testName, result, message);
+                        result = (valNum == fldValue) ? eResult.Ok : eResult.Error;
+                        message = String.Format("{0} Equals Image {1} {2}", fldValue, eImageFeature.VerticalDensityUnits, valNum);
+                        return new Result(eLevel.L1, testName, result, message);
                     }
                     thpsField = rec.GetFirstOccurrenceByNumber(9);
                     if (thpsField == null)
                     {
-                        result = eResult.Skip;
+                        result = eResult.Message;
                         message = String.Format("Result Based On Missing THPS Field");
-                        return new Result(eLevel.Verbose, testName, result, message);
+                        return new Result(eLevel.L1, testName, result, message);
                     }
                     fldThpsValue = thpsField.GetData().ToNumber();
                     checkJpegDen = (double)fldThpsValue / fldValue;
                     checkJpegRes = (double)valDen.Value / valNum.Value;
-                    result = (checkJpegDen == checkJpegRes) ? eResult.Pass : eResult.Fail;
+                    result = (checkJpegDen == checkJpegRes) ? eResult.Ok : eResult.Error;
                     testName = TestNameFormat(featField, "Aspect Ratio Matches Metadata");
                     message = String.Format("Aspect Ratio {0}/{1} Equals Image Aspect Ratio {2}/{3}", fldThpsValue, fldValue, valDen, valNum);
-                    return new Result(eLevel.Verbose, testName, result, message);
+                    return new Result(eLevel.L1, testName, result, message);
                 default:
-                    result = eResult.Skip;
+                    result = eResult.Message;
                     message = String.Format("Not Supported For Image Type {0}", imgFormat);
-                    return new Result(eLevel.Verbose, testName, result, message);
+                    return new Result(eLevel.L1, testName, result, message);
             }
         }
 
@@ -1316,9 +1316,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             // One byte per pixel is expected, so width times height must equal the image field
             // length. Example: 500 by 600 requires 300000 bytes. The product is a uint, so in an
             // unchecked context very large dimensions wrap around instead of throwing.
-            var result = (op1 == imgFld.Length) ? eResult.Pass : eResult.Fail;
+            var result = (op1 == imgFld.Length) ? eResult.Ok : eResult.Error;
             var message = String.Format("Length Of Image ({1}) Equals Field {0}.{2:000} Value ({3}) Times Field {0}.{4:000} Value ({5})", rec.RecordType, imgFld.Length, hllFldNum, h, vllFldNum, v);
-            imgFld.Results.Add(new Result(eLevel.Verbose, testName, result, message));
+            imgFld.Results.Add(new Result(eLevel.L1, testName, result, message));
         }
 
 		#endregion
@@ -1359,10 +1359,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             if (!FldNotNullOrEmpty(fld))
             {
                 string message = String.Format("Cannot Test Value (Empty)");
-                return new Result(level, testName, eResult.Fail, message);
+                return new Result(level, testName, eResult.Error, message);
             }
             // Pass carries an empty message. Callers only look at Results.
-            return new Result(level, testName, eResult.Pass, String.Empty);
+            return new Result(level, testName, eResult.Ok, String.Empty);
         }
 
         public static bool FldNotNullOrEmpty(IField fld)

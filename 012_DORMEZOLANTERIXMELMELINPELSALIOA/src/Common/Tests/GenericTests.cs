@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
@@ -25,29 +25,29 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
         /// </summary>
         public static Result Opaque(string testName = "Value", string message = "") {
             string name = string.Format("{0} ({1})", testName, "Opaque");
-            return new Result(eLevel.Information, name, eResult.Compliant, message);
+            return new Result(eLevel.L1, name, eResult.Ok, message);
         }
 
 
         /// <summary>
-        /// Legacy items get their own eResult.Legacy outcome rather than Compliant or NotCompliant.
+        /// Legacy items get their own eResult.Warning outcome rather than Compliant or NotCompliant.
         /// </summary>
         public static Result Legacy() {
-            return new Result(eLevel.Information, "Legacy", eResult.Legacy, "");
+            return new Result(eLevel.L1, "Legacy", eResult.Warning, "");
         }
 
         /// <summary>
         /// A reserved value is always reported as NotCompliant at Information level.
         /// </summary>
         public static Result Reserved() {
-            return new Result(eLevel.Information, "Reserved", eResult.NotCompliant, "");
+            return new Result(eLevel.L1, "Reserved", eResult.Error, "");
         }
 
         /// <summary>
         /// User-defined content is Compliant without inspection.
         /// </summary>
         public static Result UserDefined() {
-            return new Result(eLevel.Information, "User Defined", eResult.Compliant, "");
+            return new Result(eLevel.L1, "User Defined", eResult.Ok, "");
         }
 
 
@@ -62,13 +62,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
         // If Unicode or Binary is specified it returns an Opaque result always.
         public static Result CharType(IInformationItem ii, eCharType charType, string testName, byte[] special = null) {
             string message = string.Empty;
-            eResult result = eResult.Compliant;
+            eResult result = eResult.Ok;
             // The empty check runs before the switch. Unicode and Binary items with no data are
             // therefore NotCompliant rather than Opaque.
             if (ii == null || ByteUtilities.IsNullOrEmpty(ii.Data)) {
                 message = string.Format("Cannot Test Character Type (Empty Data)");
-                result = eResult.NotCompliant;
-                return new Result(eLevel.Information, testName, result, message);
+                result = eResult.Error;
+                return new Result(eLevel.L1, testName, result, message);
             }
             byte[] dataBytes = ii.Data;
             // An empty special array is treated like null: the plain check runs and the message
@@ -79,7 +79,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                 case eCharType.Alpha:
                     passed = specialBytes ? Ascii.AllAlphabetic(dataBytes, special) : Ascii.AllAlphabetic(dataBytes);
                     if (!passed)  {
-                        result = eResult.NotCompliant;
+                        result = eResult.Error;
                         message = specialBytes ? 
                                     "Data Type Is Not Alphabetic (0x41-0x5A, 0x61-0x7A, or 0x20) Or Special" : 
                                     "Data Type Is Not Alphabetic (0x41-0x5A, 0x61-0x7A, or 0x20).";
@@ -88,7 +88,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                 case eCharType.AlphaNumeric:
                     passed = specialBytes ? Ascii.AllAlphaNumeric(dataBytes, special) : Ascii.AllAlphaNumeric(dataBytes);
                     if (!passed)  {
-                        result = eResult.NotCompliant;
+                        result = eResult.Error;
                         message = specialBytes ? 
                                     "Data Type Is Not Alphanumeric (0x20, 0x30-0x39, 0x41-0x5A, or 0x61-0x7A) Or Special." : 
                                     "Data Type Is Not Alphanumeric (0x20, 0x30-0x39, 0x41-0x5A, or 0x61-0x7A).";
@@ -97,7 +97,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                 case eCharType.Hex:
                     passed = specialBytes ? Ascii.AllHex(dataBytes, special) : Ascii.AllHex(dataBytes);
                     if (!passed) {
-                        result = eResult.NotCompliant;
+                        result = eResult.Error;
                         message = specialBytes ?
                                     "Data Type Is Not Hex (0x30-0x39, 0x41-0x46) Or Special." :
                                     "Data Type Is Not Hex (0x30-0x39, 0x41-0x46).";
@@ -106,7 +106,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                 case eCharType.Numeric:
                     passed = specialBytes ? Ascii.AllNumeric(dataBytes, special) : Ascii.AllNumeric(dataBytes);
                     if (!passed) {
-                        result = eResult.NotCompliant; 
+                        result = eResult.Error; 
                         message = specialBytes ?
                                     "Data Type Is Not Numeric (0x30-0x39) Or Special." :
                                     "Data Type Is Not Numeric (0x30-0x39).";
@@ -115,7 +115,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                 case eCharType.Ascii:
                     passed = specialBytes ? Ascii.AllPrintableAscii(dataBytes, special) : Ascii.AllPrintableAscii(dataBytes);
                     if (!passed) {
-                        result = eResult.NotCompliant;
+                        result = eResult.Error;
                         message = specialBytes ?
                                     "Data Type Is Not Alpha/Numeric/Special (0x20-0x7E) Or Special." :
                                     "Data Type Is Not Alpha/Numeric/Special (0x20-0x7E).";
@@ -127,27 +127,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                     return GenericTests.Opaque(testName, "");
                 // An unlisted character type gives NotCompliant with an empty message.
                 default:
-                    result = eResult.NotCompliant;
+                    result = eResult.Error;
                     break;
             }
-            return new Result(eLevel.Information, testName, result, message);
+            return new Result(eLevel.L1, testName, result, message);
         }
 
 
-        // Compliant returns eResult.Compliant indicating that the data is NOT any of the reserved bytes.
+        // Compliant returns eResult.Ok indicating that the data is NOT any of the reserved bytes.
         // Empty data returns Compliant.
         public static Result CharTypeNotReserved(byte[] data, string testName = "Reserved Character Types") {
             // Unlike CharType, null or empty data is Compliant here. Only the presence of a
             // reserved byte makes the result NotCompliant.
             eResult result =
                         Ascii.NullOrEmpty(data) ?
-                        eResult.Compliant :
+                        eResult.Ok :
                         (data.Any(Ascii.IsFsGsRsUs) || data.Any(Ascii.IsStxEtx)) ?
-                        eResult.NotCompliant : eResult.Compliant;
-            if (result == eResult.NotCompliant) {
-                return new Result(eLevel.Information, testName, result, "Must Not Contain Reserved Bytes From Table 93");
+                        eResult.Error : eResult.Ok;
+            if (result == eResult.Error) {
+                return new Result(eLevel.L1, testName, result, "Must Not Contain Reserved Bytes From Table 93");
             } else
-                return new Result(eLevel.Information, testName, result, "");
+                return new Result(eLevel.L1, testName, result, "");
         }
 
         // ------ Character Length --------
@@ -158,21 +158,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
             // A null item counts as length 0. A missing item therefore passes a check against 0
             // and any range whose min is 0.
             uint length = (infoItem == null) ? 0 : infoItem.Length;
-            return AssertTest.Equal(eLevel.Information, testName, length, val, false); // not binary
+            return AssertTest.Equal(eLevel.L1, testName, length, val, false); // not binary
 
         }
 
         //      *) GreaterThanEqual (val).
         public static Result CharCountGreaterThanEqual(IInformationItem infoItem, uint val, string testName) {
             uint length = (infoItem == null) ? 0 : infoItem.Length;
-            return AssertTest.GreaterThanEqual(eLevel.Information, testName, length, val, false);
+            return AssertTest.GreaterThanEqual(eLevel.L1, testName, length, val, false);
         }
 
         // Checks an information item's character length (number of bytes) against a range of values:
         //      *) Range inclusive (min, max).
         public static Result CharCountRange(IInformationItem infoItem, uint min, uint max, string testName) {
             uint length = (infoItem == null) ? 0 : infoItem.Length;
-            return AssertTest.InclusiveRange(eLevel.Information, testName, length, min, max, false);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, length, min, max, false);
         }
 
 
@@ -201,7 +201,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
 
             if (subfield == null) {
                 message = string.Format("No Data Found");
-                return new Result(eLevel.Information, testName, eResult.NotCompliant, message);
+                return new Result(eLevel.L1, testName, eResult.Error, message);
             }
             
             int testItemCount = subfield.InformationItems.Count;
@@ -210,18 +210,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
             // fails.
             if (totInfoItems == 0) {
                 message = string.Format("Found {0} Information Items When 0 Required", testItemCount);
-                return new Result(eLevel.Information, testName, (testItemCount == 0) ?
-                                    eResult.Compliant : eResult.NotCompliant, message);
+                return new Result(eLevel.L1, testName, (testItemCount == 0) ?
+                                    eResult.Ok : eResult.Error, message);
             } else if (testItemCount < totInfoItems) {
                 // Fewer items than expected means separators are missing. Each position needs its
                 // separator even when its data is absent.
                 message = string.Format("Found {0} Of {1} Information Items Separators " +
                     "(Information Item Separators Shall Always Be Present, Even For Missing Data)", 
                     testItemCount, totInfoItems);
-                return new Result(eLevel.Information, testName, eResult.NotCompliant, message);
+                return new Result(eLevel.L1, testName, eResult.Error, message);
             } else if (testItemCount > totInfoItems) {
                 message = string.Format("Found {0} Information Items When {1} Required", testItemCount, totInfoItems);
-                return new Result(eLevel.Information, testName, eResult.NotCompliant, message);
+                return new Result(eLevel.L1, testName, eResult.Error, message);
             } else if (optionalIdxs != null && optionalIdxs.Any(idx => idx < 1 || idx > totInfoItems)) {
                 // If any optional position lies outside 1 to totInfoItems, this returns null
                 // rather than a Result, so callers must check for null before reading Results. It
@@ -241,7 +241,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                 } else {
                     if (isEmpty) {
                        message = string.Format("Mandatory Information Item At Position {0} Has No Data Present", infoItemIdx + 1);
-                       return new Result(eLevel.Information, testName, eResult.NotCompliant, message);
+                       return new Result(eLevel.L1, testName, eResult.Error, message);
                     }
                     mandatoryPresent++;
                 }
@@ -268,7 +268,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                                        mandatoryMessage, 
                                        hasBothMessages ? ", And" : string.Empty,
                                        optionalMessage);
-            return new Result(eLevel.Information, testName, eResult.Compliant, message);
+            return new Result(eLevel.L1, testName, eResult.Ok, message);
         }
 
 
@@ -278,9 +278,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
             // pass Information.
             if (item == null || ByteUtilities.IsNullOrEmpty(item.Data)) {
                 string message = string.Format("Cannot Test Value (Empty)");
-                return new Result(level, testName, eResult.NotCompliant, message);
+                return new Result(level, testName, eResult.Error, message);
             }
-            return new Result(level, testName, eResult.Compliant, "");
+            return new Result(level, testName, eResult.Ok, "");
         }
 
         // Value equals x:
@@ -288,8 +288,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
 
             // Null or empty items fail here and return early. The parsers below therefore never
             // see empty data.
-            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.Information, testName);
-            if (imtResults.Results != eResult.Compliant) {
+            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.L1, testName);
+            if (imtResults.Results != eResult.Ok) {
                 return imtResults;
             }
 
@@ -301,28 +301,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                     long num;
                     bool isNumber = Ascii.ToSignedNumber64(item.Data, out num);
                     if (!isNumber) {
-                        return new Result(eLevel.Information, testName, eResult.NotCompliant, "Value Not Numeric.");
+                        return new Result(eLevel.L1, testName, eResult.Error, "Value Not Numeric.");
                     }
-                    return AssertTest.Equal(eLevel.Information, testName, num, value, binary);
+                    return AssertTest.Equal(eLevel.L1, testName, num, value, binary);
                 } else {
                     long num = ByteUtilities.LongValue(item.Data);
-                    return AssertTest.Equal(eLevel.Information, testName, num, value, binary);
+                    return AssertTest.Equal(eLevel.L1, testName, num, value, binary);
                 }
             } else if (Utility.IsDecimal(value)) {
                 if (!binary) {
                     double dubNum;
                     bool isDouble = Ascii.ToDoubleNumber(item.Data, out dubNum);
                     if (!isDouble) {
-                        return new Result(eLevel.Information, testName, eResult.NotCompliant, "Value Not Numeric.");
+                        return new Result(eLevel.L1, testName, eResult.Error, "Value Not Numeric.");
                     }
-                    return AssertTest.Equal(eLevel.Information, testName, dubNum, value, binary);
+                    return AssertTest.Equal(eLevel.L1, testName, dubNum, value, binary);
                 } else {
                     double dubNum = ByteUtilities.DoubleValue(item.Data);
-                    return AssertTest.Equal(eLevel.Information, testName, dubNum, value, binary);
+                    return AssertTest.Equal(eLevel.L1, testName, dubNum, value, binary);
                 }
             } else {
                 uint num = binary ? ByteUtilities.UnsignedValue(item.Data) : Ascii.ToNumber(item.Data);
-                return AssertTest.Equal(eLevel.Information, testName, num, value, binary);
+                return AssertTest.Equal(eLevel.L1, testName, num, value, binary);
             }
         }
 
@@ -330,8 +330,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
         public static Result ValueGreaterThanEquals(IInformationItem item, ValueType value, string testName, 
                                                     bool binary = false) {
 
-            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.Information, testName);
-            if (imtResults.Results != eResult.Compliant) {
+            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.L1, testName);
+            if (imtResults.Results != eResult.Ok) {
                 return imtResults;
             }
 
@@ -340,29 +340,29 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                     long num;
                     bool isNumber = Ascii.ToSignedNumber64(item.Data, out num);
                     if (!isNumber) {
-                        return new Result(eLevel.Information, testName, eResult.NotCompliant, "Value Not Numeric.");
+                        return new Result(eLevel.L1, testName, eResult.Error, "Value Not Numeric.");
                     }
-                    return AssertTest.GreaterThanEqual(eLevel.Information, testName, num, value, binary);
+                    return AssertTest.GreaterThanEqual(eLevel.L1, testName, num, value, binary);
                 } else {
                     long num = ByteUtilities.SignedValue(item.Data);
-                    return AssertTest.GreaterThanEqual(eLevel.Information, testName, num, value, binary);
+                    return AssertTest.GreaterThanEqual(eLevel.L1, testName, num, value, binary);
                 }
             } else if (Utility.IsDecimal(value)) {
                 if (!binary) {
                     double dubNum;
                     bool isDouble = Ascii.ToDoubleNumber(item.Data, out dubNum);
                     if (!isDouble) {
-                        return new Result(eLevel.Information, testName, eResult.NotCompliant, "Value Not Numeric.");
+                        return new Result(eLevel.L1, testName, eResult.Error, "Value Not Numeric.");
                     }
-                    return AssertTest.GreaterThanEqual(eLevel.Information, testName, dubNum, value, binary);
+                    return AssertTest.GreaterThanEqual(eLevel.L1, testName, dubNum, value, binary);
                 } else {
                     double dubNum = ByteUtilities.DoubleValue(item.Data);
-                    return AssertTest.GreaterThanEqual(eLevel.Information, testName, dubNum, value, binary);
+                    return AssertTest.GreaterThanEqual(eLevel.L1, testName, dubNum, value, binary);
                 }
             } else {
 
                 uint num = binary ? ByteUtilities.UnsignedValue(item.Data) : Ascii.ToNumber(item.Data);
-                return AssertTest.GreaterThanEqual(eLevel.Information, testName, num, value, binary);
+                return AssertTest.GreaterThanEqual(eLevel.L1, testName, num, value, binary);
             }
         }
 
@@ -371,8 +371,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
         public static Result ValueRangeInclusive(IInformationItem item, ValueType min, ValueType max,
                                                     string testName, bool binary = false) {
 
-            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.Information, testName);
-            if (imtResults.Results != eResult.Compliant) {
+            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.L1, testName);
+            if (imtResults.Results != eResult.Ok) {
                 return imtResults;
             }
 
@@ -384,12 +384,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                     long num;
                     bool isNumber = Ascii.ToSignedNumber64(item.Data, out num);
                     if (!isNumber) {
-                        return new Result(eLevel.Information, testName, eResult.NotCompliant, "Value Not Numeric.");
+                        return new Result(eLevel.L1, testName, eResult.Error, "Value Not Numeric.");
                     }
-                    return AssertTest.InclusiveRange(eLevel.Information, testName, num, min, max, binary);
+                    return AssertTest.InclusiveRange(eLevel.L1, testName, num, min, max, binary);
                 } else {
                     long num = ByteUtilities.SignedValue(item.Data);
-                    return AssertTest.InclusiveRange(eLevel.Information, testName, num, min, max, binary);
+                    return AssertTest.InclusiveRange(eLevel.L1, testName, num, min, max, binary);
                 }
             } else if (Utility.IsDecimal(min) || Utility.IsDecimal(max)) {
                 // Reached only when neither bound is a signed integer. A single decimal bound then
@@ -398,17 +398,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                     double dubNum;
                     bool isDouble = Ascii.ToDoubleNumber(item.Data, out dubNum);
                     if (!isDouble) {
-                        return new Result(eLevel.Information, testName, eResult.NotCompliant, "Value Not Numeric.");
+                        return new Result(eLevel.L1, testName, eResult.Error, "Value Not Numeric.");
                     }
-                    return AssertTest.InclusiveRange(eLevel.Information, testName, dubNum, min, max, binary);
+                    return AssertTest.InclusiveRange(eLevel.L1, testName, dubNum, min, max, binary);
                 } else {
 
                     double dubNum = ByteUtilities.DoubleValue(item.Data);
-                    return AssertTest.InclusiveRange(eLevel.Information, testName, dubNum, min, max, binary);
+                    return AssertTest.InclusiveRange(eLevel.L1, testName, dubNum, min, max, binary);
                 }
             } else {
                 uint num = binary ? ByteUtilities.UnsignedValue(item.Data) : Ascii.ToNumber(item.Data);
-                return AssertTest.InclusiveRange(eLevel.Information, testName, num, min, max, binary);
+                return AssertTest.InclusiveRange(eLevel.L1, testName, num, min, max, binary);
             }
         }
 
@@ -417,8 +417,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
         public static Result ValueRangeExclusive(IInformationItem item, ValueType min, ValueType max, 
                                                     string testName, bool binary = false ) {
 
-            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.Information, testName);
-            if (imtResults.Results != eResult.Compliant) {
+            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.L1, testName);
+            if (imtResults.Results != eResult.Ok) {
                 return imtResults;
             }
             if (Utility.IsSignedInteger(min) || Utility.IsSignedInteger(max)) {
@@ -426,28 +426,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                     long num;
                     bool isNumber = Ascii.ToSignedNumber64(item.Data, out num);
                     if (!isNumber) {
-                        return new Result(eLevel.Information, testName, eResult.NotCompliant, "Value Not Numeric.");
+                        return new Result(eLevel.L1, testName, eResult.Error, "Value Not Numeric.");
                     }
-                    return AssertTest.ExclusiveRange(eLevel.Information, testName, num, min, max, binary);
+                    return AssertTest.ExclusiveRange(eLevel.L1, testName, num, min, max, binary);
                 } else {
                     long num = ByteUtilities.SignedValue(item.Data);
-                    return AssertTest.ExclusiveRange(eLevel.Information, testName, num, min, max, binary);
+                    return AssertTest.ExclusiveRange(eLevel.L1, testName, num, min, max, binary);
                 }
             } else if (Utility.IsDecimal(min) || Utility.IsDecimal(max)) {
                 if (!binary) {
                     double dubNum;
                     bool isDouble = Ascii.ToDoubleNumber(item.Data, out dubNum);
                     if (!isDouble) {
-                        return new Result(eLevel.Information, testName, eResult.NotCompliant, "Value Not Numeric.");
+                        return new Result(eLevel.L1, testName, eResult.Error, "Value Not Numeric.");
                     }
-                    return AssertTest.ExclusiveRange(eLevel.Information, testName, dubNum, min, max, binary);
+                    return AssertTest.ExclusiveRange(eLevel.L1, testName, dubNum, min, max, binary);
                 } else {
                     double dubNum = ByteUtilities.DoubleValue(item.Data);
-                    return AssertTest.ExclusiveRange(eLevel.Information, testName, dubNum, min, max, binary);
+                    return AssertTest.ExclusiveRange(eLevel.L1, testName, dubNum, min, max, binary);
                 }
             } else {
                 uint num = binary ? ByteUtilities.UnsignedValue(item.Data) : Ascii.ToNumber(item.Data);
-                return AssertTest.ExclusiveRange(eLevel.Information, testName, num, min, max, binary );
+                return AssertTest.ExclusiveRange(eLevel.L1, testName, num, min, max, binary );
             }
         }
 
@@ -456,8 +456,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
         public static Result ValueRangeInclusiveLower(IInformationItem item, ValueType min, ValueType max, 
                                                         string testName, bool binary = false) {
             
-            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.Information, testName);
-            if (imtResults.Results != eResult.Compliant) {
+            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.L1, testName);
+            if (imtResults.Results != eResult.Ok) {
                 return imtResults;
             }
 
@@ -466,28 +466,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                     long num;
                     bool isNumber = Ascii.ToSignedNumber64(item.Data, out num);
                     if (!isNumber) {
-                        return new Result(eLevel.Information, testName, eResult.NotCompliant, "Value Not Numeric.");
+                        return new Result(eLevel.L1, testName, eResult.Error, "Value Not Numeric.");
                     }
-                    return AssertTest.InclusiveRangeLower(eLevel.Information, testName, num, min, max, false);
+                    return AssertTest.InclusiveRangeLower(eLevel.L1, testName, num, min, max, false);
                 } else {
                     long num = ByteUtilities.SignedValue(item.Data);
-                    return AssertTest.InclusiveRangeLower(eLevel.Information, testName, num, min, max, binary);
+                    return AssertTest.InclusiveRangeLower(eLevel.L1, testName, num, min, max, binary);
                 }
             } else if (Utility.IsDecimal(min) || Utility.IsDecimal(max)) {
                 if (!binary) {
                     double dubNum;
                     bool isDouble = Ascii.ToDoubleNumber(item.Data, out dubNum);
                     if (!isDouble) {
-                        return new Result(eLevel.Information, testName, eResult.NotCompliant, "Value Not Numeric.");
+                        return new Result(eLevel.L1, testName, eResult.Error, "Value Not Numeric.");
                     }
-                    return AssertTest.InclusiveRangeLower(eLevel.Information, testName, dubNum, min, max, binary);
+                    return AssertTest.InclusiveRangeLower(eLevel.L1, testName, dubNum, min, max, binary);
                 } else {
                     double dubNum = ByteUtilities.DoubleValue(item.Data);
-                    return AssertTest.InclusiveRangeLower(eLevel.Information, testName, dubNum, min, max, binary);
+                    return AssertTest.InclusiveRangeLower(eLevel.L1, testName, dubNum, min, max, binary);
                 }
             } else {
                 uint num = binary ? ByteUtilities.UnsignedValue(item.Data) : Ascii.ToNumber(item.Data);
-                return AssertTest.InclusiveRangeLower(eLevel.Information, testName, num, min, max, binary);
+                return AssertTest.InclusiveRangeLower(eLevel.L1, testName, num, min, max, binary);
             }
         }
 
@@ -495,28 +495,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
         public static Result ValueMemberOf(IInformationItem item, uint[] valid, 
                                                 string testName, bool binary = false) {
 
-            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.Information, testName);
-            if (imtResults.Results != eResult.Compliant) {
+            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.L1, testName);
+            if (imtResults.Results != eResult.Ok) {
                 return imtResults;
             }
 
             // binary chooses between reading the raw bytes and parsing the text. Either way the
             // value is compared as an unsigned number.
             uint num = binary ? ByteUtilities.UnsignedValue(item.Data) : Ascii.ToNumber(item.Data);
-            return AssertTest.MemberOf(eLevel.Information, testName, num, valid, false);
+            return AssertTest.MemberOf(eLevel.L1, testName, num, valid, false);
         }
     
 
         // Value matches string x:
         public static Result ValueMemberOf(IInformationItem item, string[] valid, string testName) {
 
-            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.Information, testName);
-            if (imtResults.Results != eResult.Compliant) {
+            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.L1, testName);
+            if (imtResults.Results != eResult.Ok) {
                 return imtResults;
             }
 
             string str = Ascii.ToString(item.Data); // data has already been ASCII-HEX decoded
-            return (AssertTest.MemberOf(eLevel.Information, testName, str, valid));
+            return (AssertTest.MemberOf(eLevel.L1, testName, str, valid));
         }
 
         // See table requirements
@@ -525,8 +525,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
            
             Type tableType = typeof(T);
 
-            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.Information, testName);
-            if (imtResults.Results != eResult.Compliant) {
+            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.L1, testName);
+            if (imtResults.Results != eResult.Ok) {
                 return imtResults;
             }
 
@@ -549,7 +549,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                 Result temp = Tables.ValueInTable(theTable as Table<uint>, value, message, "");
                 return temp;
             } else {
-                return new Result(eLevel.Information, testName, eResult.NotCompliant, "");
+                return new Result(eLevel.L1, testName, eResult.Error, "");
             }
         }
 
@@ -560,15 +560,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
         public static Result ValueMemberOfTables<T>(List<Table<T>> theTableList, IInformationItem item, 
                                     string testName, bool displayValuesAsBytes = false) {
 
-            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.Information, testName);
-            if (imtResults.Results != eResult.Compliant) {
+            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.L1, testName);
+            if (imtResults.Results != eResult.Ok) {
                 return imtResults;
             }
 
             byte[] data = item.Data;
             if (theTableList.Count == 0)
             {
-                return new Result(eLevel.Information, testName, eResult.NotCompliant, "");
+                return new Result(eLevel.L1, testName, eResult.Error, "");
             }
             else if (theTableList.Count == 1)
             {
@@ -583,7 +583,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                     // Each call repeats the empty check and builds its own message. Only the
                     // outcome is kept here.
                     eResult results = ValueMemberOfTable(table, item, testName, displayValuesAsBytes).Results;
-                    if (results != eResult.Compliant)
+                    if (results != eResult.Ok)
                     {
                         failed++;
                     }
@@ -596,7 +596,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                 string tables = tableTypes.ToString();
                 // The value passes if at least one table accepts it. It fails only when every
                 // table rejects it.
-                eResult theResults = ((failed == theTableList.Count) ? eResult.NotCompliant : eResult.Compliant);
+                eResult theResults = ((failed == theTableList.Count) ? eResult.Error : eResult.Ok);
                 Type tableType = typeof(T);
                 StringBuilder builder = new StringBuilder();
                 if (tableType == typeof(string))
@@ -614,7 +614,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                 }
 
                 builder.Append(string.Format("Member of {0}", tables));
-                return new Result(eLevel.Information, testName, theResults, builder.ToString());
+                return new Result(eLevel.L1, testName, theResults, builder.ToString());
             }
         }
 
@@ -623,14 +623,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
         public static Result ValueIsValidLocalDate(InformationItem item, string testName) {
             string format;
            
-            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.Information, testName);
-            if (imtResults.Results != eResult.Compliant) {
+            Result imtResults = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.L1, testName);
+            if (imtResults.Results != eResult.Ok) {
                 return imtResults;
             }
             string message = Ascii.ToString(item.Data);
             format = string.Format("{0} is Valid Local Date Format", message);
-            eResult result = (DateTimeUtils.IsLocalDate(item.DataString)) ? eResult.Compliant : eResult.NotCompliant;
-            return new Result(eLevel.Information, testName, result, format);
+            eResult result = (DateTimeUtils.IsLocalDate(item.DataString)) ? eResult.Ok : eResult.Error;
+            return new Result(eLevel.L1, testName, result, format);
         }
 
 
@@ -643,12 +643,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
             if (item == null || ByteUtilities.IsNullOrEmpty(item.Data))
             {
                 string message = string.Format("Cannot Test Value (Empty)");
-                return new Result(eLevel.Information, testName, eResult.NotCompliant, message);
+                return new Result(eLevel.L1, testName, eResult.Error, message);
             }
             string message2 = Ascii.ToString(item.Data);
             string format = string.Format("{0} is Valid UTC Format", message2);
-            eResult result = (DateTimeUtils.IsUTC(item.DataString)) ? eResult.Compliant : eResult.NotCompliant;
-            return new Result(eLevel.Information, testName, result, format);
+            eResult result = (DateTimeUtils.IsUTC(item.DataString)) ? eResult.Ok : eResult.Error;
+            return new Result(eLevel.L1, testName, result, format);
         }
 
 
@@ -661,15 +661,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
             // the "none" mapping to Uncompressed.
             switch (format.ToLower()) {
                 case ("none"):
-                    return eImageFormat.Uncompressed;
+                    return eImageFormat.Raw;
                 case ("wsq20"):
-                    return eImageFormat.WSQ20;
+                    return eImageFormat.WSQ;
                 case ("jpegb"):
                 case ("jpegl"):
-                    return eImageFormat.JPEGB;
+                    return eImageFormat.JPEG;
                 case ("jp2"):
                 case ("jp2l"):
-                    return eImageFormat.JP2;
+                    return eImageFormat.JPEG2000;
                 case ("png"):
                     return eImageFormat.PNG;
                 default:

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
     /// </summary>
     public static class InformationItemLevelTests
     {
-        public static Result CharType(Classes.Tagged.InformationItem ii, Classes.Enumerations.eCharType charType, byte[] special = null)
+        public static Result CharType(Classes.Tagged.InformationItem ii, eCharType charType, byte[] special = null)
         {
             bool isNotNullEmptySpecial = !ByteUtilities.IsNullOrEmpty(special);
 
@@ -33,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             // than as the character-type rule.
             testName = TestNameFormat(ii, "CharType: Cannot Test Character Type (Empty Data)");
 
-            return new Result(eLevel.Record, testName, eResult.FAIL, "");
+            return new Result(eLevel.L2, testName, eResult.Error, "");
         }
 
         /// <summary>
@@ -95,7 +96,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             string testName = TestNameFormat(item, "Value");
 
             // A non-null return here is the ready-made failure for a missing or empty item.
-            var nullOrEmpty = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.Record, testName);
+            var nullOrEmpty = GenericTests.InfoItemNotNullOrEmpty(item, eLevel.L2, testName);
 
             if (nullOrEmpty != null)
             {
@@ -108,9 +109,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 
             // The comparison is exact and case-sensitive, with no trimming or numeric reading, so
             // "01" does not equal "1".
-            eResult result = value.Equals(itemStrVal) ? eResult.PASS : eResult.FAIL;
+            eResult result = value.Equals(itemStrVal) ? eResult.Ok : eResult.Error;
 
-            return new Result(eLevel.Record, testName, result, comm);
+            return new Result(eLevel.L2, testName, result, comm);
         }
 
         public static Result ValueGreaterThanEqual(IInformationItem item, uint value)
@@ -129,13 +130,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             {
                 string comment = string.Format("Cannot Test Value (Empty)");
 
-                return new Result(eLevel.Record, testName, eResult.FAIL, comment);
+                return new Result(eLevel.L2, testName, eResult.Error, comment);
             }
 
             // This is read by HexStringToNumber, not ToNumber as in the other range checks.
-            var infoItemValue = Ascii.HexStringToNumber(item.Data);
+            var infoItemValue = Hex.HexStringToNumber(Ascii.ToString(item.Data));
 
-            return AssertTest.InclusiveRange(eLevel.Record, testName, infoItemValue, min, max, false);
+            return AssertTest.InclusiveRange(eLevel.L2, testName, infoItemValue, min, max, false);
         }
 
         public static Result ValueRangeInclusive(IInformationItem item, System.ValueType min, System.ValueType max)
@@ -165,7 +166,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 
                 // This is reported at Subfield level, unlike the Record-level empty case in
                 // HexValueRange.
-                return new Result(eLevel.Subfield, testName, eResult.FAIL, comment);
+                return new Result(eLevel.L1, testName, eResult.Error, comment);
             }
 
             var infoItemValue = Ascii.ToNumber(item.Data);
@@ -173,7 +174,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 
             // Only the pass/fail outcome is kept. The comment is rebuilt so that it names the
             // field supplying max.
-            var assertResult = AssertTest.InclusiveRange(eLevel.Subfield, testName, infoItemValue, min, max, false)
+            var assertResult = AssertTest.InclusiveRange(eLevel.L1, testName, infoItemValue, min, max, false)
                                            .Results;
 
             string comm = string.Format(
@@ -184,7 +185,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                 fld.RecordType,
                 fld.FieldNumber);
 
-            return new Result(Library.Enumerations.eLevel.Subfield, testName, assertResult, comm);
+            return new Result(Library.Enumerations.eLevel.L1, testName, assertResult, comm);
         }
 
         public static Result ValueRangeExclusive(IInformationItem item, System.ValueType min, System.ValueType max)
@@ -276,7 +277,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             {
                 foreach (var item in infoItemList)
                 {
-                    item.Results.Add(new Result(eLevel.Subfield, testName, eResult.PASS, ""));
+                    item.Results.Add(new Result(eLevel.L1, testName, eResult.Ok, ""));
                 }
             }
             else
@@ -288,7 +289,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                         continue;
                     }
 
-                    item.Results.Add(new Result(eLevel.Subfield, testName, eResult.FAIL, ""));
+                    item.Results.Add(new Result(eLevel.L1, testName, eResult.Error, ""));
                 }
             }
         }
@@ -316,14 +317,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             {
                 foreach (var item in infoItemList)
                 {
-                    item.Results.Add(new Result(eLevel.Subfield, testName, eResult.PASS, ""));
+                    item.Results.Add(new Result(eLevel.L1, testName, eResult.Ok, ""));
                 }
             }
             else
             {
                 var firstItem = infoItemList[0];
 
-                firstItem.Results.Add(new Result(eLevel.Subfield, testName, eResult.FAIL, ""));
+                firstItem.Results.Add(new Result(eLevel.L1, testName, eResult.Error, ""));
 
                 for (var i = 1; i < infoItemList.Count; i++)
                 {
@@ -336,8 +337,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                     // the branch.
                     infoItemList[i].Results.Add(
                            ByteUtilities.IsNullOrEmpty(infoItemList[i].Data)
-                         ? new Result(eLevel.Subfield, testName, eResult.FAIL, "")
-                         : new Result(eLevel.Subfield, testName, eResult.PASS, ""));
+                         ? new Result(eLevel.L1, testName, eResult.Error, "")
+                         : new Result(eLevel.L1, testName, eResult.Ok, ""));
                 }
             }
         }
@@ -369,24 +370,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             {
                 result =
                ByteUtilities.IsNullOrEmpty(minutes.Data)
-               ? eResult.PASS
-               : eResult.FAIL;
+               ? eResult.Ok
+               : eResult.Error;
 
                 var minsResult =
                     ByteUtilities.IsNullOrEmpty(seconds.Data)
-                     ? eResult.PASS
-                     : eResult.FAIL;
+                     ? eResult.Ok
+                     : eResult.Error;
 
                 minutes.Results.Add(
                     new Result(
-                        eLevel.Subfield,
+                        eLevel.L1,
                         testName,
                         result,
                         "Degrees Are Decimal, So Minutes Not Present"));
 
                 seconds.Results.Add(
                     new Result(
-                        eLevel.Subfield,
+                        eLevel.L1,
                         testName,
                         minsResult,
                         "Degrees Are Decimal, So Seconds Not Present"));
@@ -395,12 +396,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             {
                 result =
                ByteUtilities.IsNullOrEmpty(seconds.Data)
-               ? eResult.PASS
-               : eResult.FAIL;
+               ? eResult.Ok
+               : eResult.Error;
 
                 seconds.Results.Add(
                     new Result(
-                        eLevel.Subfield,
+                        eLevel.L1,
                         testName,
                         result,
                         "Minutes Are Decimal, So Seconds Not Present"));
@@ -473,7 +474,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                             {
                                 var comm = string.Format("Cannot Test (Empty HLL Data)");
 
-                                infoItem.Results.Add(new Result(eLevel.Subfield, testLhc, eResult.FAIL, comm));
+                                infoItem.Results.Add(new Result(eLevel.L1, testLhc, eResult.Error, comm));
                             }
                             else
                             {
@@ -489,7 +490,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                                      hllVal);
 
                                 infoItem.Results.Add(
-                                    new Result(eLevel.Subfield, testLhc, inRange ? eResult.PASS : eResult.FAIL, comm));
+                                    new Result(eLevel.L1, testLhc, inRange ? eResult.Ok : eResult.Error, comm));
                             }
                         }
                     }
@@ -511,7 +512,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                         {
                             var comm = string.Format("Cannot Test (Empty VLL Data)");
 
-                            infoItem.Results.Add(new Result(eLevel.Subfield, testRhc, eResult.FAIL, comm));
+                            infoItem.Results.Add(new Result(eLevel.L1, testRhc, eResult.Error, comm));
                         }
                         else
                         {
@@ -527,7 +528,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                                  vllVal);
 
                             infoItem.Results.Add(
-                                new Result(eLevel.Subfield, testRhc, inRange ? eResult.PASS : eResult.FAIL, comm));
+                                new Result(eLevel.L1, testRhc, inRange ? eResult.Ok : eResult.Error, comm));
                         }
                     }
                 }
@@ -589,7 +590,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                     // RHC is judged against LHC, so without LHC it cannot pass.
                     var comm = string.Format("Cannot Test (No LHC Data)");
 
-                    rhcItem.Results.Add(new Result(eLevel.Subfield, testRhc, eResult.FAIL, comm));
+                    rhcItem.Results.Add(new Result(eLevel.L1, testRhc, eResult.Error, comm));
                 }
                 else
                 {
@@ -600,17 +601,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                         var comm = string.Format("Cannot Test (Empty LHC Data)");
 
                         lhcItem.Results.Add(new Result(
-                                eLevel.Subfield,
+                                eLevel.L1,
                                 testLhc,
-                                eResult.FAIL,
+                                eResult.Error,
                                 comm));
 
                         if (rhcItem != null)
                         {
                             rhcItem.Results.Add(new Result(
-                                    eLevel.Subfield,
+                                    eLevel.L1,
                                     testRhc,
-                                    eResult.FAIL,
+                                    eResult.Error,
                                     comm));
                         }
                     }
@@ -618,14 +619,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                     {
                         var lhcVal = Ascii.ToNumber(lhcItem.Data);
 
-                        var lhcResult = (lhcVal >= 0) && (lhcVal <= hllVal) ? eResult.PASS : eResult.FAIL;
+                        var lhcResult = (lhcVal >= 0) && (lhcVal <= hllVal) ? eResult.Ok : eResult.Error;
 
                         var lhcComm = string.Format(
                             "{0} Is In Inclusive Range 0 to {1}(HLL)",
                             lhcVal,
                             hllVal);
 
-                        var lhcTest = new Result(eLevel.Subfield, testLhc, lhcResult, lhcComm);
+                        var lhcTest = new Result(eLevel.L1, testLhc, lhcResult, lhcComm);
 
                         lhcItem.Results.Add(lhcTest);
 
@@ -639,13 +640,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                         {
                             var comm = string.Format("Cannot Test (Empty RHC Data)");
 
-                            rhcItem.Results.Add(new Result(eLevel.Subfield, testRhc, eResult.FAIL, comm));
+                            rhcItem.Results.Add(new Result(eLevel.L1, testRhc, eResult.Error, comm));
                         }
                         else
                         {
                             var rhcVal = Ascii.ToNumber(rhcItem.Data);
 
-                            var rhcResult = (rhcVal >= lhcVal) && (rhcVal <= hllVal) ? eResult.PASS : eResult.FAIL;
+                            var rhcResult = (rhcVal >= lhcVal) && (rhcVal <= hllVal) ? eResult.Ok : eResult.Error;
 
                             var rhcComm = string.Format(
                                 "{0} Is In Inclusive Range {1}(LHC) to {2}(HLL)",
@@ -653,7 +654,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                                 lhcVal,
                                 hllVal);
 
-                            var rhcTest = new Result(eLevel.Subfield, testRhc, rhcResult, rhcComm);
+                            var rhcTest = new Result(eLevel.L1, testRhc, rhcResult, rhcComm);
 
                             rhcItem.Results.Add(rhcTest);
                         }
@@ -712,7 +713,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 
                     var comm = string.Format("Cannot Test (No TVC Data)");
 
-                    rhcItem.Results.Add(new Result(eLevel.Subfield, testRhc, eResult.FAIL, comm));
+                    rhcItem.Results.Add(new Result(eLevel.L1, testRhc, eResult.Error, comm));
                 }
                 else
                 {
@@ -721,17 +722,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                         var comm = string.Format("Cannot Test (Empty TVC Data)");
 
                         lhcItem.Results.Add(new Result(
-                                eLevel.Subfield,
+                                eLevel.L1,
                                 testLhc,
-                                eResult.FAIL,
+                                eResult.Error,
                                 comm));
 
                         if (rhcItem != null)
                         {
                             rhcItem.Results.Add(new Result(
-                                    eLevel.Subfield,
+                                    eLevel.L1,
                                     testRhc,
-                                    eResult.FAIL,
+                                    eResult.Error,
                                     comm));
                         }
                     }
@@ -739,14 +740,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                     {
                         var lhcVal = Ascii.ToNumber(lhcItem.Data);
 
-                        var lhcResult = (lhcVal >= 0) && (lhcVal <= vllVal) ? eResult.PASS : eResult.FAIL;
+                        var lhcResult = (lhcVal >= 0) && (lhcVal <= vllVal) ? eResult.Ok : eResult.Error;
 
                         var lhcComm = string.Format(
                             "{0} Is In Inclusive Range 0 to {1}(VLL)",
                             lhcVal,
                             vllVal);
 
-                        var lhcTest = new Result(eLevel.Subfield, testLhc, lhcResult, lhcComm);
+                        var lhcTest = new Result(eLevel.L1, testLhc, lhcResult, lhcComm);
 
                         lhcItem.Results.Add(lhcTest);
 
@@ -759,7 +760,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                         {
                             var comm = string.Format("Cannot Test (Empty Data)");
 
-                            rhcItem.Results.Add(new Result(eLevel.Subfield, testRhc, eResult.FAIL, comm));
+                            rhcItem.Results.Add(new Result(eLevel.L1, testRhc, eResult.Error, comm));
                         }
                         else
                         {
@@ -767,7 +768,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 
                             // BVC must not be above VLL or below TVC. For example, VLL 600 and TVC
                             // 50 give a valid BVC range of 50..600.
-                            var rhcResult = (rhcVal >= lhcVal) && (rhcVal <= vllVal) ? eResult.PASS : eResult.FAIL;
+                            var rhcResult = (rhcVal >= lhcVal) && (rhcVal <= vllVal) ? eResult.Ok : eResult.Error;
 
                             var rhcComm = string.Format(
                                 "{0} Is In Inclusive Range {1}(TVC) to {2}(VLL)",
@@ -775,7 +776,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                                 lhcVal,
                                 vllVal);
 
-                            var rhcTest = new Result(eLevel.Subfield, testRhc, rhcResult, rhcComm);
+                            var rhcTest = new Result(eLevel.L1, testRhc, rhcResult, rhcComm);
 
                             rhcItem.Results.Add(rhcTest);
                         }

@@ -9,7 +9,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 {
@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 
             if (missingFieldNumbers.Count == 0)
             {
-                record.Results.Add(new Result(eLevel.Record, testName, eResult.Pass));
+                record.Results.Add(new Result(eLevel.L2, testName, eResult.Ok));
                 return;
             }
 
@@ -53,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             // At least one number was appended, so the trailing comma is always there to drop.
             mandatoryFieldsNotPresent.Remove(mandatoryFieldsNotPresent.Length - 1, 1);
             mandatoryFieldsNotPresent.Append(" Present");
-            record.Results.Add(new Result(eLevel.Record, testName, eResult.Fail, mandatoryFieldsNotPresent.ToString()));
+            record.Results.Add(new Result(eLevel.L2, testName, eResult.Error, mandatoryFieldsNotPresent.ToString()));
         }
         #endregion MandatoryFieldsPresent
 
@@ -67,7 +67,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             if (rec == null)
             {
                 var error_comment = string.Format("Cannot Test (Missing Record)");
-                return new Result(eLevel.Warning, "xx.001-Record Header", eResult.Warning, error_comment);
+                return new Result(eLevel.L2, "xx.001-Record Header", eResult.Warning, error_comment);
             }
 
             Field field = rec.GetFirstOccurrenceByNumber(1);
@@ -75,13 +75,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             if (ByteUtilities.IsNullOrEmpty(data))
             {
                 var error_comment = string.Format("Cannot Test (Empty LEN Data)");
-                return new Result(eLevel.Warning, "xx.001-Record Header", eResult.Warning, error_comment);
+                return new Result(eLevel.L2, "xx.001-Record Header", eResult.Warning, error_comment);
             }
 
             // The stated length is parsed from text, for example the bytes "123" give 123.
             uint statedLength = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Ascii.ToNumber(data);
             uint countedLength = rec.Length;
-            return RecordHeaderEqLength(statedLength, countedLength, eLevel.Warning, "xx.001-Record Header");
+            return RecordHeaderEqLength(statedLength, countedLength, eLevel.L2, "xx.001-Record Header");
         }
 
         public static Result BinaryRecordHeaderEqLength(IRecord rec)
@@ -89,7 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             if (rec == null)
             {
                 var error_comment = string.Format("Cannot Test (Missing Record)");
-                return new Result(eLevel.Warning, "xx.001-Record Header", eResult.Warning, error_comment);
+                return new Result(eLevel.L2, "xx.001-Record Header", eResult.Warning, error_comment);
             }
 
             Field field = rec.GetFirstOccurrenceByNumber(1);
@@ -97,7 +97,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             if (ByteUtilities.IsNullOrEmpty(data))
             {
                 var error_comment = string.Format("Cannot Test (Empty LEN Data)");
-                return new Result(eLevel.Warning, "xx.001-Record Header", eResult.Warning, error_comment);
+                return new Result(eLevel.L2, "xx.001-Record Header", eResult.Warning, error_comment);
             }
 
             // The stated length is taken from the bytes as an unsigned binary value, not parsed as
@@ -105,7 +105,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             uint statedLength = ByteUtilities.UnsignedValue(data);
             uint countedLength = rec.Length;
 
-            return RecordHeaderEqLength(statedLength, countedLength, eLevel.Warning);
+            return RecordHeaderEqLength(statedLength, countedLength, eLevel.L2);
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                 var error_comment = string.Format("{0} Does Not Equal Record Length {1}", statedLength, countedLength);
                 return new Result(level, testName, eResult.Warning, error_comment);
             }
-            return new Result(level, testName, eResult.Pass);
+            return new Result(level, testName, eResult.Ok);
         }
         #endregion RecordHeaderEqLength
 
@@ -147,7 +147,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                 {
                     uint fldNum = tmp;
                     result = RecordLevelTests.FieldOccurrenceEquals(rec, fldNum, 0).Results;
-                    if (result != eResult.Pass)
+                    if (result != eResult.Ok)
                     {
                         allZeroFields.Add(fldNum);
                         passed = false;
@@ -162,7 +162,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                 {
                     uint fldNum = tmp;
                     result = RecordLevelTests.FieldOccurrenceEquals(rec, fldNum, 1).Results;
-                    if (result != eResult.Pass)
+                    if (result != eResult.Ok)
                     {
                         allOneFields.Add(fldNum);
                         passed = false;
@@ -177,7 +177,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                 {
                     uint fldNum = tmp;
                     result = RecordLevelTests.FieldOccurrenceLessThanEqual(rec, fldNum, 1).Results;
-                    if (result != eResult.Pass)
+                    if (result != eResult.Ok)
                     {
                         allOneOrFewerFields.Add(fldNum);
                         passed = false;
@@ -238,7 +238,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 
             // Added even on Pass, with an empty message. Example failure text for type 10: "Field
             // 10.005 Occurrence Equals 0 , Fields 10.002,10.003 Occurrence Equals 1 ".
-            rec.Results.Add(new Result(eLevel.Warning, testName, passed ? eResult.Pass : eResult.Fail, mandatoryFieldsNotPresent.ToString()));
+            rec.Results.Add(new Result(eLevel.L2, testName, passed ? eResult.Ok : eResult.Error, mandatoryFieldsNotPresent.ToString()));
         }
         /// <summary>
         /// Upper-bound checks use only max. The min argument of 0 is ignored.
@@ -282,7 +282,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             if (rec == null)
             {
                 var resultComment = string.Format("Cannot Test (Missing Record)");
-                return new Result(eLevel.Record, testName, eResult.Fail, resultComment);
+                return new Result(eLevel.L2, testName, eResult.Error, resultComment);
             }
 
             // Get a an occurrence count for the fields of interest
@@ -292,17 +292,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             switch (occurs)
             {
                 case eOccurrenceType.LessThan:
-                    return AssertTest.LessThan(eLevel.Record, testName, count, max);
+                    return AssertTest.LessThan(eLevel.L2, testName, count, max);
                 case eOccurrenceType.LessThanEqual:
-                    return AssertTest.LessThanEqual(eLevel.Record, testName, count, max);
+                    return AssertTest.LessThanEqual(eLevel.L2, testName, count, max);
                 case eOccurrenceType.Equal:
-                    return AssertTest.Equal(eLevel.Record, testName, count, min);
+                    return AssertTest.Equal(eLevel.L2, testName, count, min);
                 case eOccurrenceType.GreaterThanEqual:
-                    return AssertTest.GreaterThanEqual(eLevel.Record, testName, count, min);
+                    return AssertTest.GreaterThanEqual(eLevel.L2, testName, count, min);
                 case eOccurrenceType.GreaterThan:
-                    return AssertTest.GreaterThan(eLevel.Record, testName, count, min);
+                    return AssertTest.GreaterThan(eLevel.L2, testName, count, min);
                 case eOccurrenceType.Range:
-                    return AssertTest.InclusiveRange(eLevel.Record, testName, count, min, max);
+                    return AssertTest.InclusiveRange(eLevel.L2, testName, count, min, max);
                 default:
                     // Any other occurrence type yields null rather than a Result.
                     return null;
@@ -319,9 +319,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             if ((field == null) || (field.FieldNumber != fldNum))
             {
                 var resultComment = string.Format("Field Number Must Equal {0}.", fldNum);
-                return new Result(eLevel.Record, testName, eResult.Warning, resultComment);
+                return new Result(eLevel.L2, testName, eResult.Warning, resultComment);
             }
-            return new Result(eLevel.Record, testName, eResult.Pass);
+            return new Result(eLevel.L2, testName, eResult.Ok);
         }
 
         /// <summary>
@@ -372,9 +372,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             if (Fields.Any(fld => fld.FieldNumber == fldNum))
             {
                 var resultComment = string.Format("Field {0} cannot appear in this Record Type.", fldNum);
-                return new Result(eLevel.Record, testName, eResult.Fail, resultComment);
+                return new Result(eLevel.L2, testName, eResult.Error, resultComment);
             }
-            return new Result(eLevel.Record, testName, eResult.Pass);
+            return new Result(eLevel.L2, testName, eResult.Ok);
         }
         #endregion CommonFieldNotPresent
 
@@ -410,7 +410,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             var error_comment = string.Format("Field {0}.{1:000} Present If And Only If Field {0}.{2:000} Present", rec.RecordType, fld1Num, fld2Num);
 
             // Record the result
-            rec.Results.Add(new Result(eLevel.Warning, testName, pass ? eResult.Pass : eResult.Fail, error_comment));
+            rec.Results.Add(new Result(eLevel.L2, testName, pass ? eResult.Ok : eResult.Error, error_comment));
         }
 
         #endregion ConditionalFieldIff

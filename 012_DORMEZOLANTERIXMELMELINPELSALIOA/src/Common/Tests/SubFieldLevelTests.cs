@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
@@ -156,7 +156,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             {
                 string message = string.Format("Cannot Test Value (Empty)");
 
-                return new Result(eLevel.SubField, name, eResult.CantTest, message);
+                return new Result(eLevel.L1, name, eResult.Message, message);
             }
 
             InformationItem infItem =
@@ -187,7 +187,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             {
                 string message = string.Format("Cannot Test Value (Empty)");
 
-                return new Result(eLevel.SubField, name, eResult.CantTest, message);
+                return new Result(eLevel.L1, name, eResult.Message, message);
             }
 
             InformationItem infItem =
@@ -218,7 +218,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             {
                 string message = string.Format("Cannot Test Value (Empty)");
 
-                return new Result(eLevel.SubField, name, eResult.CantTest, message);
+                return new Result(eLevel.L1, name, eResult.Message, message);
             }
 
             InformationItem infItem =
@@ -251,7 +251,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             if (ByteUtilities.IsNullOrEmpty(data))
             {
                 string message_ = string.Format("Cannot Test Value (Empty)");
-                return new Result(eLevel.SubField, name, eResult.CantTest, message_);
+                return new Result(eLevel.L1, name, eResult.Message, message_);
             }
 
             // GenericTests.Opaque receives only the name and the message, not the data.
@@ -342,7 +342,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                            ? "CharType: Cannot Test Character Type (Empty Data)"
                            : TestNameFormatRepeatingValues(sf.ParentRecordType, sf.ParentFieldNumber, sfNum,
                                                            "CharType: Cannot Test Character Type (Empty Data)");
-                return new Result(eLevel.SubField, name, eResult.CantTest, "");
+                return new Result(eLevel.L1, name, eResult.Message, "");
             }
 
             return GenericTests.CharType(infItem, charType, name, special);

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Binary;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -135,13 +135,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type04
 
             ByteCount4_009();
 
-            FieldLevelTests.ImageDataUncompressedLength( this, sourceFieldNumber: 8, widthFieldNumber: 6, heightFieldNumber: 7, dataFieldNumber: 9 );
+            FieldLevelTests.ImageDataUncompressedLength( this, gcaFldNum: 8, hllFldNum: 6, vllFldNum: 7, imgFldNum: 9, binary: true );
 
-            FieldLevelTests.ImageFormatValid( this, targetFieldNumber: 9, isRequired: true );
+            FieldLevelTests.ImageFormatValid( this, imgFldNum: 9 );
 
-            FieldLevelTests.MatchesImageMetadata( this, eImageFeature.WIDTH, 6, 9 );
-            FieldLevelTests.MatchesImageMetadata( this, eImageFeature.HEIGHT, 7, 9 );
-            FieldLevelTests.MatchesImageMetadata( this, eImageFeature.PPI, 8, 9 );
+            FieldLevelTests.MatchesImageMetadata( this, eImageFeature.Width, 6, 9 );
+            FieldLevelTests.MatchesImageMetadata( this, eImageFeature.Height, 7, 9 );
+            FieldLevelTests.MatchesImageMetadata( this, eImageFeature.CompressionAlgorithm, 8, 9 );
         }
 
         private void MandatoryFields()
@@ -165,7 +165,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type04
             foreach ( uint item in rule1 )
             {
                 result = RecordLevelTests.FieldOccurrenceEquals( this, item, 1 ).Results;
-                if ( result == eResult.SUCCESS ) continue;
+                if ( result == eResult.Ok ) continue;
 
                 failedFields.Add( item );
                 success = false;
@@ -174,7 +174,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type04
             // A nonzero value only marks that the 4.004 count failed.
             uint failed400004 = 0;
             result = RecordLevelTests.FieldOccurrenceEquals( this, 4, 6 ).Results;
-            if ( result != eResult.SUCCESS )
+            if ( result != eResult.Ok )
             {
                 failed400004 = 4;
                 success = false;
@@ -204,7 +204,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type04
             }
 
             // When every count passes, the message is empty.
-            Results.Add( new Result( eLevel.Field, "4.xxx-Occurrence", success ? eResult.SUCCESS : eResult.ERROR, resultMessage.ToString() ) );
+            Results.Add( new Result( eLevel.L1, "4.xxx-Occurrence", success ? eResult.Ok : eResult.Error, resultMessage.ToString() ) );
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type04
 
             string resultMessage = string.Format( "{0} Equals Field 4.001 Value ({1}) Minus 18.", SubFieldUtilities.GetSingleInformationItem( f009 ).Length, f001Value );
             eResult result = FieldLevelTests.CharCountEquals( f009, f001Value - 18 ).Results;
-            f009.Results.Add ( new Result( eLevel.Field , "4.009-ByteCount" , result , resultMessage) );
+            f009.Results.Add ( new Result( eLevel.L1 , "4.009-ByteCount" , result , resultMessage) );
         }
     }
 }

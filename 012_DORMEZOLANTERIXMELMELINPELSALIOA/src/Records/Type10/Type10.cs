@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Text;
 using System.Xml.Serialization;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
@@ -289,12 +289,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
             // field number and its eImageFeature must change together.
             FieldLevelTests.ImageDataUncompressedLength(this, 11, 6, 7, 999, false);
             FieldLevelTests.ImageFormatValid(this, 999, false);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.HorizontalLength, 6, 999, false);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.VerticalLength, 7, 999, false);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.ColorSpace, 8, 999, false);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.SourceResolution, 9, 999, false);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.VerticalPixelScale, 10, 999, false);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.BitDepth, 11, 999, false);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.Width, 6, 999, false);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.Height, 7, 999, false);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.ScaleUnits, 8, 999, false);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.HorizontalDensityUnits, 9, 999, false);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.VerticalDensityUnits, 10, 999, false);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.CompressionAlgorithm, 11, 999, false);
             Values_10_014();
             InformationItemLevelTests.ValuesHpoVpo(this, new List<uint> { 15, 33, 45 }, 0);
             ValuesOpposite_10_021_025();
@@ -345,8 +345,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
             {
                 if (FieldByNumberExists(13))
                 {
-                    var result = new Result(eLevel.Record, "10.003-10.013-Conditional",
-                                            eResult.Failed, "Field 10.013 Is Present Only If The Value Of Field 10.003 Equals 'FACE'");
+                    var result = new Result(eLevel.L2, "10.003-10.013-Conditional",
+                                            eResult.Error, "Field 10.013 Is Present Only If The Value Of Field 10.003 Equals 'FACE'");
                     field13.Results.Add(result);
                     if (field3 != null) field3.Results.Add(result);
                 }
@@ -356,12 +356,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
             {
                 if (field13 == null)
                     field3.Results.Add(
-                        new Result(eLevel.Record, "10.003-10.013-Conditional", eResult.Failed,
+                        new Result(eLevel.L2, "10.003-10.013-Conditional", eResult.Error,
                                    "If Value Equals 'FACE', Field 10.013 Is Mandatory"));
                 else
                 {
-                    field3.Results.Add(new Result(eLevel.Record, "10.003-10.013-Conditional", eResult.Passed, ""));
-                    field13.Results.Add(new Result(eLevel.Record, "10.003-10.013-Conditional", eResult.Passed, ""));
+                    field3.Results.Add(new Result(eLevel.L2, "10.003-10.013-Conditional", eResult.Ok, ""));
+                    field13.Results.Add(new Result(eLevel.L2, "10.003-10.013-Conditional", eResult.Ok, ""));
                 }
             }
         }
@@ -391,10 +391,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
             }
             if (field14 != null)
                 field14.Results.Add(
-                    new Result(eLevel.Record, "10.014-CondCode Dependent", cnd ? eResult.Passed : eResult.Failed, string.Format(cndSb.ToString(), 14)));
+                    new Result(eLevel.L2, "10.014-CondCode Dependent", cnd ? eResult.Ok : eResult.Error, string.Format(cndSb.ToString(), 14)));
             if (field15 != null)
                 field15.Results.Add(
-                    new Result(eLevel.Record, "10.015-CondCode Dependent", cnd ? eResult.Passed : eResult.Failed, string.Format(cndSb.ToString(), 15)));
+                    new Result(eLevel.L2, "10.015-CondCode Dependent", cnd ? eResult.Ok : eResult.Error, string.Format(cndSb.ToString(), 15)));
         }
 
         public void Conditional_10_021()
@@ -419,7 +419,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
                     cnd = false;
             }
             field21.Results.Add(
-                new Result(eLevel.Record, "10.021-CondCode Dependent", cnd ? eResult.Passed : eResult.Failed, cndSb.ToString()));
+                new Result(eLevel.L2, "10.021-CondCode Dependent", cnd ? eResult.Ok : eResult.Error, cndSb.ToString()));
         }
 
         public void Conditional_10_023()
@@ -437,7 +437,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
 
             bool passed = field23 != null;
             var cndSb = new StringBuilder("If Field 10.013 Is 40 Or Greater, Field 10.023 Present");
-            field13.Results.Add(new Result(eLevel.Record, "10.023-CondCode Dependent", passed ? eResult.Passed : eResult.Failed, cndSb.ToString()));
+            field13.Results.Add(new Result(eLevel.L2, "10.023-CondCode Dependent", passed ? eResult.Ok : eResult.Error, cndSb.ToString()));
         }
 
         public void Conditional_10_025()
@@ -455,15 +455,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
             if (d.Equals("D"))
             {
                 cnd = "If Field 10.020 Equals D, Then 10.025 Present";
-                result = field25 != null ? eResult.Passed : eResult.Failed;
+                result = field25 != null ? eResult.Ok : eResult.Error;
             }
-            else if (AssertTest.MemberOf(eLevel.Record, "10.025-CondCode Dependent", d, new[] { "F", "L", "R" }).Results == eResult.Passed)
+            else if (AssertTest.MemberOf(eLevel.L2, "10.025-CondCode Dependent", d, new[] { "F", "L", "R" }).Results == eResult.Ok)
             {
                 cnd = "If Field 10.020 Member Of F, L, R, Then 10.025 Not Present";
-                result = field25 == null ? eResult.Passed : eResult.Failed;
+                result = field25 == null ? eResult.Ok : eResult.Error;
             }
             else return;
-            Results.Add(new Result(eLevel.Record, "10.025-CondCode Dependent", result, cnd));
+            Results.Add(new Result(eLevel.L2, "10.025-CondCode Dependent", result, cnd));
         }
 
         public void Conditional_10_026()
@@ -482,7 +482,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
 
             var cndSb = new StringBuilder("If Field 10.013 Is Member Of 40, 50, 51 AND Field 10.003 Equals 'FACE', Field 10.026 Is Present");
             bool passed = field26 != null;
-            field13.Results.Add(new Result(eLevel.Record, "10.026-CondCode Dependent", passed ? eResult.Passed : eResult.Failed, cndSb.ToString()));
+            field13.Results.Add(new Result(eLevel.L2, "10.026-CondCode Dependent", passed ? eResult.Ok : eResult.Error, cndSb.ToString()));
         }
 
         public void Conditional_10_027_028()
@@ -505,8 +505,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
             string s2 = string.Format("If Field 10.013 Greater Than 40 And Field 10.003 Equals 'FACE', Field 10.028 Present");
             // The two results have separate names, so one can pass while the other fails. Both
             // attach to 10.013 because either dependent field may be absent.
-            field13.Results.Add(new Result(eLevel.Record, "10.027-CondCode Dependent", passed27 ? eResult.Passed : eResult.Failed, s1));
-            field13.Results.Add(new Result(eLevel.Record, "10.028-CondCode Dependent", passed28 ? eResult.Passed : eResult.Failed, s2));
+            field13.Results.Add(new Result(eLevel.L2, "10.027-CondCode Dependent", passed27 ? eResult.Ok : eResult.Error, s1));
+            field13.Results.Add(new Result(eLevel.L2, "10.028-CondCode Dependent", passed28 ? eResult.Ok : eResult.Error, s2));
         }
 
         public void Conditional_10_033()
@@ -525,8 +525,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
             // both of those hold.
             if (gotf33)
                 field33.Results.Add(
-                    new Result(eLevel.Record, "10.033-CondCode Dependent", cnd1 && cnd2 ? eResult.Passed : eResult.Failed, s1));
-            else if (cnd1 && cnd2) Results.Add(new Result(eLevel.Record, "10.033-CondCode Dependent", gotf33 ? eResult.Passed : eResult.Failed, s1));
+                    new Result(eLevel.L2, "10.033-CondCode Dependent", cnd1 && cnd2 ? eResult.Ok : eResult.Error, s1));
+            else if (cnd1 && cnd2) Results.Add(new Result(eLevel.L2, "10.033-CondCode Dependent", gotf33 ? eResult.Ok : eResult.Error, s1));
         }
 
         public void Conditional_10_040_042()
@@ -543,12 +543,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
             if (field40 != null)
             {
                 string s40 = string.Format("If Field 10.040 Is Present, " + "Field 10.003 Is Member Of 'SCAR', 'MARK', Or 'TATTOO'");
-                field40.Results.Add(new Result(eLevel.Record, "10.040-CondCode Dependent", cnd ? eResult.Passed : eResult.Failed, s40));
+                field40.Results.Add(new Result(eLevel.L2, "10.040-CondCode Dependent", cnd ? eResult.Ok : eResult.Error, s40));
             }
             if (field42 != null)
             {
                 string s42 = string.Format("If Field 10.042 Is Present, " + "Field 10.003 Is Member Of 'SCAR', 'MARK', Or 'TATTOO'");
-                field42.Results.Add(new Result(eLevel.Record, "10.042-CondCode Dependent", cnd ? eResult.Passed : eResult.Failed, s42));
+                field42.Results.Add(new Result(eLevel.L2, "10.042-CondCode Dependent", cnd ? eResult.Ok : eResult.Error, s42));
             }
         }
 
@@ -562,9 +562,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
 
             int subcount43 = field43.SubFields.Count;
             int subcount42 = field42.SubFields.Count;
-            var result = subcount42 == subcount43 ? eResult.Passed : eResult.Failed;
+            var result = subcount42 == subcount43 ? eResult.Ok : eResult.Error;
             string s = string.Format("10.043 Subfield Count{0} Equals 10.042 Subfield Count {1}", subcount43, subcount42);
-            field43.Results.Add(new Result(eLevel.Record, "10.043-SubfieldCount Matches 10.042", result, s));
+            field43.Results.Add(new Result(eLevel.L2, "10.043-SubfieldCount Matches 10.042", result, s));
         }
 
         // With negative set, the dependent field may appear only when 10.003 is not "FACE". A
@@ -580,7 +580,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
             bool temp = Ascii.ToString(type).Equals("FACE");
             if (negative) temp = !temp;
             string s = string.Format("If Field 10.{0:000} Present, Field 10.003 {1} 'FACE'", dependFldNum, negative ? "Does Not Equal" : "Equals");
-            field.Results.Add(new Result(eLevel.Record, summary, temp ? eResult.Passed : eResult.Failed, s));
+            field.Results.Add(new Result(eLevel.L2, summary, temp ? eResult.Ok : eResult.Error, s));
         }
 
         // 10.011
@@ -599,10 +599,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
                 var s1 = string.Format("{0} Member Of NONE, JPEGB, JPEGL, JP2, JP2L, PNG For Non-Face Type {1}", fail, type);
                 var codes = new[] { "NONE", "JPEGB", "JPEGL", "JP2", "JP2L", "PNG" };
                 eResult result = FieldLevelTests.ValueMemberOf(field11, codes).Results;
-                field11.Results.Add(new Result(eLevel.Record, "10.011-Value", result, s1));
+                field11.Results.Add(new Result(eLevel.L2, "10.011-Value", result, s1));
             }
             else
-                field11.Results.Add(new Result(eLevel.Record, "10.011-Value", eResult.Nominal,
+                field11.Results.Add(new Result(eLevel.L2, "10.011-Value", eResult.Ok,
                                      "CGA Value for FACE Types Depend On SAP Levels, Which Are Not Tested."));
         }
 
@@ -641,7 +641,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
                     string s1 = string.Format("10.014-{0}-Value", lhb.Mnemonic);
                     string s2 = string.Format("LHC Value {0} " + "Greater Than Or Equal To 1 And " + "Less Than Or Equal To Field 10.006 Value {1}",
                                               lhbV, hpoV);
-                    lhb.Results.Add(new Result(eLevel.Record, s1, passed ? eResult.Passed : eResult.Failed, s2));
+                    lhb.Results.Add(new Result(eLevel.L2, s1, passed ? eResult.Ok : eResult.Error, s2));
                 }
                 if (!SubFieldUtilities.InformationItemIsNullOrEmpty(rhb))
                 {
@@ -650,7 +650,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
                     string s1 = string.Format("10.014-{0}-Value", rhb.Mnemonic);
                     string s2 = string.Format("RHC Value {0} " + "Greater Than Or Equal To 1 And " + "Less Than Or Equal To Field 10.006 Value {1}",
                                               rhbV, hpoV);
-                    rhb.Results.Add(new Result(eLevel.Record, s1, passed ? eResult.Passed : eResult.Failed, s2));
+                    rhb.Results.Add(new Result(eLevel.L2, s1, passed ? eResult.Ok : eResult.Error, s2));
                 }
             }
 
@@ -666,7 +666,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
                     string s1 = string.Format("10.014-{0}-Value", tvc.Mnemonic);
                     string s2 = string.Format("TVC Value {0} " + "Greater Than Or Equal To 1 And " + "Less Than Or Equal To Field 10.007 Value {1}",
                                               tvcV, vpoV);
-                    tvc.Results.Add(new Result(eLevel.Record, s1, passed ? eResult.Passed : eResult.Failed, s2));
+                    tvc.Results.Add(new Result(eLevel.L2, s1, passed ? eResult.Ok : eResult.Error, s2));
 
                     // BVC is checked only when TVC is present, and it must be strictly above TVC.
                     // With 10.007 = 480 and TVC = 100, BVC values from 101 to 480 pass and 100
@@ -679,7 +679,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
                         string s2b = string.Format("BVC Value {0} " + "Greater Than Or Equal To TVC Value {1} And " +
                                                    "Less Than Or Equal To Field 10.007 Value {2}",
                                                    bvcV, tvcV, vpoV);
-                        bvc.Results.Add(new Result(eLevel.Record, s1b, passedb ? eResult.Passed : eResult.Failed, s2b));
+                        bvc.Results.Add(new Result(eLevel.L2, s1b, passedb ? eResult.Ok : eResult.Error, s2b));
                     }
                 }
             }
@@ -705,8 +705,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
             // -0. The result is put on both the YAW item and 10.021.
             bool passed = yawAngle == intrinsicAngle * -1;
             string s = string.Format("YAW Value {0} Equals Field 10.021 Value {1} * -1", yawAngle, intrinsicAngle);
-            yaw.Results.Add(new Result(eLevel.Record, "10.025-YAW, 10.021 Opposite", passed ? eResult.Passed : eResult.Failed, s));
-            field21.Results.Add(new Result(eLevel.Record, "10.025-YAW, 10.021 Opposite", passed ? eResult.Passed : eResult.Failed, s));
+            yaw.Results.Add(new Result(eLevel.L2, "10.025-YAW, 10.021 Opposite", passed ? eResult.Ok : eResult.Error, s));
+            field21.Results.Add(new Result(eLevel.L2, "10.025-YAW, 10.021 Opposite", passed ? eResult.Ok : eResult.Error, s));
         }
 
         private void Values_10_029_032()
@@ -737,13 +737,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
                             var reason = string.Format("{0} Equals 1, So {1} Is Member Of Figure 13, Figure 14", unit.Mnemonic, value.Mnemonic);
                             var arguments = new List<Table<string>> { Tables.Figure13, Tables.Figure14 };
                             eResult result = InformationItemLevelTests.ValueMemberOfTables(value, arguments).Results;
-                            value.Results.Add(new Result(eLevel.Record, group, result, reason));
+                            value.Results.Add(new Result(eLevel.L2, group, result, reason));
                         }
                         if (unitv == 2)
                         {
                             var reason = string.Format("{0} Equals 2, So {1} Is Member Of Table 65", unit.Mnemonic, value.Mnemonic);
                             eResult result = InformationItemLevelTests.ValueMemberOfTable(value, Tables.Table65).Results;
-                            value.Results.Add(new Result(eLevel.Record, group, result, reason));
+                            value.Results.Add(new Result(eLevel.L2, group, result, reason));
                         }
                     }
 

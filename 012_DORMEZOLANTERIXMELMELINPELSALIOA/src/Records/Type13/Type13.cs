@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
@@ -212,14 +212,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type13
             FieldLevelTests.ImageFormatValid(this, 999);
             // Each of these calls compares one feature read from the image in 999 with the field
             // number passed in.
-            FieldLevelTests.MatchesImageMetadata(this, Library.Enumerations.eImageFeature.Height, 6, 999);
-            FieldLevelTests.MatchesImageMetadata(this, Library.Enumerations.eImageFeature.Width, 7, 999);
+            FieldLevelTests.MatchesImageMetadata(this, Library.Enumerations.eImageFeature.Width, 6, 999);
+            FieldLevelTests.MatchesImageMetadata(this, Library.Enumerations.eImageFeature.Height, 7, 999);
             FieldLevelTests.ImageDataUncompressedLength(this, 11, 6, 7, 999);
-            FieldLevelTests.MatchesImageMetadata(this, Library.Enumerations.eImageFeature.Depth, 8, 999);
-            FieldLevelTests.MatchesImageMetadata(this, Library.Enumerations.eImageFeature.HorizontalScanningResolution, 9, 999);
-            FieldLevelTests.MatchesImageMetadata(this, Library.Enumerations.eImageFeature.VerticalScanningResolution, 10, 999);
-            FieldLevelTests.MatchesImageMetadata(this, Library.Enumerations.eImageFeature.BitDepth, 11, 999);
-            FieldLevelTests.MatchesImageMetadata(this, Library.Enumerations.eImageFeature.Compression, 12, 999);
+            FieldLevelTests.MatchesImageMetadata(this, Library.Enumerations.eImageFeature.ScaleUnits, 8, 999);
+            FieldLevelTests.MatchesImageMetadata(this, Library.Enumerations.eImageFeature.HorizontalDensityUnits, 9, 999);
+            FieldLevelTests.MatchesImageMetadata(this, Library.Enumerations.eImageFeature.VerticalDensityUnits, 10, 999);
+            FieldLevelTests.MatchesImageMetadata(this, Library.Enumerations.eImageFeature.CompressionAlgorithm, 11, 999);
+            FieldLevelTests.MatchesImageMetadata(this, Library.Enumerations.eImageFeature.BitDepth, 12, 999);
             // Runs only when 13.008 holds 1 or 2. It adds results to 13.016 and 13.017, not to the
             // record.
             Conditional_13_008();
@@ -319,14 +319,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type13
                 // 1. 13.016 Value 1000 Greater Than Equal To 990".
                 var message = string.Format("13.008 Equals {0}. {1} Value {2} Greater Than Equal To {3}", num008, "13.016", str016, f008CompareValue);
                 var results = FieldLevelTests.ValueGreaterThanEqual(f016, f008CompareValue).Results;
-                f016.Results.Add(new Library.Classes.Result(Library.Enumerations.eLevel.Conditional, "13.008-Conditional", results, message));
+                f016.Results.Add(new Library.Classes.Result(Library.Enumerations.eLevel.L2, "13.008-Conditional", results, message));
             }
 
             if (f017Exists)
             {
                 var message = string.Format("13.008 Equals {0}. {1} Value {2} Greater Than Equal To {3}", num008, "13.017", str017, f008CompareValue);
                 var results = FieldLevelTests.ValueGreaterThanEqual(f017, f008CompareValue).Results;
-                f017.Results.Add(new Library.Classes.Result(Library.Enumerations.eLevel.Conditional, "13.008-Conditional", results, message));
+                f017.Results.Add(new Library.Classes.Result(Library.Enumerations.eLevel.L2, "13.008-Conditional", results, message));
             }
         }
     }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14
 {
     using System;
@@ -5,7 +6,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14
     using System.Linq;
     using System.Xml.Serialization;
 
-    using Classes.Enumerations;
+    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
     using Classes.Tagged;
     using Common.Fields;
     using Common.Tests;
@@ -363,13 +364,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14
             Values_14_021();
             // Fields 6 to 12 are each compared with the matching property read from the image in
             // field 999.
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.Height, 6, 999);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.Width, 7, 999);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.BitDepth, 8, 999);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.PixelDepth, 9, 999);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.ColorSpace, 10, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.Width, 6, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.Height, 7, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.ScaleUnits, 8, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.HorizontalDensityUnits, 9, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.VerticalDensityUnits, 10, 999);
             FieldLevelTests.MatchesImageMetadata(this, eImageFeature.CompressionAlgorithm, 11, 999);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.HorizontalPixelsPerInch, 12, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.BitDepth, 12, 999);
             FieldLevelTests.ImageDataUncompressedLength(this, 11, 6, 7, 999);
             FieldLevelTests.ImageFormatValid(this, 999);
             CgaValueDependent();
@@ -388,7 +389,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14
 
             InformationItemLevelTests.LhcRhcValue(this);
             InformationItemLevelTests.TvcBvcValue(this);
-            InformationItemLevelTests.ValuesHpoVpo(this, new List<uint> { 25 });
+            InformationItemLevelTests.ValuesHpoVpo(this, new List<uint> { 25 }, 0);
         }
 
         /// <summary>
@@ -467,7 +468,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14
             {
                 var members = FieldLevelTests.ValueMemberOfTable<string>(field011, Common.Tables.Table15).Results;
                 var description = string.Format("{0} Member Of Table 15 - Further Testing Dependent On PPI Class In Missing Fields 14.016 and 14.017", cgaStr);
-                field011.Results.Add(new Result(eLevel.Two, "14.011-Value", members, description));
+                field011.Results.Add(new Result(eLevel.L2, "14.011-Value", members, description));
 
                 return;
             }
@@ -482,23 +483,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14
             switch (cgaValue)
             {
                 case 1:
-                    ppi1Result = AssertTest.InclusiveRange(eLevel.Two, "14.011-Value", ppi1, 495, 505).Results;
-                    ppi1JP2Result = AssertTest.InclusiveRange(eLevel.Two, "14.011-Value", ppi2, 495, 505).Results;
-                    ppi2Result = AssertTest.InclusiveRange(eLevel.Two, "14.011-Value", ppi1, 990, 1010).Results;
-                    ppi2JP2Result = AssertTest.InclusiveRange(eLevel.Two, "14.011-Value", ppi2, 990, 1010).Results;
+                    ppi1Result = AssertTest.InclusiveRange(eLevel.L2, "14.011-Value", ppi1, 495, 505).Results;
+                    ppi1JP2Result = AssertTest.InclusiveRange(eLevel.L2, "14.011-Value", ppi2, 495, 505).Results;
+                    ppi2Result = AssertTest.InclusiveRange(eLevel.L2, "14.011-Value", ppi1, 990, 1010).Results;
+                    ppi2JP2Result = AssertTest.InclusiveRange(eLevel.L2, "14.011-Value", ppi2, 990, 1010).Results;
                     break;
                 case 2:
                     // With a field 8 value of 2, fields 16 and 17 are per centimetre, and
                     // multiplying by 2.54 gives per inch. For example, 197 × 2.54 = 500.38 falls
                     // in the 500 band, and 394 × 2.54 = 1000.76 falls in the 1000 band.
-                    ppi1Result = AssertTest.InclusiveRange(eLevel.Two, "14.011-Value", ppi1 * 2.54, 495, 505).Results;
-                    ppi1JP2Result = AssertTest.InclusiveRange(eLevel.Two, "14.011-Value", ppi2 * 2.54, 495, 505).Results;
-                    ppi2Result = AssertTest.InclusiveRange(eLevel.Two, "14.011-Value", ppi1 * 2.54, 990, 1010).Results;
-                    ppi2JP2Result = AssertTest.InclusiveRange(eLevel.Two, "14.011-Value", ppi2 * 2.54, 990, 1010).Results;
+                    ppi1Result = AssertTest.InclusiveRange(eLevel.L2, "14.011-Value", ppi1 * 2.54, 495, 505).Results;
+                    ppi1JP2Result = AssertTest.InclusiveRange(eLevel.L2, "14.011-Value", ppi2 * 2.54, 495, 505).Results;
+                    ppi2Result = AssertTest.InclusiveRange(eLevel.L2, "14.011-Value", ppi1 * 2.54, 990, 1010).Results;
+                    ppi2JP2Result = AssertTest.InclusiveRange(eLevel.L2, "14.011-Value", ppi2 * 2.54, 990, 1010).Results;
                     break;
                 default:
                     var description = string.Format("{0} Member Of Table 15 - Further Testing Dependent On PPI Class, Which Cannot Be Determined For SLC NEQ 1 OR 2", cgaStr);
-                    field011.Results.Add(new Result(eLevel.Two, "14.011-Value", FieldLevelTests.ValueMemberOfTable<string>(field011, Common.Tables.Table15).Results, description));
+                    field011.Results.Add(new Result(eLevel.L2, "14.011-Value", FieldLevelTests.ValueMemberOfTable<string>(field011, Common.Tables.Table15).Results, description));
 
                     return;
             }
@@ -506,7 +507,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14
             // Both fields 16 and 17 must fall in the same band. If one is near 500 and the other
             // near 1000, the check drops to the final branch, where any Table 15 value except
             // WSQ20 passes.
-            if ((ppi1Result == eResult.Success) && (ppi1JP2Result == eResult.Success))
+            if ((ppi1Result == eResult.Ok) && (ppi1JP2Result == eResult.Ok))
             {
                 var description = string.Format("Value {0} Equals WSQ20 (Required 500 PPI Class, Fields 14.016 And 14.017)", cgaStr);
                 var legacyTransmission = new List<string>() { "JPEGB", "JPEGL" };
@@ -515,28 +516,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14
                 // only if it is exactly WSQ20.
                 if (legacyTransmission.Contains(cgaStr))
                 {
-                    field011.Results.Add(new Result(eLevel.Two, "14.011-Value", eResult.Warning, "Legacy Value Found"));
+                    field011.Results.Add(new Result(eLevel.L2, "14.011-Value", eResult.Warning, "Legacy Value Found"));
                 }
                 else
                 {
-                    var result = cgaStr.Equals("WSQ20") ? eResult.Success : eResult.Failure;
-                    field011.Results.Add(new Result(eLevel.Two, "14.011-Value", result, description));
+                    var result = cgaStr.Equals("WSQ20") ? eResult.Ok : eResult.Error;
+                    field011.Results.Add(new Result(eLevel.L2, "14.011-Value", result, description));
                 }
             }
-            else if ((ppi2Result == eResult.Success) && (ppi2JP2Result == eResult.Success))
+            else if ((ppi2Result == eResult.Ok) && (ppi2JP2Result == eResult.Ok))
             {
                 var description = string.Format("Value {0} Member Of JP2, JP2L (Required 1000 PPI Class, Fields 14.016 And 14.017)", cgaStr);
 
-                var result = new List<string>() { "JP2", "JP2L" }.Contains(cgaStr) ? eResult.Success : eResult.Failure;
-                field011.Results.Add(new Result(eLevel.Two, "14.011-Value", result, description));
+                var result = new List<string>() { "JP2", "JP2L" }.Contains(cgaStr) ? eResult.Ok : eResult.Error;
+                field011.Results.Add(new Result(eLevel.L2, "14.011-Value", result, description));
             }
             else
             {
                 var description = string.Format("Value {0} Member Of Table15 Excluding WSQ20 (WSQ20 Only For 500 PPI Class, Field 14.016 And 14.017)", cgaStr);
 
                 // The value passes only if it is in Table 15 and is not WSQ20.
-                var result = FieldLevelTests.ValueMemberOfTable<string>(field011, Common.Tables.Table15).Results == eResult.Success && cgaStr.Equals("WSQ20") == false;
-                field011.Results.Add(new Result(eLevel.Two, "14.011-Value", result ? eResult.Success : eResult.Failure, description));
+                var result = FieldLevelTests.ValueMemberOfTable<string>(field011, Common.Tables.Table15).Results == eResult.Ok && cgaStr.Equals("WSQ20") == false;
+                field011.Results.Add(new Result(eLevel.L2, "14.011-Value", result ? eResult.Ok : eResult.Error, description));
             }
         }
 
@@ -576,7 +577,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14
                     var lhcName = string.Format("14.021-{0}-Value", lhcData.Mnemonic);
                     var lhc = string.Format("{0} Greater Than Equal To 0, Less Than Equal To HLL Value {1}", value, hllData);
                     var lhcBool = value >= 0 && (value <= hllData);
-                    lhcData.Results.Add(new Result(eLevel.Two, lhcName, lhcBool ? eResult.Success : eResult.Failure, lhc));
+                    lhcData.Results.Add(new Result(eLevel.L2, lhcName, lhcBool ? eResult.Ok : eResult.Error, lhc));
 
                     // RHC is checked only when LHC is present, because its lower bound is the LHC
                     // value.
@@ -588,7 +589,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14
 
                         var rhc = string.Format("{0} Greater Than LHC Value {1}, Less Than Equal To HLL Value {2}", rhcValue, value, hllData);
                         var rhcBool = rhcValue > value && (rhcValue <= hllData);
-                        rhcData.Results.Add(new Result(eLevel.Two, rhcName, rhcBool ? eResult.Success : eResult.Failure, rhc));
+                        rhcData.Results.Add(new Result(eLevel.L2, rhcName, rhcBool ? eResult.Ok : eResult.Error, rhc));
                     }
                 }
 
@@ -598,7 +599,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14
                     var tvcName = string.Format("14.021-{0}-Value", tvcData.Mnemonic);
                     var tvc = string.Format("{0} Greater Than Equal To 0, Less Than Equal To VLL Value {1}", value, vllData);
                     var tvcBool = value >= 0 && (value <= vllData);
-                    tvcData.Results.Add(new Result(eLevel.Two, tvcName, tvcBool ? eResult.Success : eResult.Failure, tvc));
+                    tvcData.Results.Add(new Result(eLevel.L2, tvcName, tvcBool ? eResult.Ok : eResult.Error, tvc));
 
                     // BVC is checked only when TVC is present and must be strictly greater than
                     // it. With VLL 600 and TVC 50, BVC must be between 51 and 600.
@@ -608,7 +609,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14
                         var bvcName = string.Format("14.021-{0}-Value", bvcData.Mnemonic);
                         var bvc = string.Format("{0} Greater Than TVC Value {1}, Less Than Equal To VLL Value {2}", bvcValue, value, vllData);
                         var bvcBool = bvcValue > value && (bvcValue <= vllData);
-                        bvcData.Results.Add(new Result(eLevel.Two, bvcName, bvcBool ? eResult.Success : eResult.Failure, bvc));
+                        bvcData.Results.Add(new Result(eLevel.L2, bvcName, bvcBool ? eResult.Ok : eResult.Error, bvc));
                     }
                 }
             }
@@ -638,7 +639,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14
             var fgp = Ascii.ToNumber(data);
             var fgpBool = members.Contains(fgp);
 
-            Results.Add(new Result(eLevel.Two, "14.021-CondCode Dependent", fgpBool ? eResult.Success : eResult.Failure, description));
+            Results.Add(new Result(eLevel.L2, "14.021-CondCode Dependent", fgpBool ? eResult.Ok : eResult.Error, description));
         }
 
         /// <summary>
@@ -665,7 +666,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14
             // field 999 is required.
             var is999 = field999 != null;
 
-            Results.Add(new Result(eLevel.Two, "14.999-CondCode Dependent", is999 ? eResult.Success : eResult.Failure, description));
+            Results.Add(new Result(eLevel.L2, "14.999-CondCode Dependent", is999 ? eResult.Ok : eResult.Error, description));
         }
 
         #endregion

@@ -13,8 +13,8 @@ using Field_15_002 = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type15.Fi
 using Field_15_003 = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type15.Fields.Field_15_003;
 using eImageFeature = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eImageFeature;
 using Field_15_004 = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type15.Fields.Field_15_004;
-using eInvalidType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations.eInvalidType;
-using ListUtilities = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities.ListUtilities;
+using eInvalidType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations.eInvalidType;
+using ListUtilities = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.ListUtilities;
 using RecordLevelTests = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests.RecordLevelTests;
 using InvalidFormat = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields.InvalidFormat;
 using System.Xml.Serialization;
@@ -234,13 +234,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type15
             FieldLevelTests.ConditionalSlc(this, 8, 16, 17, "[xx.008, xx.016, xx.017]-Conditional");
             // Each header field from 6 to 12 is compared with the matching value read from the
             // image data in field 999.
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.BitsPerPixel, 6, 999);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.Colorspace, 7, 999);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.HorizontalPixelCount, 8, 999);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.VerticalPixelCount, 9, 999);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.PixelsPerUnit, 10, 999);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.CompressionLossyness, 11, 999);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.CompressionAlgorithm, 12, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.Width, 6, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.Height, 7, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.ScaleUnits, 8, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.HorizontalDensityUnits, 9, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.VerticalDensityUnits, 10, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.CompressionAlgorithm, 11, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.BitDepth, 12, 999);
             // The expected uncompressed size is derived from fields 11, 6 and 7 and checked
             // against the image in field 999.
             FieldLevelTests.ImageDataUncompressedLength(this, 11, 6, 7, 999);
@@ -320,7 +320,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type15
 
             var isPresent = field999 != null;
             // A missing 999 is reported as Absent rather than Fail.
-            Results.Add(new Result(eLevel.FieldStructureField, "15.999-CondCode Dependent", isPresent ? eResult.Pass : eResult.Absent, name));
+            Results.Add(new Result(eLevel.L1, "15.999-CondCode Dependent", isPresent ? eResult.Ok : eResult.Error, name));
         }
 
         #endregion

@@ -4,7 +4,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type16.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 using System.Xml.Serialization;
@@ -175,8 +175,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type16 {
             FieldLevelTests.ConditionalSlc(this, 8, 9, 10, "[xx.008 to xx.010]-Conditional");
             // Fields 8, 16 and 17 form their own conditional group, apart from 8 to 10.
             FieldLevelTests.ConditionalSlc(this, 8, 16, 17, "[xx.008, xx.016, xx.017]-Conditional");
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.ImageDimensionsXAxis, 6, 999);
-            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.ImageDimensionsYAxis, 7, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.Width, 6, 999);
+            FieldLevelTests.MatchesImageMetadata(this, eImageFeature.Height, 7, 999);
             // Field numbers 11, 6, 7 and 999 are passed in directly, so renumbering any of them
             // means changing this call.
             FieldLevelTests.ImageDataUncompressedLength(this, 11, 6, 7, 999);

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
@@ -263,11 +264,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type20
                 InvalidFormat invalid = new InvalidFormat(field);
                 if (!recType)
                 {
-                    invalid.InvalidTypes.Add(Classes.Enumerations.eInvalidType.RecordTypeUndefined);
+                    invalid.InvalidTypes.Add(eInvalidType.RecordTypeUndefined);
                 }
                 if (newField == null)
                 {
-                    invalid.InvalidTypes.Add(Classes.Enumerations.eInvalidType.FieldNumberUndefined);
+                    invalid.InvalidTypes.Add(eInvalidType.FieldNumberUndefined);
                 }
                 return invalid;
             }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 
@@ -141,10 +142,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type21
             // Both reasons can be recorded on the same field. For example, 20.1000 gets
             // RecordTypeUndefined and FieldNumberUndefined.
             if (!recordTypeIsOk)
-                invalid.InvalidTypes.Add(Classes.Enumerations.eInvalidType.RecordTypeUndefined);
+                invalid.InvalidTypes.Add(eInvalidType.RecordTypeUndefined);
 
             if (output == null)
-                invalid.InvalidTypes.Add(Classes.Enumerations.eInvalidType.FieldNumberUndefined);
+                invalid.InvalidTypes.Add(eInvalidType.FieldNumberUndefined);
 
             return invalid;
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
@@ -151,7 +151,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type99
         return result;
 
       // assume invalid type
-      InvalidFormat invalidFormat = new InvalidFormat((IField)field);
+      InvalidFormat invalidFormat = new InvalidFormat(field);
 
       // Both flags can be set on the same field; a tag of 2.3 gets RecordTypeUndefined and
       // FieldNumberUndefined.

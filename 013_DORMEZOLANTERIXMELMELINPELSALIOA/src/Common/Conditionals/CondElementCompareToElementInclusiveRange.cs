@@ -13,18 +13,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals {
   [XmlInclude(typeof(ConditionalMessage))]
   public class CondElementCompareToElementInclusiveRange : IConditional {
     private readonly ValueElement       _maxAsElement = null;
-    private readonly Classes.Xml_Information _maxEleInfo;
+    private readonly Xml_Information _maxEleInfo;
     private readonly System.ValueType   _minValue;
     private readonly bool               _negate;
     private readonly bool               _passIfAnyInRange;
-    private readonly Classes.Xml_Information _theElementInfo;
+    private readonly Xml_Information _theElementInfo;
     private readonly List<ValueElement> _theElementList = new List<ValueElement>();
 
     public CondElementCompareToElementInclusiveRange() {
     }
 
-    public CondElementCompareToElementInclusiveRange(Classes.Xml_Information            elementInfo, IEnumerable<ValueElement> elementList, ValueType min,
-      Classes.Xml_Information maxInfo, ValueElement    max, bool passIfAnyInRange,
+    public CondElementCompareToElementInclusiveRange(Xml_Information            elementInfo, IEnumerable<ValueElement> elementList, ValueType min,
+      Xml_Information maxInfo, ValueElement    max, bool passIfAnyInRange,
       bool     negate = false) {
       // The maximum's element information is required because PassDescription always formats its
       // name; the tested element's information is not checked here.
@@ -45,8 +45,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals {
       _negate           = negate;
     }
 
-    public CondElementCompareToElementInclusiveRange(Classes.Xml_Information elementInfo, ValueElement element,
-      ValueType min, Classes.Xml_Information maxInfo, ValueElement max, bool negate = false) {
+    public CondElementCompareToElementInclusiveRange(Xml_Information elementInfo, ValueElement element,
+      ValueType min, Xml_Information maxInfo, ValueElement max, bool negate = false) {
       if (maxInfo == null) {
         throw new InvalidOperationException("CondElementValueInclusiveRange: Null element information");
       }

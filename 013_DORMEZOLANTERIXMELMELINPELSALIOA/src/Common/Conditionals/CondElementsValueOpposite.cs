@@ -15,10 +15,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals {
     private readonly bool                                     _passIfAnyValid;
     private readonly ValueElement                             _secondElement;
     private readonly List<ValueElement>                       _theFirstElements = new List<ValueElement>();
-    private readonly Classes.Xml_Information                  _theFirstEleInfo;
-    private readonly Classes.Xml_Information                  _theSecondEleInfo;
+    private readonly Xml_Information                  _theFirstEleInfo;
+    private readonly Xml_Information                  _theSecondEleInfo;
 
-    public CondElementsValueOpposite(Classes.Xml_Information firstEleInfo, Classes.Xml_Information secondEleInfo,
+    public CondElementsValueOpposite(Xml_Information firstEleInfo, Xml_Information secondEleInfo,
       IEnumerable<ValueElement> firstElements, ValueElement secondElement, bool passIfAnyValid, bool negate = false) {
       _theFirstEleInfo = firstEleInfo;
 
@@ -33,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals {
       _passIfAnyValid                   = passIfAnyValid;
     }
 
-    public CondElementsValueOpposite(Classes.Xml_Information firstEleInfo, Classes.Xml_Information secondEleInfo,
+    public CondElementsValueOpposite(Xml_Information firstEleInfo, Xml_Information secondEleInfo,
       ValueElement    firstElement, ValueElement    secondElement, bool     negate = false) {
       _theFirstEleInfo = firstEleInfo;
 

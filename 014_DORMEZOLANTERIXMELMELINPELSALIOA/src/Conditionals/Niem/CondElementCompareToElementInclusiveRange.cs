@@ -1,3 +1,4 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -132,8 +133,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                 // The message type depends on the filtered list, so a list constructor given one
                 // non-null value reports as the single-element form.
                 eCondType condType = (_theElementList.Count > 1)
-                    ? (_passIfAnyInRange ? eCondType.InclusiveRangeUpperAnyElement : eCondType.InclusiveRangeUpperAllElement)
-                    : eCondType.InclusiveRangeUpper;
+                    ? (_passIfAnyInRange ? eCondType.Any : eCondType.All)
+                    : eCondType.Single;
                 return new ConditionalMessage(condType, _negate);
             }
         }
@@ -228,23 +229,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                 // values 2 and 9 with min 1 and max element 5 give true here whether or not negate
                 // is set.
                 bool isInLimitsAny = _negate
-                    ? _theElementList.ToList().Any(e => AssertTest.InclusiveRange(eLevel.Minor, string.Empty,
+                    ? _theElementList.ToList().Any(e => AssertTest.InclusiveRange(eLevel.L2, string.Empty,
                         e.GetValueString(e.AllowWhiteSpace),
-                        _minValue, uVal).Results != eResult.Pass)
-                    : _theElementList.ToList().Any(e => AssertTest.InclusiveRange(eLevel.Minor, string.Empty,
+                        _minValue, uVal).Results != eResult.Ok)
+                    : _theElementList.ToList().Any(e => AssertTest.InclusiveRange(eLevel.L2, string.Empty,
                         e.GetValueString(e.AllowWhiteSpace),
-                        _minValue, uVal).Results == eResult.Pass);
+                        _minValue, uVal).Results == eResult.Ok);
 
                 // With negate set, "all" means every value falls outside the range. This is
                 // stricter than inverting the plain "all in range" result: values 2 and 9 with max
                 // 5 give false both with and without negate.
                 bool isInLimitsAll = _negate
-                    ? _theElementList.ToList().All(e => AssertTest.InclusiveRange(eLevel.Minor, string.Empty,
+                    ? _theElementList.ToList().All(e => AssertTest.InclusiveRange(eLevel.L2, string.Empty,
                         e.GetValueString(e.AllowWhiteSpace),
-                        _minValue, uVal).Results != eResult.Pass)
-                    : _theElementList.ToList().All(e => AssertTest.InclusiveRange(eLevel.Minor, string.Empty,
+                        _minValue, uVal).Results != eResult.Ok)
+                    : _theElementList.ToList().All(e => AssertTest.InclusiveRange(eLevel.L2, string.Empty,
                         e.GetValueString(e.AllowWhiteSpace),
-                        _minValue, uVal).Results == eResult.Pass);
+                        _minValue, uVal).Results == eResult.Ok);
 
                 // The single-element constructor forces _passIfAnyInRange to false, but with one
                 // value the any and all results are the same.

@@ -1,3 +1,4 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -56,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
             {
                 // The message type is always Present, and only the negate flag changes the
                 // wording.
-                return new ConditionalMessage(eCondType.Present, _negate);
+                return new ConditionalMessage(eCondType.General, _negate);
             }
         }
 

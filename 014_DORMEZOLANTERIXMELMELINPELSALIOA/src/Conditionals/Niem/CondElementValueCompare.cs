@@ -1,3 +1,4 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,7 +8,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.AN;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
             {
                 // One or zero elements always use the single-occurrence message type, whatever
                 // _passIfAnyValid holds.
-                var t = _theElements.Count <= 1 ? eCondType.PassIfOneZeroOccur : _passIfAnyValid ? eCondType.PassIfAnyValid : eCondType.PassIfAllValid;
+                var t = _theElements.Count <= 1 ? eCondType.Single : _passIfAnyValid ? eCondType.Any : eCondType.All;
                 return new ConditionalMessage(t, _negate);
             }
         }
@@ -113,7 +113,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                 var returnBool = false;
                 if (_equalToPasses)
                 {
-                    var temp21 = _passIfAnyValid ? _negate ? _theElements.Any(e => AssertTest.Equal(eLevel.Normal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Success) : _theElements.Any(e => AssertTest.Equal(eLevel.Normal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success) : _negate ? _theElements.All(e => AssertTest.Equal(eLevel.Normal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Success) : _theElements.All(e => AssertTest.Equal(eLevel.Normal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success);
+                    var temp21 = _passIfAnyValid ? _negate ? _theElements.Any(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.Any(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _negate ? _theElements.All(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.All(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok);
                     returnBool = temp21;
                 }
 
@@ -126,12 +126,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                 // means less than.
                 if (_compareType > 0)
                 {
-                    var temp22 = _passIfAnyValid ? _negate ? _theElements.Any(e => AssertTest.GreaterThan(eLevel.Normal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Success) : _theElements.Any(e => AssertTest.GreaterThan(eLevel.Normal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success) : _negate ? _theElements.All(e => AssertTest.GreaterThan(eLevel.Normal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Success) : _theElements.All(e => AssertTest.GreaterThan(eLevel.Normal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success);
+                    var temp22 = _passIfAnyValid ? _negate ? _theElements.Any(e => AssertTest.GreaterThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.Any(e => AssertTest.GreaterThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _negate ? _theElements.All(e => AssertTest.GreaterThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.All(e => AssertTest.GreaterThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok);
                     returnBool = temp22;
                     return returnBool;
                 }
 
-                var temp2 = _passIfAnyValid ? _negate ? _theElements.Any(e => AssertTest.LessThan(eLevel.Normal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Success) : _theElements.Any(e => AssertTest.LessThan(eLevel.Normal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success) : _negate ? _theElements.All(e => AssertTest.LessThan(eLevel.Normal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Success) : _theElements.All(e => AssertTest.LessThan(eLevel.Normal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success);
+                var temp2 = _passIfAnyValid ? _negate ? _theElements.Any(e => AssertTest.LessThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.Any(e => AssertTest.LessThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _negate ? _theElements.All(e => AssertTest.LessThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.All(e => AssertTest.LessThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok);
                 return temp2;
             }
         }

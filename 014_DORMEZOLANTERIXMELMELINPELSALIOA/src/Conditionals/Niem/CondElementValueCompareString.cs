@@ -1,3 +1,4 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -81,7 +82,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
 			{
 				// One or no element reports as a single-value check even if passIfAnyValid was
 				// set, so the message wording ignores the flag in that case.
-				eCondType theCondType = _theElements.Count <= 1 ? eCondType.One : _passIfAnyValid
+				eCondType theCondType = _theElements.Count <= 1 ? eCondType.Single : _passIfAnyValid
 					? eCondType.Any : eCondType.All;
 				return new ConditionalMessage(theCondType, _negate);
 			}
@@ -134,16 +135,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
 				// is enough to pass, so "none match" is only enforced when passIfAnyValid is
 				// false.
 				bool retVal = _passIfAnyValid ? (_negate // Do none valid?
-					? _theElements.ToList().Any(e => AssertTest.Equal(eLevel.Fatal, String.Empty,
-						e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Pass)
-					: _theElements.ToList().Any(e => AssertTest.Equal(eLevel.Fatal, String.Empty,
-						e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Pass))
+					? _theElements.ToList().Any(e => AssertTest.Equal(eLevel.L2, String.Empty,
+						e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok)
+					: _theElements.ToList().Any(e => AssertTest.Equal(eLevel.L2, String.Empty,
+						e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok))
 					: (_negate // All valid
 						? _theElements.ToList()
-							.All(e => AssertTest.Equal(eLevel.Fatal, String.Empty,
-								e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Pass)
-						: _theElements.ToList().All(e => AssertTest.Equal(eLevel.Fatal, String.Empty,
-							e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Pass));
+							.All(e => AssertTest.Equal(eLevel.L2, String.Empty,
+								e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok)
+						: _theElements.ToList().All(e => AssertTest.Equal(eLevel.L2, String.Empty,
+							e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok));
 				return retVal;
 			}
 		}

@@ -1,9 +1,9 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Permissions;
 using System.Xml.Serialization;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.AssociationTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -94,10 +94,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                 // uses the any or all wording, following the pass mode.
                 var ct =
                     _theElementList.Count <= 1
-                        ? eCondType.Singular
+                        ? eCondType.Single
                         : _passIfAnyInRange
-                            ? eCondType.AnyPlural
-                            : eCondType.AllPlural;
+                            ? eCondType.Any
+                            : eCondType.All;
                 return new ConditionalMessage(ct, _negate);
             }
         }
@@ -158,14 +158,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                         result =
                             _theElementList.ToList().Any(
                                 e =>
-                                    AssertTest.InclusiveRange(eLevel.Fatal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _minValue,
-                                        _maxValue).Results != eResult.Pass);
+                                    AssertTest.InclusiveRange(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _minValue,
+                                        _maxValue).Results != eResult.Ok);
                     else
                         result =
                             _theElementList.ToList().Any(
                                 e =>
-                                    AssertTest.InclusiveRange(eLevel.Fatal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _minValue,
-                                        _maxValue).Results == eResult.Pass);
+                                    AssertTest.InclusiveRange(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _minValue,
+                                        _maxValue).Results == eResult.Ok);
                 }
                 else
                 {
@@ -173,14 +173,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                         result =
                             _theElementList.ToList().All(
                                 e =>
-                                    AssertTest.InclusiveRange(eLevel.Fatal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _minValue,
-                                        _maxValue).Results != eResult.Pass);
+                                    AssertTest.InclusiveRange(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _minValue,
+                                        _maxValue).Results != eResult.Ok);
                     else
                         result =
                             _theElementList.ToList().All(
                                 e =>
-                                    AssertTest.InclusiveRange(eLevel.Fatal, string.Empty, e.GetValueString(e.AllowWhiteSpace), _minValue,
-                                        _maxValue).Results == eResult.Pass);
+                                    AssertTest.InclusiveRange(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _minValue,
+                                        _maxValue).Results == eResult.Ok);
                 }
 
                 return result;

@@ -1,3 +1,4 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -132,10 +133,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                 // uses the any or all wording, following the pass mode.
                 var ct =
                     _theElementList.Count <= 1
-                        ? eCondType.Singular
+                        ? eCondType.Single
                         : _passIfAnyMemberOf
-                            ? eCondType.AnyPlural
-                            : eCondType.AllPlural;
+                            ? eCondType.Any
+                            : eCondType.All;
                 return new ConditionalMessage(ct, _negate);
             }
         }
@@ -203,14 +204,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                             result =
                                 _theElementList.ToList().Any(
                                     e =>
-                                        AssertTest.MemberOf(eLevel.Fatal, string.Empty, e.GetValueString(e.AllowWhiteSpace),
-                                            _validStringList.ToArray()).Results != eResult.Pass);
+                                        AssertTest.MemberOf(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace),
+                                            _validStringList.ToArray()).Results != eResult.Ok);
                         else
                             result =
                                 _theElementList.ToList().Any(
                                     e =>
-                                        AssertTest.MemberOf(eLevel.Fatal, string.Empty, e.GetValueString(e.AllowWhiteSpace),
-                                            _validStringList.ToArray()).Results == eResult.Pass);
+                                        AssertTest.MemberOf(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace),
+                                            _validStringList.ToArray()).Results == eResult.Ok);
                     }
                     else
                     {
@@ -218,14 +219,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                             result =
                                 _theElementList.ToList().All(
                                     e =>
-                                        AssertTest.MemberOf(eLevel.Fatal, string.Empty, e.GetValueString(e.AllowWhiteSpace),
-                                            _validStringList.ToArray()).Results != eResult.Pass);
+                                        AssertTest.MemberOf(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace),
+                                            _validStringList.ToArray()).Results != eResult.Ok);
                         else
                             result =
                                 _theElementList.ToList().All(
                                     e =>
-                                        AssertTest.MemberOf(eLevel.Fatal, string.Empty, e.GetValueString(e.AllowWhiteSpace),
-                                            _validStringList.ToArray()).Results == eResult.Pass);
+                                        AssertTest.MemberOf(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace),
+                                            _validStringList.ToArray()).Results == eResult.Ok);
                     }
                 }
                 else
@@ -238,14 +239,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                             result =
                                 _theElementList.ToList().Any(
                                     e =>
-                                        AssertTest.MemberOf(eLevel.Fatal, string.Empty, e.GetValueString(e.AllowWhiteSpace),
-                                            _validValueList.ToArray()).Results != eResult.Pass);
+                                        AssertTest.MemberOf(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace),
+                                            _validValueList.ToArray()).Results != eResult.Ok);
                         else
                             result =
                                 _theElementList.ToList().Any(
                                     e =>
-                                        AssertTest.MemberOf(eLevel.Fatal, string.Empty, e.GetValueString(e.AllowWhiteSpace),
-                                            _validValueList.ToArray()).Results == eResult.Pass);
+                                        AssertTest.MemberOf(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace),
+                                            _validValueList.ToArray()).Results == eResult.Ok);
                     }
                     else
                     {
@@ -253,14 +254,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                             result =
                                 _theElementList.ToList().All(
                                     e =>
-                                        AssertTest.MemberOf(eLevel.Fatal, string.Empty, e.GetValueString(e.AllowWhiteSpace),
-                                            _validValueList.ToArray()).Results != eResult.Pass);
+                                        AssertTest.MemberOf(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace),
+                                            _validValueList.ToArray()).Results != eResult.Ok);
                         else
                             result =
                                 _theElementList.ToList().All(
                                     e =>
-                                        AssertTest.MemberOf(eLevel.Fatal, string.Empty, e.GetValueString(e.AllowWhiteSpace),
-                                            _validValueList.ToArray()).Results == eResult.Pass);
+                                        AssertTest.MemberOf(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace),
+                                            _validValueList.ToArray()).Results == eResult.Ok);
                     }
                 }
                 return result;

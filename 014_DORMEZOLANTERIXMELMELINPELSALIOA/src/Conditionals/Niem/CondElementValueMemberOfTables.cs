@@ -1,3 +1,5 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables;
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
     {
     using System.Collections.Generic;
@@ -193,12 +195,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                 {
                 // A single element, or none, always reports the one-member form, even when
                 // any-mode was requested.
-                var   et=eCondType.IfOneMemberOf;
+                var   et=eCondType.Single;
                 // With more than one element, the any or all form follows the flag given to the
                 // list constructors.
                 if (_theElementList.Count > 1)
                     {
-                    et = this._passIfAnyMemberOf ? eCondType.IfAnyMemberOf : eCondType.IfAllMemberOf;
+                    et = this._passIfAnyMemberOf ? eCondType.Any : eCondType.All;
                     }
 
                 return new ConditionalMessage(et, _negate);
@@ -294,13 +296,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                             {
                             status = this._theElementList.ToList()
                                 .Any(e => this._validStringTables.ToList()
-                                    .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Pass));
+                                    .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Ok));
                             }
                         else
                             {
                             status = this._theElementList.ToList()
                                 .Any(e => this._validStringTables.ToList()
-                                    .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == eResult.Pass));
+                                    .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == eResult.Ok));
                             }
                         }
                     else
@@ -311,7 +313,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                             {
                             status = this._theElementList.ToList()
                                 .All(e => this._validStringTables.ToList()
-                                    .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Pass));
+                                    .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Ok));
                             }
                         else
                             {
@@ -319,7 +321,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                             // and a single table holding only "1", this is false.
                             status = this._theElementList.ToList()
                                 .All(e => this._validStringTables.ToList()
-                                    .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == eResult.Pass));
+                                    .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == eResult.Ok));
                             }
                         }
                     }
@@ -331,13 +333,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                         // missing from any one of the value tables.
                         status = this._theElementList.ToList()
                            .Any(e => this._validValueTables.ToList()
-                               .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Pass));
+                               .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Ok));
                         }
                     else
                         {
                         status = this._theElementList.ToList()
                        .Any(e => this._validValueTables.ToList()
-                       .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == eResult.Pass));
+                       .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == eResult.Ok));
                         }
                     }
                 else
@@ -347,7 +349,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                         // Every element must be absent from at least one value table.
                         status = this._theElementList.ToList()
                                .All(e => this._validValueTables.ToList()
-                                   .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Pass));
+                                   .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Ok));
                         }
                     else
                         {
@@ -355,7 +357,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                         // no table fails the whole condition.
                         status = this._theElementList.ToList()
                         .All(e => this._validValueTables.ToList()
-                        .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == eResult.Pass));
+                        .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == eResult.Ok));
                         }
                     }
 

@@ -1,3 +1,4 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -81,7 +82,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
             {
                 // With zero or one first element the message is NORMAL whatever _passIfAnyValid
                 // says, because ANY and ALL wording only matters for several values.
-                var messageType = _theFirstElements.Count <= 1 ? eCondType.NORMAL : (_passIfAnyValid ? eCondType.ANY : eCondType.ALL);
+                var messageType = _theFirstElements.Count <= 1 ? eCondType.Single : (_passIfAnyValid ? eCondType.Any : eCondType.All);
                 return new ConditionalMessage(messageType, _negate);
             }
         }
@@ -177,29 +178,29 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                             {
                                 // All mode: every first element must satisfy the test. Any mode,
                                 // further down, needs only one.
-                                toReturn = _theFirstElements.ToList().All(e => AssertTest.Equal(eLevel.INFO, "",
-                                                                                                e.GetValueString(e.AllowWhiteSpace), _secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results == eResult.PASS);
+                                toReturn = _theFirstElements.ToList().All(e => AssertTest.Equal(eLevel.L2, "",
+                                                                                                e.GetValueString(e.AllowWhiteSpace), _secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results == eResult.Ok);
                             }
                             else
                             {
                                 // Negation is applied per element inside All/Any, not to the
                                 // combined result. "All negated" therefore means no element
                                 // matches, which is not the same as "not all match".
-                                toReturn = _theFirstElements.ToList().All(e => AssertTest.Equal(eLevel.INFO, "",
-                                                                           e.GetValueString(e.AllowWhiteSpace), _secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results != eResult.PASS);
+                                toReturn = _theFirstElements.ToList().All(e => AssertTest.Equal(eLevel.L2, "",
+                                                                           e.GetValueString(e.AllowWhiteSpace), _secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results != eResult.Ok);
                             }
                         }
                         else
                         {
                             if (!_negate)
                             {
-                                toReturn = _theFirstElements.ToList().Any(e => AssertTest.Equal(eLevel.INFO, "",
-                                                                       e.GetValueString(e.AllowWhiteSpace), _secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results == eResult.PASS);
+                                toReturn = _theFirstElements.ToList().Any(e => AssertTest.Equal(eLevel.L2, "",
+                                                                       e.GetValueString(e.AllowWhiteSpace), _secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results == eResult.Ok);
                             }
                             else
                             {
-                                toReturn = _theFirstElements.ToList().Any(e => AssertTest.Equal(eLevel.INFO, "",
-                                                                           e.GetValueString(e.AllowWhiteSpace), _secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results != eResult.PASS);
+                                toReturn = _theFirstElements.ToList().Any(e => AssertTest.Equal(eLevel.L2, "",
+                                                                           e.GetValueString(e.AllowWhiteSpace), _secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results != eResult.Ok);
                             }
                         }
                     }
@@ -216,26 +217,26 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                             {
                                 if (!_negate)
                                 {
-                                    toReturn = _theFirstElements.ToList().All(e => AssertTest.GreaterThan(eLevel.INFO, "",
-                                                                              e.GetValueString(e.AllowWhiteSpace), theVal).Results == eResult.PASS);
+                                    toReturn = _theFirstElements.ToList().All(e => AssertTest.GreaterThan(eLevel.L2, "",
+                                                                              e.GetValueString(e.AllowWhiteSpace), theVal).Results == eResult.Ok);
                                 }
                                 else
                                 {
-                                    toReturn = _theFirstElements.ToList().All(e => AssertTest.GreaterThan(eLevel.INFO, "",
-                                                                               e.GetValueString(e.AllowWhiteSpace), theVal).Results != eResult.PASS);
+                                    toReturn = _theFirstElements.ToList().All(e => AssertTest.GreaterThan(eLevel.L2, "",
+                                                                               e.GetValueString(e.AllowWhiteSpace), theVal).Results != eResult.Ok);
                                 }
                             }
                             else
                             {
                                 if (!_negate)
                                 {
-                                    toReturn = _theFirstElements.ToList().Any(e => AssertTest.GreaterThan(eLevel.INFO, "",
-                                                                              e.GetValueString(e.AllowWhiteSpace), theVal).Results == eResult.PASS);
+                                    toReturn = _theFirstElements.ToList().Any(e => AssertTest.GreaterThan(eLevel.L2, "",
+                                                                              e.GetValueString(e.AllowWhiteSpace), theVal).Results == eResult.Ok);
                                 }
                                 else
                                 {
-                                    toReturn = _theFirstElements.ToList().Any(e => AssertTest.GreaterThan(eLevel.INFO, "",
-                                                                              e.GetValueString(e.AllowWhiteSpace), theVal).Results != eResult.PASS);
+                                    toReturn = _theFirstElements.ToList().Any(e => AssertTest.GreaterThan(eLevel.L2, "",
+                                                                              e.GetValueString(e.AllowWhiteSpace), theVal).Results != eResult.Ok);
                                 }
                             }
                         }
@@ -245,26 +246,26 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                             {
                                 if (!_negate)
                                 {
-                                    toReturn = _theFirstElements.ToList().All(e => AssertTest.LessThan(eLevel.INFO, "",
-                                                                              e.GetValueString(e.AllowWhiteSpace), theVal).Results == eResult.PASS);
+                                    toReturn = _theFirstElements.ToList().All(e => AssertTest.LessThan(eLevel.L2, "",
+                                                                              e.GetValueString(e.AllowWhiteSpace), theVal).Results == eResult.Ok);
                                 }
                                 else
                                 {
-                                    toReturn = _theFirstElements.ToList().All(e => AssertTest.LessThan(eLevel.INFO, "",
-                                                                              e.GetValueString(e.AllowWhiteSpace), theVal).Results != eResult.PASS);
+                                    toReturn = _theFirstElements.ToList().All(e => AssertTest.LessThan(eLevel.L2, "",
+                                                                              e.GetValueString(e.AllowWhiteSpace), theVal).Results != eResult.Ok);
                                 }
                             }
                             else
                             {
                                 if (!_negate)
                                 {
-                                    toReturn = _theFirstElements.ToList().Any(e => AssertTest.LessThan(eLevel.INFO, "",
-                                                                              e.GetValueString(e.AllowWhiteSpace), theVal).Results == eResult.PASS);
+                                    toReturn = _theFirstElements.ToList().Any(e => AssertTest.LessThan(eLevel.L2, "",
+                                                                              e.GetValueString(e.AllowWhiteSpace), theVal).Results == eResult.Ok);
                                 }
                                 else
                                 {
-                                    toReturn = _theFirstElements.ToList().Any(e => AssertTest.LessThan(eLevel.INFO, "",
-                                                                              e.GetValueString(e.AllowWhiteSpace), theVal).Results != eResult.PASS);
+                                    toReturn = _theFirstElements.ToList().Any(e => AssertTest.LessThan(eLevel.L2, "",
+                                                                              e.GetValueString(e.AllowWhiteSpace), theVal).Results != eResult.Ok);
                                 }
                             }
                         }

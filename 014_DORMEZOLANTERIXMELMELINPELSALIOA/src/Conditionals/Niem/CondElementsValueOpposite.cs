@@ -1,16 +1,14 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem.Interfaces;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Util;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XPaths;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
 {
@@ -76,7 +74,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
       {
         // With zero or one first element the any/all distinction has no effect, so the message
         // reads as unconditional.
-        eCondType type = _theFirstElements.Count <= 1 ? eCondType.Unconditional : (_passIfAnyValid ? eCondType.PassWhenAny : eCondType.PassWhenAll);
+        eCondType type = _theFirstElements.Count <= 1 ? eCondType.Single : (_passIfAnyValid ? eCondType.Any : eCondType.All);
 
         return new ConditionalMessage(type, _negate);
       }

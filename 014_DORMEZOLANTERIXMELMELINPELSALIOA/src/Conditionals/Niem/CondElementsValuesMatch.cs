@@ -1,15 +1,13 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem.Interfaces;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Util;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XPaths;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
 {
@@ -76,8 +74,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
       {
         // With at most one first element, any or all gives the same result, so the message is
         // unconditional.
-        eCondType type = _firstEleList.Count <= 1 ? eCondType.Unconditional :
-            (_passIfAnyEqual ? eCondType.PassWhenAny : eCondType.PassWhenAll);
+        eCondType type = _firstEleList.Count <= 1 ? eCondType.Single :
+            (_passIfAnyEqual ? eCondType.Any : eCondType.All);
 
         return new ConditionalMessage(type, _negate);
       }
@@ -142,16 +140,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                 ?
                 (_negate
                     ?
-                    _firstEleList.ToList().Any(e => !Library.AssertTest.Equal(eLevel.Entry, string.Empty, e.GetValueString(e.AllowWhiteSpace), _secondEle.GetValueString(_secondEle.AllowWhiteSpace)).Results.Equals(eResult.PASS))
+                    _firstEleList.ToList().Any(e => !Library.AssertTest.Equal(eLevel.L1, string.Empty, e.GetValueString(e.AllowWhiteSpace), _secondEle.GetValueString(_secondEle.AllowWhiteSpace)).Results.Equals(eResult.Ok))
                     :
-                    _firstEleList.ToList().Any(e => Library.AssertTest.Equal(eLevel.Entry, string.Empty, e.GetValueString(e.AllowWhiteSpace), _secondEle.GetValueString(_secondEle.AllowWhiteSpace)).Results.Equals(eResult.PASS)))
+                    _firstEleList.ToList().Any(e => Library.AssertTest.Equal(eLevel.L1, string.Empty, e.GetValueString(e.AllowWhiteSpace), _secondEle.GetValueString(_secondEle.AllowWhiteSpace)).Results.Equals(eResult.Ok)))
                 :
                 //This means ALL items must pass the condition.
                 (_negate
                     ?
-                    _firstEleList.ToList().All(e => !Library.AssertTest.Equal(eLevel.Entry, string.Empty, e.GetValueString(e.AllowWhiteSpace), _secondEle.GetValueString(_secondEle.AllowWhiteSpace)).Results.Equals(eResult.PASS))
+                    _firstEleList.ToList().All(e => !Library.AssertTest.Equal(eLevel.L1, string.Empty, e.GetValueString(e.AllowWhiteSpace), _secondEle.GetValueString(_secondEle.AllowWhiteSpace)).Results.Equals(eResult.Ok))
                     :
-                    _firstEleList.ToList().All(e => Library.AssertTest.Equal(eLevel.Entry, string.Empty, e.GetValueString(e.AllowWhiteSpace), _secondEle.GetValueString(_secondEle.AllowWhiteSpace)).Results.Equals(eResult.PASS)));
+                    _firstEleList.ToList().All(e => Library.AssertTest.Equal(eLevel.L1, string.Empty, e.GetValueString(e.AllowWhiteSpace), _secondEle.GetValueString(_secondEle.AllowWhiteSpace)).Results.Equals(eResult.Ok)));
 
         return passPreRequirements;
       }

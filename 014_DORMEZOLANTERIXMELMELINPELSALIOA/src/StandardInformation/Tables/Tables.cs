@@ -1,3 +1,5 @@
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables.TableTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -245,7 +247,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables
             // fail against Table 62, and no trimming or case folding is applied here. The result
             // is always raised at the user level, and the message is passed through unchanged
             // whether the check passes or fails.
-            return new Result(eLevel.USER, testName,  !valueInTable ? eResult.FAIL : eResult.PASS, message);
+            return new Result(eLevel.L2, testName,  !valueInTable ? eResult.Error : eResult.Ok, message);
         }
 
         /// <summary>
@@ -333,9 +335,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables
 
             Table60 = new Table<string>(TableType.Table, 60, Table60Data);
 
-            // Entries are compared exactly as written here, including their spelling, so a
-            // submitted value passes only if it matches these strings character for character.
-            Table61Data = new List<string>() { "UNSPECIFIED", "UNKOWN PHOTO", "DIGITAL CAMERA", "SCANNER", "UNKNOWN VIDEO", "ANALOG VIDEO", "DIGITAL VIDEO", "VENDOR", "TYPE20", "OTHER" };
+            // Entries are compared exactly as written here, so a submitted value passes only if it
+            // matches these strings character for character.
+            Table61Data = new List<string>() { "UNSPECIFIED", "UNKNOWN PHOTO", "DIGITAL CAMERA", "SCANNER", "UNKNOWN VIDEO", "ANALOG VIDEO", "DIGITAL VIDEO", "VENDOR", "TYPE20", "OTHER" };
 
             Table61 = new Table<string>(TableType.Table,61, Table61Data);
 

@@ -14,7 +14,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             string name = fte.TestNameFormat("Legacy Element");
             // This always reports a warning at error level regardless of content, so a legacy
             // element is flagged but never fails.
-            return new Result(eLevel.ERROR, name, eResult.WARNING, "This element is for legacy use only.");
+            return new Result(eLevel.L1, name, eResult.Warning, "This element is for legacy use only.");
         }
     }
 }

@@ -1,3 +1,4 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
@@ -8,7 +9,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type04.FingerprintImage;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -79,10 +80,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
 
             string msg;
 
-            if (imageFmt == eImageFormat.UNKNOWN)
+            if (imageFmt == eImageFormat.Unknown)
             {
                 msg = $"Unknown image format or compression algorithm";
-                return new Result(eLevel.LEVEL3, testName, eResult.Warning, msg);
+                return new Result(eLevel.L3, testName, eResult.Warning, msg);
             }
 
             string strPelsalioCga = featElem.GetValueString(featElem.AllowWhiteSpace);
@@ -90,27 +91,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             // For a binary image we need to check the same
             if (!featElem.GetValueUint(out var txtIdx, false) && binary)
             {
-                return new Result(eLevel.LEVEL3, testName, eResult.Fail, $"CGA value ({strPelsalioCga}) is not a positive Integer.");
+                return new Result(eLevel.L3, testName, eResult.Error, $"CGA value ({strPelsalioCga}) is not a positive Integer.");
             }
 
             // Binary mode turns the numeric code into its table name before the name is converted
             // to a format, so both modes compare the same kind of value.
             var testingCga = binary ? AnsiPelsalioTables2011.TableCompressionCodes.GetMemberByIndex(txtIdx) : strPelsalioCga;
             var testingImgFormat = ImageTypes.StringToImageFormat(testingCga);
-            bool isPartial = testingImgFormat == eImageFormat.JPEGBPART;
+            bool isPartial = testingImgFormat == eImageFormat.JPEG;
 
-            var testResult = imageFmt == testingImgFormat ? eResult.Pass : eResult.Fail;
+            var testResult = imageFmt == testingImgFormat ? eResult.Ok : eResult.Error;
             msg = $"Compression algorithm ({testingCga}) is specified, and image type ({imageFmt}) is detected using Image Metadata";
 
             // A declared JPEGBPART that differs from the detected format is downgraded to a
             // Warning instead of a Fail.
-            if (testResult == eResult.Fail && isPartial)
+            if (testResult == eResult.Error && isPartial)
             {
                 testResult = eResult.Warning;
                 msg = $"{testingCga} specified, but {imageFmt} detected using Image Metadata";
             }
 
-            return new Result(eLevel.LEVEL3, testName, testResult, msg);
+            return new Result(eLevel.L3, testName, testResult, msg);
         }
 
         /// <summary>
@@ -122,21 +123,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
         /// <returns>A Result based on the values given</returns>
         public static Result GetHorizontalDensityResults(string testName, RecordElement rec, ValueElement featElem)
         {
-            uint? thps = rec.FormattedImage.GetFeature(eImageFeature.THPS);
+            uint? thps = rec.FormattedImage.GetFeature(eImageFeature.HorizontalDensityUnits);
             eImageFormat imgFmt = rec.FormattedImage.Format;
 
             string valueStr = featElem.GetValueString(featElem.AllowWhiteSpace);
 
             if (!featElem.GetValueUint(out var thpsRec, false))
             {
-                return new Result(eLevel.LEVEL3, testName, eResult.Fail, $"Horizontal Density value ({valueStr}) is not a positive Integer.");
+                return new Result(eLevel.L3, testName, eResult.Error, $"Horizontal Density value ({valueStr}) is not a positive Integer.");
             }
 
             if (!thps.HasValue)
             {
                 eResult testResult = eResult.Warning;
                 string msg = $"Could not find Image Horizontal Density Value";
-                return new Result(eLevel.LEVEL3, testName, testResult, msg);
+                return new Result(eLevel.L3, testName, testResult, msg);
             }
 
             // Get the SLC Value
@@ -146,24 +147,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             {
                 eResult testResult = eResult.Warning;
                 string msg = $"Result based on missing SLC element";
-                return new Result(eLevel.LEVEL3, testName, testResult, msg);
+                return new Result(eLevel.L3, testName, testResult, msg);
             }
 
             string slcStr = slcElem.GetValueString(slcElem.AllowWhiteSpace);
 
             if (!slcElem.GetValueUint(out var slcVal, false))
             {
-                return new Result(eLevel.LEVEL3, testName, eResult.Fail, $"SLC value ({slcStr}) is not a positive Integer.");
+                return new Result(eLevel.L3, testName, eResult.Error, $"SLC value ({slcStr}) is not a positive Integer.");
             }
 
             // Get the TVPS Value
-            uint? tvps = rec.FormattedImage.GetFeature(eImageFeature.TVPS);
+            uint? tvps = rec.FormattedImage.GetFeature(eImageFeature.VerticalDensityUnits);
 
             if (!tvps.HasValue)
             {
                 eResult testResult = eResult.Warning;
                 string msg = $"Could not find Image Vertical Density Value";
-                return new Result(eLevel.LEVEL3, testName, testResult, msg);
+                return new Result(eLevel.L3, testName, testResult, msg);
             }
 
             switch (imgFmt)
@@ -184,9 +185,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                         bool isAtRoundedDown = roundedDown == thpsRec;
                         bool isAtRoundedUp = roundedUp == thpsRec;
 
-                        eResult testResult = isAtRoundedDown || isAtRoundedUp ? eResult.Pass : eResult.Fail;
-                        string msg = $"{thpsRec} Equals Image {eImageFeature.THPS} Value ({thps} * {multplier} {units}) Rounded Up {roundedUp} Or Rounded Down {roundedDown}";
-                        return new Result(eLevel.LEVEL3, testName, testResult, msg);
+                        eResult testResult = isAtRoundedDown || isAtRoundedUp ? eResult.Ok : eResult.Error;
+                        string msg = $"{thpsRec} Equals Image {eImageFeature.HorizontalDensityUnits} Value ({thps} * {multplier} {units}) Rounded Up {roundedUp} Or Rounded Down {roundedDown}";
+                        return new Result(eLevel.L3, testName, testResult, msg);
                     }
 
                     // Get TVPS
@@ -196,14 +197,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     {
                         eResult testResult = eResult.Warning;
                         string msg = $"Result based on missing TVPS element";
-                        return new Result(eLevel.LEVEL3, testName, testResult, msg);
+                        return new Result(eLevel.L3, testName, testResult, msg);
                     }
 
                     string tvpsStr = tvpsElem.GetValueString(tvpsElem.AllowWhiteSpace);
 
                     if (!tvpsElem.GetValueUint(out var tvpsVal, false))
                     {
-                        return new Result(eLevel.LEVEL3, testName, eResult.Fail, $"Vertical density value ({tvpsStr}) is not a positive Integer.");
+                        return new Result(eLevel.L3, testName, eResult.Error, $"Vertical density value ({tvpsStr}) is not a positive Integer.");
                     }
 
                     // A TVPS element of zero makes this Infinity or NaN, which never falls within
@@ -211,13 +212,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     double advertisedAr = (double) thpsRec/tvpsVal;
                     double realAr = (double) thps.Value/tvps.Value;
 
-                    eResult r = Math.Abs(advertisedAr - realAr) < Epsilon ? eResult.Pass : eResult.Fail;
+                    eResult r = Math.Abs(advertisedAr - realAr) < Epsilon ? eResult.Ok : eResult.Error;
                     // The test name is replaced so that the result is reported as an aspect ratio
                     // check and not as a density check.
                     testName = featElem.TestNameFormat("Aspect ratio matches Image Metadata");
                     string msgAr = $"Aspect ratio {thpsRec}/{tvpsVal} equals Image aspect ratio {thps}/{tvps}";
 
-                    return new Result(eLevel.LEVEL3, testName, r, msgAr);
+                    return new Result(eLevel.L3, testName, r, msgAr);
                 }
                 case eImageFormat.JPEG:
                 {
@@ -227,10 +228,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     {
                         // Comparing the nullable uint with the uint is safe here, because the
                         // HasValue check above already ensured thps has a value.
-                        eResult r = thps == thpsRec ? eResult.Pass : eResult.Fail;
-                        string msgH = $"{thpsRec} equals Image {eImageFeature.THPS} {thps}";
+                        eResult r = thps == thpsRec ? eResult.Ok : eResult.Error;
+                        string msgH = $"{thpsRec} equals Image {eImageFeature.HorizontalDensityUnits} {thps}";
 
-                        return new Result(eLevel.LEVEL3, testName, r, msgH);
+                        return new Result(eLevel.L3, testName, r, msgH);
                     }
 
                     // Get TVPS
@@ -240,28 +241,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     {
                         eResult testResult = eResult.Warning;
                         string msg = $"Result based on missing TVPS element";
-                        return new Result(eLevel.LEVEL3, testName, testResult, msg);
+                        return new Result(eLevel.L3, testName, testResult, msg);
                     }
 
                     string tvpsStr = tvpsElem.GetValueString(tvpsElem.AllowWhiteSpace);
 
                     if (!tvpsElem.GetValueUint(out var tvpsVal, false))
                     {
-                        return new Result(eLevel.LEVEL3, testName, eResult.Fail, $"Vertical density value ({tvpsStr}) is not a positive Integer.");
+                        return new Result(eLevel.L3, testName, eResult.Error, $"Vertical density value ({tvpsStr}) is not a positive Integer.");
                     }
 
                     double advertisedAr = (double) thpsRec/tvpsVal;
                     double realAr = (double) thps.Value/tvps.Value;
 
-                    eResult r = Math.Abs(advertisedAr - realAr) < Epsilon ? eResult.Pass : eResult.Fail;
+                    eResult r = Math.Abs(advertisedAr - realAr) < Epsilon ? eResult.Ok : eResult.Error;
                     testName = featElem.TestNameFormat("Aspect ratio matches Image Metadata");
                     string msgAr = $"Aspect ratio {thpsRec}/{tvpsVal} equals Image aspect Ratio {thps}/{tvps}";
 
-                    return new Result(eLevel.LEVEL3, testName, r, msgAr);
+                    return new Result(eLevel.L3, testName, r, msgAr);
                 }
                 default:
                 {
-                    return new Result(eLevel.LEVEL3, testName, eResult.Warning, $"Not Supported For Image Type {imgFmt}");
+                    return new Result(eLevel.L3, testName, eResult.Warning, $"Not Supported For Image Type {imgFmt}");
                 }
             }
         }
@@ -278,12 +279,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
         {
             // Get Asserted value
             uint? assertedWh = imgData.GetFeature(feat);
-            eResult testResult = fldValue == assertedWh ? eResult.Pass : eResult.Fail;
+            eResult testResult = fldValue == assertedWh ? eResult.Ok : eResult.Error;
 
-            if (testResult == eResult.Pass)
+            if (testResult == eResult.Ok)
             {
                 string pass = $"{fldValue} equals Image {feat} {assertedWh}";
-                return new Result(eLevel.LEVEL3, testName, testResult, pass);
+                return new Result(eLevel.L3, testName, testResult, pass);
             }
 
             // This cast assumes the caller only sends JPEG images here; TestMatchesImageMetadata
@@ -291,13 +292,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             JPEG imgJpeg = (JPEG) imgData;
 
             // Get Widths or heights
-            List<uint> whsFromImgData = feat == eImageFeature.VLL ? imgJpeg.GetHeights() : imgJpeg.GetWidths();
+            List<uint> whsFromImgData = feat == eImageFeature.Height ? imgJpeg.GetHeights() : imgJpeg.GetWidths();
 
             // A Fail is given when there are no dimensions, so the comma trimming below always has
             // at least one comma to remove.
             if (whsFromImgData.Count == 0)
             {
-                return new Result(eLevel.LEVEL3, testName, eResult.Fail, "No values specified in Image Metadata");
+                return new Result(eLevel.L3, testName, eResult.Error, "No values specified in Image Metadata");
             }
 
             // With only one dimension present no list is needed, so a direct equality check is
@@ -305,14 +306,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             if (whsFromImgData.Count == 1)
             {
                 // It doesn't have to be progressively ordered to pass
-                testResult = fldValue == whsFromImgData[0] ? eResult.Pass : eResult.Fail;
+                testResult = fldValue == whsFromImgData[0] ? eResult.Ok : eResult.Error;
                 string msgW3 = $"{fldValue} equals Image {feat} {whsFromImgData[0]}";
 
-                return new Result(eLevel.LEVEL3, testName, testResult, msgW3);
+                return new Result(eLevel.L3, testName, testResult, msgW3);
             }
 
             // Check to see if this value is a member of the listed values in the Element
-            var results = AssertTest.MemberOf(eLevel.LEVEL3, testName, fldValue, whsFromImgData.ToArray()).Results;
+            var results = AssertTest.MemberOf(eLevel.L3, testName, fldValue, whsFromImgData.ToArray()).Results;
             string validHorList = string.Empty;
 
             validHorList = whsFromImgData.Aggregate(validHorList, aggregateForUint);
@@ -321,7 +322,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             validHorList = validHorList.Remove(validHorList.LastIndexOf(','));
 
             string msgM = $"{fldValue} Member Of Image {feat} values present in Image {validHorList}";
-            return new Result(eLevel.LEVEL3, testName, results, msgM);
+            return new Result(eLevel.L3, testName, results, msgM);
         }
 
         /// <summary>
@@ -333,7 +334,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
         /// <returns>Results of the test</returns>
         public static Result GetScaleUnitsResults(string testName, IImage imgData, uint scaleUnitsElemValue)
         {
-            uint? slc = imgData.GetFeature(eImageFeature.SLC);
+            uint? slc = imgData.GetFeature(eImageFeature.ScaleUnits);
 
             eImageFormat imgFmt = imgData.Format;
 
@@ -346,40 +347,40 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     // Handle inches and cm
                     if (scaleUnitsElemValue == 1 || scaleUnitsElemValue == 2)
                     {
-                        eResult r = slc == 1 ? eResult.Pass : eResult.Fail;
-                        msg = $"Value equals {scaleUnitsElemValue}, so Image {eImageFeature.SLC} value {slc} equals (1)";
+                        eResult r = slc == 1 ? eResult.Ok : eResult.Error;
+                        msg = $"Value equals {scaleUnitsElemValue}, so Image {eImageFeature.ScaleUnits} value {slc} equals (1)";
 
-                        return new Result(eLevel.LEVEL3, testName, r, msg);
+                        return new Result(eLevel.L3, testName, r, msg);
                     }
 
                     if (scaleUnitsElemValue == 0)
                     {
-                        eResult r = eResult.Pass;
+                        eResult r = eResult.Ok;
                         msg = $"Value equals {scaleUnitsElemValue}, so no scale provided";
 
-                        return new Result(eLevel.LEVEL3, testName, r, msg);
+                        return new Result(eLevel.L3, testName, r, msg);
                     }
 
-                    eResult r1 = eResult.Fail;
+                    eResult r1 = eResult.Error;
                     msg = $"Value {scaleUnitsElemValue}, not supported";
 
-                    return new Result(eLevel.LEVEL3, testName, r1, msg);
+                    return new Result(eLevel.L3, testName, r1, msg);
                 }
                 case eImageFormat.JPEG:
                 {
                     if (scaleUnitsElemValue == 0)
                     {
-                        eResult r = eResult.Pass;
+                        eResult r = eResult.Ok;
                         msg = $"Value equals {scaleUnitsElemValue}, so no scale provided";
 
-                        return new Result(eLevel.LEVEL3, testName, r, msg);
+                        return new Result(eLevel.L3, testName, r, msg);
                     }
 
                     {
-                        eResult r = slc == scaleUnitsElemValue ? eResult.Pass : eResult.Fail;
-                        msg = $"{scaleUnitsElemValue} equals image {eImageFeature.SLC} {slc}";
+                        eResult r = slc == scaleUnitsElemValue ? eResult.Ok : eResult.Error;
+                        msg = $"{scaleUnitsElemValue} equals image {eImageFeature.ScaleUnits} {slc}";
 
-                        return new Result(eLevel.LEVEL3, testName, r, msg);
+                        return new Result(eLevel.L3, testName, r, msg);
                     }
                 }
                 default:
@@ -387,7 +388,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     eResult r = eResult.Warning;
                     msg = $"Not supported for image type {imgFmt}";
 
-                    return new Result(eLevel.LEVEL3, testName, r, msg);
+                    return new Result(eLevel.L3, testName, r, msg);
                 }
             }
         }
@@ -401,13 +402,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
         /// <returns>A Result based on the values given</returns>
         public static Result GetVerticalDensityResults(string testName, RecordElement rec, ValueElement featElem)
         {
-            uint? tvps = rec.FormattedImage.GetFeature(eImageFeature.TVPS);
+            uint? tvps = rec.FormattedImage.GetFeature(eImageFeature.VerticalDensityUnits);
 
             if (!tvps.HasValue)
             {
                 eResult testResult = eResult.Warning;
                 string msg = $"Could not find Image Vertical Density Value";
-                return new Result(eLevel.LEVEL3, testName, testResult, msg);
+                return new Result(eLevel.L3, testName, testResult, msg);
             }
 
             eImageFormat imgFmt = rec.FormattedImage.Format;
@@ -416,17 +417,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
 
             if (!featElem.GetValueUint(out var tvpsRec, false))
             {
-                return new Result(eLevel.LEVEL3, testName, eResult.Fail, $"Vertical density value ({valueStr}) is not a positive Integer.");
+                return new Result(eLevel.L3, testName, eResult.Error, $"Vertical density value ({valueStr}) is not a positive Integer.");
             }
 
             // Get the Horizontal Value
-            uint? thps = rec.FormattedImage.GetFeature(eImageFeature.THPS);
+            uint? thps = rec.FormattedImage.GetFeature(eImageFeature.HorizontalDensityUnits);
 
             if (!thps.HasValue)
             {
                 eResult testResult = eResult.Warning;
                 string msg = $"Could not find Image Horizontal Density Value";
-                return new Result(eLevel.LEVEL3, testName, testResult, msg);
+                return new Result(eLevel.L3, testName, testResult, msg);
             }
 
             // Get the SLC Value
@@ -436,14 +437,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             {
                 eResult testResult = eResult.Warning;
                 string msg = $"Result based on missing SLC element";
-                return new Result(eLevel.LEVEL3, testName, testResult, msg);
+                return new Result(eLevel.L3, testName, testResult, msg);
             }
 
             string slcStr = slcElem.GetValueString(slcElem.AllowWhiteSpace);
 
             if (!slcElem.GetValueUint(out var slcVal, false))
             {
-                return new Result(eLevel.LEVEL3, testName, eResult.Fail, $"SLC value ({slcStr}) is not a positive Integer.");
+                return new Result(eLevel.L3, testName, eResult.Error, $"SLC value ({slcStr}) is not a positive Integer.");
             }
 
             switch (imgFmt)
@@ -463,9 +464,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                         bool isAtRoundedDown = roundedDown == tvpsRec;
                         bool isAtRoundedUp = roundedUp == tvpsRec;
 
-                        eResult testResult = isAtRoundedDown || isAtRoundedUp ? eResult.Pass : eResult.Fail;
-                        string msg = $"{tvpsRec} Equals Image {eImageFeature.TVPS} Value ({tvps} * {multplier} {units}) Rounded Up {roundedUp} Or Rounded Down {roundedDown}";
-                        return new Result(eLevel.LEVEL3, testName, testResult, msg);
+                        eResult testResult = isAtRoundedDown || isAtRoundedUp ? eResult.Ok : eResult.Error;
+                        string msg = $"{tvpsRec} Equals Image {eImageFeature.VerticalDensityUnits} Value ({tvps} * {multplier} {units}) Rounded Up {roundedUp} Or Rounded Down {roundedDown}";
+                        return new Result(eLevel.L3, testName, testResult, msg);
                     }
 
                     // Get Horizontal Density Value
@@ -475,14 +476,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     {
                         eResult testResult = eResult.Warning;
                         string msg = $"Result based on missing THPS element";
-                        return new Result(eLevel.LEVEL3, testName, testResult, msg);
+                        return new Result(eLevel.L3, testName, testResult, msg);
                     }
 
                     string thpsStr = thpsElem.GetValueString(thpsElem.AllowWhiteSpace);
 
                     if (!thpsElem.GetValueUint(out var thpsVal, false))
                     {
-                        return new Result(eLevel.LEVEL3, testName, eResult.Fail, $"Horizontal density value ({thpsStr}) is not a positive Integer.");
+                        return new Result(eLevel.L3, testName, eResult.Error, $"Horizontal density value ({thpsStr}) is not a positive Integer.");
                     }
 
                     // A TVPS record value of zero gives Infinity, which fails the ratio
@@ -490,20 +491,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     double advertisedAr = (double) thpsVal/tvpsRec;
                     double realAr = (double) thps.Value/tvps.Value;
 
-                    eResult r = Math.Abs(advertisedAr - realAr) < Epsilon ? eResult.Pass : eResult.Fail;
+                    eResult r = Math.Abs(advertisedAr - realAr) < Epsilon ? eResult.Ok : eResult.Error;
                     testName = featElem.TestNameFormat("Aspect ratio matches Image Metadata");
                     string msg2 = $"Aspect ratio {thpsVal}/{tvpsRec} equals Image aspect ratio {thps}/{tvps}";
 
-                    return new Result(eLevel.LEVEL3, testName, r, msg2);
+                    return new Result(eLevel.L3, testName, r, msg2);
                 }
                 case eImageFormat.JPEG:
                 {
                     if (slcVal == 1 || slcVal == 2)
                     {
-                        eResult r = tvps == tvpsRec ? eResult.Pass : eResult.Fail;
-                        string msg = $"{tvpsRec} equals Image {eImageFeature.TVPS} {tvps}";
+                        eResult r = tvps == tvpsRec ? eResult.Ok : eResult.Error;
+                        string msg = $"{tvpsRec} equals Image {eImageFeature.VerticalDensityUnits} {tvps}";
 
-                        return new Result(eLevel.LEVEL3, testName, r, msg);
+                        return new Result(eLevel.L3, testName, r, msg);
                     }
 
                     // Get Horizontal Density Value
@@ -513,28 +514,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     {
                         eResult testResult = eResult.Warning;
                         string msg = $"Result Based On Missing THPS Field";
-                        return new Result(eLevel.LEVEL3, testName, testResult, msg);
+                        return new Result(eLevel.L3, testName, testResult, msg);
                     }
 
                     string thpsStr = thpsElem.GetValueString(thpsElem.AllowWhiteSpace);
 
                     if (!thpsElem.GetValueUint(out var thpsVal, false))
                     {
-                        return new Result(eLevel.LEVEL3, testName, eResult.Fail, $"Horizontal density value ({thpsStr}) is not a positive Integer.");
+                        return new Result(eLevel.L3, testName, eResult.Error, $"Horizontal density value ({thpsStr}) is not a positive Integer.");
                     }
 
                     double advertisedAr = (double) thpsVal/tvpsRec;
                     double realAr = (double) thps.Value/tvps.Value;
 
-                    eResult r = Math.Abs(advertisedAr - realAr) < Epsilon ? eResult.Pass : eResult.Fail;
+                    eResult r = Math.Abs(advertisedAr - realAr) < Epsilon ? eResult.Ok : eResult.Error;
                     testName = featElem.TestNameFormat("Aspect Ratio Matches Metadata");
                     string msg2 = $"Aspect Ratio {thpsVal}/{tvpsRec} Equals Image Aspect Ratio {thps}/{tvps}";
 
-                    return new Result(eLevel.LEVEL3, testName, r, msg2);
+                    return new Result(eLevel.L3, testName, r, msg2);
                 }
                 default:
                 {
-                    return new Result(eLevel.LEVEL3, testName, eResult.Warning, $"Not Supported For Image Type {imgFmt}");
+                    return new Result(eLevel.L3, testName, eResult.Warning, $"Not Supported For Image Type {imgFmt}");
                 }
             }
         }
@@ -601,24 +602,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
 
             if (!hllElem.GetValueUint(out var hllVal, false))
             {
-                imgElem.Results.Add(new Result(eLevel.LEVEL3, testName, eResult.Fail, $"HLL value ({strHll}) is not a positive Integer"));
+                imgElem.Results.Add(new Result(eLevel.L3, testName, eResult.Error, $"HLL value ({strHll}) is not a positive Integer"));
                 return;
             }
 
             if (!vllElem.GetValueUint(out var vllVal, false))
             {
-                imgElem.Results.Add(new Result(eLevel.LEVEL3, testName, eResult.Fail, $"VLL value ({strVll}) is not a positive Integer"));
+                imgElem.Results.Add(new Result(eLevel.L3, testName, eResult.Error, $"VLL value ({strVll}) is not a positive Integer"));
                 return;
             }
 
             // Length in chars for uncompressed images
             uint imgLenUncompressed = hllVal*vllVal;
 
-            eResult r = imgLenUncompressed == strImgStr.Length ? eResult.Pass : eResult.Fail;
+            eResult r = imgLenUncompressed == strImgStr.Length ? eResult.Ok : eResult.Error;
 
             string msg = $"Length of Image ({strImgStr.Length}) equals element <{hllInfo}> value ({hllVal}) times element <{vllInfo}> value ({vllVal})";
 
-            imgElem.Results.Add(new Result(eLevel.LEVEL3, testName, r, msg));
+            imgElem.Results.Add(new Result(eLevel.L3, testName, r, msg));
         }
 
         /// <summary>
@@ -668,13 +669,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
 
             if (!hllElem.GetValueUint(out var hllVal, false))
             {
-                imgElem.Results.Add(new Result(eLevel.LEVEL3, testName, eResult.Fail, $"HLL value ({hllElem.GetValueString(hllElem.AllowWhiteSpace)}) is not a positive Integer"));
+                imgElem.Results.Add(new Result(eLevel.L3, testName, eResult.Error, $"HLL value ({hllElem.GetValueString(hllElem.AllowWhiteSpace)}) is not a positive Integer"));
                 return;
             }
 
             if (!vllElem.GetValueUint(out var vllVal, false))
             {
-                imgElem.Results.Add(new Result(eLevel.LEVEL3, testName, eResult.Fail, $"VLL value ({vllElem.GetValueString(vllElem.AllowWhiteSpace)}) is not a positive Integer"));
+                imgElem.Results.Add(new Result(eLevel.L3, testName, eResult.Error, $"VLL value ({vllElem.GetValueString(vllElem.AllowWhiteSpace)}) is not a positive Integer"));
                 return;
             }
 
@@ -683,12 +684,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             imgElem.GetBinaryImageValue(out byte[] imageBytes);
             uint imgLenUncompressed = hllVal*vllVal;
 
-            eResult r = imgLenUncompressed == imageBytes.Length ? eResult.Pass : eResult.Fail;
+            eResult r = imgLenUncompressed == imageBytes.Length ? eResult.Ok : eResult.Error;
 
             string msg =
                 $"Length of Image ({imageBytes.Length}) equals element <{HllInfo.FullyQualifiedElementName}> value ({hllVal}) times element <{VllInfo.FullyQualifiedElementName}> value ({vllVal})";
 
-            imgElem.Results.Add(new Result(eLevel.LEVEL3, testName, r, msg));
+            imgElem.Results.Add(new Result(eLevel.L3, testName, r, msg));
         }
 
         /// <summary>
@@ -722,7 +723,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             StringBuilder s = new StringBuilder("Metadata must match specified image format: " + rec.ImageFormat + ". ");
 
             // Error results count as failures, so they make the summary Fail.
-            var failureTests = results.Where(res => res.Results == eResult.Fail || res.Results == eResult.Error).Select(res => res.Test).ToList();
+            var failureTests = results.Where(res => res.Results == eResult.Error || res.Results == eResult.Critical).Select(res => res.Test).ToList();
 
             if (failureTests.Count > 0)
             {
@@ -731,7 +732,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                 s.Append($"The following tests failed: ({t}). ");
             }
 
-            var passedTests = results.Where(res => res.Results == eResult.Pass).Select(res => res.Test).ToList();
+            var passedTests = results.Where(res => res.Results == eResult.Ok).Select(res => res.Test).ToList();
 
             if (passedTests.Count > 0)
             {
@@ -750,10 +751,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             }
 
             // Get the test result
-            eResult testResult = failureTests.Count > 0 ? eResult.Fail : eResult.Pass;
+            eResult testResult = failureTests.Count > 0 ? eResult.Error : eResult.Ok;
             string testName = imgElem.TestNameFormat("Valid Image Format");
 
-            imgElem.Results.Add(new Result(eLevel.LEVEL3, testName, testResult, s.ToString()));
+            imgElem.Results.Add(new Result(eLevel.L3, testName, testResult, s.ToString()));
             imgElem.Results.AddRange(results);
         }
 
@@ -797,27 +798,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
 
             // When the image format does not provide the feature, nothing is recorded, because
             // there is nothing to compare against.
-            if (!features.Contains(feat) && feat != eImageFeature.CGA)
+            if (!features.Contains(feat) && feat != eImageFeature.CompressionAlgorithm)
             {
                 return;
             }
 
             uint? imgFeat = imgData.GetFeature(feat);
 
-            if (!imgFeat.HasValue && feat != eImageFeature.CGA)
+            if (!imgFeat.HasValue && feat != eImageFeature.CompressionAlgorithm)
             {
                 string warningMsg = $"{feat} is not present in image metadata.";
                 // This is reported as a Fail even though the variable is named as a warning. It is
                 // attached to the field element, not to the feature element.
-                fldElem.Results.Add(new Result(eLevel.LEVEL3, testName, eResult.Fail, warningMsg));
+                fldElem.Results.Add(new Result(eLevel.L3, testName, eResult.Error, warningMsg));
                 return;
             }
 
             // When the parse is skipped for the exempt features, intFld is left as 0 and is not
             // used by their branches.
-            if (!featElem.GetValueUint(out var intFld, false) && feat != eImageFeature.CGA && feat != eImageFeature.THPS && feat != eImageFeature.TVPS)
+            if (!featElem.GetValueUint(out var intFld, false) && feat != eImageFeature.CompressionAlgorithm && feat != eImageFeature.HorizontalDensityUnits && feat != eImageFeature.VerticalDensityUnits)
             {
-                featElem.Results.Add(new Result(eLevel.LEVEL3, testName, eResult.Fail, $"{feat} value present ({imgFeatStr}) is not a positive Integer."));
+                featElem.Results.Add(new Result(eLevel.L3, testName, eResult.Error, $"{feat} value present ({imgFeatStr}) is not a positive Integer."));
                 return;
             }
 
@@ -825,28 +826,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
 
             switch (feat)
             {
-                case eImageFeature.CGA:
+                case eImageFeature.CompressionAlgorithm:
                 {
                     featElem.Results.Add(GetCgaResults(testName, imgData, featElem, binary));
                     break;
                 }
-                case eImageFeature.SLC:
+                case eImageFeature.ScaleUnits:
                 {
                     featElem.Results.Add(GetScaleUnitsResults(testName, imgData, intFld));
                     break;
                 }
-                case eImageFeature.THPS:
+                case eImageFeature.HorizontalDensityUnits:
                 {
                     featElem.Results.Add(GetHorizontalDensityResults(testName, rec, featElem));
                     break;
                 }
-                case eImageFeature.TVPS:
+                case eImageFeature.VerticalDensityUnits:
                 {
                     featElem.Results.Add(GetVerticalDensityResults(testName, rec, featElem));
                     break;
                 }
-                case eImageFeature.HLL:
-                case eImageFeature.VLL:
+                case eImageFeature.Width:
+                case eImageFeature.Height:
                 {
                     // A JPEG can report several sizes, so any of them is accepted. Other formats
                     // need an exact match.
@@ -857,18 +858,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     }
                     else
                     {
-                        var testResult2 = intFld == imgFeat ? eResult.Pass : eResult.Fail;
+                        var testResult2 = intFld == imgFeat ? eResult.Ok : eResult.Error;
                         string msg2 = $"{intFld} Equals Image {feat} {imgFeat}";
-                        featElem.Results.Add(new Result(eLevel.LEVEL3, testName, testResult2, msg2));
+                        featElem.Results.Add(new Result(eLevel.L3, testName, testResult2, msg2));
                     }
                     break;
                 }
                 default:
                 {
-                    var testResult = intFld == imgFeat ? eResult.Pass : eResult.Fail;
+                    var testResult = intFld == imgFeat ? eResult.Ok : eResult.Error;
                     msg = $"{intFld} Equals Image {feat} {imgFeat}";
 
-                    featElem.Results.Add(new Result(eLevel.LEVEL3, testName, testResult, msg));
+                    featElem.Results.Add(new Result(eLevel.L3, testName, testResult, msg));
                     break;
                 }
             }
@@ -880,7 +881,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
         /// </summary>
         public static void TestMatchesImageMetadataBpx(RecordElement rec, bool binary = false, string testName = "Matches Image Metadata")
         {
-            TestMatchesImageMetadata(rec, eImageFeature.BPX, BpxInfo, ImageInfo, binary, testName);
+            TestMatchesImageMetadata(rec, eImageFeature.BitDepth, BpxInfo, ImageInfo, binary, testName);
         }
 
         public static void TestMatchesImageMetadataCga(RecordElement rec, bool binary = false, string testName = "Matches Image Metadata")
@@ -888,32 +889,32 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             // The CGA element differs by mode: binary records hold the numeric code element and
             // XML records hold the text element.
             Xml_Information featInfo = binary ? CgaCodeInfo : CgaTxtInfo;
-            TestMatchesImageMetadata(rec, eImageFeature.CGA, featInfo, ImageInfo, binary, testName);
+            TestMatchesImageMetadata(rec, eImageFeature.CompressionAlgorithm, featInfo, ImageInfo, binary, testName);
         }
 
         public static void TestMatchesImageMetadataHll(RecordElement rec, bool binary = false, string testName = "Matches Image Metadata")
         {
-            TestMatchesImageMetadata(rec, eImageFeature.HLL, HllInfo, ImageInfo, binary, testName);
+            TestMatchesImageMetadata(rec, eImageFeature.Width, HllInfo, ImageInfo, binary, testName);
         }
 
         public static void TestMatchesImageMetadataSlc(RecordElement rec, bool binary = false, string testName = "Matches Image Metadata")
         {
-            TestMatchesImageMetadata(rec, eImageFeature.SLC, SlcInfo, ImageInfo, binary, testName);
+            TestMatchesImageMetadata(rec, eImageFeature.ScaleUnits, SlcInfo, ImageInfo, binary, testName);
         }
 
         public static void TestMatchesImageMetadataThps(RecordElement rec, bool binary = false, string testName = "Matches Image Metadata")
         {
-            TestMatchesImageMetadata(rec, eImageFeature.THPS, ThpsInfo, ImageInfo, binary, testName);
+            TestMatchesImageMetadata(rec, eImageFeature.HorizontalDensityUnits, ThpsInfo, ImageInfo, binary, testName);
         }
 
         public static void TestMatchesImageMetadataTvps(RecordElement rec, bool binary = false, string testName = "Matches Image Metadata")
         {
-            TestMatchesImageMetadata(rec, eImageFeature.TVPS, TvpsInfo, ImageInfo, binary, testName);
+            TestMatchesImageMetadata(rec, eImageFeature.VerticalDensityUnits, TvpsInfo, ImageInfo, binary, testName);
         }
 
         public static void TestMatchesImageMetadataVll(RecordElement rec, bool binary = false, string testName = "Matches Image Metadata")
         {
-            TestMatchesImageMetadata(rec, eImageFeature.VLL, VllInfo, ImageInfo, binary, testName);
+            TestMatchesImageMetadata(rec, eImageFeature.Height, VllInfo, ImageInfo, binary, testName);
         }
 
         #endregion Public Methods

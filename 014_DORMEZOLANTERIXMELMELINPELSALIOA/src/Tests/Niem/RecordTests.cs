@@ -1,3 +1,4 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.MajorCasePrintSegmentOffset;
@@ -33,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
     [XmlInclude(typeof(CondElementValueInclusiveRange))]
     [XmlInclude(typeof(CondElementsValuesMatch))]
     [XmlInclude(typeof(CondElementsValueCompare))]
-    [XmlInclude(typeof(CondElementValueStringEquals))]
+    [XmlInclude(typeof(CondElementValueCompareString))]
     [XmlInclude(typeof(Type14PackageFingerprintImageRecord))]
     public static class RecordTests 
         {
@@ -59,7 +60,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             List<ValueElement> veVals = ceImg.GetElementsByNameAndType<ValueElement>(valInfo,false);
 
             // This is a string comparison, so only the exact text "UP" triggers the requirement.
-            CondElementValueStringEquals ceAbcEquals = new CondElementValueStringEquals(eleAbcInfo,veAbc,"UP");
+            CondElementValueCompareString ceAbcEquals = new CondElementValueCompareString(eleAbcInfo, veAbc, "UP", true);
             CondElementPresent cePresent = new CondElementPresent(valInfo, veVals,false);
 
             // Image data is required only when the code equals "UP". Any other code, or a missing
@@ -194,7 +195,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     hpocGreaterThanMin = new CondElementValueCompare(hpocInfo, ve, (Int32)eRelationalOperator.Greater_Than, 0, true);
                     // The equalToPasses flag is handed straight through as notAllowed. It decides
                     // how a coordinate equal to HLL is judged.
-                    hpocRelationalCheck = new CondElementsValueCompare(hpocInfo, hllInfo, ve, veHll, checkAgainstMe: -1, notAllowed: equalToPasses);
+                    hpocRelationalCheck = new CondElementsValueCompare(hpocInfo, hllInfo, ve, veHll, -1, equalToPasses);
                     // Both conditions must hold for the coordinate to pass: the value exceeds 0
                     // and it satisfies the comparison against HLL.
                     hpocGroupCheck = new ConditionGroup(new List<IConditional> { hpocGreaterThanMin, hpocRelationalCheck }, and: true);
@@ -207,7 +208,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     vpocGreaterThanMin = new CondElementValueCompare(vpocInfo, ve, (Int32)eRelationalOperator.Greater_Than, 0, true);
                     // This applies the same comparison to vertical coordinates, against the first
                     // VLL.
-                    vpocRelationalCheck = new CondElementsValueCompare(vpocInfo, vllInfo, ve, veVll, checkAgainstMe: -1, notAllowed: equalToPasses);
+                    vpocRelationalCheck = new CondElementsValueCompare(vpocInfo, vllInfo, ve, veVll, -1, equalToPasses);
                     vpocGroupCheck = new ConditionGroup(new List<IConditional> { vpocGreaterThanMin, vpocRelationalCheck }, and: true);
                     ve.Results.Add(ConditionalTests.TestConditional(vpocTestName, vpocGroupCheck));
                     } // end foreach vpoc
@@ -429,13 +430,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                                      (veHll==null ? "not present" : "not numeric") + " so there is no value dependency.";
                 lhcComment.Append(failComment);
                 rhcComment.Append(failComment);
-                results.Add(new Result(eLevel.FIELD, lhcTestName, eResult.NOT_APPLICABLE, lhcComment.ToString()));
-                results.Add(new Result(eLevel.FIELD, rhcTestName, eResult.NOT_APPLICABLE, rhcComment.ToString()));
+                results.Add(new Result(eLevel.L1, lhcTestName, eResult.Message, lhcComment.ToString()));
+                results.Add(new Result(eLevel.L1, rhcTestName, eResult.Message, rhcComment.ToString()));
                 }  // end hll invalid
             else
                 {
                 //Check all Left/Right hand coordinates against hll(or message if none or hll invalid).
-                eResult eLhc = eResult.NOT_APPLICABLE;
+                eResult eLhc = eResult.Message;
                 // Only values that parsed are collected, so the listed values match the ones that
                 // were range-checked.
                 List<UInt32> lhcsList = new List<uint>();
@@ -450,7 +451,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                         // A FAIL latches: once any value fails, later values cannot reset it.
                         // Otherwise each value's range result replaces the previous one. The
                         // result stays NOT_APPLICABLE when no value parses as an unsigned integer.
-                        eLhc = eLhc == eResult.FAIL ? eResult.FAIL : AssertTest.InclusiveRange(eLevel.FIELD, lhcTestName, value, 0u, hllMax).Results;
+                        eLhc = eLhc == eResult.Error ? eResult.Error : AssertTest.InclusiveRange(eLevel.L1, lhcTestName, value, 0u, hllMax).Results;
                         lhcsList.Add(value);
                         }//end if valid value
                     }// end for each lhc
@@ -463,9 +464,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
 
                 // One result covers all LHC values, so any single value out of range fails the
                 // whole field.
-                results.Add(new Result(eLevel.FIELD, lhcTestName, eLhc, lhcComment.ToString()));
+                results.Add(new Result(eLevel.L1, lhcTestName, eLhc, lhcComment.ToString()));
 
-                eResult eRhc = eResult.NOT_APPLICABLE;
+                eResult eRhc = eResult.Message;
                 List<UInt32> rhcsList = new List<uint>();
                 foreach (ValueElement ve in veRhc.ToList())
                     {
@@ -473,14 +474,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     if (ve != null && ve.GetValueUint(out value,ve.AllowWhiteSpace))
                         {
                         // This applies the same latching rule as LHC: a FAIL is never overwritten.
-                        eRhc = eRhc == eResult.FAIL ? eResult.FAIL : AssertTest.InclusiveRange(eLevel.FIELD, rhcTestName, value, 0u, hllMax).Results;
+                        eRhc = eRhc == eResult.Error ? eResult.Error : AssertTest.InclusiveRange(eLevel.L1, rhcTestName, value, 0u, hllMax).Results;
                         rhcsList.Add(value);
                         }//end if valid value
                     }// end for each rhc
                 String rhcValsCsv = CsvFormat.GetCsvFromList(rhcsList);
                 rhcComment.Append(rhcsList.Count == 0 ? String.Format("No {0} values present.","RHC") :
                     String.Format("Each of the following {0} values [{1}] shall be in the Inclusive Range ({2}) to ({3}).","RHC",rhcValsCsv,0u,hllMax));
-                results.Add(new Result(eLevel.FIELD, rhcTestName, eRhc, rhcComment.ToString()));
+                results.Add(new Result(eLevel.L1, rhcTestName, eRhc, rhcComment.ToString()));
                 }// end valid hll
 
             UInt32 vllMax;
@@ -492,13 +493,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                                      (veVll == null ? "not present" : "not numeric") + " so there is no value dependency.";
                 tvcComment.Append(failComment);
                 bvcComment.Append(failComment);
-                results.Add(new Result(eLevel.FIELD, tvcTestName, eResult.NOT_APPLICABLE, tvcComment.ToString()));
-                results.Add(new Result(eLevel.FIELD, bvcTestName, eResult.NOT_APPLICABLE, bvcComment.ToString()));
+                results.Add(new Result(eLevel.L1, tvcTestName, eResult.Message, tvcComment.ToString()));
+                results.Add(new Result(eLevel.L1, bvcTestName, eResult.Message, bvcComment.ToString()));
                 }  // end vll invalid
             else
                 {
                 //Check all Top/Bot hand coordinates against vll(or message if none or vll invalid).
-                eResult eTvc = eResult.NOT_APPLICABLE;
+                eResult eTvc = eResult.Message;
                 List<UInt32> tvcsList = new List<uint>();
                 foreach (ValueElement ve in veTvc.ToList())
                     {
@@ -507,16 +508,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                         {
                         // Top coordinates are bounded by VLL inclusively, so a value equal to VLL
                         // passes.
-                        eTvc = eTvc == eResult.FAIL ? eResult.FAIL : AssertTest.InclusiveRange(eLevel.FIELD, tvcTestName, value, 0u, vllMax).Results;
+                        eTvc = eTvc == eResult.Error ? eResult.Error : AssertTest.InclusiveRange(eLevel.L1, tvcTestName, value, 0u, vllMax).Results;
                         tvcsList.Add(value);
                         }//end if valid value
                     }// end for each tvc
                 String tvcValsCsv = CsvFormat.GetCsvFromList(tvcsList);
                 tvcComment.Append(tvcsList.Count == 0 ? String.Format("No {0} values present.","TVC") :
                     String.Format("Each of the following {0} values [{1}] shall be in the Inclusive Range ({2}) to ({3}).","TVC",tvcValsCsv,0u,vllMax));
-                results.Add(new Result(eLevel.FIELD, tvcTestName, eTvc, tvcComment.ToString()));
+                results.Add(new Result(eLevel.L1, tvcTestName, eTvc, tvcComment.ToString()));
 
-                eResult eBvc = eResult.NOT_APPLICABLE;
+                eResult eBvc = eResult.Message;
                 List<UInt32> bvcsList = new List<uint>();
                 foreach (ValueElement ve in veBvc.ToList())
                     {
@@ -525,14 +526,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                         {
                         // This applies the same latching rule as the other coordinates: a FAIL is
                         // never overwritten.
-                        eBvc = eBvc == eResult.FAIL ? eResult.FAIL : AssertTest.InclusiveRange(eLevel.FIELD, bvcTestName, value, 0u, vllMax).Results;
+                        eBvc = eBvc == eResult.Error ? eResult.Error : AssertTest.InclusiveRange(eLevel.L1, bvcTestName, value, 0u, vllMax).Results;
                         bvcsList.Add(value);
                         }//end if valid value
                     }// end for each bvc
                 String bvcValsCsv = CsvFormat.GetCsvFromList(bvcsList);
                 bvcComment.Append(bvcsList.Count == 0 ? String.Format("No {0} values present.","BVC") :
                     String.Format("Each of the following {0} values [{1}] shall be in the Inclusive Range ({2}) to ({3}).","BVC",bvcValsCsv,0u,vllMax));
-                results.Add(new Result(eLevel.FIELD, bvcTestName, eBvc, bvcComment.ToString()));
+                results.Add(new Result(eLevel.L1, bvcTestName, eBvc, bvcComment.ToString()));
                 }//end valid vll
 
             return results;

@@ -4,13 +4,11 @@ using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes.Attributes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables;
 using System.Text.RegularExpressions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.Attributes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.LeafElements;
 
@@ -32,7 +30,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             // First() would throw.
             if (ve.Elements.Count == 0)
             {
-                return new Result(eLevel.Warning, testName, eResult.ERROR, "No value present");
+                return new Result(eLevel.L1, testName, eResult.Error, "No value present");
             }
 
             string dateName = ve.Elements.First().RootNode.FullyQualifiedName();
@@ -53,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     // past the end of the string.
                     if (10 != length)
                     {
-                        return new Result(eLevel.Warning, testName, eResult.ERROR,
+                        return new Result(eLevel.L1, testName, eResult.Error,
                             string.Format("The date length present ({0}) is not valid.", length));
                     }
                     // Substring offsets 0, 5 and 8 assume separators at positions 4 and 7; the
@@ -91,7 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     // range.
                     if (7 != length)
                     {
-                        return new Result(eLevel.Warning, testName, eResult.ERROR,
+                        return new Result(eLevel.L1, testName, eResult.Error,
                             string.Format("The date length present ({0}) is not valid.", length));
                     }
                     // Separator position 4 is not checked here either; only the year and month
@@ -134,7 +132,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             // valid is still false, so the result is always ERROR with an incomplete message.
             info = $"The value present ({valueString}) shall be a {info}.";
 
-            return new Result(eLevel.Warning, testName, valid ? eResult.PASS : eResult.ERROR, info);
+            return new Result(eLevel.L1, testName, valid ? eResult.Ok : eResult.Error, info);
 
         }//End Method
 
@@ -147,7 +145,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                 ? ve.TestNameFormat("Value")
                 : ve.TestNameFormat("Value", prefix);
 
-            return AssertTest.Opaque(eLevel.Warning, testName, "");
+            return AssertTest.Opaque(eLevel.L1, testName, "");
         }//End Method
 
         public static Result TestResolutionFormat(ValueElement ve)
@@ -160,9 +158,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             eResult result = Regex.Match(valueString,
                                          @"^[0-9][0-9]?\.[0-9][0-9]\b",
                                          RegexOptions.IgnoreCase).Success
-                                 ? eResult.PASS
-                                 : eResult.ERROR;
-            return new Result(eLevel.Warning, testName, result,
+                                 ? eResult.Ok
+                                 : eResult.Error;
+            return new Result(eLevel.L1, testName, result,
                                                    $"The value present ({valueString}) shall match expected pattern xx.xx or x.xx where x is a digit 0 through 9.");
         }//End Method
 
@@ -175,7 +173,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
 
             var info = "valid UTC/GMT date in the form YYYY-MM-DDThh:mm:ssZ, where T and Z are constants";
             info = $"The value present ({valueString}) shall a {info}.)";
-            return new Result(eLevel.Warning, testName, valid ? eResult.PASS : eResult.ERROR, info);
+            return new Result(eLevel.L1, testName, valid ? eResult.Ok : eResult.Error, info);
         }//End Method
 
         public static Result TestValueInTable<T>(ValueElement ve,
@@ -204,7 +202,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                 }
                 catch (Exception)
                 {
-                    return new Result(eLevel.Warning, testName, eResult.ERROR,
+                    return new Result(eLevel.L1, testName, eResult.Error,
                         $"Cannot test if value present ({value}) is a member of Table {table.TableNumber} because it is not a valid positive Integer.");
                 }
                 return (table as Table<uint>).ValueInTable(code, testName,

@@ -4,7 +4,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.Attributes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 
 
@@ -33,7 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
 
             if (valid)
             {
-                ve.Results.Add(new Result(eLevel.Warning, testName, ve.AllowWhiteSpace ? eResult.PASS : eResult.WARNING,
+                ve.Results.Add(new Result(eLevel.L1, testName, ve.AllowWhiteSpace ? eResult.Ok : eResult.Warning,
                     result));
             }
         }//End Method
@@ -54,18 +53,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             // within min..max inclusive.
             if (max == null)
             {
-                return AssertTest.GreaterThanEqual(eLevel.Warning, testName,
+                return AssertTest.GreaterThanEqual(eLevel.L1, testName,
                     count, ve.CharFormat.CharCountMin);
             }
             else
             {
                 if (ve.CharFormat.CharCountMin == max)
                 {
-                    return AssertTest.Equal(eLevel.Warning, testName,
+                    return AssertTest.Equal(eLevel.L1, testName,
                         count, ve.CharFormat.CharCountMin);
                 }
                 else
-                    return AssertTest.InclusiveRange(eLevel.Warning, testName,
+                    return AssertTest.InclusiveRange(eLevel.L1, testName,
                         count, ve.CharFormat.CharCountMin, ve.CharFormat.CharCountMax);
             }
 
@@ -83,14 +82,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             // present.
             if (!ve.HasValue)
             {
-                return new Result(eLevel.Warning, testName, eResult.ERROR, NoValueMessage);
+                return new Result(eLevel.L1, testName, eResult.Error, NoValueMessage);
             }
 
             
             string info = string.Format("The character type of the value present shall be {0}.",
                 ve.CharFormat.CharType.Description);
             bool match = ve.CharFormat.CharType.StringIsOfType(valueString);
-                return new Result(eLevel.Warning, testName, match ? eResult.PASS : eResult.ERROR, info);
+                return new Result(eLevel.L1, testName, match ? eResult.Ok : eResult.Error, info);
             
         }//End Method
 
@@ -121,8 +120,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
 
             // Allowed leading zeros always pass. Otherwise a value passes only when it has none,
             // so "007" is an ERROR unless zeros are allowed.
-            eResult result = ve.AllowLeadingZeros ? eResult.PASS : hasLeadingZeros? eResult.PASS : eResult.ERROR;
-            ve.Results.Add( new Result(eLevel.Warning, testName, result, info ));
+            eResult result = ve.AllowLeadingZeros ? eResult.Ok : hasLeadingZeros? eResult.Ok : eResult.Error;
+            ve.Results.Add( new Result(eLevel.L1, testName, result, info ));
         }//End Method
         #endregion Test LeadingZeros
 

@@ -10,7 +10,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing.AnsiPelsalioTables2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
@@ -169,8 +168,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 string curTiStr = curTi.GetValueString();
                 string curFileStr = curFile.GetValueString();
 
-                if (curTi.TestValue().Results != eResult.Pass ||
-                    curFile.TestValue().Results != eResult.Pass)
+                if (curTi.TestValue().Results != eResult.Ok ||
+                    curFile.TestValue().Results != eResult.Ok)
                 {
                     // If either value fails its own value test, the ordering comparison is not
                     // meaningful. This also ends the whole loop, not just this subfield.
@@ -186,7 +185,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 int curPartId = 0;
                 // The result starts as Fail, so two identical time indexes give Fail. Only a
                 // strictly greater file index passes.
-                var comparison = eResult.Fail;
+                var comparison = eResult.Error;
 
                 foreach (string v in curFileParts.ToList())
                 {
@@ -202,14 +201,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                         // passes and a smaller one fails. Later parts are not looked at.
                         if (res > 0)
                         {
-                            comparison = eResult.Pass;
+                            comparison = eResult.Ok;
                         } // if
 
                         break;
                     } // else
                 } // foreach
 
-                curFile.Results.Add(new Result(eLevel.Informative, testName, comparison, String.Format("Is {0} time index value ({1}) greater than {2} time index value ({3})?", curFile.Mnemonic, curFileStr, curTi.Mnemonic, curTiStr)));
+                curFile.Results.Add(new Result(eLevel.L1, testName, comparison, String.Format("Is {0} time index value ({1}) greater than {2} time index value ({3})?", curFile.Mnemonic, curFileStr, curTi.Mnemonic, curTiStr)));
             } // foreach
         } // AddTestTieGreaterThanTis
 
@@ -289,15 +288,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             if (featureVal == null && feat != eImageFeature.CompressionAlgorithm)
             {
                 var result = string.Format("{0} Not Found In Image Metadata", feat);
-                imgData.Results.Add(new Result(eLevel.Informative, testName, eResult.Fail, result));
+                imgData.Results.Add(new Result(eLevel.L1, testName, eResult.Error, result));
                 return;
             }
 
             // Internal Check - Horizontal and Vertical Pixel Density,
             // Scale Units must be equal
             bool test = (feat == eImageFeature.CompressionAlgorithm ||
-                         feat == eImageFeature.HorizontalPixelDensity ||
-                         feat == eImageFeature.VerticalPixelDensity)
+                         feat == eImageFeature.HorizontalDensityUnits ||
+                         feat == eImageFeature.VerticalDensityUnits)
                 ? false
                 : true;
 
@@ -306,7 +305,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             {
                 if (!brBytes.UnsignedValue(out dataAsUInt) && test)
                 {
-                    brData.Results.Add(new Result(eLevel.Informative, testName, eResult.Fail,
+                    brData.Results.Add(new Result(eLevel.L1, testName, eResult.Error,
                         string.Format("{0} Value Present ({1}) Is Not A Positive Integer.", feat, brBytes.NiceHexString())));
                     return;
                 }
@@ -315,7 +314,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             {
                 if (!brData.GetValueUint(out dataAsUInt) && test)
                 {
-                    brData.Results.Add(new Result(eLevel.Informative, testName, eResult.Fail,
+                    brData.Results.Add(new Result(eLevel.L1, testName, eResult.Error,
                         string.Format("{0} Value Present ({1}) Is Not A Positive Integer.", feat, brData.GetValueString())));
                     return;
                 }
@@ -329,17 +328,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 case eImageFeature.ScaleUnits:
                     (brData).Results.Add(GetScaleUnitsResults(testName, imgClass, dataAsUInt));
                     break;
-                case eImageFeature.HorizontalPixelDensity:
+                case eImageFeature.HorizontalDensityUnits:
                     (brData).Results.Add(GetHorizontalDensityResults(testName, rec, brData));
                     break;
-                case eImageFeature.VerticalPixelDensity:
+                case eImageFeature.VerticalDensityUnits:
                     (brData).Results.Add(GetVerticalDensityResults(testName, rec, brData));
                     break;
                 case eImageFeature.Width:
                 case eImageFeature.Height:
                     // In JPEG, Wid and Hgt can vary due to scans within a given image.
                     // Therefore, test that the value in the field is within the range of values specified.
-                    if (imgClass.Format == eImageFormat.Jpeg)
+                    if (imgClass.Format == eImageFormat.JPEG)
                     {
                         (brData).Results.Add(GetJpegWidthOrHeightResults(testName, feat, imgClass, dataAsUInt));
                     }
@@ -348,18 +347,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                         // featureVal is a nullable uint. A null never equals dataAsUInt, so it
                         // would fail, but non-null values are guaranteed here by the early return
                         // above.
-                        var fldRes = (dataAsUInt == featureVal ? eResult.Pass : eResult.Fail);
+                        var fldRes = (dataAsUInt == featureVal ? eResult.Ok : eResult.Error);
                         var fldString = string.Format("{0} Equals Image {1} {2}", dataAsUInt, feat, featureVal);
 
-                        (brData).Results.Add(new Result(eLevel.Informative, testName, fldRes, fldString));
+                        (brData).Results.Add(new Result(eLevel.L1, testName, fldRes, fldString));
                     }
 
                     break;
                 default:
-                    var defRes = (dataAsUInt == featureVal ? eResult.Pass : eResult.Fail);
+                    var defRes = (dataAsUInt == featureVal ? eResult.Ok : eResult.Error);
                     var defString = string.Format("{0} Equals Image {1} {2}", dataAsUInt, feat, featureVal);
 
-                    (brData).Results.Add(new Result(eLevel.Informative, testName, defRes, defString));
+                    (brData).Results.Add(new Result(eLevel.L1, testName, defRes, defString));
                     break;
             }
         }
@@ -473,7 +472,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             if (ii == null || ii.Data.IsNullOrEmpty())
             {
                 message = TestNameFormat(fld, "CharType");
-                return new Result(eLevel.Error, message, eResult.Fail, "");
+                return new Result(eLevel.L1, message, eResult.Error, "");
             } // if
             else
                 return TraditionalCts.GenericTester.CharType(ii, charType, message, special);
@@ -493,7 +492,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             if (fld.Data == null || fld.Data.IsNullOrEmpty())
             {
                 message = TestNameFormat(fld, "CharType");
-                return new Result(eLevel.Error, message, eResult.Fail, "");
+                return new Result(eLevel.L1, message, eResult.Error, "");
             } // if
             else
                 return TraditionalCts.GenericTester.CharType(fld.Data, charType, message, special);
@@ -507,7 +506,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
         /// <returns>Result of test.</returns>
         public Result CharTypeNotReserved(TaggedField fld)
         {
-            if (fld == null || fld.Structure != eFieldStructure.InformationItems)
+            if (fld == null || fld.Structure != eFieldStructure.SingleInformationItem)
             {
                 // This throws rather than returning a failed Result, so callers must only pass an
                 // existing field with information-item structure.
@@ -543,7 +542,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 if (icndId == null)
                     return;
 
-                res = new Result(eLevel.Informative, testName, eResult.Fail, string.Format("Field {0} Does Not Exist", 13));
+                res = new Result(eLevel.L1, testName, eResult.Error, string.Format("Field {0} Does Not Exist", 13));
                 icndId.Results.Add(res);
                 return;
             } // if crFld == null
@@ -575,14 +574,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 {
                     // The same Result instance is added to both fields, so a change to it shows on
                     // both.
-                    res = new Result(eLevel.Informative, testName, eResult.Pass, infoStr);
+                    res = new Result(eLevel.L1, testName, eResult.Ok, infoStr);
                     crFld.Results.Add(res);
                     icndId.Results.Add(res);
                 } // if
 
                 if (icndId == null)
                 {
-                    res = new Result(eLevel.Informative, testName, eResult.Fail, string.Format("Field {0} Does Not Exist", 14));
+                    res = new Result(eLevel.L1, testName, eResult.Error, string.Format("Field {0} Does Not Exist", 14));
                     crFld.Results.Add(res);
                 } // if
             } // if
@@ -591,7 +590,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             // failure.
             if (!hasValue && icndId != null)
             {
-                res = new Result(eLevel.Informative, testName, eResult.Fail,
+                res = new Result(eLevel.L1, testName, eResult.Error,
                     string.Format("Field {0} Does Not Contain Value {1}", 13, 19));
                 crFld.Results.Add(res);
                 icndId.Results.Add(res);
@@ -636,8 +635,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             foreach (TraditionalField fld in fields.ToList())
             {
-                fld.Results.Add(new Result(eLevel.Error, testName,
-                    (fld.Equals(rootlastFld) ? eResult.Pass : eResult.Fail), ""));
+                fld.Results.Add(new Result(eLevel.L1, testName,
+                    (fld.Equals(rootlastFld) ? eResult.Ok : eResult.Error), ""));
             } // foreach
         } // Field999Last
 
@@ -669,8 +668,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             string testName = TestNameFormat((IField)fld, "Value");
 
             // An empty or null field returns Fail at Error level before any format check.
-            Result res = FldNotNullOrEmpty(fld, eLevel.Error, testName);
-            if (res.Results != eResult.Pass)
+            Result res = FldNotNullOrEmpty(fld, eLevel.L1, testName);
+            if (res.Results != eResult.Ok)
                 return res;
 
             byte[] var = fld.GetData();
@@ -685,13 +684,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             if (var.Length != 5)
             {
                 infoStr = "Invalid Length";
-                return new Result(eLevel.Error, testName, eResult.Fail, infoStr);
+                return new Result(eLevel.L1, testName, eResult.Error, infoStr);
             } // if
 
             // The period is allowed as a special character, so this only rejects bytes that are
             // neither digits nor periods. The layout is checked after it.
             Result incorrectCharType = CharType(fld, eCharType.Numeric, delimLower);
-            if (incorrectCharType.Results != eResult.Pass)
+            if (incorrectCharType.Results != eResult.Ok)
                 return incorrectCharType;
 
             // The period must sit at position 2, with two digits on each side.
@@ -702,10 +701,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 !Ascii.IsNumeric(var[4]))
             {
                 infoStr = "Invalid Format";
-                return new Result(eLevel.Error, testName, eResult.Fail, infoStr);
+                return new Result(eLevel.L1, testName, eResult.Error, infoStr);
             } // if
 
-            return new Result(eLevel.Error, testName, eResult.Pass, infoStr);
+            return new Result(eLevel.L1, testName, eResult.Ok, infoStr);
         } // FormatIsXXDotXX
 
         /// <summary>
@@ -753,14 +752,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             // A bad HLL is reported and VLL is then not checked, so at most one parse failure is
             // recorded.
             if (!hllFld.GetValueUint(out uint hllDataUint))
-                imgDataFld.Results.Add(new Result(eLevel.Informative, testName,
-                    eResult.Fail, string.Format("HLL Value Present ({0}) Is Not A Positive Integer",
+                imgDataFld.Results.Add(new Result(eLevel.L1, testName,
+                    eResult.Error, string.Format("HLL Value Present ({0}) Is Not A Positive Integer",
                                                  hllFld.GetValueString())));
             else
             {
                 if (!vllFld.GetValueUint(out uint vllDataUint))
-                    imgDataFld.Results.Add(new Result(eLevel.Informative, testName,
-                        eResult.Fail, string.Format("VLL Value Present ({0}) Is Not A Positive Integer",
+                    imgDataFld.Results.Add(new Result(eLevel.L1, testName,
+                        eResult.Error, string.Format("VLL Value Present ({0}) Is Not A Positive Integer",
                         vllFld.GetValueString())));
                 else
                 {
@@ -770,10 +769,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
                     // The field's Length is compared, not imgBytes.Length, and the field must
                     // already hold non-empty data.
-                    eResult lengthRes = (expectedLength == imgDataFld.Length ? eResult.Pass : eResult.Fail);
+                    eResult lengthRes = (expectedLength == imgDataFld.Length ? eResult.Ok : eResult.Error);
                     string lengthString = String.Format("Length Of Image ({1}) Equals Field {0}.{2:000} Value ({3}) Times Field {0}.{4:000} Value ({5})", rec.RecordType, imgDataFld.Length, hllFldNum, hllDataUint, vllFldNum, vllDataUint);
 
-                    imgDataFld.Results.Add(new Result(eLevel.Informative, testName, lengthRes, lengthString));
+                    imgDataFld.Results.Add(new Result(eLevel.L1, testName, lengthRes, lengthString));
                 } // else
             } // else
         } // ImageDataUncompressedLength
@@ -825,14 +824,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 return;
 
             if (!hllBytes.UnsignedValue(out uint hllBytesUint))
-                imgDataFld.Results.Add(new Result(eLevel.Informative, testName,
-                    eResult.Fail, string.Format("HLL Value Present ({0}) Is Not A Positive Integer",
+                imgDataFld.Results.Add(new Result(eLevel.L1, testName,
+                    eResult.Error, string.Format("HLL Value Present ({0}) Is Not A Positive Integer",
                                                  hllBytes.NiceHexString())));
             else
             {
                 if (!vllBytes.UnsignedValue(out uint vllBytesUint))
-                    imgDataFld.Results.Add(new Result(eLevel.Informative, testName,
-                        eResult.Fail, string.Format("VLL Value Present ({0}) Is Not A Positive Integer",
+                    imgDataFld.Results.Add(new Result(eLevel.L1, testName,
+                        eResult.Error, string.Format("VLL Value Present ({0}) Is Not A Positive Integer",
                                                  vllBytes.NiceHexString())));
                 else
                 {
@@ -840,10 +839,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     // 307200.
                     uint expectedLength = hllBytesUint * vllBytesUint;
 
-                    eResult lengthRes = (expectedLength == imgDataFld.Length ? eResult.Pass : eResult.Fail);
+                    eResult lengthRes = (expectedLength == imgDataFld.Length ? eResult.Ok : eResult.Error);
                     string lengthString = String.Format("Length Of Image ({1}) Equals Field {0}.{2:000} Value ({3}) Times Field {0}.{4:000} Value ({5})", rec.RecordType, imgDataFld.Length, hllFldNum, hllBytesUint, vllFldNum, vllBytesUint);
 
-                    imgDataFld.Results.Add(new Result(eLevel.Informative, testName, lengthRes, lengthString));
+                    imgDataFld.Results.Add(new Result(eLevel.L1, testName, lengthRes, lengthString));
                 } // else
             } // else
         } // ImageDataUncompressedLength
@@ -874,11 +873,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             // Each image self-test result is also added to the field after the summary. The
             // summary passes only if every one of them passed, and an empty list passes.
             var imgResults = imgClass.Test(true);
-            var imgRes = (imgResults.ToList().All(res => res.Results == eResult.Pass) ? eResult.Pass : eResult.Fail);
+            var imgRes = (imgResults.ToList().All(res => res.Results == eResult.Ok) ? eResult.Ok : eResult.Error);
             // The test name embeds the record's declared image format, not the detected one.
             string testName = String.Format("{0}.{1:000}-Valid Image Format: {2}", rec.RecordType, imgFldNum, rec.ImageFormat);
 
-            imgData.Results.Add(new Result(eLevel.Informative, testName, imgRes, ""));
+            imgData.Results.Add(new Result(eLevel.L1, testName, imgRes, ""));
 
             imgData.Results.AddRange(imgResults);
         } // ImageFormatValid
@@ -901,9 +900,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             // The count is checked before indexing, so an empty subfield list cannot throw.
             Boolean firstIsNotNull = fldCount >= 1 && field.SubFields[0] != null;
 
-            eResult test = countIsOne && firstIsNotNull ? eResult.Pass : eResult.Fail;
+            eResult test = countIsOne && firstIsNotNull ? eResult.Ok : eResult.Error;
 
-            return new Result(eLevel.Error, testName, test,
+            return new Result(eLevel.L1, testName, test,
                 String.Format("Number of Subfields present: {0}. " +
                 "All fields are required to have at least one Subfield. " +
                 "This field is required to have 1 and only 1 Subfield.", fldCount));
@@ -941,9 +940,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             
             // Exactly one item passes. Zero or two or more items fail.
-            eResult test = infoItemCount == 1 ? eResult.Pass : eResult.Fail;
+            eResult test = infoItemCount == 1 ? eResult.Ok : eResult.Error;
 
-            return new Result(eLevel.Error, testName, test,
+            return new Result(eLevel.L1, testName, test,
                 String.Format("Number of Information Items present: {0}. " +
                 "All fields are required to have at least one Information Item. " +
                 "Fields defined as containing only data are required to have 1 and " +
@@ -967,7 +966,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             // The subfield count is a non-negative int, so the uint cast keeps its value. A null
             // field is treated as zero subfields.
-            Result res = AssertTest.Equal(eLevel.Error, message, (uint)count, occur);
+            Result res = AssertTest.Equal(eLevel.L1, message, (uint)count, occur);
             // desc is appended directly after the assert message, with no separator.
             if (desc != null)
                 res.Message = string.Format("{0}{1}", res.Message, desc);
@@ -989,7 +988,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             string message = (field == null) ? nm : field.TestNameFormat(nm);
             int count = (field == null) ? 0 : field.SubFields.Count;
 
-            Result res = AssertTest.GreaterThanEqual(eLevel.Error, message, (uint)count, min);
+            Result res = AssertTest.GreaterThanEqual(eLevel.L1, message, (uint)count, min);
             if (desc != null)
                 res.Message = string.Format("{0}{1}", res.Message, desc);
 
@@ -1010,7 +1009,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             string message = (field == null) ? nm : field.TestNameFormat(nm);
             int count = (field == null) ? 0 : field.SubFields.Count;
 
-            Result res = AssertTest.LessThanEqual(eLevel.Error, message, (uint)count, min);
+            Result res = AssertTest.LessThanEqual(eLevel.L1, message, (uint)count, min);
             if (desc != null)
                 res.Message = string.Format("{0}{1}", res.Message, desc);
 
@@ -1032,7 +1031,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             string message = (field == null) ? nm : field.TestNameFormat(nm);
             int count = (field == null) ? 0 : field.SubFields.Count;
 
-            Result res = AssertTest.InclusiveRange(eLevel.Error, message, (uint)count, min, max);
+            Result res = AssertTest.InclusiveRange(eLevel.L1, message, (uint)count, min, max);
             if (desc != null)
                 res.Message = string.Format("{0}{1}", res.Message, desc);
 
@@ -1324,10 +1323,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             if (!FldNotNullOrEmpty(fld))
             {
                 var fldRes = String.Format("Cannot Test Value (Empty)");
-                return new Result(level, testName, eResult.Fail, fldRes);
+                return new Result(level, testName, eResult.Error, fldRes);
             } // if (fld == null ||
 
-            return new Result(level, testName, eResult.Pass, "");
+            return new Result(level, testName, eResult.Ok, "");
         } // FldNotNullOrEmpty
 
         /// <summary>
@@ -1342,10 +1341,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             if (!FldNotNullOrEmpty(fld))
             {
                 var fldRes = String.Format("Cannot Test Value (Empty)");
-                return new Result(level, testName, eResult.Fail, fldRes);
+                return new Result(level, testName, eResult.Error, fldRes);
             } // if (fld == null ||
 
-            return new Result(level, testName, eResult.Pass, "");
+            return new Result(level, testName, eResult.Ok, "");
         } // FldNotNullOrEmpty
 
         /// <summary>
@@ -1366,7 +1365,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             if (cga == eImageFormat.Unknown || bytes.IsNullOrEmpty())
             {
                 var res = String.Format("Unknown image format or compression algorithm");
-                return new Result(eLevel.Informative, testName, eResult.Unknown, res);
+                return new Result(eLevel.L1, testName, eResult.Message, res);
             }
 
             uint cgaByteVal;
@@ -1374,7 +1373,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             // instead of the number.
             if (!cgaFld.GetValueUint(out cgaByteVal) && binary)
             {
-                return new Result(eLevel.Informative, testName, eResult.Fail,
+                return new Result(eLevel.L1, testName, eResult.Error,
                     string.Format("CGA Value Present ({0}) Is Not A Positive Integer.", bytes.NiceHexString()));
             }
 
@@ -1383,25 +1382,25 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             string cgaFieldValue = binary ? TableCompressionCodes.GetMemberByIndex(cgaByteVal) : cgaFld.GetValueString();
 
             eImageFormat cgaField = ImageTypes.StringToImageFormat(cgaFieldValue);
-            Boolean trueFormatIsBog = (cgaField == eImageFormat.Bog);
+            Boolean trueFormatIsBog = (cgaField == eImageFormat.None);
 
             // Normal Test Condition
-            eResult cgaRes = (cga == cgaField || (cga == eImageFormat.Bog && cgaField == eImageFormat.Unknown)
-                ? eResult.Pass : eResult.Fail);
+            eResult cgaRes = (cga == cgaField || (cga == eImageFormat.None && cgaField == eImageFormat.Unknown)
+                ? eResult.Ok : eResult.Error);
             String cgaString = String.Format("{0} Matches Image Field Metadata", 
                 (binary ? cgaByteVal.ToString(CultureInfo.InvariantCulture): cgaFieldValue));
 
             // Where IIF is an odd image compression (in terms of "true" compression) -
             // we need to set the test level down
-            if ((cgaRes == eResult.Fail) && trueFormatIsBog)
+            if ((cgaRes == eResult.Error) && trueFormatIsBog)
             {
-                cgaRes = eResult.Unknown;
+                cgaRes = eResult.Message;
                 cgaString = String.Format("{0} Specified, But {1} Detected", 
                     (binary ? cgaByteVal.ToString(CultureInfo.InvariantCulture) : cgaFieldValue), 
                     cga);
-            } // if ((cgaRes == eResult.Fail) && trueFormatIsBog)
+            } // if ((cgaRes == eResult.Error) && trueFormatIsBog)
 
-            return new Result(eLevel.Informative, testName, cgaRes, cgaString);
+            return new Result(eLevel.L1, testName, cgaRes, cgaString);
         } // GetCgaResults
 
         /// <summary>
@@ -1416,7 +1415,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
         {
             // This dereferences FormattedImage with no null check. Callers must only reach here
             // after confirming the image exists, as AddTestMatchesImageMetadata does.
-            uint? ppi = rec.FormattedImage.GetFeature(eImageFeature.HorizontalPixelDensity); // native horizontal scanning density in pixels per inch
+            uint? ppi = rec.FormattedImage.GetFeature(eImageFeature.HorizontalDensityUnits); // native horizontal scanning density in pixels per inch
             uint? scaleUnits = rec.FormattedImage.GetFeature(eImageFeature.ScaleUnits); // units to use when interpreting pixel scales
             eImageFormat cga = rec.FormattedImage.Format;
 
@@ -1425,7 +1424,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             Boolean getIsGood = featField.GetValueUint(out uint val);
             if (!getIsGood)
             {
-                return new Result(eLevel.Informative, testName, eResult.Fail,
+                return new Result(eLevel.L1, testName, eResult.Error,
                 String.Format("Horizontal Density Value Present ({0}) Is Not A Positive Integer.", featField.GetValueString()));
             }
 
@@ -1433,7 +1432,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             // judged without it.
             if (!ppi.HasValue)
             {
-                return new Result(eLevel.Informative, testName, eResult.Unknown,
+                return new Result(eLevel.L1, testName, eResult.Message,
                 String.Format("Could not find Image Horizontal Density Value"));
             }
 
@@ -1443,22 +1442,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             // record types that keep SLC at field 8.
             if (switchData == null)
             {
-                return new Result(eLevel.Informative, testName, eResult.Unknown,
+                return new Result(eLevel.L1, testName, eResult.Message,
                     String.Format("Result Based On Missing SLC Field"));
             }
 
             if (!switchData.GetValueUint(out uint slcVal))
             {
-                return new Result(eLevel.Informative, testName, eResult.Fail,
+                return new Result(eLevel.L1, testName, eResult.Error,
                     String.Format("SLC Value Present ({0}) Is Not A Positive Integer.", switchData.GetValueString()));
             }
 
-            uint? vpp = rec.FormattedImage.GetFeature(eImageFeature.VerticalPixelDensity);
+            uint? vpp = rec.FormattedImage.GetFeature(eImageFeature.VerticalDensityUnits);
             // The vertical density is needed only in the aspect-ratio branches, but it is required
             // before the switch, so its absence gives Unknown for every branch.
             if (!vpp.HasValue)
             {
-                return new Result(eLevel.Informative, testName, eResult.Unknown,
+                return new Result(eLevel.L1, testName, eResult.Message,
                     String.Format("Could not find Image Vertical Density Value"));
             }
 
@@ -1467,7 +1466,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             switch (cga)
             {
-                case eImageFormat.Wsq:
+                case eImageFormat.WSQ:
                     // Convert WSQ pixel density to BRH Width, BRH Height or aspect ratio
                     switch (slcVal)
                     {
@@ -1488,11 +1487,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                             uint valConvUp = (uint)Math.Ceiling(valConv);
                             Boolean testDn = valConvDn == val;
                             Boolean testUp = valConvUp == val;
-                            eResult resT = ((testDn || testUp) ? eResult.Pass : eResult.Fail);
-                            tvpsStr = String.Format("{0} Equals Image {1} Value ({2} * {3} {4}) Rounded Up {5} Or Rounded Down {6}", val, eImageFeature.HorizontalPixelDensity,
+                            eResult resT = ((testDn || testUp) ? eResult.Ok : eResult.Error);
+                            tvpsStr = String.Format("{0} Equals Image {1} Value ({2} * {3} {4}) Rounded Up {5} Or Rounded Down {6}", val, eImageFeature.HorizontalDensityUnits,
                                 ppi, resConv, convType, valConvUp, valConvDn);
 
-                            return new Result(eLevel.Informative, testName, resT, tvpsStr);
+                            return new Result(eLevel.L1, testName, resT, tvpsStr);
                         default:
                             // Ok (unknown scale, e.g. the metadata indicates the aspect ratio),
                             // then we need to use the TVPS to calculate the Width stored
@@ -1502,13 +1501,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                             // rather than Fail, because the ratio cannot be formed.
                             if (switchData == null)
                             {
-                                return new Result(eLevel.Informative, testName, eResult.Unknown,
+                                return new Result(eLevel.L1, testName, eResult.Message,
                                     String.Format("Result Based On Missing TVPS Field"));
                             }
 
                             if (!switchData.GetValueUint(out uint tvpsVal))
                             {
-                                return new Result(eLevel.Informative, testName, eResult.Fail,
+                                return new Result(eLevel.L1, testName, eResult.Error,
                                     String.Format("Vertical Density Value Present ({0}) Is Not A Positive Integer.", switchData.GetValueString()));
                             }
  
@@ -1520,15 +1519,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                             double foundWidth = (double)ppi.Value / (double)vpp.Value;
                             // Epsilon absorbs floating-point error in the two divisions. Ratios
                             // that differ by 0.0001 or more fail.
-                            rnWidthRes = Math.Abs(estWidth - foundWidth) < Epsilon ? eResult.Pass : eResult.Fail;
+                            rnWidthRes = Math.Abs(estWidth - foundWidth) < Epsilon ? eResult.Ok : eResult.Error;
                             // The test name is replaced here, so aspect-ratio results are reported
                             // under a different name than unit-based density results.
                             testName = TestNameFormat(featField, "Aspect Ratio Matches Metadata");
                             tvpsStr = String.Format("Aspect Ratio {0}/{1} Equals Image Aspect Ratio {2}/{3}", val, tvpsVal, ppi, vpp);
 
-                            return new Result(eLevel.Informative, testName, rnWidthRes, tvpsStr);
+                            return new Result(eLevel.L1, testName, rnWidthRes, tvpsStr);
                     }
-                case eImageFormat.Jpeg:
+                case eImageFormat.JPEG:
                     switch (slcVal)
                     {
                         case 1:
@@ -1567,7 +1566,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                                     // With no absolute unit in the image metadata, the density
                                     // cannot be converted, so the result is Pass with an
                                     // explanatory message rather than Fail.
-                                    return new Result(eLevel.Informative, testName, eResult.Pass,
+                                    return new Result(eLevel.L1, testName, eResult.Ok,
                                         String.Format("The image metadata specifies the aspect ratio instead of pixel density. No test performed."));
                             }
 
@@ -1579,14 +1578,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                             uint pass3Conv1Up = (uint)Math.Ceiling(pass3Conv1);
                             Boolean test1 = pass3Conv1Dn == val;
                             Boolean test2 = pass3Conv1Up == val;
-                            eResult res1 = ((test1 || test2) ? eResult.Pass : eResult.Fail);
+                            eResult res1 = ((test1 || test2) ? eResult.Ok : eResult.Error);
                             tvpsStr = String.Format("{0} Equals Image {1} Value {2} Rounded Up {3} Or Rounded Down {4}",
-                                val, eImageFeature.HorizontalPixelDensity,
+                                val, eImageFeature.HorizontalDensityUnits,
                                 (!convStr1.Equals(string.Empty) ? string.Format("({0} * {1} {2})", ppi, conv1, convStr1) :
                                     string.Format("{0}", ppi)),
                                    pass3Conv1Up, pass3Conv1Dn);
 
-                            return new Result(eLevel.Informative, testName, res1, tvpsStr);
+                            return new Result(eLevel.L1, testName, res1, tvpsStr);
                         default:
                             // Hmm, we don't know the image resolution unit (e.g. the metadata indicates the aspect ratio),
                             // so assume the BRH resolution unit is whatever we have to in order to satisfy we actually have
@@ -1595,28 +1594,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                             switchData = rec.GetFirstOccurrenceByNumber<IHasValueDescription>(10); // TVPS field
                             if (switchData == null)
                             {
-                                return new Result(eLevel.Informative, testName, eResult.Unknown,
+                                return new Result(eLevel.L1, testName, eResult.Message,
                                     String.Format("Result Based On Missing TVPS Field"));
                             }
 
                             if (!switchData.GetValueUint(out uint tvpsVal))
                             {
-                                return new Result(eLevel.Informative, testName, eResult.Fail,
+                                return new Result(eLevel.L1, testName, eResult.Error,
                                     String.Format("Vertical Density Value Present ({0}) Is Not A Positive Integer.", switchData.GetValueString()));
                             }
  
 
                             double estWidth = (double)val / (double)tvpsVal;
                             double foundWidth = (double)ppi.Value / (double)vpp.Value;
-                            rnWidthRes = Math.Abs(estWidth - foundWidth) < Epsilon ? eResult.Pass : eResult.Fail;
+                            rnWidthRes = Math.Abs(estWidth - foundWidth) < Epsilon ? eResult.Ok : eResult.Error;
                             testName = TestNameFormat(featField, "Aspect Ratio Matches Metadata");
                             tvpsStr = String.Format("Aspect Ratio {0}/{1} Equals Image Aspect Ratio {2}/{3}", val, tvpsVal, ppi, vpp);
 
-                            return new Result(eLevel.Informative, testName, rnWidthRes, tvpsStr);
+                            return new Result(eLevel.L1, testName, rnWidthRes, tvpsStr);
                     }
                 // Only WSQ and JPEG metadata are interpreted. Any other format gives Unknown.
                 default:
-                    return new Result(eLevel.Informative, testName, eResult.Unknown,
+                    return new Result(eLevel.L1, testName, eResult.Message,
                         String.Format("Not Supported For Image Type {0}", cga));
             } // switch
         } // GetHorizontalDensityResults
@@ -1634,12 +1633,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
         {
             uint? expectedVal = imgData.GetFeature(feat);
 
-            eResult jpegRes = (fldValue == expectedVal ? eResult.Pass : eResult.Fail);
+            eResult jpegRes = (fldValue == expectedVal ? eResult.Ok : eResult.Error);
 
             // The overall image value is tried first, and the per-scan lists are consulted only on
             // a mismatch.
-            if (jpegRes == eResult.Pass)
-                return new Result(eLevel.Informative, testName, jpegRes,
+            if (jpegRes == eResult.Ok)
+                return new Result(eLevel.L1, testName, jpegRes,
                     String.Format("{0} Equals Image {1} {2}", fldValue, feat, expectedVal));
 
             // This cast holds because the only caller takes this path when the image format is
@@ -1650,19 +1649,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             // If zero found, everything fails
             if (valuesInImg.Count == 0)
-                return new Result(eLevel.Informative, testName, eResult.Fail, "No Values Specified In Metadata");
+                return new Result(eLevel.L1, testName, eResult.Error, "No Values Specified In Metadata");
 
             // If only one value found, we can exit prematurely
             if (valuesInImg.Count == 1)
             {
-                jpegRes = (fldValue == valuesInImg[0] ? eResult.Pass : eResult.Fail);
+                jpegRes = (fldValue == valuesInImg[0] ? eResult.Ok : eResult.Error);
                 String jpegString = String.Format("{0} Equals Image {1} {2}", fldValue, feat, valuesInImg[0]);
 
-                return new Result(eLevel.Informative, testName, jpegRes, jpegString);
+                return new Result(eLevel.L1, testName, jpegRes, jpegString);
             }
 
             // >2 fields found - is field value legal?
-            eResult compRes = AssertTest.MemberOf(eLevel.Informative, testName, fldValue, valuesInImg.ToArray()).Results;
+            eResult compRes = AssertTest.MemberOf(eLevel.L1, testName, fldValue, valuesInImg.ToArray()).Results;
 
             // This may be too much - but we'll do it anyway
             string orgVals = string.Empty;
@@ -1673,7 +1672,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             orgVals = orgVals.Remove(orgVals.LastIndexOf(','));
             String memberString = String.Format("{0} Member Of Image {1} Values Found In Image {2}", fldValue, feat, orgVals);
 
-            return new Result(eLevel.Informative, testName, compRes, memberString);
+            return new Result(eLevel.L1, testName, compRes, memberString);
         } // GetJpegWidthOrHeightResults
 
         /// <summary>
@@ -1694,50 +1693,50 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             switch (cga)
             {
-                case eImageFormat.Wsq:
+                case eImageFormat.WSQ:
                     // Verify image field metadata and the Resolution unit field
                     if (scaleUnitsFldValue == 1 || scaleUnitsFldValue == 2)
                     {
                         // For WSQ, an SLC of 1 or 2 requires the image's own scale unit to be
                         // exactly 1, whichever of the two SLC values is given.
-                        compRes = (scaleUnits == 1 ? eResult.Pass : eResult.Fail);
+                        compRes = (scaleUnits == 1 ? eResult.Ok : eResult.Error);
                         locRes = String.Format("Value Equals {0}, So Image {1} Value {2} Equals 1", scaleUnitsFldValue,
                                                eImageFeature.ScaleUnits, scaleUnits);
-                        return new Result(eLevel.Informative, testName, compRes, locRes);
+                        return new Result(eLevel.L1, testName, compRes, locRes);
                     }
 
                     // SLC 0 declares no scale, so any image metadata is accepted.
                     if (scaleUnitsFldValue == 0)
                     {
-                        compRes = eResult.Pass;
+                        compRes = eResult.Ok;
                         locRes = String.Format("Value Equals {0}, So No Scale Provided", scaleUnitsFldValue);
-                        return new Result(eLevel.Informative, testName, compRes, locRes);
+                        return new Result(eLevel.L1, testName, compRes, locRes);
                     }
 
                     // For WSQ, SLC values other than 0, 1 and 2 always fail.
-                    compRes = eResult.Fail;
+                    compRes = eResult.Error;
                     locRes = String.Format("Value {0}, Not Supported", scaleUnitsFldValue);
 
-                    return new Result(eLevel.Informative, testName, compRes, locRes);
-                case eImageFormat.Jpeg:
+                    return new Result(eLevel.L1, testName, compRes, locRes);
+                case eImageFormat.JPEG:
                     if (scaleUnitsFldValue == 0)
                     {
-                        compRes = eResult.Pass;
+                        compRes = eResult.Ok;
                         locRes = String.Format("Value Equals {0}, So No Scale Provided", scaleUnitsFldValue);
-                        return new Result(eLevel.Informative, testName, compRes, locRes);
+                        return new Result(eLevel.L1, testName, compRes, locRes);
                     }
 
                     // For JPEG, a non-zero SLC must equal the image scale unit. A null image unit
                     // never equals it, so that case fails.
-                    compRes = (scaleUnits == scaleUnitsFldValue ? eResult.Pass : eResult.Fail);
+                    compRes = (scaleUnits == scaleUnitsFldValue ? eResult.Ok : eResult.Error);
                     locRes = String.Format("{0} Equals Image {1} {2}", scaleUnitsFldValue, eImageFeature.ScaleUnits, scaleUnits);
-                    return new Result(eLevel.Informative, testName, compRes, locRes);
+                    return new Result(eLevel.L1, testName, compRes, locRes);
                 // Formats other than WSQ and JPEG give Unknown.
                 default:
-                    compRes = eResult.Unknown;
+                    compRes = eResult.Message;
                     locRes = String.Format("Not Supported For Image Type {0}", cga);
 
-                    return new Result(eLevel.Informative, testName, compRes, locRes);
+                    return new Result(eLevel.L1, testName, compRes, locRes);
             }
         } // GetScaleUnitsResults
 
@@ -1751,27 +1750,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
         /// <returns>Result of the Test</returns>
         protected Result GetVerticalDensityResults(string testName, TraditionalRecord rec, IHasValueDescription featField)
         {
-            uint? ppi = rec.FormattedImage.GetFeature(eImageFeature.VerticalPixelDensity); // native vertical scanning density in pixels per inch
+            uint? ppi = rec.FormattedImage.GetFeature(eImageFeature.VerticalDensityUnits); // native vertical scanning density in pixels per inch
             uint? scaleUnits = rec.FormattedImage.GetFeature(eImageFeature.ScaleUnits); // units to use when interpreting pixel scales
 
             // Check for nulls
             if (!ppi.HasValue)
             {
-                return new Result(eLevel.Informative, testName, eResult.Unknown,
+                return new Result(eLevel.L1, testName, eResult.Message,
                     String.Format("Could not find Image Vertical Density Value"));
             }
 
             eImageFormat cga = rec.FormattedImage.Format;
             if (!featField.GetValueUint(out uint val))
             {
-                return new Result(eLevel.Informative, testName, eResult.Fail,
+                return new Result(eLevel.L1, testName, eResult.Error,
                     String.Format("Vertical Density Value Present ({0}) Is Not A Positive Integer.", featField.GetValueString()));
             }
 
-            uint? tvpd = rec.FormattedImage.GetFeature(eImageFeature.HorizontalPixelDensity);
+            uint? tvpd = rec.FormattedImage.GetFeature(eImageFeature.HorizontalDensityUnits);
             if (!tvpd.HasValue)
             {
-                return new Result(eLevel.Informative, testName, eResult.Unknown,
+                return new Result(eLevel.L1, testName, eResult.Message,
                     String.Format("Could not find Image Horizontal Density Value"));
             }
 
@@ -1779,13 +1778,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             IHasValueDescription switchData = rec.GetFirstOccurrenceByNumber<IHasValueDescription>(8);
             if (switchData == null)
             {
-                return new Result(eLevel.Informative, testName, eResult.Unknown,
+                return new Result(eLevel.L1, testName, eResult.Message,
                     String.Format("Result Based On Missing SLC Field"));
             }
 
             if (!switchData.GetValueUint(out uint slcVal))
             {
-                return new Result(eLevel.Informative, testName, eResult.Fail,
+                return new Result(eLevel.L1, testName, eResult.Error,
                     String.Format("SLC Value Present ({0}) Is Not A Positive Integer.", switchData.GetValueString()));
             }
 
@@ -1795,7 +1794,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             switch (cga)
             {
-                case eImageFormat.Wsq:
+                case eImageFormat.WSQ:
                     switch (slcVal)
                     {
                         case 1:
@@ -1810,24 +1809,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                             uint valConvUp = (uint)Math.Ceiling(valConv);
                             Boolean testDn = valConvDn == val;
                             Boolean testUp = valConvUp == val;
-                            resT = ((testDn || testUp) ? eResult.Pass : eResult.Fail);
-                            tvpsStr = String.Format("{0} Equals Image {1} Value ({2} * {3} {4}) Rounded Up {5} Or Rounded Down {6}", val, eImageFeature.VerticalPixelDensity,
+                            resT = ((testDn || testUp) ? eResult.Ok : eResult.Error);
+                            tvpsStr = String.Format("{0} Equals Image {1} Value ({2} * {3} {4}) Rounded Up {5} Or Rounded Down {6}", val, eImageFeature.VerticalDensityUnits,
                                 ppi, resConv, convType, valConvUp, valConvDn);
 
-                            return new Result(eLevel.Informative, testName, resT, tvpsStr);
+                            return new Result(eLevel.L1, testName, resT, tvpsStr);
                         default:
                             switchData = rec.GetFirstOccurrenceByNumber<IHasValueDescription>(9); // THPS field
                             // Field 9 is read as THPS by number, mirroring the TVPS lookup in the
                             // horizontal check.
                             if (switchData == null)
                             {
-                                return new Result(eLevel.Informative, testName, eResult.Unknown,
+                                return new Result(eLevel.L1, testName, eResult.Message,
                                     String.Format("Result Based On Missing THPS Field"));
                             }
 
                             if (!switchData.GetValueUint(out uint thpsVal))
                             {
-                                return new Result(eLevel.Informative, testName, eResult.Fail,
+                                return new Result(eLevel.L1, testName, eResult.Error,
                                     String.Format("Horizontal Density Value Present ({0}) Is Not A Positive Integer.", switchData.GetValueString()));
                             }
  
@@ -1838,15 +1837,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                             // image densities 1000/500 give 2.0, so it passes.
                             double estWidth = (double)thpsVal / (double)val;
                             double foundWidth = (double)tvpd.Value / (double)ppi.Value;
-                            rnWidthRes = Math.Abs(estWidth - foundWidth) < Epsilon ? eResult.Pass : eResult.Fail;
+                            rnWidthRes = Math.Abs(estWidth - foundWidth) < Epsilon ? eResult.Ok : eResult.Error;
                             // Aspect-ratio results get their own test name, as in the horizontal
                             // check.
                             testName = TestNameFormat(featField, "Aspect Ratio Matches Metadata");
                             tvpsStr = String.Format("Aspect Ratio {0}/{1} Equals Image Aspect Ratio {2}/{3}", thpsVal, val, tvpd, ppi);
 
-                            return new Result(eLevel.Informative, testName, rnWidthRes, tvpsStr);
+                            return new Result(eLevel.L1, testName, rnWidthRes, tvpsStr);
                     }
-                case eImageFormat.Jpeg:
+                case eImageFormat.JPEG:
                     switch (slcVal)
                     {
                         case 1:
@@ -1875,7 +1874,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                                     }
                                     break;
                                 default:
-                                    return new Result(eLevel.Informative, testName, eResult.Pass,
+                                    return new Result(eLevel.L1, testName, eResult.Ok,
                                         String.Format("The image metadata specifies the aspect ratio instead of pixel density. No test performed."));
                             }
 
@@ -1886,14 +1885,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                             uint pass3Conv1Up = (uint)Math.Ceiling(pass3Conv1);
                             Boolean test1 = pass3Conv1Dn == val;
                             Boolean test2 = pass3Conv1Up == val;
-                            eResult res1 = ((test1 || test2) ? eResult.Pass : eResult.Fail);
+                            eResult res1 = ((test1 || test2) ? eResult.Ok : eResult.Error);
                             tvpsStr = String.Format("{0} Equals Image {1} Value {2} Rounded Up {3} Or Rounded Down {4}",
-                                val, eImageFeature.VerticalPixelDensity,
+                                val, eImageFeature.VerticalDensityUnits,
                                 (!convStr1.Equals(string.Empty) ? string.Format("({0} * {1} {2})", ppi, conv1, convStr1) :
                                     string.Format("{0}", ppi)),
                                    pass3Conv1Up, pass3Conv1Dn);
 
-                            return new Result(eLevel.Informative, testName, res1, tvpsStr);
+                            return new Result(eLevel.L1, testName, res1, tvpsStr);
                         default:
                             // Hmm, we don't know the image resolution unit (e.g. the metadata indicates the aspect ratio),
                             // so assume the BRH resolution unit is whatever we have to in order to satisfy we actually have
@@ -1901,27 +1900,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                             switchData = rec.GetFirstOccurrenceByNumber<IHasValueDescription>(9); // THPS field
                             if (switchData == null)
                             {
-                                return new Result(eLevel.Informative, testName, eResult.Unknown,
+                                return new Result(eLevel.L1, testName, eResult.Message,
                                     String.Format("Result Based On Missing THPS Field"));
                             }
 
                             if (!switchData.GetValueUint(out uint thpsVal))
                             {
-                                return new Result(eLevel.Informative, testName, eResult.Fail,
+                                return new Result(eLevel.L1, testName, eResult.Error,
                                     String.Format("Horizontal Density Value Present ({0}) Is Not A Positive Integer.",
                                                   switchData.GetValueString()));
                             }
  
                             double estWidth = (double)thpsVal / (double)val;
                             double foundWidth = (double)tvpd.Value / (double)ppi.Value;
-                            rnWidthRes = Math.Abs(estWidth - foundWidth) < Epsilon ? eResult.Pass : eResult.Fail;
+                            rnWidthRes = Math.Abs(estWidth - foundWidth) < Epsilon ? eResult.Ok : eResult.Error;
                             testName = TestNameFormat(featField, "Aspect Ratio Matches Metadata");
                             tvpsStr = String.Format("Aspect Ratio {0}/{1} Equals Image Aspect Ratio {2}/{3}", thpsVal, val, tvpd, ppi);
 
-                            return new Result(eLevel.Informative, testName, rnWidthRes, tvpsStr);
+                            return new Result(eLevel.L1, testName, rnWidthRes, tvpsStr);
                     }
                 default:
-                    return new Result(eLevel.Informative, testName, eResult.Unknown,
+                    return new Result(eLevel.L1, testName, eResult.Message,
                         String.Format("Not Supported For Image Type {0}", cga));
             } // switch
         } // GetVerticalDensityResults

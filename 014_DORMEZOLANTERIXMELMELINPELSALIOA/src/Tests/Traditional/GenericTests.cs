@@ -1,3 +1,6 @@
+using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Standards.AnsiPelsalio.Versions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 {
   #region Using Directives
@@ -45,16 +48,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
     {
       string comment;
 
-      if (subfield == null) { comment = string.Format("No Data Found"); return new Result(eLevel.EXACT_MATCH, testName, eResult.NOT_APPLICABLE, comment); }
+      if (subfield == null) { comment = string.Format("No Data Found"); return new Result(eLevel.L1, testName, eResult.Error, comment); }
 
       int numIInfoItemsFound = subfield.InformationItems.Count;
 
       // When totInfoItems is 0, the check passes only if the subfield has no items. The separator
       // counts below are item count minus one: for example, 3 items found against 5 required
       // reports "Found 2 Of 4".
-      if (totInfoItems == 0) { comment = string.Format("Found {0} Information Items When 0 Required", numIInfoItemsFound); return new Result(eLevel.EXACT_MATCH, testName, numIInfoItemsFound == 0 ? eResult.SUCCESS : eResult.NOT_APPLICABLE, comment); }
-      else if (numIInfoItemsFound < totInfoItems) { comment = string.Format("Found {0} Of {1} Required Information Item Separators (Information Item Separators Shall Always Be Present, Even For Missing Data)", numIInfoItemsFound - 1, totInfoItems - 1); return new Result(eLevel.EXACT_MATCH, testName, eResult.NOT_APPLICABLE, comment); }
-      else if (numIInfoItemsFound > totInfoItems) { comment = string.Format("Found {0} Information Items When {1} Required", numIInfoItemsFound, totInfoItems); return new Result(eLevel.EXACT_MATCH, testName, eResult.NOT_APPLICABLE, comment); }
+      if (totInfoItems == 0) { comment = string.Format("Found {0} Information Items When 0 Required", numIInfoItemsFound); return new Result(eLevel.L1, testName, numIInfoItemsFound == 0 ? eResult.Ok : eResult.Error, comment); }
+      else if (numIInfoItemsFound < totInfoItems) { comment = string.Format("Found {0} Of {1} Required Information Item Separators (Information Item Separators Shall Always Be Present, Even For Missing Data)", numIInfoItemsFound - 1, totInfoItems - 1); return new Result(eLevel.L1, testName, eResult.Error, comment); }
+      else if (numIInfoItemsFound > totInfoItems) { comment = string.Format("Found {0} Information Items When {1} Required", numIInfoItemsFound, totInfoItems); return new Result(eLevel.L1, testName, eResult.Error, comment); }
       else if (optionalIdxs != null && optionalIdxs.ToList().Any(idx => idx < 1 || idx > totInfoItems)) { return null; }
 
       uint mandatoryFound = 0, optionalFound = 0, itemIdx = 0;
@@ -67,7 +70,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
         bool tempIsNull = subfield.GetInformationItemAt((int)itemIdx).InformationItemIsNullOrEmpty();
 
         if (optionalIdxs != null && optionalIdxs.Contains((uint)(itemIdx + 1))) { if (!tempIsNull) { optionalFound++; } }
-        else { if (tempIsNull) { comment = string.Format("Mandatory Information Item At Position {0} Has No Data Present", itemIdx + 1); return new Result(eLevel.EXACT_MATCH, testName, eResult.NOT_APPLICABLE, comment); } mandatoryFound++; }
+        else { if (tempIsNull) { comment = string.Format("Mandatory Information Item At Position {0} Has No Data Present", itemIdx + 1); return new Result(eLevel.L1, testName, eResult.Error, comment); } mandatoryFound++; }
         itemIdx++;
       }
 
@@ -84,7 +87,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
       comment = string.Format("{0}{1}{2}", mandatoryMessage, (needAnd) ? ", and " : string.Empty, optionalMessage);
 
-      eResult result = eResult.SUCCESS;
+      eResult result = eResult.Ok;
 
       // This runs after the comment is built, so the extra sentence is appended to the full
       // mandatory/optional text. Only non-empty optional items count toward
@@ -94,10 +97,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
         // must do this last!
         comment = string.Format("{0}. At least {1} of the Optional Information Items must be present.", comment, additionalOptionalRequired);
 
-        if (optionalFound < additionalOptionalRequired) { result = eResult.NOT_APPLICABLE; }
+        if (optionalFound < additionalOptionalRequired) { result = eResult.Error; }
       }
 
-      return new Result(eLevel.EXACT_MATCH, testName, result, comment);
+      return new Result(eLevel.L1, testName, result, comment);
     }
 
     #region Wrappers
@@ -149,7 +152,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
     {
       string comment;
 
-      if (subfield == null) { comment = string.Format("No Data Found"); return new Result(eLevel.EXACT_MATCH, testName, eResult.NOT_APPLICABLE, comment); }
+      if (subfield == null) { comment = string.Format("No Data Found"); return new Result(eLevel.L1, testName, eResult.Error, comment); }
 
       int numIInfoItemsFound = subfield.InformationItems.Count;
       bool metMinimumCount;
@@ -179,13 +182,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
       // Both conditions must hold: the minimum item count is met, and every listed mandatory
       // position holds data.
-      eResult result = metMinimumCount && mandatoryFound == numMinMandatory ? eResult.SUCCESS : eResult.NOT_APPLICABLE;
+      eResult result = metMinimumCount && mandatoryFound == numMinMandatory ? eResult.Ok : eResult.Error;
 
       // When mandatoryIdxs is null or empty, mandatoryMessage is empty and the comment ends in a
       // trailing ", and ".
       comment = string.Format("{0}, and {1}", comment, mandatoryMessage);
 
-      return new Result(eLevel.EXACT_MATCH, testName, result, comment);
+      return new Result(eLevel.L1, testName, result, comment);
     }
 
     #endregion
@@ -204,19 +207,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
       switch (charType)
       {
-        case eCharType.ALPHABETIC:
+        case eCharType.Alpha:
           return special ? message.Append(" AS").ToString() : message.Append(" A").ToString();
-        case eCharType.ALPHANUMERIC:
+        case eCharType.AlphaNumeric:
           return special ? message.Append(" ANS").ToString() : message.Append(" AN").ToString();
-        case eCharType.BINARY:
+        case eCharType.Binary:
           return message.Append(" B").ToString();
-        case eCharType.HEX:
+        case eCharType.Hex:
           return special ? message.Append(" HS").ToString() : message.Append(" H").ToString();
-        case eCharType.NUMERIC:
+        case eCharType.Numeric:
           return special ? message.Append(" NS").ToString() : message.Append(" N").ToString();
-        case eCharType.PRINTABLE_ASCII:
+        case eCharType.Ascii:
           return special ? message.Append(" ASCII Special").ToString() : message.Append(" ASCII").ToString();
-        case eCharType.UNICODE:
+        case eCharType.Unicode:
           return message.Append(" U").ToString();
         default:
           return message.ToString();
@@ -239,13 +242,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
     {
       string comment = string.Empty;
 
-      eResult result = eResult.SUCCESS;
+      eResult result = eResult.Ok;
 
       // The 2013 standard takes spaces out of the alphabetic and alphanumeric sets. The other
       // versions use the Ascii.All* helpers and comment text that include spaces.
       bool is2013StandardVersion = TraditionalCts.StandardInfo is AnsiPelsalioStandardInfo2013;
 
-      if (ii == null || ii.Data.IsNullOrEmpty()) { comment = string.Format("Cannot Test Character Type (Empty Data)"); result = eResult.NOT_APPLICABLE; return new Result(eLevel.EXACT_MATCH, testName, result, comment); }
+      if (ii == null || ii.Data.IsNullOrEmpty()) { comment = string.Format("Cannot Test Character Type (Empty Data)"); result = eResult.Error; return new Result(eLevel.L1, testName, result, comment); }
 
       byte[] data = ii.Data;
 
@@ -259,7 +262,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
       switch (charType)
       {
-        case eCharType.ALPHABETIC:
+        case eCharType.Alpha:
 
           if (!is2013StandardVersion)
           {
@@ -274,11 +277,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             comment = string.Format("The character type of the value present shall be {0}.", hasSpecial ? string.Format("Alphabetic Special, including the 26 English letters (upper and lower case) and the special characters (not including outermost parentheses): ({0})", specialChars) : "Alphabetic, including the 26 English letters (upper and lower case)");
           }
 
-          if (!testResults) { result = eResult.NOT_APPLICABLE; }
+          if (!testResults) { result = eResult.Error; }
 
           break;
 
-        case eCharType.ALPHANUMERIC:
+        case eCharType.AlphaNumeric:
 
           if (!is2013StandardVersion)
           {
@@ -291,53 +294,53 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             comment = string.Format("The character type of the value present shall be {0}.", hasSpecial ? string.Format("Alphanumeric Special, including the 26 English letters (upper and lower case), numeric digits 0 through 9, and the special characters (not including outermost parentheses): ({0})", specialChars) : "Alphanumeric, including the 26 English letters (upper and lower case), and numeric digits 0 through 9");
           }
 
-          if (!testResults) { result = eResult.NOT_APPLICABLE; }
+          if (!testResults) { result = eResult.Error; }
 
           break;
-        case eCharType.HEX:
+        case eCharType.Hex:
 
           testResults = hasSpecial ? Ascii.AllHex(data, special) : Ascii.AllHex(data);
 
-          if (!testResults) { result = eResult.NOT_APPLICABLE; }
+          if (!testResults) { result = eResult.Error; }
 
           comment = hasSpecial ? "Data Type Is Hex (0x30-0x39, 0x41-0x46) Or Special." : "Data Type Is Hex (0x30-0x39, 0x41-0x46).";
 
           break;
-        case eCharType.NUMERIC:
+        case eCharType.Numeric:
 
           testResults = hasSpecial ? Ascii.AllNumeric(data, special) : Ascii.AllNumeric(data);
 
-          if (!testResults) { result = eResult.NOT_APPLICABLE; }
+          if (!testResults) { result = eResult.Error; }
 
           comment = hasSpecial ? "Data Type Is Numeric (0x30-0x39) Or Special." : "Data Type Is Numeric (0x30-0x39).";
 
           break;
-        case eCharType.PRINTABLE_ASCII:
+        case eCharType.Ascii:
 
           testResults = hasSpecial ? Ascii.AllPrintableAscii(data, special) : Ascii.AllPrintableAscii(data);
 
-          if (!testResults) { result = eResult.NOT_APPLICABLE; }
+          if (!testResults) { result = eResult.Error; }
 
           comment = hasSpecial ? "Data Type Is Alpha/Numeric/Special (0x20-0x7E) Or Special." : "Data Type Is Alpha/Numeric/Special (0x20-0x7E).";
 
           break;
         // UNICODE and BINARY are not checked for content. They give an Opaque result whether or
         // not data is present, because the empty check above returns first.
-        case eCharType.UNICODE:
+        case eCharType.Unicode:
 
           return Opaque(testName);
 
-        case eCharType.BINARY:
+        case eCharType.Binary:
 
           return Opaque(testName);
 
         default:
           // A character type not handled here fails, with an empty comment.
-          result = eResult.NOT_APPLICABLE;
+          result = eResult.Error;
           break;
       }
 
-      return new Result(eLevel.EXACT_MATCH, testName, result, comment);
+      return new Result(eLevel.L1, testName, result, comment);
     }
 
     /// <summary>
@@ -356,11 +359,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
     {
       string comment = string.Empty;
 
-      eResult result = eResult.SUCCESS;
+      eResult result = eResult.Ok;
 
       // The null test is redundant with IsNullOrEmpty but keeps the null case explicit. Empty data
       // cannot be typed and is reported as NOT_APPLICABLE.
-      if (data == null || data.IsNullOrEmpty()) { comment = string.Format("Cannot Test Character Type (Empty Data)"); result = eResult.NOT_APPLICABLE; return new Result(eLevel.EXACT_MATCH, testName, result, comment); }
+      if (data == null || data.IsNullOrEmpty()) { comment = string.Format("Cannot Test Character Type (Empty Data)"); result = eResult.Error; return new Result(eLevel.L1, testName, result, comment); }
 
       bool hasSpecial = !special.IsNullOrEmpty();
 
@@ -368,65 +371,65 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
       switch (charType)
       {
-        case eCharType.ALPHABETIC:
+        case eCharType.Alpha:
 
           testResults = hasSpecial ? Ascii.AllAlphabetic(data, special) : Ascii.AllAlphabetic(data);
 
-          if (!testResults) { result = eResult.NOT_APPLICABLE; }
+          if (!testResults) { result = eResult.Error; }
 
           comment = hasSpecial ? "Data Type Is Alphabetic (0x41-0x5A, 0x61-0x7A, or 0x20) Or Special" : "Data Type Is Alphabetic (0x41-0x5A, 0x61-0x7A, or 0x20).";
 
           break;
-        case eCharType.ALPHANUMERIC:
+        case eCharType.AlphaNumeric:
 
           testResults = hasSpecial ? Ascii.AllAlphaNumeric(data, special) : Ascii.AllAlphaNumeric(data);
 
-          if (!testResults) { result = eResult.NOT_APPLICABLE; }
+          if (!testResults) { result = eResult.Error; }
 
           comment = hasSpecial ? "Data Type Is Alphanumeric (0x20, 0x30-0x39, 0x41-0x5A, or 0x61-0x7A) Or Special." : "Data Type Is Alphanumeric (0x20, 0x30-0x39, 0x41-0x5A, or 0x61-0x7A).";
 
           break;
-        case eCharType.HEX:
+        case eCharType.Hex:
 
           testResults = hasSpecial ? Ascii.AllHex(data, special) : Ascii.AllHex(data);
 
-          if (!testResults) { result = eResult.NOT_APPLICABLE; }
+          if (!testResults) { result = eResult.Error; }
 
           comment = hasSpecial ? "Data Type Is Hex (0x30-0x39, 0x41-0x46) Or Special." : "Data Type Is Hex (0x30-0x39, 0x41-0x46).";
 
           break;
-        case eCharType.NUMERIC:
+        case eCharType.Numeric:
 
           testResults = hasSpecial ? Ascii.AllNumeric(data, special) : Ascii.AllNumeric(data);
 
-          if (!testResults) { result = eResult.NOT_APPLICABLE; }
+          if (!testResults) { result = eResult.Error; }
 
           comment = hasSpecial ? "Data Type Is Numeric (0x30-0x39) Or Special." : "Data Type Is Numeric (0x30-0x39).";
 
           break;
-        case eCharType.PRINTABLE_ASCII:
+        case eCharType.Ascii:
 
           testResults = hasSpecial ? Ascii.AllPrintableAscii(data, special) : Ascii.AllPrintableAscii(data);
 
-          if (!testResults) { result = eResult.NOT_APPLICABLE; }
+          if (!testResults) { result = eResult.Error; }
 
           comment = hasSpecial ? "Data Type Is Alpha/Numeric/Special (0x20-0x7E) Or Special." : "Data Type Is Alpha/Numeric/Special (0x20-0x7E).";
 
           break;
-        case eCharType.UNICODE:
+        case eCharType.Unicode:
 
           return Opaque(testName);
 
-        case eCharType.BINARY:
+        case eCharType.Binary:
 
           return Opaque(testName);
 
         default:
-          result = eResult.NOT_APPLICABLE;
+          result = eResult.Error;
           break;
       }
 
-      return new Result(eLevel.EXACT_MATCH, testName, result, comment);
+      return new Result(eLevel.L1, testName, result, comment);
     }
 
     #endregion
@@ -447,7 +450,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
       // A null item counts as length 0, so a required count of 0 passes for a missing item.
       uint len = infoItem == null ? 0 : infoItem.Length;
 
-      return AssertTest.Equal(eLevel.EXACT_MATCH, testName, len, val);
+      return AssertTest.Equal(eLevel.L1, testName, len, val);
     }
 
     /// <summary>
@@ -463,7 +466,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
     {
       int len = data == null ? 0 : data.Length;
 
-      return AssertTest.Equal(eLevel.EXACT_MATCH, testName, len, val);
+      return AssertTest.Equal(eLevel.L1, testName, len, val);
     }
 
     /// <summary>
@@ -480,7 +483,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
     {
       uint len = infoItem == null ? 0 : infoItem.Length;
 
-      return AssertTest.InclusiveRange(eLevel.EXACT_MATCH, testName, len, min, max);
+      return AssertTest.InclusiveRange(eLevel.L1, testName, len, min, max);
     }
 
     /// <summary>
@@ -498,7 +501,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
       // A null array counts as length 0, which passes only when min is 0.
       int len = data == null ? 0 : data.Length;
 
-      return AssertTest.InclusiveRange(eLevel.EXACT_MATCH, testName, len, min, max);
+      return AssertTest.InclusiveRange(eLevel.L1, testName, len, min, max);
     }
 
     /// <summary>
@@ -514,7 +517,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
     {
       uint len = infoItem == null ? 0 : infoItem.Length;
 
-      return AssertTest.GreaterThanEqual(eLevel.EXACT_MATCH, testName, len, val);
+      return AssertTest.GreaterThanEqual(eLevel.L1, testName, len, val);
     }
 
     #endregion
@@ -536,10 +539,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
       {
         string comment = string.Format("Cannot Test Value (Empty)");
 
-        return new Result(level, testName, eResult.NOT_APPLICABLE, comment);
+        return new Result(level, testName, eResult.Error, comment);
       }
 
-      return new Result(level, testName, eResult.SUCCESS, string.Empty);
+      return new Result(level, testName, eResult.Ok, string.Empty);
     }
 
     /// <summary>
@@ -555,13 +558,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
     {
       // Empty or missing data gives the NOT_APPLICABLE result from InfoItemNotNullOrEmpty, and no
       // membership test runs.
-      Result result = InfoItemNotNullOrEmpty(item, eLevel.EXACT_MATCH, testName);
+      Result result = InfoItemNotNullOrEmpty(item, eLevel.L1, testName);
 
-      if (result.Results != eResult.SUCCESS) { return result; }
+      if (result.Results != eResult.Ok) { return result; }
 
       string val = item.GetValueString();
 
-      return AssertTest.MemberOf(eLevel.EXACT_MATCH, testName, val, valid);
+      return AssertTest.MemberOf(eLevel.L1, testName, val, valid);
     }
 
     /// <summary>
@@ -572,9 +575,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
     /// <returns></returns>
     public Result ValueIsValidLocalDate(IInformationItem item, string testName)
     {
-      Result result = InfoItemNotNullOrEmpty(item, eLevel.EXACT_MATCH, testName);
+      Result result = InfoItemNotNullOrEmpty(item, eLevel.L1, testName);
 
-      if (result.Results != eResult.SUCCESS) { return result; }
+      if (result.Results != eResult.Ok) { return result; }
 
       string val = item.GetValueString();
 
@@ -582,9 +585,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
       // The display text comes from GetValueString, while the parse uses DataString. The comment
       // states "is Valid" even when the result is NOT_APPLICABLE.
-      eResult testResults = DateTimeUtils.IsLocalDate(item.DataString) ? eResult.SUCCESS : eResult.NOT_APPLICABLE;
+      eResult testResults = DateTimeUtils.IsLocalDate(item.DataString) ? eResult.Ok : eResult.Error;
 
-      return new Result(eLevel.EXACT_MATCH, testName, testResults, comment);
+      return new Result(eLevel.L1, testName, testResults, comment);
     }
 
     /// <summary>
@@ -599,15 +602,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
       // Unlike the local date check, this dereferences item with no null guard, so callers must
       // not pass null.
-      if (item.Data.IsNullOrEmpty()) { comment = string.Format("Cannot Test Value (Empty)"); return new Result(eLevel.EXACT_MATCH, testName, eResult.NOT_APPLICABLE, comment); }
+      if (item.Data.IsNullOrEmpty()) { comment = string.Format("Cannot Test Value (Empty)"); return new Result(eLevel.L1, testName, eResult.Error, comment); }
 
       string val = item.GetValueString();
 
       comment = string.Format("{0} is Valid UTC Format", val);
 
-      eResult testResults = DateTimeUtils.IsUTC(item.DataString) ? eResult.SUCCESS : eResult.NOT_APPLICABLE;
+      eResult testResults = DateTimeUtils.IsUTC(item.DataString) ? eResult.Ok : eResult.Error;
 
-      return new Result(eLevel.EXACT_MATCH, testName, testResults, comment);
+      return new Result(eLevel.L1, testName, testResults, comment);
     }
 
     #endregion
@@ -624,7 +627,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
     /// <returns></returns>
     public Result Opaque(string testName = "Value", string message = "")
     {
-      return AssertTest.Opaque(eLevel.EXACT_MATCH, testName, message);
+      return AssertTest.Opaque(eLevel.L1, testName, message);
     }
 
     /// <summary>
@@ -640,7 +643,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
       // which means any field routed here fails.
       string message = description == string.Empty ? "This field is reserved and shall not be present." : description;
 
-      return new Result(eLevel.EXACT_MATCH, "Reserved", eResult.NOT_APPLICABLE, message);
+      return new Result(eLevel.L1, "Reserved", eResult.Error, message);
     }
 
     /// <summary>
@@ -654,7 +657,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
     {
       // Legacy fields give ABORT rather than NOT_APPLICABLE, so they stay separate from deprecated
       // fields.
-      return new Result(eLevel.EXACT_MATCH, testType, eResult.ABORT, "Valid in previous versions of the standard--only valid when transmitting information stored prior to the adoption of this version of the standard.");
+      return new Result(eLevel.L1, testType, eResult.Warning, "Valid in previous versions of the standard--only valid when transmitting information stored prior to the adoption of this version of the standard.");
     }
 
     /// <summary>
@@ -666,7 +669,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
     /// <returns></returns>
     public Result Deprecated(string testType = "Deprecated")
     {
-      return new Result(eLevel.EXACT_MATCH, testType, eResult.NOT_APPLICABLE, "Valid in previous versions of the standard--not valid for applications claiming conformance to this version of the standard.");
+      return new Result(eLevel.L1, testType, eResult.Error, "Valid in previous versions of the standard--not valid for applications claiming conformance to this version of the standard.");
     }
 
     /// <summary>
@@ -679,11 +682,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
     {
       // Empty or null data passes. Any field, group, record or unit separator byte, or any STX or
       // ETX byte, fails.
-      eResult testResults = data.NullOrEmpty<byte>() ? eResult.SUCCESS : data.ToList().Any(Ascii.IsFsGsRsUs) || data.ToList().Any(Ascii.IsStxEtx) ? eResult.NOT_APPLICABLE : eResult.SUCCESS;
+      eResult testResults = data.NullOrEmpty<byte>() ? eResult.Ok : data.ToList().Any(Ascii.IsFsGsRsUs) || data.ToList().Any(Ascii.IsStxEtx) ? eResult.Error : eResult.Ok;
 
-      if (testResults == eResult.NOT_APPLICABLE) { return new Result(eLevel.EXACT_MATCH, testName, testResults, "Must Not Contain Reserved Bytes From Table 93"); }
+      if (testResults == eResult.Error) { return new Result(eLevel.L1, testName, testResults, "Must Not Contain Reserved Bytes From Table 93"); }
 
-      return new Result(eLevel.EXACT_MATCH, testName, testResults, string.Empty);
+      return new Result(eLevel.L1, testName, testResults, string.Empty);
     }
 
     #endregion

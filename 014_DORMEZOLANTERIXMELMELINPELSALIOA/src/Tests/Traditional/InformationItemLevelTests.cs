@@ -1,15 +1,15 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Units;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
@@ -76,7 +76,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             if (ii == null || ii.Data.IsNullOrEmpty())
             {
                 testName = TestNameFormat(ii, "CharType: Cannot Test Character Type (Empty Data)");
-                return new Result(eLevel.CASE, testName, eResult.ERROR, "");
+                return new Result(eLevel.L1, testName, eResult.Error, "");
             }
 
             return GenericTester.CharType(ii, charType, testName, special);
@@ -104,7 +104,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             // Keeps the items whose reserved-character result is anything other than
             // PELSALIO_ASSERTION. The Cast throws during ToList if any item is not the tagged
             // InformationItem type.
-            return sf.InformationItems.Where(s => CharTypeNotReserved(s).Results != eResult.PELSALIO_ASSERTION).Cast<InformationItem>().ToList();
+            return sf.InformationItems.Where(s => CharTypeNotReserved(s).Results != eResult.Ok).Cast<InformationItem>().ToList();
         }
 
         #region Format Test Names
@@ -131,14 +131,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             {
                 foreach (var info in infoItemList.ToList())
                 {
-                    info.Results.Add(new Result(eLevel.IIR, testName, eResult.PELSALIO_ASSERTION, ""));
+                    info.Results.Add(new Result(eLevel.L1, testName, eResult.Ok, ""));
                 }
             }
             else
             {
                 foreach (var info in infoItemList.ToList())
                 {
-                    info?.Results.Add(new Result(eLevel.IIR, testName, eResult.ERROR, ""));
+                    info?.Results.Add(new Result(eLevel.L1, testName, eResult.Error, ""));
                 }
             }
         }
@@ -163,7 +163,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             {
                 foreach (var info in infoItemList.ToList())
                 {
-                    info.Results.Add(new Result(eLevel.IIR, testName, eResult.PELSALIO_ASSERTION, ""));
+                    info.Results.Add(new Result(eLevel.L1, testName, eResult.Ok, ""));
                 }
             }
             else
@@ -171,13 +171,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 // The first item is present but some others are empty. The first gets an ERROR,
                 // and each later item gets ERROR if empty or an assertion if present.
                 var infoItem = infoItemList[0];
-                infoItem.Results.Add(new Result(eLevel.IIR, testName, eResult.ERROR, ""));
+                infoItem.Results.Add(new Result(eLevel.L1, testName, eResult.Error, ""));
 
                 for (var i = 1; i < infoItemList.Count; i++)
                 {
                     infoItemList[i]?.Results.Add(infoItemList[i].Data.IsNullOrEmpty()
-                        ? new Result(eLevel.IIR, testName, eResult.ERROR, "")
-                        : new Result(eLevel.IIR, testName, eResult.PELSALIO_ASSERTION, ""));
+                        ? new Result(eLevel.L1, testName, eResult.Error, "")
+                        : new Result(eLevel.L1, testName, eResult.Ok, ""));
                 }
             }
         }
@@ -233,16 +233,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             // empty. If degrees are empty or whole, the minutes are checked instead.
             if (!deg.Data.IsNullOrEmpty() && IsDecimal(deg))
             {
-                var minTest = min.Data.IsNullOrEmpty() ? eResult.PELSALIO_ASSERTION : eResult.ERROR;
-                var secTest = sec.Data.IsNullOrEmpty() ? eResult.PELSALIO_ASSERTION : eResult.ERROR;
+                var minTest = min.Data.IsNullOrEmpty() ? eResult.Ok : eResult.Error;
+                var secTest = sec.Data.IsNullOrEmpty() ? eResult.Ok : eResult.Error;
 
-                min.Results.Add(new Result(eLevel.IIR, testName, minTest, @"Degrees Are Decimal, So Minutes Not Present"));
-                sec.Results.Add(new Result(eLevel.IIR, testName, secTest, @"Degrees Are Decimal, So Seconds Not Present"));
+                min.Results.Add(new Result(eLevel.L1, testName, minTest, @"Degrees Are Decimal, So Minutes Not Present"));
+                sec.Results.Add(new Result(eLevel.L1, testName, secTest, @"Degrees Are Decimal, So Seconds Not Present"));
             }
             else if (!min.Data.IsNullOrEmpty() && IsDecimal(min))
             {
-                var secTest = sec.Data.IsNullOrEmpty() ? eResult.PELSALIO_ASSERTION : eResult.ERROR;
-                sec.Results.Add(new Result(eLevel.IIR, testName, secTest, @"Minutes Are Decimal, So Seconds Not Present"));
+                var secTest = sec.Data.IsNullOrEmpty() ? eResult.Ok : eResult.Error;
+                sec.Results.Add(new Result(eLevel.L1, testName, secTest, @"Minutes Are Decimal, So Seconds Not Present"));
             }
 
             return;

@@ -6,7 +6,7 @@ using System.Text;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -210,11 +210,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             // result saying the value is an aspect-ratio component, not a resolution.
             if (slc == null || slc.GetValueString() == "0")
             {
-                h.Results.Add(new Result(eLevel.FIELD, shName, eResult.PASSED,
+                h.Results.Add(new Result(eLevel.L1, shName, eResult.Ok,
                     "The scanning resolution value cannot be tested because the specified value " +
                         "represents a component of the aspect ratio (as indicated by SLC = 0)"));
 
-                v.Results.Add(new Result(eLevel.FIELD, svName, eResult.PASSED,
+                v.Results.Add(new Result(eLevel.L1, svName, eResult.Ok,
                     "The scanning resolution value cannot be tested because the specified value " +
                         "represents a component of the aspect ratio (as indicated by SLC = 0)"));
                 return;
@@ -241,30 +241,30 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             if (!tolPercentAsNumber.HasValue)
             {
                 passesH = h.GetValueDouble(out hVal)
-                && AssertTest.GreaterThanEqual(eLevel.FIELD, shName, hVal, Math.Floor(minVal)).Results == eResult.PASSED;
+                && AssertTest.GreaterThanEqual(eLevel.L1, shName, hVal, Math.Floor(minVal)).Results == eResult.Ok;
 
                 passesV = v.GetValueDouble(out vVal)
-                && AssertTest.GreaterThanEqual(eLevel.FIELD, svName, vVal, Math.Floor(minVal)).Results == eResult.PASSED;
+                && AssertTest.GreaterThanEqual(eLevel.L1, svName, vVal, Math.Floor(minVal)).Results == eResult.Ok;
             }
             else
             {
                 var minToleranceVal = tolPerc * minVal;
                 passesH = h.GetValueDouble(out hVal)
-                    && AssertTest.GreaterThanEqual(eLevel.FIELD, shName, hVal, Math.Floor(minToleranceVal)).Results == eResult.PASSED;
+                    && AssertTest.GreaterThanEqual(eLevel.L1, shName, hVal, Math.Floor(minToleranceVal)).Results == eResult.Ok;
 
                 passesV = v.GetValueDouble(out vVal)
-                    && AssertTest.GreaterThanEqual(eLevel.FIELD, svName, vVal, Math.Floor(minToleranceVal)).Results == eResult.PASSED;
+                    && AssertTest.GreaterThanEqual(eLevel.L1, svName, vVal, Math.Floor(minToleranceVal)).Results == eResult.Ok;
             }
 
             // When warningForNonFrictionRidge is set, the result is WARNING even when the value
             // passes, because the outcome depends on whether the record holds friction ridge data.
-            var warnOrErrH = warningForNonFrictionRidge ? eResult.WARNING : passesH ? eResult.PASSED : eResult.FAILED;
-            h.Results.Add(new Result(eLevel.FIELD, shName, warnOrErrH,
+            var warnOrErrH = warningForNonFrictionRidge ? eResult.Warning : passesH ? eResult.Ok : eResult.Error;
+            h.Results.Add(new Result(eLevel.L1, shName, warnOrErrH,
                     string.Format("{5}{0} value {1}{3} is greater than or equal to the {2}ppi class scanning resolution. {4}",
                         sh.TestTitle(), h.GetValueString(), minRes, class_str, tolDesc, nonFr)));
 
-            var warnOrErrV = warningForNonFrictionRidge ? eResult.WARNING : passesV ? eResult.PASSED : eResult.FAILED;
-            v.Results.Add(new Result(eLevel.FIELD, svName, warnOrErrV,
+            var warnOrErrV = warningForNonFrictionRidge ? eResult.Warning : passesV ? eResult.Ok : eResult.Error;
+            v.Results.Add(new Result(eLevel.L1, svName, warnOrErrV,
                     string.Format("{5}{0} value {1}{3} is greater than or equal to the {2}ppi class scanning resolution. {4}",
                         sv.TestTitle(), v.GetValueString(), minRes, class_str, tolDesc, nonFr)));
         }
@@ -383,7 +383,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     .Select(b => b.mandatory).ToList();
 
             if (presentMandatoryFieldNumbers.Count == 0)
-                record.Results.Add(new Result(eLevel.RECORD, testName, eResult.PASSED));
+                record.Results.Add(new Result(eLevel.L2, testName, eResult.Ok));
             else
             {
                 // Fail
@@ -399,7 +399,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 mfpfs.Remove(mfpfs.Length - 1, 1);
                 mfpfs.Append(" Present");
 
-                record.Results.Add(new Result(eLevel.RECORD, testName, eResult.FAILED,
+                record.Results.Add(new Result(eLevel.L2, testName, eResult.Error,
                     mfpfs.ToString()));
             }
         }
@@ -539,8 +539,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 res = ConditionalTests.TestIfThen(thName, shPresent, cvc);
                 if (warningForNonFrictionRidge)
                 {
-                    if (res.Results != eResult.PASSED)
-                        res.Results = eResult.WARNING;
+                    if (res.Results != eResult.Ok)
+                        res.Results = eResult.Warning;
                     res.Message = string.Format("{0}{1}",
                         "NOTE: This test applies only if this record contains friction ridge data. ", res.Message);
                 }
@@ -554,8 +554,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 res = ConditionalTests.TestIfThen(tvName, svPresent, cvc);
                 if (warningForNonFrictionRidge)
                 {
-                    if (res.Results != eResult.PASSED)
-                        res.Results = eResult.WARNING;
+                    if (res.Results != eResult.Ok)
+                        res.Results = eResult.Warning;
                     res.Message = string.Format("{0}{1}",
                         "NOTE: This test applies only if this record contains friction ridge data. ", res.Message);
                 }
@@ -583,11 +583,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             if (slc == null || slc.GetValueString() == "0")
             {
-                h.Results.Add(new Result(eLevel.FIELD, thName, eResult.PASSED,
+                h.Results.Add(new Result(eLevel.L1, thName, eResult.Ok,
                     "The transmitting resolution migration path cannot be tested because the specified value " +
                         "represents a component of the aspect ratio (as indicated by SLC = 0)"));
 
-                v.Results.Add(new Result(eLevel.FIELD, tvName, eResult.PASSED,
+                v.Results.Add(new Result(eLevel.L1, tvName, eResult.Ok,
                     "The transmitting resolution migration path cannot be tested because the specified value " +
                         "represents a component of the aspect ratio (as indicated by SLC = 0)"));
                 return;
@@ -622,16 +622,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     // Without a tolerance, either the floor or the ceiling of the converted step
                     // is accepted. Example: 500/2.54 = 196.85, so 196 and 197 both match in ppcm.
                     hMatches = h.GetValueDouble(out double hvalue)
-                        && (AssertTest.Equal(eLevel.FIELD, thName, hvalue
-                            , Math.Floor(minVal)).Results == eResult.PASSED
-                        || AssertTest.Equal(eLevel.FIELD, thName, hvalue
-                            , Math.Ceiling(minVal)).Results == eResult.PASSED);
+                        && (AssertTest.Equal(eLevel.L1, thName, hvalue
+                            , Math.Floor(minVal)).Results == eResult.Ok
+                        || AssertTest.Equal(eLevel.L1, thName, hvalue
+                            , Math.Ceiling(minVal)).Results == eResult.Ok);
 
                     vMatches = v.GetValueDouble(out double vvalue)
-                        && (AssertTest.Equal(eLevel.FIELD, tvName, vvalue
-                            , Math.Floor(minVal)).Results == eResult.PASSED
-                        || AssertTest.Equal(eLevel.FIELD, tvName, vvalue
-                            , Math.Ceiling(minVal)).Results == eResult.PASSED);
+                        && (AssertTest.Equal(eLevel.L1, tvName, vvalue
+                            , Math.Floor(minVal)).Results == eResult.Ok
+                        || AssertTest.Equal(eLevel.L1, tvName, vvalue
+                            , Math.Ceiling(minVal)).Results == eResult.Ok);
                 }
                 else
                 {
@@ -642,18 +642,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     double minValTol = tolPerc * minVal;
                     double minValHighTol = tolPercHigh * minVal;
                     hMatches = h.GetValueDouble(out double hvalue)
-                        && AssertTest.InclusiveRange(eLevel.FIELD, thName, hvalue
-                            , Math.Floor(minValTol), Math.Ceiling(minValHighTol)).Results == eResult.PASSED;
+                        && AssertTest.InclusiveRange(eLevel.L1, thName, hvalue
+                            , Math.Floor(minValTol), Math.Ceiling(minValHighTol)).Results == eResult.Ok;
 
                     vMatches = v.GetValueDouble(out double vvalue)
-                        && AssertTest.InclusiveRange(eLevel.FIELD, tvName, vvalue
-                            , Math.Floor(minValTol), Math.Ceiling(minValHighTol)).Results == eResult.PASSED;
+                        && AssertTest.InclusiveRange(eLevel.L1, tvName, vvalue
+                            , Math.Floor(minValTol), Math.Ceiling(minValHighTol)).Results == eResult.Ok;
                 }
 
                 if (hMatches)
                 {
-                    var warnOrErrH = warningForNonFrictionRidge ? eResult.WARNING : eResult.PASSED;
-                    h.Results.Add(new Result(eLevel.FIELD, thName, warnOrErrH,
+                    var warnOrErrH = warningForNonFrictionRidge ? eResult.Warning : eResult.Ok;
+                    h.Results.Add(new Result(eLevel.L1, thName, warnOrErrH,
                             string.Format("{5}{0} value {1}{3} is in the {2}ppi class resolution migration path (increasing by 100%). {4}",
                                 th.TestTitle(), h.GetValueString(), i, class_str, tolDesc, nonFr)));
 
@@ -662,8 +662,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
                 if (vMatches)
                 {
-                    var warnOrErrV = warningForNonFrictionRidge ? eResult.WARNING : eResult.PASSED;
-                    v.Results.Add(new Result(eLevel.FIELD, tvName, warnOrErrV,
+                    var warnOrErrV = warningForNonFrictionRidge ? eResult.Warning : eResult.Ok;
+                    v.Results.Add(new Result(eLevel.L1, tvName, warnOrErrV,
                             string.Format("{5}{0} value {1}{3} is in the {2}ppi class resolution migration path (increasing by 100%). {4}",
                                 tv.TestTitle(), v.GetValueString(), i, class_str, tolDesc, nonFr)));
                     vPassed = true;
@@ -676,16 +676,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             // This does not pass for either (need to assert entire path is invalid
             if (!hPassed)
             {
-                var warnOrErrH = warningForNonFrictionRidge ? eResult.WARNING : eResult.FAILED;
-                h.Results.Add(new Result(eLevel.FIELD, thName, warnOrErrH,
+                var warnOrErrH = warningForNonFrictionRidge ? eResult.Warning : eResult.Error;
+                h.Results.Add(new Result(eLevel.L1, thName, warnOrErrH,
                         string.Format(errorConditionMessage, th.TestTitle(), h.GetValueString(), tolDesc, class_str, nonFr)));
             }
 
             // This does not pass for either (need to assert entire path is invalid
             if (!vPassed)
             {
-                var warnOrErrV = warningForNonFrictionRidge ? eResult.WARNING : eResult.FAILED;
-                v.Results.Add(new Result(eLevel.FIELD, tvName, warnOrErrV,
+                var warnOrErrV = warningForNonFrictionRidge ? eResult.Warning : eResult.Error;
+                v.Results.Add(new Result(eLevel.L1, tvName, warnOrErrV,
                         string.Format(errorConditionMessage, tv.TestTitle(), v.GetValueString(), tolDesc, class_str, nonFr)));
             }
         }
@@ -699,7 +699,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             List<TaggedInformationItem> jcs = fld10.GetInformationItemsAt<TaggedInformationItem>(1);
 
             CondValueTest cvt = new CondValueTest(new Equals("UP", true), jcs, abcDesc,
-                invertBool: false, sinlgeCondition: true);
+                false, true);
             CondFieldPresent cfp = new CondFieldPresent(rec, imgFldDesc.RecordType,
                 imgFldDesc.FieldNumber);
             // The order is reversed from the field-present tests: the value condition is the
@@ -717,8 +717,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 ConditionalTests.TestIfThen(testName, cfp, cvt);
 
             // Warning mode only downgrades non-passing results; a PASSED result is left unchanged.
-            if (warning && res.Results != eResult.PASSED)
-                res.Results = eResult.WARNING;
+            if (warning && res.Results != eResult.Ok)
+                res.Results = eResult.Warning;
 
             return res;
         }
@@ -732,8 +732,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             Result res = iff ? ConditionalTests.TestIfAndOnlyIf(testName, cfp, cvt) :
                 ConditionalTests.TestIfThen(testName, cfp, cvt);
 
-            if (warning && res.Results != eResult.PASSED)
-                res.Results = eResult.WARNING;
+            if (warning && res.Results != eResult.Ok)
+                res.Results = eResult.Warning;
 
             return res;
         }
@@ -749,8 +749,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             Result res = iff ? ConditionalTests.TestIfAndOnlyIf(testName, cvt, thenfd) :
                 ConditionalTests.TestIfThen(testName, cvt, thenfd);
 
-            if (warning && res.Results != eResult.PASSED)
-                res.Results = eResult.WARNING;
+            if (warning && res.Results != eResult.Ok)
+                res.Results = eResult.Warning;
 
             return res;
         }
@@ -766,8 +766,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             Result res = iff ? ConditionalTests.TestIfAndOnlyIf(testName, cvt, thenfd) :
                 ConditionalTests.TestIfThen(testName, cvt, thenfd);
 
-            if (warning && res.Results != eResult.PASSED)
-                res.Results = eResult.WARNING;
+            if (warning && res.Results != eResult.Ok)
+                res.Results = eResult.Warning;
 
             return res;
         }
@@ -781,8 +781,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             Result res = iff ? ConditionalTests.TestIfAndOnlyIf(testName, ifcvt, thencvt) :
                 ConditionalTests.TestIfThen(testName, ifcvt, thencvt);
 
-            if (warning && res.Results != eResult.PASSED)
-                res.Results = eResult.WARNING;
+            if (warning && res.Results != eResult.Ok)
+                res.Results = eResult.Warning;
 
             return res;
         }
@@ -795,8 +795,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             Result res = iff ? ConditionalTests.TestIfAndOnlyIf(testName, fld, thenfd) :
                 ConditionalTests.TestIfThen(testName, fld, thenfd);
 
-            if (warning && res.Results != eResult.PASSED)
-                res.Results = eResult.WARNING;
+            if (warning && res.Results != eResult.Ok)
+                res.Results = eResult.Warning;
 
             return res;
         }
@@ -844,25 +844,25 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             {
                 string message = string.Format("Cannot Test (Empty LEN Data)");
 
-                return new Result(eLevel.FIELD, testName, eResult.INDETERMINATE, message);
+                return new Result(eLevel.L1, testName, eResult.Message, message);
             }
 
             uint expected;
             if (!statedLen.GetValueUint(out expected))
             {
-                return new Result(eLevel.FIELD, testName, eResult.FAILED, string.Format(
+                return new Result(eLevel.L1, testName, eResult.Error, string.Format(
                     "Value Present ({0}) Is Not A Positive Integer.", statedLen.GetValueString()));
             }
 
             uint actual = rec.Length;
-            return RecordHeaderEqLength(expected, actual, eLevel.FIELD, testName);
+            return RecordHeaderEqLength(expected, actual, eLevel.L1, testName);
         }
         #endregion
 
         public bool AnyFieldPresent(TraditionalRecord record, List<uint> fieldNumbers)
         {
             return fieldNumbers.ToList().Any(fNum => FieldOccurrenceGreaterThan(record,
-                fNum, 0).Results == eResult.PASSED);
+                fNum, 0).Results == eResult.Ok);
         }
 
         public Result BinaryRecordHeaderEqLength(TraditionalRecord rec)
@@ -872,7 +872,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             {
                 assetName = string.Format("Cannot Test (Missing Record)");
 
-                return new Result(eLevel.FIELD, "xx.001-Record Header", eResult.INDETERMINATE, assetName);
+                return new Result(eLevel.L1, "xx.001-Record Header", eResult.Message, assetName);
             }
 
             BinaryField len = rec.GetFirstOccurrenceByNumber<BinaryField>(1);
@@ -883,17 +883,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             {
                 assetName = string.Format("Cannot Test (Empty LEN Data)");
 
-                return new Result(eLevel.FIELD, "xx.001-Record Header", eResult.INDETERMINATE, assetName);
+                return new Result(eLevel.L1, "xx.001-Record Header", eResult.Message, assetName);
             }
 
             if (!ByteUtilities.UnsignedValue(lenByteArray, out uint expected))
             {
-                return new Result(eLevel.FIELD, "xx.001-Record Header", eResult.FAILED, string.Format(
+                return new Result(eLevel.L1, "xx.001-Record Header", eResult.Error, string.Format(
                     "Value Present ({0}) Is Not A Positive Integer.", Hex.NiceHexString(lenByteArray)));
             }
 
             uint actual = rec.Length;
-            return RecordHeaderEqLength(expected, actual, eLevel.FIELD, "xx.001-Record Header");
+            return RecordHeaderEqLength(expected, actual, eLevel.L1, "xx.001-Record Header");
         }
 
         public void CgaValueDependent_FrictionRidgeNoType13(TaggedRecord rec, ValueDescriptions cgaDesc,
@@ -944,15 +944,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                         var minCG500 = Math.Floor(c500 * tolPercLow);
                         var maxCG500 = Math.Ceiling(c500 * tolPercHigh);
                         var minCG1000 = Math.Floor(c1000 * tolPercLow);
-                        useBaseLine = AssertTest.InclusiveRange(eLevel.FIELD, cgaName,
-                                wpps, minCG500, maxCG500) .Results == eResult.PASSED
-                            && AssertTest.InclusiveRange(eLevel.FIELD, cgaName,
-                                hpps_uint, minCG500, maxCG500).Results == eResult.PASSED;
+                        useBaseLine = AssertTest.InclusiveRange(eLevel.L1, cgaName,
+                                wpps, minCG500, maxCG500) .Results == eResult.Ok
+                            && AssertTest.InclusiveRange(eLevel.L1, cgaName,
+                                hpps_uint, minCG500, maxCG500).Results == eResult.Ok;
 
-                        asdf = AssertTest.GreaterThanEqual(eLevel.FIELD, cgaName,
-                                wpps, minCG1000) .Results == eResult.PASSED
-                            && AssertTest.GreaterThanEqual(eLevel.FIELD, cgaName,
-                                hpps_uint, minCG1000).Results == eResult.PASSED;
+                        asdf = AssertTest.GreaterThanEqual(eLevel.L1, cgaName,
+                                wpps, minCG1000) .Results == eResult.Ok
+                            && AssertTest.GreaterThanEqual(eLevel.L1, cgaName,
+                                hpps_uint, minCG1000).Results == eResult.Ok;
                         break;
                     // SLC 2: pixels per centimeter
                     case 2:
@@ -963,26 +963,26 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                         var minCgPpcm500 = Math.Floor(c500 * tolPercLow);
                         var maxCgPpcm500 = Math.Ceiling(c500 * tolPercHigh);
                         var minCgPpcm1000 = Math.Floor(c1000 * tolPercLow);
-                        useBaseLine = AssertTest.InclusiveRange(eLevel.FIELD, cgaName,
-                                wpps, minCgPpcm500, maxCgPpcm500) .Results == eResult.PASSED
-                            && AssertTest.InclusiveRange(eLevel.FIELD, cgaName,
-                                hpps_uint, minCgPpcm500, maxCgPpcm500).Results == eResult.PASSED;
+                        useBaseLine = AssertTest.InclusiveRange(eLevel.L1, cgaName,
+                                wpps, minCgPpcm500, maxCgPpcm500) .Results == eResult.Ok
+                            && AssertTest.InclusiveRange(eLevel.L1, cgaName,
+                                hpps_uint, minCgPpcm500, maxCgPpcm500).Results == eResult.Ok;
                         
-                        asdf = AssertTest.GreaterThanEqual(eLevel.FIELD, cgaName,
-                                wpps, minCgPpcm1000) .Results == eResult.PASSED
-                            && AssertTest.GreaterThanEqual(eLevel.FIELD, cgaName,
-                                hpps_uint, minCgPpcm1000).Results == eResult.PASSED;
+                        asdf = AssertTest.GreaterThanEqual(eLevel.L1, cgaName,
+                                wpps, minCgPpcm1000) .Results == eResult.Ok
+                            && AssertTest.GreaterThanEqual(eLevel.L1, cgaName,
+                                hpps_uint, minCgPpcm1000).Results == eResult.Ok;
                         break;
                     default:
                         eResult warnOrFail = new CondValueTest(new MemberOfTable<string>(
                                 AnsiPelsalioTables2011.TableCompressionCodes, true, true), cga, cgaD).Status == true ?
-                            eResult.PASSED : eResult.FAILED;
-                        warnOrFail = warningForNonFrictionRidge && warnOrFail != eResult.PASSED ?
-                                eResult.WARNING : warnOrFail;
+                            eResult.Ok : eResult.Error;
+                        warnOrFail = warningForNonFrictionRidge && warnOrFail != eResult.Ok ?
+                                eResult.Warning : warnOrFail;
                         string msg = string.Format("{1}{0} Member Of Table 15 - Further Testing " +
                                 "Dependent On PPI Class, Which Cannot Be Determined For SLC NEQ 1 OR 2",
                                 cga_str, "NOTE: This test applies only if this record contains friction ridge data. ");
-                        cga.Results.Add(new Result(eLevel.FIELD, cgaName, warnOrFail, msg));
+                        cga.Results.Add(new Result(eLevel.L1, cgaName, warnOrFail, msg));
                         return;
                 }
             }
@@ -993,7 +993,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             if (tstInvalidCga || !useBaseLine && !asdf)
             {
                 if (jpgs.Contains(cga_str))
-                { cga.Results.Add(new Result(eLevel.FIELD, cgaName, eResult.WARNING,
+                { cga.Results.Add(new Result(eLevel.L1, cgaName, eResult.Warning,
                         string.Format("{0}Legacy Value Found", "NOTE: This test applies only if this record contains friction ridge data. "))); }
                 else
                 {
@@ -1003,11 +1003,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
                     eResult warnOrFail = new CondValueTest(new MemberOfTable<string>(
                             AnsiPelsalioTables2011.TableCompressionCodes, true, true), cga, cgaD).Status == true ?
-                        eResult.PASSED :
+                        eResult.Ok :
                             warningForNonFrictionRidge ?
-                            eResult.WARNING : eResult.FAILED;
+                            eResult.Warning : eResult.Error;
 
-                    cga.Results.Add(new Result(eLevel.FIELD, cgaName, warnOrFail, msg));
+                    cga.Results.Add(new Result(eLevel.L1, cgaName, warnOrFail, msg));
                 }
             }
             // Conforms To Transmitting Resolution - 500
@@ -1021,18 +1021,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 // failed. In the 1000 class they are not in the permitted list.
                 if (jpgs.Contains(cga_str))
                 {
-                    cga.Results.Add(new Result(eLevel.FIELD, cgaName, eResult.WARNING,
+                    cga.Results.Add(new Result(eLevel.L1, cgaName, eResult.Warning,
                         string.Format("{0} Legacy Value Found.", msg)));
                     return;
                 }
 
                 var permittedValues = new List<string> { "NONE", "WSQ20" };
                 eResult passOrFail = permittedValues.Contains(cga_str) ?
-                    eResult.PASSED :
+                    eResult.Ok :
                         warningForNonFrictionRidge ?
-                        eResult.WARNING : eResult.FAILED;
+                        eResult.Warning : eResult.Error;
 
-                cga.Results.Add(new Result(eLevel.FIELD, cgaName, passOrFail, msg));
+                cga.Results.Add(new Result(eLevel.L1, cgaName, passOrFail, msg));
             }
             // Conforms To Transmitting Resolution - 1000
             else if (asdf)
@@ -1043,11 +1043,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
                 List<string> permittedValues = new List<string> { "NONE", "JP2", "JP2L" };
                 eResult passOrFail = permittedValues.Contains(cga_str) ?
-                    eResult.PASSED :
+                    eResult.Ok :
                         warningForNonFrictionRidge ?
-                        eResult.WARNING : eResult.FAILED;
+                        eResult.Warning : eResult.Error;
 
-                cga.Results.Add(new Result(eLevel.FIELD, cgaName, passOrFail, msg));
+                cga.Results.Add(new Result(eLevel.L1, cgaName, passOrFail, msg));
             }
         }
 
@@ -1056,20 +1056,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
         {
             // Record type is ignored here; any field with this number fails the test.
             if (Fields.ToList().Any(fld => fld.FieldNumber == fldNum))
-                return new Result(eLevel.FIELD, testName, eResult.FAILED,
+                return new Result(eLevel.L1, testName, eResult.Error,
                     string.Format("Field {0} cannot appear in this Record Type.", fldNum));
             
-            return new Result(eLevel.FIELD, testName, eResult.PASSED);
+            return new Result(eLevel.L1, testName, eResult.Ok);
         }
 
         public Result CommonFieldNotPresent(List<BinaryField> fields, uint fldNum
             , string testName)
         {
             if (fields.ToList().Any(fld => fld.FieldNumber == fldNum))
-                return new Result(eLevel.FIELD, testName, eResult.FAILED,
+                return new Result(eLevel.L1, testName, eResult.Error,
                     string.Format("Field {0} cannot appear in this Record Type.", fldNum));
 
-            return new Result(eLevel.FIELD, testName, eResult.PASSED);
+            return new Result(eLevel.L1, testName, eResult.Ok);
         }
 
         public Result FieldOccurrenceEquals(TraditionalRecord record, uint fieldNumber, uint value)
@@ -1077,26 +1077,26 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             // uint.MaxValue only fills the unused bound; EQUALS and GREATER_THAN compare against
             // min alone.
             return FieldOccurrence(record, fieldNumber, value, uint.MaxValue,
-                eOccurrenceType.EQUALS);
+                eOccurrenceType.Equal);
         }
 
         public Result FieldOccurrenceGreaterThan(TraditionalRecord record, uint fieldNumber, uint value)
         {
             return FieldOccurrence(record, fieldNumber, value, uint.MaxValue,
-                eOccurrenceType.GREATER_THAN);
+                eOccurrenceType.GreaterThan);
         }
 
         public Result FieldOccurrenceGreaterThanEqual(TraditionalRecord record, uint fieldNumber, uint value)
         {
             return FieldOccurrence(record, fieldNumber, value, uint.MaxValue,
-                eOccurrenceType.GREATER_THAN_EQ);
+                eOccurrenceType.GreaterThanEqual);
         }
 
         public Result FieldOccurrenceInclusiveRange(TraditionalRecord record, uint fieldNumber, uint min,
             uint max)
         {
             return FieldOccurrence(record, fieldNumber, min, max,
-                eOccurrenceType.INCLUSIVE_RANGE);
+                eOccurrenceType.Range);
         }
 
         public Result FieldOccurrenceLessThan(TraditionalRecord record, uint fieldNumber, uint value)
@@ -1104,13 +1104,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             // LESS_THAN and LESS_THAN_EQ compare against max, so the value goes in the max slot
             // and min is 0.
             return FieldOccurrence(record, fieldNumber, 0, value,
-                eOccurrenceType.LESS_THAN);
+                eOccurrenceType.LessThan);
         }
 
         public Result FieldOccurrenceLessThanEqual(TraditionalRecord record, uint fieldNumber, uint value)
         {
             return FieldOccurrence(record, fieldNumber, 0, value,
-                eOccurrenceType.LESS_THAN_EQ);
+                eOccurrenceType.LessThanEqual);
         }
 
         public void FieldOccurrences(TraditionalRecord rec, List<uint> zeroList, List<uint> oneList,
@@ -1134,7 +1134,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     currentFldNum = fld;
 
                     res = FieldOccurrenceEquals(rec, currentFldNum, 0).Results;
-                    if (res != eResult.PASSED)
+                    if (res != eResult.Ok)
                     {
                         zFld_Fails.Add(currentFldNum);
                         passes = false;
@@ -1148,7 +1148,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     currentFldNum = fld;
 
                     res = FieldOccurrenceEquals(rec, currentFldNum, 1).Results;
-                    if (res != eResult.PASSED)
+                    if (res != eResult.Ok)
                     {
                         OFld_Fails.Add(currentFldNum);
                         passes = false;
@@ -1162,7 +1162,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     currentFldNum = fld;
 
                     res = FieldOccurrenceLessThanEqual(rec, currentFldNum, 1).Results;
-                    if (res != eResult.PASSED)
+                    if (res != eResult.Ok)
                     {
                         LTEQ1Fld_Fails.Add(currentFldNum);
                         passes = false;
@@ -1224,8 +1224,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             // The message builder stays empty when every field passes, so a PASSED result carries
             // an empty message.
-            rec.Results.Add(new Result(eLevel.FIELD, testName,
-                    passes ? eResult.PASSED : eResult.FAILED, failMessageBuilder.ToString()));
+            rec.Results.Add(new Result(eLevel.L1, testName,
+                    passes ? eResult.Ok : eResult.Error, failMessageBuilder.ToString()));
         }
 
         public Result RecordHeaderEqLength(uint statedLength, uint countedLength, eLevel level,
@@ -1236,10 +1236,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 string actualValue = string.Format("{0} Does Not Equal Record Length {1}", statedLength,
                     countedLength);
                 // A length mismatch is reported as INDETERMINATE rather than FAILED.
-                return new Result(level, testName, eResult.INDETERMINATE, actualValue);
+                return new Result(level, testName, eResult.Message, actualValue);
             }
 
-            return new Result(level, testName, eResult.PASSED);
+            return new Result(level, testName, eResult.Ok);
         }
 
         public Result TaggedFieldsValidNumber(IField field, uint fldNum, string testName = "Valid Field Number")
@@ -1249,10 +1249,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             {
                 string message = string.Format("Field Number Must Equal {0}.", fldNum);
 
-                return new Result(eLevel.RECORD, testName, eResult.INDETERMINATE, message);
+                return new Result(eLevel.L2, testName, eResult.Message, message);
             }
 
-            return new Result(eLevel.RECORD, testName, eResult.PASSED);
+            return new Result(eLevel.L2, testName, eResult.Ok);
         }
 
         public void Test_Values_Dependent_On_Hll_Vll(TraditionalRecord rec, uint testFldNum,
@@ -1362,7 +1362,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             string assetName = TestNameFormat(record, fieldNumber, "Occurrence");
 
             if (record == null)
-                return new Result(eLevel.RECORD, assetName, eResult.FAILED, string.Format(
+                return new Result(eLevel.L2, assetName, eResult.Error, string.Format(
                     "Cannot Test (Missing Record)"));
 
             // Occurrences are counted over fields with the record's own type, so fields stamped
@@ -1372,18 +1372,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             switch (occurs)
             {
-                case eOccurrenceType.LESS_THAN:
-                    return AssertTest.LessThan(eLevel.RECORD, assetName, countedOccurrences, max);
-                case eOccurrenceType.LESS_THAN_EQ:
-                    return AssertTest.LessThanEqual(eLevel.RECORD, assetName, countedOccurrences, max);
-                case eOccurrenceType.EQUALS:
-                    return AssertTest.Equal(eLevel.RECORD, assetName, countedOccurrences, min);
-                case eOccurrenceType.GREATER_THAN_EQ:
-                    return AssertTest.GreaterThanEqual(eLevel.RECORD, assetName, countedOccurrences, min);
-                case eOccurrenceType.GREATER_THAN:
-                    return AssertTest.GreaterThan(eLevel.RECORD, assetName, countedOccurrences, min);
-                case eOccurrenceType.INCLUSIVE_RANGE:
-                    return AssertTest.InclusiveRange(eLevel.RECORD, assetName, countedOccurrences,
+                case eOccurrenceType.LessThan:
+                    return AssertTest.LessThan(eLevel.L2, assetName, countedOccurrences, max);
+                case eOccurrenceType.LessThanEqual:
+                    return AssertTest.LessThanEqual(eLevel.L2, assetName, countedOccurrences, max);
+                case eOccurrenceType.Equal:
+                    return AssertTest.Equal(eLevel.L2, assetName, countedOccurrences, min);
+                case eOccurrenceType.GreaterThanEqual:
+                    return AssertTest.GreaterThanEqual(eLevel.L2, assetName, countedOccurrences, min);
+                case eOccurrenceType.GreaterThan:
+                    return AssertTest.GreaterThan(eLevel.L2, assetName, countedOccurrences, min);
+                case eOccurrenceType.Range:
+                    return AssertTest.InclusiveRange(eLevel.L2, assetName, countedOccurrences,
                         min, max);
                 // An unhandled occurrence type returns null. Callers that read Results on the
                 // value would then throw.
@@ -1430,7 +1430,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             if (tf13 == null)
             {
-                Result results = new Result(eLevel.FIELD, testName, eResult.FAILED, string.Format("Field {0} Does Not Exist", 13));
+                Result results = new Result(eLevel.L1, testName, eResult.Error, string.Format("Field {0} Does Not Exist", 13));
                 tf15.Results.Add(results);
             }
             else
@@ -1452,10 +1452,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                         }
                     }
                 }
-                Result results2 = new Result(eLevel.FIELD, testName, eResult.PASSED, message);
+                Result results2 = new Result(eLevel.L1, testName, eResult.Ok, message);
                 if (!found_19)
                 {
-                    results2 = new Result(eLevel.FIELD, testName, eResult.FAILED, string.Format("Field {0} Does Not Contain {1}", 13, 19));
+                    results2 = new Result(eLevel.L1, testName, eResult.Error, string.Format("Field {0} Does Not Contain {1}", 13, 19));
                 }
 
                 // The same result object is attached to both fields 13 and 15.

@@ -171,13 +171,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     // Counts only fields whose record type matches this record's type, and the
                     // count shows up in the message, e.g. "2 instances are present".
                     int instances = rec.Fields.Count(fld => fld.RecordType == rec.RecordType && fld.FieldNumber == fldNum);
-                    if (result != eResult.PASS)
+                    if (result != eResult.Ok)
                     {
                         // Format slot {2} is the optional block prefix; {0}.{1:000} yields a name
                         // like "Type10-10.005-Deprecated" when field 5 of a type 10 record has no
                         // block.
                         string testName = string.Format("Type{0}-{2}{0}.{1:000}-Deprecated", rec.RecordType, fldNum, blockName == string.Empty ? blockName : string.Format("{0}-", blockName));
-                        rec.Results.Add(new Result(eLevel.Error1,
+                        rec.Results.Add(new Result(eLevel.L1,
                             testName, result,
                             string.Format("Field {0}.{1:000} is deprecated and shall not be present. {2} {3} present.",
                                 rec.RecordType, fldNum, instances, instances == 1 ? "instance is" : "instances are")));
@@ -191,13 +191,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 {
                     // Any non-PASS outcome, including a warning, is turned into FAIL for legacy
                     // fields, unlike the deprecated check, which keeps the result it got back.
-                    eResult result = FieldOccurrenceEquals(rec, fldNum, 0).Results == eResult.PASS ? eResult.PASS : eResult.FAIL;
+                    eResult result = FieldOccurrenceEquals(rec, fldNum, 0).Results == eResult.Ok ? eResult.Ok : eResult.Error;
                     int instances = rec.Fields.Count(fld => fld.RecordType == rec.RecordType && fld.FieldNumber == fldNum);
 
-                    if (result != eResult.PASS)
+                    if (result != eResult.Ok)
                     {
                         string testName = string.Format("Type{0}-{2}{0}.{1:000}-Legacy", rec.RecordType, fldNum, blockName == string.Empty ? blockName : string.Format("{0}-", blockName));
-                        rec.Results.Add(new Result(eLevel.Error1,
+                        rec.Results.Add(new Result(eLevel.L1,
                              testName, result,
                              string.Format("Field {0}.{1:000} is supported only as a legacy field and should not be included in new implementations. {2} {3} present.",
                                 rec.RecordType, fldNum, instances, instances == 1 ? "instance is" : "instances are")));
@@ -214,7 +214,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     int instances = rec.Fields.Count(fld => fld.RecordType == rec.RecordType && fld.FieldNumber == fldNum);
                     eResult result = FieldOccurrenceEquals(rec, fldNum, 1).Results;
                     string testName = string.Format("Type{0}-{2}{0}.{1:000}-Occurrences", rec.RecordType, fldNum, blockName == string.Empty ? blockName : string.Format("{0}-", blockName));
-                    rec.Results.Add(new Result(eLevel.Error1,
+                    rec.Results.Add(new Result(eLevel.L1,
                          testName, result,
                          string.Format("Exactly one instance of Field {0}.{1:000} must be present. {2} {3} present.",
                              rec.RecordType, fldNum, instances, instances == 1 ? "instance is" : "instances are")));
@@ -228,7 +228,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     int instances = rec.Fields.Count(fld => fld.RecordType == rec.RecordType && fld.FieldNumber == fldNum);
                     eResult result = FieldOccurrenceGreaterThanEqual(rec, fldNum, 1).Results;
                     string testName = string.Format("Type{0}-{2}{0}.{1:000}-Occurrences", rec.RecordType, fldNum, blockName == string.Empty ? blockName : string.Format("{0}-", blockName));
-                    rec.Results.Add(new Result(eLevel.Error1,
+                    rec.Results.Add(new Result(eLevel.L1,
                          testName, result,
                          string.Format("One or more instances of Field {0}.{1:000} must be present. {2} {3} present.",
                              rec.RecordType, fldNum, instances, instances == 1 ? "instance is" : "instances are")));
@@ -242,14 +242,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     int instances = rec.Fields.Count(fld => fld.RecordType == rec.RecordType && fld.FieldNumber == fldNum);
                     eResult result = FieldOccurrenceLessThanEqual(rec, fldNum, 1).Results;
                     string testName = string.Format("Type{0}-{2}{0}.{1:000}-Occurrences", rec.RecordType, fldNum, blockName == string.Empty ? blockName : string.Format("{0}-", blockName));
-                    rec.Results.Add(new Result(eLevel.Error1,
+                    rec.Results.Add(new Result(eLevel.L1,
                          testName, result,
                          string.Format("If Field {0}.{1:000} is present, it must occur only once. {2} {3} present.",
                              rec.RecordType, fldNum, instances, instances == 1 ? "instance is" : "instances are")));
                 }
             }
             //check reserved fields
-            eResult reservedStatus = eResult.PASS;
+            eResult reservedStatus = eResult.Ok;
             // The block prefix is empty when blockName is empty and otherwise "name-", so a
             // blockless name reads "Type14-ReservedFields" and a block "X" gives
             // "Type14-X-ReservedFields".
@@ -259,7 +259,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             {
                 // A reserved field counts as present when its occurrence count is greater than
                 // zero; duplicates in reservedList would list the same field twice.
-                List<uint> resultList = reservedList.Where(fNum => FieldOccurrenceGreaterThan(rec, fNum, 0).Results == eResult.PASS).ToList();
+                List<uint> resultList = reservedList.Where(fNum => FieldOccurrenceGreaterThan(rec, fNum, 0).Results == eResult.Ok).ToList();
 
                 if (resultList.ToList<uint>().Any())
                 {
@@ -272,12 +272,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     // characters here.
                     sb.Remove(sb.Length - 2, 2);
                     // Reserved fields give a warning, never a failure.
-                    reservedStatus = eResult.WARNING;
+                    reservedStatus = eResult.Warning;
                 }
                 // Added once per record whenever a reserved list is supplied, even when none are
                 // present; then the status stays PASS and the message is empty. Without a reserved
                 // list no reserved result is recorded at all.
-                rec.Results.Add(new Result(eLevel.Error1,
+                rec.Results.Add(new Result(eLevel.L1,
                             testNameReserved,
                             reservedStatus,
                             sb.ToString()));

@@ -1,10 +1,9 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations.Conditionals.Traditional;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Tagged.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -16,8 +15,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.Point;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueSets;
-using UnitTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
@@ -84,7 +81,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             {
                 testName = TestNameFormatRepeatingValues(sf.ParentRecordType, sf.ParentFieldNumber, sfNum, 
                     "CharType: Cannot Test Character Type (Empty Data)");
-                return new Result(eLevel.FIELD, testName, eResult.FAIL);
+                return new Result(eLevel.L1, testName, eResult.Error);
             }
 
             return TraditionalCts.GenericTester.CharType(tempII, charType, testName, special);
@@ -99,7 +96,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             if (!(tempII != null && !ByteUtilities.IsNullOrEmpty(tempII.Data)))
             {
                 testName = TestNameFormatRepeatingValues(sf.ParentRecordType, sf.ParentFieldNumber, "CharType: Cannot Test Character Type (Empty Data)");
-                return new Result(eLevel.FIELD, testName, eResult.FAIL);
+                return new Result(eLevel.L1, testName, eResult.Error);
             }
 
             return TraditionalCts.GenericTester.CharType(tempII, charType, testName, special);
@@ -154,9 +151,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     sf.Results.Add(
                         TraditionalCts.GenericTester.InfoItemCountMandatoryAndMinimumTags(
                             subfield: sf,
-                            totInfoItemsPresent: totInfoItems,
-                            testName: testName,
-                            mandatoryIdxs: mandatoryIdxs
+                            totInfoItems,
+                            testName,
+                            mandatoryIdxs
                             ));
                 }                
             }
@@ -207,7 +204,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 string.Format("Information items at {0} {1} must occur in at least one subfield.",
                                     atLeastOneIdxs.Count > 1 ? "positions" : "position",
                                     atLeastOneIdxsCsv));
-            var overAllResult = eResult.PASS;
+            var overAllResult = eResult.Ok;
             var failedIdxVals = new List<uint>();
             var iTemp = 0U;
             foreach (var optList in optListsForEachAtLeastOneIdx.ToList())
@@ -216,9 +213,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 // A one-time item is missing from the whole field only when every subfield fails
                 // the check that treats that item as mandatory, which is what the removed optional
                 // index does. If any subfield passes, the item is present somewhere.
-                if (field.SubFields.ToList().All(x => InfoItemCountMandatoryAndOptional(x, totInfoItems, optList).Results == eResult.FAIL))
+                if (field.SubFields.ToList().All(x => InfoItemCountMandatoryAndOptional(x, totInfoItems, optList).Results == eResult.Error))
                 {
-                    overAllResult = eResult.FAIL;
+                    overAllResult = eResult.Error;
                     // iTemp is the 1-based position in atLeastOneIdxs, not the index value, so the
                     // message lists positions in that list.
                     failedIdxVals.Add(iTemp);
@@ -234,7 +231,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             }
             //now do something with this overall result
             var testNameStr = field.TestNameFormat("InfoItemCount");
-            if (overAllResult == eResult.FAIL)
+            if (overAllResult == eResult.Error)
             {
                 failureMsg.Append(string.Format(" One-time mandatory {0} missing: {1}",
                     failedIdxVals.Count > 1
@@ -242,7 +239,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                         : "index",
                     CsvFormat.GetCsvFromList(failedIdxVals)));
             }
-            field.Results.Add(new Result(eLevel.FIELD, testNameStr, overAllResult, failureMsg.ToString()));
+            field.Results.Add(new Result(eLevel.L1, testNameStr, overAllResult, failureMsg.ToString()));
         }
 
         public void InfoItemCountOptionalAllSubfields(TaggedField field, uint numOptional)
@@ -305,7 +302,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     }
                 }
             }
-            sf.Results.Add(new Result(eLevel.SUBFIELD, testName,  crossing ? eResult.FAIL : eResult.PASS, failureMsg.ToString()));
+            sf.Results.Add(new Result(eLevel.L1, testName,  crossing ? eResult.Error : eResult.Ok, failureMsg.ToString()));
         }
 
         public void TestNopInfoItemCount(TraditionalField fld, uint nopIdx, uint minNop, bool nopOptional = false)
@@ -341,9 +338,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                         // present, meaning no pairs follow it.
                         var nopIsOptionalAndInfoItemPresentIsMandatory = iiPresent == mandatoryNumber;
                         var resultIfNopIsOptional = nopIsOptionalAndInfoItemPresentIsMandatory
-                            ? eResult.PASS
-                            : eResult.FAIL;
-                        result = new Result(eLevel.FIELD, testName, resultIfNopIsOptional,
+                            ? eResult.Ok
+                            : eResult.Error;
+                        result = new Result(eLevel.L1, testName, resultIfNopIsOptional,
                             string.Format(
                                 "Optional info item NOP is not present, so exactly {0} information item separators must be present ({1} found).",
                                 mandatoryNumber, iiPresent));
@@ -351,7 +348,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     else
                     {
                         //otherwise fail
-                        result = new Result(eLevel.FIELD, testName, eResult.FAIL,
+                        result = new Result(eLevel.L1, testName, eResult.Error,
                             string.Format("Required information item NOP is not present, and the number of required information items could not be deteremined."));
                     }                    
                 }
@@ -362,7 +359,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     if (!nopII.GetValueUint(out numPairs, false))
                     {
 
-                        result = new Result(eLevel.FIELD, testName, eResult.FAIL,
+                        result = new Result(eLevel.L1, testName, eResult.Error,
                             string.Format("NOP Value Present ({0}) Is Not A Positive Integer", nopII.GetValueString(false)));
                     }
                     //Otherwise test whether number present == number expected
@@ -375,14 +372,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                         // per pair. Example: nopIdx 2 and NOP value 4 require exactly 3 + 8 = 11
                         // items present.
                         var testResult = (iiPresent == calcNumPairs && mandatoryNumber + 2 * numPairs == calcNumPairs)
-                            ? eResult.PASS
-                            : eResult.FAIL;
+                            ? eResult.Ok
+                            : eResult.Error;
                         // The minimum in the message is for reporting only; minNop never takes
                         // part in the pass or fail decision here.
                         var testDesc = string.Format(
                             "Does the number of information items present ({0}) Equal {1} + 2 * number of pairs ({2}), with a minimum of {3} information items present?",
                             calcNumPairs, mandatoryNumber, numPairs, nopIdx + 1 + 2 * minNop);                            
-                        result = new Result(eLevel.FIELD, testName, testResult, testDesc);
+                        result = new Result(eLevel.L1, testName, testResult, testDesc);
                     }                    
                 }
 
@@ -437,7 +434,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     {
 
                         sf.Results.Add(
-                            new Result(eLevel.SUBFIELD, testName, eResult.FAIL, SubFieldUtilities.InformationItemIsNullOrEmpty(ii1) ?
+                            new Result(eLevel.L1, testName, eResult.Error, SubFieldUtilities.InformationItemIsNullOrEmpty(ii1) ?
                             "One or more information items is missing data."
                             :string.Format("Value Present ({0}) Is Not A Positive Integer.", ii1.GetValueString(false))));
                         // The first value that is not an unsigned integer adds a FAIL and stops
@@ -449,7 +446,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                     if (!ii2.GetValueUint(out ux2, false))
                     {
                         sf.Results.Add(
-                            new Result(eLevel.SUBFIELD, testName, eResult.FAIL, SubFieldUtilities.InformationItemIsNullOrEmpty(ii2) ?
+                            new Result(eLevel.L1, testName, eResult.Error, SubFieldUtilities.InformationItemIsNullOrEmpty(ii2) ?
                             "One or more information items is missing data."
                             :string.Format("Value Present ({0}) Is Not A Positive Integer.", ii2.GetValueString(false))));
                         break;
@@ -473,13 +470,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
                 //Final test results and messaging
                 var resultMsg = new StringBuilder();
-                var result = eResult.PASS;
+                var result = eResult.Ok;
                 if (ptListDup.Count != 0)
                 {
                     var dupPtCsv = CsvFormat.GetCsvFromList(dupPtListByString);
                     resultMsg.Append(string.Format("Found duplicate {0}, {1}. ",
                         dupPtListByString.Count > 1 ? "vertices" : "vertex", dupPtCsv));
-                    result = eResult.FAIL;
+                    result = eResult.Error;
                 }
                 else
                 {
@@ -495,7 +492,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 // This count is the number of distinct points, even when duplicates were found.
                 resultMsg.Append(string.Format("{0} unique {1} found", ptListByMemory.Count(), ptListByMemory.Count() > 1 ? "vertices" : "vertex"));
                 sf.Results.Add(
-                new Result(eLevel.SUBFIELD, testName, result, resultMsg.ToString()));
+                new Result(eLevel.L1, testName, result, resultMsg.ToString()));
                 #endregion
             }
         }
@@ -512,7 +509,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             if (ByteUtilities.IsNullOrEmpty(data))
             {
                 string failMsg = string.Format("Cannot Test Value (Empty)");
-                return new Result(eLevel.FIELD, testName, eResult.FAIL, failMsg);
+                return new Result(eLevel.L1, testName, eResult.Error, failMsg);
             }
 
             return TraditionalCts.GenericTester.Opaque(testName, message);

@@ -128,7 +128,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 					// components[i - 1] is the component just before, which is not always the
 					// first unassigned one; i is at least 1 here because foundUnassigned is false
 					// on the first pass.
-					return new Result(eLevel.Record, testNamePrefix, eResult.Error, $"{components[i].Name} is assigned but {components[i - 1].Name} was unassigned. All subsequent components must be unassigned per specification.");
+					return new Result(eLevel.L2, testNamePrefix, eResult.Error, $"{components[i].Name} is assigned but {components[i - 1].Name} was unassigned. All subsequent components must be unassigned per specification.");
 				}
 				if (components[i].Unassigned)
 				{
@@ -137,7 +137,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 			}
 
 			// A date with every component assigned, or every component unassigned, also passes.
-			return new Result(eLevel.Record, testNamePrefix, eResult.Pass, "Cascading unknown values rule is satisfied - all components after first unassigned value are also unassigned");
+			return new Result(eLevel.L2, testNamePrefix, eResult.Ok, "Cascading unknown values rule is satisfied - all components after first unassigned value are also unassigned");
 		}
 
 		/// <summary>
@@ -151,7 +151,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 			// Empty or missing data is Critical rather than Error, since no value can be judged.
 			if (ByteUtilities.IsNullOrEmpty(day))
 			{
-				return new Result(eLevel.Minutiae, testNamePrefix, eResult.Critical, "No data provided for day field");
+				return new Result(eLevel.L3, testNamePrefix, eResult.Critical, "No data provided for day field");
 			}
 
 			_ = ByteUtilities.UnsignedValue(day, out uint unsigned);
@@ -164,15 +164,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 				// the length of the given month.
 				if (unsigned >= MinDay && unsigned <= MaxDay)
 				{
-					return new Result(eLevel.Minutiae, testNamePrefix, eResult.Pass, $"Day value {unsigned} is within valid range {MinDay}-{MaxDay}");
+					return new Result(eLevel.L3, testNamePrefix, eResult.Ok, $"Day value {unsigned} is within valid range {MinDay}-{MaxDay}");
 				}
 				else
 				{
-					return new Result(eLevel.Minutiae, testNamePrefix, eResult.Error, $"Day value {unsigned} (0x{unsigned:X2}) is outside valid range {MinDay}-{MaxDay} (0x{MinDay:X2}-0x{MaxDay:X2})");
+					return new Result(eLevel.L3, testNamePrefix, eResult.Error, $"Day value {unsigned} (0x{unsigned:X2}) is outside valid range {MinDay}-{MaxDay} (0x{MinDay:X2}-0x{MaxDay:X2})");
 				}
 			}
 
-			return new Result(eLevel.Minutiae, testNamePrefix, eResult.Warning, $"Day is unassigned (0x{UnassignedByte:X2})");
+			return new Result(eLevel.L3, testNamePrefix, eResult.Warning, $"Day is unassigned (0x{UnassignedByte:X2})");
 		}
 
 		/// <summary>
@@ -222,7 +222,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 		{
 			if (ByteUtilities.IsNullOrEmpty(hour))
 			{
-				return new Result(eLevel.Minutiae, testNamePrefix, eResult.Critical, "No data provided for hour field");
+				return new Result(eLevel.L3, testNamePrefix, eResult.Critical, "No data provided for hour field");
 			}
 
 			_ = ByteUtilities.UnsignedValue(hour, out uint unsigned);
@@ -233,15 +233,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 				// unsigned.
 				if (unsigned <= MaxHour)
 				{
-					return new Result(eLevel.Minutiae, testNamePrefix, eResult.Pass, $"Hour value {unsigned} is within valid range {MinHour}-{MaxHour}");
+					return new Result(eLevel.L3, testNamePrefix, eResult.Ok, $"Hour value {unsigned} is within valid range {MinHour}-{MaxHour}");
 				}
 				else
 				{
-					return new Result(eLevel.Minutiae, testNamePrefix, eResult.Error, $"Hour value {unsigned} (0x{unsigned:X2}) exceeds maximum {MaxHour} (0x{MaxHour:X2}). Valid range is {MinHour}-{MaxHour}");
+					return new Result(eLevel.L3, testNamePrefix, eResult.Error, $"Hour value {unsigned} (0x{unsigned:X2}) exceeds maximum {MaxHour} (0x{MaxHour:X2}). Valid range is {MinHour}-{MaxHour}");
 				}
 			}
 
-			return new Result(eLevel.Minutiae, testNamePrefix, eResult.Warning, $"Hour is unassigned (0x{UnassignedByte:X2})");
+			return new Result(eLevel.L3, testNamePrefix, eResult.Warning, $"Hour is unassigned (0x{UnassignedByte:X2})");
 		}
 
 		/// <summary>
@@ -254,7 +254,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 		{
 			if (ByteUtilities.IsNullOrEmpty(millisecond))
 			{
-				return new Result(eLevel.Minutiae, testNamePrefix, eResult.Critical, "No data provided for millisecond field");
+				return new Result(eLevel.L3, testNamePrefix, eResult.Critical, "No data provided for millisecond field");
 			}
 
 			_ = ByteUtilities.UnsignedValue(millisecond, out uint unsigned);
@@ -265,15 +265,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 			{
 				if (unsigned <= MaxMillisecond)
 				{
-					return new Result(eLevel.Minutiae, testNamePrefix, eResult.Pass, $"Millisecond value {unsigned} is within valid range {MinMillisecond}-{MaxMillisecond}");
+					return new Result(eLevel.L3, testNamePrefix, eResult.Ok, $"Millisecond value {unsigned} is within valid range {MinMillisecond}-{MaxMillisecond}");
 				}
 				else
 				{
-					return new Result(eLevel.Minutiae, testNamePrefix, eResult.Error, $"Millisecond value {unsigned} (0x{unsigned:X4}) exceeds maximum {MaxMillisecond} (0x{MaxMillisecond:X4}). Valid range is {MinMillisecond}-{MaxMillisecond}");
+					return new Result(eLevel.L3, testNamePrefix, eResult.Error, $"Millisecond value {unsigned} (0x{unsigned:X4}) exceeds maximum {MaxMillisecond} (0x{MaxMillisecond:X4}). Valid range is {MinMillisecond}-{MaxMillisecond}");
 				}
 			}
 
-			return new Result(eLevel.Minutiae, testNamePrefix, eResult.Warning, $"Milliseconds are unassigned (0x{UnassignedMillisecond:X4})");
+			return new Result(eLevel.L3, testNamePrefix, eResult.Warning, $"Milliseconds are unassigned (0x{UnassignedMillisecond:X4})");
 		}
 
 		/// <summary>
@@ -286,7 +286,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 		{
 			if (ByteUtilities.IsNullOrEmpty(minute))
 			{
-				return new Result(eLevel.Minutiae, testNamePrefix, eResult.Critical, "No data provided for minute field");
+				return new Result(eLevel.L3, testNamePrefix, eResult.Critical, "No data provided for minute field");
 			}
 
 			_ = ByteUtilities.UnsignedValue(minute, out uint unsigned);
@@ -295,15 +295,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 			{
 				if (unsigned <= MaxMinute)
 				{
-					return new Result(eLevel.Minutiae, testNamePrefix, eResult.Pass, $"Minute value {unsigned} is within valid range {MinMinute}-{MaxMinute}");
+					return new Result(eLevel.L3, testNamePrefix, eResult.Ok, $"Minute value {unsigned} is within valid range {MinMinute}-{MaxMinute}");
 				}
 				else
 				{
-					return new Result(eLevel.Minutiae, testNamePrefix, eResult.Error, $"Minute value {unsigned} (0x{unsigned:X2}) exceeds maximum {MaxMinute} (0x{MaxMinute:X2}). Valid range is {MinMinute}-{MaxMinute}");
+					return new Result(eLevel.L3, testNamePrefix, eResult.Error, $"Minute value {unsigned} (0x{unsigned:X2}) exceeds maximum {MaxMinute} (0x{MaxMinute:X2}). Valid range is {MinMinute}-{MaxMinute}");
 				}
 			}
 
-			return new Result(eLevel.Minutiae, testNamePrefix, eResult.Warning, $"Minute is unassigned (0x{UnassignedByte:X2})");
+			return new Result(eLevel.L3, testNamePrefix, eResult.Warning, $"Minute is unassigned (0x{UnassignedByte:X2})");
 		}
 
 		/// <summary>
@@ -316,7 +316,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 		{
 			if (ByteUtilities.IsNullOrEmpty(month))
 			{
-				return new Result(eLevel.Minutiae, testNamePrefix, eResult.Critical, "No data provided for month field");
+				return new Result(eLevel.L3, testNamePrefix, eResult.Critical, "No data provided for month field");
 			}
 
 			_ = ByteUtilities.UnsignedValue(month, out uint unsigned);
@@ -325,15 +325,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 			{
 				if (unsigned >= MinMonth && unsigned <= MaxMonth)
 				{
-					return new Result(eLevel.Minutiae, testNamePrefix, eResult.Pass, $"Month value {unsigned} is within valid range {MinMonth}-{MaxMonth}");
+					return new Result(eLevel.L3, testNamePrefix, eResult.Ok, $"Month value {unsigned} is within valid range {MinMonth}-{MaxMonth}");
 				}
 				else
 				{
-					return new Result(eLevel.Minutiae, testNamePrefix, eResult.Error, $"Month value {unsigned} (0x{unsigned:X2}) is outside valid range {MinMonth}-{MaxMonth} (0x{MinMonth:X2}-0x{MaxMonth:X2})");
+					return new Result(eLevel.L3, testNamePrefix, eResult.Error, $"Month value {unsigned} (0x{unsigned:X2}) is outside valid range {MinMonth}-{MaxMonth} (0x{MinMonth:X2}-0x{MaxMonth:X2})");
 				}
 			}
 
-			return new Result(eLevel.Minutiae, testNamePrefix, eResult.Warning, $"Month is unassigned (0x{UnassignedByte:X2})");
+			return new Result(eLevel.L3, testNamePrefix, eResult.Warning, $"Month is unassigned (0x{UnassignedByte:X2})");
 		}
 
 		/// <summary>
@@ -346,7 +346,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 		{
 			if (ByteUtilities.IsNullOrEmpty(second))
 			{
-				return new Result(eLevel.Minutiae, testNamePrefix, eResult.Critical, "No data provided for second field");
+				return new Result(eLevel.L3, testNamePrefix, eResult.Critical, "No data provided for second field");
 			}
 
 			_ = ByteUtilities.UnsignedValue(second, out uint unsigned);
@@ -355,15 +355,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 			{
 				if (unsigned <= MaxSecond)
 				{
-					return new Result(eLevel.Minutiae, testNamePrefix, eResult.Pass, $"Second value {unsigned} is within valid range {MinSecond}-{MaxSecond}");
+					return new Result(eLevel.L3, testNamePrefix, eResult.Ok, $"Second value {unsigned} is within valid range {MinSecond}-{MaxSecond}");
 				}
 				else
 				{
-					return new Result(eLevel.Minutiae, testNamePrefix, eResult.Error, $"Second value {unsigned} (0x{unsigned:X2}) exceeds maximum {MaxSecond} (0x{MaxSecond:X2}). Valid range is {MinSecond}-{MaxSecond}");
+					return new Result(eLevel.L3, testNamePrefix, eResult.Error, $"Second value {unsigned} (0x{unsigned:X2}) exceeds maximum {MaxSecond} (0x{MaxSecond:X2}). Valid range is {MinSecond}-{MaxSecond}");
 				}
 			}
 
-			return new Result(eLevel.Minutiae, testNamePrefix, eResult.Warning, $"Second is unassigned (0x{UnassignedByte:X2})");
+			return new Result(eLevel.L3, testNamePrefix, eResult.Warning, $"Second is unassigned (0x{UnassignedByte:X2})");
 		}
 
 		/// <summary>
@@ -376,7 +376,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 		{
 			if (ByteUtilities.IsNullOrEmpty(year))
 			{
-				return new Result(eLevel.Minutiae, testNamePrefix, eResult.Critical, "No data provided for year field");
+				return new Result(eLevel.L3, testNamePrefix, eResult.Critical, "No data provided for year field");
 			}
 
 			_ = ByteUtilities.UnsignedValue(year, out uint unsigned);
@@ -387,16 +387,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common
 			{
 				if (unsigned >= MinYear && unsigned <= MaxYear)
 				{
-					return new Result(eLevel.Minutiae, testNamePrefix, eResult.Pass, $"Year value {unsigned} (0x{unsigned:X4}) is within valid range {MinYear}-{MaxYear}");
+					return new Result(eLevel.L3, testNamePrefix, eResult.Ok, $"Year value {unsigned} (0x{unsigned:X4}) is within valid range {MinYear}-{MaxYear}");
 				}
 				else
 				{
-					return new Result(eLevel.Minutiae, testNamePrefix, eResult.Error,
+					return new Result(eLevel.L3, testNamePrefix, eResult.Error,
 						$"Year value {unsigned} (0x{unsigned:X4}) is outside valid range {MinYear}-{MaxYear} (0x{MinYear:X4}-0x{MaxYear:X4})");
 				}
 			}
 
-			return new Result(eLevel.Minutiae, testNamePrefix, eResult.Warning, $"Year is unassigned (0x{UnassignedYear:X4})");
+			return new Result(eLevel.L3, testNamePrefix, eResult.Warning, $"Year is unassigned (0x{UnassignedYear:X4})");
 		}
 	}
 }

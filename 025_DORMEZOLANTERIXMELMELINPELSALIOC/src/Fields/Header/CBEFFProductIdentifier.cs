@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
             MaxLength = 4u;
 
             // Special Type
-            SpecialType = eSpecial.Undefined;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
 
         private Result Value()
         {
-            return AssertTest.Opaque(eLevel.Shall,
+            return AssertTest.Opaque(eLevel.L1,
                                      "Assertion 4: Values not Present in Standard",
                                      "");
         }

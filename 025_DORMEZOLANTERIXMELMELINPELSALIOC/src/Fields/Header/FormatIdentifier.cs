@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
             MaxLength = 4u;
 
             // Special Type
-            SpecialType = eSpecial.Undefined;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
         {
             byte[] val = { 70, 73, 82, 0 }; // F I R <NULL>
 
-            return AssertTest.Equal(eLevel.Shall, 
+            return AssertTest.Equal(eLevel.L1, 
                                     "Assertion 1: Value is Big Endian",
                                     Data,
                                     val);
@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
         private Result LittleEndian()
         {
             byte[] val = { 0, 82, 73, 70 }; // <NULL> R I F  (backwards)
-            return AssertTest.NotEqual(eLevel.Shall, 
+            return AssertTest.NotEqual(eLevel.L1, 
                                        "Assertion 1.1: Value is not Little Endian",
                                        Data,
                                        val);

@@ -11,7 +11,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
             FieldName = "Image Acquisition Level";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.NONE;
+            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.None;
         }
 
         public ImageAcquisitionLevel(byte[] data, ulong index) : this()
@@ -31,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
         {
             // The label comes from the PIV numbering, like the other header fields.
             string prefix = string.Format("{0}: Value", ANSI_INCITS_381.GetPIVFormattedAssertion(19));
-            return AssertTest.Equal(Library.Enumerations.eLevel.SHALL, prefix, Data, 31u);
+            return AssertTest.Equal(Library.Enumerations.eLevel.L1, prefix, Data, 31u);
         }
 
         public override void GetTemplate()

@@ -14,7 +14,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
             FieldName = "Image Compression Algorithm";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.NONE;
+            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.None;
         }
 
         public ImageCompressionAlgorithm(byte[] data, ulong index) : this()
@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
             // Only 0 and 2 are accepted; any other single-byte code fails at SHALL level.
             uint[] oarrValue = new uint[] { 0, 2 };
 
-            return AssertTest.MemberOf(Library.Enumerations.eLevel.SHALL, prefix, Data, oarrValue);
+            return AssertTest.MemberOf(Library.Enumerations.eLevel.L1, prefix, Data, oarrValue);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
             FieldName = "Number of Fingers/Palms";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.NUMBER;
+            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.NumberOfRepresentations;
         }
 
         public NumberofFingers_Palms(byte[] data, ulong index) : this()
@@ -30,7 +30,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
         private Result Value()
         {
             // At least one finger or palm is required, so a zero count fails.
-            return AssertTest.GreaterThanEqual(Library.Enumerations.eLevel.SHALL, "Assertion 7: Value", Data, 1u);
+            return AssertTest.GreaterThanEqual(Library.Enumerations.eLevel.L1, "Assertion 7: Value", Data, 1u);
         }
 
         public override void GetTemplate()

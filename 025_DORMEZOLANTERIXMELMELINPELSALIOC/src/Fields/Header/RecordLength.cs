@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
             MaxLength = 6u;
 
             // Special Type
-            SpecialType = eSpecial.Tied;
+            SpecialType = eSpecial.RecordLength;
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
         {
             long value;
             ByteUtilities.LongValue(Data, out value);
-            return AssertTest.GreaterThanEqual(eLevel.Shall, "Assertion 3: Value GTE Minimum", value, 51u);
+            return AssertTest.GreaterThanEqual(eLevel.L1, "Assertion 3: Value GTE Minimum", value, 51u);
             
         }
 
@@ -67,7 +67,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
         {
             long value;
             ByteUtilities.LongValue(Data, out value);
-            return AssertTest.LessThanEqual(eLevel.Shall, "Assertion 3.1: Value LTE Maximum", value, 281474976710655);
+            return AssertTest.LessThanEqual(eLevel.L1, "Assertion 3.1: Value LTE Maximum", value, 281474976710655);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
             MaxLength = 1u;
 
             // Special Type
-            SpecialType = eSpecial.Undefined;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
         private Result Value()
         {
             String assertion = String.Format("{0}: Value", ANSI_INCITS_381.GetPIVFormattedAssertion(21));
-            return AssertTest.Equal(eLevel.Shall, assertion, Data, (uint) 2);
+            return AssertTest.Equal(eLevel.L1, assertion, Data, (uint) 2);
         }
 
         public override void GetTemplate()

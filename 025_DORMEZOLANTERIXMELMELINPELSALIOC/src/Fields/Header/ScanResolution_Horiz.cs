@@ -11,7 +11,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
             FieldName = "Scan Resolution (Horiz)";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.NONE;
+            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.None;
         }
 
         public ScanResolution_Horiz(byte[] data, ulong index) : this()
@@ -32,7 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
             // The assertion label comes from the PIV numbering rather than a fixed "Assertion N"
             // string.
             string prefix = string.Format("{0}: Value", ANSI_INCITS_381.GetPIVFormattedAssertion(22));
-            return AssertTest.Equal(Library.Enumerations.eLevel.SHALL, prefix, Data, 197u);
+            return AssertTest.Equal(Library.Enumerations.eLevel.L1, prefix, Data, 197u);
         }
 
         public override void GetTemplate()

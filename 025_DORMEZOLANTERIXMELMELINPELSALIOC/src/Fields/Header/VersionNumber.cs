@@ -11,7 +11,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
             FieldName = "Version Number";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.NONE;
+            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.None;
         }
 
         public VersionNumber(byte[] data, ulong index) : this()
@@ -33,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
             // The expected bytes are in stored order, so a match means the field was written most
             // significant byte first.
             byte[] oarrBytes = new byte[] { 0x30, 0x31, 0x30, 0x00 };
-            return AssertTest.Equal(Library.Enumerations.eLevel.SHALL, "Assertion 2: Value is Big Endian", Data, oarrBytes);
+            return AssertTest.Equal(Library.Enumerations.eLevel.L1, "Assertion 2: Value is Big Endian", Data, oarrBytes);
         }
 
         private Result LittleEndian()
@@ -41,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Hea
             // The same bytes rotated by one position are checked separately so a reversed layout
             // gets its own failure.
             byte[] oarrBytes = new byte[] { 0x00, 0x30, 0x31, 0x30 };
-            return AssertTest.NotEqual(Library.Enumerations.eLevel.SHALL, "Assertion 2.1: Value is not Little Endian", Data, oarrBytes);
+            return AssertTest.NotEqual(Library.Enumerations.eLevel.L1, "Assertion 2.1: Value is not Little Endian", Data, oarrBytes);
         }
 
         public override void GetTemplate()

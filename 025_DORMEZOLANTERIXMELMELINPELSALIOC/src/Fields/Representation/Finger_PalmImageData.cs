@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Rep
             MaxLength = 4294967281u;
 
             // Special Type
-            SpecialType = eSpecial.Uncertain;
+            SpecialType = eSpecial.Image;
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Rep
 
         private Result Value()
         {
-            return AssertTest.Opaque(eLevel.Shall,
+            return AssertTest.Opaque(eLevel.L1,
                                      "Assertion 30: Value",
                                      "");
         }

@@ -11,7 +11,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Rep
             FieldName = "Finger/Palm Image Quality";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.NONE;
+            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.None;
         }
 
         public Finger_PalmImageQuality(byte[] data, ulong index) : this()
@@ -33,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Rep
             // Only these six codes pass; 20 is the lowest and is used as the template default.
             uint[] oarrValue = new uint[] { 20, 40, 60, 80, 100, 254 };
 
-            return AssertTest.MemberOf(Library.Enumerations.eLevel.SHALL, prefix, Data, oarrValue);
+            return AssertTest.MemberOf(Library.Enumerations.eLevel.L1, prefix, Data, oarrValue);
         }
 
         public override void GetTemplate()

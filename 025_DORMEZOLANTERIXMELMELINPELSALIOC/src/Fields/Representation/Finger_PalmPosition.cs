@@ -12,7 +12,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Rep
             FieldName = "Finger/Palm Position";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.NONE;
+            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.None;
         }
 
         public Finger_PalmPosition(byte[] data, ulong index) : this()
@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Rep
             lstRanges.Add(new ValueRange(20, 36));
 
             // Unlike the other fields this checks NumericValue rather than the raw Data bytes.
-            return AssertTest.MemberOfMultipleRanges(Library.Enumerations.eLevel.SHALL, "Assertion 22: Value", NumericValue, lstRanges);
+            return AssertTest.MemberOfMultipleRanges(Library.Enumerations.eLevel.L1, "Assertion 22: Value", NumericValue, lstRanges);
         }
     }
 }

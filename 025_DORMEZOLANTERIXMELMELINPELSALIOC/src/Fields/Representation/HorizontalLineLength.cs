@@ -11,7 +11,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Rep
             FieldName = "Horizontal Line Length";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.NON_ZERO_POSITIVE;
+            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.ImageWidth;
         }
 
         public HorizontalLineLength(byte[] data, ulong index) : this()
@@ -32,7 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Rep
         private Result Value()
         {
             // The bound of 0 is inclusive, so a zero length still passes this assertion.
-            return AssertTest.GreaterThanEqual(Library.Enumerations.eLevel.SHALL, "Assertion 27: Value", Data, 0u);
+            return AssertTest.GreaterThanEqual(Library.Enumerations.eLevel.L1, "Assertion 27: Value", Data, 0u);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Rep
             MaxLength = 1u;
 
             // Special Type
-            SpecialType = eSpecial.Undefined;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Rep
         private Result Value()
         {
             String assertion = String.Format("{0}: Value", ANSI_INCITS_381.GetPIVFormattedAssertion(34));
-            return AssertTest.MemberOf(eLevel.Shall, assertion, Data, new uint[] { 0, 2 });
+            return AssertTest.MemberOf(eLevel.L1, assertion, Data, new uint[] { 0, 2 });
         }
     }
 }

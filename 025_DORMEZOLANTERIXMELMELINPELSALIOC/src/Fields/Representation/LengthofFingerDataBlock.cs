@@ -11,7 +11,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Rep
             FieldName = "Length of Finger Data Block";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.LENGTH;
+            SpecialType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations.eSpecial.RepresentationLength;
         }
 
         public LengthofFingerDataBlock(byte[] data, ulong index) : this()
@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Rep
             // The upper bound leaves 15 below uint.MaxValue, so the block length plus 15 still
             // fits in 32 bits.
             uint iMax = uint.MaxValue - 15;
-            return AssertTest.InclusiveRange(Library.Enumerations.eLevel.SHALL, "Assertion 21: Value", Data, iMin, iMax);
+            return AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, "Assertion 21: Value", Data, iMin, iMax);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Rep
             MaxLength = 1u;
 
             // Special Type
-            SpecialType = eSpecial.Undefined;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004.Fields.Rep
 
         private Result Value()
         {
-            return AssertTest.GreaterThanEqual(eLevel.Shall,
+            return AssertTest.GreaterThanEqual(eLevel.L1,
                                     "Assertion 24: Value",
                                     Data,
                                     1u);

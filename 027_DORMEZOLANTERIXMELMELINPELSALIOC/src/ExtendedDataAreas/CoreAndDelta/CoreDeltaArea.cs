@@ -58,7 +58,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             expected = coreResBytelist.Aggregate(expected, (current, fld) => current + fld.Length);
             expected = coreAngleList.Aggregate(expected, (current, fld) => current + fld.Length);
 
-            coreField.Results.Add(AssertTest.Equal(eLevel.Assert_402_BP, assertion, actual, expected));
+            coreField.Results.Add(AssertTest.Equal(eLevel.L2, assertion, actual, expected));
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             expected = deltaAngle2List.Aggregate(expected, (current, fld) => current + fld.Length);
             expected = deltaAngle3List.Aggregate(expected, (current, fld) => current + fld.Length);
 
-            deltaField.Results.Add(AssertTest.Equal(eLevel.Assert_402_BP, assertion, actual, expected));
+            deltaField.Results.Add(AssertTest.Equal(eLevel.L2, assertion, actual, expected));
         }
 
         /// <summary>

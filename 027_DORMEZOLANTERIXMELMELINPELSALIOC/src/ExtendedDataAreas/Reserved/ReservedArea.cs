@@ -56,7 +56,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
 
         private static Result Reserved()
         {
-            return new Result(eLevel.Assert_402, "Reserved Value Extended Data Area Found", eResult.Failure, "Extended Data Area using a Reserved value is not allowed.");
+            return new Result(eLevel.L2, "Reserved Value Extended Data Area Found", eResult.Error, "Extended Data Area using a Reserved value is not allowed.");
         }
         #endregion
     }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
             FieldName = "Capture Equipment Certification / Capture Device Type ID";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.RESERVED_P_FIELD_ID_NUMBER;
+            SpecialType = eSpecial.None;
         }
 
         public Capture_EquipmentCert_DeviceTypeID(byte[] data, ulong index)
@@ -60,7 +60,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
         {
             string assert = ISO_IEC_19794_2.GetFormattedAssertion("4 and 5") + " - No Value To Test";
             // Neither subfield has a restricted range, so both assertions are reported as opaque.
-            return (AssertTest.Opaque(eLevel.ERROR, assert));
+            return (AssertTest.Opaque(eLevel.L1, assert));
         }
     }
 }

@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
             FieldName = "Format Identifier";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.RESERVED_P_FIELD_ID_NUMBER;
+            SpecialType = eSpecial.None;
         }
 
         public FormatIdentifier(byte[] data, ulong index)
@@ -59,14 +59,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
             // Same bytes as the expected value in reverse order, so a match shows the writer used
             // the wrong byte order.
             byte[] compare = new byte[] { 0x00, 0x52, 0x4D, 0x46 };
-            return AssertTest.NotEqual(eLevel.ERROR, assert, Data, compare, true);
+            return AssertTest.NotEqual(eLevel.L1, assert, Data, compare, true);
         }
 
         private Result Value()
         {
             string assert = ISO_IEC_19794_2.GetFormattedAssertion("1.1") + " - Value is Big Endian";
             byte[] compare = new byte[] { 0x46, 0x4D, 0x52, 0x00 };
-            return (AssertTest.Equal(eLevel.ERROR, assert, Data, compare, true));
+            return (AssertTest.Equal(eLevel.L1, assert, Data, compare, true));
         }
     }
 }

@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
             FieldName = "Image Size in Y";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.RESERVED_P_FIELD_ID_NUMBER;
+            SpecialType = eSpecial.ImageHeight;
         }
 
         public ImageSize_Y(byte[] data, ulong index)
@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
         {
             string assert = ISO_IEC_19794_2.GetFormattedAssertion("7") + " - No Value To Test";
             // Any height is accepted, so the result is opaque rather than a pass or fail.
-            return (AssertTest.Opaque(eLevel.ERROR, assert));
+            return (AssertTest.Opaque(eLevel.L1, assert));
         }
     }
 }

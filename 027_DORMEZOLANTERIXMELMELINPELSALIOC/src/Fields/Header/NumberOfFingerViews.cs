@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
             FieldName = "Number of Finger Views";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.RESERVED_P_U_NUMBER;
+            SpecialType = eSpecial.NumberOfRepresentations;
         }
 
         public NumberOfFingerViews(byte[] data, ulong index)
@@ -56,7 +56,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
         {
             string assert = ISO_IEC_19794_2.GetFormattedAssertion("10") + " - Value Within Range";
             // Values from 0 to 176 pass; 177 to 255 fail.
-            return (AssertTest.InclusiveRange(eLevel.ERROR, assert, Data, (UInt32)0, (UInt32)176, true));
+            return (AssertTest.InclusiveRange(eLevel.L1, assert, Data, (UInt32)0, (UInt32)176, true));
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
             FieldName = "Record Length";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.RESERVED_P_NUMBER;
+            SpecialType = eSpecial.RecordLength;
         }
 
         public RecordLength(byte[] data, ulong index)
@@ -46,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
             string assert = ISO_IEC_19794_2.GetFormattedAssertion("3") + " - Value within Range";
             // 24 is the minimum accepted length and any larger 32-bit value passes, so a record
             // with a length of 23 fails.
-            return AssertTest.InclusiveRange(eLevel.ERROR, assert, Data, (UInt32)24, UInt32.MaxValue, true);
+            return AssertTest.InclusiveRange(eLevel.L1, assert, Data, (UInt32)24, UInt32.MaxValue, true);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
             FieldName = "Reserved";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.RESERVED_P_FIELD_ID_NUMBER;
+            SpecialType = eSpecial.None;
         }
 
         public Reserved(byte[] data, ulong index)
@@ -46,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
         {
             string assert = ISO_IEC_19794_2.GetFormattedAssertion("11") + " - Reserved is 0";
             // Any nonzero byte fails.
-            return (AssertTest.Equal(eLevel.ERROR, assert, Data, (UInt32)0));
+            return (AssertTest.Equal(eLevel.L1, assert, Data, (UInt32)0));
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
             FieldName = "Version Number";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.RESERVED_P_FIELD_ID_NUMBER;
+            SpecialType = eSpecial.None;
         }
 
         public VersionNumber(byte[] data, ulong index)
@@ -59,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
             // Reverse of the expected bytes, so a match means the value was written in the wrong
             // byte order.
             byte[] compare = new byte[] { 0x00, 0x30, 0x32, 0x20 };
-            return AssertTest.NotEqual(eLevel.ERROR, assert, Data, compare, true);
+            return AssertTest.NotEqual(eLevel.L1, assert, Data, compare, true);
         }
 
         private Result Value()
@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
             // Must stay identical to the AutoFix bytes or a repaired record would fail its own
             // check.
             byte[] compare = new byte[] { 0x20, 0x32, 0x30, 0x00 };
-            return (AssertTest.Equal(eLevel.ERROR, assert, Data, compare, true));
+            return (AssertTest.Equal(eLevel.L1, assert, Data, compare, true));
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
             FieldName = "Y (vertical) Resolution";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.RESERVED_P_FIELD_ID_NUMBER;
+            SpecialType = eSpecial.None;
         }
 
         public Y_Resolution(byte[] data, ulong index)
@@ -60,11 +60,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
             if (NumericValue != 98)
             {
                 // Anything else below 99 is an error.
-                return AssertTest.GreaterThanEqual(eLevel.ERROR, assert, Data, (UInt32)99);
+                return AssertTest.GreaterThanEqual(eLevel.L1, assert, Data, (UInt32)99);
             }
             else
             {
-                return new Result(eLevel.ERROR, assert, eResult.WARNING, (string)($"Value ({NumericValue}) is below minimum threshold of 98.45 pixels per centimeter."));
+                return new Result(eLevel.L1, assert, eResult.Warning, (string)($"Value ({NumericValue}) is below minimum threshold of 98.45 pixels per centimeter."));
             }
         }
     }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             FieldName = "Extended Data Block Length";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.RESERVED_P_FIELD_ID_NUMBER;
+            SpecialType = eSpecial.ExtendedDataAreaLength;
         }
 
         public ExtendedDataBlockLength(byte[] data, ulong index)
@@ -48,13 +48,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             if (NumericValue != 0)
             {
                 // A nonzero length must be at least 4 bytes; for example, 3 fails this check.
-                return (AssertTest.GreaterThanEqual(eLevel.ERROR, assert, Data, (UInt32)4));
+                return (AssertTest.GreaterThanEqual(eLevel.L1, assert, Data, (UInt32)4));
             }
             else
             {
                 // Reported as undefined rather than as a failure because an absent block is
                 // allowed.
-                return (new Result(eLevel.ERROR, assert, eResult.UNDEFINED, "No Extended Data Block Specified"));
+                return (new Result(eLevel.L1, assert, eResult.Message, "No Extended Data Block Specified"));
             }
         }
     }

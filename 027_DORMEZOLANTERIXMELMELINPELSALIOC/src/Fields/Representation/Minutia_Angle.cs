@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             FieldName = "Minutia Angle";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.RESERVED_P_FIELD_ID_NUMBER;
+            SpecialType = eSpecial.None;
         }
 
         public Minutia_Angle(byte[] data, ulong index)
@@ -51,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             string assert = ISO_IEC_19794_2.GetFormattedAssertion("22") + " - All Values Allowed";
             // Every byte value is a legal angle, so the assertion is reported as opaque instead of
             // being range-tested.
-            return (AssertTest.Opaque(eLevel.ERROR, assert));
+            return (AssertTest.Opaque(eLevel.L1, assert));
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             FieldName = "Minutia Quality";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.RESERVED_P_FIELD_ID_NUMBER;
+            SpecialType = eSpecial.None;
         }
 
         public Minutia_Quality(byte[] data, ulong index)
@@ -44,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
         {
             string assert = ISO_IEC_19794_2.GetFormattedAssertion("23") + " - Value Within Range";
             // A byte can hold up to 255, so values 101 to 255 fail this check.
-            return (AssertTest.InclusiveRange(eLevel.ERROR, assert, Data, (UInt32)0, (UInt32)100));
+            return (AssertTest.InclusiveRange(eLevel.L1, assert, Data, (UInt32)0, (UInt32)100));
         }
     }
 }

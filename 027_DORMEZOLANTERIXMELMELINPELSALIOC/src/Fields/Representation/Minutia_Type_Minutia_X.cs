@@ -22,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             // bits are the minutia type and whose low fourteen bits are X.
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.Numeric;
+            SpecialType = eSpecial.None;
         }
         /// <summary>
         /// Constructs an Minutia_Type_Minutia_X object.
@@ -72,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             String assertion = String.Format("{0} - {1}", ISO_IEC_19794_2.GetFormattedAssertion("17"), "Minutia Type Value Within Range");
             // Two bits give 0 to 3, so a type of 3 is the only value this check can reject. For
             // example, 0xC005 gives type 3 and fails.
-            return AssertTest.InclusiveRange(eLevel.INFO, assertion, MinutiaType, 0u, 2u);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, MinutiaType, 0u, 2u);
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
         {
             String assertion = String.Format("{0} - {1}", ISO_IEC_19794_2.GetFormattedAssertion("18"), "Minutia X Value Within Range");
             // For example, 0x8123 splits into type 2 and X 0x0123, which is 291.
-            return AssertTest.InclusiveRange(eLevel.INFO, assertion, MinutiaX, 0u, 0x3FFFu);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, MinutiaX, 0u, 0x3FFFu);
         }
     }
 }

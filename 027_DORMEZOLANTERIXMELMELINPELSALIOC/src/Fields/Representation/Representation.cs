@@ -23,7 +23,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             FieldName = "Finger Position";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.RANGE;
+            SpecialType = eSpecial.None;
         }
 
         /// <inheritdoc />
@@ -100,7 +100,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             var assertion = ISO_IEC_19794_2.GetFormattedAssertion("12") + " - Value Within Range";
             // The values 0 to 10 match the labels in DataValueContext. Anything above 10 fails and
             // has no label.
-            return AssertTest.InclusiveRange(eLevel.LEVEL_1, assertion, Data, 0x0u, 0x0Au);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0x0u, 0x0Au);
         }
     }
 
@@ -119,7 +119,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             MaxLength = 1;
             // The byte holds two 4-bit parts. For example, 0x23 gives view number 2 (the high
             // nibble) and impression type 3 (the low nibble).
-            SpecialType = eSpecial.RANGE; // Mixed, not entirely range
+            SpecialType = eSpecial.None; // Mixed, not entirely range
         }
 
         /// <inheritdoc />
@@ -180,7 +180,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             var assertion = ISO_IEC_19794_2.GetFormattedAssertion("14") +
                             " - Impression Type is Allowable Value";
             // Impression types 4 to 7 are not in the allowed list and fail at level 1.
-            return AssertTest.MemberOf(eLevel.LEVEL_1, assertion, ImpressionType,
+            return AssertTest.MemberOf(eLevel.L1, assertion, ImpressionType,
                 new uint[] { 0x0, 0x1, 0x2, 0x3, 0x8 });
         }
 
@@ -193,7 +193,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             var assertion = ISO_IEC_19794_2.GetFormattedAssertion("13") +
                             " - L1 Portion: View Number Within Range";
             // A 4-bit value can only be 0 to 15.
-            return AssertTest.InclusiveRange(eLevel.LEVEL_1, assertion, ViewNumber, 0x0u, 0xFu);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, ViewNumber, 0x0u, 0xFu);
         }
     }
 
@@ -210,7 +210,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             FieldName = "Finger Quality";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.RANGE;
+            SpecialType = eSpecial.None;
         }
 
         /// <inheritdoc />
@@ -235,7 +235,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
         private Result Value()
         {
             var assertion = ISO_IEC_19794_2.GetFormattedAssertion("15") + " - Value Within Range";
-            return AssertTest.InclusiveRange(eLevel.LEVEL_1, assertion, Data, 0u, 100u);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0u, 100u);
         }
     }
 
@@ -252,7 +252,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             FieldName = "Number of Minutiae";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.RANGE;
+            SpecialType = eSpecial.None;
         }
 
         /// <inheritdoc />
@@ -260,6 +260,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
 
         /// <inheritdoc />
         public override string DataValueContext => $"Number of Minutiae Present: {NumericValue}.";
+
+        /// <summary>
+        ///     The template holds one minutia (see SetupAvailableFields), so the count says 1.
+        /// </summary>
+        public override void GetTemplate() => Data = [1];
 
         /// <inheritdoc />
         public override void Test()
@@ -278,7 +283,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
         {
             var assertion = ISO_IEC_19794_2.GetFormattedAssertion("16") + " - Value Within Range";
             // The lower bound is 1, so a record with zero minutiae fails this check.
-            return AssertTest.InclusiveRange(eLevel.LEVEL_1, assertion, Data, 0x1u, 0xFFu,
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0x1u, 0xFFu,
                 true);
         }
     }
@@ -298,7 +303,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             // 0x4123 gives type 1 and X 0x0123, which is 291.
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.RANGE; // Mixed, not entirely range.
+            SpecialType = eSpecial.None; // Mixed, not entirely range.
         }
 
         /// <inheritdoc />
@@ -351,7 +356,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             var assertion = ISO_IEC_19794_2.GetFormattedAssertion("17") +
                             " - Minutia Type Value Within Range";
             // Only types 0 to 2 are allowed, so an encoded type of 3 fails.
-            return AssertTest.InclusiveRange(eLevel.LEVEL_1, assertion, MinutiaType, 0x00u, 0x002u);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, MinutiaType, 0x00u, 0x002u);
         }
 
         /// <summary>
@@ -363,7 +368,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             var assertion = ISO_IEC_19794_2.GetFormattedAssertion("18") +
                             " - Minutia X Value Within Range";
             // The upper bound 0x3FFF is the largest value the 14-bit X part can hold.
-            return AssertTest.InclusiveRange(eLevel.LEVEL_1, assertion, MinutiaX, 0x00u, 0x3FFFu);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, MinutiaX, 0x00u, 0x3FFFu);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             FieldName = "Reserved / Minutia Y";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.RESERVED_P_FIELD_ID_NUMBER;
+            SpecialType = eSpecial.None;
         }
 
         public Reserved_Minutia_Y(byte[] data, ulong index)
@@ -63,13 +63,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Rep
             string assert = ISO_IEC_19794_2.GetFormattedAssertion("20") + " - Minutia Y Value Within Range";
             // A 14-bit value can never exceed 16383, so this check records the range rather than
             // catching overflow.
-            return (AssertTest.InclusiveRange(eLevel.ERROR, assert, MinutiaY, (UInt32)0, (UInt32)16383));
+            return (AssertTest.InclusiveRange(eLevel.L1, assert, MinutiaY, (UInt32)0, (UInt32)16383));
         }
 
         private Result ReservedValue()
         {
             string assert = ISO_IEC_19794_2.GetFormattedAssertion("19") + " - Reserved Value is 0";
-            return (AssertTest.Equal(eLevel.ERROR, assert, Reserved, (UInt32)0));
+            return (AssertTest.Equal(eLevel.L1, assert, Reserved, (UInt32)0));
         }
     }
 }

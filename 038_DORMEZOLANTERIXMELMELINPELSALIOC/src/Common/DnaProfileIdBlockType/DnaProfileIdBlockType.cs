@@ -5,6 +5,8 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Common.DnaProfileIdBlockType.Elems;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Common;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.ISO3166Alpha2Type;
+using FederalStateCode = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Common.PartyType.Elems.FederalStateCode;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Common.DnaProfileIdBlockType
 {
@@ -119,9 +121,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 				organization == null)
 			{
 				base.Results.Add(new Result(
-					Enumerations.eLevel.SHALL,
+					Library.Enumerations.eLevel.L2,
 					$"Quality Check Plan R-106 - In DnaProfileIdBlock field, at least one of the three fields shall have value: CountryCode, FederalStateCode, OrganizationCode",
-					Enumerations.eResult.FAIL,
+					Library.Enumerations.eResult.Error,
 					$"CountryCode, FederalStateCode, and OrganizationCode were not found."));
 
 					return;
@@ -150,9 +152,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 			if(!hasValue)
 			{
 				base.Results.Add(new Result(
-					Enumerations.eLevel.SHALL,
+					Library.Enumerations.eLevel.L2,
 					$"Quality Check Plan R-106 - In DnaProfileIdBlock field, at least one of the three fields shall have value: CountryCode, FederalStateCode, OrganizationCode",
-					Enumerations.eResult.FAIL,
+					Library.Enumerations.eResult.Error,
 					$"At least one of the Fields: CountryCode, FederalStateCode, or OrganizationCode was present, but did not contain data."));
 
 					return;
@@ -161,9 +163,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 			
 			
 			base.Results.Add(new Result(
-				Enumerations.eLevel.SHALL,
+				Library.Enumerations.eLevel.L2,
 				$"Quality Check Plan R-106 - In DnaProfileIdBlock field, at least one of the three fields shall have value: CountryCode, FederalStateCode, OrganizationCode",
-				Enumerations.eResult.PASS,
+				Library.Enumerations.eResult.Ok,
 				$""));
 
 				return;
@@ -180,7 +182,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
     /// Country code validation comes from ISO3166Alpha2Type; this class only supplies the element
     /// name and namespace.
     /// </summary>
-    public class CountryCode : ISO3166Alpha2Type.ISO3166Alpha2Type
+    public class CountryCode : ISO3166Alpha2Type
     {
 	     #region XML Information
 
@@ -263,9 +265,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 			if(string.IsNullOrEmpty(this.Value))
 			{
 				this.Results.Add(new Result(
-					Enumerations.eLevel.SHOULD,
+					Library.Enumerations.eLevel.L1,
 					$"Quality Test Plan R-102 - DnaProfileId cannot be null or zero-length string",
-					Enumerations.eResult.FAIL,
+					Library.Enumerations.eResult.Error,
 					$""));
 
 					return;
@@ -273,9 +275,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 			
 			
 			this.Results.Add(new Result(
-				Enumerations.eLevel.SHOULD,
+				Library.Enumerations.eLevel.L1,
 				$"Quality Test Plan R-102 - DnaProfileId cannot be null or zero-length string",
-				Enumerations.eResult.PASS,
+				Library.Enumerations.eResult.Ok,
 				$""));
 
 				return;

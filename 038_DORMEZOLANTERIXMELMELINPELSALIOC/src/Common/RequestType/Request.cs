@@ -76,18 +76,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             {
                 Description desc = base.GetElementByType<Description>();
                 if (desc == null)
-                    base.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-018 - If RequestCategory is \"Other\", then Description must exist, cannot be null or zero-length string, and must contain text since details shall be included in the Description field.",
-                        eResult.FAIL, "Description Field not present."));
+                    base.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-018 - If RequestCategory is \"Other\", then Description must exist, cannot be null or zero-length string, and must contain text since details shall be included in the Description field.",
+                        eResult.Error, "Description Field not present."));
                 else if (string.IsNullOrEmpty(desc.Value))
-                    base.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-018 - If RequestCategory is \"Other\", then Description must exist, cannot be null or zero-length string, and must contain text since details shall be included in the Description field.",
-                        eResult.FAIL, "Description Field is present; no data found within field."));
+                    base.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-018 - If RequestCategory is \"Other\", then Description must exist, cannot be null or zero-length string, and must contain text since details shall be included in the Description field.",
+                        eResult.Error, "Description Field is present; no data found within field."));
                 else if (desc.Value.IndexOf("RequestCategory", System.StringComparison.OrdinalIgnoreCase) < 0 &&
                          desc.Value.IndexOf("Request Category", System.StringComparison.OrdinalIgnoreCase) < 0)
-                    base.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-018 - If RequestCategory is \"Other\", then Description must exist, cannot be null or zero-length string, and must contain text since details shall be included in the Description field.",
-                        eResult.WARNING, "Description Field is present; \"RequestCategory\" was not found within it."));
+                    base.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-018 - If RequestCategory is \"Other\", then Description must exist, cannot be null or zero-length string, and must contain text since details shall be included in the Description field.",
+                        eResult.Warning, "Description Field is present; \"RequestCategory\" was not found within it."));
                 else
-                    base.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-018 - If RequestCategory is \"Other\", then Description must exist, cannot be null or zero-length string, and must contain text since details shall be included in the Description field.",
-                        eResult.PASS, ""));
+                    base.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-018 - If RequestCategory is \"Other\", then Description must exist, cannot be null or zero-length string, and must contain text since details shall be included in the Description field.",
+                        eResult.Ok, ""));
             }
         }
 

@@ -78,10 +78,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 var description = GetElementByType<Elems.Description>();
                 if (description == null)
                 {
-                    Results.Add(new Result(eLevel.ELEMENT, "Quality Check Plan R-022 - If ResponseCategory is \"Other\", "
+                    Results.Add(new Result(eLevel.L1, "Quality Check Plan R-022 - If ResponseCategory is \"Other\", "
                                                            + "then Description must exist, cannot be null or zero-length "
                                                            + "string, and must contain text since details shall be included "
-                                                           + "in the Description field.", eResult.FAIL, "Description Field not present."));
+                                                           + "in the Description field.", eResult.Error, "Description Field not present."));
                     return;
                 }
 
@@ -89,10 +89,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 // rather than failing.
                 if (string.IsNullOrEmpty(description.Value))
                 {
-                    Results.Add(new Result(eLevel.ELEMENT, "Quality Check Plan R-022 - If ResponseCategory is \"Other\", "
+                    Results.Add(new Result(eLevel.L1, "Quality Check Plan R-022 - If ResponseCategory is \"Other\", "
                                                            + "then Description must exist, cannot be null or zero-length "
                                                            + "string, and must contain text since details shall be included "
-                                                           + "in the Description field.", eResult.FAIL, "Description Field is present; no data found within field."));
+                                                           + "in the Description field.", eResult.Error, "Description Field is present; no data found within field."));
                     return;
                 }
 
@@ -101,17 +101,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 if (description.Value.IndexOf("ResponseCategory", StringComparison.OrdinalIgnoreCase) < 0
                     && description.Value.IndexOf("Response Category", StringComparison.OrdinalIgnoreCase) < 0)
                 {
-                    Results.Add(new Result(eLevel.ELEMENT, "Quality Check Plan R-022 - If ResponseCategory is \"Other\", "
+                    Results.Add(new Result(eLevel.L1, "Quality Check Plan R-022 - If ResponseCategory is \"Other\", "
                                                            + "then Description must exist, cannot be null or zero-length "
                                                            + "string, and must contain text since details shall be included "
-                                                           + "in the Description field.", eResult.WARNING, "Description Field is present; \"ResponseCategory\" was not found within it."));
+                                                           + "in the Description field.", eResult.Warning, "Description Field is present; \"ResponseCategory\" was not found within it."));
                     return;
                 }
 
-                Results.Add(new Result(eLevel.ELEMENT, "Quality Check Plan R-022 - If ResponseCategory is \"Other\", "
+                Results.Add(new Result(eLevel.L1, "Quality Check Plan R-022 - If ResponseCategory is \"Other\", "
                                                        + "then Description must exist, cannot be null or zero-length "
                                                        + "string, and must contain text since details shall be included "
-                                                       + "in the Description field.", eResult.PASS, ""));
+                                                       + "in the Description field.", eResult.Ok, ""));
             }
         }
 
@@ -128,15 +128,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 // own element.
                 if (GetElementByType<Elems.RespondingToProfileId>() == null)
                 {
-                    Results.Add(new Result(eLevel.ELEMENT, "Quality Check Plan R-023 - If ResponseCategory is "
+                    Results.Add(new Result(eLevel.L1, "Quality Check Plan R-023 - If ResponseCategory is "
                                                            + "\"MatchCandidate\", the Response field shall contain a "
-                                                           + "RespondingToProfileId field.", eResult.FAIL, "RespondingToProfileId Field not present."));
+                                                           + "RespondingToProfileId field.", eResult.Error, "RespondingToProfileId Field not present."));
                     return;
                 }
 
-                Results.Add(new Result(eLevel.ELEMENT, "Quality Check Plan R-023 - If ResponseCategory is "
+                Results.Add(new Result(eLevel.L1, "Quality Check Plan R-023 - If ResponseCategory is "
                                                        + "\"MatchCandidate\", the Response field shall contain a "
-                                                       + "RespondingToProfileId field.", eResult.PASS, ""));
+                                                       + "RespondingToProfileId field.", eResult.Ok, ""));
             }
         }
 
@@ -165,21 +165,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 // evaluated in the results.
                 if (GetElementByType<Elems.MatchQuality>() == null)
                 {
-                    Results.Add(new Result(eLevel.ELEMENT, "Quality Check Plan R-113 - MatchQuality is an invalid "
+                    Results.Add(new Result(eLevel.L1, "Quality Check Plan R-113 - MatchQuality is an invalid "
                                                            + "field if ResponseCategory is \"UnableToProcess\", "
                                                            + "\"DataAdded\", \"DataEdited\", \"DataRemoved\", "
                                                            + "\"DataVerifiedNotExist\", \"NonMatch\", \"NoHit\", "
-                                                           + "\"KinshipNegated\".", eResult.PASS, "MatchQuality field was not present."));
+                                                           + "\"KinshipNegated\".", eResult.Ok, "MatchQuality field was not present."));
                     return;
                 }
 
                 // The failure message includes the actual category so the report shows which value
                 // triggered it.
-                Results.Add(new Result(eLevel.ELEMENT, "Quality Check Plan R-113 - MatchQuality is an invalid "
+                Results.Add(new Result(eLevel.L1, "Quality Check Plan R-113 - MatchQuality is an invalid "
                                                        + "field if ResponseCategory is \"UnableToProcess\", "
                                                        + "\"DataAdded\", \"DataEdited\", \"DataRemoved\", "
                                                        + "\"DataVerifiedNotExist\", \"NonMatch\", \"NoHit\", "
-                                                       + "\"KinshipNegated\".", eResult.FAIL, "ResponseCategory was \"" 
+                                                       + "\"KinshipNegated\".", eResult.Error, "ResponseCategory was \"" 
                                                                                               + responseCategory.Value 
                                                                                               + "\"; and a MatchQuality field was present."));
             }
@@ -336,7 +336,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 
             // Compared against XElement.Value, so surrounding whitespace in the element makes the
             // value fail.
-            return AssertTest.MemberOf(eLevel.CLASS, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, values);
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, values);
         }
 
         public static Xml_Information Info = new Xml_Information(nameof(MatchQuality), Xml_Namespace.DNADataRecord_ed3);
@@ -398,7 +398,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 
             // An unknown category fails here, but Response still runs its rules against it; none
             // match, so no cross-field result is added.
-            return AssertTest.MemberOf(eLevel.CLASS, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, values);
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, values);
         }
 
         public static Xml_Information Info = new Xml_Information(nameof(ResponseCategory), Xml_Namespace.DNADataRecord_ed3);

@@ -45,11 +45,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // fail the UTC-form check.
             if (!DateTimeUtils.IsValidDateTimeNoFormat(Value))
             {
-                Results.Add(new Result(eLevel.WARN, "Is DateAndTimeOfDataSubmitting a Valid DateTime?", eResult.FAIL));
+                Results.Add(new Result(eLevel.L1, "Is DateAndTimeOfDataSubmitting a Valid DateTime?", eResult.Error));
             }
             else
             {
-                Results.Add(new Result(eLevel.WARN, "Is DateAndTimeOfDataSubmitting a Valid DateTime?", eResult.PASS));
+                Results.Add(new Result(eLevel.L1, "Is DateAndTimeOfDataSubmitting a Valid DateTime?", eResult.Ok));
             }
         }
 
@@ -60,11 +60,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             if (!DateTimeUtils.IsUTCRegexCheck(Value))
             {
                 // Only the failing case carries a detail message.
-                Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-093 - Is DateAndTimeOfDataSubmitting in UTC Format?", eResult.FAIL, "DateAndTimeOfDataSubmitting was not in UTC format."));
+                Results.Add(new Result(eLevel.L1, "Quality Check Plan R-093 - Is DateAndTimeOfDataSubmitting in UTC Format?", eResult.Error, "DateAndTimeOfDataSubmitting was not in UTC format."));
             }
             else
             {
-                Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-093 - Is DateAndTimeOfDataSubmitting in UTC Format?", eResult.PASS));
+                Results.Add(new Result(eLevel.L1, "Quality Check Plan R-093 - Is DateAndTimeOfDataSubmitting in UTC Format?", eResult.Ok));
             }
         }
 

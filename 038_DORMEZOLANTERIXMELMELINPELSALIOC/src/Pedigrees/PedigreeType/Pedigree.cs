@@ -91,13 +91,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
       // reported under the Response element.
       if (response.GetElementByType<RespondingToPedigreeId>() == null)
       {
-        response.Results.Add(new Result(eLevel.QualityPlan, "Quality Check Plan R-024 - If DnaData.Pedigrees.Pedigree.Response.ResponseCategory is \"MatchCandidate\", the Response field shall contain a RespondingToPedigreeId field.", eResult.FAIL, "ResponseCategory was MatchCandidate and there was no RespondingToPedigreeId field present."));
+        response.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-024 - If DnaData.Pedigrees.Pedigree.Response.ResponseCategory is \"MatchCandidate\", the Response field shall contain a RespondingToPedigreeId field.", eResult.Error, "ResponseCategory was MatchCandidate and there was no RespondingToPedigreeId field present."));
       }
       else
       {
         // Presence alone satisfies R-024; the value of RespondingToPedigreeId is not examined
         // here.
-        response.Results.Add(new Result(eLevel.QualityPlan, "Quality Check Plan R-024 - If DnaData.Pedigrees.Pedigree.Response.ResponseCategory is \"MatchCandidate\", the Response field shall contain a RespondingToPedigreeId field.", eResult.INFO, "ResponseCategory was MatchCandidate and there was a RespondingToPedigreeId field present."));
+        response.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-024 - If DnaData.Pedigrees.Pedigree.Response.ResponseCategory is \"MatchCandidate\", the Response field shall contain a RespondingToPedigreeId field.", eResult.Message, "ResponseCategory was MatchCandidate and there was a RespondingToPedigreeId field present."));
       }
     }
     #endregion

@@ -1,8 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.ErrorMessageType;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.RepresentationDescriptionType;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.RepresentationDnaProfileType;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.RepresentationDonorType;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.RepresentationDonorType.Elems.DonorGenderType;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.RepresentationDonorType.Elems.DonorGenderType.Elems;
@@ -111,11 +108,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 
 			var msg = GetElementByType<SupplementaryMessage>();
 			if (msg == null)
-				Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-031 - If RepresentationCategory is \"Other\", then SupplementaryMessage must exist, cannot be null or zero-length string, and must contain text since details shall be included in the SupplementaryMessage field.", eResult.Error, "SupplementaryMessage field is not present; no details contained."));
+				Results.Add(new Result(eLevel.L2, "Quality Check Plan R-031 - If RepresentationCategory is \"Other\", then SupplementaryMessage must exist, cannot be null or zero-length string, and must contain text since details shall be included in the SupplementaryMessage field.", eResult.Error, "SupplementaryMessage field is not present; no details contained."));
 			else if (string.IsNullOrEmpty(msg.Value))
-				Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-031 - If RepresentationCategory is \"Other\", then SupplementaryMessage must exist, cannot be null or zero-length string, and must contain text since details shall be included in the SupplementaryMessage field.", eResult.Error, "SupplementaryMessage field is present; field is empty."));
+				Results.Add(new Result(eLevel.L2, "Quality Check Plan R-031 - If RepresentationCategory is \"Other\", then SupplementaryMessage must exist, cannot be null or zero-length string, and must contain text since details shall be included in the SupplementaryMessage field.", eResult.Error, "SupplementaryMessage field is present; field is empty."));
 			else
-				Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-031 - If RepresentationCategory is \"Other\", then SupplementaryMessage must exist, cannot be null or zero-length string, and must contain text since details shall be included in the SupplementaryMessage field.", eResult.Pass, ""));
+				Results.Add(new Result(eLevel.L2, "Quality Check Plan R-031 - If RepresentationCategory is \"Other\", then SupplementaryMessage must exist, cannot be null or zero-length string, and must contain text since details shall be included in the SupplementaryMessage field.", eResult.Ok, ""));
 		}
 
 		/// <summary>
@@ -127,9 +124,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 			var req = GetElementByType<Request>();
 			var res = GetElementByType<Response>();
 			if (req != null && res != null)
-				Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-094 - A Representation must have either a Request field or a Response field, but not both.", eResult.Error, "Both a Request and Response field were found."));
+				Results.Add(new Result(eLevel.L2, "Quality Check Plan R-094 - A Representation must have either a Request field or a Response field, but not both.", eResult.Error, "Both a Request and Response field were found."));
 			else
-				Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-094 - A Representation must have either a Request field or a Response field, but not both.", eResult.Pass, "Only a Request or Response field were found, not both."));
+				Results.Add(new Result(eLevel.L2, "Quality Check Plan R-094 - A Representation must have either a Request field or a Response field, but not both.", eResult.Ok, "Only a Request or Response field were found, not both."));
 		}
 
 		/// <summary>
@@ -152,9 +149,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 			// Two or more counted blocks give one Error that reports the count; zero or one gives
 			// Pass.
 			if (fieldsFoundCount > 1)
-				Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-097 - Each Representation shall have at most one LociInformation field.", eResult.Error, $"There were {fieldsFoundCount} LociInformation fields found; at most one is allowed."));
+				Results.Add(new Result(eLevel.L2, "Quality Check Plan R-097 - Each Representation shall have at most one LociInformation field.", eResult.Error, $"There were {fieldsFoundCount} LociInformation fields found; at most one is allowed."));
 			else
-				Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-097 - Each Representation shall have at most one LociInformation field.", eResult.Pass, "At most one LociInformation field was found."));
+				Results.Add(new Result(eLevel.L2, "Quality Check Plan R-097 - Each Representation shall have at most one LociInformation field.", eResult.Ok, "At most one LociInformation field was found."));
 		}
 
 		/// <summary>
@@ -173,9 +170,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 					fieldsFoundCount++;
 
 			if (fieldsFoundCount > 1)
-				Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-098 - Each Representation shall have at most one MitoFragments field.", eResult.Error, $"There were {fieldsFoundCount} MitoFragments fields found; at most one is allowed."));
+				Results.Add(new Result(eLevel.L2, "Quality Check Plan R-098 - Each Representation shall have at most one MitoFragments field.", eResult.Error, $"There were {fieldsFoundCount} MitoFragments fields found; at most one is allowed."));
 			else
-				Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-098 - Each Representation shall have at most one MitoFragments field.", eResult.Pass, "At most one MitoFragments field was found."));
+				Results.Add(new Result(eLevel.L2, "Quality Check Plan R-098 - Each Representation shall have at most one MitoFragments field.", eResult.Ok, "At most one MitoFragments field was found."));
 		}
 
 		/// <summary>
@@ -203,17 +200,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 				// With no SupplementaryMessage there is no child to hold the result, so this
 				// result goes on the Representation. The other outcomes are attached to the
 				// SupplementaryMessage element.
-				Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-109 - If Gender is \"Other\", then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.Error, "SupplementaryMessage field was not found."));
+				Results.Add(new Result(eLevel.L2, "Quality Check Plan R-109 - If Gender is \"Other\", then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.Error, "SupplementaryMessage field was not found."));
 			}
 			else if (string.IsNullOrEmpty(suppMsgOptional.Value)) {
-				suppMsgOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-109 - If Gender is \"Other\", then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.Error, "SupplementaryMessage was present, but value was null or empty."));
+				suppMsgOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-109 - If Gender is \"Other\", then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.Error, "SupplementaryMessage was present, but value was null or empty."));
 			}
 			else if(suppMsgOptional.Value.IndexOf("Gender", System.StringComparison.InvariantCultureIgnoreCase) < 0 && suppMsgOptional.Value.IndexOf("DonorGender", System.StringComparison.InvariantCultureIgnoreCase) < 0 && suppMsgOptional.Value.IndexOf("Donor Gender", System.StringComparison.InvariantCultureIgnoreCase) < 0) {
-				suppMsgOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-109 - If Gender is \"Other\", then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.Error, "SupplementaryMessage was present, but value did not contain \"Gender\" or \"DonorGender\" or \"Donor Gender\""));
+				suppMsgOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-109 - If Gender is \"Other\", then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.Error, "SupplementaryMessage was present, but value did not contain \"Gender\" or \"DonorGender\" or \"Donor Gender\""));
 			}
 			else
 			{
-				suppMsgOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-109 - If Gender is \"Other\", then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.Pass, ""));
+				suppMsgOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-109 - If Gender is \"Other\", then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.Ok, ""));
 			}
 		}
 
@@ -241,16 +238,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 				if (errorMessageOptional != null)
 				{
 					notReadySentinelCounter++;
-					errorMessageOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.Error, "ErrorMessage field is invalid for this representation."));
+					errorMessageOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.Error, "ErrorMessage field is invalid for this representation."));
 				}
 			}
 
 			// One summary result is added to the Representation: Error if any ErrorMessage was
 			// found, otherwise Pass.
 			if (notReadySentinelCounter > 0)
-				Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.Error, "ErrorMessage fields were found in this representation."));
+				Results.Add(new Result(eLevel.L2, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.Error, "ErrorMessage fields were found in this representation."));
 			else
-				Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.Pass, ""));
+				Results.Add(new Result(eLevel.L2, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.Ok, ""));
 		}
 
 		/// <summary>
@@ -328,25 +325,25 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 													// adds nothing.
 													if(combinedAlleleValue.Equals("X")) {
 														if(reportedValue.Value.Equals("Female") || reportedValue.Value.Equals("Other")) {
-															genderOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Pass, "DonorGender is consistent with Amelogenin AlleleValues"));
-															AlleleCallsOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Pass, "DonorGender is consistent with Amelogenin AlleleValues"));
+															genderOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Ok, "DonorGender is consistent with Amelogenin AlleleValues"));
+															AlleleCallsOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Ok, "DonorGender is consistent with Amelogenin AlleleValues"));
 														} else if(reportedValue.Value.Equals("Male")) {
-															genderOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Error, $"DonorGender (found: \"{reportedValue.Value}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{combinedAlleleValue}\")"));
-															AlleleCallsOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Error, $"DonorGender (found: \"{reportedValue.Value}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{combinedAlleleValue}\")"));
+															genderOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Error, $"DonorGender (found: \"{reportedValue.Value}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{combinedAlleleValue}\")"));
+															AlleleCallsOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Error, $"DonorGender (found: \"{reportedValue.Value}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{combinedAlleleValue}\")"));
 														} else if(reportedValue.Value.Equals("Unknown")) {
-															genderOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Warning, "DonorGender is unknown."));
-															AlleleCallsOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Warning, "DonorGender is unknown."));
+															genderOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Warning, "DonorGender is unknown."));
+															AlleleCallsOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Warning, "DonorGender is unknown."));
 														}
 													} else if(combinedAlleleValue.Equals("XY")) {
 														if(reportedValue.Value.Equals("Male") || reportedValue.Value.Equals("Other")) {
-															genderOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Pass, "DonorGender is consistent with Amelogenin AlleleValues"));
-															AlleleCallsOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Pass, "DonorGender is consistent with Amelogenin AlleleValues"));
+															genderOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Ok, "DonorGender is consistent with Amelogenin AlleleValues"));
+															AlleleCallsOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Ok, "DonorGender is consistent with Amelogenin AlleleValues"));
 														} else if(reportedValue.Value.Equals("Female")) {
-															genderOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Error, $"DonorGender (found: \"{reportedValue.Value}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{combinedAlleleValue}\")"));
-															AlleleCallsOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Error, $"DonorGender (found: \"{reportedValue.Value}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{combinedAlleleValue}\")"));
+															genderOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Error, $"DonorGender (found: \"{reportedValue.Value}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{combinedAlleleValue}\")"));
+															AlleleCallsOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Error, $"DonorGender (found: \"{reportedValue.Value}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{combinedAlleleValue}\")"));
 														} else if(reportedValue.Value.Equals("Unknown")) {
-															genderOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Warning, "DonorGender is unknown."));
-															AlleleCallsOptional.Results.Add(new Result(eLevel.Conformance, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Warning, "DonorGender is unknown."));
+															genderOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Warning, "DonorGender is unknown."));
+															AlleleCallsOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-123 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Warning, "DonorGender is unknown."));
 														}
 													}
 												}
@@ -402,39 +399,39 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 										// DYS394 marks DYS394 as a duplicate.
 										if(locusMarkersFoundSet.Contains(locusMarkerOptional.Value))
 										{
-											locusMarkerOptional.Results.Add(new Result(eLevel.Warning, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Error, "LocusMarker was not unique."));
+											locusMarkerOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Error, "LocusMarker was not unique."));
 											// Every duplicate adds its own Error to the
 											// Representation in addition to the one on the marker,
 											// so three copies of one marker give two summary
 											// results.
-											Results.Add(new Result(eLevel.Warning, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Error, "Not all LocusMarkers were unique in this Representation. Duplicate LocusMarker \"" + locusMarkerOptional.Value + "\""));
+											Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Error, "Not all LocusMarkers were unique in this Representation. Duplicate LocusMarker \"" + locusMarkerOptional.Value + "\""));
 										} else if (locusMarkerOptional.Value.Equals("DYS19") || locusMarkerOptional.Value.Equals("DYS394")) {
 											locusMarkersFoundSet.Add("DYS19");
 											locusMarkersFoundSet.Add("DYS394");
-											locusMarkerOptional.Results.Add(new Result(eLevel.Warning, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Pass, "LocusMarker has an alternate (DYS19 = DYS394); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
+											locusMarkerOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Ok, "LocusMarker has an alternate (DYS19 = DYS394); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
 										} else if (locusMarkerOptional.Value.Equals("DYS527a") || locusMarkerOptional.Value.Equals("DYF401a")) {
 											locusMarkersFoundSet.Add("DYS527a");
 											locusMarkersFoundSet.Add("DYF401a");
-											locusMarkerOptional.Results.Add(new Result(eLevel.Warning, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Pass, "LocusMarker has an alternate (DYS527a = DYF401a); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
+											locusMarkerOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Ok, "LocusMarker has an alternate (DYS527a = DYF401a); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
 										} else if (locusMarkerOptional.Value.Equals("DYS527b") || locusMarkerOptional.Value.Equals("DYF401b")) {
 											locusMarkersFoundSet.Add("DYS527b");
 											locusMarkersFoundSet.Add("DYF401b");
-											locusMarkerOptional.Results.Add(new Result(eLevel.Warning, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Pass, "LocusMarker has an alternate (DYS527b = DYF401b); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
+											locusMarkerOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Ok, "LocusMarker has an alternate (DYS527b = DYF401b); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
 										} else if (locusMarkerOptional.Value.Equals("DYS635") || locusMarkerOptional.Value.Equals("Y-GATA-C4")) {
 											locusMarkersFoundSet.Add("DYS635");
 											locusMarkersFoundSet.Add("Y-GATA-C4");
-											locusMarkerOptional.Results.Add(new Result(eLevel.Warning, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Pass, "LocusMarker has an alternate (DYS635 = Y-GATA-C4); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
+											locusMarkerOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Ok, "LocusMarker has an alternate (DYS635 = Y-GATA-C4); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
 										} else if (locusMarkerOptional.Value.Equals("DYS724a") || locusMarkerOptional.Value.Equals("CDYa")) {
 											locusMarkersFoundSet.Add("DYS724a");
 											locusMarkersFoundSet.Add("CDYa");
-											locusMarkerOptional.Results.Add(new Result(eLevel.Warning, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Pass, "LocusMarker has an alternate (DYS724a = CDYa); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
+											locusMarkerOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Ok, "LocusMarker has an alternate (DYS724a = CDYa); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
 										} else if (locusMarkerOptional.Value.Equals("DYS724b") || locusMarkerOptional.Value.Equals("CDYb")) {
 											locusMarkersFoundSet.Add("DYS724b");
 											locusMarkersFoundSet.Add("CDYb");
-											locusMarkerOptional.Results.Add(new Result(eLevel.Warning, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Pass, "LocusMarker has an alternate (DYS724b = CDYb); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
+											locusMarkerOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Ok, "LocusMarker has an alternate (DYS724b = CDYb); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
 										} else {
 											locusMarkersFoundSet.Add(locusMarkerOptional.Value);
-											locusMarkerOptional.Results.Add(new Result(eLevel.Warning, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Pass, "First instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
+											locusMarkerOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Ok, "First instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
 										}
 									}
 								}
@@ -496,10 +493,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 												// Warning. For example, values 12, 12, 12 give one
 												// Pass and two Warnings.
 												if(alleleValuesFoundList.Contains(alleleValueOptional.Value)) {
-													alleleValueOptional.Results.Add(new Result(eLevel.Warning, "Quality Check Plan R-348 - When RepresentationSource is \"Composite\", \"Person\", or \"SingleSourceStain\", then the value of  AlleleValue should be unique in a LocusInformation.  A conformance warning should be displayed if this is not the case.", eResult.Warning, "AlleleValue is not unique in this LocusInformation."));
+													alleleValueOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-348 - When RepresentationSource is \"Composite\", \"Person\", or \"SingleSourceStain\", then the value of  AlleleValue should be unique in a LocusInformation.  A conformance warning should be displayed if this is not the case.", eResult.Warning, "AlleleValue is not unique in this LocusInformation."));
 												} else {
 													alleleValuesFoundList.Add(alleleValueOptional.Value);
-													alleleValueOptional.Results.Add(new Result(eLevel.Warning, "Quality Check Plan R-348 - When RepresentationSource is \"Composite\", \"Person\", or \"SingleSourceStain\", then the value of  AlleleValue should be unique in a LocusInformation.  A conformance warning should be displayed if this is not the case.", eResult.Pass, "First instance of this AlleleValue in this LocusInformation, it was not previously found. This does not preclude it being found later."));
+													alleleValueOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-348 - When RepresentationSource is \"Composite\", \"Person\", or \"SingleSourceStain\", then the value of  AlleleValue should be unique in a LocusInformation.  A conformance warning should be displayed if this is not the case.", eResult.Ok, "First instance of this AlleleValue in this LocusInformation, it was not previously found. This does not preclude it being found later."));
 												}
 											}
 										}
@@ -559,10 +556,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 												// The comparison is ordinal. The first occurrence of
 												// a value gets a Pass and each repeat gets an Error.
 												if(alleleValuesFoundList.Contains(alleleValueOptional.Value)) {
-													alleleValueOptional.Results.Add(new Result(eLevel.Warning, "Quality Check Plan R-349 - When RepresentationSource is \"MixedStain\", \"MixedOrSingleSourceStain\", or \"DeconvolutedFromMixedStain\", then the value of AlleleValue shall be unique in a LocusInformation.", eResult.Error, "AlleleValue is not unique in this LocusInformation."));
+													alleleValueOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-349 - When RepresentationSource is \"MixedStain\", \"MixedOrSingleSourceStain\", or \"DeconvolutedFromMixedStain\", then the value of AlleleValue shall be unique in a LocusInformation.", eResult.Error, "AlleleValue is not unique in this LocusInformation."));
 												} else {
 													alleleValuesFoundList.Add(alleleValueOptional.Value);
-													alleleValueOptional.Results.Add(new Result(eLevel.Warning, "Quality Check Plan R-349 - When RepresentationSource is \"MixedStain\", \"MixedOrSingleSourceStain\", or \"DeconvolutedFromMixedStain\", then the value of AlleleValue shall be unique in a LocusInformation.", eResult.Pass, "First instance of this AlleleValue in this LocusInformation, it was not previously found. This does not preclude it being found later."));
+													alleleValueOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-349 - When RepresentationSource is \"MixedStain\", \"MixedOrSingleSourceStain\", or \"DeconvolutedFromMixedStain\", then the value of AlleleValue shall be unique in a LocusInformation.", eResult.Ok, "First instance of this AlleleValue in this LocusInformation, it was not previously found. This does not preclude it being found later."));
 												}
 											}
 										}

@@ -1,24 +1,10 @@
+using eIDCTypes = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11Helpers.IdcHelper.eIDCTypes;
 using System.Collections.Generic;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.AN2K13Helpers
 {
     public static class IdcHelper
     {
-        public enum eIDCTypes
-        {
-            Finger,
-            FrictionRidgeType,
-            Iris,
-            Scar,
-            Mark,
-            Minutiae,
-            Tattoo,
-            Face,
-            Palm,
-            Plantar,
-            Other
-        }
-
         /// <summary>
         /// This is the inverse of StringFromIdcType for every listed category.
         /// </summary>

@@ -31,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.AN2K13H
 		{
 			// Produces the type name, a space, then the number, for example "X 5" when the type
 			// text is "X" and the number is 5.
-			return Tables.TableTypeToString (this.TableType) + " " + this.TableNumber;
+			return this.TableType + " " + this.TableNumber;
 		}
     }
 }

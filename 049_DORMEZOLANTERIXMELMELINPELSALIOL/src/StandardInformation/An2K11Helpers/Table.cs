@@ -30,7 +30,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11H
         {
             // Gives names such as "Table 5", joining the type's text and the number with one
             // space.
-            return Tables.TableTypeToString(TableType) + " " + TableNumber;
+            return TableType + " " + TableNumber;
         }
 
        

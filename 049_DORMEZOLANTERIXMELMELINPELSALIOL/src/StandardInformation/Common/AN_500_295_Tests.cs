@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.Common
             {
                 return new List<Result>
                 {
-                    new Result(eLevel.L2, testName, eResult.Failure,
+                    new Result(eLevel.L2, testName, eResult.Error,
                         string.Format("{0}The minimum {1} value is ({2}), but ({3}) is required.", shallBePreface, mnemonic, theList[0], startValue))
                 };
             }
@@ -51,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.Common
                 {
                     noMissingValues = false;
                     var missingStr = GetMissing(expectedNum, i);
-                    retResult.Add(new Result(eLevel.L2, testName, eResult.Failure,
+                    retResult.Add(new Result(eLevel.L2, testName, eResult.Error,
                                string.Format(
                                    "{0}There is a gap in the {1} sequence [{2}] starting at value ({3}) and ending at {1} value ({4}). The {1} values not present are: [{5}].",
                                    shallBePreface, mnemonic, values, curNum, i, missingStr)));

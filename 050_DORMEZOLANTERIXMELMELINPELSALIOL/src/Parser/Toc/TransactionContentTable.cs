@@ -27,11 +27,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser.Toc
 			get
 			{
 				// No results gives NA; any ERROR or SKIP makes the whole table a FAILURE.
-				return Results.Count == 0 ? eOverallResult.NA : 
-					(Results.ToList().Any(result => result.Results == eResult.ERROR || 
-					                                result.Results == eResult.SKIP))
-						? eOverallResult.FAILURE 
-						: eOverallResult.SUCCESS;
+				return Results.Count == 0 ? eOverallResult.None : 
+					(Results.ToList().Any(result => result.Results == eResult.Error || 
+					                                result.Results == eResult.Critical))
+						? eOverallResult.Fail 
+						: eOverallResult.Pass;
 			}
 		}
 
@@ -90,17 +90,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser.Toc
 			// field when the third read was not 1.003.
 			typeParser = new TaggedFieldInfoParser(_data);
 
-			while(TransactionContentFieldPresent(curField, eResult.SKIP).Results != eResult.PASS && typeParser.CanParse())
+			while(TransactionContentFieldPresent(curField, eResult.Error).Results != eResult.Ok && typeParser.CanParse())
 			{
 				parsed = typeParser.GetField();
 				curField = parsed == null ? null : new TaggedField(parsed);
 			}
 
-			var f3Status = TransactionContentFieldPresent(curField, eResult.SKIP);
+			var f3Status = TransactionContentFieldPresent(curField, eResult.Error);
 			Results.Add(f3Status);
 
 			// Without a present 1.003 no contents or lengths are read.
-			if(f3Status.Results != eResult.PASS || curField == null)
+			if(f3Status.Results != eResult.Ok || curField == null)
 			{
 				return;
 			}
@@ -123,7 +123,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser.Toc
 					continue;
 				}
 
-				ii_0.Data.ToNumber(ref typeOrLen);
+				ii_0.Data.ToNumber(out typeOrLen);
 
 				var ii_1 = si.GetInformationItemAt<InformationItem>(1);
 				if(SubFieldUtilities.InformationItemIsNullOrEmpty(ii_1))
@@ -131,7 +131,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser.Toc
 					continue;
 				}
 
-				ii_1.Data.ToNumber(ref idcOrCrc);
+				ii_1.Data.ToNumber(out idcOrCrc);
 
 				Contents.Add(new TableItem(typeOrLen, 0, idcOrCrc));
 			}
@@ -159,8 +159,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser.Toc
 
 			// Print Errors/Skips only
 
-			var errSkips = Results.Where(result => result.Results == eResult.SKIP ||
-												   result.Results == eResult.ERROR)
+			var errSkips = Results.Where(result => result.Results == eResult.Error ||
+												   result.Results == eResult.Critical)
 								.ToList();
 
 			if(!errSkips.ToList().Any())
@@ -246,7 +246,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser.Toc
 					}
 					else
 					{
-						lenField.GetData().ToNumber(ref count);
+						lenField.GetData().ToNumber(out count);
 					}
 
 					item.Length = count;
@@ -268,8 +268,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser.Toc
 
 			if(!contentsPresent)
 			{
-				return new Result(eLevel.FILE,
-				                  "Record-Lengths-Equal-TransactionSize", eResult.ERROR,
+				return new Result(eLevel.L2,
+				                  "Record-Lengths-Equal-TransactionSize", eResult.Error,
 				                  sb.Append(string.Format("No Record Headers were specified to verify against the transaction size of {0} bytes.",
 				                                          _data.Length))
 				                  .ToString());
@@ -300,9 +300,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser.Toc
 			                        ? "equals"
 			                        : "does not equal", totalRecordSize, verboseText));
 
-			return new Result(eLevel.FILE,
+			return new Result(eLevel.L2,
 			                  "Record-Lengths-Equal-TransactionSize",
-			                  totalRecordSize != _data.Length ? eResult.ERROR : eResult.PASS,
+			                  totalRecordSize != _data.Length ? eResult.Error : eResult.Ok,
 			                  sb.ToString());
 		}
 
@@ -310,15 +310,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser.Toc
 		/// PASS only when the field is 1.003; otherwise the given result, SKIP by default, so the
 		/// search loop can keep testing.
 		/// </summary>
-		private Result TransactionContentFieldPresent(IFieldDescriptors field, eResult result = eResult.SKIP)
+		private Result TransactionContentFieldPresent(IFieldDescriptors field, eResult result = eResult.Error)
 		{
 			var explanation = string.Format("Field {0} must be present because it contains information " +
 			                                "required to parse each record in the transaction, including the order in which the records occur " +
 			                                "and the record lengths.", string.Format(TraditionalField.FieldNumberFormat, 1, 3));
 
 			return (field == null || field.RecordType != 1 || field.FieldNumber != 3) 
-				? new Result(eLevel.FILE, "Content-Field-Present", result, explanation) 
-				: new Result(eLevel.FILE, "Content-Field-Present", eResult.PASS, explanation);
+				? new Result(eLevel.L2, "Content-Field-Present", result, explanation) 
+				: new Result(eLevel.L2, "Content-Field-Present", eResult.Ok, explanation);
 		}
 	}
 }

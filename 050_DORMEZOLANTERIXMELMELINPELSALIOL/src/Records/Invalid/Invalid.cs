@@ -26,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records.Invalid
             // Description comes from the subclass, so each kind reads differently in the same
             // note.
             string note = string.Format("Record Type ({0}) is {1} in the base standard, and must not be present in the transaction.", RecordType, Description);
-            Results.Add(new Result(eLevel.Record, "Valid Record Type", eResult.Fatal, note));
+            Results.Add(new Result(eLevel.L2, "Valid Record Type", eResult.Critical, note));
         }
 
         public override string ToString()

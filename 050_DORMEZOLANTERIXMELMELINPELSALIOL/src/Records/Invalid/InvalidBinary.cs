@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records.Invalid
             // For example, type 7 reads "Record Type (7) is Invalid in the base standard, and must
             // not be present in the transaction."
             string note = string.Format("Record Type ({0}) is {1} in the base standard, and {2}.", RecordType, Description, Restriction);
-            Results.Add(new Result(eLevel.Record, "Valid Record Type", eResult.Fatal, note));
+            Results.Add(new Result(eLevel.L2, "Valid Record Type", eResult.Critical, note));
         }
 
         /// <summary>

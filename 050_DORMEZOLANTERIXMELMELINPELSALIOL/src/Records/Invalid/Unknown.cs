@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records.Invalid
         public override void Test()
         {
             string note = string.Format("{0} is not accounted for properly in the Transaction Contents.", this.ToString());
-            this.Results.Add(new Result(eLevel.Record, "Valid Record Type", eResult.Fatal, note));
+            this.Results.Add(new Result(eLevel.L2, "Valid Record Type", eResult.Critical, note));
         }
 
         public override string ToString()

@@ -33,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records.Invalid
         public override void Test()
         {
             string note = string.Format("Record Type ({0}) is a valid record type, but is not supported by this version of the the CTS.", this.RecordType);
-            this.Results.Add(new Result(eLevel.Record, "Valid Record Type", eResult.Skipped, note));
+            this.Results.Add(new Result(eLevel.L2, "Valid Record Type", eResult.Message, note));
         }
 
         /// <summary>

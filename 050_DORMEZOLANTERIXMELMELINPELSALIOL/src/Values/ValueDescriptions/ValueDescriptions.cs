@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 
         public abstract CharacterConstraints CharFormat { get; }
 
-        public abstract ValueConstraints ValueConstraints { get; }
+        public abstract ValueConstraints.ValueConstraints ValueConstraints { get; }
 
         public abstract string Mnemonic { get; }
 

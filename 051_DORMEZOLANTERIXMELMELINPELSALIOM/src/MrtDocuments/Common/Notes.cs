@@ -2,7 +2,6 @@ using System;
 using System.Xml.Linq;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.Abstract;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Attributes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common.Values;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common
@@ -41,6 +40,30 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         {
             get { return notesValue; }
             protected set { notesValue = value; }
+        }
+
+        /// <summary>
+        /// True when the note gives the XML encoding its own least count, as in "XML Min=2".
+        /// </summary>
+        public bool HasXmlMin(out uint min)
+        {
+            return HasXmlLimit("Min", out min);
+        }
+
+        /// <summary>
+        /// True when the note gives the XML encoding its own most count, as in "XML Max=5".
+        /// </summary>
+        public bool HasXmlMax(out uint max)
+        {
+            return HasXmlLimit("Max", out max);
+        }
+
+        protected bool HasXmlLimit(string limit, out uint value)
+        {
+            value = 0;
+            var match = System.Text.RegularExpressions.Regex.Match(Value ?? string.Empty,
+                string.Format(@"XML\s*{0}\s*[=:]\s*(\d+)", limit), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            return match.Success && uint.TryParse(match.Groups[1].Value, out value);
         }
 
         /// <summary>

@@ -8,6 +8,8 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.Abstract;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.Exceptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.SubElements;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common;
+using Mnemonic = DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.SubElements.Mnemonic;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions
 {
@@ -33,13 +35,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             FieldSingleInfoItemSet_EntriesMayRepeat,
             FieldMultipleInfoItemSets_EntriesMayRepeat,
             FieldMutlipleInfoItemSets_VaryBySet,
-            FieldUdfSubfields
+            FieldUdfSubfields,
+            XmlAttribute,
+            TechNotAttribute
         }
 
         public override string ExpectedName { get { return ElementName; } }
 
         public FieldDef(XElement fieldDef, bool parseSubElements = true) :
-            base(fieldDef, isSubElement: false, parseSubElements: parseSubElements)
+            base(fieldDef, parseSubElements: parseSubElements)
         {
             // The type is computed once, after the base constructor has parsed the sub-elements.
             // Later changes to the Ele_ properties do not update FieldDefType.
@@ -232,203 +236,203 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             if (ele == null || ele.Name.LocalName == null) { return false; }
             if (ele.LocalNameEquals(TradXML.ElementName))
             {
-                Ele_TradXML = new TradXML(ele, parseSubElements:true);
+                Ele_TradXML = new TradXML(ele);
                 refinedEle = Ele_TradXML;
             }
             else if (ele.LocalNameEquals(FieldRef.ElementName))
             {
-                Ele_FieldRef = new FieldRef(ele, parseSubElements: true);
+                Ele_FieldRef = new FieldRef(ele);
                 refinedEle = Ele_FieldRef;
             }
             else if (ele.LocalNameEquals(FieldID.ElementName))
             {
-                Ele_FieldID = new FieldID(ele, parseSubElements: true);
+                Ele_FieldID = new FieldID(ele);
                 refinedEle = Ele_FieldID;
             }
             else if (ele.LocalNameEquals(InfoItem.ElementName))
             {
-                Ele_InfoItem = new InfoItem(ele, parseSubElements: true);
+                Ele_InfoItem = new InfoItem(ele);
                 refinedEle = Ele_InfoItem;
             }
             else if (ele.LocalNameEquals(InfoItemCount.ElementName))
             {
-                Ele_InfoItemCount = new InfoItemCount(ele, parseSubElements: true);
+                Ele_InfoItemCount = new InfoItemCount(ele);
                 refinedEle = Ele_InfoItemCount;
             }
             else if (ele.LocalNameEquals(InfoItemsVary.ElementName))
             {
-                Ele_InfoItemsVary = new InfoItemsVary(ele, parseSubElements: true);
+                Ele_InfoItemsVary = new InfoItemsVary(ele);
                 refinedEle = Ele_InfoItemsVary;
             }
             else if (ele.LocalNameEquals(Mnemonic.ElementName))
             {
-                Ele_Mnemonic = new Mnemonic(ele, parseSubElements: true);
+                Ele_Mnemonic = new Mnemonic(ele);
                 refinedEle = Ele_Mnemonic;
             }
             else if (ele.LocalNameEquals(Description.ElementName))
             {
-                Ele_Description = new Description(ele, parseSubElements: true);
+                Ele_Description = new Description(ele);
                 refinedEle = Ele_Description;
             }
             else if (ele.LocalNameEquals(CondCode.ElementName))
             {
-                Ele_CondCode = new CondCode(ele, parseSubElements: true);
+                Ele_CondCode = new CondCode(ele);
                 refinedEle = Ele_CondCode;
             }
             else if (ele.LocalNameEquals(DataType.ElementName))
             {
-                Ele_DataType = new DataType(ele, parseSubElements: true);
+                Ele_DataType = new DataType(ele);
                 refinedEle = Ele_DataType;
             }
             else if (ele.LocalNameEquals(MinLength.ElementName))
             {
-                Ele_MinLength = new MinLength(ele, parseSubElements: true);
+                Ele_MinLength = new MinLength(ele);
                 refinedEle = Ele_MinLength;
             }
             else if (ele.LocalNameEquals(MaxLength.ElementName))
             {
-                Ele_MaxLength = new MaxLength(ele, parseSubElements: true);
+                Ele_MaxLength = new MaxLength(ele);
                 refinedEle = Ele_MaxLength;
             }
             else if (ele.LocalNameEquals(MinOccur.ElementName))
             {
-                Ele_MinOccur = new MinOccur(ele, parseSubElements: true);
+                Ele_MinOccur = new MinOccur(ele);
                 refinedEle = Ele_MinOccur;
             }
             else if (ele.LocalNameEquals(MaxOccur.ElementName))
             {
-                Ele_MaxOccur = new MaxOccur(ele, parseSubElements: true);
+                Ele_MaxOccur = new MaxOccur(ele);
                 refinedEle = Ele_MaxOccur;
             }
             else if (ele.LocalNameEquals(SpecialChar.ElementName))
             {
-                Ele_SpecialChar = new SpecialChar(ele, parseSubElements: true);
+                Ele_SpecialChar = new SpecialChar(ele);
                 refinedEle = Ele_SpecialChar;
             }
             else if (ele.LocalNameEquals(NonPrintChar.ElementName))
             {
-                Ele_NonPrintChar = new NonPrintChar(ele, parseSubElements: true);
+                Ele_NonPrintChar = new NonPrintChar(ele);
                 refinedEle = Ele_NonPrintChar;
             }
             else if (ele.LocalNameEquals(ContentType.ElementName))
             {
-                Ele_ContentType = new ContentType(ele, parseSubElements: true);
+                Ele_ContentType = new ContentType(ele);
                 refinedEle = Ele_ContentType;
             }
             else if (ele.LocalNameEquals(XMLPath.ElementName))
             {
-                Ele_XMLPath = new XMLPath(ele, parseSubElements: true);
+                Ele_XMLPath = new XMLPath(ele);
                 refinedEle = Ele_XMLPath;
             }
             else if (ele.LocalNameEquals(CodeTable.ElementName))
             {
-                Ele_CodeTable = new CodeTable(ele, parseSubElements: true);
+                Ele_CodeTable = new CodeTable(ele);
                 refinedEle = Ele_CodeTable;
             }
             else if (ele.LocalNameEquals(CodeTableOpt.ElementName))
             {
                 Ele_CodeTableOpt =
-                    new CodeTableOpt(ele, parseSubElements: true);
+                    new CodeTableOpt(ele);
                 refinedEle = Ele_CodeTableOpt;
             }
             else if (ele.LocalNameEquals(ValueRange.ElementName))
             {
-                Ele_ValueRange = new ValueRange(ele, parseSubElements: true);
+                Ele_ValueRange = new ValueRange(ele);
                 refinedEle = Ele_ValueRange;
             }
             else if (ele.LocalNameEquals(RegExpression.ElementName))
             {
-                Ele_RegExpression = new RegExpression(ele, parseSubElements: true);
+                Ele_RegExpression = new RegExpression(ele);
                 refinedEle = Ele_RegExpression;
             }
             else if (ele.LocalNameEquals(DependPresenceReq.ElementName))
             {
-                Ele_DependPresenceReq = new DependPresenceReq(ele, parseSubElements: true);
+                Ele_DependPresenceReq = new DependPresenceReq(ele);
                 refinedEle = Ele_DependPresenceReq;
             }
             else if (ele.LocalNameEquals(DependPresenceOpt.ElementName))
             {
-                Ele_DependPresenceOpt = new DependPresenceOpt(ele, parseSubElements: true);
+                Ele_DependPresenceOpt = new DependPresenceOpt(ele);
                 refinedEle = Ele_DependPresenceOpt;
             }
             else if (ele.LocalNameEquals(DependAbsence.ElementName))
             {
-                Ele_DependAbsence = new DependAbsence(ele, parseSubElements: true);
+                Ele_DependAbsence = new DependAbsence(ele);
                 refinedEle = Ele_DependAbsence;
             }
             else if (ele.LocalNameEquals(DependValue.ElementName))
             {
-                Ele_DependValue = new DependValue(ele, parseSubElements: true);
+                Ele_DependValue = new DependValue(ele);
                 refinedEle = Ele_DependValue;
             }
             else if (ele.LocalNameEquals(DependValueReq.ElementName))
             {
-                Ele_DependValueReq = new DependValueReq(ele, parseSubElements: true);
+                Ele_DependValueReq = new DependValueReq(ele);
                 refinedEle = Ele_DependValueReq;
             }
             else if (ele.LocalNameEquals(DependValueOpt.ElementName))
             {
-                Ele_DependValueOpt = new DependValueOpt(ele, parseSubElements: true);
+                Ele_DependValueOpt = new DependValueOpt(ele);
                 refinedEle = Ele_DependValueOpt;
             }
             else if (ele.LocalNameEquals(DependOther.ElementName))
             {
-                Ele_DependOther = new DependOther(ele, parseSubElements: true);
+                Ele_DependOther = new DependOther(ele);
                 refinedEle = Ele_DependOther;
             }
             else if (ele.LocalNameEquals(InterFieldOccur.ElementName))
             {
-                Ele_InterFieldOccur = new InterFieldOccur(ele, parseSubElements: true);
+                Ele_InterFieldOccur = new InterFieldOccur(ele);
                 refinedEle = Ele_InterFieldOccur;
             }
             else if (ele.LocalNameEquals(InterFieldCount.ElementName))
             {
-                Ele_InterFieldCount = new InterFieldCount(ele, parseSubElements: true);
+                Ele_InterFieldCount = new InterFieldCount(ele);
                 refinedEle = Ele_InterFieldCount;
             }
             else if (ele.LocalNameEquals(InterFieldValue.ElementName))
             {
-                Ele_InterFieldValue = new InterFieldValue(ele, parseSubElements: true);
+                Ele_InterFieldValue = new InterFieldValue(ele);
                 refinedEle = Ele_InterFieldValue;
             }
             else if (ele.LocalNameEquals(InterFieldOther.ElementName))
             {
-                Ele_InterFieldOther = new InterFieldOther(ele, parseSubElements: true);
+                Ele_InterFieldOther = new InterFieldOther(ele);
                 refinedEle = Ele_InterFieldOther;
             }
             else if (ele.LocalNameEquals(ExceptionElement.ElementName))
             {
-                Ele_ExceptionElement = new ExceptionElement(ele, parseSubElements: true);
+                Ele_ExceptionElement = new ExceptionElement(ele);
                 refinedEle = Ele_ExceptionElement;
             }
             else if (ele.LocalNameEquals(Summary.ElementName))
             {
-                Ele_Summary = new Summary(ele, parseSubElements: true);
+                Ele_Summary = new Summary(ele);
                 refinedEle = Ele_Summary;
             }
             else if (ele.LocalNameEquals(TechNotes.ElementName))
             {
-                Ele_TechNotes = new TechNotes(ele, parseSubElements: true);
+                Ele_TechNotes = new TechNotes(ele);
                 refinedEle = Ele_TechNotes;
             }
             else if (ele.LocalNameEquals(Example.ElementName))
             {
-                Ele_Example = new Example(ele, parseSubElements: true);
+                Ele_Example = new Example(ele);
                 refinedEle = Ele_Example;
             }
             else if (ele.LocalNameEquals(Changes_to_AN.ElementName))
             {
-                Ele_Changes_to_AN = new Changes_to_AN(ele, parseSubElements: true);
+                Ele_Changes_to_AN = new Changes_to_AN(ele);
                 refinedEle = Ele_Changes_to_AN;
             }
             else if (ele.LocalNameEquals(Notes.ElementName))
             {
-                Ele_Notes = new Notes(ele, parseSubElements: true);
+                Ele_Notes = new Notes(ele);
                 refinedEle = Ele_Notes;
             }
             else if (ele.LocalNameEquals(OpenIssues.ElementName))
             {
-                Ele_OpenIssues = new OpenIssues(ele, parseSubElements: true);
+                Ele_OpenIssues = new OpenIssues(ele);
                 refinedEle = Ele_OpenIssues;
             }
             else
@@ -551,7 +555,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                     DependOther.ElementName
                 };
                 ConditionalForManyElements cond =
-                    new ConditionalForManyElements(eleNamesForMessage, message);
+                    new ConditionalForManyElements(eleNamesForMessage, message, false);
                 ConditionalsForManyElements.Add(cond);
             }
         }

@@ -2,6 +2,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 {
     using Abstract;
     using MrtDocuments.RecordTypeDesc.SubElements;
+    using MrtDocuments.Common;
     using Library.XML;
     using System;
     using System.Collections.Generic;

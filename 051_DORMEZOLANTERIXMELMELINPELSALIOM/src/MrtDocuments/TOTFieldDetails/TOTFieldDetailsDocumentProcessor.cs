@@ -10,8 +10,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
     using MachineReadableFormats.ANSI_PELSALIO_MRT.Interfaces;
     using Library;
-    using SubElements;
-    using Library.XmlClasses;
 
     #endregion Using Directives
 
@@ -490,7 +488,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         /// </summary>        
         public static string DocumentType()
         {
-            return SubElements.TOTFieldDetails.ElementName;
+            return TOTFieldDetails.ElementName;
         }
 
         #endregion Standard Interface Methods

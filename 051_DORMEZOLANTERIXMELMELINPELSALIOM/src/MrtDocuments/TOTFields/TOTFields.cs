@@ -56,12 +56,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 				// even when false is returned.
 				TOTField tempTotField = new TOTField(ele);
 				refinedEle = tempTotField;
-				SubElements.TOT tot = tempTotField.Ele_TOT;
+				TOT tot = tempTotField.Ele_TOT;
 				if (tot == null)
 				{
 					return false;
 				}
-				SubElements.RecordNum recordNum = tempTotField.Ele_RecordNum;
+				RecordNum recordNum = tempTotField.Ele_RecordNum;
 				if (recordNum == null)
 				{
 					return false;

@@ -15,16 +15,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         #region SubElements
         #region Mandatory
         private SubElements.TransactionFullName transactionFullName;
-        private SubElements.TOT tot;
+        private TOT tot;
         private SubElements.TOT_Description totDescription;
-        private SubElements.RecordNum recordNum;
+        private RecordNum recordNum;
         private SubElements.Record_Min recordMin;
         private SubElements.Record_Max recordMax;
         #endregion
 
         #region ConditionallyMandatory
-        private SubElements.OpenIssues openIssues;
-        private SubElements.Notes notes;
+        private OpenIssues openIssues;
+        private Notes notes;
         #endregion
         #endregion
 
@@ -55,12 +55,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 
         #region Conditionally Mandatory SubElements
 
-        public SubElements.Notes Ele_Notes
+        public Notes Ele_Notes
         {
             get { return notes; }
             protected set { notes = value; }
         }
-        public SubElements.OpenIssues Ele_OpenIssues
+        public OpenIssues Ele_OpenIssues
         {
             get { return openIssues; }
             protected set { openIssues = value; }
@@ -69,7 +69,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         #endregion
 
         #region Mandatory SubElements
-        public SubElements.RecordNum Ele_RecordNum
+        public RecordNum Ele_RecordNum
         {
             get { return recordNum; }
             protected set { recordNum = value; }
@@ -84,7 +84,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             get { return recordMin; }
             protected set { recordMin = value; }
         }
-        public SubElements.TOT Ele_TOT
+        public TOT Ele_TOT
         {
             get { return tot; }
             protected set { tot = value; }
@@ -134,7 +134,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             }
             else if (ele.LocalNameEquals(Common.TOT.ElementName))
             {
-                Ele_TOT = new SubElements.TOT(ele, true);
+                Ele_TOT = new TOT(ele, true);
                 refinedEle = Ele_TOT;
             }
             else if (ele.LocalNameEquals(SubElements.TOT_Description.ElementName))
@@ -142,9 +142,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 Ele_TOT_Description = new SubElements.TOT_Description(ele, true);
                 refinedEle = Ele_TOT_Description;
             }
-            else if (ele.LocalNameEquals(SubElements.RecordNum.ElementName))
+            else if (ele.LocalNameEquals(RecordNum.ElementName))
             {
-                Ele_RecordNum = new SubElements.RecordNum(ele, true);
+                Ele_RecordNum = new RecordNum(ele, true);
                 refinedEle = Ele_RecordNum;
             }
             else if (ele.LocalNameEquals(SubElements.Record_Min.ElementName))
@@ -159,12 +159,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             }
             else if (ele.LocalNameEquals(Common.OpenIssues.ElementName))
             {
-                Ele_OpenIssues = new SubElements.OpenIssues(ele, true);
+                Ele_OpenIssues = new OpenIssues(ele, true);
                 refinedEle = Ele_OpenIssues;
             }
             else if (ele.LocalNameEquals(Common.Notes.ElementName))
             {
-                Ele_Notes = new SubElements.Notes(ele, true);
+                Ele_Notes = new Notes(ele, true);
                 refinedEle = Ele_Notes;
             }
             else
@@ -186,7 +186,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 SubElements.TransactionFullName.ElementName,
                 Common.TOT.ElementName,
                 SubElements.TOT_Description.ElementName,
-                SubElements.RecordNum.ElementName,
+                RecordNum.ElementName,
                 SubElements.Record_Min.ElementName,
                 SubElements.Record_Max.ElementName
             };
@@ -262,7 +262,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 
             TOTRecord tempTotRec = new TOTRecord(ele);
             refinedEle = tempTotRec;
-            SubElements.TOT tempTot = tempTotRec.Ele_TOT;
+            TOT tempTot = tempTotRec.Ele_TOT;
 
             if (tempTot == null)
                 return false;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using Enumerations = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using Enumerations = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
@@ -77,11 +77,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type01.Fields {
 			var csi = SubFieldUtilities.GetInformationItemAt(this, 0, 0);
 			// A missing item gives a Fail result instead of an exception, so every path returns
 			// exactly one result.
-			if (SubFieldUtilities.InformationItemIsNullOrEmpty(csi)) return new Result(eLevel.Field, "1.015-DCS-CSN-Value", eResult.Fail, "Cannot Test (Missing CSI)");
+			if (SubFieldUtilities.InformationItemIsNullOrEmpty(csi)) return new Result(eLevel.L1, "1.015-DCS-CSN-Value", eResult.Error, "Cannot Test (Missing CSI)");
 
 			var csiValue = Ascii.ToNumber(csi.Data);
 			var csn = SubFieldUtilities.GetInformationItemAt(this, 0, 1);
-			if (SubFieldUtilities.InformationItemIsNullOrEmpty(csn)) return new Result(eLevel.Field, "1.015-DCS-CSN-Value", eResult.Fail, "Cannot Test (Missing CSN)");
+			if (SubFieldUtilities.InformationItemIsNullOrEmpty(csn)) return new Result(eLevel.L1, "1.015-DCS-CSN-Value", eResult.Error, "Cannot Test (Missing CSN)");
 
 			var csnValue = Ascii.ToString(csn.Data);
 			var isValid = false;
@@ -94,11 +94,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type01.Fields {
 				case 2: expectedCsn = "UTF-16"; break;
 				case 3: expectedCsn = "UTF-8"; break;
 				case 4: expectedCsn = "UTF-32"; break;
-				default: return new Result(eLevel.Field, "1.015-DCS-CSN-Value", eResult.Pass, "CSN Opaque For Reserved Or User-Defined CSI Value " + csiValue);
+				default: return new Result(eLevel.L1, "1.015-DCS-CSN-Value", eResult.Ok, "CSN Opaque For Reserved Or User-Defined CSI Value " + csiValue);
 			}
 			// Comparison is exact and case-sensitive, so "utf-8" against CSI 3 fails.
 			isValid = (csnValue == expectedCsn);
-			return new Result(eLevel.Field, "1.015-DCS-CSN-Value", isValid ? eResult.Pass : eResult.Fail, "" + csnValue + " Equals " + expectedCsn + " Associated With CSI Value " + csiValue);
+			return new Result(eLevel.L1, "1.015-DCS-CSN-Value", isValid ? eResult.Ok : eResult.Error, "" + csnValue + " Equals " + expectedCsn + " Associated With CSI Value " + csiValue);
 		}
 
 		#endregion
@@ -139,12 +139,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type01.Fields {
 				// 1 is checked first so the legacy value warns instead of passing inside the 0 to
 				// 4 range.
 				if (csiValue == 1) {
-					return new Result(eLevel.InformationItem, "1.015-DCS-CSI-Value", eResult.Warning, "1 is a Legacy Value");
+					return new Result(eLevel.L1, "1.015-DCS-CSI-Value", eResult.Warning, "1 is a Legacy Value");
 				}
 				else if ((csiValue >= 0 && csiValue <= 4) || (csiValue >= 128 && csiValue <= 999)) {
-					return new Result(eLevel.InformationItem, "1.015-DCS-CSI-Value", eResult.Pass, "");
+					return new Result(eLevel.L1, "1.015-DCS-CSI-Value", eResult.Ok, "");
 				}
-				return new Result(eLevel.InformationItem, "1.015-DCS-CSI-Value", eResult.Fail, "");
+				return new Result(eLevel.L1, "1.015-DCS-CSI-Value", eResult.Error, "");
 			}
 		}
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Binary;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
@@ -30,8 +30,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type04.Fields
 
             RecordType = 4;
             FieldNumber = 5;
-            Condition = Classes.Enumerations.eCondition.Mandatory;
-            Structure = Classes.Enumerations.eFieldStructure.Binary;
+            Condition = eCondition.Mandatory;
+            Structure = eFieldStructure.Binary;
 
             // Takes maxLength bytes starting at index, so the caller must pass this field's offset
             // within the record data.

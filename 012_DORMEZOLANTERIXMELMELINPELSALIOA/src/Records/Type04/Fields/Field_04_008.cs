@@ -7,7 +7,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type04.Fields
 {
@@ -61,7 +61,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type04.Fields
 			if (greaterThanOne == 0)
 			{
 				string s = String.Format("{0} Is Member Of Legacy Values: {1}, {2}", value, 2, 3); //This will be shown to the user if the test produces an error...
-				return new Result(eLevel.Field, "4.008-Value", eResult.ERROR, s);
+				return new Result(eLevel.L1, "4.008-Value", eResult.Error, s);
 			}
 			return FieldLevelTests.ValueInclusiveRange(this, 0u, 1u, true);
 		}

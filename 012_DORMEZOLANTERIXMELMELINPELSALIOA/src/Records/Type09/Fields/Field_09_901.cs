@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using System.Xml.Serialization;
 using Field = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged.Field;
 
@@ -21,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type09.Fields
         {
             Name = "Universal Latent Annotation";
             Abbreviation = "ULA";
-            Condition = Classes.Enumerations.eCondition.Optional;
+            Condition = eCondition.Optional;
         }
     }
 }

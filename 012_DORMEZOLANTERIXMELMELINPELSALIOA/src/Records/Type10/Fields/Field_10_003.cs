@@ -1,10 +1,10 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common;
 using System;
 using System.Xml.Serialization;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.LowLevel;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tables;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tables;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
 
@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
             if (!ProperShape)
                 return;
             // Letters and the hyphen are the only characters accepted.
-            Results.Add(FieldLevelTests.CharType(this, eCharType.Alpha, IncludedBytes: new byte[] { (byte)'-' }));
+            Results.Add(FieldLevelTests.CharType(this, eCharType.Alpha, special: new byte[] { (byte)'-' }));
             // The value must be four to eleven characters long and must also be an entry of
             // Table58.
             Results.Add(FieldLevelTests.CharCountRange(this, 4, 11, false));

@@ -1,5 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
 using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tables;
@@ -160,7 +160,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
 			}
 			
 			string description = $"VSD Present, So PAC Equals 'VENDOR'";
-			Results.Add(new Result(eLevel.SubField, "10.023-Dependent VSD", v1 ? eResult.Success : eResult.Warning, description));
+			Results.Add(new Result(eLevel.L1, "10.023-Dependent VSD", v1 ? eResult.Ok : eResult.Warning, description));
 		}
 	}
 }

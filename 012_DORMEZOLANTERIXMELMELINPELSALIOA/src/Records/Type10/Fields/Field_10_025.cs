@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
@@ -87,7 +87,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
                 base.Test();
                 // Byte 45 is the ASCII hyphen, admitted so that negative angles pass the numeric
                 // check. "-90" is three characters, the longest allowed.
-                Results.Add(InformationItemLevelTests.CharType(this, eCharType.Numeric, IncludedBytes: new byte[] { 45 }));
+                Results.Add(InformationItemLevelTests.CharType(this, eCharType.Numeric, special: new byte[] { 45 }));
                 Results.Add(InformationItemLevelTests.CharCountRange(this, 1, 3));
                 Results.Add(InformationItemLevelTests.ValueRangeInclusive(this, -90, 90));
             }
@@ -138,7 +138,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
                 base.Test();
                 // The hyphen is admitted for negative values. "-180" needs four characters, which
                 // sets the upper length of 4.
-                Results.Add(InformationItemLevelTests.CharType(this, eCharType.Numeric, IncludedBytes: new byte[] { 45 }));
+                Results.Add(InformationItemLevelTests.CharType(this, eCharType.Numeric, special: new byte[] { 45 }));
                 Results.Add(InformationItemLevelTests.CharCountRange(this, 1, 4));
                 Results.Add(InformationItemLevelTests.ValueRangeInclusive(this, -180, 180));
             }
@@ -186,7 +186,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
             public override void Test()
             {
                 base.Test();
-                Results.Add(InformationItemLevelTests.CharType(this, eCharType.Numeric, IncludedBytes: new byte[] { 45 }));
+                Results.Add(InformationItemLevelTests.CharType(this, eCharType.Numeric, special: new byte[] { 45 }));
                 Results.Add(InformationItemLevelTests.CharCountRange(this, 1, 4));
                 Results.Add(InformationItemLevelTests.ValueRangeInclusive(this, -180, 180));
             }

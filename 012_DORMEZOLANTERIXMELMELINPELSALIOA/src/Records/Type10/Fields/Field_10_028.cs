@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
@@ -104,7 +104,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
 			// These codes appear in Table 63 but are rejected as the second value.
 			string[] restricted = { "BAL", "STR" };
 			// 10.028.2 Is Member Of Table63 And Not Member Of Restricted
-			bool isMemberOfTable63 = SubFieldLevelTests.ValueMemberOfTable(subField, 2, Common.Tables.Table63).Results == Library.Enumerations.eResult.Pass;
+			bool isMemberOfTable63 = SubFieldLevelTests.ValueMemberOfTable(subField, 2, Common.Tables.Table63).Results == Library.Enumerations.eResult.Ok;
 			// The table result above is used only for its Pass state. It is never added to Results
 			// itself.
 			InformationItem item = SubFieldUtilities.GetSingleInformationItem(subField);
@@ -118,7 +118,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
 
 			string s = string.Format("{0} Member Of Table 63 And Not Member Of 'BAL', 'STR'", value);
 			// This result is logged at field level but attached to the second subfield.
-			subField.Results.Add(new Library.Classes.Result(Library.Enumerations.eLevel.Field, "10.028-SHC-Value", test ? Library.Enumerations.eResult.Pass : Library.Enumerations.eResult.Fail, s));
+			subField.Results.Add(new Library.Classes.Result(Library.Enumerations.eLevel.L1, "10.028-SHC-Value", test ? Library.Enumerations.eResult.Ok : Library.Enumerations.eResult.Error, s));
 		}
 
 		#endregion

@@ -1,6 +1,6 @@
 using System.Linq;
 
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.InfoItems;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
@@ -137,7 +137,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
                 if ( !SubFieldUtilities.InfoItemTagAndDataPresent( sf, 1 ) )
                 {
                     message = string.Format( "Count Depends On Missing NOP Value" );
-                    sf.Results.Add( new Result( eLevel.SubField, "10.033-InfoItemCount", eResult.ERROR, message ) );
+                    sf.Results.Add( new Result( eLevel.L1, "10.033-InfoItemCount", eResult.Error, message ) );
                     // A subfield without a NOP value gets only this error and no count comparison.
                     continue; // to next sf in init
                 }
@@ -148,13 +148,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
                 // perform the test
                 actualCount = sf.InformationItems.Count;
                 expectedCount = SubFieldUtilities.CountInfoItemsPresent( sf );
-                result = ( actualCount == expectedCount && ( 2 + ( 2 * convertedValue ) == expectedCount ) ) ? eResult.SUCCESS : eResult.ERROR;
+                result = ( actualCount == expectedCount && ( 2 + ( 2 * convertedValue ) == expectedCount ) ) ? eResult.Ok : eResult.Error;
 
                 // build the message
                 message = string.Format( "{0} Equals 2 + 2 * number of pairs ({1})", ( actualCount > expectedCount ) ? actualCount : expectedCount, convertedValue );
 
                 // add result to subfield
-                sf.Results.Add( new Result( eLevel.SubField, "10.033-InfoItemCount", result, message ) );
+                sf.Results.Add( new Result( eLevel.L1, "10.033-InfoItemCount", result, message ) );
             }
         }
 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
@@ -132,15 +132,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
                 var validType = new List<string> { "TATTOO", "CHEMICAL", "BRANDED", "CUT" };
 
                 // determine what SMI value is specified
-                eResult smiSpecified = AssertTest.MemberOf(eLevel.Fatal, "10.042-InfoItemCount", smi,
+                eResult smiSpecified = AssertTest.MemberOf(eLevel.L1, "10.042-InfoItemCount", smi,
                     validType.ToArray()).Results;
 
                 // if one of the valid types was specified
-                if (smiSpecified == eResult.Pass)
+                if (smiSpecified == eResult.Ok)
                 {
                     // test info item count
                     eResult assert =
-                        AssertTest.InclusiveRange(eLevel.Fatal, "10.042-InfoItemCount", (uint)subField.InformationItems.Count,
+                        AssertTest.InclusiveRange(eLevel.L1, "10.042-InfoItemCount", (uint)subField.InformationItems.Count,
                             3, 4).Results;
                     // Example: SMI "TATTOO" with 4 items passes, and with 1 item it fails.
                     string observation =
@@ -150,13 +150,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
 
                     // The result goes on the subfield, not on the SMI item, at Fatal level in both
                     // branches.
-                    subField.Results.Add(new Result(eLevel.Fatal, "10.042-InfoItemCount", assert, observation));
+                    subField.Results.Add(new Result(eLevel.L1, "10.042-InfoItemCount", assert, observation));
                 }
                 else // none of the valid types was specified
                 {
                     // test info item count
                     eResult assert =
-                        AssertTest.Equal(eLevel.Fatal, "10.042-InfoItemCount", (uint)subField.InformationItems.Count, 1)
+                        AssertTest.Equal(eLevel.L1, "10.042-InfoItemCount", (uint)subField.InformationItems.Count, 1)
                             .Results;
                     // SCAR, MARK, PIERCING and any unknown or differently cased code land here.
                     // They pass only with exactly 1 item, a count that ProperShape never accepts.
@@ -164,7 +164,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
                         n);
 
                     // add result
-                    subField.Results.Add(new Result(eLevel.Fatal, "10.042-InfoItemCount", assert, observation));
+                    subField.Results.Add(new Result(eLevel.L1, "10.042-InfoItemCount", assert, observation));
                 }
             }
         }
@@ -212,11 +212,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
                 if (!isExcludedType || tacPresent)
                 {
                     // pass only if tac is present for a type that is not excluded
-                    eResult assert = !isExcludedType && tacPresent ? eResult.Pass : eResult.Fail;
+                    eResult assert = !isExcludedType && tacPresent ? eResult.Ok : eResult.Error;
                     // Outcomes are: required and present passes; required and absent fails;
                     // excluded and present fails; excluded and absent adds no result. All of these
                     // are Warning level.
-                    subField.Results.Add(new Result(eLevel.Warning,
+                    subField.Results.Add(new Result(eLevel.L1,
                         "10.042-TAC-Conditional: TAC Present If And Only If SMI Not Member Of 'SCAR', 'MARK'.", assert, ""));
                 }
 
@@ -224,9 +224,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
                 if (!isExcludedType || tscPresent)
                 {
                     // pass only if tsc is present for a type that is not excluded
-                    eResult assert = !isExcludedType && tscPresent ? eResult.Pass : eResult.Fail;
+                    eResult assert = !isExcludedType && tscPresent ? eResult.Ok : eResult.Error;
                     // Same outcomes as for TAC, with its own result text.
-                    subField.Results.Add(new Result(eLevel.Warning,
+                    subField.Results.Add(new Result(eLevel.L1,
                         "10.042-TSC-Conditional: TSC Present If And Only If SMI Not Member Of 'SCAR', 'MARK'.", assert, ""));
                 }
 
@@ -234,10 +234,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
                 if (tdsPresent)
                 {
                     // fail if excluded type, pass otherwise
-                    eResult assert = isExcludedType ? eResult.Fail : eResult.Pass;
+                    eResult assert = isExcludedType ? eResult.Error : eResult.Ok;
                     // An absent TDS adds no result for any SMI. Only a TDS present under SCAR or
                     // MARK fails.
-                    subField.Results.Add(new Result(eLevel.Warning,
+                    subField.Results.Add(new Result(eLevel.L1,
                         "10.042-TSD-Conditional: If TSD Is Present, SMI Not Member Of 'SCAR', 'MARK'.", assert, ""));
                 }
             }
@@ -349,10 +349,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
                 string observationString = string.Format("{0}", avStringBuilder);
 
                 // check to see if TSC is a member of allowed values
-                var eTestResults = allowedValues.Contains(tscString) ? eResult.Pass : eResult.Fail;
+                var eTestResults = allowedValues.Contains(tscString) ? eResult.Ok : eResult.Error;
 
                 // test tsc, add results
-                tsc.Results.Add(new Result(eLevel.Fatal, conditionString, eTestResults,
+                tsc.Results.Add(new Result(eLevel.L1, conditionString, eTestResults,
                     observationString));
             }
         }

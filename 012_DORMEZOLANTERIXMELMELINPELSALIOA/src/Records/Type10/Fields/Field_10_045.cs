@@ -1,6 +1,6 @@
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.InfoItems;
@@ -79,7 +79,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
 				// evaluate second info item, occlusion fill code
 				s.InformationItems[1] = new OCT(s.InformationItems[1], new[]{"H", "S", "C", "R", "O"});
 				// evaluate third info item, Number of pairs of position coordinates
-				s.InformationItems[2] = new NOP(s.InformationItems[2], mandatoryMin: 3, mandatoryMax: 99);
+				s.InformationItems[2] = new NOP(s.InformationItems[2], minVal: 3, maxVal: 99);
 				
 				// Items from index 3 on form coordinate pairs, with HPO at odd indexes and VPO at
 				// even ones.
@@ -132,9 +132,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
 				uint number = Ascii.ToNumber(ii.Data);
 				int iiCount = s.InformationItems.Count;
 				int iiDefined = SubFieldUtilities.CountInfoItemsPresent(s);
-				eResult result = (iiCount == iiDefined &&(3 + 2 * number) == iiDefined) ? eResult.Success : eResult.Warning;
+				eResult result = (iiCount == iiDefined &&(3 + 2 * number) == iiDefined) ? eResult.Ok : eResult.Warning;
 				string description = $"{(iiCount > iiDefined ? iiCount : iiDefined)} Equals 3 + 2 * number of pairs ({number})";
-				s.Results.Add(new Result(eLevel.Field, "10.045-InfoItemCount", result, description));
+				s.Results.Add(new Result(eLevel.L1, "10.045-InfoItemCount", result, description));
 			}
 		}
 	}

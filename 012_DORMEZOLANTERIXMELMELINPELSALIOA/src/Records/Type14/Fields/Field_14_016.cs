@@ -1,5 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14.Fields
@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14.Fields
 			Results.Add(FieldLevelTests.CharType(this, eCharType.Numeric));
 			// One to five digits lines up with the range 1 to 99999, and zero fails the range.
 			Results.Add(FieldLevelTests.CharCountRange(this, 1, 5));
-			Results.Add(FieldLevelTests.ValueInclusiveRange(this, MinValue: 1, MaxValue: 99999));
+			Results.Add(FieldLevelTests.ValueInclusiveRange(this, min: 1, max: 99999));
 		}
 	}
 }

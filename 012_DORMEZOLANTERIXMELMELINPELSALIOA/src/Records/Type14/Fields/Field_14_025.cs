@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.InfoItems;
@@ -127,14 +127,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14.Fields
                 // matches.
                 eResult result = (currentSubFieldInfoItemCount == currentSubFieldInfoItemCountPresent &&
                   (2 + 2 * informationItemCount) == currentSubFieldInfoItemCountPresent)
-                  ? eResult.PASS : eResult.FAIL;
+                  ? eResult.Ok : eResult.Error;
 
                 // Reports the larger of the listed and present counts.
                 string message = string.Format("{0} Equals 2 + 2 * number of pairs ({1})",
                     currentSubFieldInfoItemCount > currentSubFieldInfoItemCountPresent ? currentSubFieldInfoItemCount : currentSubFieldInfoItemCountPresent,
                     informationItemCount);
 
-                currentSubField.Results.Add(new Result(eLevel.FIELD, "14.025-InfoItemCount", result, message));
+                currentSubField.Results.Add(new Result(eLevel.L1, "14.025-InfoItemCount", result, message));
             }
         }
 
@@ -182,7 +182,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14.Fields
                     if (existingPoint != null)     // Duplicate Found
                     {
                         string message = string.Format("Found Duplicate Vertex ({0},{1})", existingPoint.x, existingPoint.y);
-                        currentSubField.Results.Add(new Result(eLevel.SUBFIELD, "14.025-ASEG Vertices Unique", eResult.FAIL, message));
+                        currentSubField.Results.Add(new Result(eLevel.L1, "14.025-ASEG Vertices Unique", eResult.Error, message));
 
                         // Setting i to the count ends the loop, so pairs after the first duplicate
                         // are not examined.
@@ -194,7 +194,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14.Fields
                 }
 
                 string messageEnd = string.Format("{0} Unique Vertices Found", list.Count());
-                currentSubField.Results.Add(new Result(eLevel.SUBFIELD, "14.025-ASEG Vertices Unique", eResult.PASS, messageEnd));
+                currentSubField.Results.Add(new Result(eLevel.L1, "14.025-ASEG Vertices Unique", eResult.Ok, messageEnd));
             }
         }
 

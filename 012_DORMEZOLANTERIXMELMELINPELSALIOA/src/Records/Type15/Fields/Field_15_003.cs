@@ -1,11 +1,7 @@
 using System;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Utility;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Builders;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Collections;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Collections.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type15.Fields
@@ -51,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type15.Fields
 
       this.Results.Add( FieldLevelTests.CharType( this, eCharType.Numeric ) );
       // Delimiters are not counted; "9" is numeric but fails here.
-      this.Results.Add( FieldLevelTests.CharCountEquals( this, 2, includeDelimiterCount: false ) );
+      this.Results.Add( FieldLevelTests.CharCountEquals( this, 2 ) );
       var validValues = new UInt32[ ] { 10, 11, 28, 29 };
       // Each result is added separately, so "12" passes the type and length checks but fails here.
       this.Results.Add( FieldLevelTests.ValueMemberOf( this, validValues, false ) );

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
@@ -17,8 +18,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type15.Fields
 		{
 			Name = "Compression Algorithm";
 			Abbreviation = "CGA";
-			Condition = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations.eCondition.Dependent;
-			Structure = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations.eFieldStructure.SingleInformationItem; 
+			Condition = eCondition.Dependent;
+			Structure = eFieldStructure.SingleInformationItem; 
 		}
 		#endregion
 
@@ -42,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type15.Fields
 			// If this doesn't have the proper shape, the following tests don't make sense...
 			if (!ProperShape) return;
 
-			Results.Add(FieldLevelTests.CharType(this, DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations.eCharType.AlphaNumeric));
+			Results.Add(FieldLevelTests.CharType(this, eCharType.AlphaNumeric));
 			Results.Add(FieldLevelTests.CharCountRange(this, 3, 5));
 			Results.Add(FieldLevelTests.ValueMemberOfTable<string>(this, Tables.Table15));
 		}

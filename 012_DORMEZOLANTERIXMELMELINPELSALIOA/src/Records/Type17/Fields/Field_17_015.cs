@@ -1,5 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
 			Results.Add(FieldLevelTests.CharType(this, eCharType.Hex));
 			// One to four hex digits, which together with the range covers 0 to FFFF.
 			Results.Add(FieldLevelTests.CharCountRange(this, 1, 4));
-			Results.Add(FieldLevelTests.ValueRangeHexString(this, Min: "0", Max: "FFFF", CharCount: 2));
+			Results.Add(FieldLevelTests.ValueRangeHexString(this, min: "0", max: "FFFF", length: 2));
 		}
 	}
 }

@@ -1,6 +1,6 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tables;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tables;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
@@ -44,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
             }
             Results.Add(FieldLevelTests.CharType(this, eCharType.Alpha));
             Results.Add(FieldLevelTests.CharCountRange(this, 3, 9));
-            Results.Add(FieldLevelTests.ValueMemberOfTable(this, Table76.List));
+            Results.Add(FieldLevelTests.ValueMemberOfTable(this, Table76));
 
         }
     }

@@ -1,5 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
 			// Two to four digits matches the range 10 to 9999, so "9" fails both the length check
 			// and the range check.
 			Results.Add(FieldLevelTests.CharCountRange(this, 2, 4));
-			Results.Add(FieldLevelTests.ValueInclusiveRange(this, MinValue: 10, MaxValue: 9999));
+			Results.Add(FieldLevelTests.ValueInclusiveRange(this, min: 10, max: 9999));
 		}
 	}
 }

@@ -1,5 +1,5 @@
 using System.Text;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -108,8 +108,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
                 bool congruent = (value % 10) == 0;
                 string notes = string.Format("{0} Greater Than Equal To 510 And {0} Congruent 0 (Mod 10)", value);
 
-                eResult tmpResult = ((valueGreaterThanEqual == eResult.PASS) && (congruent)) ? eResult.PASS : eResult.FAIL;
-                return new Result(eLevel.FIELD, "17.027-HIG-Value", tmpResult, notes);
+                eResult tmpResult = ((valueGreaterThanEqual == eResult.Ok) && (congruent)) ? eResult.Ok : eResult.Error;
+                return new Result(eLevel.L1, "17.027-HIG-Value", tmpResult, notes);
             }
         }
 
@@ -147,8 +147,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
                 bool congruent = (value % 10) == 0;
                 string notes = string.Format("{0} Greater Than Equal To 500 And {0} Congruent 0 (Mod 10)", value);
 
-                eResult tmpResult = ((valueGreaterThanEqual == eResult.PASS) && (congruent)) ? eResult.PASS : eResult.FAIL;
-                return new Result(eLevel.FIELD, "17.027-LOW-Value", tmpResult, notes);
+                eResult tmpResult = ((valueGreaterThanEqual == eResult.Ok) && (congruent)) ? eResult.Ok : eResult.Error;
+                return new Result(eLevel.L1, "17.027-LOW-Value", tmpResult, notes);
             }
         }
     }

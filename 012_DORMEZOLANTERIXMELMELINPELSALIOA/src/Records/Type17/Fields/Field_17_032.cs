@@ -1,4 +1,4 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
@@ -55,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
             }
             // Type, count and membership together allow only "1", "2", "3" or "7". For example,
             // "4" passes the first two tests and fails membership, and "12" fails the count.
-            Results.Add(FieldLevelTests.CharType(this, Classes.Enumerations.eCharType.Numeric));
+            Results.Add(FieldLevelTests.CharType(this, eCharType.Numeric));
             Results.Add(FieldLevelTests.CharCountEquals(this, 1));
             // 7 is allowed as well as 1 to 3, so a plain range check would not be equivalent.
             uint[] values = { 1, 2, 3, 7 };
@@ -114,7 +114,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
             {
                 return;
             }
-            Results.Add(FieldLevelTests.CharType(this, Classes.Enumerations.eCharType.Unicode));
+            Results.Add(FieldLevelTests.CharType(this, eCharType.Unicode));
             // From 1 to 126 characters: a 127-character comment fails, and so does an empty one.
             Results.Add(FieldLevelTests.CharCountRange(this, 1, 126));
             Results.Add(FieldLevelTests.ValueOpaque(this, ""));

@@ -1,5 +1,5 @@
 using System.Xml.Serialization;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.InfoItems;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
@@ -98,10 +98,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
             var byteCountRaw = Ascii.ToNumber(byteCountInfoItem.Data);
             var countDecl = firstSubField.InformationItems.Count;
             var count =SubFieldUtilities.CountInfoItemsPresent(firstSubField);
-            eResult value = countDecl == count && count == 2 + 2*byteCountRaw ? eResult.PASS : eResult.FAIL;
+            eResult value = countDecl == count && count == 2 + 2*byteCountRaw ? eResult.Ok : eResult.Error;
             // The message shows the larger of the declared and present counts.
             var comment = string.Format("{0} Equals 2 + 2 * number of pairs ({1})", countDecl > count ? countDecl : count, byteCountRaw);
-            Results.Add(new Result(eLevel.InfoItem, "17.036-InfoItemCount", value, comment));
+            Results.Add(new Result(eLevel.L1, "17.036-InfoItemCount", value, comment));
         }
 
         

@@ -1,6 +1,6 @@
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.InfoItems;
@@ -84,7 +84,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
 				// evaluate second info item, occlusion fill code
 				s.InformationItems[1] = new OCT(s.InformationItems[1], new[]{"L", "S", "C", "R", "O"});
 				// evaluate third info item, Number of pairs of position coordinates
-				s.InformationItems[2] = new NOP(s.InformationItems[2], mandatoryMin: 3, mandatoryMax: 99);
+				s.InformationItems[2] = new NOP(s.InformationItems[2], minVal: 3, maxVal: 99);
 				
 				// Items from index 3 on alternate as coordinate pairs. An odd index is HPO and an
 				// even index is VPO, so the first pair is items 3 and 4.
@@ -137,10 +137,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
 			uint number = Ascii.ToNumber(ii.Data);
 			int iiCount = single.InformationItems.Count;
 			int iiDefined = SubFieldUtilities.CountInfoItemsPresent(single);
-			eResult result = (iiCount == iiDefined && iiDefined == (3 + 2 * number)) ? eResult.Success : eResult.Warning;
+			eResult result = (iiCount == iiDefined && iiDefined == (3 + 2 * number)) ? eResult.Ok : eResult.Warning;
 			// Reports the larger of the raw item count and the present item count.
 			string description = $"{(iiCount > iiDefined ? iiCount : iiDefined)} Equals 3 + 2 * number of pairs ({number})";
-			Results.Add(new Result(eLevel.Field, "17.037-InfoItemCount", result, description));
+			Results.Add(new Result(eLevel.L1, "17.037-InfoItemCount", result, description));
 		}
 	}
 }

@@ -7,7 +7,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.InfoItems.QualityMetric;
@@ -95,11 +95,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
             uint numPoints = Ascii.ToNumber(item.Data);
             int actualCount1 = subfield.InformationItems.Count;
             int actualCount2 = subfield.CountInfoItemsPresent();
-            eResult result = (actualCount1 == actualCount2 && actualCount2 == 2 + 2 * numPoints) ? eResult.Pass : eResult.Fail;
+            eResult result = (actualCount1 == actualCount2 && actualCount2 == 2 + 2 * numPoints) ? eResult.Ok : eResult.Error;
             // The message shows the larger of the two counts, so missing items do not hide extra
             // ones.
             string message = string.Format("{0} Equals 2 + 2 * number of pairs ({1})",(actualCount1 > actualCount2) ? actualCount1 : actualCount2,numPoints);
-            Results.Add(new Result(eLevel.Type, "17.035-InfoItemCount", result, message));
+            Results.Add(new Result(eLevel.L1, "17.035-InfoItemCount", result, message));
 
         }
         #endregion

@@ -1,6 +1,6 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tables;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tables;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type19.Fields
@@ -25,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type19.Fields
         public override void Test()
         {
             base.Test();
-            Results.Add(FieldLevelTests.ValueMemberOfTable(this, Table5.List));
+            Results.Add(FieldLevelTests.ValueMemberOfTable(this, Table5));
             
         }
 

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type20.Fields
 {
     public class Field_20_021 : DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged.Field
@@ -13,7 +14,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type20.Fields
         {
             this.Name = "Source Representation Number";
             this.Abbreviation = "SRN";
-            this.Condition = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations.eCondition.Unknown;
+            this.Condition = eCondition.Unknown;
         }
     }
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type21.Fields
 {
     public class Field_21_015 : DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged.Field
@@ -13,7 +14,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type21.Fields
         {
             this.Name = "Associated Context Format";
             this.Abbreviation = "AFT";
-            this.Condition = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Enumerations.eCondition.Unknown;
+            this.Condition = eCondition.Unknown;
         }
     }
 }

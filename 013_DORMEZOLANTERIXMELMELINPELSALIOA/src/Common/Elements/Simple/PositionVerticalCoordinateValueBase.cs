@@ -5,7 +5,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
     using AN2K11_XML.Classes.Elements;
     using Library.Classes;
     using Library.Enumerations;
-    using Xml_Information = AN2K11_XML.Classes.Xml_Information;
+    using Xml_Information = XML.Classes.Xml_Information;
 
     using Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
     using Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;

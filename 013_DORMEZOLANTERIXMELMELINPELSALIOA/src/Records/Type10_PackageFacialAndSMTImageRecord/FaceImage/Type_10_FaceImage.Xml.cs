@@ -70,7 +70,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
     {
         // Name and namespace used both to recognise this node and to tag undefined children found
         // under it.
-        public static readonly Classes.Xml_Information Info = new Classes.Xml_Information("FaceImage", Classes.Xml_Namespace.Biom);
+        public static readonly Xml_Information Info = new Xml_Information("FaceImage", Xml_Namespace.Biom);
 
         /// <summary>
         /// Empty constructor used for serialization
@@ -96,7 +96,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             // comment text, quality, distortion and all face-specific elements are parsed when
             // found but are not listed here. Adding a type to this list without a matching branch
             // in Parse would leave it parsed as undefined.
-            this.MandatoryElements = new List<Classes.Xml_Information>
+            this.MandatoryElements = new List<Xml_Information>
             {
                 BinaryBase64ObjectBase.Info,
                 Type10_ImageCaptureDetail.Info,

@@ -119,11 +119,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes
 			// Are there any errors?
 			var cx = errorList.Count;
 
-			var rx = (cx == 0) ? eResult.PASS : eResult.FAIL;
+			var rx = (cx == 0) ? eResult.Ok : eResult.Error;
 
-			if (rx == eResult.PASS)
+			if (rx == eResult.Ok)
 			{
-				return new Result(eLevel.Level2, testName, rx, sb.ToString());
+				return new Result(eLevel.L2, testName, rx, sb.ToString());
 			}
 
 			// For example, two errors give "(2) Cardinality errors present: A, B" once the
@@ -139,7 +139,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes
 			// Get rid of the final comma.
 			sb.Remove(sb.Length - 2, 2);
 
-			return new Result(eLevel.Level2, testName, rx, sb.ToString());
+			return new Result(eLevel.L2, testName, rx, sb.ToString());
 		}
 
 		protected Result TestMandatoryElementsPresent()
@@ -152,18 +152,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes
 			// Check each element (that does not represent a field) against the MandatoryElements list.
 			// Any missing mandatory elements will be returned in the errorList.
 			if (MandatoryElements == null || MandatoryElements.Count == 0)
-				return new Result(eLevel.Level1, testName, eResult.PASS, "There are no mandatory requirements for elements in this record.");
+				return new Result(eLevel.L1, testName, eResult.Ok, "There are no mandatory requirements for elements in this record.");
 			
 			var errorList = GetMissingMandatoryElements();
 
 			// Are there any errors?
 			var cx = errorList.Count;
 
-			var rx = (cx == 0) ? eResult.PASS : eResult.FAIL;
+			var rx = (cx == 0) ? eResult.Ok : eResult.Error;
 
-			if (rx == eResult.PASS)
+			if (rx == eResult.Ok)
 			{
-				return new Result(eLevel.Level1, testName, rx, sb.ToString());
+				return new Result(eLevel.L1, testName, rx, sb.ToString());
 			}
 
 			var s = $"({cx}) " + (cx > 1 ? "Missing mandatory elements:" : "Missing mandatory element:");
@@ -177,7 +177,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes
 			// Get rid of the final comma.
 			sb.Remove(sb.Length - 2, 2);
 
-			return new Result(eLevel.Level1, testName, rx, sb.ToString());
+			return new Result(eLevel.L1, testName, rx, sb.ToString());
 		}
 		#endregion
 
@@ -196,7 +196,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes
 			// An empty record fails here instead of throwing on First().
 			if (allElements.Count == 0)
 			{
-				return new Result(eLevel.Level1, testName, eResult.FAIL, "There are no elements present in the record.");
+				return new Result(eLevel.L1, testName, eResult.Error, "There are no elements present in the record.");
 			}
 
 			var s = allElements.First().GetRootName();
@@ -206,7 +206,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes
 
 			var title = $"The first element ({s}) in the record shall be <biom:RecordCategoryCode>.";
 
-			return new Result(eLevel.Level1, testName, b ? eResult.PASS : eResult.FAIL, title);
+			return new Result(eLevel.L1, testName, b ? eResult.Ok : eResult.Error, title);
 		}
 
 		/// <summary>
@@ -225,7 +225,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes
 			// element holds.
 			var result = (elements.Count > 0);
 
-			return new Result(eLevel.Level1, testName, result ? eResult.PASS : eResult.FAIL, "The second element in every record (other than Type-1) shall be <biom:ImageReferenceIdentification>.");
+			return new Result(eLevel.L1, testName, result ? eResult.Ok : eResult.Error, "The second element in every record (other than Type-1) shall be <biom:ImageReferenceIdentification>.");
 		}
 
 		#endregion
@@ -244,7 +244,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes
 
 			var result = (elements.Count > 0);
 
-			Results.Add(new Result(eLevel.Level1, testName, result ? eResult.PASS : eResult.FAIL, "Each record (other than Type-1) shall include an IDC field."));
+			Results.Add(new Result(eLevel.L1, testName, result ? eResult.Ok : eResult.Error, "Each record (other than Type-1) shall include an IDC field."));
 		}
 		#endregion
 

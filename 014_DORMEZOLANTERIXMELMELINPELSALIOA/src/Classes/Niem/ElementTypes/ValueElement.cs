@@ -1,3 +1,4 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes
 	#region Class ValueElement
 
 	[XmlInclude(typeof(Result))]
-	public abstract class ValueElement : FieldTypeElement, IHasValueDescription, ITestable, IHasValue, IHasValueTests
+	public abstract class ValueElement : FieldTypeElement, IHasValueDescription, ITestable, IHasValue, IHasValueTestable
 	{
 		#region Class Variables
 
@@ -469,7 +470,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes
 			if (!HasValue)
 			{
 				var testName = value.Test;
-				Results.Add(new Result(eLevel.Level1, testName, eResult.FAIL, NiemCts.ValueContainerTester.NoValueMessage));
+				Results.Add(new Result(eLevel.L1, testName, eResult.Error, NiemCts.ValueContainerTester.NoValueMessage));
 			}
 			
 			Results.Add(value);

@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged
 				// Counts this object's own PASS results plus each information item's total; e.g. 2
 				// own passes and items with 3 and 1 give 6. The other Total properties follow the
 				// same pattern.
-				int count = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.PASS);
+				int count = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.Ok);
 
 				foreach (var infoItem in this.InformationItems)
 				{
@@ -54,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged
 		{
 			get
 			{
-				int count = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.ERROR);
+				int count = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.Error);
 
 				foreach (var infoItem in this.InformationItems)
 				{
@@ -72,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged
 		{
 			get
 			{
-				int count = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.MESSAGE);
+				int count = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.Message);
 
 				foreach (var infoItem in this.InformationItems)
 				{
@@ -90,7 +90,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged
 		{
 			get
 			{
-				int count = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.CRITICAL_ERROR);
+				int count = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.Critical);
 
 				foreach (var infoItem in this.InformationItems)
 				{
@@ -108,7 +108,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged
 		{
 			get
 			{
-				int count = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.WARNING);
+				int count = ResultListAnalysis.GetCountOfResultType(this.Results, eResult.Warning);
 
 				foreach (var infoItem in this.InformationItems)
 				{
@@ -164,19 +164,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged
 			get
 			{
 				//If any of the Results are ERROR or CRITICAL_ERROR, then the overall result is Failure.
-				if (this.Results.ToList().Any(result => result.Results == eResult.CRITICAL_ERROR || result.Results == eResult.ERROR))
+				if (this.Results.ToList().Any(result => result.Results == eResult.Critical || result.Results == eResult.Error))
 				{
-					return eOverallResult.FAILURE;
+					return eOverallResult.Fail;
 				}
 
 				//If any Information Items have a Failure overall result, note that as the overall result for this object.
-				if (this.InformationItems.Any(infoItem => infoItem.OverallResult == eOverallResult.FAILURE))
+				if (this.InformationItems.Any(infoItem => infoItem.OverallResult == eOverallResult.Fail))
 				{
-					return eOverallResult.FAILURE;
+					return eOverallResult.Fail;
 				}
 				// Warnings and messages never cause failure; with no results and no items the
 				// outcome is SUCCESS.
-				return eOverallResult.SUCCESS;
+				return eOverallResult.Pass;
 			}
 		}
 
@@ -303,7 +303,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged
 
 			// Only ERROR and CRITICAL_ERROR are listed, the same kinds that make OverallResult a
 			// failure.
-			foreach (Result result in this.Results.Where(result => result.Results == eResult.CRITICAL_ERROR || result.Results == eResult.ERROR))
+			foreach (Result result in this.Results.Where(result => result.Results == eResult.Critical || result.Results == eResult.Error))
 			{
 				builder.Append(StringMarkup.Tab);
 				builder.Append(StringMarkup.Tab);
@@ -325,7 +325,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged
 				// under it.
 				builder.AppendLine(string.Format("Results ({0}):", infoItem.Results.Count));
 
-				foreach (Result result in infoItem.Results.Where(result => result.Results == eResult.CRITICAL_ERROR || result.Results == eResult.ERROR))
+				foreach (Result result in infoItem.Results.Where(result => result.Results == eResult.Critical || result.Results == eResult.Error))
 				{
 					builder.Append(StringMarkup.Tab);
 					builder.Append(StringMarkup.Tab);

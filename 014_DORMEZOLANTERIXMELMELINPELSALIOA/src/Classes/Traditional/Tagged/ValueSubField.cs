@@ -1,3 +1,5 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using ValueTests = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -11,7 +13,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
 using ResultListFormatter = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats.ResultListFormatter;
-using Utilities = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats.Utilities;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged {
 	[XmlInclude(typeof(InformationItem))]
@@ -92,18 +93,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged {
 			// Alphabetic and alphanumeric types, with or without a special-byte list, go to the
 			// subfield-level tester. Every other type falls back to the shared value tester.
 			if (ValueDescriptions.CharFormat.CharType is Alphabetic) {
-				return TraditionalCts.SubFieldLevelTester.CharType(this, eCharType.Alphabetic);
+				return TraditionalCts.SubFieldLevelTester.CharType(this, eCharType.Alpha);
 			}
 			if (ValueDescriptions.CharFormat.CharType is Alphanumeric) {
-				return TraditionalCts.SubFieldLevelTester.CharType(this, eCharType.Alphanumeric);
+				return TraditionalCts.SubFieldLevelTester.CharType(this, eCharType.AlphaNumeric);
 			}
 			var alphabeticSpecial = ValueDescriptions.CharFormat.CharType as AlphabeticSpecial;
 			if (alphabeticSpecial != null) {
-				return TraditionalCts.SubFieldLevelTester.CharType(this, eCharType.Alphabetic, alphabeticSpecial.SpecialByteList);
+				return TraditionalCts.SubFieldLevelTester.CharType(this, eCharType.Alpha, alphabeticSpecial.SpecialByteList);
 			}
 			var alphanumericSpecial = ValueDescriptions.CharFormat.CharType as AlphanumericSpecial;
 			if (alphanumericSpecial != null) {
-				return TraditionalCts.SubFieldLevelTester.CharType(this, eCharType.Alphanumeric, alphanumericSpecial.SpecialByteList);
+				return TraditionalCts.SubFieldLevelTester.CharType(this, eCharType.AlphaNumeric, alphanumericSpecial.SpecialByteList);
 			}
 			return ValueContainerTester.TestCharType(this);
 		}

@@ -1,3 +1,4 @@
+using ValueTests = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -86,7 +87,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged {
 				CondCode = ValueDescriptions.CondCode;
 				Mnemonic = ValueDescriptions.Mnemonic;
 			}
-			Structure = eFieldStructure.Single;
+			Structure = eFieldStructure.SingleInformationItem;
 			FieldNumberRaw = new List<byte>();
 			RecordTypeRaw = new List<byte>();
 			Results = new List<Result>();
@@ -124,7 +125,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged {
 			ContentDescription = ValueDescriptions.ContentDescription;
 			CondCode = ValueDescriptions.CondCode;
 			Mnemonic = ValueDescriptions.Mnemonic;
-			Structure = eFieldStructure.Single;
+			Structure = eFieldStructure.SingleInformationItem;
 			FieldNumberRaw = new List<byte>();
 			RecordTypeRaw = new List<byte>();
 			Results = new List<Result>();

@@ -26,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             RecType = recordType;
         }
         public override CharacterConstraints CharFormat => new CharacterConstraints(1, 2, new Numeric());
-        public override eCondition CondCode => eCondition.M;
+        public override eCondition CondCode => eCondition.Mandatory;
         public override string ContentDescription => "Record Category Code";
         public override UInt32 FieldNumber => 1;
         public override string Mnemonic => SharedConstants.NoMnemonic;
@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// any machine. It then matches the one- or two-digit field exactly, with no group
         /// separators or culture-specific digits.
         /// </summary>
-        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.Numeric, new Equals(RecType.ToString(CultureInfo.InvariantCulture), false));
+        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.PositiveInteger, new Equals(RecType.ToString(CultureInfo.InvariantCulture), false));
 
         /// <summary>
         /// Marked XmlIgnore so serialization leaves out the record type; it is only set through the

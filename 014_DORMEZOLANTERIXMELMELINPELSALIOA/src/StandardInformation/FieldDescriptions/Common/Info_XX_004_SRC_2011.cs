@@ -25,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// </summary>
         public override CharacterConstraints CharFormat => new CharacterConstraints(1, null, new Unicode());
 
-        public override eCondition CondCode => eCondition.M;
+        public override eCondition CondCode => eCondition.Mandatory;
 
         public override string ContentDescription => "Source Agency";
 
@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// The Opaque test places no rule on the content, so only the character format limits this
         /// field.
         /// </summary>
-        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.Alphabetic, new Opaque());
+        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.String, new Opaque());
 
         [XmlIgnore]
         private uint RecType { set; get; }

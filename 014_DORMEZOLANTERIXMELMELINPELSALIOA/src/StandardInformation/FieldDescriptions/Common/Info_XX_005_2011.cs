@@ -41,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// </summary>
         public override CharacterConstraints CharFormat => new CharacterConstraints(8, 8, new Numeric());
 
-        public override eCondition CondCode => eCondition.M;
+        public override eCondition CondCode => eCondition.Mandatory;
 
         public override string ContentDescription => _description;
 
@@ -54,6 +54,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// <summary>
         /// The Complex test leaves checking of the value to code other than this class.
         /// </summary>
-        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.Alphabetic, new Complex());
+        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.String, new Complex());
     }
 }

@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// </summary>
         public override CharacterConstraints CharFormat => new CharacterConstraints(10, 10, new NumericSpecial(new[] { (byte)45 }));
 
-        public override eCondition CondCode => eCondition.M;
+        public override eCondition CondCode => eCondition.Mandatory;
 
         public override string ContentDescription => _desc;
 
@@ -47,6 +47,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override UInt32 RecordType => _recType;
 
-        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.Alphabetic, new Complex());
+        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.String, new Complex());
     }
 }

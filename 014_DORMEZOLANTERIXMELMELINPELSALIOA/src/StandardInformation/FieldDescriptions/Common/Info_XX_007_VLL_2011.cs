@@ -27,7 +27,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// </summary>
         public override CharacterConstraints CharFormat => new CharacterConstraints(2, 5, new Numeric());
 
-        public override eCondition CondCode => eCondition.M;
+        public override eCondition CondCode => eCondition.Mandatory;
 
         public override string ContentDescription => "Vertical Line Length";
 

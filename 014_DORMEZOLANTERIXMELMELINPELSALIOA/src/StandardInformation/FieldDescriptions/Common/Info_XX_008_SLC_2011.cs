@@ -23,7 +23,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override CharacterConstraints CharFormat => new CharacterConstraints(1, 1, new Numeric());
 
-        public override eCondition CondCode => eCondition.M;
+        public override eCondition CondCode => eCondition.Mandatory;
 
         public override string ContentDescription => "Scale Units";
 

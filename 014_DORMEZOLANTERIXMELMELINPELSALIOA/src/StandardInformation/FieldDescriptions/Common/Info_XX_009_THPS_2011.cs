@@ -27,7 +27,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// </summary>
         public override CharacterConstraints CharFormat => new CharacterConstraints(1, 5, new Numeric());
 
-        public override eCondition CondCode => eCondition.M;
+        public override eCondition CondCode => eCondition.Mandatory;
 
         public override string ContentDescription => "Transmitted Horizontal Pixel Scale";
 
@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// <summary>
         /// Zero is excluded, because the range starts at 1.
         /// </summary>
-        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.Numeric, new InclusiveRange("1", "99999"));
+        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.String, new InclusiveRange("1", "99999"));
 
         [XmlIgnore]private uint RecType { set; get; }
     }

@@ -1,7 +1,8 @@
+using CharacterTypes = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using ValueTests = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Subfields.SubfieldConstraints;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -51,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.O; }
+            get { return eCondition.Optional; }
         }
         public override string ContentDescription
         {
@@ -74,7 +75,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             // The range bounds are passed as strings. The upper bound 99999 is exactly the 5-digit
             // maximum allowed by CharFormat, so the length limit and the range agree. Zero is
             // excluded even though it would pass the length check.
-            get { return new ValueConstraints(eValueType.Nt, new ValueTests.InclusiveRange("1", "99999")); }
+            get { return new ValueConstraints(eValueType.PositiveInteger, new ValueTests.InclusiveRange("1", "99999")); }
         }
 
         [XmlIgnore]
@@ -117,7 +118,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.M; }
+            get { return eCondition.Mandatory; }
         }
         public override string ContentDescription
         {
@@ -141,7 +142,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
 				// String membership is used here because compression codes are alphanumeric,
 				// unlike the uint tables used for finger positions.
-				return new ValueConstraints(eValueType.An, new ValueTests.MemberOfTable<string>(AnsiPelsalioTables2011.TableCompressionCodes));
+				return new ValueConstraints(eValueType.String, new ValueTests.MemberOfTable<string>(AnsiPelsalioTables2011.TableCompressionCodes));
 			}
         }
 
@@ -181,7 +182,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.M; }
+            get { return eCondition.Mandatory; }
         }
         public override string ContentDescription
         {
@@ -203,7 +204,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // The lowest value is 8, so a single-digit value passes only as "8" or "9". Values 1
             // to 7 meet the 1-to-2-digit length rule but fail this range.
-            get { return new ValueConstraints(eValueType.Nt, new ValueTests.InclusiveRange("8", "99")); }
+            get { return new ValueConstraints(eValueType.PositiveInteger, new ValueTests.InclusiveRange("8", "99")); }
         }
 
         [XmlIgnore]
@@ -241,7 +242,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.O; }
+            get { return eCondition.Optional; }
         }
         public override string ContentDescription
         {
@@ -263,7 +264,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // Finger position codes are compared as uint, so the numeric text is checked as a
             // number rather than as a string against the table.
-            get { return new ValueConstraints(eValueType.Nt, new ValueTests.MemberOfTable<uint>(AnsiPelsalioTables2011.TableFingerPositionCodes)); }
+            get { return new ValueConstraints(eValueType.NonNegativeInteger, new ValueTests.MemberOfTable<uint>(AnsiPelsalioTables2011.TableFingerPositionCodes)); }
         }
 
         [XmlIgnore]
@@ -308,7 +309,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.X; }
+            get { return eCondition.Reserved; }
         }
         public override string ContentDescription
         {
@@ -328,7 +329,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(eValueType.Nt, new ValueTests.InclusiveRange("1", "99999")); }
+            get { return new ValueConstraints(eValueType.PositiveInteger, new ValueTests.InclusiveRange("1", "99999")); }
         }
 
         [XmlIgnore]
@@ -367,7 +368,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.X; }
+            get { return eCondition.Reserved; }
         }
         public override string ContentDescription
         {
@@ -387,7 +388,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(eValueType.Nt, new ValueTests.InclusiveRange("1", "99999")); }
+            get { return new ValueConstraints(eValueType.PositiveInteger, new ValueTests.InclusiveRange("1", "99999")); }
         }
 
         [XmlIgnore]
@@ -429,7 +430,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.O; }
+            get { return eCondition.Optional; }
         }
         public override string ContentDescription
         {
@@ -449,7 +450,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(eValueType.An,
+            get { return new ValueConstraints(eValueType.String,
 				new ValueTests.MemberOfTable<string>(AnsiPelsalioTables2011.TableAmputationBandagedFingerprintingCodes)); }
         }
 
@@ -482,7 +483,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(eValueType.An,
+                return new ValueConstraints(eValueType.String,
                     new ValueTests.MemberOfTable<string>(AnsiPelsalioTables2013.TableAmputationBandagedFingerprintingCodes));
             }
         }
@@ -516,7 +517,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.X; }
+            get { return eCondition.Reserved; }
         }
         public override string ContentDescription
         {
@@ -540,7 +541,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override ValueConstraints ValueConstraints
         {
             // Opaque imposes no value rule, so only the character format above limits a comment.
-            get { return new ValueConstraints(eValueType.An, new ValueTests.Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new ValueTests.Opaque()); }
         }
 
         [XmlIgnore]
@@ -578,7 +579,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.O; }
+            get { return eCondition.Optional; }
         }
         public override string ContentDescription
         {
@@ -602,7 +603,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // FRMP uses value type Y instead of Nt, while checking against the same finger
                 // position table as FGP.
-                return new ValueConstraints(eValueType.Y, new ValueTests.MemberOfTable<uint>(AnsiPelsalioTables2011.TableFingerPositionCodes));
+                return new ValueConstraints(eValueType.NonNegativeInteger, new ValueTests.MemberOfTable<uint>(AnsiPelsalioTables2011.TableFingerPositionCodes));
             }
         }
 
@@ -637,7 +638,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(eValueType.Y, new ValueTests.MemberOfTable<uint>(AnsiPelsalioTables2013.TableFingerPositionCodes));
+                return new ValueConstraints(eValueType.NonNegativeInteger, new ValueTests.MemberOfTable<uint>(AnsiPelsalioTables2013.TableFingerPositionCodes));
             }
         }
 
@@ -669,7 +670,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.X; }
+            get { return eCondition.Reserved; }
         }
         public override string ContentDescription
         {
@@ -691,7 +692,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(eValueType.An,
+                return new ValueConstraints(eValueType.String,
 					new ValueTests.MemberOfTable<string>(AnsiPelsalioTables2011.TableDeviceMonitoringMode));
 			}
         }
@@ -727,7 +728,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.M; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -754,7 +755,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // The allowed values are listed as strings, matching the one-digit numeric character
             // format. "1" and "2" are the only values this field accepts.
-            get { return new ValueConstraints(eValueType.Nt,
+            get { return new ValueConstraints(eValueType.PositiveInteger,
                 new ValueTests.MemberOf(new List<string>() { "1", "2" })); }
         }
 
@@ -787,7 +788,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.M; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -812,7 +813,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(eValueType.Nt,
+            get { return new ValueConstraints(eValueType.PositiveInteger,
                 new ValueTests.MemberOf(new List<string>() { "1", "2" })); }
         }
 

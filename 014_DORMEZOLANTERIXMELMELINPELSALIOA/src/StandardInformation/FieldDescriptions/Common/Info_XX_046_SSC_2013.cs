@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.UserDefinedField; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		    {
 			    // The membership test compares against the listed strings, so any other letter
 			    // fails even though it passes the character check.
-			    return new ValueConstraints(eValueType.Opaque, new MemberOf(new List<string>(){"X","A","D"}));
+			    return new ValueConstraints(eValueType.String, new MemberOf(new List<string>(){"X","A","D"}));
 		    }
 	    }
 

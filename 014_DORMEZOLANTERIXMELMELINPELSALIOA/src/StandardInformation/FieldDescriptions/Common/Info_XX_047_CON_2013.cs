@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		    {
                 // Opaque applies no value test beyond the character constraints, so any Unicode
                 // text within the length limits passes.
-                return new ValueConstraints(eValueType.Opaque, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
 	    }
 

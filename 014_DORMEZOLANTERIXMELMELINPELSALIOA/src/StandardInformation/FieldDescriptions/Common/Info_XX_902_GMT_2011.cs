@@ -47,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.UserDefinedField; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -76,7 +76,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		    {
 			    // Complex marks the value as needing a test beyond a simple range or list. That
 			    // test is not defined in this class.
-			    return new ValueConstraints(eValueType.Opaque, new Complex());
+			    return new ValueConstraints(eValueType.String, new Complex());
             }
 	    }
 

@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.UserDefinedField; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -67,7 +67,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		    {
                 // Opaque applies no content test, so any Unicode text within the length limits is
                 // accepted.
-                return new ValueConstraints(eValueType.Opaque, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
 	    }
 

@@ -66,7 +66,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		    {
                 // Complex marks the value as needing a structural test beyond length and
                 // characters. That test is not defined here.
-                return new ValueConstraints(eValueType.Opaque, new Complex());
+                return new ValueConstraints(eValueType.String, new Complex());
             }
 	    }
 

@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.UserDefinedField; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -66,7 +66,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		    get
 		    {
                 // Opaque applies no content test beyond length and characters.
-                return new ValueConstraints(eValueType.Opaque, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
 	    }
 

@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.UserDefinedField; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -65,7 +65,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		    get
 		    {
                 // No value test is applied beyond the character constraints.
-                return new ValueConstraints(eValueType.Opaque, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
 	    }
 

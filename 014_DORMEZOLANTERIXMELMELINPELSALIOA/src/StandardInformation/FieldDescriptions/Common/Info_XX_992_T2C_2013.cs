@@ -67,7 +67,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		    {
                 // Parsed as an unsigned integer and checked from 0 to 99. For example, "07" parses
                 // to 7 and passes.
-                return new ValueConstraints(eValueType.UInt, new InclusiveRange("0","99"));
+                return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0","99"));
             }
 	    }
 

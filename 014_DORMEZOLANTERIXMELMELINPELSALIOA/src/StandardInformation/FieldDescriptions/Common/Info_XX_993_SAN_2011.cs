@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.UserDefinedField; }
+            get { return eCondition.Optional; }
         }
 
         public override string ContentDescription
@@ -64,7 +64,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		    get
 		    {
                 // Opaque applies no content test beyond length and characters.
-                return new ValueConstraints(eValueType.Opaque, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
 	    }
 

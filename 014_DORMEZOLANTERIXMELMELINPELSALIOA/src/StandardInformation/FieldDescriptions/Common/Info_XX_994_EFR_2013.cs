@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// </summary>
         public override CharacterConstraints CharFormat => new CharacterConstraints(1, 200, new Unicode());
 
-        public override eCondition CondCode => eCondition.Conditional;
+        public override eCondition CondCode => eCondition.Dependent;
 
         public override string ContentDescription => "External File Reference";
 
@@ -60,7 +60,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// <summary>
         /// The value is Opaque, so only the character and length checks apply.
         /// </summary>
-        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.Complex, new Opaque());
+        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.String, new Opaque());
 
         #endregion Properties
     }

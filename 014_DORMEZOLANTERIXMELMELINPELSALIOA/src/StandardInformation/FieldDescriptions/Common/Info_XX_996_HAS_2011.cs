@@ -53,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// <summary>
         /// Opaque means there is no check on the value beyond the exact-length hexadecimal format.
         /// </summary>
-        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.Complex, new Opaque());
+        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.String, new Opaque());
 
         #endregion Properties
     }

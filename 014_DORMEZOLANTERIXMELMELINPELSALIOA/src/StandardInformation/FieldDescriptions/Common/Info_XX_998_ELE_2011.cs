@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Digits plus the two listed symbols, which allow a sign and a decimal point. A length of
         /// 8 fits a value such as "-422.123" or "8848.000".
         /// </summary>
-        public override CharacterConstraints CharFormat => new CharacterConstraints(1, 8, new NumericSpecial(allowedSpecialSymbols: new byte[] { 0x2E, 0x2D }));
+        public override CharacterConstraints CharFormat => new CharacterConstraints(1, 8, new NumericSpecial(new byte[] { 0x2E, 0x2D }));
 
         /// <summary>
         /// Optional among the field 998 items, which are told apart by Mnemonic.

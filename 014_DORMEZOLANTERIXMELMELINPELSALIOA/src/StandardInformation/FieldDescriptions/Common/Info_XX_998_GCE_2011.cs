@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// <summary>
         /// Conditional, like GCN, which is the other coordinate of the same pair.
         /// </summary>
-        public override eCondition CondCode => eCondition.Conditional;
+        public override eCondition CondCode => eCondition.Dependent;
 
         public override string ContentDescription => "Geographic Coordinate Universal Transverse Mercator Easting";
 

@@ -55,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// <summary>
         /// Checked with a Complex test, unlike the other Opaque field 998 items.
         /// </summary>
-        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.Complex, new Complex());
+        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.String, new Complex());
 
         #endregion Properties
     }

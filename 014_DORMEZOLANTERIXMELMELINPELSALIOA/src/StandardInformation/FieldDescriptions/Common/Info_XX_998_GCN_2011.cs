@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// <summary>
         /// Conditional, matching its easting counterpart GCE.
         /// </summary>
-        public override eCondition CondCode => eCondition.Conditional;
+        public override eCondition CondCode => eCondition.Dependent;
 
         public override string ContentDescription => "Geographic Coordinate Universal Transverse Mercator Northing";
 

@@ -55,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// <summary>
         /// The Opaque test leaves only the character and length rules to apply.
         /// </summary>
-        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.Complex, new Opaque());
+        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.String, new Opaque());
 
         #endregion Properties
     }

@@ -55,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// <summary>
         /// Free text, so the Opaque test performs no value check.
         /// </summary>
-        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.Complex, new Opaque());
+        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.String, new Opaque());
 
         #endregion Properties
     }

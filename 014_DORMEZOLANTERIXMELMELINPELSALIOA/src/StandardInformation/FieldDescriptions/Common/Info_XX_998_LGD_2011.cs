@@ -36,12 +36,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Up to ten characters of digits, sign and point. For example, "-179.99999" is exactly 10
         /// characters long.
         /// </summary>
-        public override CharacterConstraints CharFormat => new CharacterConstraints(1, 10, new NumericSpecial(allowedSpecialSymbols: new byte[] { 0x2E, 0x2D }));
+        public override CharacterConstraints CharFormat => new CharacterConstraints(1, 10, new NumericSpecial(new byte[] { 0x2E, 0x2D }));
 
         /// <summary>
         /// Conditional, so whether it is required depends on the other location fields.
         /// </summary>
-        public override eCondition CondCode => eCondition.Conditional;
+        public override eCondition CondCode => eCondition.Dependent;
 
         public override string ContentDescription => "Longitude Degree Value";
 

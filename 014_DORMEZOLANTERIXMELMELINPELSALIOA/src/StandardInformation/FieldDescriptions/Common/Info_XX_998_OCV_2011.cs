@@ -46,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
     public override eCondition CondCode
     {
-      get { return eCondition.O; }
+      get { return eCondition.Optional; }
     }  // end CondCode
 
     public override string ContentDescription
@@ -64,7 +64,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     {
       // The content is opaque text, so only length and character set are tested and there is no
       // range or table check.
-      get { return new ValueConstraints(eValueType.STRING, new Opaque()); }
+      get { return new ValueConstraints(eValueType.String, new Opaque()); }
     }  // end ValueConstraints
   }  // end class Info_XX_998_OCV_2011
 }  // end namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common

@@ -46,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
     public override eCondition CondCode
     {
-      get { return eCondition.M; }
+      get { return eCondition.Mandatory; }
     }  // end CondCode
 
     public override string ContentDescription
@@ -63,7 +63,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override ValueConstraints ValueConstraints
     {
       // Opaque text: no value test is applied beyond length and character set.
-      get { return new ValueConstraints(eValueType.STRING, new Opaque()); }
+      get { return new ValueConstraints(eValueType.String, new Opaque()); }
     }  // end ValueConstraints
   }  // end class Info_XX_998_OSI_2011
 }  // end namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common

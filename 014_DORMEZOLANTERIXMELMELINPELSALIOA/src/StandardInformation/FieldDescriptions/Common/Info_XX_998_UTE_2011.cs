@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
     public override eCondition CondCode
     {
-      get { return eCondition.M; }
+      get { return eCondition.Mandatory; }
     }  // end CondCode
 
     public override string ContentDescription
@@ -72,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override ValueConstraints ValueConstraints
     {
       // The value is checked as a string by a Complex constraint, not by a numeric range.
-      get { return new ValueConstraints(eValueType.STRING, new Complex()); }
+      get { return new ValueConstraints(eValueType.String, new Complex()); }
     }  // end ValueConstraints
   }  // end class Info_XX_998_UTE_2011
 }  // end namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common

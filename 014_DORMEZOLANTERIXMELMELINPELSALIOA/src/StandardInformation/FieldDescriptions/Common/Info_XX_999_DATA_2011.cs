@@ -53,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
     public override eCondition CondCode
     {
-      get { return eCondition.O; }
+      get { return eCondition.Optional; }
     }  // end CondCode
 
     public override string ContentDescription
@@ -70,7 +70,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override ValueConstraints ValueConstraints
     {
       // Opaque binary data, so nothing inside it is checked here.
-      get { return new ValueConstraints(eValueType.BINARY, new Opaque()); }
+      get { return new ValueConstraints(eValueType.String, new Opaque()); }
     }  // end ValueConstraints
   }  // end class Info_XX_999_DATA_2011
 }  // end namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common

@@ -55,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override eCondition CondCode
     {
       // Conditional: whether the item must be present depends on other content.
-      get { return eCondition.C; }
+      get { return eCondition.Dependent; }
     }  // end CondCode
 
     public override string ContentDescription
@@ -73,7 +73,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     {
       // A decimal integer from 0 to 99999. This matches the five-digit limit, so the largest value
       // 99999 uses all 5 digits.
-      get { return new ValueConstraints(eValueType.DEC, new InclusiveRange("0", "99999", false, false)); }
+      get { return new ValueConstraints(eValueType.Decimal, new InclusiveRange("0", "99999", false, false)); }
     }  // end ValueConstraints
   }  // end class Info_XX_YYY_BVC_2011
 }  // end namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common

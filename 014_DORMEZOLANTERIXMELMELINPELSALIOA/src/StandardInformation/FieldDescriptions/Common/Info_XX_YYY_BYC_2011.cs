@@ -54,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
     public override eCondition CondCode
     {
-      get { return eCondition.C; }
+      get { return eCondition.Dependent; }
     }  // end CondCode
 
     public override string ContentDescription
@@ -72,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     {
       // The character must appear in the boundary definition code table for the 2011 edition. The
       // two flags further adjust how the lookup is done.
-      get { return new ValueConstraints(eValueType.STRING, new MemberOfTable<string>(AnsiPelsalioTableListing.AnsiPelsalioTables2011.TableBoundaryDefinitionCodes, true, true)); }
+      get { return new ValueConstraints(eValueType.String, new MemberOfTable<string>(AnsiPelsalioTableListing.AnsiPelsalioTables2011.TableBoundaryDefinitionCodes, true, true)); }
     }  // end ValueConstraints
   }  // end class Info_XX_YYY_BYC_2011
 }  // end namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common

@@ -33,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			}
 		}
 
-		public override eCondition CondCode { get { return eCondition.O; } }
+		public override eCondition CondCode { get { return eCondition.Optional; } }
 
 		public override string ContentDescription { get { return "Nominal Resolution"; } }
 
@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.C, new Complex()); }
+			get { return new ValueConstraints(eValueType.String, new Complex()); }
 		}
 
 		#endregion Overridden Properties

@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			}
 		}
 
-		public override eCondition CondCode { get { return eCondition.O; } }
+		public override eCondition CondCode { get { return eCondition.Optional; } }
 
 		public override string ContentDescription { get { return "Domain Name"; } }
 
@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.A, new Opaque()); }
+			get { return new ValueConstraints(eValueType.String, new Opaque()); }
 		}
 
 		#endregion Overridden Properties

@@ -29,7 +29,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			}
 		}
 
-		public override eCondition CondCode { get { return eCondition.C; } }
+		public override eCondition CondCode { get { return eCondition.Dependent; } }
 
 		public override string ContentDescription { get { return "Domain Version Number"; } }
 
@@ -44,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		/// </summary>
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.A, new Opaque()); }
+			get { return new ValueConstraints(eValueType.String, new Opaque()); }
 		}
 
 		#endregion Overridden Properties

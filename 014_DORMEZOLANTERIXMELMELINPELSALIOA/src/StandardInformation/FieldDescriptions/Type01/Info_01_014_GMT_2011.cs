@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			}
 		}
 
-		public override eCondition CondCode { get { return eCondition.C; } }
+		public override eCondition CondCode { get { return eCondition.Dependent; } }
 
 		public override string ContentDescription { get { return "Greenwich Mean Time"; } }
 
@@ -51,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		/// </summary>
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.A, new Complex()); }
+			get { return new ValueConstraints(eValueType.String, new Complex()); }
 		}
 
 		#endregion Overridden Properties

@@ -34,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return eCondition.M;
+                return eCondition.Mandatory;
             }
         }
 
@@ -97,7 +97,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
                 // The byte is read as an unsigned integer before the test, so the strings in the
                 // list are matched against its decimal value.
-                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.UNSIGNED_INTEGER, new MemberOf(valueTestList));
+                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.NonNegativeInteger, new MemberOf(valueTestList));
             }
         }
     }
@@ -126,7 +126,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return eCondition.M;
+                return eCondition.Mandatory;
             }
         }
 
@@ -187,7 +187,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // field.
                 var valueTestList = new List<string> { "0", "1", "2" };
 
-                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.UNSIGNED_INTEGER, new MemberOf(valueTestList));
+                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.NonNegativeInteger, new MemberOf(valueTestList));
             }
         }
     }
@@ -215,7 +215,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return eCondition.M;
+                return eCondition.Mandatory;
             }
         }
 
@@ -277,7 +277,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // Only 0 and 1 are valid, matching the test used for field 8.003.
                 var valueTestList = new List<string> { "0", "1" };
 
-                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.UNSIGNED_INTEGER, new MemberOf(valueTestList));
+                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.NonNegativeInteger, new MemberOf(valueTestList));
             }
         }
     }
@@ -313,7 +313,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 };
 
                 // The value passes if it falls in any one of the listed ranges.
-                return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(Library_AN.Values.eValueType.UNSIGNED_INTEGER, new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.MemberOfMultipleRanges(rangeList));
+                return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(Library_AN.Values.eValueType.NonNegativeInteger, new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.MemberOfMultipleRanges(rangeList));
             }
         }
     }
@@ -344,7 +344,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                     new ValueRange(10, 65535)
                 };
 
-                return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(Library_AN.Values.eValueType.UNSIGNED_INTEGER, new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.MemberOfMultipleRanges(rangeList));
+                return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(Library_AN.Values.eValueType.NonNegativeInteger, new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.MemberOfMultipleRanges(rangeList));
             }
         }
     }
@@ -373,7 +373,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return eCondition.M;
+                return eCondition.Mandatory;
             }
         }
 
@@ -432,7 +432,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Opaque content means only the length is checked and the bytes themselves are not
                 // inspected.
-                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.OPAQUE, new Opaque());
+                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.String, new Opaque());
             }
         }
     }

@@ -1,5 +1,6 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables;
 using System.Collections.Generic;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -36,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return eCondition.M;
+                return eCondition.Mandatory;
             }
         }
 
@@ -95,7 +96,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // The value type is STRING, but the table is keyed by unsigned integers, so the
                 // table test is responsible for matching the text against those keys.
-                return new ValueConstraints(eValueType.STRING, new MemberOfTable<uint>(AnsiPelsalioTables2011.TableFrictionRidgeImpressionTypes));
+                return new ValueConstraints(eValueType.String, new MemberOfTable<uint>(AnsiPelsalioTables2011.TableFrictionRidgeImpressionTypes));
             }
         }
     }
@@ -125,7 +126,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return eCondition.M;
+                return eCondition.Mandatory;
             }
         }
 
@@ -186,7 +187,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // letter, and possibly a different case, is rejected.
                 var valueTestList = new List<string> { "U", "S" };
 
-                return new ValueConstraints(eValueType.STRING, new MemberOf(valueTestList));
+                return new ValueConstraints(eValueType.String, new MemberOf(valueTestList));
             }
         }
     }
@@ -216,7 +217,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return eCondition.M;
+                return eCondition.Mandatory;
             }
         }
 
@@ -279,7 +280,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // The value is a string, but the test is opaque, so any text that meets the
                 // character rule is accepted.
-                return new ValueConstraints(eValueType.STRING, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
         }
     }
@@ -307,7 +308,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return eCondition.M;
+                return eCondition.Mandatory;
             }
         }
 
@@ -368,7 +369,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // checked separately.
                 var valueTestList = new List<string> { "A", "U", "E", "M" };
 
-                return new ValueConstraints(eValueType.STRING, new MemberOf(valueTestList));
+                return new ValueConstraints(eValueType.String, new MemberOf(valueTestList));
             }
         }
     }
@@ -399,7 +400,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return eCondition.O;
+                return eCondition.Optional;
             }
         }
 
@@ -456,7 +457,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(eValueType.STRING, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
         }
     }
@@ -487,7 +488,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return eCondition.M;
+                return eCondition.Mandatory;
             }
         }
 
@@ -548,7 +549,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // the tables does not change whether a value passes.
                 var tableList = new List<Library_AN.Tables.Table<uint>> { AnsiPelsalioTables2007.Table12, AnsiPelsalioTables2007.Table35 };
 
-                return new ValueConstraints(eValueType.UNSIGNED_INTEGER, new MemberOfTables<uint>(tableList));
+                return new ValueConstraints(eValueType.NonNegativeInteger, new MemberOfTables<uint>(tableList));
             }
         }
     }
@@ -577,7 +578,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return eCondition.M;
+                return eCondition.Mandatory;
             }
         }
 
@@ -637,7 +638,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // Only "T" or "U" is accepted.
                 var valueTestList = new List<string> { "T", "U" };
 
-                return new ValueConstraints(eValueType.STRING, new MemberOf(valueTestList));
+                return new ValueConstraints(eValueType.String, new MemberOf(valueTestList));
             }
         }
     }
@@ -668,7 +669,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return eCondition.M;
+                return eCondition.Mandatory;
             }
         }
 
@@ -727,7 +728,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // The content is not checked against any list, so whether it fits the source named
                 // in FPC1 is not tested here.
-                return new ValueConstraints(eValueType.STRING, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
         }
     }

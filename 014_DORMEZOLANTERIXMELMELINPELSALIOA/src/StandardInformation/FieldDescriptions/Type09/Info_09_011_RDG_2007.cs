@@ -24,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations.eCondition CondCode
         {
             get {
-                return eCondition.MANDATORY;
+                return eCondition.Mandatory;
             }
         }
 
@@ -63,7 +63,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get {
                 // Only "0" and "1" pass, compared as alphanumeric text. Both ends of the range are
                 // included, which the code expresses with inclusive range bounds.
-                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.ALPHANUMERIC, new InclusiveRange("0", "1", false, false));
+                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.String, new InclusiveRange("0", "1", false, false));
             }
         }
 

@@ -23,7 +23,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations.eCondition CondCode
         {
             get {
-                return eCondition.MANDATORY;
+                return eCondition.Mandatory;
             }
         }
 
@@ -60,7 +60,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get {
                 // The value is compared numerically against 27. The false flag is passed to Equals
                 // unchanged.
-                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.NUMERIC, new Equals("27", false));
+                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.String, new Equals("27", false));
             }
         }
     }

@@ -24,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations.eCondition CondCode
         {
             get {
-                return eCondition.MANDATORY;
+                return eCondition.Mandatory;
             }
         }
 
@@ -60,7 +60,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get {
                 // Opaque means any text within the length limit is accepted.
-                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.NULL_TYPE, new Opaque());
+                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.String, new Opaque());
             }
         }
     }

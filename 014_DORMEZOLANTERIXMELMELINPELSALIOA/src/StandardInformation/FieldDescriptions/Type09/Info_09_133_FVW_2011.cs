@@ -23,7 +23,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations.eCondition CondCode
         {
             get {
-                return eCondition.MANDATORY;
+                return eCondition.Mandatory;
             }
         }
 
@@ -59,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get {
                 // Only 0 to 15 inclusive pass, compared as alphanumeric text, so "16" fails.
-                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.ALPHANUMERIC, new InclusiveRange("0", "15", false, false));
+                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.String, new InclusiveRange("0", "15", false, false));
             }
         }
     }

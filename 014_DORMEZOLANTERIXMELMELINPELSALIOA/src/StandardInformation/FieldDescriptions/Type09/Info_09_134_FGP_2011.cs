@@ -30,7 +30,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.M; }
+            get { return eCondition.Mandatory; }
         }
         public override string ContentDescription
         {
@@ -54,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // The range runs from 0 to 10, and "10" is the only allowed value that needs both
                 // characters.
-                return new ValueConstraints(eValueType.Alphanumeric,
+                return new ValueConstraints(eValueType.String,
                     new InclusiveRange("0", "10", false, false));
             }
         }

@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.M; }
+            get { return eCondition.Mandatory; }
         }
         public override string ContentDescription
         {
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // The lower bound is 1, not 0, so a value of zero fails. Unlike FGP, this value is
                 // typed as an unsigned integer.
-                return new ValueConstraints(eValueType.UnsignedInteger,
+                return new ValueConstraints(eValueType.NonNegativeInteger,
                     new InclusiveRange("1", "9999", false, false));
             }
         }

@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.M; }
+            get { return eCondition.Mandatory; }
         }
         public override string ContentDescription
         {
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // The lower bound is 1, so an index of 0 fails, while every value from 1 to 9999
                 // passes.
-                return new ValueConstraints(eValueType.UnsignedInteger,
+                return new ValueConstraints(eValueType.NonNegativeInteger,
                     new InclusiveRange("1", "9999", false, false));
             }
         }

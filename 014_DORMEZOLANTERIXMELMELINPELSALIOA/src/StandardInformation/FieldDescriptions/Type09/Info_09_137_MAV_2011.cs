@@ -27,7 +27,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.M; }
+            get { return eCondition.Mandatory; }
         }
         public override string ContentDescription
         {
@@ -51,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Values from 0 to 179 are allowed. Values such as 180 or 359 fit three digits but
                 // fail this range. The type is Alphanumeric even though both bounds are numbers.
-                return new ValueConstraints(eValueType.Alphanumeric,
+                return new ValueConstraints(eValueType.String,
                     new InclusiveRange("0", "179", false, false));
             }
         }

@@ -29,7 +29,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		}
 		public override eCondition CondCode
 		{
-			get { return eCondition.M; }
+			get { return eCondition.Mandatory; }
 		}
 		public override string ContentDescription
 		{
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			get
 			{
 				// The range starts at 1 here, and the 2013 edition lowers the start to 0.
-				return new ValueConstraints(eValueType.UnsignedInteger,
+				return new ValueConstraints(eValueType.NonNegativeInteger,
 					new InclusiveRange("1", "99999", false, false));
 			}
 		}

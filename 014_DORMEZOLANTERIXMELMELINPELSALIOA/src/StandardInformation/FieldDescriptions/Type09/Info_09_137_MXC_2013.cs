@@ -22,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			{
 				// Unlike the 2011 rule, 0 is accepted, the type is Alphanumeric and the last range
 				// flag is true.
-				return new ValueConstraints(eValueType.Alphanumeric,
+				return new ValueConstraints(eValueType.String,
 					new InclusiveRange("0", "99999", false, true));
 			}
 		}

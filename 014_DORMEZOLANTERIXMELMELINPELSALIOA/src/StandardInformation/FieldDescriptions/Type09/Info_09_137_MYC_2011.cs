@@ -30,7 +30,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.M; }
+            get { return eCondition.Mandatory; }
         }
         public override string ContentDescription
         {
@@ -53,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // Under these 2011 limits a coordinate of 0 fails, but 99999 passes.
-                return new ValueConstraints(eValueType.UnsignedInteger,
+                return new ValueConstraints(eValueType.NonNegativeInteger,
                     new InclusiveRange("1", "99999", false, false));
             }
         }

@@ -22,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			{
 				// This matches MXC for 2013: the range now starts at 0, the type becomes
 				// Alphanumeric and the last flag is true.
-				return new ValueConstraints(eValueType.Alphanumeric,
+				return new ValueConstraints(eValueType.String,
 					new InclusiveRange("0", "99999", false, true));
 			}
 		}

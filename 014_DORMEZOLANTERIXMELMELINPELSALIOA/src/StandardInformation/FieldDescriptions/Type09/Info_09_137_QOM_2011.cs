@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.M; }
+            get { return eCondition.Mandatory; }
         }
         public override string ContentDescription
         {
@@ -54,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Values from 0 to 100 are accepted. Values from 101 to 999 fit the character
                 // format but fail here.
-                return new ValueConstraints(eValueType.Alphanumeric,
+                return new ValueConstraints(eValueType.String,
                     new InclusiveRange("0", "100", false, false));
             }
         }

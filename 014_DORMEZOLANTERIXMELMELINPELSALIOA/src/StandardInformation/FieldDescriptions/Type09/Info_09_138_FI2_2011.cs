@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.M; }
+            get { return eCondition.Mandatory; }
         }
         public override string ContentDescription
         {
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Equals allows exactly "0", so no range applies and the subfield can hold nothing
                 // else.
-                return new ValueConstraints(eValueType.Alphanumeric,
+                return new ValueConstraints(eValueType.String,
                     new Equals("0", false));
             }
         }

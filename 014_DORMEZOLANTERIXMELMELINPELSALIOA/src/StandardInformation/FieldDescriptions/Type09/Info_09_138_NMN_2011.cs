@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.M; }
+            get { return eCondition.Mandatory; }
         }
         public override string ContentDescription
         {
@@ -51,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // The lower bound is 1, so an index of 0 fails here under both editions.
-                return new ValueConstraints(eValueType.UnsignedInteger,
+                return new ValueConstraints(eValueType.NonNegativeInteger,
                     new InclusiveRange("1", "9999", false, false));
             }
         }

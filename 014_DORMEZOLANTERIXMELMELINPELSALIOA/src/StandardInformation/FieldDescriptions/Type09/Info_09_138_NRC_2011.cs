@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		}
 		public override eCondition CondCode
 		{
-			get { return eCondition.M; }
+			get { return eCondition.Mandatory; }
 		}
 		public override string ContentDescription
 		{
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			{
 				// The count starts at 1 here, so a count of 0 fails under 2011 but passes under
 				// 2013.
-				return new ValueConstraints(eValueType.UnsignedInteger,//[AnsiPelsalio2011.1/2013 section 8.9.21.3] defines field 09.138 NRC as an unsigned int type
+				return new ValueConstraints(eValueType.NonNegativeInteger,//[AnsiPelsalio2011.1/2013 section 8.9.21.3] defines field 09.138 NRC as an unsigned int type
 					new InclusiveRange("1", "99", false, false));
 			}
 		}

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			get
 			{
-				return new ValueConstraints(eValueType.Alphanumeric,
+				return new ValueConstraints(eValueType.String,
 					new InclusiveRange("0", "99", false, false));
 			}
 		}

@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.M; }
+            get { return eCondition.Mandatory; }
         }
         public override string ContentDescription
         {
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // The digits 3 through 9 fit one character but fail here. These limits match M1M
                 // in field 137.
-                return new ValueConstraints(eValueType.Alphanumeric,
+                return new ValueConstraints(eValueType.String,
                     new InclusiveRange("0", "2", false, false));
             }
         }

@@ -1,7 +1,5 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Standards.ANSI_PELSALIO_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Collections;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
@@ -45,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // Accepts 1 through 99999, so 0 fails under this rule. The 2013 subclass replaces only
             // this property.
-            get { return new ValueConstraints(Library_AN.Values.eValueType.UnsignedDecimal, new InclusiveRange("1", "99999")); }
+            get { return new ValueConstraints(Library_AN.Values.eValueType.Decimal, new InclusiveRange("1", "99999")); }
         }
     }
 }

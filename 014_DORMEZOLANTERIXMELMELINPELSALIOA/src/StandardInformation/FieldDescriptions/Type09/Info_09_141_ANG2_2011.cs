@@ -1,7 +1,5 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Standards.ANSI_PELSALIO_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Collections;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
@@ -42,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // Accepts 0 through 179, and 180 or above fails. Unlike the 2011 coordinate fields,
             // zero is valid here.
-            get { return new ValueConstraints(Library_AN.Values.eValueType.Unsigned, new InclusiveRange("0", "179")); }
+            get { return new ValueConstraints(Library_AN.Values.eValueType.NonNegativeInteger, new InclusiveRange("0", "179")); }
         }
     }
 }

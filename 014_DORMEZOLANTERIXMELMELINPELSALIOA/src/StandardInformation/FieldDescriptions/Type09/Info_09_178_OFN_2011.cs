@@ -1,7 +1,5 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Standards.ANSI_PELSALIO_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Collections;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
@@ -44,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // No InclusiveRange is given. The content is bounded only by the character format
             // above, not by a numeric range.
-            get { return new ValueConstraints(Library_AN.Values.eValueType.Opaque, new Opaque()); }
+            get { return new ValueConstraints(Library_AN.Values.eValueType.String, new Opaque()); }
         }
     }
 }

@@ -1,7 +1,5 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Standards.ANSI_PELSALIO_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Collections;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
@@ -43,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // Accepts 1 through 50000. Zero fails, and so does 60000 even though it passes the
             // five-digit width check.
-            get { return new ValueConstraints(Library_AN.Values.eValueType.UnsignedDecimal, new InclusiveRange("1", "50000")); }
+            get { return new ValueConstraints(Library_AN.Values.eValueType.Decimal, new InclusiveRange("1", "50000")); }
         }
     }
 }

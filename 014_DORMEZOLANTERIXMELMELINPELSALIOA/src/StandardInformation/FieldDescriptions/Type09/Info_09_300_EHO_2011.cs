@@ -1,7 +1,5 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Standards.ANSI_PELSALIO_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Collections;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
@@ -22,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override eCondition CondCode
         {
             // Conditional, while EHI under the same field number is Mandatory.
-            get { return eCondition.Conditional; }
+            get { return eCondition.Dependent; }
         }
         public override string ContentDescription
         {
@@ -44,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // Accepts 1 through 50000, so an offset of 0 fails under this rule. 70000 also fails
             // even though it passes the width check.
-            get { return new ValueConstraints(Library_AN.Values.eValueType.UnsignedDecimal, new InclusiveRange("1", "50000")); }
+            get { return new ValueConstraints(Library_AN.Values.eValueType.Decimal, new InclusiveRange("1", "50000")); }
         }
     }
 }

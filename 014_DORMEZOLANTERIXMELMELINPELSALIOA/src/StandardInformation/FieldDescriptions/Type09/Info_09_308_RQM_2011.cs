@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override string ContentDescription { get { return "EFS Ridge Quality Map"; } }
         public override string Mnemonic { get { return "RQM"; } }
         public override uint RecordType { get { return 9; } }
-        public override eCondition CondCode {get { return eCondition.C; } }
+        public override eCondition CondCode {get { return eCondition.Dependent; } }
         public override CharacterConstraints CharFormat
         {
             get

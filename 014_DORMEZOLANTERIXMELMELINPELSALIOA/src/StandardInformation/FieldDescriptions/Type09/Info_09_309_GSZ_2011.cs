@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// <summary>
         /// This field is mandatory, unlike the map fields in this group, which are conditional.
         /// </summary>
-        public override eCondition CondCode {get { return eCondition.M; } }
+        public override eCondition CondCode {get { return eCondition.Mandatory; } }
         public override CharacterConstraints CharFormat
         {
             get
@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // MUST be within the range -  -  1 - 41
-                return new ValueConstraints(eValueType.UnsignedInteger, new InclusiveRange("1", "41"));
+                return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("1", "41"));
             }
         }
     }

@@ -1,4 +1,4 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -19,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override string ContentDescription { get { return "Ridge Flow Data Format"; } }
         public override string Mnemonic { get { return "RDF"; } }
         public override uint RecordType { get { return 9; } }
-        public override eCondition CondCode {get { return eCondition.M; } }
+        public override eCondition CondCode {get { return eCondition.Mandatory; } }
         public override CharacterConstraints CharFormat
         {
             get

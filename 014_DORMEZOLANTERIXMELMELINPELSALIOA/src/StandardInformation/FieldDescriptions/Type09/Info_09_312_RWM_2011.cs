@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override string ContentDescription { get { return "EFS Ridge Wavelength Map"; } }
         public override string Mnemonic { get { return "RWM"; } }
         public override uint RecordType { get { return 9; } }
-        public override eCondition CondCode {get { return eCondition.C; } }
+        public override eCondition CondCode {get { return eCondition.Dependent; } }
         public override CharacterConstraints CharFormat
         {
             get

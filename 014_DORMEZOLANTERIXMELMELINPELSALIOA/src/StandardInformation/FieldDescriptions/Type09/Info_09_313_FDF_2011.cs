@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override string ContentDescription { get { return "Data Format"; } }
         public override string Mnemonic { get { return "FDF"; } }
         public override uint RecordType { get { return 9; } }
-        public override eCondition CondCode {get { return eCondition.M; } }
+        public override eCondition CondCode {get { return eCondition.Mandatory; } }
         public override CharacterConstraints CharFormat
         {
             get

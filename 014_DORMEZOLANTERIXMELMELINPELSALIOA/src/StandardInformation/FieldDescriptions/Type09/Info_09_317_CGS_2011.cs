@@ -24,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// The field is mandatory in this description; the 2013 subclass below makes it
         /// conditional.
         /// </summary>
-        public override eCondition CondCode { get { return eCondition.M; } }
+        public override eCondition CondCode { get { return eCondition.Mandatory; } }
         public override CharacterConstraints CharFormat
         {
             get
@@ -49,6 +49,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     /// </summary>
     public class Info_09_317_CGS_2013 : Info_09_317_CGS_2011
     {
-        public override eCondition CondCode { get { return eCondition.C; } }
+        public override eCondition CondCode { get { return eCondition.Dependent; } }
     }
 }

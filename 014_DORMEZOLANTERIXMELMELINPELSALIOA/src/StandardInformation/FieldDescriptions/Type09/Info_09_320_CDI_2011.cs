@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override string ContentDescription { get { return "Direction"; } }
         public override string Mnemonic { get { return "CDI"; } }
         public override uint RecordType { get { return 9; } }
-        public override eCondition CondCode { get { return eCondition.C; } }
+        public override eCondition CondCode { get { return eCondition.Dependent; } }
         public override CharacterConstraints CharFormat
         {
             get
@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // MUST be within range - 0-359
-                return new ValueConstraints(eValueType.Coordinate, new InclusiveRange("0", "359"));
+                return new ValueConstraints(eValueType.String, new InclusiveRange("0", "359"));
             }
         }
     }

@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override string ContentDescription { get { return "X Coordinate"; } }
         public override string Mnemonic { get { return "CXC"; } }
         public override uint RecordType { get { return 9; } }
-        public override eCondition CondCode { get { return eCondition.M; } }
+        public override eCondition CondCode { get { return eCondition.Mandatory; } }
         public override CharacterConstraints CharFormat
         {
             get
@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // MUST be between 0 and 99999
-                return new ValueConstraints(eValueType.Coordinate, new InclusiveRange("0", "99999"));
+                return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999"));
             }
         }
     }

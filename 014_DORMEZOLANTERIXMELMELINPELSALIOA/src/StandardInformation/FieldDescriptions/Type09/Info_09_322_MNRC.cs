@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// <summary>
         /// The field is optional, so a record without it is not flagged.
         /// </summary>
-        public override Enumerations.eCondition CondCode { get { return Enumerations.eCondition.O; } }
+        public override Library_AN.Enumerations.eCondition CondCode { get { return Library_AN.Enumerations.eCondition.Optional; } }
 
         public override string ContentDescription { get { return "Min Ridge Count"; } }
 

@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// <summary>
         /// Conditional rather than optional, unlike the minimum count in the same field.
         /// </summary>
-        public override Enumerations.eCondition CondCode { get { return Enumerations.eCondition.C; } }
+        public override Library_AN.Enumerations.eCondition CondCode { get { return Library_AN.Enumerations.eCondition.Dependent; } }
 
         public override string ContentDescription { get { return "Max Ridge Count"; } }
 

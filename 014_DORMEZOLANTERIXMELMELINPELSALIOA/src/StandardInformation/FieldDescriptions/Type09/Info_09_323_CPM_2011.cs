@@ -1,4 +1,4 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// </summary>
         public override CharacterConstraints CharFormat { get { return new CharacterConstraints(1, 1, new Alphanumeric()); } }
 
-        public override Enumerations.eCondition CondCode { get { return Enumerations.eCondition.O; } }
+        public override Library_AN.Enumerations.eCondition CondCode { get { return Library_AN.Enumerations.eCondition.Optional; } }
 
         public override string ContentDescription { get { return "Method"; } }
 
@@ -37,6 +37,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Any value must appear in the 2011 table of center-point methods; the two flags are
         /// passed through to the table test as they stand.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(Values.eValueType.Text, new MemberOfTable<string>(AnsiPelsalioTables2011.TableEfsMethodsOfDeterminingCenterPointOfReferenceLocations, true, true)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(Values.eValueType.String, new MemberOfTable<string>(AnsiPelsalioTables2011.TableEfsMethodsOfDeterminingCenterPointOfReferenceLocations, true, true)); } }
     }
 }

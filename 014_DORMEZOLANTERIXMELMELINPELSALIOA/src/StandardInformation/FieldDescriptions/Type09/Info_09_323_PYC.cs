@@ -19,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// </summary>
         public override CharacterConstraints CharFormat { get { return new CharacterConstraints(1, 5, new NumericSpecial(45)); } }
 
-        public override Enumerations.eCondition CondCode { get { return Enumerations.eCondition.O; } }
+        public override Library_AN.Enumerations.eCondition CondCode { get { return Library_AN.Enumerations.eCondition.Optional; } }
 
         public override string ContentDescription { get { return "Y Coordinate"; } }
 

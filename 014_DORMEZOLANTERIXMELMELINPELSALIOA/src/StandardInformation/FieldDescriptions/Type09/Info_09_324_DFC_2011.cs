@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// </summary>
         public override CharacterConstraints CharFormat { get { return new CharacterConstraints(1, 1000, new Unicode()); } }
 
-        public override Enumerations.eCondition CondCode { get { return Enumerations.eCondition.C; } }
+        public override Library_AN.Enumerations.eCondition CondCode { get { return Library_AN.Enumerations.eCondition.Dependent; } }
 
         public override string ContentDescription { get { return "Distinctive Features Comment"; } }
 
@@ -35,6 +35,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// The content is not tested beyond the character rules, so any text within the length
         /// passes.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(Values.eValueType.Text, new Opaque()); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(Values.eValueType.String, new Opaque()); } }
     }
 }

@@ -19,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// </summary>
         public override CharacterConstraints CharFormat { get { return new CharacterConstraints(11, 1188, new NumericSpecial(44, 45)); } }
 
-        public override Enumerations.eCondition CondCode { get { return Enumerations.eCondition.C; } }
+        public override Library_AN.Enumerations.eCondition CondCode { get { return Library_AN.Enumerations.eCondition.Dependent; } }
 
         public override string ContentDescription { get { return "Distinctive Features Polygon"; } }
 

@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// </summary>
         public override CharacterConstraints CharFormat { get { return new CharacterConstraints(1, 1, new Alphabetic()); } }
 
-        public override Enumerations.eCondition CondCode { get { return Enumerations.eCondition.ED; } }
+        public override Library_AN.Enumerations.eCondition CondCode { get { return Library_AN.Enumerations.eCondition.Dependent; } }
 
         public override string ContentDescription { get { return "EFS No Distinctive Features Present"; } }
 
@@ -35,6 +35,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// "Y" is the only value accepted; the false flag is passed to the equality test as it
         /// stands.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(Values.eValueType.Text, new Equals("Y", false)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(Values.eValueType.String, new Equals("Y", false)); } }
     }
 }

@@ -30,7 +30,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.RELATIONAL; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// 359 is the largest accepted value, so 360 fails. Its three digits match the format's
 			// maximum length of 3.
-			get { return new ValueConstraints(eValueType.NUMERIC, new InclusiveRange("0", "359", false, false)); }
+			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "359", false, false)); }
 		}
 
 		#endregion
@@ -74,7 +74,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.RELATIONAL; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -101,7 +101,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// The accepted letters come from the minutia-type table rather than from a list
 			// written here. Editing that table changes what this subfield accepts.
-			get { return new ValueConstraints(eValueType.ALPHANUMERIC, new MemberOfTable<string>(AnsiPelsalioTableListing.AnsiPelsalioTables2011.TableEfsCodesForMinutiaTypes, true, true)); }
+			get { return new ValueConstraints(eValueType.String, new MemberOfTable<string>(AnsiPelsalioTableListing.AnsiPelsalioTables2011.TableEfsCodesForMinutiaTypes, true, true)); }
 		}
 
 		#endregion
@@ -118,7 +118,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.RELATIONAL; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -145,7 +145,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// 99999 has five digits, the format's maximum. MYC, ACX, ACY, BCX and BCY use the same
 			// bounds.
-			get { return new ValueConstraints(eValueType.NUMERIC, new InclusiveRange("0", "99999", false, false)); }
+			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999", false, false)); }
 		}
 
 		#endregion
@@ -162,7 +162,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.RELATIONAL; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -187,7 +187,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.NUMERIC, new InclusiveRange("0", "99999", false, false)); }
+			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999", false, false)); }
 		}
 
 		#endregion
@@ -208,7 +208,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.CONDITIONAL; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -235,7 +235,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// The accepted codes come from the ridge-count-algorithm table. A table entry shorter
 			// than 5 or longer than 8 characters could not also meet the format above.
-			get { return new ValueConstraints(eValueType.ALPHANUMERIC, new MemberOfTable<string>(AnsiPelsalioTableListing.AnsiPelsalioTables2011.TableEfsCodesForMinutiaRidgeCountAlgorithms, true, true)); }
+			get { return new ValueConstraints(eValueType.String, new MemberOfTable<string>(AnsiPelsalioTableListing.AnsiPelsalioTables2011.TableEfsCodesForMinutiaRidgeCountAlgorithms, true, true)); }
 		}
 
 		#endregion
@@ -256,7 +256,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.RELATIONAL; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -284,7 +284,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			// The lower bound is 1, so an index of 0 fails, although the coordinates of field 331
 			// accept 0. The upper bound 9999 has four digits, matching the format's maximum length
 			// of 4.
-			get { return new ValueConstraints(eValueType.BINARY, new InclusiveRange("1", "9999", false, false)); }
+			get { return new ValueConstraints(eValueType.String, new InclusiveRange("1", "9999", false, false)); }
 		}
 
 		#endregion
@@ -301,7 +301,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.RELATIONAL; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -326,7 +326,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.BINARY, new InclusiveRange("1", "9999", false, false)); }
+			get { return new ValueConstraints(eValueType.String, new InclusiveRange("1", "9999", false, false)); }
 		}
 		#endregion
 	}
@@ -342,7 +342,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.RELATIONAL; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -369,7 +369,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// A ridge count of 0 fails here. Accepted values run from 1 to 99, and 99 fits the
 			// two-digit format.
-			get { return new ValueConstraints(eValueType.BINARY, new InclusiveRange("1", "99", false, false)); }
+			get { return new ValueConstraints(eValueType.String, new InclusiveRange("1", "99", false, false)); }
 		}
 		#endregion
 	}
@@ -389,7 +389,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		/// </summary>
 		public override eCondition CondCode
 		{
-			get { return eCondition.MANDATORY; }
+			get { return eCondition.Mandatory; }
 		}
 
 		public override string ContentDescription
@@ -416,7 +416,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// The bounds 0 to 7 sit inside the one-digit format, so an 8 or a 9 passes the
 			// character check but fails this range.
-			get { return new ValueConstraints(eValueType.BINARY, new InclusiveRange("0", "7", false, false)); }
+			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "7", false, false)); }
 		}
 		#endregion
 	}
@@ -432,7 +432,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.MANDATORY; }
+			get { return eCondition.Mandatory; }
 		}
 
 		public override string ContentDescription
@@ -459,7 +459,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// MRS is checked against an explicit list rather than a range, so only "0" and "1"
 			// pass. A "2" meets the one-digit format but still fails here.
-			get { return new ValueConstraints(eValueType.NUMERIC, new MemberOf(new List<string> { "0", "1" }, false)); }
+			get { return new ValueConstraints(eValueType.String, new MemberOf(new List<string> { "0", "1" }, false)); }
 		}
 		#endregion
 	}
@@ -478,7 +478,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.CONDITIONAL; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -505,7 +505,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// Only the single value "Y" passes. Any other letter meets the one-letter format but
 			// fails this test.
-			get { return new ValueConstraints(eValueType.ALPHANUMERIC, new Equals("Y", false)); }
+			get { return new ValueConstraints(eValueType.String, new Equals("Y", false)); }
 		}
 		#endregion
 	}
@@ -525,7 +525,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.RELATIONAL; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -550,7 +550,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.NUMERIC, new InclusiveRange("0", "99999", false, false)); }
+			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999", false, false)); }
 		}
 		#endregion
 	}
@@ -566,7 +566,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.RELATIONAL; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -591,7 +591,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.NUMERIC, new InclusiveRange("0", "99999", false, false)); }
+			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999", false, false)); }
 		}
 		#endregion
 	}
@@ -607,7 +607,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.RELATIONAL; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -632,7 +632,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.NUMERIC, new InclusiveRange("0", "99999", false, false)); }
+			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999", false, false)); }
 		}
 
 		#endregion
@@ -649,7 +649,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.RELATIONAL; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -674,7 +674,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.NUMERIC, new InclusiveRange("0", "99999", false, false)); }
+			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999", false, false)); }
 		}
 
 		#endregion
@@ -691,7 +691,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.RELATIONAL; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -718,7 +718,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// The range 0 to 99 fits the two-digit format, and unlike the ridge count of field
 			// 333, 0 is accepted.
-			get { return new ValueConstraints(eValueType.NUMERIC, new InclusiveRange("0", "99", false, false)); }
+			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99", false, false)); }
 		}
 
 		#endregion

@@ -1,4 +1,4 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -20,9 +20,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// pass.
         /// </summary>
         public override CharacterConstraints CharFormat
-        { get { return new CharacterConstraints(minChars: 1, maxChars: 1, characterType: new Alphabetic()); } }
+        { get { return new CharacterConstraints(1, 1, new Alphabetic()); } }
         public override eCondition CondCode
-        { get { return eCondition.M; } }
+        { get { return eCondition.Mandatory; } }
         public override string ContentDescription
         { get { return "Method of Ridge Counting"; } }
         public override uint FieldNumber
@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// The letter must also be one of the codes in the 2011 ridge-counting table.
         /// </summary>
         public override ValueConstraints ValueConstraints
-        { get { return new ValueConstraints(eValueType.alphabetic, new MemberOfTable<string>(AnsiPelsalioTables2011.TableEfsCodesForMethodsOfRidgeCounting)); } }
+        { get { return new ValueConstraints(eValueType.String, new MemberOfTable<string>(AnsiPelsalioTables2011.TableEfsCodesForMethodsOfRidgeCounting)); } }
         #endregion // Properties
     }
 }

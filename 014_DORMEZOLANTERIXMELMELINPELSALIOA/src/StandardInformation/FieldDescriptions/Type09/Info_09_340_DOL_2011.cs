@@ -1,4 +1,4 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -23,12 +23,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		/// </summary>
 		public override CharacterConstraints CharFormat
 		{ get { return new CharacterConstraints(
-			minChars: 1, 
-			maxChars: 2,
-			characterType: new Numeric());  }}
+			1, 
+			2,
+			new Numeric());  }}
 		
 		public override eCondition CondCode
-		{ get { return eCondition.O; }}
+		{ get { return eCondition.Optional; }}
 		
 		public override string ContentDescription
 		{ get { return "Dot Length"; }}
@@ -52,8 +52,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			{
 				return
 					new ValueConstraints(
-						valType: eValueType.integer,
-						inclusiveRange: new InclusiveRange(minValue: "1", maxValue: "99", aMinCanBeNull: false, aMaxCanBeNull: false)
+						eValueType.Integer,
+						new InclusiveRange("1", "99", false, false)
 					) ;
 			}
 		}

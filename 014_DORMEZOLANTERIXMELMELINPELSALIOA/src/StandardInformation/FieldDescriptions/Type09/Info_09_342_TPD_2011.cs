@@ -1,4 +1,4 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -23,12 +23,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		/// </summary>
 		public override CharacterConstraints CharFormat
 		{ get { return new CharacterConstraints(
-			minChars: 2, 
-			maxChars: 5,
-			characterType: new Alphanumeric());  }}
+			2, 
+			5,
+			new Alphanumeric());  }}
 		
 		public override eCondition CondCode
-		{ get { return eCondition.M; }}
+		{ get { return eCondition.Mandatory; }}
 		
 		public override string ContentDescription
 		{ get { return "Type"; }}
@@ -51,8 +51,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			{
 				return
 					new ValueConstraints(
-						valType: eValueType.alphabetic,
-						varList: new MemberOfTable<string>(AnsiPelsalioTables2011.TableEfsCodesForPermanentFlexionCreases)
+						eValueType.String,
+						new MemberOfTable<string>(AnsiPelsalioTables2011.TableEfsCodesForPermanentFlexionCreases)
 					);
 			}
 		}

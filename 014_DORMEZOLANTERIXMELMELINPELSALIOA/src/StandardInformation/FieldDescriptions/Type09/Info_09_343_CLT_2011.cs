@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -23,12 +23,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		/// </summary>
 		public override CharacterConstraints CharFormat
 		{ get { return new CharacterConstraints(
-			minChars: 1, 
-			maxChars: 1,
-			characterType: new Alphabetic());  }}
+			1, 
+			1,
+			new Alphabetic());  }}
 		
 		public override eCondition CondCode
-		{ get { return eCondition.M; }}
+		{ get { return eCondition.Mandatory; }}
 		
 		public override string ContentDescription
 		{ get { return "Type"; }}
@@ -52,8 +52,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			{
 				return
 					new ValueConstraints(
-						valType: eValueType.alphabetic,
-						varList: new MemberOf(new List<string>{"P", "I", "D"}, false)
+						eValueType.String,
+						new MemberOf(new List<string>{"P", "I", "D"}, false)
 					);
 			}
 		}

@@ -1,4 +1,4 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -25,14 +25,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			get
 			{
 				return new CharacterConstraints(
-					minChars: 1, 
-					maxChars: 5,
-					characterType: new Numeric());
+					1, 
+					5,
+					new Numeric());
 			}
 		}
 
 		public override eCondition CondCode
-		{ get { return eCondition.M; }}
+		{ get { return eCondition.Mandatory; }}
 		
 		public override string ContentDescription
 		{ get { return "X Coordinate"; }}
@@ -55,8 +55,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			{
 				return
 					new ValueConstraints(
-						valType: eValueType.integer,
-						inclusiveRange: new InclusiveRange(minValue: "0", maxValue: "99999", aMinCanBeNull: false, aMaxCanBeNull: false)
+						eValueType.Integer,
+						new InclusiveRange("0", "99999", false, false)
 					) ;
 			}
 		}

@@ -25,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override eCondition CondCode
         {
             // AlwaysOptional, not Optional, so its absence is never flagged in any context.
-            get { return eCondition.AlwaysOptional; }
+            get { return eCondition.Optional; }
         }
 
         public override string ContentDescription

@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.AlwaysOptional; }
+            get { return eCondition.Optional; }
         }
 
         public override string ContentDescription

@@ -1,4 +1,4 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09
@@ -74,7 +74,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                Library_AN.Values.eValueType valueType = Library_AN.Values.eValueType.Alphanumeric;
+                Library_AN.Values.eValueType valueType = Library_AN.Values.eValueType.String;
                 // The codes come from the 2011 table of comparison determinations.
                 Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.MemberOfTable<string> valueTest
                     = new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.MemberOfTable<string>(AnsiPelsalioTables2011.TableEfsCodesForComparisonDeterminations, true, true);

@@ -69,7 +69,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                Library_AN.Values.eValueType valueType = Library_AN.Values.eValueType.Alphanumeric;
+                Library_AN.Values.eValueType valueType = Library_AN.Values.eValueType.String;
                 // With an Opaque test and no range or list, length and character type are the only
                 // concrete limits set here.
                 Library_AN.Values.IValueTest valueTest = new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Opaque();

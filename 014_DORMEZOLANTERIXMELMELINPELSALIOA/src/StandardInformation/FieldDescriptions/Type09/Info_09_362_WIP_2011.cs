@@ -73,7 +73,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                Library_AN.Values.eValueType valueType = Library_AN.Values.eValueType.Alphanumeric;
+                Library_AN.Values.eValueType valueType = Library_AN.Values.eValueType.String;
                 // Both entries are upper case.
                 Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.MemberOf valueTest
                     = new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.MemberOf(new System.Collections.Generic.List<string>() { "PRELIMINARY", "FINAL" }, false);

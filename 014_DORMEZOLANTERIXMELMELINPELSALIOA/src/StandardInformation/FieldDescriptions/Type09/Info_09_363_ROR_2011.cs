@@ -72,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // SignedInteger rather than Integer, since the lower bound is below zero.
-                Library_AN.Values.eValueType valueType = Library_AN.Values.eValueType.SignedInteger;
+                Library_AN.Values.eValueType valueType = Library_AN.Values.eValueType.Integer;
                 // Both ends are included, so -179 and 180 pass while -180 and 181 fail.
                 Library_AN.Values.IValueTest valueTest = new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.InclusiveRange("-179", "180");
 

@@ -29,7 +29,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return Library_AN.Enumerations.eCondition.TypeCDependent;
+                return Library_AN.Enumerations.eCondition.Dependent;
             }
         }
 
@@ -69,7 +69,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                Library_AN.Values.eValueType valueType = Library_AN.Values.eValueType.Alphanumeric;
+                Library_AN.Values.eValueType valueType = Library_AN.Values.eValueType.String;
                 // With an Opaque test, no range or list of values is set here beyond the Base64
                 // length rule.
                 Library_AN.Values.IValueTest valueTest = new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Opaque();

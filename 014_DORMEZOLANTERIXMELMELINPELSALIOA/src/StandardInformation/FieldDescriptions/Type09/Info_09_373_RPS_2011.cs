@@ -73,7 +73,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // A DelimitedString with a Complex test. No range or list of values is given in
                 // this class.
-                Library_AN.Values.eValueType valueType = Library_AN.Values.eValueType.DelimitedString;
+                Library_AN.Values.eValueType valueType = Library_AN.Values.eValueType.String;
                 Library_AN.Values.IValueTest valueTest = new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Complex();
 
                 return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(valueType, valueTest);

@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                Library_AN.Values.eValueType valueType = Library_AN.Values.eValueType.DelimitedString;
+                Library_AN.Values.eValueType valueType = Library_AN.Values.eValueType.String;
                 // The lower bound is 1, unlike the ranges starting at 0 in TXA through TYB. "0"
                 // meets the length and digit rules but fails this range.
                 Library_AN.Values.IValueTest valueTest = new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.InclusiveRange("1", "99");

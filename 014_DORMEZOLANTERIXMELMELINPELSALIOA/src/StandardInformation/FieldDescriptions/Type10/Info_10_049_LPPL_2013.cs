@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -7,8 +7,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueExtractors;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueExtractors.ValueExtracts;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type10
 {
@@ -27,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override eCondition CondCode
 		{
-			get { return eCondition.C; }
+			get { return eCondition.Dependent; }
 		}
 
 		public override string ContentDescription
@@ -54,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// The value is split on the pipe and every part must be a numeric code in the
 			// pathologies table, so one bad code rejects the entire list.
-			get { return new ValueConstraints(eValueType.Numeric, new ListMemberOfTable<uint>(AnsiPelsalioTables2013.TableLipPathologiesAndPeculiaritiesCodes, '|', true)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new ListMemberOfTable<uint>(AnsiPelsalioTables2013.TableLipPathologiesAndPeculiaritiesCodes, '|', true)); }
 		}
 	}
 }

@@ -54,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// 999999. If the separator or range changes, change both classes together so fields 36 and
         /// 37 accept the same lists.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NUM, new ListInclusiveRange("0", "999999", false, false, '|')); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "999999", false, false, '|')); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 36
@@ -100,7 +100,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Free text: any Unicode of length one or more passes, with no upper length limit, and the
         /// content itself is not tested.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.TEXT, new Opaque()); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new Opaque()); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 36
@@ -147,7 +147,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// exactly three alphabetic characters, so "en" fails on length before the table check, and
         /// "eng" must then also be a listed code.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.TEXT, new MemberOfTable<String>(ISO_639_3.ListOfAlpha3, true, false)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new MemberOfTable<String>(ISO_639_3.ListOfAlpha3, true, false)); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 36
@@ -192,7 +192,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Free text with no content test; only the character rule of at least one Unicode
         /// character applies.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.TEXT, new Opaque()); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new Opaque()); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 36
@@ -237,7 +237,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Free text with no content test; an empty value fails the minimum length of one, and
         /// there is no upper limit.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.TEXT, new Opaque()); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new Opaque()); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 36
@@ -282,7 +282,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Free text with no content test, at least one Unicode character and no upper length
         /// limit.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.TEXT, new Opaque()); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new Opaque()); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -328,7 +328,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// membership in the ISO 639-3 alpha-3 list. Keep both in step if the table or its flags
         /// change.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.TEXT, new MemberOfTable<String>(ISO_639_3.ListOfAlpha3, true, false)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new MemberOfTable<String>(ISO_639_3.ListOfAlpha3, true, false)); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -375,7 +375,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// CharFormat caps the text at one or two digits, so any table entry above 99 could never
         /// be reached.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NUM, new MemberOfTable<UInt32>(AnsiPelsalioTableListing.AnsiPelsalioTables2013.TableTableEmotionalStateCodes, true, true)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NonNegativeInteger, new MemberOfTable<UInt32>(AnsiPelsalioTableListing.AnsiPelsalioTables2013.TableTableEmotionalStateCodes, true, true)); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -420,7 +420,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Inclusive range 0 to 5, so "5" passes and "6" fails; the one-digit CharFormat already
         /// excludes anything longer such as "05".
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NUM, new InclusiveRange("0", "5", false, false)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "5", false, false)); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -465,7 +465,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Free text with no content test, at least one Unicode character and no upper length
         /// limit.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.TEXT, new Opaque()); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new Opaque()); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -510,7 +510,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Inclusive range 0 to 5 with a single digit, the same rule as FDC, so "6" through "9"
         /// pass the character check but fail here.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NUM, new InclusiveRange("0", "5", false, false)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "5", false, false)); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -555,7 +555,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Inclusive range 0 to 9. With a one-digit CharFormat every digit passes, so the range
         /// check adds nothing beyond the character check unless either bound is narrowed.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NUM, new InclusiveRange("0", "9", false, false)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "9", false, false)); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -600,7 +600,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Inclusive range 0 to 9 over a single digit, the same as INT; narrowing the range here is
         /// the only thing that would reject a lone digit.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NUM, new InclusiveRange("0", "9", false, false)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "9", false, false)); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -645,7 +645,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Only "0", "1" or "2" pass. Together with the one-digit CharFormat, "3" or "00" is
         /// rejected.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NUM, new MemberOf(new List<String>() {"0","1","2",}, false)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new MemberOf(new List<String>() {"0","1","2",}, false)); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -690,7 +690,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Free text with no content test, at least one Unicode character and no upper length
         /// limit.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.TEXT, new Opaque()); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new Opaque()); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -738,7 +738,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// separator here must stay the same character that CharFormat allows as its only
         /// non-digit, byte 124.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NUM, new ListInclusiveRange("0", "999999", false, false, '|')); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "999999", false, false, '|')); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37

@@ -56,7 +56,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             // The one-letter alphabetic format alone would accept any letter. This list narrows it
             // to A, N or Q, so a value such as "B" passes the character check but fails the value
             // check.
-            get { return new ValueConstraints(eValueType.Opaque, new MemberOf(new List<String>() { "A", "N", "Q" }, false)); }
+            get { return new ValueConstraints(eValueType.String, new MemberOf(new List<String>() { "A", "N", "Q" }, false)); }
         }
     }
 }

@@ -24,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.Conditional; }
+            get { return eCondition.Dependent; }
         }
 
         public override string ContentDescription
@@ -51,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // No list or range is attached here, unlike AVI and SPC, which give an explicit set of
             // codes.
-            get { return new ValueConstraints(eValueType.Opaque, new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
     }
 }

@@ -24,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.Conditional; }
+            get { return eCondition.Dependent; }
         }
 
         public override string ContentDescription
@@ -51,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // Only "M" or "S" pass. Any code added to this list must stay a single letter, because
             // CharFormat fixes the length at exactly one alphabetic character.
-            get { return new ValueConstraints(eValueType.Opaque, new MemberOf(new List<String>() { "M", "S" }, false)); }
+            get { return new ValueConstraints(eValueType.String, new MemberOf(new List<String>() { "M", "S" }, false)); }
         }
     }
 }

@@ -24,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.Conditional; }
+            get { return eCondition.Dependent; }
         }
 
         public override string ContentDescription
@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(eValueType.Opaque, new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
     }
 }

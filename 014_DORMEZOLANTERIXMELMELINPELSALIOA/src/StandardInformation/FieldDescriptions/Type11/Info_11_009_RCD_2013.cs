@@ -51,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // A Complex test is attached instead of a range or list. The 14-digit shape is the
             // only rule stated in this class.
-            get { return new ValueConstraints(eValueType.Opaque, new Complex()); }
+            get { return new ValueConstraints(eValueType.String, new Complex()); }
         }
     }
 }

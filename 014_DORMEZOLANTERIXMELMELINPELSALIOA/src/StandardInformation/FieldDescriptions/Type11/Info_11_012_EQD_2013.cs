@@ -25,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		/// This is conditionally mandatory, so whether it is required depends on another part of
 		/// the record, not on this entry alone.
 		/// </summary>
-		public override eCondition CondCode { get { return eCondition.ConditionallyMandatory; } }
+		public override eCondition CondCode { get { return eCondition.Dependent; } }
 		public override uint RecordType { get { return 11; } }
 		public override uint FieldNumber { get { return 12; } }
 
@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.Text, new Opaque()); }
+			get { return new ValueConstraints(eValueType.String, new Opaque()); }
 		}
     }
 }

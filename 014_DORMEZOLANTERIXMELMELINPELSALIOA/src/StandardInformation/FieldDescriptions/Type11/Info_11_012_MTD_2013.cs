@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.Text, new Opaque()); }
+			get { return new ValueConstraints(eValueType.String, new Opaque()); }
 		}
     }
 }

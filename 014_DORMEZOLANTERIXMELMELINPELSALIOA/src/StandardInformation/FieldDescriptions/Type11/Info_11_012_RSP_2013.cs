@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		/// </summary>
 		public override string Mnemonic { get { return "RSP"; } }
 		public override string ContentDescription { get { return "Recording Speed"; } }
-		public override eCondition CondCode { get { return eCondition.NormallyConditional; } }
+		public override eCondition CondCode { get { return eCondition.Dependent; } }
 		public override uint RecordType { get { return 11; } }
 		public override uint FieldNumber { get { return 12; } }
 
@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// Zero is inside the allowed range here, while the track count and channel count both
 			// start at 1.
-			get { return new ValueConstraints(eValueType.Real, new InclusiveRange("0", "999999999", false, false)); }
+			get { return new ValueConstraints(eValueType.Decimal, new InclusiveRange("0", "999999999", false, false)); }
 		}
     }
 }

@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		/// </summary>
 		public override string Mnemonic { get { return "STK"; } }
 		public override string ContentDescription { get { return "Speaker Track Number"; } }
-		public override eCondition CondCode { get { return eCondition.NormallyConditional; } }
+		public override eCondition CondCode { get { return eCondition.Dependent; } }
 		public override uint RecordType { get { return 11; } }
 		public override uint FieldNumber { get { return 12; } }
 
@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// Each item, split on '|', must lie between 1 and 9999, so "1|2|17" passes and "0|3"
 			// fails on its first item.
-			get { return new ValueConstraints(eValueType.IntegerSequence, new ListInclusiveRange("1", "9999", false, false, '|')); }
+			get { return new ValueConstraints(eValueType.String, new ListInclusiveRange("1", "9999", false, false, '|')); }
 		}
     }
 }

@@ -9,7 +9,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 	using Library_AN.Values.ValueDescriptions;
 	using Library_AN.Values.ValueDescriptions.ValueConstraints;
 	using Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
-	using StandardInformation.Tables.AnsiPelsalioTableListing;
+	using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 
 	/// <summary>
 	/// AN/CTS INFO_11_013_CONC_2013 Record Field Lookup Table Entry.
@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// The value must be a member of the 2013 audio-visual container code table, so changes
 			// to that table change what passes here.
-			get { return new ValueConstraints(eValueType.IntegerSequence, new MemberOfTable<uint>(AnsiPelsalioTables2013.TableAudioVisualContainerCodes, true, true)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new MemberOfTable<uint>(AnsiPelsalioTables2013.TableAudioVisualContainerCodes, true, true)); }
 		}
     }
 }

@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		/// </summary>
 		public override string Mnemonic { get { return "BITD"; } }
 		public override string ContentDescription { get { return "Bit Depth Count"; } }
-		public override eCondition CondCode { get { return eCondition.NormallyConditional; } }
+		public override eCondition CondCode { get { return eCondition.Dependent; } }
 		public override uint RecordType { get { return 11; } }
 		public override uint FieldNumber { get { return 14; } }
 
@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// Zero and 1024 both pass the range, so "0" and "1024" are accepted while "1025"
 			// fails.
-			get { return new ValueConstraints(eValueType.IntegerSequence, new InclusiveRange("0", "1024", false, false)); }
+			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "1024", false, false)); }
 		}
     }
 }

@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		/// </summary>
 		public override string Mnemonic { get { return "CHC"; } }
 		public override string ContentDescription { get { return "Channel Count"; } }
-		public override eCondition CondCode { get { return eCondition.NormallyConditional; } }
+		public override eCondition CondCode { get { return eCondition.Dependent; } }
 		public override uint RecordType { get { return 11; } }
 		public override uint FieldNumber { get { return 14; } }
 

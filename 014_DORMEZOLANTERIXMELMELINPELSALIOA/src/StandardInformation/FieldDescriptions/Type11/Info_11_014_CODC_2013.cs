@@ -9,7 +9,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 	using Library_AN.Values.ValueDescriptions;
 	using Library_AN.Values.ValueDescriptions.ValueConstraints;
 	using Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
-	using StandardInformation.Tables.AnsiPelsalioTableListing;
+	using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 
 	/// <summary>
 	/// AN/CTS INFO_11_014_CODC_2013 Record Field Lookup Table Entry.
@@ -22,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		/// </summary>
 		public override string Mnemonic { get { return "CODC"; } }
 		public override string ContentDescription { get { return "Codec Code"; } }
-		public override eCondition CondCode { get { return eCondition.NormallyConditional; } }
+		public override eCondition CondCode { get { return eCondition.Dependent; } }
 		public override uint RecordType { get { return 11; } }
 		public override uint FieldNumber { get { return 14; } }
 
@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// The value must appear in the 2013 codec type code table; editing that table changes
 			// which codes pass here.
-			get { return new ValueConstraints(eValueType.IntegerSequence, new MemberOfTable<uint>(AnsiPelsalioTables2013.TableCodecTypeCodes, true, true)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new MemberOfTable<uint>(AnsiPelsalioTables2013.TableCodecTypeCodes, true, true)); }
 		}
     }
 }

@@ -22,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		/// </summary>
 		public override string Mnemonic { get { return "ENDC"; } }
 		public override string ContentDescription { get { return "Endian Code"; } }
-		public override eCondition CondCode { get { return eCondition.NormallyConditional; } }
+		public override eCondition CondCode { get { return eCondition.Dependent; } }
 		public override uint RecordType { get { return 11; } }
 		public override uint FieldNumber { get { return 14; } }
 
@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// Only the strings "0" and "1" are accepted, so "2" fails even though it is a single
 			// digit.
-			get { return new ValueConstraints(eValueType.IntegerSequence, new MemberOf(new List<string> { "0", "1" }, false)); }
+			get { return new ValueConstraints(eValueType.String, new MemberOf(new List<string> { "0", "1" }, false)); }
 		}
     }
 }

@@ -26,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			get
 			{
-				return eCondition.M;
+				return eCondition.Mandatory;
 			}
 		}
 		public override string ContentDescription
@@ -61,7 +61,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			get
 			{
-				return new ValueConstraints(eValueType.Enumerated, new MemberOf(new List<string> { "0", "1" }, false));
+				return new ValueConstraints(eValueType.String, new MemberOf(new List<string> { "0", "1" }, false));
 			}
 		}
 	}

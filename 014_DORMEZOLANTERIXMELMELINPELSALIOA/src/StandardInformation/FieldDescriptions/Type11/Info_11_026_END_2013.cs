@@ -25,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			get
 			{
-				return eCondition.O;
+				return eCondition.Optional;
 			}
 		}
 		public override string ContentDescription

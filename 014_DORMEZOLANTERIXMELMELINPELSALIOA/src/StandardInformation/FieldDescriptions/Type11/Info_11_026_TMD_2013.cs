@@ -25,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			get
 			{
-				return eCondition.C;
+				return eCondition.Dependent;
 			}
 		}
 		public override string ContentDescription

@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override uint FieldNumber { get { return 26; } }
     public override string ContentDescription { get { return "Track and Channel Number List"; } }
     public override string Mnemonic { get { return "TRK"; } }
-    public override eCondition CondCode { get { return eCondition.O; } } // OPTIONAL
+    public override eCondition CondCode { get { return eCondition.Optional; } } // OPTIONAL
 
     // 1 1 -------------------------------- BEGIN -----------------
 
@@ -43,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
           // Each '|'-separated item must lie from 0 to 9999, for example "0|12|9999". The
           // separator given here must match the one allowed in CharFormat, or lists would fail one
           // check or the other.
-          return new ValueConstraints(eValueType.Numeric, new ListInclusiveRange("0", "9999", false, false, '|'));
+          return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "9999", false, false, '|'));
       }
     }
   }

@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override uint FieldNumber { get { return 26; } }
     public override string ContentDescription { get { return "Tagged Start Time"; } }
     public override string Mnemonic { get { return "TST"; } }
-    public override eCondition CondCode { get { return eCondition.R; } } //REQUIRED
+    public override eCondition CondCode { get { return eCondition.Optional; } } //REQUIRED
 
     // 1 1 -------------------------------- BEGIN -----------------
 
@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       {
         // The value is checked as Complex rather than as a plain number, so no numeric range
         // applies here.
-        return new ValueConstraints(eValueType.Complex, new Complex());
+        return new ValueConstraints(eValueType.String, new Complex());
       }
     }
   }

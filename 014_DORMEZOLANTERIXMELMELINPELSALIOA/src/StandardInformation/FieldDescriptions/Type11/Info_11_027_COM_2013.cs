@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override uint FieldNumber { get { return 27; } }
     public override string ContentDescription { get { return "Comments"; } }
     public override string Mnemonic { get { return "COM"; } }
-    public override eCondition CondCode { get { return eCondition.R; } } //REQUIRED
+    public override eCondition CondCode { get { return eCondition.Optional; } } //REQUIRED
 
     // 1 1 -------------------------------- BEGIN -----------------
 
@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       {
         // Opaque applies no value test beyond the character constraints, since the text has no
         // structure to check.
-        return new ValueConstraints(eValueType.Complex, new Opaque());
+        return new ValueConstraints(eValueType.String, new Opaque());
       }
     }
   }

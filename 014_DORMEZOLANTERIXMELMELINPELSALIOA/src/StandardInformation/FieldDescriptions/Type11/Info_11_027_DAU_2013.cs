@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override uint FieldNumber { get { return 27; } }
     public override string ContentDescription { get { return "Diarization Authority Organization Name"; } }
     public override string Mnemonic { get { return "DAU"; } }
-    public override eCondition CondCode { get { return eCondition.O; } } //OPTIONAL
+    public override eCondition CondCode { get { return eCondition.Optional; } } //OPTIONAL
 
     // 1 1 -------------------------------- BEGIN -----------------
 
@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       get
       {
         // The content is opaque text, so only the length and character set are checked.
-        return new ValueConstraints(eValueType.Complex, new Opaque());
+        return new ValueConstraints(eValueType.String, new Opaque());
       }
     }
   }

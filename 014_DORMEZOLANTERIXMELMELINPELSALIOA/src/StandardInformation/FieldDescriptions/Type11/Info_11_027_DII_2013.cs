@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override uint FieldNumber { get { return 27; } }
     public override string ContentDescription { get { return "Diarization Indicator"; } }
     public override string Mnemonic { get { return "DII"; } }
-    public override eCondition CondCode { get { return eCondition.C; } } // CONDITIONAL DII is required if DNA or DSI is present
+    public override eCondition CondCode { get { return eCondition.Dependent; } } // CONDITIONAL DII is required if DNA or DSI is present
 
     // 1 1 -------------------------------- BEGIN -----------------
 
@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       {
           // The only allowed values are "0" and "1"; any other single digit passes the character
           // check but fails here.
-          return new ValueConstraints(eValueType.Numeric, new MemberOf(new List<String>() { "0", "1" }, false));
+          return new ValueConstraints(eValueType.String, new MemberOf(new List<String>() { "0", "1" }, false));
       }
     }
   }

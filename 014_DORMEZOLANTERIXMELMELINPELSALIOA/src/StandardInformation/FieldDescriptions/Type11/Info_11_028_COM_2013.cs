@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override uint FieldNumber { get { return 28; } }
     public override string ContentDescription { get { return "Comment"; } }
     public override string Mnemonic { get { return "COM"; } }
-    public override eCondition CondCode { get { return eCondition.R; } } // REQUIRED
+    public override eCondition CondCode { get { return eCondition.Optional; } } // REQUIRED
 
     // 1 1 -------------------------------- BEGIN -----------------
 
@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       get
       {
         // The text is opaque, with no value test beyond its characters.
-        return new ValueConstraints(eValueType.Complex, new Opaque());
+        return new ValueConstraints(eValueType.String, new Opaque());
       }
     }
   }

@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override uint FieldNumber { get { return 28; } }
     public override string ContentDescription { get { return "Segment Recording End Time"; } }
     public override string Mnemonic { get { return "END"; } }
-    public override eCondition CondCode { get { return eCondition.R; } } // REQUIRED
+    public override eCondition CondCode { get { return eCondition.Optional; } } // REQUIRED
 
     // 1 1 -------------------------------- BEGIN -----------------
 
@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       get
       {
         // Checked as Complex, so no numeric range or ordering against SRT is set by this class.
-        return new ValueConstraints(eValueType.Complex, new Complex());
+        return new ValueConstraints(eValueType.String, new Complex());
       }
     }
   }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override uint FieldNumber { get { return 28; } }
     public override string ContentDescription { get { return "Original Recording Date"; } }
     public override string Mnemonic { get { return "ORD"; } }
-    public override eCondition CondCode { get { return eCondition.R; } } // REQUIRED
+    public override eCondition CondCode { get { return eCondition.Optional; } } // REQUIRED
 
     // 1 1 -------------------------------- BEGIN -----------------
 
@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       get
       {
         // Checked as Complex rather than as a number, so no range limits the digits here.
-        return new ValueConstraints(eValueType.Complex, new Complex());
+        return new ValueConstraints(eValueType.String, new Complex());
       }
     }
   }

@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override uint FieldNumber { get { return 28; } }
     public override string ContentDescription { get { return "Relative End Time"; } }
     public override string Mnemonic { get { return "RET"; } }
-    public override eCondition CondCode { get { return eCondition.C; } } // CONDITIONAL If RST > 2, RET is required as part of the Revised Segment Relative Tag Time in Field 22.028 (see Section 2.12.6).
+    public override eCondition CondCode { get { return eCondition.Dependent; } } // CONDITIONAL If RST > 2, RET is required as part of the Revised Segment Relative Tag Time in Field 22.028 (see Section 2.12.6).
 
     // 1 1 -------------------------------- BEGIN -----------------
 
@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       {
           // The value is compared as a real number against 2, with the true flag setting how the
           // bound itself is treated; for example "3" passes and "1" fails.
-          return new ValueConstraints(eValueType.Real, new GreaterThan("2", true));
+          return new ValueConstraints(eValueType.Decimal, new GreaterThan("2", true));
       }
     }
   }

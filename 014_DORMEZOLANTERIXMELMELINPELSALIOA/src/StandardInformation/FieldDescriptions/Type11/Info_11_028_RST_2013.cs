@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override uint FieldNumber { get { return 28; } }
     public override string ContentDescription { get { return "Relative Start Time"; } }
     public override string Mnemonic { get { return "RST"; } }
-    public override eCondition CondCode { get { return eCondition.C; } } // CONDITIONAL Required if TET is present
+    public override eCondition CondCode { get { return eCondition.Dependent; } } // CONDITIONAL Required if TET is present
 
     // 1 1 -------------------------------- BEGIN -----------------
 
@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       {
           // Allowed values run from 1 to 99999999999, so "0" fails here even though it passes the
           // character check.
-          return new ValueConstraints(eValueType.Real, new InclusiveRange("1", "99999999999", false, false));
+          return new ValueConstraints(eValueType.Decimal, new InclusiveRange("1", "99999999999", false, false));
       }
     }
   }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override uint FieldNumber { get { return 28; } }
     public override string ContentDescription { get { return "Segment Identifier"; } }
     public override string Mnemonic { get { return "SID"; } }
-    public override eCondition CondCode { get { return eCondition.C; } } // CONDITIONAL Required when more than 1 segment is transcoded 
+    public override eCondition CondCode { get { return eCondition.Dependent; } } // CONDITIONAL Required when more than 1 segment is transcoded 
 
     // 1 1 -------------------------------- BEGIN -----------------
 
@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       {
           // Allowed values run from 1 to 600000; "0" or "700000" passes the length check but fails
           // here.
-          return new ValueConstraints(eValueType.Real, new InclusiveRange("1", "600000", false, false));
+          return new ValueConstraints(eValueType.Decimal, new InclusiveRange("1", "600000", false, false));
       }
     }
   }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override uint FieldNumber { get { return 28; } }
     public override string ContentDescription { get { return "Timing Comments"; } }
     public override string Mnemonic { get { return "TCOM"; } }
-    public override eCondition CondCode { get { return eCondition.R; } } // REQUIRED
+    public override eCondition CondCode { get { return eCondition.Optional; } } // REQUIRED
 
     // 1 1 -------------------------------- BEGIN -----------------
 
@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       get
       {
         // The text is opaque; only its characters are checked.
-        return new ValueConstraints(eValueType.Complex, new Opaque());
+        return new ValueConstraints(eValueType.String, new Opaque());
       }
     }
   }

@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override uint FieldNumber { get { return 28; } }
     public override string ContentDescription { get { return "Tagged End Time"; } }
     public override string Mnemonic { get { return "TET"; } }
-    public override eCondition CondCode { get { return eCondition.R; } } // REQUIRED
+    public override eCondition CondCode { get { return eCondition.Optional; } } // REQUIRED
 
     // 1 1 -------------------------------- BEGIN -----------------
 
@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       get
       {
         // Checked as Complex, with no ordering against the start time set here.
-        return new ValueConstraints(eValueType.Complex, new Complex());
+        return new ValueConstraints(eValueType.String, new Complex());
       }
     }
   }

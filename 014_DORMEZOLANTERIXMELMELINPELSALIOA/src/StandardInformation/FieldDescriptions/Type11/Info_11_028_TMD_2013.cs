@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public override uint FieldNumber { get { return 28; } }
     public override string ContentDescription { get { return "Time Source Description Text"; } }
     public override string Mnemonic { get { return "TMD"; } }
-    public override eCondition CondCode { get { return eCondition.O; } } // OP if no TCID provided; Otherwise, USELESS in CORE profile!
+    public override eCondition CondCode { get { return eCondition.Optional; } } // OP if no TCID provided; Otherwise, USELESS in CORE profile!
 
     // 1 1 -------------------------------- BEGIN -----------------
 
@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       get
       {
         // The text is opaque, with no value test beyond length and character set.
-        return new ValueConstraints(eValueType.Complex, new Opaque());
+        return new ValueConstraints(eValueType.String, new Opaque());
       }
     }
   }

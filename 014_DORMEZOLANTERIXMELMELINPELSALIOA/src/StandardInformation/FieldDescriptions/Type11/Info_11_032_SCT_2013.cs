@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.II_Optional; }
+            get { return eCondition.Optional; }
         }
         public override string ContentDescription
         {
@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override ValueConstraints ValueConstraints
         {
             // An Opaque test with a Binary value type, so no range or list is checked here.
-            get { return new ValueConstraints(eValueType.Binary, new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
 
         #endregion

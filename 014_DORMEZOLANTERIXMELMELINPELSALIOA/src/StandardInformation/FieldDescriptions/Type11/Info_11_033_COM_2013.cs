@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.III_Dependent; }
+            get { return eCondition.Dependent; }
         }
         public override string ContentDescription
         {
@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override ValueConstraints ValueConstraints
         {
             // An Opaque test, so the text is not matched against any range or table.
-            get { return new ValueConstraints(eValueType.Binary, new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
 
         #endregion

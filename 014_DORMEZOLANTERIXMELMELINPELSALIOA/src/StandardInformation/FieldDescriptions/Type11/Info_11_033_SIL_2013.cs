@@ -22,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.I_OneusageCode; }
+            get { return eCondition.Mandatory; }
         }
         public override string ContentDescription
         {
@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(eValueType.Subfield_Delimited, new ListInclusiveRange("0", "999999", false, false, '|')); }
+            get { return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "999999", false, false, '|')); }
         }
 
         #endregion

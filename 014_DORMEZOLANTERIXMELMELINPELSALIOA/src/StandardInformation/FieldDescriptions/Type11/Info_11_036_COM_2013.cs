@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.II_Optional; }
+            get { return eCondition.Optional; }
         }
         public override string ContentDescription
         {
@@ -50,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // An Opaque test with a Binary value type, the same pairing as the other free-text
             // fields.
-            get { return new ValueConstraints(eValueType.Binary, new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
 
         #endregion

@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.II_Optional; }
+            get { return eCondition.Optional; }
         }
         public override string ContentDescription
         {
@@ -50,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // A three-letter value that is missing from ISO_639_3.ListOfAlpha3 still fails this
             // membership test.
-            get { return new ValueConstraints(eValueType.Binary, new MemberOfTable<string>(ISO_639_3.ListOfAlpha3, true, false)); }
+            get { return new ValueConstraints(eValueType.String, new MemberOfTable<string>(ISO_639_3.ListOfAlpha3, true, false)); }
         }
 
         #endregion

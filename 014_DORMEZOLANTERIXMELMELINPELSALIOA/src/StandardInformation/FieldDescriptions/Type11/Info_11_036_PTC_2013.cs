@@ -27,7 +27,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.II_Optional; }
+            get { return eCondition.Optional; }
         }
         public override string ContentDescription
         {
@@ -48,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override ValueConstraints ValueConstraints
         {
             // An Opaque test, so the content is not matched against any range or list.
-            get { return new ValueConstraints(eValueType.Binary, new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
 
         #endregion

@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Conditional status: the field is checked only when present, and its presence is
                 // governed by rules outside this description.
-                return eCondition.C;
+                return eCondition.Dependent;
             }
         }
         /// <summary>
@@ -95,7 +95,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // three entries of at most four digits each. Changing the separator here without
                 // changing the NumericSpecial character above makes every multi-entry list fail
                 // the character check.
-                return new ValueConstraints(eValueType.NUMERIC, new ListInclusiveRange("0", "9999", false, false, '|'));
+                return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "9999", false, false, '|'));
             }
         }
     }

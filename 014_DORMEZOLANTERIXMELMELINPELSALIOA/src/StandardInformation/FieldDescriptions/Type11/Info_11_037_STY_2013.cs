@@ -5,7 +5,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 
 /// <summary>
 /// StandardInformation.FieldDescriptions.Type11 classes contain information pertaining to field descriptions within a Type-11 varuable resolution testure/facial & other body part image record
@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Conditional like the other field 37 items: checked only when the element is
                 // present.
-                return eCondition.C;
+                return eCondition.Dependent;
             }
         }
         /// <summary>
@@ -95,7 +95,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // The value must be a member of the speech style code table. The table's uint keys
                 // must fit in the two-digit limit above, or those codes can never pass the
                 // character check.
-                return new ValueConstraints(eValueType.NUMERIC, new MemberOfTable<uint>(AnsiPelsalioTables2013.TableSpeechStyleCodes, true, true));
+                return new ValueConstraints(eValueType.NonNegativeInteger, new MemberOfTable<uint>(AnsiPelsalioTables2013.TableSpeechStyleCodes, true, true));
             }
         }
     }

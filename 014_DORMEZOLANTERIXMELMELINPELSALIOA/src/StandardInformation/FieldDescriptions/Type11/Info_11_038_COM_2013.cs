@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // Conditional status: checked only when the comment element is present.
-                return eCondition.C;
+                return eCondition.Dependent;
             }
         }
         /// <summary>
@@ -91,7 +91,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Opaque places no constraint on content, so only the character rule above is
                 // enforced for free text.
-                return new ValueConstraints(eValueType.ALPHANUMERIC, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
         }
     }

@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // Conditional status: checked only when present.
-                return eCondition.C;
+                return eCondition.Dependent;
             }
         }
         /// <summary>
@@ -90,7 +90,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Opaque means the content is not parsed, so no structure within the description
                 // is enforced here.
-                return new ValueConstraints(eValueType.ALPHANUMERIC, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
         }
     }

@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Optional, unlike the conditional elements around it, so its absence is never an
                 // error from this description.
-                return eCondition.O;
+                return eCondition.Optional;
             }
         }
         /// <summary>
@@ -94,7 +94,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Each '|' separated identifier must lie in 0 to 999999. For example, "5|123456"
                 // is two entries, and "1000000" fails on range.
-                return new ValueConstraints(eValueType.NUMERIC, new ListInclusiveRange("0", "999999", false, false, '|'));
+                return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "999999", false, false, '|'));
             }
         }
     }

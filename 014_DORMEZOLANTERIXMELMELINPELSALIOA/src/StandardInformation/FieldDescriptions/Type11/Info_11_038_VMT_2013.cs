@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // Conditional status: checked only when present.
-                return eCondition.C;
+                return eCondition.Dependent;
             }
         }
         /// <summary>
@@ -89,7 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // Opaque: the description text is not validated beyond its character rule.
-                return new ValueConstraints(eValueType.ALPHANUMERIC, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
         }
     }

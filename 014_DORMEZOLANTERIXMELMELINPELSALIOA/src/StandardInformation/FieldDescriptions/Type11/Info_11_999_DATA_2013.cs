@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // Condition X, unlike the C and O codes used by the other descriptions here.
-                return eCondition.X;
+                return eCondition.Reserved;
             }
         }
         /// <summary>
@@ -90,7 +90,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Opaque: the decoded audio content is not inspected by this description, only its
                 // Base64 characters.
-                return new ValueConstraints(eValueType.ALPHANUMERIC, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
         }
     }

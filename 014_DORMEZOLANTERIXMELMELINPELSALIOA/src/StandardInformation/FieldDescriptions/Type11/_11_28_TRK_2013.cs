@@ -29,7 +29,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.III_Dependent; }
+            get { return eCondition.Dependent; }
         }
         public override string ContentDescription
         {
@@ -50,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override ValueConstraints ValueConstraints
         {
             // Each '|'-separated item must lie within 0 to 9999. The bounds are passed as strings.
-            get { return new ValueConstraints(eValueType.Subfield_Delimited, new ListInclusiveRange("0", "9999", false, false, '|')); }
+            get { return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "9999", false, false, '|')); }
         }
 
         #endregion
@@ -75,7 +75,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override eCondition CondCode
         {
-            get { return eCondition.II_Optional; }
+            get { return eCondition.Optional; }
         }
         public override string ContentDescription
         {
@@ -95,7 +95,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(eValueType.Binary, new Complex()); }
+            get { return new ValueConstraints(eValueType.String, new Complex()); }
         }
 
         #endregion

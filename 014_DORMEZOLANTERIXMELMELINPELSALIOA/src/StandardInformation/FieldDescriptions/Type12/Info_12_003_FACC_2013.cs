@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // Optional: absence is not reported by this description.
-                return eCondition.O;
+                return eCondition.Optional;
             }
         }
         /// <summary>
@@ -96,7 +96,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // Only M, D, A, T or O are accepted. The list is inline rather than a shared
                 // table, so adding a category means editing it here. Case handling is decided by
                 // the MemberOf flag and character set, not by this list.
-                return new ValueConstraints(eValueType.ALPHANUMERIC, new MemberOf(new System.Collections.Generic.List<string> { "M", "D", "A", "T", "O" }, false));
+                return new ValueConstraints(eValueType.String, new MemberOf(new System.Collections.Generic.List<string> { "M", "D", "A", "T", "O" }, false));
             }
         }
     }

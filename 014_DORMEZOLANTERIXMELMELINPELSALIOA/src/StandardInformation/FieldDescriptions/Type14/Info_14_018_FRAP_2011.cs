@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		public override CharacterConstraints CharFormat
 			{ get { return new CharacterConstraints(1, 2, new Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes.Numeric()); } }
 		public override eCondition CondCode
-			{ get { return eCondition.M; } }
+			{ get { return eCondition.Mandatory; } }
 		public override string ContentDescription
 			{ get { return "Friction Ridge Amputated or Bandaged Position"; } }
 		public override uint FieldNumber
@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 				vals.Add("17");
 				// Membership is tested against the exact strings in the list. Because of this, the
 				// list entries must be written the way the field text is written.
-				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.AlphaNumeric, new MemberOf(vals, false));
+				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.String, new MemberOf(vals, false));
 				} 
 			} 
 		}

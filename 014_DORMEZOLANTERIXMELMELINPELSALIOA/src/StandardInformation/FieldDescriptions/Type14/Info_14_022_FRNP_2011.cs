@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		public override CharacterConstraints CharFormat
 			{ get { return new CharacterConstraints(1, 2, new Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes.Numeric()); } }
 		public override eCondition CondCode
-			{ get { return eCondition.M; } }
+			{ get { return eCondition.Mandatory; } }
 		public override string ContentDescription
 			{ get { return "Friction Ridge PELSALIO Quality Position"; } }
 		public override uint FieldNumber
@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 				vals.Add("16");
 				vals.Add("17");
 				// Validation succeeds only if the field text matches one of the listed strings.
-				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(Library_AN.Values.eValueType.AlphaNumeric, new MemberOf(vals, false)); 
+				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(Library_AN.Values.eValueType.String, new MemberOf(vals, false)); 
 				} 
 			} 
 		}

@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		public override CharacterConstraints CharFormat
 			{ get { return new CharacterConstraints(1, 3, new Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes.Numeric()); } }
 		public override eCondition CondCode
-			{ get { return eCondition.M; } }
+			{ get { return eCondition.Mandatory; } }
 		public override string ContentDescription
 			{ get { return "PELSALIO Image Quality Score"; } }
 		public override uint FieldNumber
@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 	            // fail the character check before the membership test runs.
 	            vals.Add("254");
 	            vals.Add("255");
-				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(Library_AN.Values.eValueType.AlphaNumeric, new MemberOf(vals, false)); 
+				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(Library_AN.Values.eValueType.String, new MemberOf(vals, false)); 
 			} 
 		    } 
 		}

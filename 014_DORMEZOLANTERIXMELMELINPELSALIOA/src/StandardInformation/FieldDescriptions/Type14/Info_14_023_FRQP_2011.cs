@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		public override CharacterConstraints CharFormat
 			{ get { return new CharacterConstraints(1, 2, new Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes.Numeric()); } }
 		public override eCondition CondCode
-			{ get { return eCondition.M; } }
+			{ get { return eCondition.Mandatory; } }
 		public override string ContentDescription
 			{ get { return "Friction Ridge Segment Quality Position"; } }
 		public override uint FieldNumber
@@ -34,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 				vals.Add("17");
 				// Only strings that appear in vals pass. The order of the list does not affect the
 				// test.
-				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(Library_AN.Values.eValueType.AlphaNumeric, new MemberOf(vals, false)); 
+				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(Library_AN.Values.eValueType.String, new MemberOf(vals, false)); 
 				}
 			}
 		}

@@ -22,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			  // Adds both extra codes in one call. The resulting set is the same as in the files
 			  // that use two Add calls.
 			  vals.AddRange(new[] { "16", "17" });
-				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.AlphaNumeric, new MemberOf(vals, false)); 
+				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.String, new MemberOf(vals, false)); 
 				} 
 			}
 		}

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		public override CharacterConstraints CharFormat
 			{ get { return new CharacterConstraints(1, 2, new Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes.Numeric()); } }
 		public override eCondition CondCode
-			{ get { return eCondition.M; } }
+			{ get { return eCondition.Mandatory; } }
 		public override string ContentDescription
 			{ get { return "Friction Ridge Alternate Segment Position"; } }
 		public override uint FieldNumber
@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		        vals.Add("17");
                 // Any value that is not in the assembled list fails, even when it passes the
                 // numeric-length check.
-                return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.AlphaNumeric, new MemberOf(vals, false)); 
+                return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.String, new MemberOf(vals, false)); 
 				} 
 			} 
 		}

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		public override CharacterConstraints CharFormat
 			{ get { return new CharacterConstraints(1, 3, new Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes.Numeric()); } }
 		public override eCondition CondCode
-			{ get { return eCondition.C; } }
+			{ get { return eCondition.Dependent; } }
 		public override string ContentDescription
 			{ get { return "Simultaneous Capture"; } }
 		public override uint FieldNumber
@@ -34,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         // the minimum needed to hold 255. The test is by string membership, so a form such as
         // "007" matches only if that exact string is in the list.
         List<string> vals = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.ListUtilities.GetStringListFromRange(1, 255u);
- 				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.AlphaNumeric, new MemberOf(vals, false)); 
+ 				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.String, new MemberOf(vals, false)); 
 				} 
 			} 
 		}

@@ -19,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		public override CharacterConstraints CharFormat
 			{ get { return new CharacterConstraints(1, 1, new Alphabetic()); } }
 		public override eCondition CondCode
-			{ get { return eCondition.S; } }
+			{ get { return eCondition.Dependent; } }
 		public override string ContentDescription
 			{ get { return "Stitched Image Flag"; } }
 		public override uint FieldNumber
@@ -32,7 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			{
 			// The value must equal "Y". Because it is an equality test, no other letter is
 			// accepted, even though CharFormat would allow one.
-			get { return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.Text, new Equals("Y", false)); }
+			get { return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.String, new Equals("Y", false)); }
 			}
 		}
 
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			{
 			// Only "1" and "true" are accepted. "Y", which the base class requires, is not
 			// accepted here.
-			get { return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.Text, new MemberOf(new System.Collections.Generic.List<string> { "1", "true" }, false)); }
+			get { return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.String, new MemberOf(new System.Collections.Generic.List<string> { "1", "true" }, false)); }
 			}
 		}
 	}

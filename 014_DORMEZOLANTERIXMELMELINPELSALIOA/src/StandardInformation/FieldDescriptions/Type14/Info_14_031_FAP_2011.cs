@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		public override CharacterConstraints CharFormat
 			{ get { return new CharacterConstraints(2, 2, new Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes.Numeric()); } }
 		public override eCondition CondCode
-			{ get { return eCondition.C; } }
+			{ get { return eCondition.Dependent; } }
 		public override string ContentDescription
 			{ get { return "Friction Ridge Segment Position"; } }
 		public override uint FieldNumber
@@ -33,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		        var vals = new System.Collections.Generic.List<string>{"10", "20", "30", "40", "45", "50", "60"};
     			// Checked as text membership. Each code must match one of these two-character
     			// strings exactly.
-    			return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.Text, new MemberOf(vals, false));  
+    			return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.String, new MemberOf(vals, false));  
 				}
 		    }
 		}

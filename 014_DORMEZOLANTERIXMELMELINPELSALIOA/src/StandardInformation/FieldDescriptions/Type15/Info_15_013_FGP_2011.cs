@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 				// it. The gap between 38 and 81 is not allowed.
 				System.Collections.Generic.List<string> vals = ListUtilities.GetStringListFromRange(20, 38u);
 				vals.AddRange(ListUtilities.GetStringListFromRange(81, 84u));
-				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.Numeric, new MemberOf(vals, false)); 
+				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.PositiveInteger, new MemberOf(vals, false)); 
 				} 
 			}
 		}
@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 				// Extending the upper block from 84 to 86 adds codes 85 and 86. This is the whole
 				// difference from the 2011 class.
 				vals.AddRange(ListUtilities.GetStringListFromRange(81, 86u));
-				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.Numeric, new MemberOf(vals, false)); 
+				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.PositiveInteger, new MemberOf(vals, false)); 
 				} 
 			}
 		}

@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		public override CharacterConstraints CharFormat
 			{ get { return new CharacterConstraints(1, 2, new Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes.Numeric()); } }
 		public override eCondition CondCode
-			{ get { return eCondition.M; } }
+			{ get { return eCondition.Mandatory; } }
 		public override string ContentDescription
 			{ get { return "Friction Ridge Amputated or Bandaged Position"; } }
 		public override uint FieldNumber
@@ -34,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 				// The 81–84 block is joined to the first block, leaving 39–80 outside the allowed
 				// set.
 				vals.AddRange(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.ListUtilities.GetStringListFromRange(81, 84u));
-				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.AlphaNumeric, new MemberOf(vals, false)); 
+				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.String, new MemberOf(vals, false)); 
 				} 
 			} 
 		}
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 				// Raising the upper block to 86 adds codes 85 and 86 to the set. Everything else
 				// matches the 2011 rules.
 				vals.AddRange(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.ListUtilities.GetStringListFromRange(81, 86u));
-				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.AlphaNumeric, new MemberOf(vals, false)); 
+				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.String, new MemberOf(vals, false)); 
 				} 
 			} 
 		}

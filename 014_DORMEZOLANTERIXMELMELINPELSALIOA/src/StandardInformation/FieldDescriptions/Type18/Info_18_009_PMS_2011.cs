@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.ExtendedFeatures.CustomValueTesting.ValueTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
@@ -73,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // Only "K" or "U" is accepted. The false argument is passed through to MemberOf
             // unchanged, so its effect is set by that class.
-            get { return new ValueConstraints(eValueType.Varchar, new MemberOf(new List<string> { "K", "U" }, false)); }
+            get { return new ValueConstraints(eValueType.String, new MemberOf(new List<string> { "K", "U" }, false)); }
         }
     }
 }

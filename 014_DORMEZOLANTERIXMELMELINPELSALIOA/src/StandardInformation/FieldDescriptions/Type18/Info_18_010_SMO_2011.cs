@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.ExtendedFeatures.CustomValueTesting.ValueTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
@@ -74,7 +73,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // Only "NS", "WB" or "BP" is accepted. Any new origin code must be two letters long,
             // or it will fail the length check above.
-            get { return new ValueConstraints(eValueType.Varchar, new MemberOf(new List<string> { "NS", "WB", "BP" }, false)); }
+            get { return new ValueConstraints(eValueType.String, new MemberOf(new List<string> { "NS", "WB", "BP" }, false)); }
         }
     }
 }

@@ -1,7 +1,6 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.ExtendedFeatures.CustomValueTesting.ValueTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
@@ -81,7 +80,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // Complex means validating the content is left to separate logic; only the length and
             // characters are checked here.
-            get { return new ValueConstraints(eValueType.Varchar, new Complex()); }
+            get { return new ValueConstraints(eValueType.String, new Complex()); }
         }
     }
 }

@@ -1,7 +1,6 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.ExtendedFeatures.CustomValueTesting.ValueTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
@@ -73,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override ValueConstraints ValueConstraints
         {
             // Opaque means only the length and character set are checked.
-            get { return new ValueConstraints(eValueType.Varchar, new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
     }
 }

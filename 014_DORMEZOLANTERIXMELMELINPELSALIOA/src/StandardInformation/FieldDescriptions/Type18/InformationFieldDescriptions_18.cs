@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -33,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.O; } }
+        public override eCondition CondCode { get { return eCondition.Optional; } }
         public override string ContentDescription { get { return "Name of the Organization"; } }
         public override uint FieldNumber { get { return 3; } }
         public override string Mnemonic { get { return "NOO"; } }
@@ -44,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// </summary>
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(VALUE_TYPE: eValueType.Opaque, VALUE_TEST: new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
     }
 
@@ -61,14 +61,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.O; } }
+        public override eCondition CondCode { get { return eCondition.Optional; } }
         public override string ContentDescription { get { return "Point of Contact"; } }
         public override uint FieldNumber { get { return 3; } }
         public override string Mnemonic { get { return "POC"; } }
         public override uint RecordType { get { return 18; } }
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(VALUE_TYPE: eValueType.Opaque, VALUE_TEST: new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
     }
 
@@ -85,7 +85,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.M; } }
+        public override eCondition CondCode { get { return eCondition.Mandatory; } }
         public override string ContentDescription { get { return "Unit Type"; } }
         public override uint FieldNumber { get { return 3; } }
         public override string Mnemonic { get { return "UTY"; } }
@@ -97,8 +97,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Allowed unit types come from the 2011 DNA laboratory setting table. Editing that
                 // table changes what this field accepts.
-                return new ValueConstraints(VALUE_TYPE: eValueType.Range,
-                    VALUE_TEST: new MemberOfTable<uint>(AnsiPelsalioTables2011.TableDnaLaboratorySetting, true, true));
+                return new ValueConstraints(eValueType.NonNegativeInteger,
+                    new MemberOfTable<uint>(AnsiPelsalioTables2011.TableDnaLaboratorySetting, true, true));
             }
         }
     }
@@ -114,8 +114,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(VALUE_TYPE: eValueType.Range,
-                    VALUE_TEST: new MemberOfTable<uint>(AnsiPelsalioTables2013.TableDnaLaboratorySetting, true,
+                return new ValueConstraints(eValueType.NonNegativeInteger,
+                    new MemberOfTable<uint>(AnsiPelsalioTables2013.TableDnaLaboratorySetting, true,
                         true));
             }
         }
@@ -136,7 +136,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.M; } }
+        public override eCondition CondCode { get { return eCondition.Mandatory; } }
         public override string ContentDescription { get { return "Number of Analyses Flag"; } }
         public override uint FieldNumber { get { return 5; } }
         public override string Mnemonic { get { return "NAL"; } }
@@ -146,8 +146,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(VALUE_TYPE: eValueType.List,
-                    VALUE_TEST: new MemberOf(LIST: new List<string> {"0", "1"}));
+                return new ValueConstraints(eValueType.String,
+                    new MemberOf(new List<string> {"0", "1"}));
             }
         }
     }
@@ -160,7 +160,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     /// </summary>
     public class Info_18_006_DLC_2011 : Info_XX_005_2011
     {
-        public override eCondition CondCode { get { return eCondition.O; } }
+        public override eCondition CondCode { get { return eCondition.Optional; } }
         public override string ContentDescription { get { return "Date of Last Contact"; } }
         public override uint FieldNumber { get { return 6; } }
         public override string Mnemonic { get { return "DLC"; } }
@@ -173,7 +173,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     /// </summary>
     public class Info_18_006_DOB_2011 : Info_XX_005_2011
     {
-        public override eCondition CondCode { get { return eCondition.O; } }
+        public override eCondition CondCode { get { return eCondition.Optional; } }
         public override string ContentDescription { get { return "Date of Birth"; } }
         public override uint FieldNumber { get { return 6; } }
         public override string Mnemonic { get { return "DOB"; } }
@@ -191,7 +191,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.R; } }
+        public override eCondition CondCode { get { return eCondition.Optional; } }
         public override string ContentDescription { get { return "Dental Records Available"; } }
         public override uint FieldNumber { get { return 6; } }
         public override string Mnemonic { get { return "DRA"; } }
@@ -203,8 +203,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // DRA accepts only "0", "1" or "2". Because the string comparison is on one
                 // character, "02" is already rejected by the length limit.
-                return new ValueConstraints(VALUE_TYPE: eValueType.List,
-                    VALUE_TEST: new MemberOf(LIST: new List<string> {"0", "1", "2"}));
+                return new ValueConstraints(eValueType.String,
+                    new MemberOf(new List<string> {"0", "1", "2"}));
             }
         }
     }
@@ -220,7 +220,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.M; } }
+        public override eCondition CondCode { get { return eCondition.Mandatory; } }
         public override string ContentDescription { get { return "DNA Sample Donor"; } }
         public override uint FieldNumber { get { return 6; } }
         public override string Mnemonic { get { return "DSD"; } }
@@ -232,8 +232,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // DSD and SDS use the same three-value list and the same one-digit format. Keep
                 // them in step if one changes.
-                return new ValueConstraints(VALUE_TYPE: eValueType.List,
-                    VALUE_TEST: new MemberOf(LIST: new List<string> {"0", "1", "2"}));
+                return new ValueConstraints(eValueType.String,
+                    new MemberOf(new List<string> {"0", "1", "2"}));
             }
         }
     }
@@ -251,14 +251,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.O; } }
+        public override eCondition CondCode { get { return eCondition.Optional; } }
         public override string ContentDescription { get { return "Ethnic Group"; } }
         public override uint FieldNumber { get { return 6; } }
         public override string Mnemonic { get { return "EGP"; } }
         public override uint RecordType { get { return 18; } }
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(VALUE_TYPE: eValueType.Opaque, VALUE_TEST: new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
     }
 
@@ -275,7 +275,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.O; } }
+        public override eCondition CondCode { get { return eCondition.Optional; } }
         public override string ContentDescription { get { return "Gender ID"; } }
         public override uint FieldNumber { get { return 6; } }
         public override string Mnemonic { get { return "GID"; } }
@@ -285,8 +285,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(VALUE_TYPE: eValueType.Opaque,
-                    VALUE_TEST: new MemberOf(LIST: new List<string> {"M", "F", "U"}));
+                return new ValueConstraints(eValueType.String,
+                    new MemberOf(new List<string> {"M", "F", "U"}));
             }
         }
     }
@@ -303,14 +303,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.O; } }
+        public override eCondition CondCode { get { return eCondition.Optional; } }
         public override string ContentDescription { get { return "Sample Collection Location Description"; } }
         public override uint FieldNumber { get { return 6; } }
         public override string Mnemonic { get { return "LLC"; } }
         public override uint RecordType { get { return 18; } }
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(VALUE_TYPE: eValueType.Opaque, VALUE_TEST: new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
     }
 
@@ -325,7 +325,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.O; } }
+        public override eCondition CondCode { get { return eCondition.Optional; } }
         public override string ContentDescription { get { return "Sample Donor Status"; } }
         public override uint FieldNumber { get { return 6; } }
         public override string Mnemonic { get { return "SDS"; } }
@@ -335,8 +335,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(VALUE_TYPE: eValueType.List,
-                    VALUE_TEST: new MemberOf(LIST: new List<string> {"0", "1", "2"}));
+                return new ValueConstraints(eValueType.String,
+                    new MemberOf(new List<string> {"0", "1", "2"}));
             }
         }
     }
@@ -354,7 +354,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.R; } }
+        public override eCondition CondCode { get { return eCondition.Optional; } }
         public override string ContentDescription { get { return "Claimed or Purported Relationship"; } }
         public override uint FieldNumber { get { return 7; } }
         public override string Mnemonic { get { return "COPR"; } }
@@ -366,8 +366,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // The bounds are strings, and the field is one digit, so only "1" to "7" pass.
                 // "0", "8" and "9" meet the character format but fail the range.
-                return new ValueConstraints(VALUE_TYPE: eValueType.Range,
-                    VALUE_TEST: new InclusiveRange(START: "1", END: "7"));
+                return new ValueConstraints(eValueType.String,
+                    new InclusiveRange("1", "7"));
             }
         }
     }
@@ -385,7 +385,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.R; } }
+        public override eCondition CondCode { get { return eCondition.Optional; } }
         public override string ContentDescription { get { return "Validated Relationship"; } }
         public override uint FieldNumber { get { return 8; } }
         public override string Mnemonic { get { return "VRS"; } }
@@ -396,8 +396,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // VRS goes one value further than COPR, to "8". Only "0" and "9" fail among single
                 // digits.
-                return new ValueConstraints(VALUE_TYPE: eValueType.Range,
-                    VALUE_TEST: new InclusiveRange(START: "1", END: "8"));
+                return new ValueConstraints(eValueType.String,
+                    new InclusiveRange("1", "8"));
             }
         }
     }
@@ -418,14 +418,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.O; } }
+        public override eCondition CondCode { get { return eCondition.Optional; } }
         public override string ContentDescription { get { return "Father Identifier"; } }
         public override uint FieldNumber { get { return 9; } }
         public override string Mnemonic { get { return "FID"; } }
         public override uint RecordType { get { return 18; } }
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(VALUE_TYPE: eValueType.Opaque, VALUE_TEST: new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
     }
 
@@ -440,14 +440,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.O; } }
+        public override eCondition CondCode { get { return eCondition.Optional; } }
         public override string ContentDescription { get { return "Mother Identifier"; } }
         public override uint FieldNumber { get { return 9; } }
         public override string Mnemonic { get { return "MID"; } }
         public override uint RecordType { get { return 18; } }
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(VALUE_TYPE: eValueType.Opaque, VALUE_TEST: new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
     }
 
@@ -465,14 +465,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             }
         }
 
-        public override eCondition CondCode { get { return eCondition.O; } }
+        public override eCondition CondCode { get { return eCondition.Optional; } }
         public override string ContentDescription { get { return "Pedigree Comment"; } }
         public override uint FieldNumber { get { return 9; } }
         public override string Mnemonic { get { return "PCM"; } }
         public override uint RecordType { get { return 18; } }
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(VALUE_TYPE: eValueType.Opaque, VALUE_TEST: new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
     }
     #endregion

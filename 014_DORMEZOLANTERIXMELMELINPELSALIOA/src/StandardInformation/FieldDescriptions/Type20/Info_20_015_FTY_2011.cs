@@ -86,7 +86,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // This file does not check FTY values against a list. Only length and character
                 // set are enforced on them.
-                return new ValueConstraints(Library_AN.Values.eValueType.STRING, new Opaque());
+                return new ValueConstraints(Library_AN.Values.eValueType.String, new Opaque());
             }
         }
     }

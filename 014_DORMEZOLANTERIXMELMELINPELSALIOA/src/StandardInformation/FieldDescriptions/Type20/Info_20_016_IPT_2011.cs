@@ -87,7 +87,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // The Opaque test leaves all validation of IPT to the ASCII printable length
                 // constraint above.
-                return new ValueConstraints(Library_AN.Values.eValueType.STRING, new Opaque());
+                return new ValueConstraints(Library_AN.Values.eValueType.String, new Opaque());
             }
         }
     }

@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// </summary>
         public override Library_AN.Enumerations.eCondition CondCode
         {
-            get { return Library_AN.Enumerations.eCondition.Conditional; }
+            get { return Library_AN.Enumerations.eCondition.Dependent; }
         }
         /// <summary>
         /// Field Number: 16

@@ -100,7 +100,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 RegExDataFormatTests tester = new RegExDataFormatTests();
 
                 return new ValueConstraints
-                    (Library_AN.Values.eValueType.STRING,
+                    (Library_AN.Values.eValueType.String,
                     new RegEx(tester.regex_20_019_TIS,tester.desc_20_019_TIS));
             }
         }

@@ -55,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override Library_AN.Enumerations.eCondition CondCode
         {
             // Conditional is evaluated outside this class. This file only records the code.
-            get { return Library_AN.Enumerations.eCondition.Conditional; }
+            get { return Library_AN.Enumerations.eCondition.Dependent; }
         }
         /// <summary>
         /// ContentDescription: Comments
@@ -93,7 +93,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // COM content is opaque, so the single limit on it is the minimum length of 1.
-                return new ValueConstraints(Library_AN.Values.eValueType.STRING, new Opaque());
+                return new ValueConstraints(Library_AN.Values.eValueType.String, new Opaque());
             }
         }
         #endregion //Public Methods

@@ -54,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // Conditional here matches MFG, MOD, SER and TYP. These five device fields keep the
             // same rules.
-            get { return Library_AN.Enumerations.eCondition.Conditional; }
+            get { return Library_AN.Enumerations.eCondition.Dependent; }
         }
         /// <summary>
         /// Content Description: Device Make
@@ -92,7 +92,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // With no value test, device makes are checked only for length and character set.
-                return new ValueConstraints(Library_AN.Values.eValueType.STRING, new Opaque());
+                return new ValueConstraints(Library_AN.Values.eValueType.String, new Opaque());
             }
         }
         #endregion //Public Methods

@@ -54,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // Conditional, the same as the other device entries on field 6, with the condition
             // evaluated elsewhere.
-            get { return Library_AN.Enumerations.eCondition.Conditional; }
+            get { return Library_AN.Enumerations.eCondition.Dependent; }
         }
         /// <summary>
         /// Content Description: Device Manufacturer
@@ -93,7 +93,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Opaque applies no content test, so any manufacturer string within the limits is
                 // accepted.
-                return new ValueConstraints(Library_AN.Values.eValueType.STRING, new Opaque());
+                return new ValueConstraints(Library_AN.Values.eValueType.String, new Opaque());
             }
         }
         #endregion //Public Methods

@@ -53,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override Library_AN.Enumerations.eCondition CondCode
         {
             // Conditional, the same as MAK, MFG, MOD and TYP on this field.
-            get { return Library_AN.Enumerations.eCondition.Conditional; }
+            get { return Library_AN.Enumerations.eCondition.Dependent; }
         }
         /// <summary>
         /// Content Description: Device Serial Number
@@ -92,7 +92,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Serial numbers are treated as an opaque STRING and never as a number, so they
                 // are not checked against a numeric range.
-                return new ValueConstraints(Library_AN.Values.eValueType.STRING, new Opaque());
+                return new ValueConstraints(Library_AN.Values.eValueType.String, new Opaque());
             }
         }
         #endregion //Public Methods

@@ -34,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.OPTIONAL; }
+            get { return eCondition.Optional; }
         }
 
         public override string ContentDescription
@@ -59,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(eValueType.FreeText, new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
     }
 
@@ -78,7 +78,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.MANDATORY; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -106,7 +106,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 return new ValueConstraints
-                    (eValueType.FreeText, 
+                    (eValueType.String, 
                     new Opaque());
             }
         }
@@ -126,7 +126,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
          public override eCondition CondCode
         {
-            get { return eCondition.MANDATORY; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -154,7 +154,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 return new ValueConstraints
-                    (eValueType.FreeText,
+                    (eValueType.String,
                     new Opaque());
             }
         }
@@ -168,7 +168,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     {
         public override eCondition CondCode
         {
-            get { return eCondition.OPTIONAL; }
+            get { return eCondition.Optional; }
         }
 
         public override uint FieldNumber
@@ -194,7 +194,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.MANDATORY; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -258,7 +258,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.MANDATORY; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -290,7 +290,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // changes this check.
                 RegExDataFormatTests tester = new RegExDataFormatTests();
                 return new ValueConstraints
-                    (eValueType.FreeText, 
+                    (eValueType.String, 
                     new RegEx(tester.regex_21_019_TIE, tester.desc_21_019_TIE));
             }
         }
@@ -320,7 +320,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.MANDATORY; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -349,7 +349,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 RegExDataFormatTests tester = new RegExDataFormatTests();
                 return new ValueConstraints
-                    (eValueType.FreeText, 
+                    (eValueType.String, 
                     new RegEx(tester.regex_21_019_TIS, tester.desc_21_019_TIS));
             }
         }
@@ -378,7 +378,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     {
         public override eCondition CondCode
         {
-            get { return eCondition.FORBIDDEN; }
+            get { return eCondition.Reserved; }
         }
 
         public override uint FieldNumber
@@ -403,7 +403,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.FORBIDDEN; }
+            get { return eCondition.Reserved; }
         }
 
         public override string ContentDescription
@@ -430,7 +430,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(eValueType.FreeText, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
         }
     }

@@ -33,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.OPTIONAL; }
+            get { return eCondition.Optional; }
         }
 
         public override string ContentDescription
@@ -60,7 +60,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(eValueType.FreeText, new Complex());
+                return new ValueConstraints(eValueType.String, new Complex());
             }
         }
     }
@@ -85,7 +85,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(eValueType.FreeText, new Complex());
+                return new ValueConstraints(eValueType.String, new Complex());
             }
         }
     }
@@ -98,7 +98,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     {
         public override eCondition CondCode
         {
-            get { return eCondition.FORBIDDEN; }
+            get { return eCondition.Reserved; }
         }
 
         public override uint FieldNumber
@@ -131,7 +131,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.OPTIONAL; }
+            get { return eCondition.Optional; }
         }
 
         public override string ContentDescription
@@ -159,7 +159,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 return new ValueConstraints
-                    (eValueType.FreeText, 
+                    (eValueType.String, 
                     new MemberOfTable<string>
                     (AnsiPelsalioTableListing.AnsiPelsalioTables2013.TableType10ImageTypes,
                     true, true));
@@ -199,7 +199,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.MANDATORY; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -226,7 +226,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(eValueType.FreeText, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
         }
     }
@@ -240,7 +240,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.MANDATORY; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -267,7 +267,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(eValueType.FreeText, new Opaque());
+                return new ValueConstraints(eValueType.String, new Opaque());
             }
         }
     }
@@ -295,7 +295,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.MANDATORY; }
+            get { return eCondition.Mandatory; }
         }
 
         public override string ContentDescription
@@ -323,7 +323,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 return new ValueConstraints
-                    (eValueType.FreeText,
+                    (eValueType.String,
                     new MemberOfTable<string>
                     (AnsiAda_1058.ListOfSection12_5Codes,
                     true, true));
@@ -341,7 +341,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override eCondition CondCode
         {
-            get { return eCondition.OPTIONAL; }
+            get { return eCondition.Optional; }
         }
 
         public override string ContentDescription
@@ -366,7 +366,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(eValueType.FreeText, new Opaque()); }
+            get { return new ValueConstraints(eValueType.String, new Opaque()); }
         }
     }
 }

@@ -31,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
             get
                 {
-                return eCondition.M;
+                return eCondition.Mandatory;
                 }
             }
 
@@ -73,7 +73,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 {
                 // The value is only checked as hexadecimal; Opaque sets no rule on which codes are
                 // allowed.
-                return new ValueConstraints( eValueType.HEXADECIMAL,
+                return new ValueConstraints( eValueType.Hexadecimal,
                                              new Opaque()
                                            );
                 }

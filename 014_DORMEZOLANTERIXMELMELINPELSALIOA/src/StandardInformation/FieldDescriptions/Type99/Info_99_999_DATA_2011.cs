@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 {
                 // Mandatory here, so a Type-99 record without its data block fails the condition
                 // check.
-                return eCondition.M;
+                return eCondition.Mandatory;
                 }
             }
 

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -17,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             FieldName = "Core - Core Angle";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.ExtendedData;
+            SpecialType = eSpecial.None;
         }
 
         public CoreAngle(byte[] data, ulong index) : this()
@@ -58,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             string assertion;
             assertion = ISO_IEC_19794_2.GetFormattedAssertion("35") + " - All Values Allowed";
 
-            return AssertTest.Opaque(eLevel.Assert_402, assertion, "");
+            return AssertTest.Opaque(eLevel.L1, assertion, "");
         }
         #endregion
     }

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -14,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             FieldName = "Core - Core Information Type / X Coordinate";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.ExtendedData;
+            SpecialType = eSpecial.None;
         }
 
         public CoreInformationType_XCoordinate(byte[] data, ulong index) : this()
@@ -77,7 +78,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             assertion = ISO_IEC_19794_2.GetFormattedAssertion("32") + " - Core Information Type Value Within Range";
 
             // Two bits can hold 0 to 3; only 0 and 1 pass.
-            return AssertTest.InclusiveRange(eLevel.Assert_402, assertion, CoreInformationType, 0U, 1U);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, CoreInformationType, 0U, 1U);
         }
 
         private Result XCoordinateValue()
@@ -85,7 +86,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             string assertion;
             assertion = ISO_IEC_19794_2.GetFormattedAssertion("33") + " - X Coordinate Value Within Range";
 
-            return AssertTest.InclusiveRange(eLevel.Assert_402, assertion, X_Coordinate, 0U, 0x3fffU);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, X_Coordinate, 0U, 0x3fffU);
         }
         #endregion
     }

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -17,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             FieldName = "Core - Reserved / Y Coordinate";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.ExtendedData;
+            SpecialType = eSpecial.None;
         }
 
         public Core_Reserved_YCoordinate(byte[] data, ulong index) : this()
@@ -52,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
 
         private Result ReservedValue()
         {
-            return AssertTest.Equal(eLevel.Assert_402, "Reserved Value", Reserved, 0U);
+            return AssertTest.Equal(eLevel.L1, "Reserved Value", Reserved, 0U);
         }
 
         private Result YCoordinateValue()
@@ -61,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             assertion = ISO_IEC_19794_2.GetFormattedAssertion("34") + " - Y Coordinate Value Within Range";
 
             // The Y coordinate is checked against the 14-bit maximum, 0x3fff, which is 16383.
-            return AssertTest.InclusiveRange(eLevel.Assert_402, assertion, Y_Coordinate, 0U, 0x3fffU);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Y_Coordinate, 0U, 0x3fffU);
         }
         #endregion
     }

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -18,7 +19,7 @@ public class DeltaAngle_1 : Field
         this.MinLength = 1;
         this.MaxLength = 1;
 
-        this.SpecialType = Binary.Enumerations.eSpecial.Datapoint;
+        this.SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     public DeltaAngle_1(byte[] data, ulong index)
@@ -58,7 +59,7 @@ public class DeltaAngle_1 : Field
     {
         string a = ISO_IEC_19794_2.GetFormattedAssertion("40") + " - All Values Allowed";
         // Every byte value is accepted, so this result carries no value to compare against.
-        return AssertTest.Opaque(eLevel.Shall, a, "");
+        return AssertTest.Opaque(eLevel.L1, a, "");
     }
 
     #endregion

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -17,7 +18,7 @@ public class DeltaAngle_2 : Field
         this.MinLength = 1;
         this.MaxLength = 1;
 
-        this.SpecialType = Binary.Enumerations.eSpecial.Datapoint;
+        this.SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     public DeltaAngle_2(byte[] data, ulong index)
@@ -56,7 +57,7 @@ public class DeltaAngle_2 : Field
     {
         string a = ISO_IEC_19794_2.GetFormattedAssertion("41") + " - All Values Allowed";
         // All 256 byte values are allowed, so no range is checked.
-        return AssertTest.Opaque(eLevel.Shall, a, "");
+        return AssertTest.Opaque(eLevel.L1, a, "");
     }
     #endregion
 }

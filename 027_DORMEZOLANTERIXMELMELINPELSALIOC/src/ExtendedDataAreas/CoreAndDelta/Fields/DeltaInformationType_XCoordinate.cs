@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -20,7 +21,7 @@ public class DeltaInformationType_XCoordinate : Field
         this.MinLength = 2;
         this.MaxLength = 2;
 
-        this.SpecialType = Binary.Enumerations.eSpecial.Datapoint;
+        this.SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     public DeltaInformationType_XCoordinate(byte[] data, ulong index)
@@ -90,13 +91,13 @@ public class DeltaInformationType_XCoordinate : Field
     {
         string a = ISO_IEC_19794_2.GetFormattedAssertion("37") + " - Delta Information Type Value Within Range";
         // The 2-bit field can hold 0 to 3, but this check accepts only 0 and 1.
-        return AssertTest.InclusiveRange(eLevel.Shall, a, this.DeltaInformationType, 0u, 1u);
+        return AssertTest.InclusiveRange(eLevel.L1, a, this.DeltaInformationType, 0u, 1u);
     }
 
     private Result XCoordinateValue()
     {
         string a = ISO_IEC_19794_2.GetFormattedAssertion("38") + " - X Coordinate Value Within Range";
-        return AssertTest.InclusiveRange(eLevel.Shall, a, this.X_Coordinate, 0u, 0x3FFFu);
+        return AssertTest.InclusiveRange(eLevel.L1, a, this.X_Coordinate, 0u, 0x3FFFu);
     }
 
     #endregion

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -17,7 +18,7 @@ public class Delta_Reserved_YCoordinate : Field
         this.MinLength = 2;
         this.MaxLength = 2;
 
-        this.SpecialType = Binary.Enumerations.eSpecial.Datapoint;
+        this.SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     public Delta_Reserved_YCoordinate(byte[] data, ulong index)
@@ -72,14 +73,14 @@ public class Delta_Reserved_YCoordinate : Field
     private Result ReservedValue()
     {
         // Any nonzero pair of top bits fails this check.
-        return AssertTest.Equal(eLevel.Shall, "Reserved Value", this.Reserved, 0u);
+        return AssertTest.Equal(eLevel.L1, "Reserved Value", this.Reserved, 0u);
     }
 
     private Result YCoordinateValue()
     {
         string a = ISO_IEC_19794_2.GetFormattedAssertion("39") + " - Y Coordinate Value Within Range";
         // 16383 equals 0x3FFF, the largest value that 14 bits can hold.
-        return AssertTest.InclusiveRange(eLevel.Shall, a, Y_Coordinate, 0u, 16383u);
+        return AssertTest.InclusiveRange(eLevel.L1, a, Y_Coordinate, 0u, 16383u);
     }
 
     #endregion

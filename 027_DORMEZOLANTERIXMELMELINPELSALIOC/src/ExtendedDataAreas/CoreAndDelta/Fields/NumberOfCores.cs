@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDataAreas.RidgeCount.Fields;
@@ -18,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             FieldName = "Core - Number of Cores";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.ExtendedData;
+            SpecialType = eSpecial.None;
         }
 
         public NumberOfCores(byte[] data, ulong index) : this()
@@ -57,7 +58,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             assertion = ISO_IEC_19794_2.GetFormattedAssertion("31") + " - Value Within Range";
 
             // Assertion 31 allows 0 to 15 cores, although the single byte can hold up to 255.
-            return AssertTest.InclusiveRange(eLevel.Assert_402, assertion, Data, 0U, 15U);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0U, 15U);
         }
         #endregion
     }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -13,7 +14,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             FieldName = "Delta - Number of Deltas";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.ExtendedData;
+            SpecialType = eSpecial.None;
         }
 
         public NumberOfDeltas(byte[] data, ulong index) : this()
@@ -47,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             assertion = ISO_IEC_19794_2.GetFormattedAssertion("36") + " - Value Within Range";
 
             // Assertion 36 allows 0 to 15 deltas.
-            return AssertTest.InclusiveRange(eLevel.Assert_402, assertion, Data, 0U, 15U);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0U, 15U);
         }
         #endregion
     }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -18,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             FieldName = "Reserved Data Area";
             MinLength = 0;
             MaxLength = 65535;
-            SpecialType = eSpecial.ExtendedData;
+            SpecialType = eSpecial.None;
         }
 
         public Extended_Reserved(byte[] data, ulong index, ulong length) : this()
@@ -44,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
         /// </summary>
         private static Result Value()
         {
-            return AssertTest.Opaque(eLevel.Assert_402, "Value", "");
+            return AssertTest.Opaque(eLevel.L1, "Value", "");
         }
         #endregion
     }

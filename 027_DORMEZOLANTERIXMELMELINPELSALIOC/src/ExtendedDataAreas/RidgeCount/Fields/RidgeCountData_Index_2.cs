@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -16,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             FieldName = "Ridge Count Data - Index 2";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.ExtendedData;
+            SpecialType = eSpecial.None;
         }
 
         public RidgeCountData_Index_2(byte[] data, ulong index) : this()
@@ -46,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
         /// </summary>
         private static Result Value()
         {
-            return AssertTest.Opaque(eLevel.Assert_402, "Value", "");
+            return AssertTest.Opaque(eLevel.L1, "Value", "");
         }
         #endregion
     }

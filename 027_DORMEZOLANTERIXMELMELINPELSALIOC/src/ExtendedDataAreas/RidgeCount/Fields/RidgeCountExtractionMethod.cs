@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -14,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             FieldName = "Ridge Count Extraction Method";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.ExtendedData;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -74,7 +75,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             // Assertion 27 limits the extraction method to the three codes labelled above.
             assertion = ISO_IEC_19794_2.GetFormattedAssertion("27") + " - Value Within Range";
 
-            return AssertTest.InclusiveRange(eLevel.Assert_402, assertion, Data, 0U, 2U);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0U, 2U);
         }
         #endregion
     }

@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             FieldName = "Cell Quality Data";
             MinLength = 0;
             MaxLength = 65535;
-            SpecialType = eSpecial.RESERVED_P_FIELD_ID_NUMBER;
+            SpecialType = eSpecial.None;
         }
 
         public CellQualityData(byte[] data, ulong index, ulong length)
@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
         private static Result Value()
         {
             // The content has no range to test, so the result is opaque.
-            return (AssertTest.Opaque(eLevel.ERROR, "Value", ""));
+            return (AssertTest.Opaque(eLevel.L1, "Value", ""));
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             FieldName = "Cell Width";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.RESERVED_P_FIELD_ID_NUMBER;
+            SpecialType = eSpecial.None;
         }
 
         public CellWidth(byte[] data, ulong index)
@@ -46,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
         {
             string assert = ISO_IEC_19794_2.GetFormattedAssertion("43") + " - Value Within Range";
             // Zero fails and any value from 1 to 255 passes.
-            return (AssertTest.InclusiveRange(eLevel.ERROR, assert, Data, (UInt32)1, (UInt32)Byte.MaxValue, true));
+            return (AssertTest.InclusiveRange(eLevel.L1, assert, Data, (UInt32)1, (UInt32)Byte.MaxValue, true));
         }
     }
 }

@@ -1,5 +1,5 @@
 using System.Xml.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Common.ISO3166Alpha2Type;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.ISO3166Alpha2Type;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Common.PartyType.Elems
@@ -7,7 +7,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
     /// <summary>
     /// Country code element. Its checks come from ISO3166Alpha2Type.
     /// </summary>
-    public class CountryCode: ISO3166Alpha2Type.ISO3166Alpha2Type
+    public class CountryCode: ISO3166Alpha2Type
     {
         public CountryCode(XElement root) : base(root) { }
 

@@ -34,11 +34,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
         private void R_091_Value_Not_Null_Or_Empty()
         {
             if (string.IsNullOrEmpty(base.Value))
-                base.Results.Add(new Result(eLevel.CODE_SET, "Quality Check Plan R-091 - OrganizationName cannot be null or zero-length string, and must contain text",
-                    eResult.FAIL, "OrganizationName was null or zero-length string."));
+                base.Results.Add(new Result(eLevel.L1, "Quality Check Plan R-091 - OrganizationName cannot be null or zero-length string, and must contain text",
+                    eResult.Error, "OrganizationName was null or zero-length string."));
             else
-                base.Results.Add(new Result(eLevel.CODE_SET, "Quality Check Plan R-091 - OrganizationName cannot be null or zero-length string, and must contain text",
-                    eResult.PASS, ""));
+                base.Results.Add(new Result(eLevel.L1, "Quality Check Plan R-091 - OrganizationName cannot be null or zero-length string, and must contain text",
+                    eResult.Ok, ""));
         }
 
         public static Xml_Information Info = new Xml_Information("OrganizationName",

@@ -47,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                                          "Other"
                                      };
 
-            return AssertTest.MemberOf(eLevel.CODE_SET, "Test Number - Is Value Present EQ Allowed Value?", base.RootNode.Value,
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", base.RootNode.Value,
                 allowedValues);
         }
 

@@ -76,18 +76,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 if (GetElementByType<TransactionProcessingStatus>() == null)
                 {
                     // The result level is SHOULD even though the rule text says "Shall".
-                    Results.Add(new Result(eLevel.SHOULD,
+                    Results.Add(new Result(eLevel.L2,
                         "Quality Check Plan R-005 - TransactionProcessingStatus Shall Be Present if CommunicationDirection Value is Response",
-                        eResult.FAIL,
+                        eResult.Error,
                         "CommunicationDirection value is Response, but TransactionProcessingStatus field missing.")
                     );
                     // The return keeps a failed rule from also adding an OK result.
                     return;
                 }
 
-                Results.Add(new Result(eLevel.SHOULD,
+                Results.Add(new Result(eLevel.L2,
                     "Quality Check Plan R-005 - TransactionProcessingStatus Shall Be Present if CommunicationDirection Value is Response",
-                    eResult.OK,
+                    eResult.Ok,
                     "")
                 );
             }
@@ -106,17 +106,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             {
                 if (GetElementByType<TransactionProcessingMessage>() == null)
                 {
-                    Results.Add(new Result(eLevel.SHOULD,
+                    Results.Add(new Result(eLevel.L2,
                         "Quality Check Plan R-006 - TransactionProcessingMessage Shall Be Present if CommunicationDirection Value is Response",
-                        eResult.FAIL,
+                        eResult.Error,
                         "CommunicationDirection value is Response, but TransactionProcessingMessage field missing.")
                     );
                     return;
                 }
 
-                Results.Add(new Result(eLevel.SHOULD,
+                Results.Add(new Result(eLevel.L2,
                     "Quality Check Plan R-006 - TransactionProcessingMessage Shall Be Present if CommunicationDirection Value is Response",
-                    eResult.OK,
+                    eResult.Ok,
                     "")
                 );
             }
@@ -134,18 +134,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             {
                 if (GetElementByType<RespondingToRequestId>() == null)
                 {
-                    Results.Add(new Result(eLevel.SHOULD,
+                    Results.Add(new Result(eLevel.L2,
                         "Quality Check Plan R-007 - RespondingToRequestId Shall Be Present if CommunicationDirection Value is Response",
-                        eResult.FAIL,
+                        eResult.Error,
                         "CommunicationDirection value is Response, but RespondingToRequestId field missing.")
                     );
                     // The return keeps a failed rule from also adding an OK result.
                     return;
                 }
 
-                Results.Add(new Result(eLevel.SHOULD,
+                Results.Add(new Result(eLevel.L2,
                     "Quality Check Plan R-007 - RespondingToRequestId Shall Be Present if CommunicationDirection Value is Response",
-                    eResult.OK,
+                    eResult.Ok,
                     "")
                 );
             }

@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // Both the word and digit forms of a boolean are accepted; the match depends on
             // AssertTest.MemberOf, so "True" or "yes" are judged by that comparison.
             string[] allowedMembers = {"true", "false", "1", "0"};
-            return AssertTest.MemberOf(eLevel.Mandatory, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, allowedMembers);
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, allowedMembers);
         }
     }
 }

@@ -47,11 +47,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // impossible date can still pass it; IsValidTime covers that case.
             if (!DateTimeUtils.IsUTCRegexCheck(Value))
             {
-                Results.Add(new Result(eLevel.Mandatory, "Quality Check Plan R-308 - If present, the OffenceDate field shall encode the date and time of data analysis in UTC.", eResult.Error, "OffenceDate was not in UTC format."));
+                Results.Add(new Result(eLevel.L1, "Quality Check Plan R-308 - If present, the OffenceDate field shall encode the date and time of data analysis in UTC.", eResult.Error, "OffenceDate was not in UTC format."));
             }
             else
             {
-                Results.Add(new Result(eLevel.Mandatory, "Quality Check Plan R-308 - If present, the OffenceDate field shall encode the date and time of data analysis in UTC.", eResult.Success, ""));
+                Results.Add(new Result(eLevel.L1, "Quality Check Plan R-308 - If present, the OffenceDate field shall encode the date and time of data analysis in UTC.", eResult.Ok, ""));
             }
         }
 
@@ -60,11 +60,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // Validity is checked without a fixed format, independently of the UTC pattern above.
             if (!DateTimeUtils.IsValidDateTimeNoFormat(Value))
             {
-                Results.Add(new Result(eLevel.Mandatory, "Is DateTime a Valid DateTime?", eResult.Error, ""));
+                Results.Add(new Result(eLevel.L1, "Is DateTime a Valid DateTime?", eResult.Error, ""));
             }
             else
             {
-                Results.Add(new Result(eLevel.Mandatory, "Is DateTime a Valid DateTime?", eResult.Success, ""));
+                Results.Add(new Result(eLevel.L1, "Is DateTime a Valid DateTime?", eResult.Ok, ""));
             }
         }
     }

@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                                     };
             // One result is added whether or not the value matches, so every tested element
             // reports this check.
-            return AssertTest.MemberOf(eLevel.Mandatory, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, allowedMembers);
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, allowedMembers);
         }
     }
 }

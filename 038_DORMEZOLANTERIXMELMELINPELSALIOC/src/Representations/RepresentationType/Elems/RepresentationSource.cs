@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 "MixedOrSingleSourceEvidence",
                 "DeconvolutedFromMixedEvidence"
             };
-            return AssertTest.MemberOf(eLevel.Mandatory, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, allowedMembers);
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, allowedMembers);
         }
     }
 }

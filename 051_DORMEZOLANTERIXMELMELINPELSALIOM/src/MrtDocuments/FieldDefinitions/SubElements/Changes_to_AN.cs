@@ -19,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         /// <param name="changesToAn">The "Changes_to_AN" <b>XElement</b>.</param>
         /// <param name="parseValues">(Optional) true to automatically parse the values in the MrtContainer_Abs constructor. Set to false when inheriting to wait to parse until the inherited constructors have completed.</param>
         public Changes_to_AN(XElement changesToAn, bool parseValues = true)
-            : base(element: changesToAn, parseValues: parseValues)
+            : base(changesToAn, parseValues)
         { }
         #endregion
 

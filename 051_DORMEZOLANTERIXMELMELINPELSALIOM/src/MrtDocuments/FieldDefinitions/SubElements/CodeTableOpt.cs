@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         /// <param name="codeTableOpt">The "CodeTableOpt" <b>XElement</b>.</param>
         /// <param name="parseValues">(Optional) true to automatically parse the values in the MrtContainer_Abs constructor. Set to false when inheriting to wait to parse until the inherited constructors have completed.</param>
         public CodeTableOpt(XElement codeTableOpt, bool parseValues = true)
-            : base(element: codeTableOpt, parseValues: parseValues)
+            : base(codeTableOpt, parseValues)
         { }
 
         /// <inheritdoc />

@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         /// <param name="condCode">The "CondCode" xml element.</param>
         /// <param name="parseValues">(Optional) true to automatically parse the values in the MrtContainer_Abs constructor. Set to false when inheriting to wait to parse until the inherited constructors have completed.</param>
         public CondCode(XElement condCode, bool parseValues = true)
-            : base(element: condCode, parseValues: parseValues)
+            : base(condCode, parseValues)
         { }
 
         /// <inheritdoc />

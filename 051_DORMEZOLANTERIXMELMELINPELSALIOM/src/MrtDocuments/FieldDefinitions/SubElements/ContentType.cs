@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         /// <param name="contentType">The "ContentType" <b>XElement</b>.</param>
         /// <param name="parseValues">(Optional) true to automatically parse the values in the MrtContainer_Abs constructor. Set to false when inheriting to wait to parse until the inherited constructors have completed.</param>
         public ContentType(XElement contentType, bool parseValues = true)
-            : base(element: contentType, parseValues: parseValues)
+            : base(contentType, parseValues)
         { }
 
         /// <inheritdoc />

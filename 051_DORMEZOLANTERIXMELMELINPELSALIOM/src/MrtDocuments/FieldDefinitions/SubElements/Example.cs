@@ -19,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         /// <param name="example">The "Example" <b>XElement</b>.</param>
         /// <param name="parseValues">(Optional) true to automatically parse the values in the MrtContainer_Abs constructor. Set to false when inheriting to wait to parse until the inherited constructors have completed.</param>
         public Example(XElement example, bool parseValues = true)
-            : base(element: example, parseValues: parseValues)
+            : base(example, parseValues)
         { }
 
         /// <inheritdoc />

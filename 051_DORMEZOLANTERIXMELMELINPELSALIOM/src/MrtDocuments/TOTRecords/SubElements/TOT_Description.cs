@@ -25,10 +25,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 		}
 
 		/// <summary>
-		/// Because causeParse is false, construction does not parse; PreparseData fills Value.
+		/// With parseValues set, construction parses and PreparseData fills Value.
 		/// </summary>
 		public TOT_Description(XElement totDescription, bool parseValues = true)
-			: base(totDescription, parseValues, causeParse: false, throwExOnUnhandledValue: false, throwExOnUnknownValue: false)
+			: base(totDescription, parseValues)
 		{
 		}
 
@@ -37,18 +37,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 			get
 			{
 				string s;
-				return GetValueRaw(out s, notEmpty: false);
+				return GetValueRaw(out s, true);
 			}
 		}
 
 		/// <summary>
-		/// The raw text is stored whatever GetValueRaw returns, and notEmpty false lets empty text
+		/// The raw text is stored whatever GetValueRaw returns, and empty text is let
 		/// through.
 		/// </summary>
 		public override void PreparseData()
 		{
 			string s;
-			GetValueRaw(out s, notEmpty: false);
+			GetValueRaw(out s, true);
 			Value = s;
 		}
 	}

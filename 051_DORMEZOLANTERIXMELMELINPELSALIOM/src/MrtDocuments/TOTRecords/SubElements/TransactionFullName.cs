@@ -29,15 +29,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 			get
 			{
 				string s;
-				return GetValueRaw(out s, notEmpty: false);
+				return GetValueRaw(out s, true);
 			}
 		}
 
 		/// <summary>
-		/// Because causeParse is false, construction does not parse; PreparseData fills Value.
+		/// With parseValues set, construction parses and PreparseData fills Value.
 		/// </summary>
 		public TransactionFullName(XElement transactionFullName, bool parseValues = true)
-				 : base(transactionFullName, parseValues, causeParse: false, throwExOnUnhandledValue: false, throwExOnUnknownValue: false)
+				 : base(transactionFullName, parseValues)
 		{
 		}
 
@@ -47,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 		public override void PreparseData()
 		{
 			string s;
-			GetValueRaw(out s, notEmpty: false);
+			GetValueRaw(out s, true);
 			Value = s;
 		}
 	}

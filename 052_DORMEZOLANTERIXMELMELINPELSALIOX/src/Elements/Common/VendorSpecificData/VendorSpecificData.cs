@@ -1,6 +1,7 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.VendorSpecificDataType.Elements;
+using TypeCode = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.VendorSpecificDataType.Elements.TypeCode;
 using System.Xml.Linq;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.VendorSpecificData
@@ -55,11 +56,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.VendorS
                 // Each child's name is matched against the prefix combined with the known element
                 // name; the comparison is exact, so a child carrying a different prefix falls
                 // through to the undefined branch.
-                if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, TypeCode.Info.FullyQualifiedElementName))
+                if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, TypeCode.Info.Name))
                 {
                     Elements.Add(new TypeCode(child));
                 }
-                else if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, Data.Info.FullyQualifiedElementName))
+                else if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, Data.Info.Name))
                 {
                     Elements.Add(new Data(child));
                 }

@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.I
             Parse();
         }
 
-        public static readonly Xml_Information Info = new Xml_Information("ImageSegment", Classes.Xml_Namespace.Biom);
+        public static readonly Xml_Information Info = new Xml_Information("ImageSegment", Xml_Namespace.Biom);
         /// <summary>
         /// Sealed, since the constructor calls it; a further override would run before the derived
         /// constructor body.

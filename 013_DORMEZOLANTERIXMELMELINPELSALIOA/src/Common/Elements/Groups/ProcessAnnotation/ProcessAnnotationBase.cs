@@ -10,7 +10,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.P
     using ProcessName;
     using ProcessOwnerText;
     using ProcessDescriptionText;
-    using Xml_Information = AN2K11_XML.Classes.Xml_Information;
+    using Xml_Information = XML.Classes.Xml_Information;
     using AN2K11_XML.Records.UndefinedRecord;
 
     /// <summary>

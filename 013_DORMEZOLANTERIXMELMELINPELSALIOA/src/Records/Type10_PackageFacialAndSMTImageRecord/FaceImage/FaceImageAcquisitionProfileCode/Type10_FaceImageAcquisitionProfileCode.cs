@@ -9,7 +9,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
     using Library.Classes;
     using Library.StandardInformation.An2K11Helpers;
 
-    using Xml_Information = AN2K11_XML.Classes.Xml_Information;
+    using Xml_Information = XML.Classes.Xml_Information;
 
     public class Type10_FaceImageAcquisitionProfileCode : ValueElement
     {

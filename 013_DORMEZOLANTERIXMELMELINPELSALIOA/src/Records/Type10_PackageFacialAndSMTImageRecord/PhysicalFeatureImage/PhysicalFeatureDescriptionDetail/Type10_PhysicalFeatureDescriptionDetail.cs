@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
     using AN2K11_XML.Records.UndefinedRecord;
     using Library.Classes;
 
-    using Xml_Information = AN2K11_XML.Classes.Xml_Information;
+    using Xml_Information = XML.Classes.Xml_Information;
 
     /// <summary>
     /// XmlSerializer only handles these derived element types through the Elements list if each is

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -109,8 +111,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			var badElements = (from ve in allValElements
 				where !printAscii.StringIsOfType(ve.GetValueString())
 				select ve).ToList();
-			var result = badElements.Count == 0 ? eResult.PASS : eResult.FAIL;
-			if (result != eResult.PASS)
+			var result = badElements.Count == 0 ? eResult.Ok : eResult.Error;
+			if (result != eResult.Ok)
 			{
 				// Example: bad elements A and B build "(A, B, ". Removing from the last comma
 				// leaves "(A, B", and ")." closes it.
@@ -122,7 +124,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 				description = $"{description} {badElementsDescription}).";
 			}
 			// This check is always WARN level, so a FAIL here does not raise an error.
-			return new Result(eLevel.WARN, testName, result, description);
+			return new Result(eLevel.L2, testName, result, description);
 		}
 
 		/// <summary>
@@ -139,11 +141,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			// Missing elements give PASS at INFO level, because the comparison cannot be made.
 			if (nsrElement == null)
 			{
-				return new Result(eLevel.INFO, testName, eResult.PASS, sb.Append("Element <" + nsrInfo.FullyQualifiedElementName + "> is not present. This test cannot be performed.").ToString());
+				return new Result(eLevel.L2, testName, eResult.Ok, sb.Append("Element <" + nsrInfo.FullyQualifiedElementName + "> is not present. This test cannot be performed.").ToString());
 			}
 			if (ntrElement == null)
 			{
-				return new Result(eLevel.INFO, testName, eResult.PASS, sb.Append("Element <" + ntrInfo.FullyQualifiedElementName + "> is not present. This test cannot be performed.").ToString());
+				return new Result(eLevel.L2, testName, eResult.Ok, sb.Append("Element <" + ntrInfo.FullyQualifiedElementName + "> is not present. This test cannot be performed.").ToString());
 			}
 			var nsrValue = nsrElement.GetValueString(nsrElement.AllowWhiteSpace);
 			var ntrValue = ntrElement.GetValueString(ntrElement.AllowWhiteSpace);
@@ -152,19 +154,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			// problem.
 			if (!nsrElement.GetValueDouble(out nsrd))
 			{
-				return new Result(eLevel.INFO, testName, eResult.FAIL, sb.Append("Element <" + nsrInfo.FullyQualifiedElementName + "> value (" + nsrValue + ") is not numeric.").ToString());
+				return new Result(eLevel.L2, testName, eResult.Error, sb.Append("Element <" + nsrInfo.FullyQualifiedElementName + "> value (" + nsrValue + ") is not numeric.").ToString());
 			}
 			sb.Append("Element <" + nsrInfo.FullyQualifiedElementName + "> contains value (" + nsrValue + "). ");
 			double ntrd;
 			if (!ntrElement.GetValueDouble(out ntrd))
 			{
-				return new Result(eLevel.INFO, testName, eResult.FAIL, sb.Append("Element <" + ntrInfo.FullyQualifiedElementName + "> value (" + ntrValue + ") is not numeric.").ToString());
+				return new Result(eLevel.L2, testName, eResult.Error, sb.Append("Element <" + ntrInfo.FullyQualifiedElementName + "> value (" + ntrValue + ") is not numeric.").ToString());
 			}
 			sb.Append("Element <" + ntrInfo.FullyQualifiedElementName + "> contains value (" + ntrValue + "). ");
 			// Equal values pass. Example: NTR 500 with NSR 500 passes, and NTR 1000 with NSR 500
 			// fails.
-			var result = ntrd <= nsrd ? eResult.PASS : eResult.FAIL;
-			return new Result(eLevel.INFO, testName, result, sb.ToString());
+			var result = ntrd <= nsrd ? eResult.Ok : eResult.Error;
+			return new Result(eLevel.L2, testName, result, sb.ToString());
 		}
 		#endregion
 	}

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -107,7 +109,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			const string description = "Character Type assertions are performed on all data in Record Type-1. These assertions are more restrictive because they test for character " +
 										"ranges that are a subset of 7-bit ASCII. Refer to the individual tests on data to determine the results";
 
-			return new Result(eLevel.WARN, testName, eResult.PASS, description);
+			return new Result(eLevel.L2, testName, eResult.Ok, description);
 		}
 		#endregion
 

@@ -1,9 +1,7 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Base;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Arrays;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
@@ -28,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     public class Type04PackageHighResolutionGrayscaleImageRecord : AN_CTS.Classes.Niem.ElementTypes.RecordElement
     {
         public static readonly uint RecType = 4;
-        public static Library_AN.XElements.Xml_Information Info = new Library_AN.XElements.Xml_Information("PackageHighResolutionGrayscaleImageRecord", Library_AN.XElements.Xml_Namespace.Melmelin);
+        public static DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("PackageHighResolutionGrayscaleImageRecord", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Melmelin);
 
         #region Constructors
 
@@ -50,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             //This section checks to see if all mandatory fields and groups are present.
             //An element will need to be added for each field that is mandatory.
-            MandatoryElements = new List<Library_AN.XElements.Xml_Information>()
+            MandatoryElements = new List<DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information>()
             {
                 RecordCategoryCodeBase.Info,
                 ImageReferenceIdentificationBase.Info,

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -35,7 +37,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFi
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type10.ImageHashValue;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type10.PhysicalFeatureImage;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type10.PhysicalFeatureReferenceIdentification;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -362,7 +364,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 msg = String.Format("For non-FACE types (IMT is {0}), {1} is a member of [{2}]", imtValue, cgaValue, dvmo);
                 // Only one result is added per record, and it is attached to the compression
                 // element, not to the record.
-                eResult val = new CondElementValueMemberOf(cgaInfo, cga, defaults.ToList(), false).Status ? eResult.PASS : eResult.FAIL;
+                eResult val = new CondElementValueMemberOf(cgaInfo, cga, defaults.ToList(), false).Status ? eResult.Ok : eResult.Error;
                 cga.Results.Add(new Result(eLevel.L2, "10.011-CGA-Value-Dependent", val, msg));
                 return;
             }
@@ -376,7 +378,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                           String.Format("For FACE types (IMT is {0}), the {1} value depends on the SAP value present.", imtValue, cga.TestTitle),
                           cga.TestTitle, cgaValue, dvmo);
 
-                eResult val = new CondElementValueMemberOf(cgaInfo, cga, defaults.ToList(), false).Status ? eResult.PASS : eResult.FAIL;
+                eResult val = new CondElementValueMemberOf(cgaInfo, cga, defaults.ToList(), false).Status ? eResult.Ok : eResult.Error;
                 cga.Results.Add(new Result(eLevel.L2, "10.011-CGA-Value-Dependent", val, msg));
                 return;
             }
@@ -390,7 +392,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 msg = String.Format("{0} The SAP value ({4}) is not valid, so {1} value ({2}) is a member of default values [{3}]",
                           String.Format("For FACE types (IMT is {0}), the {1} value depends on the SAP value present.", imtValue, cga.TestTitle),
                           cga.TestTitle, cgaValue, dvmo, apcValue.GetValueString(apcValue.AllowWhiteSpace));
-                eResult val = new CondElementValueMemberOf(cgaInfo, cga, defaults.ToList(), false).Status ? eResult.PASS : eResult.FAIL;
+                eResult val = new CondElementValueMemberOf(cgaInfo, cga, defaults.ToList(), false).Status ? eResult.Ok : eResult.Error;
                 cga.Results.Add(new Result(eLevel.L2, "10.011-CGA-Value-Dependent", val, msg));
                 return;
             }
@@ -405,7 +407,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 msg = String.Format(
                     "{0} For SAP value ({4}), the {1} value ({2}) is a member of values [{3}]",
                     msg, cga.TestTitle, cgaValue, dvmo, apc);
-                eResult val = new CondElementValueMemberOf(cgaInfo, cga, defaults.ToList(), false).Status ? eResult.PASS : eResult.FAIL;
+                eResult val = new CondElementValueMemberOf(cgaInfo, cga, defaults.ToList(), false).Status ? eResult.Ok : eResult.Error;
                 cga.Results.Add(new Result(eLevel.L2, "10.011-CGA-Value-Dependent", val, msg));
             }
             else if (apc == 30 || apc == 32)
@@ -417,7 +419,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 msg = String.Format(
                     "{0} For SAP value ({4}), the {1} value ({2}) is a member of values [{3}]",
                     msg, cga.TestTitle, cgaValue, dvmo, apc);
-                eResult val = new CondElementValueMemberOf(cgaInfo, cga, defaultsTemporalOrManual.ToList(), false).Status ? eResult.PASS : eResult.FAIL;
+                eResult val = new CondElementValueMemberOf(cgaInfo, cga, defaultsTemporalOrManual.ToList(), false).Status ? eResult.Ok : eResult.Error;
                 cga.Results.Add(new Result(eLevel.L2, "10.011-CGA-Value-Dependent", val, msg));
             }
             else if (apc >= 40)
@@ -428,7 +430,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     "{0} For SAP value ({4}), the {1} value ({2}) is a member of values [{3}]",
                     msg, cga.TestTitle, cgaValue, dvmo, apc);
 
-                eResult val = new CondElementValueMemberOf(cgaInfo, cga, defaultsJpeg2000.ToList(), false).Status ? eResult.PASS : eResult.FAIL;
+                eResult val = new CondElementValueMemberOf(cgaInfo, cga, defaultsJpeg2000.ToList(), false).Status ? eResult.Ok : eResult.Error;
                 cga.Results.Add(new Result(eLevel.L2, "10.011-CGA-Value-Dependent", val, msg));
             }
         }

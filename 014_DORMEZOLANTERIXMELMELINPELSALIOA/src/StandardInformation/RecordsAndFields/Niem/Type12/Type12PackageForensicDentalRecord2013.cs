@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.AssociatedContext;
@@ -212,9 +214,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 // Passes if any one detail holds the recording date. Details without a date are
                 // allowed as long as one has it.
                 eResult result = elesTdd.ToList().Any(ele => ele.GetElementsByNameAndType<Classes.Niem.ElementTypes.ValueElement>(infoTdr).FirstOrDefault() != null)
-                                    ? eResult.SUCCESS : eResult.FAILURE;
+                                    ? eResult.Ok : eResult.Error;
 
-                Results.Add(new Result(eLevel.ELEMENT, testName, result, msg));
+                Results.Add(new Result(eLevel.L1, testName, result, msg));
             }
 
             //Must be atleast one MouthDataDetail with RecordingDate.
@@ -226,9 +228,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                                             , infoMdr.FullyQualifiedElementName);
 
                 eResult result = elesMdd.ToList().Any(ele => ele.GetElementsByNameAndType<Classes.Niem.ElementTypes.ValueElement>(infoMdr).FirstOrDefault() != null)
-                                    ? eResult.SUCCESS : eResult.FAILURE;
+                                    ? eResult.Ok : eResult.Error;
 
-                Results.Add(new Result(eLevel.ELEMENT, testName, result, msg));
+                Results.Add(new Result(eLevel.L1, testName, result, msg));
             }
 
             //Must be atleast one DentalStudyToothImprintDetai with RecordingDate.
@@ -240,9 +242,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                                             , infoSdr.FullyQualifiedElementName);
 
                 eResult result = elesDts.ToList().Any(ele => ele.GetElementsByNameAndType<Classes.Niem.ElementTypes.ValueElement>(infoSdr).FirstOrDefault() != null)
-                                    ? eResult.SUCCESS : eResult.FAILURE;
+                                    ? eResult.Ok : eResult.Error;
 
-                Results.Add(new Result(eLevel.ELEMENT, testName, result, msg));
+                Results.Add(new Result(eLevel.L1, testName, result, msg));
             }
         }
 

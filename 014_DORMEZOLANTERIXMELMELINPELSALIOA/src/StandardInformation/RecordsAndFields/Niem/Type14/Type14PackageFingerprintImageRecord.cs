@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
@@ -13,7 +15,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFi
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type14.FingerImpressionImage.FingerprintImageSegmentationQuality;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type14.FingerImpressionImage.FingerprintImageSegmentPositionPolygon;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type14.FingerImpressionImage.FingerprintImageSegmentPositionSquare;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -211,8 +213,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             if (!chpdCompare || !cvpdCompare)
             {
                 var testValueCga = ValueElementTests.TestValueInTable(icaElement, string.Empty, AnsiPelsalioTables2011.TableCompressionCodes);
-                var msgOutNotComparable = string.Format("({0}) {1} a Member Of Table 15 - further testing is dependent on PPI class in <{2}> and <{3}>, but they are not numeric", icaValue, testValueCga.Results == eResult.SUCCESS ? "is" : "is not", chpd.FullyQualifiedElementName, cvpd.FullyQualifiedElementName);
-                icaElement.Results.Add(new Result(eLevel.FATAL_ERROR, testName, testValueCga.Results, msgOutNotComparable));
+                var msgOutNotComparable = string.Format("({0}) {1} a Member Of Table 15 - further testing is dependent on PPI class in <{2}> and <{3}>, but they are not numeric", icaValue, testValueCga.Results == eResult.Ok ? "is" : "is not", chpd.FullyQualifiedElementName, cvpd.FullyQualifiedElementName);
+                icaElement.Results.Add(new Result(eLevel.L2, testName, testValueCga.Results, msgOutNotComparable));
                 return;
             }
             
@@ -227,33 +229,33 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 case 1:
                     // 500 PPI class is 495 to 505 inclusive and 1000 PPI class is 990 to 1010. The
                     // two ranges do not overlap, so at most one class can match.
-                    testRhc = AssertTest.InclusiveRange(eLevel.FATAL_ERROR,testName,chpdValue, 495, 505).Results;
-                    testRvc = AssertTest.InclusiveRange(eLevel.FATAL_ERROR, testName, cvpdValue, 495, 505).Results;
-                    testRhc1000 = AssertTest.InclusiveRange(eLevel.FATAL_ERROR, testName, chpdValue, 990, 1010).Results;
-                    testRvc1000 = AssertTest.InclusiveRange(eLevel.FATAL_ERROR, testName, cvpdValue, 990, 1010).Results;
+                    testRhc = AssertTest.InclusiveRange(eLevel.L2,testName,chpdValue, 495, 505).Results;
+                    testRvc = AssertTest.InclusiveRange(eLevel.L2, testName, cvpdValue, 495, 505).Results;
+                    testRhc1000 = AssertTest.InclusiveRange(eLevel.L2, testName, chpdValue, 990, 1010).Results;
+                    testRvc1000 = AssertTest.InclusiveRange(eLevel.L2, testName, cvpdValue, 990, 1010).Results;
                     break;
                 case 2:
                     // Example: 197 px/cm × 2.54 = 500.38, which is 500 class. 394 px/cm × 2.54 =
                     // 1000.76, which is 1000 class.
                     testRhc =
-                        AssertTest.InclusiveRange(eLevel.FATAL_ERROR, testName, chpdValue * 2.54, 495, 505).Results;
+                        AssertTest.InclusiveRange(eLevel.L2, testName, chpdValue * 2.54, 495, 505).Results;
                     testRvc =
-                        AssertTest.InclusiveRange(eLevel.FATAL_ERROR, testName, cvpdValue * 2.54, 495, 505).Results;
+                        AssertTest.InclusiveRange(eLevel.L2, testName, cvpdValue * 2.54, 495, 505).Results;
                     testRhc1000 =
-                        AssertTest.InclusiveRange(eLevel.FATAL_ERROR, testName, chpdValue * 2.54, 990, 1010).Results;
+                        AssertTest.InclusiveRange(eLevel.L2, testName, chpdValue * 2.54, 990, 1010).Results;
                     testRvc1000 =
-                        AssertTest.InclusiveRange(eLevel.FATAL_ERROR, testName, cvpdValue * 2.54, 990, 1010).Results;
+                        AssertTest.InclusiveRange(eLevel.L2, testName, cvpdValue * 2.54, 990, 1010).Results;
                     break;
                 default:
                     var testValueCga = ValueElementTests.TestValueInTable(icaElement, string.Empty, AnsiPelsalioTables2011.TableCompressionCodes);
-                    var msgOutIpunCodes = string.Format("({0}) {1} a Member Of Table 15 - further testing is dependent on PPI class, which cannot be determined for when the <{2}> value is not equal 1 or 2", icaValue, testValueCga.Results == eResult.SUCCESS ? "is" : "is not", ipun.FullyQualifiedElementName);
-                    icaElement.Results.Add(new Result(eLevel.FATAL_ERROR, testName, testValueCga.Results, msgOutIpunCodes));
+                    var msgOutIpunCodes = string.Format("({0}) {1} a Member Of Table 15 - further testing is dependent on PPI class, which cannot be determined for when the <{2}> value is not equal 1 or 2", icaValue, testValueCga.Results == eResult.Ok ? "is" : "is not", ipun.FullyQualifiedElementName);
+                    icaElement.Results.Add(new Result(eLevel.L2, testName, testValueCga.Results, msgOutIpunCodes));
                     return;
 
             }
             // Both axes must fall in the 500 range. If one axis is 500 class and the other is not,
             // the record drops through to the "other" branch.
-            if (testRhc == eResult.SUCCESS && testRvc == eResult.SUCCESS)
+            if (testRhc == eResult.Ok && testRvc == eResult.Ok)
             {
                 var condMsg = string.Format(
                     "<{0}> value ({1}) must equal (WSQ20) because elements <{2}> and <{3}> are 500 PPI class.",
@@ -266,28 +268,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 // follows.
                 if (excludeValues.Contains(icaValue))
                 {
-                    icaElement.Results.Add(new Result(eLevel.FATAL_ERROR, testName, eResult.INFORMATION,
+                    icaElement.Results.Add(new Result(eLevel.L2, testName, eResult.Message,
                         "Legacy value found: (" + icaValue + ")."));
                     return;
                 }
                 // The comparison is ordinal and case-sensitive, so "wsq20" fails.
-                var condResult = icaValue.Equals("WSQ20") ? eResult.SUCCESS : eResult.FAIL;
-                icaElement.Results.Add(new Result(eLevel.FATAL_ERROR, testName, condResult, condMsg));
+                var condResult = icaValue.Equals("WSQ20") ? eResult.Ok : eResult.Error;
+                icaElement.Results.Add(new Result(eLevel.L2, testName, condResult, condMsg));
                 return;
             }
             // Reached only when the 500 class did not match on both axes.
-            if (testRhc1000 == eResult.SUCCESS && testRvc1000 == eResult.SUCCESS)
+            if (testRhc1000 == eResult.Ok && testRvc1000 == eResult.Ok)
             {
                 var condMsg = string.Format("<{0}> value ({1}) must be a Member Of [JP2, JP2L] because elements <{2}> and <{3}> are 1000 PPI class.", ica.FullyQualifiedElementName, icaValue, chpd.FullyQualifiedElementName, cvpd.FullyQualifiedElementName);
                 var includeValues = new List<string> { "JP2", "JP2L" };
-                var condResult = includeValues.Contains(icaValue) ? eResult.SUCCESS : eResult.FAIL;
-                icaElement.Results.Add(new Result(eLevel.FATAL_ERROR, testName, condResult, condMsg));
+                var condResult = includeValues.Contains(icaValue) ? eResult.Ok : eResult.Error;
+                icaElement.Results.Add(new Result(eLevel.L2, testName, condResult, condMsg));
                 return;
             }
             {
                 var condMsg = string.Format("<{0}> value ({1}) must be a Member Of TableCompressionCodes Excluding WSQ20 because WSQ20 is for 500 PPI class only (determined by elements <{2}> and <{3}>).", ica.FullyQualifiedElementName, icaValue, chpd.FullyQualifiedElementName, cvpd.FullyQualifiedElementName);
-                var condResult = ValueElementTests.TestValueInTable(icaElement, string.Empty, AnsiPelsalioTables2011.TableCompressionCodes).Results == eResult.SUCCESS && !icaValue.Equals("WSQ20");
-                icaElement.Results.Add(new Result(eLevel.FATAL_ERROR, testName, condResult ? eResult.SUCCESS : eResult.FAIL, condMsg));
+                var condResult = ValueElementTests.TestValueInTable(icaElement, string.Empty, AnsiPelsalioTables2011.TableCompressionCodes).Results == eResult.Ok && !icaValue.Equals("WSQ20");
+                icaElement.Results.Add(new Result(eLevel.L2, testName, condResult ? eResult.Ok : eResult.Error, condMsg));
                 return;
             }
         }

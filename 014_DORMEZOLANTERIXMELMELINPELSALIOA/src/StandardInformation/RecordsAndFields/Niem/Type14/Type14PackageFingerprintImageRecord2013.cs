@@ -1,10 +1,10 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.AssociatedContext;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.FingerImpressionImage;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.ProcessAnnotation;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.Segmentation;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.SourceRepresentation;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type14.FingerImpressionImage;
@@ -160,7 +160,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         /// </summary>
         public ValueElement GetIdcCompElement()
         {
-            var finger = GetElementsByNameAndType<Type14_FingerImpressionImage>(Type14_FingerImpressionImage.Info, exactTypeMatch:false).FirstOrDefault();
+            var finger = GetElementsByNameAndType<Type14_FingerImpressionImage>(Type14_FingerImpressionImage.Info, false).FirstOrDefault();
 
             return finger != null ? finger.GetIdcCompElement() : null;
         }
@@ -175,7 +175,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         /// </summary>
         public ContainerElement GetImageContainer()
         {
-            var finger = GetElementsByNameAndType<Type14_FingerImpressionImage>(Type14_FingerImpressionImage.Info, exactTypeMatch:false).FirstOrDefault();
+            var finger = GetElementsByNameAndType<Type14_FingerImpressionImage>(Type14_FingerImpressionImage.Info, false).FirstOrDefault();
 
             return finger;
         }
@@ -232,8 +232,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 // Without numeric densities no class can be chosen, so only table membership is
                 // reported.
                 var result = ValueElementTests.TestValueInTable(cmaElem, string.Empty, AnsiPelsalioTableListing.AnsiPelsalioTables2011.TableCompressionCodes).Results;
-                var message = string.Format("({0}) {1} a Member Of Table 15 - further testing is dependent on PPI class in <{2}> and <{3}>, but they are not numeric", cmaVal, result == eResult.Valid ? "is" : "is not", hppiInfo.FullyQualifiedElementName, vppiInfo.FullyQualifiedElementName);
-                cmaElem.Results.Add(new Result(eLevel.Entry, testName, result, message));
+                var message = string.Format("({0}) {1} a Member Of Table 15 - further testing is dependent on PPI class in <{2}> and <{3}>, but they are not numeric", cmaVal, result == eResult.Ok ? "is" : "is not", hppiInfo.FullyQualifiedElementName, vppiInfo.FullyQualifiedElementName);
+                cmaElem.Results.Add(new Result(eLevel.L1, testName, result, message));
                 return;
             }
             
@@ -246,10 +246,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
                     // Units code 1 values are compared directly. Each window allows 1% either side
                     // of nominal: 495–505 for 500 and 990–1010 for 1000.
-                    hres = AssertTest.InclusiveRange(eLevel.Entry, testName, hppiVal, 495, 505).Results;
-                    vres = AssertTest.InclusiveRange(eLevel.Entry, testName, vppiVal, 495, 505).Results;
-                    hres1000 = AssertTest.InclusiveRange(eLevel.Entry, testName, hppiVal, 990, 1010).Results;
-                    vres1000 = AssertTest.InclusiveRange(eLevel.Entry, testName, vppiVal, 990, 1010).Results;
+                    hres = AssertTest.InclusiveRange(eLevel.L1, testName, hppiVal, 495, 505).Results;
+                    vres = AssertTest.InclusiveRange(eLevel.L1, testName, vppiVal, 495, 505).Results;
+                    hres1000 = AssertTest.InclusiveRange(eLevel.L1, testName, hppiVal, 990, 1010).Results;
+                    vres1000 = AssertTest.InclusiveRange(eLevel.L1, testName, vppiVal, 990, 1010).Results;
                     break;
 
                 case 2:
@@ -257,10 +257,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     // Units code 2 values are multiplied by 2.54 to get per-inch values before the
                     // class test. For example, 197 × 2.54 = 500.38, which falls in the 500 class,
                     // and 394 × 2.54 = 1000.76, which falls in the 1000 class.
-                    hres = AssertTest.InclusiveRange(eLevel.Entry, testName, hppiVal * 2.54, 495, 505).Results;
-                    vres = AssertTest.InclusiveRange(eLevel.Entry, testName, vppiVal * 2.54, 495, 505).Results;
-                    hres1000 = AssertTest.InclusiveRange(eLevel.Entry, testName, hppiVal * 2.54, 990, 1010).Results;
-                    vres1000 = AssertTest.InclusiveRange(eLevel.Entry, testName, vppiVal * 2.54, 990, 1010).Results;
+                    hres = AssertTest.InclusiveRange(eLevel.L1, testName, hppiVal * 2.54, 495, 505).Results;
+                    vres = AssertTest.InclusiveRange(eLevel.L1, testName, vppiVal * 2.54, 495, 505).Results;
+                    hres1000 = AssertTest.InclusiveRange(eLevel.L1, testName, hppiVal * 2.54, 990, 1010).Results;
+                    vres1000 = AssertTest.InclusiveRange(eLevel.L1, testName, vppiVal * 2.54, 990, 1010).Results;
                     break;
 
                 default:
@@ -268,14 +268,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     // Other units codes also fall back to table membership only, and the method
                     // stops here.
                     var defres = ValueElementTests.TestValueInTable(cmaElem, string.Empty, AnsiPelsalioTableListing.AnsiPelsalioTables2011.TableCompressionCodes).Results;
-                    var defmessage = string.Format("({0}) {1} a Member Of Table 15 - further testing is dependent on PPI class, which cannot be determined for when the <{2}> value is not equal 1 or 2", cmaVal, defres == eResult.Valid ? "is" : "is not", cgaInfo.FullyQualifiedElementName);
-                    cmaElem.Results.Add(new Result(eLevel.Entry, testName, defres, defmessage));
+                    var defmessage = string.Format("({0}) {1} a Member Of Table 15 - further testing is dependent on PPI class, which cannot be determined for when the <{2}> value is not equal 1 or 2", cmaVal, defres == eResult.Ok ? "is" : "is not", cgaInfo.FullyQualifiedElementName);
+                    cmaElem.Results.Add(new Result(eLevel.L1, testName, defres, defmessage));
                     return;
             }
 
             // Both axes must fall in the same class. A mixed result, such as 500 horizontally and
             // 1000 vertically, goes to the final branch.
-            if (hres == eResult.Valid && vres == eResult.Valid)
+            if (hres == eResult.Ok && vres == eResult.Ok)
             {
                 var message = string.Format("<{0}> value ({1}) must equal (WSQ20) because elements <{2}> and <{3}> are 500 PPI class.", cmaInfo.FullyQualifiedElementName, cmaVal, hppiInfo.FullyQualifiedElementName, vppiInfo.FullyQualifiedElementName);
                 allowedNativeVals = new List<string> { "JPEGB", "JPEGL" };
@@ -284,27 +284,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 // except WSQ20 fails.
                 if (allowedNativeVals.Contains(cmaVal))
                 {
-                    cmaElem.Results.Add(new Result(eLevel.Entry, testName, eResult.Skipped, "Legacy value found: (" + cmaVal + ")."));
+                    cmaElem.Results.Add(new Result(eLevel.L1, testName, eResult.Message, "Legacy value found: (" + cmaVal + ")."));
                 }
                 else
                 {
-                    var resEval = cmaVal.Equals("WSQ20") ? eResult.Valid : eResult.Invalid;
-                    cmaElem.Results.Add(new Result(eLevel.Entry, testName, resEval, message));
+                    var resEval = cmaVal.Equals("WSQ20") ? eResult.Ok : eResult.Error;
+                    cmaElem.Results.Add(new Result(eLevel.L1, testName, resEval, message));
                 }
             }
-            else if (hres1000 == eResult.Valid && vres1000 == eResult.Valid)
+            else if (hres1000 == eResult.Ok && vres1000 == eResult.Ok)
             {
                 var message = string.Format("<{0}> value ({1}) must be a Member Of [JP2, JP2L] because elements <{2}> and <{3}> are 1000 PPI class.", cmaInfo.FullyQualifiedElementName, cmaVal, hppiInfo.FullyQualifiedElementName, vppiInfo.FullyQualifiedElementName);
                 allowedNativeVals = new List<string> { "JP2", "JP2L" };
-                var resEval = allowedNativeVals.Contains(cmaVal) ? eResult.Valid : eResult.Invalid;
-                cmaElem.Results.Add(new Result(eLevel.Entry, testName, resEval, message));
+                var resEval = allowedNativeVals.Contains(cmaVal) ? eResult.Ok : eResult.Error;
+                cmaElem.Results.Add(new Result(eLevel.L1, testName, resEval, message));
             }
             else
             {
                 // Outside both classes, any table value passes except WSQ20.
                 var message = string.Format("<{0}> value ({1}) must be a Member Of TableCompressionCodes Excluding WSQ20 because WSQ20 is for 500 PPI class only (determined by elements <{2}> and <{3}>).", cmaInfo.FullyQualifiedElementName, cmaVal, hppiInfo.FullyQualifiedElementName, vppiInfo.FullyQualifiedElementName);
-                var inTableNotWsq = ValueElementTests.TestValueInTable(cmaElem, string.Empty, AnsiPelsalioTableListing.AnsiPelsalioTables2011.TableCompressionCodes).Results == eResult.Valid && !cmaVal.Equals("WSQ20");
-                cmaElem.Results.Add(new Result(eLevel.Entry, testName, inTableNotWsq ? eResult.Valid : eResult.Invalid, message));
+                var inTableNotWsq = ValueElementTests.TestValueInTable(cmaElem, string.Empty, AnsiPelsalioTableListing.AnsiPelsalioTables2011.TableCompressionCodes).Results == eResult.Ok && !cmaVal.Equals("WSQ20");
+                cmaElem.Results.Add(new Result(eLevel.L1, testName, inTableNotWsq ? eResult.Ok : eResult.Error, message));
             }
         }
 
@@ -337,27 +337,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var bottomVertElem = GetElementsByNameAndType<ValueElement>(segBottomVertInfo);
 
             // With exists false, Status decides whether the horizontal checks below run at all.
-            var conditionImgHorzValPresent = new CondElementPresent(imgHorzLenInfo, imgHorzLenElem, exists: false);
-            var conditionImgVertValPresent = new CondElementPresent(imgVertLenInfo, imgVertLenElem, exists: false);
+            var conditionImgHorzValPresent = new CondElementPresent(imgHorzLenInfo, imgHorzLenElem, false);
+            var conditionImgVertValPresent = new CondElementPresent(imgVertLenInfo, imgVertLenElem, false);
 
             if (conditionImgHorzValPresent.Status)
             {
                 // ToList takes a snapshot so that adding results cannot disturb the enumeration.
                 foreach (var seglCoord in leftHorzElem.ToList())
                 {
-                    var testCond1 = new CondElementValueCompare(segLeftHorzInfo, seglCoord, 1, 0, exists: true, conditionEquals: false);
+                    var testCond1 = new CondElementValueCompare(segLeftHorzInfo, seglCoord, 1, 0, true, false);
                     // Every left coordinate is compared against the first image length element
                     // only.
-                    var testCond2 = new CondElementsValueCompare(segLeftHorzInfo, imgHorzLenInfo, seglCoord, imgHorzLenElem.FirstOrDefault(), -1, exists: true, formatCompare: false, conditionEquals: false);
+                    var testCond2 = new CondElementsValueCompare(segLeftHorzInfo, imgHorzLenInfo, seglCoord, imgHorzLenElem.FirstOrDefault(), -1, true, false, false);
                     var testCond = new ConditionGroup(new List<IConditional>(2) { testCond1, testCond2 });
                     seglCoord.Results.Add(ConditionalTests.TestConditional(string.Format(testName, "LHC"), testCond));
                 }
                 foreach (var segrCoord in rightHorzElem.ToList())
                 {
-                    var testCond1 = new CondElementsValueCompare(segRightHorzInfo, imgHorzLenInfo, segrCoord, imgHorzLenElem.FirstOrDefault(), -1, exists: true, formatCompare: false, conditionEquals: false);
+                    var testCond1 = new CondElementsValueCompare(segRightHorzInfo, imgHorzLenInfo, segrCoord, imgHorzLenElem.FirstOrDefault(), -1, true, false, false);
                     // Every right coordinate is compared against the first left coordinate only.
                     // With exists false, a missing left coordinate does not fail the group.
-                    var testCond2 = new CondElementsValueCompare(segRightHorzInfo, segLeftHorzInfo, segrCoord, leftHorzElem.FirstOrDefault(), 1, exists: false, formatCompare: false, conditionEquals: false);
+                    var testCond2 = new CondElementsValueCompare(segRightHorzInfo, segLeftHorzInfo, segrCoord, leftHorzElem.FirstOrDefault(), 1, false, false, false);
                     var testCond = new ConditionGroup(new List<IConditional>(2) { testCond1, testCond2 });
                     segrCoord.Results.Add(ConditionalTests.TestConditional(string.Format(testName, "RHC"), testCond));
                 }
@@ -367,17 +367,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             {
                 foreach (var segtCoord in topVertElem.ToList())
                 {
-                    var testCond1 = new CondElementValueCompare(segTopVertInfo, segtCoord, 1, 0, exists: true, conditionEquals: false);
-                    var testCond2 = new CondElementsValueCompare(segTopVertInfo, imgVertLenInfo, segtCoord, imgVertLenElem.FirstOrDefault(), -1, exists: true, formatCompare: false, conditionEquals: false);
+                    var testCond1 = new CondElementValueCompare(segTopVertInfo, segtCoord, 1, 0, true, false);
+                    var testCond2 = new CondElementsValueCompare(segTopVertInfo, imgVertLenInfo, segtCoord, imgVertLenElem.FirstOrDefault(), -1, true, false, false);
                     var testCond = new ConditionGroup(new List<IConditional>(2) { testCond1, testCond2 });
                     segtCoord.Results.Add(ConditionalTests.TestConditional(string.Format(testName, "TVC"), testCond));
                 }
                 foreach (var segbCoord in bottomVertElem.ToList())
                 {
-                    var testCond1 = new CondElementsValueCompare(segBottomVertInfo, imgVertLenInfo, segbCoord, imgVertLenElem.FirstOrDefault(), -1, exists: true, formatCompare: false, conditionEquals: false);
+                    var testCond1 = new CondElementsValueCompare(segBottomVertInfo, imgVertLenInfo, segbCoord, imgVertLenElem.FirstOrDefault(), -1, true, false, false);
                     // Every bottom coordinate is compared against the first top coordinate only,
                     // and a missing top coordinate is tolerated.
-                    var testCond2 = new CondElementsValueCompare(segBottomVertInfo, segTopVertInfo, segbCoord, topVertElem.FirstOrDefault(), 1, exists: false, formatCompare: false, conditionEquals: false);
+                    var testCond2 = new CondElementsValueCompare(segBottomVertInfo, segTopVertInfo, segbCoord, topVertElem.FirstOrDefault(), 1, false, false, false);
                     var testCond = new ConditionGroup(new List<IConditional>(2) { testCond1, testCond2 });
                     segbCoord.Results.Add(ConditionalTests.TestConditional(string.Format(testName, "BVC"), testCond));
                 }

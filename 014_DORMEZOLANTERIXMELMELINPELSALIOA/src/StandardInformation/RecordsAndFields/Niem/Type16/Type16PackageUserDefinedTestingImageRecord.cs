@@ -1,3 +1,6 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.AssociatedContext;
@@ -23,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     [XmlInclude(typeof(UnsupportedElement))]
     [XmlInclude(typeof(UserDefinedElement))]
     [XmlInclude(typeof(ProcessAnnotationBase_2011))]
-    public class Type16PackageUserDefinedTestingImageRecord : UnsupportedRecord
+    public class Type16PackageUserDefinedTestingImageRecord : UnsupportedRecord.UnsupportedRecord
     {
         /// <summary>
         /// This record's name lives in the Melmelin namespace while its child fields come from Biom,

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type22
 {
   using System.Collections.Generic;
@@ -8,7 +10,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
   using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
   using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem;
   using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.AssociatedContext;
-  using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.AssociatedContext.Person;
   using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.ProcessAnnotation_2013;
   using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.SourceRepresentation;
   using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple;
@@ -42,8 +43,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
   {
 
     public static Xml_Information Info = new Xml_Information(
-            nameIn: "PackageNonPhotographicImageryRecord",
-            nmspaceIn: Xml_Namespace.Melmelin);
+            "PackageNonPhotographicImageryRecord",
+            Xml_Namespace.Melmelin);
 
     public static readonly uint RecType = 22;
 
@@ -183,7 +184,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     /// </summary>
     protected void AddTestConditionalEfr()
     {
-      string testName = TestNameFormat("Conditional-DRID", compare: null);
+      string testName = TestNameFormat("Conditional-DRID", null);
 
       Xml_Information checkElementInfo = Type22_DentalRadiographImageInformation_2013.Info;
       Xml_Information valueElementInfo = Type22_ImageCategoryCode_2013.Info;  // biom:DentalRadiographImageIntraoralCode
@@ -192,23 +193,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
       Xml_Information rootElementInfo = Type22_NonPhotographicImageryDetail_2013.Info;
       // Lookups run only on the first detail container. If there is no detail, the
       // null-conditional leaves the element lists null and the conditions receive null.
-      ContainerElement rootElem = GetElementsByNameAndType<ContainerElement>(elemInfo: rootElementInfo).FirstOrDefault();
-      List<FieldTypeElement> firstCheckElem = rootElem?.GetElementsByNameAndType<FieldTypeElement>(elemInfo: checkElementInfo);
-      ValueElement firstValueElem = rootElem?.GetElementsByNameAndType<ValueElement>(elemInfo: valueElementInfo).FirstOrDefault();
-      ValueElement secondValueElem = rootElem?.GetElementsByNameAndType<ValueElement>(elemInfo: valueElementInfo2).FirstOrDefault();
+      ContainerElement rootElem = GetElementsByNameAndType<ContainerElement>(rootElementInfo).FirstOrDefault();
+      List<FieldTypeElement> firstCheckElem = rootElem?.GetElementsByNameAndType<FieldTypeElement>(checkElementInfo);
+      ValueElement firstValueElem = rootElem?.GetElementsByNameAndType<ValueElement>(valueElementInfo).FirstOrDefault();
+      ValueElement secondValueElem = rootElem?.GetElementsByNameAndType<ValueElement>(valueElementInfo2).FirstOrDefault();
 
-      CondElementPresent firstCondition = new CondElementPresent(elemInfo: checkElementInfo, elements: firstCheckElem);
-      CondElementValueCompareString secondCondition = new CondElementValueCompareString(elemInfo: valueElementInfo, element: firstValueElem, value: "INTRAORAL");
-      CondElementValueCompareString thirdCondition = new CondElementValueCompareString(elemInfo: valueElementInfo2, element: secondValueElem, value: "XRAY");
+      CondElementPresent firstCondition = new CondElementPresent(checkElementInfo, firstCheckElem);
+      CondElementValueCompareString secondCondition = new CondElementValueCompareString(valueElementInfo, firstValueElem, "INTRAORAL");
+      CondElementValueCompareString thirdCondition = new CondElementValueCompareString(valueElementInfo2, secondValueElem, "XRAY");
 
       // groupOr makes either value comparison enough to satisfy the then side.
       ConditionGroup secondThirdCondition = new ConditionGroup(
           conditions: new List<IConditional> { secondCondition, thirdCondition },
-          groupOr: true);
+          true);
 
       // TestIfAndOnlyIf fails in both directions: information without a matching code, and a
       // matching code without the information.
-      Results.Add(item: ConditionalTests.TestIfAndOnlyIf(conditionalIf: firstCondition, conditionalThen: secondThirdCondition, testName: testName));
+      Results.Add(ConditionalTests.TestIfAndOnlyIf(firstCondition, secondThirdCondition, testName));
     }
 
     /// <summary>
@@ -218,7 +219,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     /// </summary>
     protected void AddTestConditionalEfrData()
     {
-      string testName = TestNameFormat("Conditional-EFR-DATA", compare: null);
+      string testName = TestNameFormat("Conditional-EFR-DATA", null);
 
       Xml_Information checkAnalogElementInfo = Type22_SourceExternalAnalogFileReferenceText_2013.Info;
       Xml_Information checkDigitalElementInfo = Type22_SourceExternalDigitalFileReferenceText_2013.Info;
@@ -226,16 +227,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
       // These are searched among the record's own top-level elements, not inside the detail
       // container.
-      List<FieldTypeElement> firstCheckElem = GetElementsByNameAndType<FieldTypeElement>(elemInfo: checkAnalogElementInfo);
-      List<FieldTypeElement> secondCheckElem = GetElementsByNameAndType<FieldTypeElement>(elemInfo: checkDigitalElementInfo);
-      List<FieldTypeElement> dataElem = GetElementsByNameAndType<FieldTypeElement>(elemInfo: dataElementInfo);
+      List<FieldTypeElement> firstCheckElem = GetElementsByNameAndType<FieldTypeElement>(checkAnalogElementInfo);
+      List<FieldTypeElement> secondCheckElem = GetElementsByNameAndType<FieldTypeElement>(checkDigitalElementInfo);
+      List<FieldTypeElement> dataElem = GetElementsByNameAndType<FieldTypeElement>(dataElementInfo);
 
-      CondElementPresent firstCondition = new CondElementPresent(elemInfo: checkAnalogElementInfo, elements: firstCheckElem);
-      CondElementPresent secondCondition = new CondElementPresent(elemInfo: checkDigitalElementInfo, elements: secondCheckElem);
+      CondElementPresent firstCondition = new CondElementPresent(checkAnalogElementInfo, firstCheckElem);
+      CondElementPresent secondCondition = new CondElementPresent(checkDigitalElementInfo, secondCheckElem);
       ConditionGroup firstSecondCondition = new ConditionGroup(new List<IConditional> { firstCondition, secondCondition });
 
-      CondElementPresent thirdCondition = new CondElementPresent(elemInfo: dataElementInfo, elements: dataElem);
-      ConditionGroup firstSecondThirdCondition = new ConditionGroup(new List<IConditional> { firstSecondCondition, thirdCondition }, groupAnd: true);
+      CondElementPresent thirdCondition = new CondElementPresent(dataElementInfo, dataElem);
+      ConditionGroup firstSecondThirdCondition = new ConditionGroup(new List<IConditional> { firstSecondCondition, thirdCondition }, true);
 
       Results.Add(item: ConditionalTests.TestConditional(conditional: firstSecondThirdCondition, testName: testName));
     }
@@ -245,26 +246,26 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     /// </summary>
     protected void AddTestConditionalIcdrIcd()
     {
-      string testName = TestNameFormat("Conditional-ICDR-ICD", compare: null);
+      string testName = TestNameFormat("Conditional-ICDR-ICD", null);
 
       Xml_Information checkElementInfo = ImageCaptureDateEstimateRangeBase_2013.Info;    // biom:ImageCaptureDateEstimateRange
       Xml_Information valueElementInfo = CaptureDateBase.Info;    // biom:CaptureDate
 
       Xml_Information rootElementInfo = Type22_NonPhotographicImageryDetail_2013.Info;    // biom:NonPhotographicImageryDetail
       Xml_Information secondLevelRootElementInfo = Type22_BiometricCaptureDetail_2013.Info;   // biom:BiometricCaptureDetail
-      ContainerElement rootElem = GetElementsByNameAndType<ContainerElement>(elemInfo: rootElementInfo).FirstOrDefault();
+      ContainerElement rootElem = GetElementsByNameAndType<ContainerElement>(rootElementInfo).FirstOrDefault();
       // The capture date sits one level deeper, in the capture detail. The range is looked up
       // directly under the imagery detail.
-      ContainerElement secondContainerElem = rootElem?.GetElementsByNameAndType<ContainerElement>(elemInfo: secondLevelRootElementInfo).FirstOrDefault();
-      List<FieldTypeElement> firstCheckElem = rootElem?.GetElementsByNameAndType<FieldTypeElement>(elemInfo: checkElementInfo);
-      List<FieldTypeElement> firstValueElem = secondContainerElem?.GetElementsByNameAndType<FieldTypeElement>(elemInfo: valueElementInfo);
+      ContainerElement secondContainerElem = rootElem?.GetElementsByNameAndType<ContainerElement>(secondLevelRootElementInfo).FirstOrDefault();
+      List<FieldTypeElement> firstCheckElem = rootElem?.GetElementsByNameAndType<FieldTypeElement>(checkElementInfo);
+      List<FieldTypeElement> firstValueElem = secondContainerElem?.GetElementsByNameAndType<FieldTypeElement>(valueElementInfo);
 
-      CondElementPresent firstCondition = new CondElementPresent(elemInfo: checkElementInfo, elements: firstCheckElem);
-      CondElementPresent secondCondition = new CondElementPresent(elemInfo: valueElementInfo, elements: firstValueElem);
+      CondElementPresent firstCondition = new CondElementPresent(checkElementInfo, firstCheckElem);
+      CondElementPresent secondCondition = new CondElementPresent(valueElementInfo, firstValueElem);
 
       // TestIfThen checks one direction only. A capture date without a range does not fail this
       // test.
-      Results.Add(item: ConditionalTests.TestIfThen(conditionalIf: firstCondition, conditionalThen: secondCondition, testName: testName));
+      Results.Add(ConditionalTests.TestIfThen(firstCondition, secondCondition, testName));
     }
 
 

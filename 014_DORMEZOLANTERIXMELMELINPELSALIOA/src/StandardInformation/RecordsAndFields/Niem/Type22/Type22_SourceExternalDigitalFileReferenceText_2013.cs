@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type22
 {
   using System.Xml.Linq;
@@ -18,8 +20,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
   public class Type22_SourceExternalDigitalFileReferenceText_2013 : ValueElement
   {
     public static readonly Xml_Information Info = new Xml_Information(
-      nameIn: "SourceExternalDigitalFileReferenceText",
-      nmspaceIn: Xml_Namespace.Biom);
+      "SourceExternalDigitalFileReferenceText",
+      Xml_Namespace.Biom);
 
     #region Construction
 
@@ -65,8 +67,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     /// tell the analog element from the digital one.
     /// </summary>
     public new static readonly Xml_Information Info = new Xml_Information(
-      nameIn: "SourceExternalAnalogFileReferenceText",
-      nmspaceIn: Xml_Namespace.Biom);
+      "SourceExternalAnalogFileReferenceText",
+      Xml_Namespace.Biom);
 
     public Type22_SourceExternalAnalogFileReferenceText_2013()
     {

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type98
 {
   using System.Xml.Linq;
@@ -16,8 +18,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     /// matched.
     /// </summary>
     public static Xml_Information Info = new Xml_Information(
-            nameIn: "PackageInformationAssuranceRecord",
-            nmspaceIn: Xml_Namespace.Melmelin);
+            "PackageInformationAssuranceRecord",
+            Xml_Namespace.Melmelin);
 
     /// <summary>
     /// Passed to the base constructor as the record type.

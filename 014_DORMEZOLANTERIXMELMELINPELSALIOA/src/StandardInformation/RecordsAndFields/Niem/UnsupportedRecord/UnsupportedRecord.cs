@@ -89,7 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             // Always emits one warning per record before any element checks run, so a partly
             // checked record is never reported as fully passing.
-            this.Results.Add(new Result(eLevel.WARN, TestName, eResult.WARN, string.Format("Record Type-{0} is only partially supported.", this.RecordType)));
+            this.Results.Add(new Result(eLevel.L2, TestName, eResult.Warning, string.Format("Record Type-{0} is only partially supported.", this.RecordType)));
 
             // Runs the inherited checks afterwards, which cover the elements collected by Refine.
             base.Test();

@@ -226,9 +226,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // Passes when field 12 is not greater than field 11. Example: 11 = 19.69 and 12 =
             // 19.69 passes; 11 = 19.69 and 12 = 39.37 gives ERROR. The comparison is on doubles as
             // parsed.
-            var result = ntrVal <= nsrVal ? eResult.PASS : eResult.ERROR;
+            var result = ntrVal <= nsrVal ? eResult.Ok : eResult.Error;
             string message = string.Format("1.012 Value {0} Less Than Or Equal To 1.011 Value {1}", ntrVal, nsrVal);
-            var res = new Result(eLevel.FIELD, testName, result, message);
+            var res = new Result(eLevel.L1, testName, result, message);
 
             return res;
         }

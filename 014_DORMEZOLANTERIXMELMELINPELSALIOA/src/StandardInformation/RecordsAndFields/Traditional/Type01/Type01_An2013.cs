@@ -139,9 +139,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         public Result Type1Ascii()
         {
             string testName = TestNameFormat("ASCII");
-            return new Result(eLevel.RECORD,
+            return new Result(eLevel.L2,
                        testName,
-                       eResult.PASS,
+                       eResult.Ok,
                        "Character Type assertions are performed on all data in Record Type-1." +
                        " These assertions are more restrictive because they test for character ranges that are a subset of 7-bit ASCII." +
                        " Refer to the individual tests on data to determine the results");

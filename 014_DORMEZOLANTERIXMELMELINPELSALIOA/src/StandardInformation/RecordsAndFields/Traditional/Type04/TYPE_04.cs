@@ -4,7 +4,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Results;
 using Conditionals = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
@@ -18,7 +17,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type04.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Binary;
 using System.Xml.Serialization;
-using BinaryField = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Binary.BinaryField;
+using BinaryField = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields.BinaryField;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type04
 {
@@ -131,7 +130,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Height, 7, 9, true, "Matches Image Metadata");
 
 			// match image data
-			TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Compression, 8, 9, true, "Matches Image Metadata");
+			TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.CompressionAlgorithm, 8, 9, true, "Matches Image Metadata");
 
 			#endregion
 		}
@@ -154,7 +153,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
 			// check to see if 1.002 is unsigned
 			if (!ByteUtilities.UnsignedValue(field1.Data, out value))
-				field9.Results.Add(new Result(eLevel.Field, "4.009-ByteCount", eResult.ERROR, String.Format("4.001 Value Present ({0}) Is Not A Positive Integer, Cannot Test Byte Count.", Hex.NiceHexString(field1.Data))));
+				field9.Results.Add(new Result(eLevel.L1, "4.009-ByteCount", eResult.Error, String.Format("4.001 Value Present ({0}) Is Not A Positive Integer, Cannot Test Byte Count.", Hex.NiceHexString(field1.Data))));
 
 			// sanity check, length value must be greater than 18 in order to make sense
 			if (value < 19)
@@ -166,7 +165,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			// do a test for close enough (image valid will handle the rest...)
 			eResult result = TraditionalCts.FieldLevelTester.CharCountEquals(field9, value - 18, true).Results;
 
-			field9.Results.Add(new Result(eLevel.Field, "4.009-ByteCount", result, successMessage));
+			field9.Results.Add(new Result(eLevel.L1, "4.009-ByteCount", result, successMessage));
 		}
 
 		/// <summary>
@@ -323,7 +322,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			Result result = RecordLevelTester.FieldOccurrenceEquals(this, 4, 6);
 
 			// more context
-			Results.Add(new Result(eLevel.Entry, "Type4-Field004Occurrence", result.Results, result.Message));
+			Results.Add(new Result(eLevel.L1, "Type4-Field004Occurrence", result.Results, result.Message));
 		}
 		#endregion
 	}

@@ -7,16 +7,14 @@ using System;
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Overall;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type08;
 using System.Xml.Serialization;
 using System.Text;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type08
@@ -94,9 +92,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             {
                 comment.Append(" One or more mandatory fields is missing, so this test cannot be performed.");
                 Results.Add(new Result(
-                    eLevel.FIELD,
+                    eLevel.L1,
                     testName,
-                    eResult.UNABLE_TO_TEST,
+                    eResult.Message,
                     comment.ToString()));
                 return;
             }
@@ -134,18 +132,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 bool pixelPackingIs8 = totalPixels % 8 == 0;
                 // The product is computed in uint and wraps silently above 4,294,967,295.
                 bool isExpectedSize = ((totalPixels / 8) == lengthOfData);
-                testResult = pixelPackingIs8 && isExpectedSize ? eResult.PASS : eResult.FAIL;
+                testResult = pixelPackingIs8 && isExpectedSize ? eResult.Ok : eResult.Error;
             }
             //Otherwise we just pass
             else
             {
                 // Compressed images have no size rule in this test, so any non-"0" compression
                 // value passes.
-                testResult = eResult.PASS;
+                testResult = eResult.Ok;
 
             }
             Results.Add(new Result(
-                eLevel.FIELD,
+                eLevel.L1,
                 testName,
                 testResult,
                 comment.ToString()));

@@ -1,3 +1,5 @@
+using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
@@ -6,8 +8,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFi
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields.EFS;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields.INCITS378;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields.OtherFeatureSets;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.TableBase;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional;
@@ -16,13 +17,11 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Exceptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
-using RecordLevelTester = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.RecordLevelTester;
 
 using System;
 using System.Xml.Serialization;
@@ -928,15 +927,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 // format result is added for that value.
                 if (cond03Fp.Status)
                 {
-                    result = new RegExDataFormatTests().FingerMinutia_X_Y_Theta(valueI) ? eResult.Pass : eResult.Fail;
+                    result = new RegExDataFormatTests().FingerMinutia_X_Y_Theta(valueI) ? eResult.Ok : eResult.Error;
                     msg = $"Since {cond03Fp.PassDescription}, the {f.Mnemonic} value present ({valueI}) must be a valid finger X-Y-theta value string in the form xxxxyyyyttt, where x and y are 0-9 and ttt is 000-359.";
-                    ii.Results.Add(new Result(eLevel.Warning, testName, result, msg));
+                    ii.Results.Add(new Result(eLevel.L2, testName, result, msg));
                 } 
                 else if (cond03Palm.Status)
                 {
-                    result = new RegExDataFormatTests().PalmMinutia_X_Y_Theta(valueI) ? eResult.Pass : eResult.Fail;
+                    result = new RegExDataFormatTests().PalmMinutia_X_Y_Theta(valueI) ? eResult.Ok : eResult.Error;
                     msg = $"Since {cond03Palm.PassDescription}, the {f.Mnemonic} value present ({valueI}) must be a valid palm X-Y-theta value string in the form xxxxxyyyyyttt, where x and y are 0-9 and ttt is 000-359.";
-                    ii.Results.Add(new Result(eLevel.Warning, testName, result, msg));
+                    ii.Results.Add(new Result(eLevel.L2, testName, result, msg));
                 }
 
                 // Once a length mismatch is recorded, the rest of the loop only runs the per-value
@@ -966,7 +965,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             string testNameTest = f12.TestNameFormat("Conditional-string.EmptyMRC2\"");
 
-            f12.Results.Add(new Result(eLevel.Warning, testNameTest, passTest ? eResult.Pass : eResult.Fail, msgTest));
+            f12.Results.Add(new Result(eLevel.L2, testNameTest, passTest ? eResult.Ok : eResult.Error, msgTest));
 		}
 
         public void AddTest_09_012_MR3_Dependent()
@@ -1020,7 +1019,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // If 9.010 is absent, a Warning result is recorded instead of a Pass or Fail.
             if (ihvd == null)
             {
-                f12.Results.Add(new Result(eLevel.Warning, testName, eResult.Warning, "Mandatory information in Field 9.010 required for this test is not present."));
+                f12.Results.Add(new Result(eLevel.L2, testName, eResult.Warning, "Mandatory information in Field 9.010 required for this test is not present."));
             }
             else
             {
@@ -1030,10 +1029,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
                 // This compares the subfield count with the 9.010 value. If 9.010 does not parse
                 // as a number, value10 keeps whatever GetValueUint writes to it.
-                eResult result = value10 == subfieldCount ? eResult.Pass : eResult.Fail;
+                eResult result = value10 == subfieldCount ? eResult.Ok : eResult.Error;
 
                 string msg = $"The number of subfields ({subfieldCount}) in Field 9.012 must equal the value in Field 9.010 ({value10})";
-                f12.Results.Add(new Result(eLevel.Warning, testName, result, msg));
+                f12.Results.Add(new Result(eLevel.L2, testName, result, msg));
             }
         }
 
@@ -1061,7 +1060,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     // Test names are built per subfield, so each result attaches to its own
                     // subfield.
                     string testName = sf.TestNameFormat("Conditional-string.EmptyMRC5\"");
-                    sf.Results.Add(new Result(eLevel.Warning, testName, eResult.Warning, "Mandatory information in Field 9.010 required for this test is not present."));
+                    sf.Results.Add(new Result(eLevel.L2, testName, eResult.Warning, "Mandatory information in Field 9.010 required for this test is not present."));
                 }
                 return;
             }
@@ -1078,10 +1077,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 int countRcrm = sf.InformationItems.Count - 4;
 
                 // The comparison is strictly less than, so a count equal to the 9.010 value fails.
-                eResult result = countRcrm < value9010 ? eResult.Pass : eResult.Fail;
+                eResult result = countRcrm < value9010 ? eResult.Ok : eResult.Error;
                 string msg = $"The number of {f12mrc5.Mnemonic} occurrences ({countRcrm}) must be less than the number of minutiae ({value9010}) as indicated by {ihvd.TestTitle}.";
 
-                sf.Results.Add(new Result(eLevel.Warning, testName, result, msg));
+                sf.Results.Add(new Result(eLevel.L2, testName, result, msg));
             }
         }
 
@@ -1594,9 +1593,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 string msgCount = $"The number of Subfields present ({sfCount}) must equal the value of {fNomTitle}{(fNomString == string.Empty ? ", but the value is not specified" : $" ({(fNomString)})")}.";
 
                 // A missing or non-numeric NOM fails this test instead of being skipped.
-                eResult result = !fNomHasValue ? eResult.Fail : (sfCount == fNomValue ? eResult.Pass : eResult.Fail);
+                eResult result = !fNomHasValue ? eResult.Error : (sfCount == fNomValue ? eResult.Ok : eResult.Error);
 
-                f137.Results.Add(new Result(eLevel.Warning, testName, result, msgCount));
+                f137.Results.Add(new Result(eLevel.L2, testName, result, msgCount));
             }
 
             if (f138 != null)
@@ -1609,8 +1608,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
                 // The subfield count must lie between 2 and 8*NOM+1, inclusive. For example, NOM 3
                 // allows 2 to 25 subfields. A missing or non-numeric NOM always fails.
-                eResult result = !fNomHasValue ? eResult.Fail : (sfCount >= 2 && sfCount <= (8 * fNomValue) + 1) ? eResult.Pass : eResult.Fail;
-                f138.Results.Add(new Result(eLevel.Warning, testName, result, msgCount));
+                eResult result = !fNomHasValue ? eResult.Error : (sfCount >= 2 && sfCount <= (8 * fNomValue) + 1) ? eResult.Ok : eResult.Error;
+                f138.Results.Add(new Result(eLevel.L2, testName, result, msgCount));
 
                 // The loop starts at index 1, so subfield 0 is never compared against NOM.
                 for (int i = 1; i < f138.SubFields.Count; i++)
@@ -1706,8 +1705,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 // The subfield count may not exceed EHI divided by GSZ, rounded up. For example,
                 // EHI 800 and GSZ 30 give 26.67, rounded up to 27, so 27 subfields pass and 28
                 // fail. If either value is missing, this test passes.
-                eResult result = !fNomHasValue || !gszHasValue ? eResult.Pass : (sfCount <= Math.Ceiling((double)fNomValue / (double)gsz) ? eResult.Pass : eResult.Fail);
-                f08.Results.Add(new Result(eLevel.Warning, testName, result, msgCount));
+                eResult result = !fNomHasValue || !gszHasValue ? eResult.Ok : (sfCount <= Math.Ceiling((double)fNomValue / (double)gsz) ? eResult.Ok : eResult.Error);
+                f08.Results.Add(new Result(eLevel.L2, testName, result, msgCount));
             
                 // RQM Bits
                 testName = f08.TestNameFormat("CharCount-Dependent");
@@ -1723,9 +1722,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     // then hold EWI/GSZ rounded up characters. For example, EWI 500 and GSZ 16
                     // give 31.25, rounded up to 32, so the length must be 32. If any needed value
                     // is missing, the subfield passes.
-                    result = fp && fNomHasValue2 && gszHasValue && (ehalf != (int)Math.Ceiling((double)fNomValue2 / (double)gsz)) ? eResult.Fail : eResult.Pass;
+                    result = fp && fNomHasValue2 && gszHasValue && (ehalf != (int)Math.Ceiling((double)fNomValue2 / (double)gsz)) ? eResult.Error : eResult.Ok;
 					msgCount = $"If the value of {fNomTitle3} is UNC, then the character count of {f08.TestTitle} must be equal to {fNomTitle2}/{sysFing} rounded up. The value of {fNomTitle3} is ({(fNomString3 == string.Empty ? "not specified" : ($"({(fNomString3)})"))}), so the condition {(fp ? "applies" : "does not apply")}. The character count of {f08.TestTitle} is {ehalf}, the value of {fNomTitle2} is {(fnomString2 == string.Empty ? "not specified" : ($"({(fnomString2)})"))}, and the value of {sysFing} is {(sysFingString == string.Empty ? "not specified" : ($"({(sysFingString)})"))}.";
-					sf.Results.Add(new Result(eLevel.Warning, testName, result, msgCount));
+					sf.Results.Add(new Result(eLevel.L2, testName, result, msgCount));
                 }
 
             }
@@ -1737,8 +1736,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 int sfCount = f10.SubFields.Count;
                 string msgCount;
                 msgCount = $"The number of Subfields present ({sfCount}) must be less than or equal to EHI/SFQ rounded up. The value of {fNomTitle} is {(fNomString == string.Empty ? "not specified" : ($"({(fNomString)})"))}, and the value of {fNomTitle5} is {(fNomString5 == string.Empty ? "not specified" : ($"({(fNomString5)})"))}.";
-				eResult result = fNomHasValue && rdbfHasValue ? (sfCount <= Math.Ceiling((double)fNomValue / (double)rdbfVal) ? eResult.Pass : eResult.Fail) : eResult.Pass;
-                f10.Results.Add(new Result(eLevel.Warning, testName, result, msgCount));
+				eResult result = fNomHasValue && rdbfHasValue ? (sfCount <= Math.Ceiling((double)fNomValue / (double)rdbfVal) ? eResult.Ok : eResult.Error) : eResult.Ok;
+                f10.Results.Add(new Result(eLevel.L2, testName, result, msgCount));
                 
                 // RFM Bits
                 testName = f10.TestNameFormat("CharCount-Dependent");
@@ -1753,9 +1752,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     // This rule is like the one for 9.308, but the length is doubled and it is
                     // gated by 9.311 RDF being "UNC". For example, EWI 500 and SFQ 16 give 32, so
                     // the expected length is 64 characters.
-                    result = palm && fNomHasValue2 && rdbfHasValue && (ehalf != 2 * (int)Math.Ceiling((double)fNomValue2 / (double)rdbfVal)) ? eResult.Fail : eResult.Pass;
+                    result = palm && fNomHasValue2 && rdbfHasValue && (ehalf != 2 * (int)Math.Ceiling((double)fNomValue2 / (double)rdbfVal)) ? eResult.Error : eResult.Ok;
 					msgCount = $"If the value of {fNomTitle4} is UNC, then the character count of {f10.TestTitle} must be equal to 2 times the value of {fNomTitle2}/{fNomTitle5} after rounding up. The value of {fNomTitle4} is ({(fNomString4 == string.Empty ? "not specified" : ($"({(fNomString4)})"))}), so the condition {(palm ? "applies" : "does not apply")}. The character count of {f10.TestTitle} is {ehalf}, the value of {fNomTitle2} is {(fnomString2 == string.Empty ? "not specified" : ($"({(fnomString2)})"))}, and the value of {fNomTitle5} is {(fNomString5 == string.Empty ? "not specified" : ($"({(fNomString5)})"))}.";
-					sf.Results.Add(new Result(eLevel.Warning, testName, result, msgCount));
+					sf.Results.Add(new Result(eLevel.L2, testName, result, msgCount));
                 }
             }
 
@@ -1769,8 +1768,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 string msgCount = $"The number of Subfields present ({sfCount}) must be less than or equal to EHI/FWS rounded up. The value of {fNomTitle} is {(fNomString == string.Empty ? "not specified" : ($"({(fNomString)})"))}, and the value of {fNomTitle6} is {(fNomString6 == string.Empty ? "not specified" : ($"({(fNomString6)})"))}.";
                 // Unlike the RQM and RFM counts, a missing EHI or FWS makes this count test fail
                 // rather than pass.
-                eResult result = fNomHasValue && rwssHasValue ? (sfCount <= Math.Ceiling((double)fNomValue / (double)rwssVal) ? eResult.Pass : eResult.Fail) : eResult.Fail;
-                f12.Results.Add(new Result(eLevel.Warning, testName, result, msgCount));
+                eResult result = fNomHasValue && rwssHasValue ? (sfCount <= Math.Ceiling((double)fNomValue / (double)rwssVal) ? eResult.Ok : eResult.Error) : eResult.Error;
+                f12.Results.Add(new Result(eLevel.L2, testName, result, msgCount));
                
                 // RWM Bits
                 testName = f12.TestNameFormat("CharCount-Dependent");
@@ -1783,9 +1782,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     // This length rule has no RDF gate, so it applies to every subfield whenever
                     // EWI and FWS are known. For example, EWI 500 and FWS 20 give 25, so the
                     // expected length is 50 characters.
-                    result = fNomHasValue2 && rwssHasValue && (ehalf != 2 * (int)Math.Ceiling((double)fNomValue2 / (double)rwssVal)) ? eResult.Fail : eResult.Pass;
+                    result = fNomHasValue2 && rwssHasValue && (ehalf != 2 * (int)Math.Ceiling((double)fNomValue2 / (double)rwssVal)) ? eResult.Error : eResult.Ok;
 					msgCount = $"The character count of {f12.TestTitle} must be equal to 2 times the value of {fNomTitle2}/{fNomTitle6} after rounding up. The character count of {f12.TestTitle} is {ehalf}, the value of {fNomTitle2} is {(fnomString2 == string.Empty ? "not specified" : ($"({(fnomString2)})"))}, and the value of {fNomTitle6} is {(fNomString6 == string.Empty ? "not specified" : ($"({(fNomString6)})"))}.";
-					sf.Results.Add(new Result(eLevel.Warning, testName, result, msgCount));
+					sf.Results.Add(new Result(eLevel.L2, testName, result, msgCount));
                 }
                 
             }

@@ -1,17 +1,15 @@
+using ValueTests = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
 using System;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations.Traditional;
-using ExpectedContents = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields.ExpectedContents;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using Fields_09_142_150 = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields.INCITS378.Field_09_142_150;
 using Fields_09_151_175 = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields.Field_09_151_175;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields.SpecialCaseValues;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
@@ -21,7 +19,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFi
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields.INCITS378;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields.OtherFeatureSets;
 using EFS = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields.EFS;
-using ValueConstraints = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
+using ValueConstraints = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields.InformationItem;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09
@@ -677,12 +675,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 				SubFieldUtilities.GetInformationItemsAt<Classes.Traditional.Tagged.InformationItem>(bCLD, 4);
 
 			// '09.342 TPD if 09.302 FGP = any fingerprint position code value other than '20' or '21' then:
-			IConditional FGP0forLEandRE = new CondValueTest(new ValueConstraints.ValueTests.MemberOfTable<System.UInt32>(
+			IConditional FGP0forLEandRE = new CondValueTest(new ValueTests.MemberOfTable<System.UInt32>(
 				Tables.AnsiPelsalioTableListing.AnsiPelsalioTables2013.TableFingerPositionCodesPalmNoFinger, true, true),
 				FGP0items, aFGPdesc, false, false);
 
 			// '09.342 TPD if 09.302 FGP = '20' or '21' then:
-			IConditional FGP0forUPandLP = new CondValueTest(new ValueConstraints.ValueTests.MemberOfTable<System.UInt32>(
+			IConditional FGP0forUPandLP = new CondValueTest(new ValueTests.MemberOfTable<System.UInt32>(
 				Tables.AnsiPelsalioTableListing.AnsiPelsalioTables2013.TableFingerPositionCodesSingleFingerNoThumb, true, true),
 				FGP0items, aFGPdesc, true, false);
 
@@ -691,12 +689,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			IConditional Cond09_342TPDpresent = new Conditionals.Traditional.CondFieldPresent(this, RecordType, 342, false);
 
 			// '09.342 TPD if BPS.MTP = '00' or '01' then:
-			IConditional Cond09_342TPDifMTP0or1 = new CondValueTest(new ValueConstraints.ValueTests.MemberOfTable<System.String>(
+			IConditional Cond09_342TPDifMTP0or1 = new CondValueTest(new ValueTests.MemberOfTable<System.String>(
 				Tables.AnsiPelsalioTableListing.AnsiPelsalioTables2013.TableEfsCodesForPermanentFlexionCreasesPalmOnly, true, true),
 				bsPSOitems, Infoque9_342_TPD_2011, false, false);
 
 			// '09.342 TPD and if BPS.MTP = '01' then:
-			IConditional Cond09_342TPDpresentandifMTP1 = new CondValueTest(new ValueConstraints.ValueTests.MemberOfTable<System.String>(
+			IConditional Cond09_342TPDpresentandifMTP1 = new CondValueTest(new ValueTests.MemberOfTable<System.String>(
 				Tables.AnsiPelsalioTableListing.AnsiPelsalioTables2013.TableEfsCodesForPermanentFlexionCreasesFingerTypeOnly, true, true),
 				bsPSOitems, Infoque9_342_TPD_2011, false, false);
 
@@ -757,9 +755,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 							// which passes only if HLL is at least 501, because the comparison is
 							// strictly less than.
 							pixel = (double)(tplTXA_9380 * 0.19685039370078741);
-							eResult eResTPLmin = (pixel < hllvalue) ? eResult.Pass : eResult.Fail;
+							eResult eResTPLmin = (pixel < hllvalue) ? eResult.Ok : eResult.Error;
 
-							bTPLTXA.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.RECORD,
+							bTPLTXA.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2,
 								TestName, eResTPLmin, String.Format("The value present is ({0}) in 10 micrometer units, which is equal to {3:0.00} pixels at 500ppi ({0} * 500/2540). Is the converted value ({3:0.00}) Less Than the {1} value ({2}) present?",
 									(double)tplTXA_9380, bHLL_desc.TestTitle(), (double)hllvalue, pixel)));
 						}
@@ -767,8 +765,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 						{
 							// A value that cannot be read as an unsigned integer fails outright
 							// instead of being skipped.
-							eResult eResTPlReq = eResult.Fail;
-							bTPLTXA.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.RECORD,
+							eResult eResTPlReq = eResult.Error;
+							bTPLTXA.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2,
 								TestName, eResTPlReq, String.Format("The {0} value is not a non-negative Integer.",
 									fieldTXA_Desc.TestTitle())));
 						}
@@ -786,16 +784,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 						{
 							// Same conversion and strict comparison as for TXA, applied to TXB.
 							pixel = (double)(tplTXB_9380 * 0.19685039370078741);
-							eResult eResTPLmin = (pixel < hllvalue) ? eResult.Pass : eResult.Fail;
+							eResult eResTPLmin = (pixel < hllvalue) ? eResult.Ok : eResult.Error;
 
-							bTPLTXB.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.RECORD,
+							bTPLTXB.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2,
 								TestName, eResTPLmin, string.Format("The value present is ({0}) in 10 micrometer units, which is equal to {3:0.00} pixels at 500ppi ({0} * 500/2540). Is the converted value ({3:0.00}) Less Than the {1} value ({2}) present?",
 									(double)tplTXB_9380, bHLL_desc.TestTitle(), (double)hllvalue, pixel)));
 						}
 						else
 						{
-							eResult eResTPlReq = eResult.Fail;
-							bTPLTXB.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.RECORD,
+							eResult eResTPlReq = eResult.Error;
+							bTPLTXB.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2,
 								TestName, eResTPlReq, String.Format("The {0} value is not a non-negative Integer.",
 									fieldTXB_Desc.TestTitle())));
 						}
@@ -829,16 +827,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 							// Same factor of 500/2540; for example, a TYA of 1000 gives about
 							// 196.85 pixels, which must be less than VLL.
 							double pixel = (double)(tplTYA_9380 * 0.19685039370078741);
-							eResult eResTPLmin = (pixel < vllvalue) ? eResult.Pass : eResult.Fail;
+							eResult eResTPLmin = (pixel < vllvalue) ? eResult.Ok : eResult.Error;
 
-							bTPLTYA.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.RECORD,
+							bTPLTYA.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2,
 								TestName, eResTPLmin, String.Format("The value present is ({0}) in 10 micrometer units, which is equal to {3:0.00} pixels at 500ppi ({0} * 500/2540). Is the converted value ({3:0.00}) Less Than the {1} value ({2}) present?",
 									(double)tplTYA_9380, bVLL_desc.TestTitle(), (double)vllvalue, pixel)));
 						}
 						else
 						{
-							eResult eResTPlReq = eResult.Fail;
-							bTPLTYA.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.RECORD,
+							eResult eResTPlReq = eResult.Error;
+							bTPLTYA.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2,
 								TestName, eResTPlReq, String.Format("The {0} value is not a non-negative Integer.",
 									fieldTYA_Desc.TestTitle())));
 						}
@@ -854,16 +852,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 						{
 							// Same conversion and strict comparison against VLL for TYB.
 							double pixel = (double)(tplVLLvalue_9380 * 0.19685039370078741);
-							eResult eResTPLmin = (pixel < vllvalue) ? eResult.Pass : eResult.Fail;
+							eResult eResTPLmin = (pixel < vllvalue) ? eResult.Ok : eResult.Error;
 
-							bTPLTYB.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.RECORD,
+							bTPLTYB.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2,
 								TestName, eResTPLmin, String.Format("The value present is ({0}) in 10 micrometer units, which is equal to {3:0.00} pixels at 500ppi ({0} * 500/2540). Is the converted value ({3:0.00}) Less Than the {1} value ({2}) present?",
 									(double)tplVLLvalue_9380, bVLL_desc.TestTitle(), (double)vllvalue, pixel)));
 						}
 						else
 						{
-							eResult eResTPlReq = eResult.Fail;
-							bTPLTYB.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.RECORD,
+							eResult eResTPlReq = eResult.Error;
+							bTPLTYB.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2,
 								TestName, eResTPlReq, String.Format("The {0} value is not a non-negative Integer.",
 									fieldTYB_Desc.TestTitle())));
 						}

@@ -1,8 +1,9 @@
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type10;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Common.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -19,8 +20,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ValueTaggedField = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.ValueTaggedField;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
-using RecordLevelTester = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.RecordLevelTester;
-using FieldLevelTester = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.FieldLevelTester;
 using CsvFormat = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats.CsvFormat;
 using eCondition = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations.eCondition;
 using Field_10_014_An2011 = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type10.Fields.Field_10_014_An2011;
@@ -469,8 +468,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                         var message2 = string.Format("{0} The {4} value is not defined, so {1} value ({2}) is a member of default values [{3}]",
                             $"For FACE types ({fld3Desc.TestTitle()} is {format}), the {f11Testable.TestTitle} value depends on " +
                             $"the {fld13Desc.TestTitle()} value present.", f11Testable.TestTitle, value11, formatsNonList, fld13Desc.TestTitle());
-                        r2 = new CondValueTest(inFormatNonTargetValues, f11, fld11Desc).Status ? eResult.Pass : eResult.Fail;
-                        f11Testable.Results.Add(new Result(eLevel.Field, testName, r2, message2));
+                        r2 = new CondValueTest(inFormatNonTargetValues, f11, fld11Desc).Status ? eResult.Ok : eResult.Error;
+                        f11Testable.Results.Add(new Result(eLevel.L1, testName, r2, message2));
                     }
                     else // sapValue defined:
                     {
@@ -482,8 +481,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                         {
                             var message3 = string.Format("{0} For {5} value ({4}), the {1} value ({2}) is a member of values [{3}]",
                                 message, f11Testable.TestTitle, value11, formatsNonList, sapValue, fld13Desc.TestTitle());
-                            r2 = new CondValueTest(inFormatNonTargetValues, f11, fld11Desc).Status ? eResult.Pass : eResult.Fail;
-                            f11Testable.Results.Add(new Result(eLevel.Field, testName, r2, message3));
+                            r2 = new CondValueTest(inFormatNonTargetValues, f11, fld11Desc).Status ? eResult.Ok : eResult.Error;
+                            f11Testable.Results.Add(new Result(eLevel.L1, testName, r2, message3));
                         }
                         else if (sapValue == 30 || sapValue == 32) // sap
                         {
@@ -499,8 +498,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                             inFormatNonTargetValues = new MemberOf(formatsNon.ToList());
                             var message3 = string.Format("{0} For {5} value ({4}), the {1} value ({2}) is a member of values [{3}]",
                                 message, f11Testable.TestTitle, value11, formatsNonList, sapValue, fld13Desc.TestTitle());
-                            r2 = new CondValueTest(inFormatNonTargetValues, f11, fld11Desc).Status ? eResult.Pass : eResult.Fail;
-                            f11Testable.Results.Add(new Result(eLevel.Field, testName, r2, message3));
+                            r2 = new CondValueTest(inFormatNonTargetValues, f11, fld11Desc).Status ? eResult.Ok : eResult.Error;
+                            f11Testable.Results.Add(new Result(eLevel.L1, testName, r2, message3));
                         }
                         else if (sapValue >= 40) // Photos
                         {
@@ -515,8 +514,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                             inFormatNonTargetValues = new MemberOf(formatsNon.ToList());
                             var message3 = string.Format("{0} For {5} value ({4}), the {1} value ({2}) is a member of values [{3}]",
                                 message, f11Testable.TestTitle, value11, formatsNonList, sapValue, fld13Desc.TestTitle());
-                            r2 = new CondValueTest(inFormatNonTargetValues, f11, fld11Desc).Status ? eResult.Pass : eResult.Fail;
-                            f11Testable.Results.Add(new Result(eLevel.Field, testName, r2, message3));
+                            r2 = new CondValueTest(inFormatNonTargetValues, f11, fld11Desc).Status ? eResult.Ok : eResult.Error;
+                            f11Testable.Results.Add(new Result(eLevel.L1, testName, r2, message3));
                         }
                     }
                 } // IMT = FACE
@@ -524,8 +523,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 {
                     var messageNonFace = string.Format("For non-FACE types ({3} is {0}), {1} is a member of [{2}]",
                         format, value11, formatsNonList, fld3Desc.TestTitle());
-                    r2 = new CondValueTest(inFormatNonTargetValues, f11, fld11Desc).Status ? eResult.Pass : eResult.Fail;
-                    f11Testable.Results.Add(new Result(eLevel.Field, testName, r2, messageNonFace));
+                    r2 = new CondValueTest(inFormatNonTargetValues, f11, fld11Desc).Status ? eResult.Ok : eResult.Error;
+                    f11Testable.Results.Add(new Result(eLevel.L1, testName, r2, messageNonFace));
                 }
             }
         } // cga
@@ -543,9 +542,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 7, 999);
             FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ScaleUnits,
                 8, 999);
-            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorizontalPixelScale,
+            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorizontalDensityUnits,
                 9, 999);
-            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VerticalPixelScale,
+            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VerticalDensityUnits,
                 10, 999);
             FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.CompressionAlgorithm,
                 11, 999);
@@ -724,10 +723,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 var r2 = f25_0_0Value == -1*f21_0_0Value;
                 var message = string.Format("YAW Value {0} Equals Field 10.021 Value {1} * -1",
                     f25_0_0Value, f21_0_0Value);
-                si25_0_0.Results.Add(new Result(eLevel.Field, testName,
-                    r2 ? eResult.Pass : eResult.Fail, message));
-                f21.Results.Add(new Result(eLevel.Field, testName,
-                    r2 ? eResult.Pass : eResult.Fail, message));
+                si25_0_0.Results.Add(new Result(eLevel.L1, testName,
+                    r2 ? eResult.Ok : eResult.Error, message));
+                f21.Results.Add(new Result(eLevel.L1, testName,
+                    r2 ? eResult.Ok : eResult.Error, message));
             }
         }
 
@@ -782,9 +781,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 // 10.042 subfields need exactly three 10.043 subfields.
                 int p24Reps = f43.SubFields.Count;
                 int s34Reps = f42.SubFields.Count;
-                var result = s34Reps == p24Reps ? eResult.Pass : eResult.Fail;
+                var result = s34Reps == p24Reps ? eResult.Ok : eResult.Error;
                 var message = string.Format("10.043 Subfield Count{0} Equals 10.042 Subfield Count {1}", p24Reps, s34Reps);
-                f43.Results.Add(new Result(eLevel.Field, testName, result, message));
+                f43.Results.Add(new Result(eLevel.L1, testName, result, message));
             }
         }
 

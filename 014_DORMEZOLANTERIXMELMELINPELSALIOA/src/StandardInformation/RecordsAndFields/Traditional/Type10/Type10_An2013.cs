@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
@@ -12,7 +13,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Tables;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
@@ -344,12 +344,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             // Each of fields 6 through 11 is checked against the metadata decoded from the image
             // in field 999. A mismatch records a Value-Dependent-Image result.
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorizontalLineLength, 6, 999, false, "Value-Dependent-Image");
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VerticalLineLength, 7, 999, false, "Value-Dependent-Image");
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Width, 6, 999, false, "Value-Dependent-Image");
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Height, 7, 999, false, "Value-Dependent-Image");
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ScaleUnits, 8, 999, false, "Value-Dependent-Image");
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ImageResolutionHorizontal, 9, 999, false, "Value-Dependent-Image");
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ImageResolutionVertical, 10, 999, false, "Value-Dependent-Image");
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ColorSpace, 11, 999, false, "Value-Dependent-Image");
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorizontalDensityUnits, 9, 999, false, "Value-Dependent-Image");
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VerticalDensityUnits, 10, 999, false, "Value-Dependent-Image");
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.CompressionAlgorithm, 11, 999, false, "Value-Dependent-Image");
         }
 
         protected override void FaceConditionals()

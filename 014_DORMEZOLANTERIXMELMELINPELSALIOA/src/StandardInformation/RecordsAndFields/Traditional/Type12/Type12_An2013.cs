@@ -1,3 +1,4 @@
+using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;

@@ -156,11 +156,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     case 1:
                         // With SLC 1 the resolution is per inch, so the 500ppi class needs exactly
                         // 500 on both axes and the 1000ppi class needs at least 1000 on both axes.
-                        is500ppi = ((AssertTest.Equal(Library.Enumerations.eLevel.IGNORE_OUT_OF_COMPARISONS, testName, xppi, ppiValue500).Results == eResult.PASSED) &&
-                        (AssertTest.Equal(Library.Enumerations.eLevel.IGNORE_OUT_OF_COMPARISONS, testName, yppi, ppiValue500).Results == eResult.PASSED));
+                        is500ppi = ((AssertTest.Equal(Library.Enumerations.eLevel.L2, testName, xppi, ppiValue500).Results == eResult.Ok) &&
+                        (AssertTest.Equal(Library.Enumerations.eLevel.L2, testName, yppi, ppiValue500).Results == eResult.Ok));
 
-                        isAbove500ppi = ((AssertTest.GreaterThanEqual(Library.Enumerations.eLevel.IGNORE_OUT_OF_COMPARISONS, testName, xppi, ppiValue1000).Results == eResult.PASSED) &&
-                             (AssertTest.GreaterThanEqual(Library.Enumerations.eLevel.IGNORE_OUT_OF_COMPARISONS, testName, yppi, ppiValue1000).Results == eResult.PASSED));
+                        isAbove500ppi = ((AssertTest.GreaterThanEqual(Library.Enumerations.eLevel.L2, testName, xppi, ppiValue1000).Results == eResult.Ok) &&
+                             (AssertTest.GreaterThanEqual(Library.Enumerations.eLevel.L2, testName, yppi, ppiValue1000).Results == eResult.Ok));
 
                         break;
 
@@ -179,13 +179,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
                         // A 500ppi class match is any whole value in the inclusive range from
                         // floor to ceiling, so with SLC 2 both 196 and 197 count for 500ppi.
-                        is500ppi = ((AssertTest.InclusiveRange(Library.Enumerations.eLevel.IGNORE_OUT_OF_COMPARISONS, testName, xppi, ppiValue500Floor, ppiValue500Ceiling).Results == eResult.PASSED) &&
-                        (AssertTest.InclusiveRange(Library.Enumerations.eLevel.IGNORE_OUT_OF_COMPARISONS, testName, yppi, ppiValue500Floor, ppiValue500Ceiling).Results == eResult.PASSED));
+                        is500ppi = ((AssertTest.InclusiveRange(Library.Enumerations.eLevel.L2, testName, xppi, ppiValue500Floor, ppiValue500Ceiling).Results == eResult.Ok) &&
+                        (AssertTest.InclusiveRange(Library.Enumerations.eLevel.L2, testName, yppi, ppiValue500Floor, ppiValue500Ceiling).Results == eResult.Ok));
 
                         // The 1000ppi class lower bound uses the floor, so with SLC 2 a value of
                         // 393 counts as 1000ppi or higher.
-                        isAbove500ppi = ((AssertTest.GreaterThanEqual(Library.Enumerations.eLevel.IGNORE_OUT_OF_COMPARISONS, testName, xppi, ppiValue1000Floor).Results == eResult.PASSED) &&
-                             (AssertTest.GreaterThanEqual(Library.Enumerations.eLevel.IGNORE_OUT_OF_COMPARISONS, testName, yppi, ppiValue1000Floor).Results == eResult.PASSED));
+                        isAbove500ppi = ((AssertTest.GreaterThanEqual(Library.Enumerations.eLevel.L2, testName, xppi, ppiValue1000Floor).Results == eResult.Ok) &&
+                             (AssertTest.GreaterThanEqual(Library.Enumerations.eLevel.L2, testName, yppi, ppiValue1000Floor).Results == eResult.Ok));
 
                         break;
                     // Any SLC value other than 1 or 2 gives no physical unit to compare against,
@@ -213,11 +213,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     // JPEGL is only ever reported as NOT_APPLICABLE or FAILED here, never PASSED.
                     eResult result = ((isUnspecified == true) ||
                         (is500ppi == true)) ?
-                       eResult.NOT_APPLICABLE : eResult.FAILED;
+                       eResult.Message : eResult.Error;
 
                     fieldCga.Results.Add(
                    new Result(
-                       eLevel.IGNORE_OUT_OF_COMPARISONS,
+                       eLevel.L2,
                        testName,
                        result,
                        detailsMessage));
@@ -232,11 +232,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
                     // An unspecified resolution gives NOT_APPLICABLE for PNG; PNG passes only when
                     // both axes fall in the 500ppi class.
-                    eResult result = (isUnspecified == true) ? eResult.NOT_APPLICABLE : is500ppi ? eResult.PASSED : eResult.FAILED;
+                    eResult result = (isUnspecified == true) ? eResult.Message : is500ppi ? eResult.Ok : eResult.Error;
 
                     fieldCga.Results.Add(
                    new Result(
-                       eLevel.IGNORE_OUT_OF_COMPARISONS,
+                       eLevel.L2,
                        testName,
                        result,
                        detailsMessage));
@@ -257,9 +257,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
                 fieldCga.Results.Add(
                new Result(
-                   eLevel.IGNORE_OUT_OF_COMPARISONS,
+                   eLevel.L2,
                    testName,
-                   check == true ? eResult.PASSED : eResult.FAILED,
+                   check == true ? eResult.Ok : eResult.Error,
                    detailsMessage));
                 }
             }
@@ -279,9 +279,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
                     fieldCga.Results.Add(
                    new Result(
-                       eLevel.IGNORE_OUT_OF_COMPARISONS,
+                       eLevel.L2,
                        testName,
-                       check == true ? eResult.PASSED : eResult.FAILED,
+                       check == true ? eResult.Ok : eResult.Error,
                        detailsMessage));
                 }
             }
@@ -552,49 +552,49 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // Width
 
             DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this,
-            eImageFeature.WIDTH,
+            eImageFeature.Width,
             6,
             999);
 
             // Height
 
             DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this,
-            eImageFeature.HEIGHT,
+            eImageFeature.Height,
             7,
             999);
 
             // Resolution Units
 
             DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this,
-            eImageFeature.RESOLUTION_UNITS,
+            eImageFeature.ScaleUnits,
             8,
             999);
 
             // Resolution X
 
             DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this,
-            eImageFeature.RESOLUTION_X,
+            eImageFeature.HorizontalDensityUnits,
             9,
             999);
 
             // Resolution Y
 
             DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this,
-            eImageFeature.RESOLUTION_Y,
+            eImageFeature.VerticalDensityUnits,
             10,
             999);
 
             // Compression
 
             DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this,
-            eImageFeature.COMPRESSION,
+            eImageFeature.CompressionAlgorithm,
             11,
             999);
 
             // Color
 
             DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this,
-            eImageFeature.COLOR,
+            eImageFeature.BitDepth,
             12,
             999);
         }

@@ -688,49 +688,49 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(
                this,
-               Library.Enumerations.eImageFeature.HORIZONTAL_SIZE_PIXELS,
+               Library.Enumerations.eImageFeature.Width,
                6,// Horiztonal Line Length
                999,// Image Data
                /*isAllowed*/false);
 
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(
                this,
-               Library.Enumerations.eImageFeature.VERTICAL_SIZE_PIXELS,
+               Library.Enumerations.eImageFeature.Height,
                7,// Vertical Line Length
                999,// Image Data
                /*isAllowed*/false);
 
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(
                this,
-               Library.Enumerations.eImageFeature.SCALE_UNITS,
+               Library.Enumerations.eImageFeature.ScaleUnits,
                8,// Scale Units
                999,// Image Data
                /*isAllowed*/false);
 
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(
                this,
-               Library.Enumerations.eImageFeature.NOMINAL_HORIZONTAL_SCAN_RESOLUTION,
+               Library.Enumerations.eImageFeature.HorizontalDensityUnits,
                9,// Transmitted Horizontal Pixel Scale
                999,// Image Data
                /*isAllowed*/false);
 
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(
                this,
-               Library.Enumerations.eImageFeature.NOMINAL_VERTICAL_SCAN_RESOLUTION,
+               Library.Enumerations.eImageFeature.VerticalDensityUnits,
                10,// Transmitted Vertical Pixel Scale
                999,// Image Data
                /*isAllowed*/false);
 
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(
                this,
-               Library.Enumerations.eImageFeature.IMAGE_COMPRESSION_ALGORITHM,
+               Library.Enumerations.eImageFeature.CompressionAlgorithm,
                11,// Compression Algorithm
                999,// Image Data
                /*isAllowed*/false);
 
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(
                this,
-               Library.Enumerations.eImageFeature.BITS_PER_PIXEL,
+               Library.Enumerations.eImageFeature.BitDepth,
                12,// Bits Per Pixel
                999,// Image Data
                /*isAllowed*/false);

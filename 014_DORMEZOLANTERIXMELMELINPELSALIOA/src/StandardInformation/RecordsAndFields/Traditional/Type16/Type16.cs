@@ -9,7 +9,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type16;
@@ -286,14 +286,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // field 999. The field numbers must match the Refine mapping: 6 for horizontal length,
             // 7 vertical, 8 scale units, 9 and 10 resolution, 11 compression, 12 bits per pixel,
             // 13 colour space.
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorzLineLength, 6, 999);
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VertLineLength, 7, 999);
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Width, 6, 999);
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Height, 7, 999);
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ScaleUnits, 8, 999);
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ResHor, 9, 999);
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ResVert, 10, 999);
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Compression, 11, 999);
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.PixelDepth, 12, 999);
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ColorSpace, 13, 999);
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorizontalDensityUnits, 9, 999);
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VerticalDensityUnits, 10, 999);
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.CompressionAlgorithm, 11, 999);
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.BitDepth, 12, 999);
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ColorType, 13, 999);
         }
 
         protected virtual void FieldOccurrences()

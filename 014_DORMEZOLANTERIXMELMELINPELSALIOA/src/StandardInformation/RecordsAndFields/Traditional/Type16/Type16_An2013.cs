@@ -7,7 +7,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Types.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type16.Fields;
@@ -107,7 +106,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             else if (field.FieldNumber == 12)
                 ret = new ValueTaggedField(field, new Info_16_012_BPX_2011());
             else if (field.FieldNumber == 13)
-                ret = new ValueTaggedField(field, new Info_XX_YYY_CSP_2011(RecordType,13,eCondition.M));
+                ret = new ValueTaggedField(field, new Info_XX_YYY_CSP_2011(RecordType,13,eCondition.Mandatory));
             else if (field.FieldNumber >= 14 && field.FieldNumber <= 15)
                 ret = new Reserved(field);
             else if (field.FieldNumber == 16)
@@ -166,14 +165,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // Each call ties a header field (6 to 13) to the matching property of the image
             // decoded from field 999. For example, a width of 800 in field 6 must equal the pixel
             // width of the embedded image.
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.WidthPx, 6, 999, false, "Value-Dependent-Image");
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HeightPx, 7, 999, false, "Value-Dependent-Image");
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Width, 6, 999, false, "Value-Dependent-Image");
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Height, 7, 999, false, "Value-Dependent-Image");
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ScaleUnits, 8, 999, false, "Value-Dependent-Image");
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorizontalPixelScale, 9, 999, false, "Value-Dependent-Image");
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VerticalPixelScale, 10, 999, false, "Value-Dependent-Image");
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorizontalDensityUnits, 9, 999, false, "Value-Dependent-Image");
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VerticalDensityUnits, 10, 999, false, "Value-Dependent-Image");
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.CompressionAlgorithm, 11, 999, false, "Value-Dependent-Image");
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.BitsPerPixel, 12, 999, false, "Value-Dependent-Image");
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ColourSpace, 13, 999, false, "Value-Dependent-Image");
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.BitDepth, 12, 999, false, "Value-Dependent-Image");
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ColorType, 13, 999, false, "Value-Dependent-Image");
         }
         /// <summary>
         /// Builds the occurrence rules for this record. Mandatory fields are 1 to 12 and 999. The

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
@@ -404,13 +405,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(
                 this, eImageFeature.Height, 7, 999);
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(
-                this, eImageFeature.PixelsPerMeter, 8, 999);
+                this, eImageFeature.ScaleUnits, 8, 999);
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(
-                this, eImageFeature.HorzRes, 9, 999);
+                this, eImageFeature.HorizontalDensityUnits, 9, 999);
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(
-                this, eImageFeature.VertRes, 10, 999);
+                this, eImageFeature.VerticalDensityUnits, 10, 999);
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(
-                this, eImageFeature.Compression, 11, 999);
+                this, eImageFeature.CompressionAlgorithm, 11, 999);
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(
                 this, eImageFeature.BitDepth, 12, 999);
 
@@ -457,7 +458,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var fieldInfo15 = new Info_17_015_RAU_2011();
             TraditionalCts.RecordLevelTester.AddTestConditionalFieldPresent(this,
                 fieldInfo14.FieldNumber, fieldInfo14.Mnemonic,
-                fieldInfo15.FieldNumber, fieldInfo15.Mnemonic, diagnoseFieldOneEnabled: false);
+                fieldInfo15.FieldNumber, fieldInfo15.Mnemonic, false);
 
             Conditional_17_027();
             Conditional_17_999();
@@ -484,14 +485,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var x = GetFirstOccurrenceByNumber<TraditionalField>(999);
             var y = GetFirstOccurrenceByNumber<TraditionalField>(28);
             if (y != null) return;
-            eResult result = x != null ? eResult.Success : eResult.Failure;
+            eResult result = x != null ? eResult.Ok : eResult.Error;
 
             // With RecordType 17 the message reads "If Field 17.028 Is Not Present, Then Field
             // 17.999 Present".
             string msg = string.Format("If Field {0}.{1:000} Is Not Present, Then Field {0}.{2:000} Present", RecordType, 28,
                 999);
             // The result name is fixed text, so reports can match this check by that name.
-            Results.Add(new Result(eLevel.Record, "Type17-17.999-CondCodeDependent", result, msg));
+            Results.Add(new Result(eLevel.L2, "Type17-17.999-CondCodeDependent", result, msg));
         }
 
         // Virtual so that a derived record can change which fields or which value are required.

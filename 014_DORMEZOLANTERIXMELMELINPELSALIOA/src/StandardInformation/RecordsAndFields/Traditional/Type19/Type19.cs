@@ -3,7 +3,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type19;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Common.Fields;
@@ -238,7 +238,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             // ABIS and ABIS plus - Verify that Field 999 IHD is equal to the SHA-1 or SHA-256 of the data.
             TraditionalCts.RecordLevelTester.AddTestIsHashOfData(this,
-                new Info_XX_999_DATA_2011(ShortDesc: ShortDesc, RecordType: RecordType));
+                new Info_XX_999_DATA_2011(ShortDesc, RecordType));
 
             // Forum Rule 6.1.12.x
             TraditionalCts.RecordLevelTester.AddTest_Values_XX_021(this);
@@ -270,8 +270,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 // extraInfoIfTrue and extraInfoIfFalse are fixed for all seven fields, so every
                 // one of them is tested with the same polarity against field 999.
                 TraditionalCts.RecordLevelTester.AddTestConditionalFieldPresent(this, fieldDescription.FieldNumber,
-                    fieldDescription.Mnemonic, dependent.FieldNumber, dependent.Mnemonic, extraInfoIfTrue: true,
-                    extraInfoIfFalse: false);
+                    fieldDescription.Mnemonic, dependent.FieldNumber, dependent.Mnemonic, true,
+                    false);
             }
         }
 
@@ -292,15 +292,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 8, 999, false, "Matches Image Metadata");
             // Fields 9 and 10 are compared with the pixel scales stored in the image. They are
             // tested separately, so each mismatch is reported on its own.
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, Library.Enumerations.eImageFeature.HorizontalPixelScale,
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, Library.Enumerations.eImageFeature.HorizontalDensityUnits,
                 9, 999, false, "Matches Image Metadata");
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, Library.Enumerations.eImageFeature.VerticalPixelScale,
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, Library.Enumerations.eImageFeature.VerticalDensityUnits,
                 10, 999, false, "Matches Image Metadata");
             // Field 11 (CGA) is compared with the compression the image data actually uses.
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, Library.Enumerations.eImageFeature.CompressionAlgorithm,
                 11, 999, false, "Matches Image Metadata");
             // Field 12 (BPX) is compared with the bits per pixel of the decoded image.
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, Library.Enumerations.eImageFeature.BitsPerPixel,
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, Library.Enumerations.eImageFeature.BitDepth,
                 12, 999, false, "Matches Image Metadata");
         }
 
@@ -387,7 +387,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             // Field 018 (ABC) is checked against the image code carried with the data in field
             // 999, so this test depends on field 999 being present and readable.
-            TraditionalCts.RecordLevelTester.AddTestsImageCondCodeDependent(this, new Info_XX_999_DATA_2011(ShortDesc: ShortDesc, RecordType: RecordType), new Info_XX_018_ABC_2011(RecordType));
+            TraditionalCts.RecordLevelTester.AddTestsImageCondCodeDependent(this, new Info_XX_999_DATA_2011(ShortDesc, RecordType), new Info_XX_018_ABC_2011(RecordType));
         }
     }
 }

@@ -1,3 +1,4 @@
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
@@ -12,12 +13,9 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFi
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.RecordsAndFields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type20.Fields;
-using RecordLevelTester = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.RecordLevelTester;
-using FieldLevelTester = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.FieldLevelTester;
 
 
 
@@ -140,7 +138,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 // Field 13 uses the shared color-space description, given its field number and the
                 // FrictionRidgeNoType13 condition. Test builds it again with the same arguments,
                 // so both places describe the same field.
-                retVal = new ValueTaggedField(field, new Info_XX_YYY_CSP_2011(RecordType, 13, eCondition.FrictionRidgeNoType13));
+                retVal = new ValueTaggedField(field, new Info_XX_YYY_CSP_2011(RecordType, 13, eCondition.Mandatory));
             }
             else if ((field).FieldNumber == 14)
             {
@@ -281,7 +279,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                                                                             new Info_XX_010_TVPS_2011(),
                                                                             new Info_XX_011_CGA_2011(),
                                                                             new Info_XX_012_BPX_2011(),
-                                                                            new Info_XX_YYY_CSP_2011(RecordType, 13, eCondition.FrictionRidgeNoType13)
+                                                                            new Info_XX_YYY_CSP_2011(RecordType, 13, eCondition.Mandatory)
             };
             ValueDescriptions[] valueDescriptions1 = new ValueDescriptions[]{new Info_20_017_SHPS_2011(),
                                                                              new Info_20_018_SVPS_2011()
@@ -315,14 +313,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // Each image header field (6–13) is compared with the value read from the image in
             // field 999. The last call checks the data length against the compression (11) and the
             // line lengths (6, 7).
-            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorizontalLineLength, 6, 999, false, "Matches Image Metadata");
-            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VerticalLineLength, 7, 999, false, "Matches Image Metadata");
+            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Width, 6, 999, false, "Matches Image Metadata");
+            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Height, 7, 999, false, "Matches Image Metadata");
             FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ScaleUnits, 8, 999, false, "Matches Image Metadata");
-            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorizontalPixelScale, 9, 999, false, "Matches Image Metadata");
-            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VerticalPixelScale, 10, 999, false, "Matches Image Metadata");
+            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorizontalDensityUnits, 9, 999, false, "Matches Image Metadata");
+            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VerticalDensityUnits, 10, 999, false, "Matches Image Metadata");
             FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.CompressionAlgorithm, 11, 999, false, "Matches Image Metadata");
-            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.BitsPerPixel, 12, 999, false, "Matches Image Metadata");
-            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ColorSpace, 13, 999, false, "Matches Image Metadata");
+            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.BitDepth, 12, 999, false, "Matches Image Metadata");
+            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ColorType, 13, 999, false, "Matches Image Metadata");
             FieldLevelTester.ImageDataUncompressedLength(this, 11, 6, 7, 999);
         }
 

@@ -4,6 +4,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Common.PartyType.Elems.PartyCategoryType.Elements;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Common.PartyType.Elems.PartyCategoryType
 {
@@ -139,7 +140,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 		private Result ValueTest()
 		{
 			string[] memberOfList = new string[] {"G","I","O", "U"};
-			return AssertTest.MemberOf(Enumerations.eLevel.SHOULD, "Table 8 Valid Values for Organization Category - Is Value Present EQ Allowed Value?", this.RootNode.Value, memberOfList);
+			return AssertTest.MemberOf(Library.Enumerations.eLevel.L1, "Table 8 Valid Values for Organization Category - Is Value Present EQ Allowed Value?", this.RootNode.Value, memberOfList);
 		}
     }
 
@@ -185,7 +186,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 			// Five codes are allowed here against four for OrganizationCategory; the two lists are
 			// kept separately and must each follow their own table.
 			string[] memberOfList = new string[] {"L","R","M", "O", "U"};
-			return AssertTest.MemberOf(Enumerations.eLevel.SHOULD, "Table 9 Valid Values for Unit Category - Is Value Present EQ Allowed Value?", this.RootNode.Value, memberOfList);
+			return AssertTest.MemberOf(Library.Enumerations.eLevel.L1, "Table 9 Valid Values for Unit Category - Is Value Present EQ Allowed Value?", this.RootNode.Value, memberOfList);
 		}
     }
 

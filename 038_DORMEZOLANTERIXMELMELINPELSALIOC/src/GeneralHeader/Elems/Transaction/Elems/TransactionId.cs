@@ -41,17 +41,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // Either branch adds one result, so this rule always adds exactly one entry.
             if (String.IsNullOrEmpty(Value))
             {
-                Results.Add(new Result(eLevel.SHALL,
+                Results.Add(new Result(eLevel.L1,
                     "Quality Check Plan R-090 - TransactionID cannot be null or zero-length string and must contain text",
-                    eResult.FAIL,
+                    eResult.Error,
                     "TransactionID was null or zero-length string.")
                 );
                 return;
             }
 
-            Results.Add(new Result(eLevel.SHALL,
+            Results.Add(new Result(eLevel.L1,
                 "Quality Check Plan R-090 - TransactionID cannot be null or zero-length string and must contain text",
-                eResult.OK,
+                eResult.Ok,
                 "")
             );
         }

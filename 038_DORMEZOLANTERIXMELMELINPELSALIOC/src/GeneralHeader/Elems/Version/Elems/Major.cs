@@ -36,6 +36,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
         /// The value is compared as text, so "5" passes and "05" or " 5" fails.
         /// </summary>
         private Result ValueTest() =>
-            AssertTest.Equal(eLevel.SHALL, "Quality Check Plan R-004 - In an XML document following this document, the version field shall contain major version 5 and minor revision 0.", RootNode.Value, "5");
+            AssertTest.Equal(eLevel.L1, "Quality Check Plan R-004 - In an XML document following this document, the version field shall contain major version 5 and minor revision 0.", RootNode.Value, "5");
     }
 }

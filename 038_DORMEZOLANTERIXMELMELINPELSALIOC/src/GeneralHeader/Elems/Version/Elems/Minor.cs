@@ -34,6 +34,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
         /// the minor value is checked here.
         /// </summary>
         private Result ValueTest() =>
-            AssertTest.Equal(eLevel.SHALL, "Quality Check Plan R-004 - In an XML document following this document, the version field shall contain major version 4 and minor revision 0.", RootNode.Value, "0");
+            AssertTest.Equal(eLevel.L1, "Quality Check Plan R-004 - In an XML document following this document, the version field shall contain major version 4 and minor revision 0.", RootNode.Value, "0");
     }
 }

@@ -60,11 +60,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
       {
         // FAIL and INFO results are both recorded, so the rule always leaves exactly one entry on
         // this element.
-        Results.Add(new Result(eLevel.QualityPlan, "Quality Check Plan R-085 - A pedigree shall have at least two members.", eResult.FAIL, ""));
+        Results.Add(new Result(eLevel.L2, "Quality Check Plan R-085 - A pedigree shall have at least two members.", eResult.Error, ""));
       }
       else
       {
-        Results.Add(new Result(eLevel.QualityPlan, "Quality Check Plan R-085 - A pedigree shall have at least two members.", eResult.INFO, ""));
+        Results.Add(new Result(eLevel.L2, "Quality Check Plan R-085 - A pedigree shall have at least two members.", eResult.Message, ""));
       }
     }
     #endregion

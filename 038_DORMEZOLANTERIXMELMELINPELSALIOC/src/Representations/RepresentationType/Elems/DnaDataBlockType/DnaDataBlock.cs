@@ -12,6 +12,9 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Repr
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.GeoLocation;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using System.Xml.Linq;
+using BatchId = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.BatchId;
+using DateAndTimeOfAnalysis = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.DateAndTimeOfAnalysis;
+using KitId = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.KitId;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType
 {
      /// <summary>
@@ -130,11 +133,11 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
 
                if (GetElementByType<LociInformation>() == null)
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-052 - When DNA typing technology is \"STR\", the DNA data block shall contain a LociInformation field.", eResult.VIOLATION, "DnaTypingTechnology is STR but no LociInformation field found."));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-052 - When DNA typing technology is \"STR\", the DNA data block shall contain a LociInformation field.", eResult.Error, "DnaTypingTechnology is STR but no LociInformation field found."));
                }
                else
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-052 - When DNA typing technology is \"STR\", the DNA data block shall contain a LociInformation field.", eResult.PASS, ""));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-052 - When DNA typing technology is \"STR\", the DNA data block shall contain a LociInformation field.", eResult.Ok, ""));
                }
           }
 
@@ -150,11 +153,11 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
 
                if (GetElementByType<MitoFragments>() == null)
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-053 - When DNA typing technology is \"mtDNA\", the DNA data block shall contain a MitoFragments field.", eResult.VIOLATION, "DnaTypingTechnology is mtDNA but no MitoFragments field found."));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-053 - When DNA typing technology is \"mtDNA\", the DNA data block shall contain a MitoFragments field.", eResult.Error, "DnaTypingTechnology is mtDNA but no MitoFragments field found."));
                }
                else
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-053 - When DNA typing technology is \"mtDNA\", the DNA data block shall contain a MitoFragments field.", eResult.PASS, ""));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-053 - When DNA typing technology is \"mtDNA\", the DNA data block shall contain a MitoFragments field.", eResult.Ok, ""));
                }
           }
 
@@ -172,15 +175,15 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
                DnaDataComment? comment = GetElementByType<DnaDataComment>();
                if (comment == null)
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-058 - If DnaTypingTechnology is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.VIOLATION, "DnaTypingTechnology is Other but no DnaDataComment field found."));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-058 - If DnaTypingTechnology is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Error, "DnaTypingTechnology is Other but no DnaDataComment field found."));
                }
                else if (string.IsNullOrEmpty(comment.Value))
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-058 - If DnaTypingTechnology is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.VIOLATION, "DnaDataComment field found, but no details are included."));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-058 - If DnaTypingTechnology is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Error, "DnaDataComment field found, but no details are included."));
                }
                else
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-058 - If DnaTypingTechnology is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.PASS, ""));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-058 - If DnaTypingTechnology is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Ok, ""));
                }
           }
 
@@ -223,15 +226,15 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
                          DnaDataComment? comment = GetElementByType<DnaDataComment>();
                          if (comment == null)
                          {
-                              labCertificationValue.Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-061 - If LabCertificationValue is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.VIOLATION, "LabCertificationValue is Other but no DnaDataComment field found."));
+                              labCertificationValue.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-061 - If LabCertificationValue is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Error, "LabCertificationValue is Other but no DnaDataComment field found."));
                          }
                          else if (string.IsNullOrEmpty(comment.Value))
                          {
-                              labCertificationValue.Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-061 - If LabCertificationValue is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.VIOLATION, "DnaDataComment field found, but no details are included."));
+                              labCertificationValue.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-061 - If LabCertificationValue is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Error, "DnaDataComment field found, but no details are included."));
                          }
                          else
                          {
-                              labCertificationValue.Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-061 - If LabCertificationValue is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.PASS, ""));
+                              labCertificationValue.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-061 - If LabCertificationValue is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Ok, ""));
                          }
                     }
                }
@@ -260,15 +263,15 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
                          DnaDataComment? comment = GetElementByType<DnaDataComment>();
                          if (comment == null)
                          {
-                              scopeOfAccreditation.Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-062 - If ScopeOfAccreditation is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.VIOLATION, "LabCertificationValue is Other but no DnaDataComment field found."));
+                              scopeOfAccreditation.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-062 - If ScopeOfAccreditation is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Error, "LabCertificationValue is Other but no DnaDataComment field found."));
                          }
                          else if (string.IsNullOrEmpty(comment.Value))
                          {
-                              scopeOfAccreditation.Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-062 - If ScopeOfAccreditation is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.VIOLATION, "DnaDataComment field found, but no details are included."));
+                              scopeOfAccreditation.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-062 - If ScopeOfAccreditation is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Error, "DnaDataComment field found, but no details are included."));
                          }
                          else
                          {
-                              scopeOfAccreditation.Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-062 - If ScopeOfAccreditation is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.PASS, ""));
+                              scopeOfAccreditation.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-062 - If ScopeOfAccreditation is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Ok, ""));
                          }
 
                     }
@@ -287,15 +290,15 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
                DnaDataComment? comment = GetElementByType<DnaDataComment>();
                if (comment == null)
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-063 - If SampleCellKind is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.VIOLATION, "SampleCellKind is Other but no DnaDataComment field found."));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-063 - If SampleCellKind is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Error, "SampleCellKind is Other but no DnaDataComment field found."));
                }
                else if (string.IsNullOrEmpty(comment.Value))
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-063 - If SampleCellKind is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.VIOLATION, "DnaDataComment field found, but no details are included."));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-063 - If SampleCellKind is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Error, "DnaDataComment field found, but no details are included."));
                }
                else
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-063 - If SampleCellKind is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.PASS, ""));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-063 - If SampleCellKind is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Ok, ""));
                }
           }
 
@@ -312,15 +315,15 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
                DnaDataComment? comment = GetElementByType<DnaDataComment>();
                if (comment == null)
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-066 - If InstrumentManufacturer is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.VIOLATION, "InstrumentManufacturer is Other but no DnaDataComment field found."));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-066 - If InstrumentManufacturer is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Error, "InstrumentManufacturer is Other but no DnaDataComment field found."));
                }
                else if (string.IsNullOrEmpty(comment.Value))
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-066 - If InstrumentManufacturer is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.VIOLATION, "DnaDataComment field found, but no details are included."));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-066 - If InstrumentManufacturer is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Error, "DnaDataComment field found, but no details are included."));
                }
                else
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-066 - If InstrumentManufacturer is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.PASS, ""));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-066 - If InstrumentManufacturer is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Ok, ""));
                }
           }
 
@@ -337,15 +340,15 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
                DnaDataComment? comment = GetElementByType<DnaDataComment>();
                if (comment == null)
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-067 - If InstrumentModel is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.VIOLATION, "InstrumentModel is Other but no DnaDataComment field found."));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-067 - If InstrumentModel is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Error, "InstrumentModel is Other but no DnaDataComment field found."));
                }
                else if (string.IsNullOrEmpty(comment.Value))
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-067 - If InstrumentModel is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.VIOLATION, "DnaDataComment field found, but no details are included."));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-067 - If InstrumentModel is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Error, "DnaDataComment field found, but no details are included."));
                }
                else
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-067 - If InstrumentModel is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.PASS, ""));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-067 - If InstrumentModel is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Ok, ""));
                }
           }
           /// <summary>
@@ -384,15 +387,15 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
                          {
                               // As with certifications, each "Other" category carries its own
                               // result. Two "Other" loci with no comment give two violations.
-                              locusCategory.Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-068 - If LocusCategory is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.VIOLATION, "LocusCategory is Other but no DnaDataComment field found."));
+                              locusCategory.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-068 - If LocusCategory is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Error, "LocusCategory is Other but no DnaDataComment field found."));
                          }
                          else if (string.IsNullOrEmpty(comment.Value))
                          {
-                              locusCategory.Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-068 - If LocusCategory is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.VIOLATION, "DnaDataComment field found, but no details are included."));
+                              locusCategory.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-068 - If LocusCategory is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Error, "DnaDataComment field found, but no details are included."));
                          }
                          else
                          {
-                              locusCategory.Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-068 - If LocusCategory is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.PASS, ""));
+                              locusCategory.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-068 - If LocusCategory is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.", eResult.Ok, ""));
                          }
                     }
                }
@@ -410,11 +413,11 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
                // VIOLATION here.
                if (GetElementByType<LociInformation>() != null)
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-099 - When DNA typing technology is \"mtDNA\", then LociInformation is not a valid field in DnaDataBlock", eResult.VIOLATION, "DnaTypingTechnology is mtDNA; LociInformation field not valid."));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-099 - When DNA typing technology is \"mtDNA\", then LociInformation is not a valid field in DnaDataBlock", eResult.Error, "DnaTypingTechnology is mtDNA; LociInformation field not valid."));
                }
                else
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-099 - When DNA typing technology is \"mtDNA\", then LociInformation is not a valid field in DnaDataBlock", eResult.PASS, ""));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-099 - When DNA typing technology is \"mtDNA\", then LociInformation is not a valid field in DnaDataBlock", eResult.Ok, ""));
                }
           }
 
@@ -430,11 +433,11 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
                // VIOLATION.
                if (GetElementByType<MitoFragments>() != null)
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-100 - When DNA typing technology is \"STR\", then MitoFragments is not a valid field in DnaDataBlock", eResult.VIOLATION, "DnaTypingTechnology is STR; MitoFragments field not valid."));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-100 - When DNA typing technology is \"STR\", then MitoFragments is not a valid field in DnaDataBlock", eResult.Error, "DnaTypingTechnology is STR; MitoFragments field not valid."));
                }
                else
                {
-                    Results.Add(new Result(eLevel.DEFECT, "Quality Check Plan R-100 - When DNA typing technology is \"STR\", then MitoFragments is not a valid field in DnaDataBlock", eResult.PASS, ""));
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-100 - When DNA typing technology is \"STR\", then MitoFragments is not a valid field in DnaDataBlock", eResult.Ok, ""));
                }
           }
 
@@ -474,10 +477,10 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
                               // Three copies of one value would give two block-level violations.
                               if (polymorphismStringList.Contains(mitoPolymorphismSite.Value))
                               {
-                                   mitoPolymorphismSite.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-352 - MitoPolymorphismSite shall be unique in a DnaDataBlock", eResult.VIOLATION, "MitoPolymorphismSite is not unique in this DnaDataBlock."));
+                                   mitoPolymorphismSite.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-352 - MitoPolymorphismSite shall be unique in a DnaDataBlock", eResult.Error, "MitoPolymorphismSite is not unique in this DnaDataBlock."));
                                    // This block-level entry is added once per repeated value, next
                                    // to the entry on the site itself.
-                                   Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-352 - MitoPolymorphismSite shall be unique in a DnaDataBlock", eResult.VIOLATION, "DnaDataBlock contains non unique MitoPolymorphismSite values."));
+                                   Results.Add(new Result(eLevel.L2, "Quality Check Plan R-352 - MitoPolymorphismSite shall be unique in a DnaDataBlock", eResult.Error, "DnaDataBlock contains non unique MitoPolymorphismSite values."));
                               }
                               else
                               {
@@ -485,7 +488,7 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
                                    // The PASS only means no earlier fragment used this value. A
                                    // later fragment can still repeat it, and that repeat is
                                    // flagged on the later site, not on this one.
-                                   mitoPolymorphismSite.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-352 - MitoPolymorphismSite shall be unique in a DnaDataBlock", eResult.PASS, "First offcurence of this MitoPolymorphismSite value in this DnaDataBlock. This does not mean it cannot show up again later."));
+                                   mitoPolymorphismSite.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-352 - MitoPolymorphismSite shall be unique in a DnaDataBlock", eResult.Ok, "First offcurence of this MitoPolymorphismSite value in this DnaDataBlock. This does not mean it cannot show up again later."));
                               }
                          }
                     }

@@ -1,5 +1,4 @@
 using System.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.OtherUtilities;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.AN2K13DataConstraints.CharacterConstraints.CharacterTypes
 {

@@ -1,5 +1,4 @@
 using System.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.OtherUtilities;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.AN2K13DataConstraints.CharacterConstraints.CharacterTypes
 {
@@ -18,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.AN2K13D
         /// </summary>
         public override bool BytesAreOfType(byte[] bytes)
         {
-            return bytes.All(Ascii.IsBase64);
+            return bytes.All(b => Ascii.IsBase64(b));
         }
     }
 }

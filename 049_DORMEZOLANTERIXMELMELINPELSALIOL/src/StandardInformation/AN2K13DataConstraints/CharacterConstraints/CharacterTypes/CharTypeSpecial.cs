@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.OtherUtilities;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.AN2K13DataConstraints.CharacterConstraints.CharacterTypes
 {

@@ -10,7 +10,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11D
         {
             // Every byte must pass Ascii.IsAlphabetic. An empty array passes, since All is true on
             // no elements.
-            return bytes.All(Ascii.IsAlphabetic);
+            return bytes.All(b => Ascii.IsAlphabetic(b));
         }
     }
 }

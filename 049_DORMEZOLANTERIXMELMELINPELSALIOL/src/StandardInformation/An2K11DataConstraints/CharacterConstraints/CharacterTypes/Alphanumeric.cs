@@ -27,7 +27,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11D
         public override bool BytesAreOfType(byte[] bytes)
         {
             // All of an empty array is true, so an empty value passes this type.
-            return bytes.All(Ascii.IsAlphaNumeric);
+            return bytes.All(b => Ascii.IsAlphaNumeric(b));
         }
     }
 }

@@ -27,7 +27,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11D
         {
             // Only the character set is checked. Length and padding placement are not, and an
             // empty array passes.
-            return bytes.All(Ascii.IsBase64);
+            return bytes.All(b => Ascii.IsBase64(b));
         }
     }
 }

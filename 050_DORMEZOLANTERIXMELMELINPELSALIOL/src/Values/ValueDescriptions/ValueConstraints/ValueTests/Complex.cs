@@ -46,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 		protected override bool GetResult(string testValue, eValueType valueType, out bool testValueParsed, out bool constraintValueParsed, out eResult result, bool parseDataWide = false)
 		{
 			testValueParsed = constraintValueParsed = true;
-			result = eResult.PASS;
+			result = eResult.Ok;
 
 			return true;
 		}

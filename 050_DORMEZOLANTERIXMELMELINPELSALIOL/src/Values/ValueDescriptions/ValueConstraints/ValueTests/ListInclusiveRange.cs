@@ -105,7 +105,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                     maxConstraintParsed = long.TryParse(MaxConstraintValue, out maxConstraintInt);
                     // All() over an empty list is true, so an empty test value passes whatever the
                     // bounds are.
-                    result = (_excludeUpper ? testValuesLong.ToList().All(x => x < maxConstraintInt) : testValuesLong.ToList().All(x => x <= maxConstraintInt)) && (_excludeLower ? testValuesLong.ToList().All(x => x > minConstraintInt) : testValuesLong.ToList().All(x => x >= minConstraintInt)) ? eResult.SUCCESS : eResult.FAILURE;
+                    result = (_excludeUpper ? testValuesLong.ToList().All(x => x < maxConstraintInt) : testValuesLong.ToList().All(x => x <= maxConstraintInt)) && (_excludeLower ? testValuesLong.ToList().All(x => x > minConstraintInt) : testValuesLong.ToList().All(x => x >= minConstraintInt)) ? eResult.Ok : eResult.Error;
                     break;
                 case eValueType.PositiveInteger:
                 case eValueType.NonNegativeInteger:
@@ -125,7 +125,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                     }
                     minConstraintParsed = ulong.TryParse(MinConstraintValue, out minConstraintUint);
                     maxConstraintParsed = ulong.TryParse(MaxConstraintValue, out maxConstraintUint);
-                    result = (_excludeUpper ? testValuesUlong.ToList().All(x => x < maxConstraintUint) : testValuesUlong.ToList().All(x => x <= maxConstraintUint)) && (_excludeLower ? testValuesUlong.ToList().All(x => x > minConstraintUint) : testValuesUlong.ToList().All(x => x >= minConstraintUint)) ? eResult.SUCCESS : eResult.FAILURE;
+                    result = (_excludeUpper ? testValuesUlong.ToList().All(x => x < maxConstraintUint) : testValuesUlong.ToList().All(x => x <= maxConstraintUint)) && (_excludeLower ? testValuesUlong.ToList().All(x => x > minConstraintUint) : testValuesUlong.ToList().All(x => x >= minConstraintUint)) ? eResult.Ok : eResult.Error;
                     break;
                 case eValueType.Decimal:
                     dataTypeValid = true;
@@ -144,7 +144,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                         testValueParsed = Library.Ascii.AsciiEncodedHexStringToUint(valueList[i], out testValuesHexUint[i]);
                         if (!testValueParsed)
                         {
-                            result = eResult.FAILURE;
+                            result = eResult.Error;
                             break;
                         }
                     }
@@ -153,15 +153,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                     // Unlike the decimal and integer branches, any hex parse failure forces
                     // FAILURE before any comparison is made.
                     if (!testValueParsed || !minConstraintParsed || !maxConstraintParsed)
-                        result = eResult.FAILURE;
+                        result = eResult.Error;
                     else
-                        result = (_excludeUpper ? testValuesHexUint.ToList().All(x => x < maxConstraintHexUint) : testValuesHexUint.ToList().All(x => x <= maxConstraintHexUint)) && (_excludeLower ? testValuesHexUint.ToList().All(x => x > minConstraintHexUint) : testValuesHexUint.ToList().All(x => x >= minConstraintHexUint)) ? eResult.SUCCESS : eResult.FAILURE;
+                        result = (_excludeUpper ? testValuesHexUint.ToList().All(x => x < maxConstraintHexUint) : testValuesHexUint.ToList().All(x => x <= maxConstraintHexUint)) && (_excludeLower ? testValuesHexUint.ToList().All(x => x > minConstraintHexUint) : testValuesHexUint.ToList().All(x => x >= minConstraintHexUint)) ? eResult.Ok : eResult.Error;
                     break;
                 default:
                     dataTypeValid = false;
                     testValueParsed = false;
                     minConstraintParsed = maxConstraintParsed = false;
-                    result = eResult.FAILURE;
+                    result = eResult.Error;
                     break;
             }
             // The constraint only counts as parsed when both bounds parsed.
@@ -189,7 +189,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
             var minConstraintParsedSuccessfully = double.TryParse(MinConstraintValue, out minConstraintDouble);
             maxConstraintValueParsed = double.TryParse(MaxConstraintValue, out maxConstraintDouble);
             // A bound that fails to parse stays 0.0 and is still compared against.
-            result = (_excludeUpper ? testValuesDouble.ToList().All(x => x < maxConstraintDouble) : testValuesDouble.ToList().All(x => x <= maxConstraintDouble)) && (_excludeLower ? testValuesDouble.ToList().All(x => x > minConstraintDouble) : testValuesDouble.ToList().All(x => x >= minConstraintDouble)) ? eResult.SUCCESS : eResult.FAILURE;
+            result = (_excludeUpper ? testValuesDouble.ToList().All(x => x < maxConstraintDouble) : testValuesDouble.ToList().All(x => x <= maxConstraintDouble)) && (_excludeLower ? testValuesDouble.ToList().All(x => x > minConstraintDouble) : testValuesDouble.ToList().All(x => x >= minConstraintDouble)) ? eResult.Ok : eResult.Error;
             return minConstraintParsedSuccessfully;
         }
 

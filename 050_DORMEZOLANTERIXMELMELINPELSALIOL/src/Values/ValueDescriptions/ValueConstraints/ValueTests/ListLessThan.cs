@@ -106,7 +106,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                     }
                     constraintValueParsed = long.TryParse(ConstraintValue(valueType), out constraintValueInt);
                     // An empty list passes, because All() over no items is true.
-                    result = OrEqual ? testValuesInt.ToList().All(x => x <= constraintValueInt) ? eResult.SUCCESS : eResult.FAILURE : testValuesInt.ToList().All(x => x < constraintValueInt) ? eResult.SUCCESS : eResult.FAILURE;
+                    result = OrEqual ? testValuesInt.ToList().All(x => x <= constraintValueInt) ? eResult.Ok : eResult.Error : testValuesInt.ToList().All(x => x < constraintValueInt) ? eResult.Ok : eResult.Error;
                     break;
                 case eValueType.PositiveInteger:
                 case eValueType.NonNegativeInteger:
@@ -122,7 +122,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                         }
                     }
                     constraintValueParsed = ulong.TryParse(ConstraintValue(valueType), out constraintValueUInt);
-                    result = OrEqual ? testValuesUInt.ToList().All(x => x <= constraintValueUInt) ? eResult.SUCCESS : eResult.FAILURE : testValuesUInt.ToList().All(x => x < constraintValueUInt) ? eResult.SUCCESS : eResult.FAILURE;
+                    result = OrEqual ? testValuesUInt.ToList().All(x => x <= constraintValueUInt) ? eResult.Ok : eResult.Error : testValuesUInt.ToList().All(x => x < constraintValueUInt) ? eResult.Ok : eResult.Error;
                     break;
                 case eValueType.Decimal:
                     dataTypeValid = true;
@@ -141,21 +141,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                         testValueParsed = Library.Ascii.AsciiEncodedHexStringToUint(valueList[i], out testValuesHexUint[i]);
                         if (!testValueParsed)
                         {
-                            result = eResult.FAILURE;
+                            result = eResult.Error;
                             break;
                         }
                     }
                     constraintValueParsed = Library.Ascii.AsciiEncodedHexStringToUint(ConstraintValue(valueType), out constraintValueUInt32);
                     if (!testValueParsed || !constraintValueParsed)
-                        result = eResult.FAILURE;
+                        result = eResult.Error;
                     else
-                        result = OrEqual ? testValuesHexUint.ToList().All(x => x <= constraintValueUInt32) ? eResult.SUCCESS : eResult.FAILURE : testValuesHexUint.ToList().All(x => x < constraintValueUInt32) ? eResult.SUCCESS : eResult.FAILURE;
+                        result = OrEqual ? testValuesHexUint.ToList().All(x => x <= constraintValueUInt32) ? eResult.Ok : eResult.Error : testValuesHexUint.ToList().All(x => x < constraintValueUInt32) ? eResult.Ok : eResult.Error;
                     break;
                 default:
                     dataTypeValid = false;
                     testValueParsed = false;
                     constraintValueParsed = false;
-                    result = eResult.FAILURE;
+                    result = eResult.Error;
                     break;
             }
             return dataTypeValid;
@@ -178,7 +178,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
             }
             double constraintValueDouble;
             constraintValueParsed = double.TryParse(ConstraintValue(valueType), out constraintValueDouble);
-            result = OrEqual ? testValuesDouble.ToList().All(x => x <= constraintValueDouble) ? eResult.SUCCESS : eResult.FAILURE : testValuesDouble.ToList().All(x => x < constraintValueDouble) ? eResult.SUCCESS : eResult.FAILURE;
+            result = OrEqual ? testValuesDouble.ToList().All(x => x <= constraintValueDouble) ? eResult.Ok : eResult.Error : testValuesDouble.ToList().All(x => x < constraintValueDouble) ? eResult.Ok : eResult.Error;
         }
     }
 }

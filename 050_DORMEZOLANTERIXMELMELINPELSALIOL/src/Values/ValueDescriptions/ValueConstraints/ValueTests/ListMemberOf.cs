@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using System.Collections.Generic;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests
@@ -49,6 +50,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
             // the full list otherwise.
             var condensable = new ValueTypeStrings().GetCondensedList(_constraintList, out newList, vt);
             return string.Format("[{0}]", PELSALIO.Library.StringFormats.CsvFormat.GetCsvFromList(condensable ? newList : this._constraintList, true));
+        }
+
+        protected override bool GetResult(string testValue, eValueType valueType, out bool testValueParsed, out bool constraintValueParsed, out eResult result, bool parseDataWide = false)
+        {
+            // Each item of the separated list is checked; wide parsing compares as decimal.
+            var valueList = PELSALIO.Library.StringFormats.CsvFormat.GetListFromString(testValue, _listSeparator, true);
+            return GetListMemberOfResult(valueList, _constraintList, parseDataWide && CanParseWide.Contains(valueType) ? eValueType.Decimal : valueType,
+                out testValueParsed, out constraintValueParsed, out result);
         }
     }
 }

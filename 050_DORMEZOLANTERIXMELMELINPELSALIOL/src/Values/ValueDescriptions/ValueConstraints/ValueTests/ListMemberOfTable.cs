@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests
@@ -49,6 +50,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
             // With listMembers set, shows the table name together with its data, passing a limit
             // of 100; otherwise only the table name.
             return _listMembers ? _constraintList.GetTableNameAndData(100u) : _constraintList.GetTableName();
+        }
+
+        protected override bool GetResult(string testValue, eValueType valueType, out bool testValueParsed, out bool constraintValueParsed, out eResult result, bool parseDataWide = false)
+        {
+            // Each item of the separated list is checked; wide parsing compares as decimal.
+            var valueList = PELSALIO.Library.StringFormats.CsvFormat.GetListFromString(testValue, _listSeparator, true);
+            return GetListMemberOfResult(valueList, _constraintList.ToStringList(0), parseDataWide && CanParseWide.Contains(valueType) ? eValueType.Decimal : valueType,
+                out testValueParsed, out constraintValueParsed, out result);
         }
     }
 }

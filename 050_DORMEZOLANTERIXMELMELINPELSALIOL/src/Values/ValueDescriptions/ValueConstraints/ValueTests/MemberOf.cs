@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                     testValueParsed = constraintValueParsed = true;
                     // Strings are matched exactly, case included; XOR with _negate turns a hit
                     // into FAILURE when negating.
-                    result = ConstraintList.Contains(testValue) ^ _negate ? eResult.SUCCESS : eResult.FAILURE;
+                    result = ConstraintList.Contains(testValue) ^ _negate ? eResult.Ok : eResult.Error;
                     break;
                 case eValueType.Integer:
                     dataTypeValid = true;
@@ -87,7 +87,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                             constraintValueParsed = false;
                         }
                     }
-                    result = constraintListInt.Contains(testValueInt) ^ _negate ? eResult.SUCCESS : eResult.FAILURE;
+                    result = constraintListInt.Contains(testValueInt) ^ _negate ? eResult.Ok : eResult.Error;
                     break;
                 case eValueType.PositiveInteger:
                 case eValueType.NonNegativeInteger:
@@ -104,7 +104,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                             constraintValueParsed = false;
                         }
                     }
-                    result = constraintListUInt.Contains(testValueUInt) ^ _negate ? eResult.SUCCESS : eResult.FAILURE;
+                    result = constraintListUInt.Contains(testValueUInt) ^ _negate ? eResult.Ok : eResult.Error;
                     break;
                 case eValueType.Decimal:
                     dataTypeValid = true;
@@ -125,13 +125,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                     }
                     // Hex entries are compared by numeric value, so the same number written in two
                     // different ways still matches.
-                    result = constraintListHexUint.Contains(testValueHex) ^ _negate ? eResult.SUCCESS : eResult.FAILURE;
+                    result = constraintListHexUint.Contains(testValueHex) ^ _negate ? eResult.Ok : eResult.Error;
                     break;
                 default:
                     dataTypeValid = false;
                     testValueParsed = false;
                     constraintValueParsed = false;
-                    result = eResult.FAILURE;
+                    result = eResult.Error;
                     break;
             }
             return dataTypeValid;
@@ -151,7 +151,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
             }
             // Exact double equality, so "0.1" and "0.10" match but values that differ only by
             // rounding do not.
-            result = constraintListDouble.Contains(testValueDouble) ^ _negate ? eResult.SUCCESS : eResult.FAILURE;
+            result = constraintListDouble.Contains(testValueDouble) ^ _negate ? eResult.Ok : eResult.Error;
         }
     }
 }

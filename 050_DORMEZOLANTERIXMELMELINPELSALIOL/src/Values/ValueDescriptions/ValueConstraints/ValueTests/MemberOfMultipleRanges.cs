@@ -95,8 +95,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                     // example, with ranges 1..5 and 10..12, the value 5 passes and 7 fails.
                     result = ConstraintList.ToList().Any
                         (range => ValueTypeOperators.GreaterThanEqualTo(testInt, range.Start) && ValueTypeOperators.LessThanEqualTo(testInt, range.End))
-                                     ? eResult.PASS
-                                     : eResult.FAIL;
+                                     ? eResult.Ok
+                                     : eResult.Error;
                     break;
                 case eValueType.PositiveInteger:
                 case eValueType.NonNegativeInteger:
@@ -107,8 +107,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                     // testValueParsed false for both positive and non-negative types.
                     result = ConstraintList.ToList().Any
                         (range => ValueTypeOperators.GreaterThanEqualTo(testUint, range.Start) && ValueTypeOperators.LessThanEqualTo(testUint, range.End))
-                                     ? eResult.PASS
-                                     : eResult.FAIL;
+                                     ? eResult.Ok
+                                     : eResult.Error;
                     break;
                 case eValueType.Decimal:
                     considered = true;
@@ -122,8 +122,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                     testValueParsed = Ascii.AsciiEncodedHexStringToUint(testValue, out testHexUint);
                     result = ConstraintList.ToList().Any
                         (range => ValueTypeOperators.GreaterThanEqualTo(testHexUint, range.Start) && ValueTypeOperators.LessThanEqualTo(testHexUint, range.End))
-                                     ? eResult.PASS
-                                     : eResult.FAIL;
+                                     ? eResult.Ok
+                                     : eResult.Error;
                     break;
                 default:
                     // Type not supported by a range check: returns false so the caller knows the
@@ -131,7 +131,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                     considered = false;
                     testValueParsed = false;
                     constraintValueParsed = false;
-                    result = eResult.FAIL;
+                    result = eResult.Error;
                     break;
             }
             return considered;
@@ -147,8 +147,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
             testValueParsed = double.TryParse(testValue, out testDouble);
             result = ConstraintList.ToList().Any
                 (range => ValueTypeOperators.GreaterThanEqualTo(testDouble, range.Start) && ValueTypeOperators.LessThanEqualTo(testDouble, range.End))
-                             ? eResult.PASS
-                             : eResult.FAIL;
+                             ? eResult.Ok
+                             : eResult.Error;
         }
     }
 }

@@ -105,8 +105,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                     // in ToStringList(-1). A match therefore needs that list to hold the stored
                     // entries in lowercase.
                     result = _caseSensitive
-                                 ? (ConstraintList.ToStringList(0).Contains(testValue) ? eResult.PASS : eResult.FAIL)
-                                 : (ConstraintList.ToStringList(-1).Contains(testValue.ToLower()) ? eResult.PASS : eResult.FAIL);
+                                 ? (ConstraintList.ToStringList(0).Contains(testValue) ? eResult.Ok : eResult.Error)
+                                 : (ConstraintList.ToStringList(-1).Contains(testValue.ToLower()) ? eResult.Ok : eResult.Error);
                     break;
                 case eValueType.Integer:
                     considered = true;
@@ -124,7 +124,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                     }
                     // Membership means exact equality with a parsed table entry. There are no
                     // ranges here.
-                    result = cil.Contains(testInt) ? eResult.PASS : eResult.FAIL;
+                    result = cil.Contains(testInt) ? eResult.Ok : eResult.Error;
                     break;
                 case eValueType.PositiveInteger:
                 case eValueType.NonNegativeInteger:
@@ -139,7 +139,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                         if (!ulong.TryParse(cpc[i], out cpl[i]))
                             constraintValueParsed = false;
                     }
-                    result = cpl.Contains(testULong) ? eResult.PASS : eResult.FAIL;
+                    result = cpl.Contains(testULong) ? eResult.Ok : eResult.Error;
                     break;
                 case eValueType.Decimal:
                     considered = true;
@@ -158,13 +158,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                         if (!Ascii.AsciiEncodedHexStringToUint(chc[i], out chl[i]))
                             constraintValueParsed = false;
                     }
-                    result = chl.Contains(testUint) ? eResult.PASS : eResult.FAIL;
+                    result = chl.Contains(testUint) ? eResult.Ok : eResult.Error;
                     break;
                 default:
                     considered = false;
                     testValueParsed = false;
                     constraintValueParsed = false;
-                    result = eResult.FAIL;
+                    result = eResult.Error;
                     break;
             }
             return considered;
@@ -186,7 +186,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
             }
             // Exact double equality: "2.50" matches an entry of "2.5", because both parse to the
             // same value.
-            result = cwComps.Contains(wTestVal) ? eResult.PASS : eResult.FAIL;
+            result = cwComps.Contains(wTestVal) ? eResult.Ok : eResult.Error;
         }
     }
 }

@@ -96,12 +96,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                     considered = true;
                     constraintValueParsed = testValueParsed = true;
                     // Case-sensitive in every table. This class has no option to ignore case.
-                    result = ConstraintList.ToList().Any(tab => tab.ToStringList(0).Contains(testValue)) ? eResult.PASS : eResult.FAIL;
+                    result = ConstraintList.ToList().Any(tab => tab.ToStringList(0).Contains(testValue)) ? eResult.Ok : eResult.Error;
                     break;
                 case eValueType.Integer:
                     considered = true;
                     cConstraintList = ConstraintList.Select(tab => tab.ToStringList(0)).ToList();
-                    result = eResult.FAIL;
+                    result = eResult.Error;
                     // Starts true and is only ever cleared. With no tables the result is FAIL and
                     // both flags stay true.
                     testValueParsed = constraintValueParsed = true;
@@ -122,7 +122,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                         // A table without the value moves on to the next one. Its parse failures
                         // have already cleared constraintValueParsed.
                         if (!cil.Contains(testInt)) continue;
-                        result = eResult.PASS;
+                        result = eResult.Ok;
                         // Stops at the first table that holds the value. Tables after it are not
                         // parsed, so their bad entries cannot affect constraintValueParsed.
                         break;
@@ -132,7 +132,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                 case eValueType.NonNegativeInteger:
                     considered = true;
                     cConstraintList = ConstraintList.Select(tab => tab.ToStringList(0)).ToList();
-                    result = eResult.FAIL;
+                    result = eResult.Error;
                     testValueParsed = constraintValueParsed = true;
                     foreach (var cConstraint in cConstraintList.ToList())
                     {
@@ -148,7 +148,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                                 constraintValueParsed = false;
                         }
                         if (!cpl.Contains(testULong)) continue;
-                        result = eResult.PASS;
+                        result = eResult.Ok;
                         break;
                     }
                     break;
@@ -159,7 +159,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                 case eValueType.Hexadecimal:
                     considered = true;
                     cConstraintList = ConstraintList.Select(tab => tab.ToStringList(0)).ToList();
-                    result = eResult.FAIL;
+                    result = eResult.Error;
                     testValueParsed = constraintValueParsed = true;
                     foreach (var cConstraint in cConstraintList.ToList())
                     {
@@ -175,7 +175,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                                 constraintValueParsed = false;
                         }
                         if (!chl.Contains(testUint)) continue;
-                        result = eResult.PASS;
+                        result = eResult.Ok;
                         break;
                     }
                     break;
@@ -183,7 +183,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                     considered = false;
                     testValueParsed = false;
                     constraintValueParsed = false;
-                    result = eResult.FAIL;
+                    result = eResult.Error;
                     break;
             }
             return considered;
@@ -196,7 +196,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
         private void ParseAsDecimal(string testValue, out bool testValueParsed, out bool constraintValueParsed, out eResult result)
         {
             var cConstraintList = ConstraintList.Select(tab => tab.ToStringList(0)).ToList();
-            result = eResult.FAIL;
+            result = eResult.Error;
             constraintValueParsed = testValueParsed = true;
             foreach (var lst in cConstraintList.ToList())
             {
@@ -210,7 +210,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
                 }
                 // Exact double equality, so "3.0" matches an entry of "3".
                 if (!cwComps.Contains(wTestVal)) continue;
-                result = eResult.PASS;
+                result = eResult.Ok;
                 break;
             }
         }

@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
             // The inputs are ignored. Every value and type passes and is reported as considered
             // and parsed.
             testValueParsed = constraintValueParsed = true;
-            result = eResult.PASS;
+            result = eResult.Ok;
             return true;
         }
     }

@@ -77,7 +77,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
             testValueParsed = constraintValueParsed = true;
             // IsMatch passes when the pattern matches any part of the text. A full-value check
             // needs ^ and $ in the pattern. A null testValue throws ArgumentNullException.
-            result = Regex.IsMatch(testValue, Constraint) ? eResult.PASS : eResult.FAIL;
+            result = Regex.IsMatch(testValue, Constraint) ? eResult.Ok : eResult.Error;
             return true;
         }
     }

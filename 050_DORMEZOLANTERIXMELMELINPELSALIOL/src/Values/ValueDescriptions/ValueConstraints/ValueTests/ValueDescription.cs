@@ -84,7 +84,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 					testValueParsed = constraintValueParsed = true;
 					// Text entries are compared exactly and by ordinal equality. With AnyExcept,
 					// an empty set fails because no entry differs from the constraint.
-					result = (AnyExcept ? parsedValuesList.Count(val => val != Constraint) > 0 : parsedValuesList.Contains(Constraint)) ? Library.Enumerations.eResult.PASS : Library.Enumerations.eResult.FAIL;
+					result = (AnyExcept ? parsedValuesList.Count(val => val != Constraint) > 0 : parsedValuesList.Contains(Constraint)) ? Library.Enumerations.eResult.Ok : Library.Enumerations.eResult.Error;
 					break;
 
 				case eValueType.Integer:
@@ -111,8 +111,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 					result =
 						(AnyExcept ? (testLongSet.Count(val => val != constraintInt) > 0) : testLongSet.Contains(constraintInt))
 							?
-								Library.Enumerations.eResult.PASS
-							: Library.Enumerations.eResult.FAIL;
+								Library.Enumerations.eResult.Ok
+							: Library.Enumerations.eResult.Error;
 					break;
 				}
 				case eValueType.PositiveInteger:
@@ -138,8 +138,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 
 					result =
 						(AnyExcept ? (testUlongSet.Count(val => val != constraintUint) > 0) : testUlongSet.Contains(constraintUint))
-							? Library.Enumerations.eResult.PASS
-							: Library.Enumerations.eResult.FAIL;
+							? Library.Enumerations.eResult.Ok
+							: Library.Enumerations.eResult.Error;
 					break;
 				}
 				case eValueType.Hexadecimal:
@@ -155,7 +155,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 					constraintValueParsed = Library.Ascii.AsciiEncodedHexStringToUint(ConstraintValue(valueType), out constraintHexUint);
 					if (!constraintValueParsed)
 					{
-						result = Library.Enumerations.eResult.FAIL;
+						result = Library.Enumerations.eResult.Error;
 						break;
 					}
 
@@ -166,7 +166,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						testValueParsed = Library.Ascii.AsciiEncodedHexStringToUint(parsedValuesList[i], out testHexUintSet[i]);
 						if (!testValueParsed)
 						{
-							result = Library.Enumerations.eResult.FAIL;
+							result = Library.Enumerations.eResult.Error;
 							break;
 						}
 					}
@@ -174,8 +174,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 
 					result =
 						(AnyExcept ? (testHexUintSet.Count(val => val != constraintHexUint) > 0) : testHexUintSet.Contains(constraintHexUint))
-							? Library.Enumerations.eResult.PASS
-							: Library.Enumerations.eResult.FAIL;
+							? Library.Enumerations.eResult.Ok
+							: Library.Enumerations.eResult.Error;
 					break;
 				}
 				case eValueType.Decimal:
@@ -190,7 +190,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 					hasParsedValues = false;
 					testValueParsed = false;
 					constraintValueParsed = false;
-					result = Library.Enumerations.eResult.FAIL;
+					result = Library.Enumerations.eResult.Error;
 					break;
 			}
 			return hasParsedValues;
@@ -219,8 +219,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 
 			result =
 				(AnyExcept ? (testDoubleSet.Count(val => val != constraintDouble) > 0) : testDoubleSet.Contains(constraintDouble))
-					? Library.Enumerations.eResult.PASS
-					: Library.Enumerations.eResult.FAIL;
+					? Library.Enumerations.eResult.Ok
+					: Library.Enumerations.eResult.Error;
 		}
 	}
 }
@@ -288,8 +288,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						// The string comparison is exact and case-sensitive. testValue must not be
 						// null, or Equals throws.
 						result = (testValue.Equals(ConstraintValue(valueType)) ^ Negate)
-								? Library.Enumerations.eResult.PASS
-								: Library.Enumerations.eResult.FAIL;
+								? Library.Enumerations.eResult.Ok
+								: Library.Enumerations.eResult.Error;
 						return isDefinedForEnum;
 					}
 				case eValueType.Integer:
@@ -303,8 +303,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						// PASS. For example, "abc" against "0" gives PASS. The parse flags must be
 						// read alongside the result.
 						result = (testInt.Equals(constraintInt) ^ Negate)
-								? Library.Enumerations.eResult.PASS
-								: Library.Enumerations.eResult.FAIL;
+								? Library.Enumerations.eResult.Ok
+								: Library.Enumerations.eResult.Error;
 						return isDefinedForEnum;
 					}
 				case eValueType.PositiveInteger:
@@ -316,8 +316,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						ulong constraintPositiveInt;
 						constraintValueParsed = ulong.TryParse(ConstraintValue(valueType), out constraintPositiveInt);
 						result = (testPositiveInt.Equals(constraintPositiveInt) ^ Negate)
-								? Library.Enumerations.eResult.PASS
-								: Library.Enumerations.eResult.FAIL;
+								? Library.Enumerations.eResult.Ok
+								: Library.Enumerations.eResult.Error;
 						return isDefinedForEnum;
 					}
 				case eValueType.Decimal:
@@ -337,12 +337,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						// Negate is set.
 						if (!testValueParsed || !constraintValueParsed)
 						{
-							result = Library.Enumerations.eResult.FAIL;
+							result = Library.Enumerations.eResult.Error;
 						}
 						else
 							result = (testHex.Equals(constraintHex) ^ Negate)
-								? Library.Enumerations.eResult.PASS
-								: Library.Enumerations.eResult.FAIL;
+								? Library.Enumerations.eResult.Ok
+								: Library.Enumerations.eResult.Error;
 						return isDefinedForEnum;
 					}
 				default:
@@ -350,7 +350,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						const bool isDefinedForEnum = false;
 						testValueParsed = false;
 						constraintValueParsed = false;
-						result = Library.Enumerations.eResult.FAIL;
+						result = Library.Enumerations.eResult.Error;
 						return isDefinedForEnum;
 					}
 			}
@@ -366,8 +366,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 
 			// Double.Equals treats NaN as equal to NaN, unlike the == operator.
 			result = (testDouble.Equals(constraintDouble) ^ Negate)
-					? Library.Enumerations.eResult.PASS
-					: Library.Enumerations.eResult.FAIL;
+					? Library.Enumerations.eResult.Ok
+					: Library.Enumerations.eResult.Error;
 		}
 	}
 }
@@ -441,8 +441,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						// set TestResult
 						result =
 							((OrEqual ? (testInt.Equals(constraintInt) || testInt > constraintInt) : testInt > constraintInt))
-								? Library.Enumerations.eResult.PASS
-								: Library.Enumerations.eResult.FAIL;
+								? Library.Enumerations.eResult.Ok
+								: Library.Enumerations.eResult.Error;
 						return hasParsedValues;
 					}
 				case eValueType.PositiveInteger:
@@ -458,8 +458,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						// set TestResult
 						result =
 							((OrEqual ? (testUint.Equals(constraintUint) || testUint > constraintUint) : testUint > constraintUint))
-								? Library.Enumerations.eResult.PASS
-								: Library.Enumerations.eResult.FAIL;
+								? Library.Enumerations.eResult.Ok
+								: Library.Enumerations.eResult.Error;
 						return hasParsedValues;
 					}
 				case eValueType.Decimal:
@@ -481,15 +481,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						// which side failed.
 						if (!testValueParsed || !constraintValueParsed)
 						{
-							result = Library.Enumerations.eResult.FAIL;
+							result = Library.Enumerations.eResult.Error;
 						}
 						else
 						{
 							// set TestResult
 							result =
 								((OrEqual ? (testHex.Equals(constraintHexInt) || testHex > constraintHexInt) : (testHex > constraintHexInt)))
-								? Library.Enumerations.eResult.PASS
-								: Library.Enumerations.eResult.FAIL;
+								? Library.Enumerations.eResult.Ok
+								: Library.Enumerations.eResult.Error;
 							return hasParsedValues;
 						}
 						return hasParsedValues;
@@ -499,7 +499,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						const bool hasParsedValues = false;
 						testValueParsed = false;
 						constraintValueParsed = false;
-						result = Library.Enumerations.eResult.FAIL;
+						result = Library.Enumerations.eResult.Error;
 						return hasParsedValues;
 					}
 			}
@@ -515,8 +515,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 
 			// NaN compares false with >, but Equals makes NaN equal to NaN when OrEqual is set.
 			result = (OrEqual ? (testDouble.Equals(constraintDouble) || testDouble > constraintDouble) : testDouble > constraintDouble)
-					? Library.Enumerations.eResult.PASS
-					: Library.Enumerations.eResult.FAIL;
+					? Library.Enumerations.eResult.Ok
+					: Library.Enumerations.eResult.Error;
 		}
 	}
 }
@@ -568,8 +568,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 			// The > binds tighter than ^, so this is (Length > 0) XOR Negate. A null testValue
 			// throws here.
 			result = (testValue.Length > 0 ^ Negate)
-						 ? Library.Enumerations.eResult.PASS
-						 : Library.Enumerations.eResult.FAIL;
+						 ? Library.Enumerations.eResult.Ok
+						 : Library.Enumerations.eResult.Error;
 			return true;
 		}
 	}
@@ -676,8 +676,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						// set TestResult
 						result =
 							(((_excludeUpper ? (testInt < maxConstraintInt) : (testInt <= maxConstraintInt)) && (_excludeLower ? (testInt > minConstraintInt) : (testInt >= minConstraintInt)))
-								? Library.Enumerations.eResult.PASS
-								: Library.Enumerations.eResult.FAIL);
+								? Library.Enumerations.eResult.Ok
+								: Library.Enumerations.eResult.Error);
 
 						// The combined flag is set after the comparison, so it plays no part in
 						// the result.
@@ -700,8 +700,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						result =
 							(((_excludeUpper ? (testPositiveInt < maxConstraintPositiveInt) : (testPositiveInt <= maxConstraintPositiveInt))
 								&& (_excludeLower ? (testPositiveInt > minConstraintPositiveInt) : (testPositiveInt >= minConstraintPositiveInt)))
-								? Library.Enumerations.eResult.PASS
-								: Library.Enumerations.eResult.FAIL);
+								? Library.Enumerations.eResult.Ok
+								: Library.Enumerations.eResult.Error);
 
 						constraintValueParsed = minConstraintValueParsed && maxConstraintValueParsed;
 						return isTestTypeSupported;
@@ -728,15 +728,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						// Any hex parse failure forces FAIL before the bounds are compared.
 						if (!testValueParsed || !minConstraintValueParsed || !maxConstraintValueParsed)
 						{
-							result = Library.Enumerations.eResult.FAIL;
+							result = Library.Enumerations.eResult.Error;
 						}
 						else
 						
 						result =
 							(((_excludeUpper ? (testHex < maxConstraintHex) : (testHex <= maxConstraintHex))
 										 && (_excludeLower ? (testHex > minConstraintHex) : (testHex >= minConstraintHex)))
-									? Library.Enumerations.eResult.PASS
-									: Library.Enumerations.eResult.FAIL);
+									? Library.Enumerations.eResult.Ok
+									: Library.Enumerations.eResult.Error);
 
 						constraintValueParsed = minConstraintValueParsed && maxConstraintValueParsed;
 						return isTestTypeSupported;
@@ -748,7 +748,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						// All flags are cleared so no out value is left unassigned on an
 						// unsupported type.
 						constraintValueParsed = minConstraintValueParsed = maxConstraintValueParsed = false;
-						result = Library.Enumerations.eResult.FAIL;
+						result = Library.Enumerations.eResult.Error;
 						return isTestTypeSupported;
 					}
 			}
@@ -772,8 +772,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 
 			result =
 				(((_excludeUpper ? (testDouble < maxConstraintDouble) : (testDouble <= maxConstraintDouble)) && (_excludeLower ? (testDouble > minConstraintDouble) : (testDouble >= minConstraintDouble)))
-								? Library.Enumerations.eResult.PASS
-								: Library.Enumerations.eResult.FAIL);
+								? Library.Enumerations.eResult.Ok
+								: Library.Enumerations.eResult.Error);
 			return minConstraintValueParsed;
 		}
 	}
@@ -845,8 +845,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 
 						result =
 							(OrEqual ? (testInt.Equals(constraintInt) || testInt < constraintInt) : testInt < constraintInt)
-											 ? Library.Enumerations.eResult.PASS
-											 : Library.Enumerations.eResult.FAIL;
+											 ? Library.Enumerations.eResult.Ok
+											 : Library.Enumerations.eResult.Error;
 						return isDefinedForEnum;
 					}
 				case eValueType.PositiveInteger:
@@ -861,8 +861,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 
 						result =
 							(OrEqual ? (testPositiveInt.Equals(constraintPositiveInt) || testPositiveInt < constraintPositiveInt) : testPositiveInt < constraintPositiveInt)
-											 ? Library.Enumerations.eResult.PASS
-											 : Library.Enumerations.eResult.FAIL;
+											 ? Library.Enumerations.eResult.Ok
+											 : Library.Enumerations.eResult.Error;
 						return isDefinedForEnum;
 					}
 				case eValueType.Decimal:
@@ -883,13 +883,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						// Hex parse failure forces FAIL regardless of OrEqual.
 						if (!testValueParsed || !constraintValueParsed)
 						{
-							result = Library.Enumerations.eResult.FAIL;
+							result = Library.Enumerations.eResult.Error;
 						}
 						else
 							result =
 								(OrEqual ? (testHex.Equals(constraintHexInt) || testHex < constraintHexInt) : testHex < constraintHexInt)
-												 ? Library.Enumerations.eResult.PASS
-												 : Library.Enumerations.eResult.FAIL;
+												 ? Library.Enumerations.eResult.Ok
+												 : Library.Enumerations.eResult.Error;
 						return hasParsedValues;
 					}
 				default:
@@ -897,7 +897,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 						const bool isDefinedForEnum = false;
 						testValueParsed = false;
 						constraintValueParsed = false;
-						result = Library.Enumerations.eResult.FAIL;
+						result = Library.Enumerations.eResult.Error;
 						return isDefinedForEnum;
 					}
 			}
@@ -913,8 +913,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 			// Equals makes NaN equal to NaN under OrEqual, while < alone is false for NaN.
 			result =
 				(OrEqual ? (testDouble.Equals(constraintDouble) || testDouble < constraintDouble) : testDouble < constraintDouble)
-					? Library.Enumerations.eResult.PASS
-					: Library.Enumerations.eResult.FAIL;
+					? Library.Enumerations.eResult.Ok
+					: Library.Enumerations.eResult.Error;
 		}
 	}
 }

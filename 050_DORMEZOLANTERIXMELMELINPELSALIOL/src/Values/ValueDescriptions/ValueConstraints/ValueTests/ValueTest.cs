@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -27,6 +28,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 		};
 
 		protected String ValueDescription = "value";
+
+		/// <summary>
+		/// When set, a value that reads as hexadecimal is compared as a string.
+		/// </summary>
+		public bool TestHexAsString { get; set; }
 		#endregion Declarations.Properties
 
 
@@ -43,6 +49,44 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 			out bool constraintValueParsed,
 			out eResult result,
 			bool parseDataWide = false);
+
+		/// <summary>
+		/// Every value of a list must equal a member of the constraint set, both read as the value
+		/// type; returns false when the type cannot be compared.
+		/// </summary>
+		protected bool GetListMemberOfResult(List<string> values, List<string> constraintSet, eValueType valueType, out bool testValueParsed, out bool constraintValueParsed, out eResult result)
+		{
+			Func<string, object> parse;
+			switch (valueType)
+			{
+				case eValueType.String:
+					parse = s => s;
+					break;
+				case eValueType.Integer:
+					parse = s => long.TryParse(s, out var l) ? (object)l : null;
+					break;
+				case eValueType.PositiveInteger:
+				case eValueType.NonNegativeInteger:
+					parse = s => ulong.TryParse(s, out var u) ? (object)u : null;
+					break;
+				case eValueType.Decimal:
+					parse = s => double.TryParse(s, out var d) ? (object)d : null;
+					break;
+				case eValueType.Hexadecimal:
+					parse = s => Library.Ascii.AsciiEncodedHexStringToUint(s, out uint h) ? (object)h : null;
+					break;
+				default:
+					testValueParsed = constraintValueParsed = false;
+					result = eResult.Error;
+					return false;
+			}
+			var constraints = constraintSet.Select(parse).ToList();
+			var tests = values.Select(parse).ToList();
+			constraintValueParsed = !constraints.Contains(null);
+			testValueParsed = !tests.Contains(null);
+			result = tests.All(t => t != null && constraints.Contains(t)) ? eResult.Ok : eResult.Error;
+			return true;
+		}
 
 		#endregion Methods
 
@@ -95,7 +139,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 			GetResult(testValue, eValueType.NonNegativeInteger, out valueParsed, out constraintParsed, out result);
 			string valueTypeString = string.Format(" {0} ", new ValueTypeStrings().GetString(eValueType.NonNegativeInteger));
 			string message = string.Format(TestResultMessage, testValue, valueTypeString, ConstraintValue(eValueType.NonNegativeInteger));
-			return new Result(eLevel.Internal, testName, result, message);
+			return new Result(eLevel.L1, testName, result, message);
 		}
 
 		public Result ValidValue(string testName, string testValue, eValueType valueType, string valueDescritpion = "value", bool verbose = true, bool parseDataWide = false, bool reportType = true)
@@ -113,28 +157,36 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 			if (testValuePossible == false)
 			{
 				message = string.Format(NotComparableMessage, valueType, Description);
-				result = eResult.INDETERMINATE;
-				return new Result(eLevel.Internal, testName, result, message);
+				result = eResult.Message;
+				return new Result(eLevel.L1, testName, result, message);
 			}
 
 			// An unparsable value is INDETERMINATE, yet unlike the constraint case it still gets
 			// the normal message.
-			if (valueParsed == false) result = eResult.INDETERMINATE;
+			if (valueParsed == false) result = eResult.Message;
 
 			// ReSharper disable once InvertIf
 			if (constraintParsed == false)
 			{
-				result = eResult.INDETERMINATE;
+				result = eResult.Message;
 				message = string.Format(ExpectedValueInvalidTypeMessage, ConstraintValue(valueType), valueType);
-				return new Result(eLevel.Internal, testName, result, message);
+				return new Result(eLevel.L1, testName, result, message);
 			}
 
 			message = verbose ?
 				string.Format(TestResultMessage, testValue, valueTypeString, ConstraintValue(valueType)) :
 				string.Format(TestResultMessageShort, testValue, valueTypeString, ConstraintValue(valueType));
 
-			return new Result(eLevel.Internal, testName, result, message);
+			return new Result(eLevel.L1, testName, result, message);
 		}
+		/// <summary>
+		/// Tests the value as the type it reads as (see <see cref="HasValueUtil.GetValueType(string, bool)"/>).
+		/// </summary>
+		public Result ValidValue(string testName, string testValue, string valueDescritpion)
+		{
+			return ValidValue(testName, testValue, new HasValueUtil().GetValueType(testValue, TestHexAsString), valueDescritpion);
+		}
+
 		public string PassConditionMessage(string valueTitle, eValueType valueType)
 		{
 			string valueTypeString = string.Format(" {0} ", new ValueTypeStrings().GetString(valueType));

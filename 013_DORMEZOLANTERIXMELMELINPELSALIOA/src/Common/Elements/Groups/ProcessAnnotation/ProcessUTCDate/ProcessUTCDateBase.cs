@@ -15,6 +15,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 
 using System.Xml.Serialization;
+using DateTime = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.NiemLeafElements.DateTime;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.ProcessAnnotation.ProcessUTCDate
 {

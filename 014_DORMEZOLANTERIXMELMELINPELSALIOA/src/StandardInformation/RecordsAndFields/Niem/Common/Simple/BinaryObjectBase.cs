@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
     public override Library.Classes.Result TestCharType(){
       // Always passes because character checking is left to schema validation.
-      return new Library.Classes.Result(Library.Enumerations.eLevel.ONE, TestNameFormat("CharType"), Library.Enumerations.eResult.PASS,
+      return new Library.Classes.Result(Library.Enumerations.eLevel.L1, TestNameFormat("CharType"), Library.Enumerations.eResult.Ok,
                         "The character type is tested by the schema validation for BinaryBase64Objects.");
     }
 
@@ -249,21 +251,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         // Both conditions are required: hex digits alone would accept any length, and the length
         // alone would accept non-hex characters.
         var test1 = new Hexadecimal().StringIsOfType(valueHex) && length == 13;
-        return new Library.Classes.Result(Library.Enumerations.eLevel.ONE, test,
-                                          test1 ? Library.Enumerations.eResult.PASS : Library.Enumerations.eResult.FAIL,
+        return new Library.Classes.Result(Library.Enumerations.eLevel.L1, test,
+                                          test1 ? Library.Enumerations.eResult.Ok : Library.Enumerations.eResult.Error,
                                           "First character 'M' indicates MAC address. Requires M followed by 12 Hexadecimal characters.");
       }
       if (first == 'P'){
         // Only the total length is checked here; the characters after 'P' are limited by the
         // AsciiPrintable constraint in the constructor, not by this test.
         var test1 = length >= 13 && length <= 16;
-        return new Library.Classes.Result(Library.Enumerations.eLevel.ONE, test,
-                                          test1 ? Library.Enumerations.eResult.PASS : Library.Enumerations.eResult.FAIL,
+        return new Library.Classes.Result(Library.Enumerations.eLevel.L1, test,
+                                          test1 ? Library.Enumerations.eResult.Ok : Library.Enumerations.eResult.Error,
                                           "First character 'P' indicates processor ID. Requires P followed by 12 to 15 characters.");
       }
       // Any other first character, including lowercase 'm' or 'p', fails.
-      return new Library.Classes.Result(Library.Enumerations.eLevel.ONE, test,
-                                        Library.Enumerations.eResult.FAIL,
+      return new Library.Classes.Result(Library.Enumerations.eLevel.L1, test,
+                                        Library.Enumerations.eResult.Error,
                                         "First character must be 'M' for MAC address or 'P' for processor ID.");
     }
   }
@@ -332,7 +334,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
       // The character constraint allows at most 5 digits, so values above 99999 already fail the
       // character count even though this range accepts up to 999999.
-      return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.ONE, test, value, 1u, 999999);
+      return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, test, value, 1u, 999999);
     }
   }
 
@@ -437,7 +439,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
       // The character constraint allows at most 5 digits, so values above 99999 already fail the
       // character count even though this range accepts up to 999999.
-      return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.ONE, test, value, 1u, 999999);
+      return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, test, value, 1u, 999999);
     }
   }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple
 {
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
@@ -72,7 +74,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string test = this.TestNameFormat("Value", null);
             // The inclusive range is 1 to 255. Three digits allow up to 999, so a value such as
             // 300 passes the character count but fails here.
-            return AssertTest.InclusiveRange(eLevel.MAIN, test, GetValueString(false), 1u, 255);
+            return AssertTest.InclusiveRange(eLevel.L1, test, GetValueString(false), 1u, 255);
         }
     }
 }

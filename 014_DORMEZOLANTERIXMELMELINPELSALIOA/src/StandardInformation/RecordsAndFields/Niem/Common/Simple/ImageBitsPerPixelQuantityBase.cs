@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple
 {
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
@@ -36,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string value = GetValueString(false);
             // The inclusive range is 8 to 99. The two-digit limit makes 99 the highest value that
             // can be written. Single digits 1 to 7 pass the character count but fail this range.
-            return AssertTest.InclusiveRange(eLevel.MAIN, test, value, 8u, 99);
+            return AssertTest.InclusiveRange(eLevel.L1, test, value, 8u, 99);
         }
     }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple
 {
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
@@ -36,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             string test = this.TestNameFormat("Value", null);
             // The inclusive range is 10 to 99999, so a single digit such as 9 is rejected.
-            return AssertTest.InclusiveRange(eLevel.MAIN, test, GetValueString(false), 10u, 99999);
+            return AssertTest.InclusiveRange(eLevel.L1, test, GetValueString(false), 10u, 99999);
         }
     }
 }

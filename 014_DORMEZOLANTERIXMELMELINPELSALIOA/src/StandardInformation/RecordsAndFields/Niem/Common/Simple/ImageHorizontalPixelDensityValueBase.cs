@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple
 {
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
@@ -49,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string value = GetValueString(false);
             // The inclusive range is 1 to 99999, so 0 fails even though it is a valid one-digit
             // number.
-            return AssertTest.InclusiveRange(eLevel.MAIN, test, value, 1u, 99999);
+            return AssertTest.InclusiveRange(eLevel.L1, test, value, 1u, 99999);
         }
     }
 }

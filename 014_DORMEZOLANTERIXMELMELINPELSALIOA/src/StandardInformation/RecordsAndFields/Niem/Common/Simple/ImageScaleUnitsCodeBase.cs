@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple
 {
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
@@ -37,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string test = this.TestNameFormat("Value", null);
             string value = GetValueString(false);
             // Only 0, 1 and 2 pass. Digits 3 to 9 fit the one-character limit but fail this range.
-            return AssertTest.InclusiveRange(eLevel.MAIN, test, value, 0u, 2);
+            return AssertTest.InclusiveRange(eLevel.L1, test, value, 0u, 2);
         }
     }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -45,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var name = TestNameFormat("Value");
             // The range check is inclusive, so 10 and 99999 pass and 9 fails. The 2-character
             // minimum already stops single-digit strings before this check.
-            return AssertTest.InclusiveRange(eLevel.FOUR, name, GetValueString(), 10u, 99999);
+            return AssertTest.InclusiveRange(eLevel.L1, name, GetValueString(), 10u, 99999);
         }
     }
 }

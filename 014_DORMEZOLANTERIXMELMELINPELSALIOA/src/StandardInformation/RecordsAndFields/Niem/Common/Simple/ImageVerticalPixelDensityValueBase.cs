@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -59,7 +61,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var name = TestNameFormat("Value");
             var value = GetValueString();
             // Zero fails here even though "0" passes the 1-to-5-digit character constraint.
-            return AssertTest.InclusiveRange(eLevel.FOUR, name, value, 1u, 99999);
+            return AssertTest.InclusiveRange(eLevel.L1, name, value, 1u, 99999);
         }
     }
 }

@@ -1,5 +1,7 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -51,16 +53,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // Both checks always run, whatever the first result is. res1 must PASS, meaning the
             // value is in the table, and res2 must not PASS, meaning the value is not "NA".
             var res1 = ValueElementTests.TestValueInTable(this, name, AnsiPelsalioTables2011.TableJointImageSegmentsTipCodeAndFingerViewCodes);
-            var res2 = AssertTest.Equal(eLevel.FOUR, name, value, "NA", false);
+            var res2 = AssertTest.Equal(eLevel.L1, name, value, "NA", false);
 
             // A value that is in the table but equals "NA" gives a WARNING, not a FAIL. The same
             // happens for a value that is not in the table.
-            var flag = res1.Results == eResult.PASS && res2.Results != eResult.PASS;
+            var flag = res1.Results == eResult.Ok && res2.Results != eResult.Ok;
             var msg = $"Value present ({value}) Is A Member Of Table 9, Excluding Value 'NA'.";
 
             // The message is the same for PASS and WARNING, so only the result tells the two cases
             // apart.
-            return new Result(eLevel.FOUR, name, flag ? eResult.PASS : eResult.WARNING, msg);
+            return new Result(eLevel.L1, name, flag ? eResult.Ok : eResult.Warning, msg);
 
          }
     }

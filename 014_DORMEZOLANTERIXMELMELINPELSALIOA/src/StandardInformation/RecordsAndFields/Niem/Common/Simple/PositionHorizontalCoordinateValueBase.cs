@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -45,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var value = GetValueString();
             // Zero is valid for a coordinate, and the upper bound of 99999 matches the 5-digit
             // limit. The range check therefore adds little beyond the character constraints.
-            return AssertTest.InclusiveRange(eLevel.FOUR, name, value, 0u, 99999);
+            return AssertTest.InclusiveRange(eLevel.L1, name, value, 0u, 99999);
         }
     }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -51,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var value = GetValueString();
             // If minValidValue is 3, values from 3 through 99 pass. A minimum above 99 would make
             // every value fail.
-            return AssertTest.InclusiveRange(eLevel.FOUR, name, value, _minValidValue, 99);
+            return AssertTest.InclusiveRange(eLevel.L1, name, value, _minValidValue, 99);
         }
     }
 }

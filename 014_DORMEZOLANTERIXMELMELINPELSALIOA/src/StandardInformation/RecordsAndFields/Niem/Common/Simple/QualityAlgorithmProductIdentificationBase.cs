@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.LeafElements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -75,7 +77,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var name = TestNameFormat("Value");
             // Valid values are 1 to 65535. The 5-digit constraint also allows 65536 to 99999, and
             // this range check fails them.
-            return AssertTest.InclusiveRange(eLevel.FOUR, name, GetValueString(), 1u, 65535);
+            return AssertTest.InclusiveRange(eLevel.L1, name, GetValueString(), 1u, 65535);
         }
     }
 }

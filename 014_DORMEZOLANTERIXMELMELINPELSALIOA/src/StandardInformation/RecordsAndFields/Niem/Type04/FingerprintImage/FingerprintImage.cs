@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     public class FingerprintImage : Library_AN.XElements.ContainerElement
     {
        
-        public static readonly Library_AN.XElements.Xml_Information Info = new Library_AN.XElements.Xml_Information("FingerprintImage", Library_AN.XElements.Xml_Namespace.Biom);
+        public static readonly DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("FingerprintImage", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Biom);
 
 
         #region "Constructors"
@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
       
             //Populate a list representative of the fields that are mandatory.
-            MandatoryElements = new List<Library_AN.XElements.Xml_Information>()
+            MandatoryElements = new List<DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information>()
             {
            
                 DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple.BinaryBase64ObjectBase.Info,

@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             // Height must be from 10 to 65535 pixels inclusive, so 9 and 65536 fail while 10 and
             // 65535 pass. A failure is reported at INFO level.
-            return AssertTest.InclusiveRange(eLevel.INFO, TestName, GetValueString(false), (UInt32)10, 65535);
+            return AssertTest.InclusiveRange(eLevel.L1, TestName, GetValueString(false), (UInt32)10, 65535);
         }
         #endregion
     }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -291,7 +293,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             var testDesc = string.Format("Only one of the values (8,9,10,11,12) may appear in the list of LPPL values present ({0}).",
                 lpplValueString == string.Empty ? "No values present" : lpplValueString);
-            var result = eResult.PASS;
+            var result = eResult.Ok;
 
             // The delegate captures the variable i itself, not its value at this point. Each loop
             // pass therefore compares against the current i. Moving i into the loop header or
@@ -304,7 +306,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 // label that inner check. Its own result object is discarded and only PASS or not
                 // is used.
                 return (new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Equals(
-                    val).ValidValue(testName, i.ToString(System.Globalization.CultureInfo.InvariantCulture), eValueType.Decimal, testDesc).Results == eResult.PASS);
+                    val).ValidValue(testName, i.ToString(System.Globalization.CultureInfo.InvariantCulture), eValueType.Decimal, testDesc).Results == eResult.Ok);
             };
             // The loop visits i = 8, 9, 10, 11, 12 and stops at the first value that occurs more
             // than once.
@@ -315,14 +317,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 // 8, 9, 3 give a count of 1 for each value, so the result is PASS.
                 if (lpplValues.FindAll(findPrintAmbiguityLevel).Count > 1)
                 {
-                    result = eResult.FAIL;
+                    result = eResult.Error;
                     break;
                 }
             }
 
             // The result is always reported at the value-dependent level, whether it passes or
             // fails.
-            return new Result(eLevel.VALUEDEPENDENT, testName, result, testDesc);
+            return new Result(eLevel.L2, testName, result, testDesc);
         }
 
         // This is a value-dependent rule for surface codes: 1 must not appear together with other
@@ -344,17 +346,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var testDesc = string.Format("If the value 1 appears in the list of LPSL values present ({0}), then no other values shall be present.",
                 lpslValueString == string.Empty ? "No values present" : lpslValueString);
             // This is true when any surface code equals 1 as a decimal.
-            bool hasUnknownValue = lpslValues.ToList().Any(val => new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Equals(val).ValidValue(string.Empty, "1", eValueType.Decimal, string.Empty).Results == eResult.PASS);
+            bool hasUnknownValue = lpslValues.ToList().Any(val => new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Equals(val).ValidValue(string.Empty, "1", eValueType.Decimal, string.Empty).Results == eResult.Ok);
             // This check is the same comparison against "1" but with the extra true argument to
             // Equals, and it is evaluated across all values. Its result is combined with the
             // previous check below.
-            bool hasKnownValues = lpslValues.ToList().Any(val => new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Equals(val, true).ValidValue(string.Empty, "1", eValueType.Decimal, string.Empty).Results == eResult.PASS);
+            bool hasKnownValues = lpslValues.ToList().Any(val => new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Equals(val, true).ValidValue(string.Empty, "1", eValueType.Decimal, string.Empty).Results == eResult.Ok);
 
             // FAIL requires both checks to be true. Example: codes 1 alone give PASS, and codes 2,
             // 3 give PASS as long as the second check alone is true.
-            eResult result = (hasUnknownValue && hasKnownValues) ? eResult.FAIL : eResult.PASS;
+            eResult result = (hasUnknownValue && hasKnownValues) ? eResult.Error : eResult.Ok;
 
-            return new Result(eLevel.VALUEDEPENDENT, testName, result, testDesc);
+            return new Result(eLevel.L2, testName, result, testDesc);
         }
     }
 }

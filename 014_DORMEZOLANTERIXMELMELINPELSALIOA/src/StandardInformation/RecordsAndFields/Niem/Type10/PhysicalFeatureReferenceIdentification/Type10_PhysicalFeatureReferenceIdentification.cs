@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
@@ -9,7 +11,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterCaseSensitivities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
 using System.Collections.Generic;
@@ -93,7 +94,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             string title = TestNameFormat("Value");
             var value = GetValueString();
-            return AssertTest.InclusiveRange(eLevel.SUBFIELD, title, value, 1, 255);
+            return AssertTest.InclusiveRange(eLevel.L1, title, value, 1, 255);
         }
         #endregion
     }

@@ -1,15 +1,14 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type12.Type10CrossReferenceIdentification
 {
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.LeafElements;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type12;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.AssociationTypes;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Value_Only_Classes;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XmlInformation;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
     using System;
     using System.Collections.Generic;

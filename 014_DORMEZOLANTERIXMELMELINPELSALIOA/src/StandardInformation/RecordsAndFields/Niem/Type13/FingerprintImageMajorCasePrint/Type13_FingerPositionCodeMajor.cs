@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			string valueString = GetValueString();
 
 			// Any value outside these ranges is a fatal failure.
-			return AssertTest.MemberOfMultipleRanges(eLevel.FATAL, name, valueString, validValues);
+			return AssertTest.MemberOfMultipleRanges(eLevel.L1, name, valueString, validValues);
 		}
 		#endregion
 	}

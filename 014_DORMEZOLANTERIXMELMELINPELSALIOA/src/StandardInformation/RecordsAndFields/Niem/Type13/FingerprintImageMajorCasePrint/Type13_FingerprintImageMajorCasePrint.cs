@@ -1,10 +1,11 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.MajorCasePrintSegmentOffset;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Subfield;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type13.FingerprintImageMajorCasePrint

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -5,7 +7,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Subfield;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type13.FrictionRidgeImage

@@ -31,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string actual = GetValueString();
             // Adding or removing an allowed compression code means editing this array.
             string[] expected = { "NONE", "JPEGL", "JP2L", "PNG" };
-            return AssertTest.MemberOf(eLevel.PELSALIO_COMPLIANCE, eleNameId, actual, expected);
+            return AssertTest.MemberOf(eLevel.L1, eleNameId, actual, expected);
         }
 
     }

@@ -25,6 +25,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             CardinalityMax = 6;
         }
 
+        public Type13_PalmPositionCode(XElement root, uint recType, uint fldNum, string mnem)
+            : base(root, recType, fldNum)
+        {
+            Mnemonic = mnem;
+            // The code is required at least once and at most six times.
+            CardinalityMin = RecordType13.CARDINALITY_MIN_1;
+            CardinalityMax = 6;
+        }
+
         /// <summary>
         /// The value passes only if it appears in the finger position code table, which also serves
         /// for palm positions.

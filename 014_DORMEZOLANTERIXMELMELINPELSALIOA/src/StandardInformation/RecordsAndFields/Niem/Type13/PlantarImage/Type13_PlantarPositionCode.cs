@@ -3,7 +3,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     using System.Xml.Linq;
     using Common.Simple;
     using Library.Classes;
-    using Tables.AnsiPelsalioTableListing;
+    using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
     using Tests.Niem;
 
     public class Type13_PlantarPositionCode : PlantarPositionCodeBase

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Xml.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Translations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -55,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string actualValue = GetValueString(false);
             // The value string is checked against every range; it passes if it falls in any one of
             // them.
-            return DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.AssertTest.MemberOfMultipleRanges(eLevel.FIELD, testDescription, actualValue, _validValues);
+            return DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.AssertTest.MemberOfMultipleRanges(eLevel.L1, testDescription, actualValue, _validValues);
         }
     }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -52,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var actualValue = GetValueString();
             // Only these seven codes are accepted. Since values are compared as strings, "010" is
             // rejected even though it reads as 10.
-            return AssertTest.MemberOf(eLevel.FIELD, testDescription, actualValue,
+            return AssertTest.MemberOf(eLevel.L1, testDescription, actualValue,
                 new[] {"10", "20", "30", "40", "45", "50", "60"});
         }
 

@@ -43,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 new ValueRange(20, 38),
                 new ValueRange(81, 84),
             };
-            return AssertTest.MemberOfMultipleRanges(eLevel.UNSPECIFIED, sName, sValue, validValues);
+            return AssertTest.MemberOfMultipleRanges(eLevel.L1, sName, sValue, validValues);
         }
         #endregion
     }

@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         public Type17_ImageCompressionAlgorithmText(XElement root, uint recType) : base(root, recType)
         {
             // Three to four alphanumerics, the shortest and longest names in the list below.
-            CharFormat = new CharacterConstraints(minChr: 3, maxChr: 4, chrTyp: new Alphanumeric());
+            CharFormat = new CharacterConstraints(3, 4, new Alphanumeric());
         }
 
         #region Assert Actions
@@ -33,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // The match is exact and case-sensitive, so "jp2" fails; the value must also pass the
             // length rule above.
             var tblSnmChrSet = new[] {"NONE", "JP2", "JP2L", "PNG"};
-            return (AssertTest.MemberOf(eLevel.SHALL, attMbr, eleValTxt, tblSnmChrSet));
+            return (AssertTest.MemberOf(eLevel.L1, attMbr, eleValTxt, tblSnmChrSet));
         }
 
         #endregion

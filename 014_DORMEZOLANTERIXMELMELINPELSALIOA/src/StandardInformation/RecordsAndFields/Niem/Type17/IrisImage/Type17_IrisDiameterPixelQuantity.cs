@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -45,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string eleValTxt = GetValueString();
             // The range 10 to 9999 agrees with the two to four digit limit, so a one digit value
             // such as 9 fails both checks.
-            return (AssertTest.InclusiveRange(eLevel.SHALL, attMbr, eleValTxt, (uint) 10, 9999));
+            return (AssertTest.InclusiveRange(eLevel.L1, attMbr, eleValTxt, (uint) 10, 9999));
         }
 
         #endregion

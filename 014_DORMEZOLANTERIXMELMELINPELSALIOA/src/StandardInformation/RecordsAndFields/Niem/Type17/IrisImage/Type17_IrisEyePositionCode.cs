@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -45,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string eleValTxt = GetValueString();
             // Only 0, 1 or 2 pass, and a second digit is already rejected by the one-character
             // rule.
-            return (AssertTest.InclusiveRange(eLevel.SHALL, attMbr, eleValTxt, (uint) 0, 2));
+            return (AssertTest.InclusiveRange(eLevel.L1, attMbr, eleValTxt, (uint) 0, 2));
         }
 
         #endregion

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Linq.Expressions;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
@@ -44,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string testName = TestNameFormat("Value");
             string[] keys = new[] { "20", "30", "40" };
             string value = GetValueString(false);
-            return AssertTest.MemberOf(eLevel.Shall, testName, value, keys); 
+            return AssertTest.MemberOf(eLevel.L1, testName, value, keys); 
         }
 
         public new static readonly Xml_Information Info = new Xml_Information("IrisImageAcquisitionProfileCode", Xml_Namespace.Biom);

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -67,7 +69,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // Exact membership, so a lowercase code such as "ma" is reported as an ERROR.
             var rules = new[] { "MA", "UC" };
             var val = GetValueString();
-            return AssertTest.MemberOf(eLevel.ERROR, path, val, rules);
+            return AssertTest.MemberOf(eLevel.L1, path, val, rules);
         }
     }
 }

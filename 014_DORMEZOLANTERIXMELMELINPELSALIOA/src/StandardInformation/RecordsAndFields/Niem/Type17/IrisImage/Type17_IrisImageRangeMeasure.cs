@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -66,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var val = GetValueString();
             // The upper bound 9999999 is the largest seven-digit number, so it matches the length
             // limit.
-            return AssertTest.InclusiveRange(eLevel.ERROR, path, val, 1u, 9999999);
+            return AssertTest.InclusiveRange(eLevel.L1, path, val, 1u, 9999999);
         }
     }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
@@ -72,7 +74,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 new ValueRange (7, 7)
             };
             var val = GetValueString();
-            return AssertTest.MemberOfMultipleRanges(eLevel.ERROR, path, val, rules);
+            return AssertTest.MemberOfMultipleRanges(eLevel.L1, path, val, rules);
         }
     }
 }

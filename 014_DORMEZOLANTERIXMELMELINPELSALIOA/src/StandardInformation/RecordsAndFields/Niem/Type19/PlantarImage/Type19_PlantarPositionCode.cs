@@ -32,7 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             var value = GetValueString();
             // Mandatory inclusive range check on the raw string: 60 and 79 pass, 59 and 80 fail.
-            return AssertTest.InclusiveRange(eLevel.MANDATORY, name, value, 60u, 79);
+            return AssertTest.InclusiveRange(eLevel.L1, name, value, 60u, 79);
         }
     }
 }

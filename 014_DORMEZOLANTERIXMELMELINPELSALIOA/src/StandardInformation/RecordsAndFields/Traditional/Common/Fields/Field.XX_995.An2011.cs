@@ -7,7 +7,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-    using Classes.Traditional.TraditionalCts;
+    using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
     using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 
     /// <summary>
@@ -31,9 +31,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // description and mnemonic.
             base.ContentDescription = @"Associated Context";
             base.Mnemonic = @"ASC";
-            base.CondCode = eCondition.O;
+            base.CondCode = eCondition.Optional;
 
-            base.Structure = eFieldStructure.R;
+            base.Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
 
             // Wrapping happens at construction and again in Test, so items carry their typed
             // descriptors either way.

@@ -7,7 +7,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-    using Classes.Traditional.TraditionalCts;
+    using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
     using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 
     /// <remarks/>
@@ -29,9 +29,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // Associated Context.
             base.ContentDescription = @"Source Representation";
             base.Mnemonic = @"SOR";
-            base.CondCode = eCondition.O;
+            base.CondCode = eCondition.Optional;
 
-            base.Structure = eFieldStructure.R;
+            base.Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
 
             this.RefineInfoItems();
         }

@@ -2,7 +2,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 {
     using System.Collections.Generic;
     using System.Xml.Serialization;
-    using AN_CTS.Classes.Traditional.TraditionalCts;
+    using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
     using Library_AN.Enumerations;
     using Library_AN.Fields;
     using Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
@@ -30,8 +30,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             ContentDescription = "Image Subject Condition";
             Mnemonic = "SUB";
 
-            CondCode = eCondition.Other;
-            Structure = eFieldStructure.Fixed;
+            CondCode = eCondition.Optional;
+            Structure = eFieldStructure.MutipleInformationItems;
 
             // Replaces the generic items with typed ones so TestInfoItems applies each item's own
             // value rules.

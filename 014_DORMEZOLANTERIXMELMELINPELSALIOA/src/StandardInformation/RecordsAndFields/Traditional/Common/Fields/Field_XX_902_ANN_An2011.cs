@@ -2,7 +2,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 {
     using System.Linq;
     using System.Xml.Serialization;
-    using AN_CTS.Classes.Traditional.TraditionalCts;
+    using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
     using Library_AN.Enumerations;
     using Library_AN.Fields;
     using Tagged = AN_CTS.Classes.Traditional.Tagged;
@@ -29,8 +29,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             ContentDescription = "Annotation Information";
             Mnemonic = "ANN";
 
-            CondCode = eCondition.Other;
-            Structure = eFieldStructure.Repeating;
+            CondCode = eCondition.Optional;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
 
             RefineInfoItems();
         }

@@ -3,13 +3,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     using System;
     using System.Xml.Serialization;
     using Classes.Traditional.Tagged;
-    using Classes.Traditional.TraditionalCts;
+    using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
     using Library;
     using Library.Classes;
-    using Library.Conditionals;
     using Library.Enumerations;
     using Library.Interfaces;
-    using Library_AN.Definitions;
     using Library_AN.Fields;
     using Library_AN.Values;
     using Library_AN.Values.ValueDescriptions;
@@ -49,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // Tag has the form "RecordType.FieldNumber-Value" with a three-digit number, e.g.
             // record 2 and field 903 give "2.903-Value".
             string tag = string.Format("{0}.{1:000}-Value", RecordType, FieldNumber);
-            eResult res = eResult.Pass;
+            eResult res = eResult.Ok;
             string msg;
 
             byte[] data = SubFieldUtilities.GetSingleInformationItem(this).Data;
@@ -59,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // Empty data is checked first so the data[0] reads below never see an empty array.
             if (data.Length == 0)
             {
-                res = eResult.Fail;
+                res = eResult.Error;
                 msg = "No Data";
             }
             else if (data[0] == Ascii.M) // MAC
@@ -67,15 +65,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 msg = string.Format("First Byte Is ASCII Value M, MAC Format: Data Type Hex and Data Length EQ {0}.", 13);
                 // MAC form is 13 characters in total: "M" followed by twelve hex characters.
                 Result temp = FieldLevelTester.CharCountEquals(this, 13, false);
-                if (temp.Results == eResult.Fail)
+                if (temp.Results == eResult.Error)
                 {
-                    res = eResult.Fail;
+                    res = eResult.Error;
                 }
                 // Hex is checked from index 1 onward, because the leading "M" itself is not hex.
                 bool dataTypeHex = Ascii.AllHex(data.SubSection(1, (uint)data.Length - 1));
                 if (!dataTypeHex)
                 {
-                    res = eResult.Fail;
+                    res = eResult.Error;
                 }
             }
             else if (data[0] == Ascii.P)
@@ -92,10 +90,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             else
             {
                 msg = string.Format("First Byte Must Be ASCII Value {0} OR {1}.", Ascii.M, Ascii.P);
-                res = eResult.Fail;
+                res = eResult.Error;
             }
 
-            return new Result(eLevel.Field, test, res, msg);
+            return new Result(eLevel.L1, test, res, msg);
         }
     }
 }

@@ -1,7 +1,7 @@
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Common.Fields
 {
     using System.Xml.Serialization;
-    using AN_CTS.Classes.Traditional.TraditionalCts;
+    using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
     using Library_AN.Fields;
     using Library_AN.Enumerations;
     using Tagged = AN_CTS.Classes.Traditional.Tagged;
@@ -26,8 +26,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             ContentDescription = "Make/Model/Serial Number";
             Mnemonic = "MMS";
 
-            CondCode = eCondition.Other;
-            Structure = eFieldStructure.Fixed;
+            CondCode = eCondition.Optional;
+            Structure = eFieldStructure.MutipleInformationItems;
 
             RefineInfoItems();
         }

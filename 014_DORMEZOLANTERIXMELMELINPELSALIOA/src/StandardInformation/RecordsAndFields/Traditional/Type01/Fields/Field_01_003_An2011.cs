@@ -1,11 +1,9 @@
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type01;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Results;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Results.TestMessages;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using ISubField = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields.ISubField;
 using TaggedField = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields.TaggedField;
@@ -35,8 +33,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             this.ContentDescription = "Transaction Content";
             this.Mnemonic = "CNT";
-            this.CondCode = eCondition.M;
-            this.Structure = eFieldStructure.VARIABLE;
+            this.CondCode = eCondition.Mandatory;
+            this.Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             this.RefineInfoItems();
         }
 
@@ -121,7 +119,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // wrap.
             uint subfldCnt = (uint)(this.SubFields.Count - 1);
             crcItem.Results.Add(
-                AssertTest.Equal(eLevel.MANDATORY, testName, subfldCnt, crc));
+                AssertTest.Equal(eLevel.L1, testName, subfldCnt, crc));
         }
     }
 }

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type01;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Results;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Results.TestMessages;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using ISubField = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields.ISubField;
 using TaggedField = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields.TaggedField;
@@ -28,8 +26,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             this.ContentDescription = "Domain Name";
             this.Mnemonic = "DOM";
-            this.CondCode = eCondition.O;
-            this.Structure = eFieldStructure.COUPLET;
+            this.CondCode = eCondition.Optional;
+            this.Structure = eFieldStructure.MutipleInformationItems;
             this.RefineInfoItems();
         }
         /// <summary>

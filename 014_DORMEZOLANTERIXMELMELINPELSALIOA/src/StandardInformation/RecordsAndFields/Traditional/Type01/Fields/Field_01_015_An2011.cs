@@ -10,7 +10,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type01;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             ContentDescription = "Character Encoding";
             Mnemonic = "DCS";
             CondCode = eCondition.Optional;
-            Structure = eFieldStructure.TagNoSeparators;
+            Structure = eFieldStructure.MutipleInformationItems;
 
             RefineInfoItems();
         }
@@ -103,15 +103,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string testName = testNameStr;
             InformationItem ii0 = SubFieldUtilities.GetInformationItemAt<InformationItem>(this, 0, 0);
             if (SubFieldUtilities.InformationItemIsNullOrEmpty(ii0))
-                return new Result(eLevel.Field, testName, eResult.NotTested, "Cannot Test (Missing CSI)");
+                return new Result(eLevel.L1, testName, eResult.Message, "Cannot Test (Missing CSI)");
 
             uint csiVal;
             if (ii0.GetValueUint(out csiVal, false) == false)
-                return new Result(eLevel.Field, testName, eResult.NotTested, string.Format("CSI Value Present ({0}) Is Not A Positive Integer.", ii0.GetValueString(false)));
+                return new Result(eLevel.L1, testName, eResult.Error, string.Format("CSI Value Present ({0}) Is Not A Positive Integer.", ii0.GetValueString(false)));
 
             InformationItem ii1 = SubFieldUtilities.GetInformationItemAt<InformationItem>(this, 0, 1);
             if (SubFieldUtilities.InformationItemIsNullOrEmpty(ii1))
-                return new Result(eLevel.Field, testName, eResult.NotTested, "Cannot Test (Missing CSN)");
+                return new Result(eLevel.L1, testName, eResult.Message, "Cannot Test (Missing CSN)");
 
             string csnVal = ii1.GetValueString(false);
 
@@ -143,8 +143,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string resultMessage = csiVal > 4 ? $"1.015-CSI Value({csiVal}) Is User-defined or Reserved, So No Testing Can Be Performed." : $"1.015-CSN Value ({csnVal}) Corresponds To 1.015-CSI Value ({csiVal}) in Table 4.";
             // A mismatch is reported as NotTested and never as Fail. The message is still the one
             // that claims the values correspond.
-            eResult res = bConditional ? eResult.Pass : eResult.NotTested; 
-            Result result = new Result(eLevel.Field, testName, res, resultMessage);
+            eResult res = bConditional ? eResult.Ok : eResult.Error; 
+            Result result = new Result(eLevel.L1, testName, res, resultMessage);
             return result;
         }
 
@@ -168,9 +168,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string testName = ii.TestNameFormat("Value");
             uint uVal;
             if (ii.GetValueUint(out uVal, false) == false)
-                ii.Results.Add(new Result(eLevel.InformationItem, testName, eResult.NotTested, "Value present (" + ii.GetValueString(false) + ") is not a positive integer."));
+                ii.Results.Add(new Result(eLevel.L1, testName, eResult.Error, "Value present (" + ii.GetValueString(false) + ") is not a positive integer."));
             else if (uVal == 1)
-                ii.Results.Add(new Result(eLevel.InformationItem, testName, eResult.Legacy, "1 is a Legacy Value"));
+                ii.Results.Add(new Result(eLevel.L1, testName, eResult.Warning, "1 is a Legacy Value"));
             else
             {
                 List<string> c15Restricted = new List<string>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Conditionals = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Results;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
@@ -15,7 +14,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type04;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
-using BinaryField = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Binary.BinaryField;
+using BinaryField = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields.BinaryField;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type04.Fields
 {
@@ -73,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			{
 				string message = String.Format("{0} Is Member Of Legacy Values: 2, 3", GetValueString(false));
 
-				return new Result(eLevel.Entry, name, eResult.WARNING, message);
+				return new Result(eLevel.L1, name, eResult.Warning, message);
 			}
 
 			//----------------------

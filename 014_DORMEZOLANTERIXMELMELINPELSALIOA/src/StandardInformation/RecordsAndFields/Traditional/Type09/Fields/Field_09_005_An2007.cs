@@ -1,3 +1,4 @@
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields
 {
     using System.Collections.Generic;
@@ -8,7 +9,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-    using FieldLevelTester = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.FieldLevelTester;
     using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 
     /// <summary>
@@ -34,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             this.ContentDescription = "Originating fingerprint reading system";
             this.CondCode = eCondition.Optional;
-            this.Structure = eFieldStructure.InfoItems;
+            this.Structure = eFieldStructure.MutipleInformationItems;
         }
 
         public override bool ProperShape

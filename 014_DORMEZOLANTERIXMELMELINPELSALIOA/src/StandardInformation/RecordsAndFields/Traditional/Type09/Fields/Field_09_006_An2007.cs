@@ -1,3 +1,4 @@
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields
 {
     using System.Linq;
@@ -7,7 +8,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-    using FieldLevelTester = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.FieldLevelTester;
     using ValueSubField = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.ValueSubField;
 
     /// <summary>
@@ -29,7 +29,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             this.ContentDescription = "Finger position";
             this.CondCode = eCondition.Mandatory;
-            this.Structure = eFieldStructure.SubFields;
+            this.Structure = eFieldStructure.SubFieldsRepeatingValues;
             // Subfields are refined in the constructor, so they are already typed before Test or
             // ProperShape reads them.
             this.RefineSubfields();

@@ -7,15 +7,11 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.AnUtility;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Utilities;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields.Binary;
 
 using System.Xml.Serialization;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields.Utilities;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields
 {
@@ -42,8 +38,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             : base(baseField, "CRP")
         {
             ContentDescription = "Core position";
-            CondCode = eCondition.M;
-            Structure = eFieldStructure.REPEATING;
+            CondCode = eCondition.Mandatory;
+            Structure = eFieldStructure.SubFieldsRepeatingValues;
 
             // Every subfield is replaced by a value subfield carrying its index, so the index
             // order matches the subfield order.

@@ -9,16 +9,12 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.AnUtility;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Utilities;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields.Binary;
 
 using System.Xml.Serialization;
 using System.Xml.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields.Utilities;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields
@@ -49,8 +45,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             : base(baseField, "MRC")
         {
             ContentDescription = "Minutiae and ridge count data";
-            CondCode = eCondition.O;
-            Structure = eFieldStructure.VARIABLE;
+            CondCode = eCondition.Optional;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
 
             RefineInfoItems();
         }
@@ -126,10 +122,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     // Each pair is a minutia index and a ridge count such as "12,3". An index of 0
                     // or a value with leading zeros fails.
                     eResult result = new RegExDataFormatTests().MinutiaRidgeCountData(input)
-                        ? eResult.PASS : eResult.FAIL;
+                        ? eResult.Ok : eResult.Error;
                     string errorValue = String.Format("The value present ({0}) must be a valid comma-separated distant minutia index and ridge count pair in the form I,R. I is the index count and is 1 or greater; R is the ridge count and is 0 or greater. Leading zeros are not allowed.",
                         input);
-                    item.Results.Add(new Result(eLevel.ITEM, passFail, result, errorValue));
+                    item.Results.Add(new Result(eLevel.L1, passFail, result, errorValue));
                 }
             }
         }
@@ -152,10 +148,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 RegExDataFormatTests tests = new RegExDataFormatTests();
                 eResult result = tests.FingerMinutia_X_Y_Theta(input)
                     || tests.PalmMinutia_X_Y_Theta(input)
-                    ? eResult.PASS : eResult.FAIL;
+                    ? eResult.Ok : eResult.Error;
                 string errorValue = String.Format("The value present ({0}) must be a valid finger or palm minutiae X-Y-theta value string in the form xxxxyyyyttt or xxxxxyyyyyttt, where x and y are 0-9 and ttt is 000-359.",
                     input);
-                item.Results.Add(new Result(eLevel.ITEM, passFail, result, errorValue));
+                item.Results.Add(new Result(eLevel.L1, passFail, result, errorValue));
             }
         }
         #endregion

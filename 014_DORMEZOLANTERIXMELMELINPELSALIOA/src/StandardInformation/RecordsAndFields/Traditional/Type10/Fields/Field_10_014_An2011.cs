@@ -26,8 +26,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Face Image Bounding Box Coordinates in Full Image";
             Mnemonic = "FIP";
-            CondCode = eCondition.M;
-            Structure = eFieldStructure.H;
+            CondCode = eCondition.Mandatory;
+            Structure = eFieldStructure.MutipleInformationItems;
 
             // Runs during construction so every present item carries its description before Test
             // reads it.

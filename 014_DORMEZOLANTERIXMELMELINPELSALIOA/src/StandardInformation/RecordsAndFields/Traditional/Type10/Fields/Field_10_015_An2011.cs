@@ -21,8 +21,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             ContentDescription = "Face Image Path Coordinates in Full Image";
             Mnemonic = "FPFI";
             // Conditional, so an absent field is not reported as missing.
-            CondCode = eCondition.C;
-            Structure = eFieldStructure.H;
+            CondCode = eCondition.Dependent;
+            Structure = eFieldStructure.MutipleInformationItems;
 
             RefineInfoItems();
         }

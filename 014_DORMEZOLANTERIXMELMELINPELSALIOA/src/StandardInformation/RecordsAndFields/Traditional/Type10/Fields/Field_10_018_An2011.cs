@@ -19,8 +19,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Distortion";
             Mnemonic = "DIST";
-            CondCode = eCondition.M;
-            Structure = eFieldStructure.H;
+            CondCode = eCondition.Mandatory;
+            Structure = eFieldStructure.MutipleInformationItems;
 
             RefineInfoItems();
         }

@@ -19,10 +19,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Lighting Artifacts";
             Mnemonic = "LAF";
-            CondCode = eCondition.M;
+            CondCode = eCondition.Mandatory;
             // Vertical structure: each value is a separate subfield, not an item within one
             // subfield.
-            Structure = eFieldStructure.V;
+            Structure = eFieldStructure.SubFieldsRepeatingValues;
 
             RefineSubFields();
         }

@@ -87,7 +87,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
          ContentDescription = "Subject Quality Scores";
          Mnemonic = "SQS";
          CondCode = eCondition.Optional;
-         Structure = eFieldStructure.SubFieldsInfoItems;
+         Structure = eFieldStructure.MutipleInformationItems;
          RefineInfoItems();
          }
       #endregion
@@ -180,7 +180,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
          ContentDescription = "Subject Pose Angles";
          Mnemonic = "SPA";
          CondCode = eCondition.Optional;
-         Structure = eFieldStructure.InfoItems;
+         Structure = eFieldStructure.MutipleInformationItems;
          RefineInfoItems();
          }
       #endregion
@@ -273,7 +273,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
          ContentDescription = "Subject Facial Description";
          Mnemonic = "SXS";
          CondCode = eCondition.Optional;
-         Structure = eFieldStructure.SubFieldValues;
+         Structure = eFieldStructure.MutipleInformationItems;
          // This virtual call runs before the derived constructor body. The 2013 override depends
          // only on SubFields and ProperShape, which the base already set.
          RefineSubfields();
@@ -382,7 +382,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
          ContentDescription = "Subject Hair Color";
          Mnemonic = "SHC";
          CondCode = eCondition.Optional;
-         Structure = eFieldStructure.SubFieldValues;
+         Structure = eFieldStructure.MutipleInformationItems;
          // The virtual call runs from the base constructor. A 2013 instance wraps its subfields
          // with 2013 info, because its own constructor body is empty and adds nothing after.
          RefineSubFields();

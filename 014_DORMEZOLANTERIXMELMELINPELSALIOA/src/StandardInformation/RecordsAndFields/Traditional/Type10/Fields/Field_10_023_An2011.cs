@@ -22,8 +22,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Photo Acquisition Source";
             Mnemonic = "PAS";
-            CondCode = eCondition.M;
-            Structure = eFieldStructure.H;
+            CondCode = eCondition.Mandatory;
+            Structure = eFieldStructure.MutipleInformationItems;
 
             RefineInfoItems();
         }
@@ -89,8 +89,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // The result name includes the field number so a report can trace it back to this
             // rule.
             string testResultText = string.Format("VSD Present, So PAC Equals 'VENDOR'");
-            Results.Add(new Result(eLevel.Field, "10.023-PAS-VSD-Dependent",
-                                   c1 ? eResult.Pass : eResult.SubmittedWithFlaws,
+            Results.Add(new Result(eLevel.L1, "10.023-PAS-VSD-Dependent",
+                                   c1 ? eResult.Ok : eResult.Warning,
                                    testResultText));
         }
 

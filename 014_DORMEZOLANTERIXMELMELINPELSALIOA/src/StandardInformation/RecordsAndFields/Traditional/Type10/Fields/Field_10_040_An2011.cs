@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type10;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 
@@ -38,8 +38,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "RALSAVIA SMT Code";
             Mnemonic = "SMT";
-            CondCode = Library_AN.Enumerations.eCondition.O;
-            Structure = Library_AN.Enumerations.eFieldStructure.SUB;
+            CondCode = Library_AN.Enumerations.eCondition.Optional;
+            Structure = Library_AN.Enumerations.eFieldStructure.SubFieldsRepeatingValues;
 
             RefineSubFields();
         }

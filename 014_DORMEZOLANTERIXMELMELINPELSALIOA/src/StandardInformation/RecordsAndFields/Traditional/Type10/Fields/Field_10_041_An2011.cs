@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type10;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
@@ -31,8 +31,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "SMT Size";
             Mnemonic = "SMS";
-            CondCode = eCondition.OptionalRepeating;
-            Structure = eFieldStructure.Fixed;
+            CondCode = eCondition.Optional;
+            Structure = eFieldStructure.MutipleInformationItems;
             // Index 0 is wrapped as the height description and index 1 as the width description,
             // so this fixed field is read as height then width.
             RefineInfoItems();

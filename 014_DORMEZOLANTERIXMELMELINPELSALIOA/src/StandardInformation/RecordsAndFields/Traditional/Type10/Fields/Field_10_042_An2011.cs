@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type10;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -39,8 +39,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "SMT Descriptors";
             Mnemonic = "SMD";
-            CondCode = eCondition.OptionalRepeating;
-            Structure = eFieldStructure.Variable;
+            CondCode = eCondition.Optional;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             RefineInfoItems();
         }
 
@@ -124,10 +124,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 if (!smiIsScarMark || tacIsNullOrEmpty)
                 {
                     var result = !smiIsScarMark && tacIsNullOrEmpty
-                                   ? eResult.PASS
-                                   : eResult.FAIL;
+                                   ? eResult.Ok
+                                   : eResult.Error;
                     sf.Results.Add(new Result(
-                                     eLevel.FIELD,
+                                     eLevel.L1,
                                      "10.042-TAC-Conditional: TAC Present If And Only If SMI Not Member Of 'SCAR', 'MARK'.",
                                      result));
                 }
@@ -136,10 +136,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 if (!smiIsScarMark || tscIsNullOrEmpty)
                 {
                     var result = !smiIsScarMark && tscIsNullOrEmpty
-                                   ? eResult.PASS
-                                   : eResult.FAIL;
+                                   ? eResult.Ok
+                                   : eResult.Error;
                     sf.Results.Add(new Result(
-                                     eLevel.FIELD,
+                                     eLevel.L1,
                                      "10.042-TSC-Conditional: TSC Present If And Only If SMI Not Member Of 'SCAR', 'MARK'.",
                                      result));
                 }
@@ -147,9 +147,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 // SMILIncid : TDS
                 if (tdsIsNullOrEmpty)
                 {
-                    var result = !smiIsScarMark ? eResult.PASS : eResult.FAIL;
+                    var result = !smiIsScarMark ? eResult.Ok : eResult.Error;
                     sf.Results.Add(new Result(
-                                     eLevel.FIELD,
+                                     eLevel.L1,
                                      "10.042-TSD-Conditional: If TSD Is Present, SMI Not Member Of 'SCAR', 'MARK'.",
                                      result));
                 }
@@ -179,22 +179,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                                     "TATTOO", "CHEMICAL",
                                     "BRANDED", "CUT"
                                   };
-                var assertResult = AssertTest.MemberOf(eLevel.SUBFIELD, testName,
+                var assertResult = AssertTest.MemberOf(eLevel.L1, testName,
                   smiValue,
                   tattooTypes.ToArray()).Results;
                 eResult result;
                 string message;
-                if (assertResult == eResult.PASS)
+                if (assertResult == eResult.Ok)
                 {
                     result = AssertTest.InclusiveRange(
-                      eLevel.SUBFIELD, testName, (uint)sf.InformationItems.Count,
+                      eLevel.L1, testName, (uint)sf.InformationItems.Count,
                       3, 4).Results;
                     message = string.Format(
                         "{0} Specified, So 3 Or 4 Information Items Allowed. {1} Is In Inclusive Range 3 to 4.",
                         smiValue,
                         iiCount);
                     sf.Results.Add(new Result(
-                                     eLevel.SUBFIELD,
+                                     eLevel.L1,
                                      testName,
                                      result,
                                      message));
@@ -203,13 +203,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     continue;
                 }
                 result = AssertTest.Equal(
-                  eLevel.SUBFIELD, testName, (uint)sf.InformationItems.Count, 1)
+                  eLevel.L1, testName, (uint)sf.InformationItems.Count, 1)
                                            .Results;
                 message = string.Format(
                     "TATTOO Types Not Specified, So 1 Information Item Allowed. {0} Equals 1.",
                     iiCount);
                 sf.Results.Add(new Result(
-                                 eLevel.SUBFIELD,
+                                 eLevel.L1,
                                  testName,
                                  result,
                                  message));
@@ -283,12 +283,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 equalSb.Remove(equalSb.Length - 1, 1);
                 var equalMsg = string.Format("{0} [{1}]", testEquals, equalSb);
                 result = listSubClasses.Contains(tscValueString)
-                    ? eResult.PASS
-                    : eResult.FAIL;
+                    ? eResult.Ok
+                    : eResult.Error;
                 // The result goes on the TSC item, not the subfield, so it shows with that item's
                 // own tests.
                 tsc.Results.Add(new Result(
-                                  eLevel.SUBFIELD,
+                                  eLevel.L1,
                                   "10.042-TSC-ValueDependent",
                                   result,
                                   equalMsg));

@@ -1,25 +1,19 @@
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type10;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldLists.Type10;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Common.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Providers;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.ValueGroupTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.ExtensionMethods;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.CodeLists.Type10;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Conditionals.Standard;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type10.Fields

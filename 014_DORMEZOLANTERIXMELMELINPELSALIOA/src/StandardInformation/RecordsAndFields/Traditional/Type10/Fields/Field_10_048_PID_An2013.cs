@@ -4,27 +4,20 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type10;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldLists.Type10;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordSpecific.Type_10;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type10.InfoItems;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Providers;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.ValueGroupTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.ExtensionMethods;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.CodeLists.Type10;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Conditionals.Standard;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 
@@ -60,8 +53,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // These settings are applied only when the field is built from a parsed base field.
             ContentDescription = "Suspected Patterned Injury Detail";
             Mnemonic = "PID";
-            CondCode = eCondition.O;
-            Structure = eFieldStructure.REPEATING_SUBFIELDS_AND_INFOITEMS;
+            CondCode = eCondition.Optional;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             RefineInfoItems();
         }
         #endregion
@@ -161,7 +154,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     ConditionalTests.TestIfThen(fieldNamePADT, ifPARCIsAbsent, thenPADTMustBePresent);
                 // Only FAIL outcomes are collected. Any other result from the per-subfield test
                 // counts as satisfied.
-                if (result.Results == eResult.FAIL) sfXFailed.Add(sfX);
+                if (result.Results == eResult.Error) sfXFailed.Add(sfX);
 
                 sfX++;
             }
@@ -179,12 +172,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 sb.Append(string.Format(" The condition failed for the following zero-based subfield indexes: [{0}].",
                     failed));
 
-                return new Result(eLevel.RECORD, fieldNamePADT,
-                    eResult.FAIL, sb.ToString());
+                return new Result(eLevel.L2, fieldNamePADT,
+                    eResult.Error, sb.ToString());
             }
             else
-                return new Result(eLevel.RECORD, fieldNamePADT,
-                    eResult.PELSALIO_IGNORE, sb.ToString());
+                return new Result(eLevel.L2, fieldNamePADT,
+                    eResult.Message, sb.ToString());
         }
         #endregion Method - TestConditionalPADT
     }

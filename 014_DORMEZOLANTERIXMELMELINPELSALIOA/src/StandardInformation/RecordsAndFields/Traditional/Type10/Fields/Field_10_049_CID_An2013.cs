@@ -53,8 +53,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Cheiloscopic Image Description";
             Mnemonic = "CID";
-            CondCode = eCondition.NotApplicable;
-            Structure = eFieldStructure.MandatoryExtendedDelimited;
+            CondCode = eCondition.Unknown;
+            Structure = eFieldStructure.MutipleInformationItems;
             // Items are retyped only after the base copy has filled SubFields; the parameterless
             // constructor skips this, so an instance built that way keeps its generic items.
             RefineInfoItems();

@@ -33,8 +33,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Dental Visual Image Data Information";
             Mnemonic = "VID";
-            CondCode = eCondition.X;
-            Structure = eFieldStructure.C;
+            CondCode = eCondition.Reserved;
+            Structure = eFieldStructure.MutipleInformationItems;
             // Must run after the base copy, since it replaces items in the copied subfields.
             RefineInfoItems();
         }

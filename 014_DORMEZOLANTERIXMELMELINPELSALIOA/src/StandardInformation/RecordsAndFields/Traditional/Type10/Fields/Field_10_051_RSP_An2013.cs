@@ -29,8 +29,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Ruler or Scale Presence";
             Mnemonic = "RSP";
-            CondCode = eCondition.O;
-            Structure = eFieldStructure.C;
+            CondCode = eCondition.Optional;
+            Structure = eFieldStructure.MutipleInformationItems;
             // Runs after the base copy so the copied subfields get their item rules.
             RefineInfoItems();
         }

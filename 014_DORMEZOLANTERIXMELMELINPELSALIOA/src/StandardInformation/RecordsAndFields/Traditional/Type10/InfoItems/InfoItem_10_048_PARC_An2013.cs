@@ -1,3 +1,4 @@
+using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type10;
@@ -47,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			// Leave the tests for these INTEGER fields with
 			// PARC as an "UNDER DEVELOPMENT" result
 
-			result.Results = Library.Enumerations.eResult.NOT_TESTED;
+			result.Results = Library.Enumerations.eResult.Message;
 			result.Message =
 				"The character type is dependent upon ANSI/ADA Standard No. 1077, which was under development at the time this test was written.";
 
@@ -63,7 +64,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			// Leave the tests for these INTEGER fields with
 			// PARC as an "UNDER DEVELOPMENT" result
 
-			result.Results = Library.Enumerations.eResult.NOT_TESTED;
+			result.Results = Library.Enumerations.eResult.Message;
 			result.Message =
 				"The value is dependent upon ANSI/ADA Standard No. 1077, which was under development at the time this test was written.";
 

@@ -1,8 +1,9 @@
+using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type10;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -63,7 +64,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			// An empty list appears as "No values present" in the message.
 			string testDesc =
 				$"Only one of the values (8,9,10,11,12) may appear in the list of values present ({( sSubFieldArray == string.Empty ? "No values present" : sSubFieldArray )}).";
-			eResult testResult = eResult.PASS;
+			eResult testResult = eResult.Ok;
 			// matchCount is not reset for each value, so it totals the hits for 8 through 12
 			// together, and a repeated value counts again. "8|12" and "8|8" both give 2 and are
 			// INVALID, while "1|8|3" gives 1 and passes.
@@ -72,17 +73,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			{
 				matchCount += subFieldArray.FindAll( val =>
 					new Equals( val, false ).ValidValue( testName, i.ToString( CultureInfo.InvariantCulture ), eValueType.Integer,
-						testDesc ).Results == eResult.PASS ).Count;
+						testDesc ).Results == eResult.Ok ).Count;
 				// Stops as soon as the total exceeds one. An empty list, or one holding none of
 				// these values, passes.
 				if ( matchCount > 1 )
 				{
-					testResult = eResult.INVALID;
+					testResult = eResult.Error;
 					break;
 				}
 			}
 
-			return new Result( eLevel.VALUE, testName, testResult, testDesc );
+			return new Result( eLevel.L1, testName, testResult, testDesc );
 		}
 
 		#endregion OTHER LOCAL TEST METHODS

@@ -1,8 +1,9 @@
+using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type10;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -69,15 +70,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			// read.
 			bool hasOne = subFieldArray.ToList().Any( val =>
 				new Equals( val, false ).ValidValue( string.Empty, "1", eValueType.Integer, string.Empty ).Results ==
-				eResult.PASS );
+				eResult.Ok );
 			bool hasOther = subFieldArray.ToList().Any( val =>
 				new Equals( val, true ).ValidValue( string.Empty, "1", eValueType.Integer, string.Empty ).Results ==
-				eResult.PASS );
+				eResult.Ok );
 			// The result is INVALID only when both scans match. A list with no 1, such as "2|3",
 			// and an empty list always pass.
-			eResult testResult = hasOne && hasOther ? eResult.INVALID : eResult.PASS;
+			eResult testResult = hasOne && hasOther ? eResult.Error : eResult.Ok;
 
-			return new Result( eLevel.VALUE, testName, testResult, testDesc );
+			return new Result( eLevel.L1, testName, testResult, testDesc );
 		}
 
 		#endregion OTHER LOCAL TEST METHODS

@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type11;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
@@ -29,8 +29,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             ContentDescription = "Total Recording Duration";
             Mnemonic = "TRD";
             // Field is mandatory, yet all its items are counted as optional.
-            CondCode = eCondition.M;
-            Structure = eFieldStructure.VariableLengthItems;
+            CondCode = eCondition.Mandatory;
+            Structure = eFieldStructure.MutipleInformationItems;
 
             // Must follow the base copy so the subfields exist.
             RefineInfoItems();

@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             ContentDescription = "Physical Media Object";
             Mnemonic = "PMO";
             CondCode = eCondition.Mandatory;
-            Structure = eFieldStructure.VariableLengthTaggedMultiple;
+            Structure = eFieldStructure.MutipleInformationItems;
             // Runs after base construction so SubFields already holds the parsed items that are to
             // be rewrapped.
             RefineInfoItems();
@@ -121,7 +121,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             if (SubFieldUtilities.InformationItemIsNullOrEmpty(infoIii) || !infoIii.GetValueUint(out lastTrackValue))
             {
                 resultMsgPrefix.Append(string.Format(" {0} was not present or does not contain a valid value, so there is no requirement.", ifdTRC.TestTitle()));
-                iiToTest.Results.Add(new Result(eLevel.ITEM, tn, eResult.PASS, resultMsgPrefix.ToString()));
+                iiToTest.Results.Add(new Result(eLevel.L1, tn, eResult.Ok, resultMsgPrefix.ToString()));
             }
             else
             {
@@ -130,7 +130,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 ValueTest gt = new GreaterThan(lastTrackValue.ToString(CultureInfo.InvariantCulture), false);
                 // A value is collected as invalid when the greater-than test passes, so the list
                 // holds the STK track numbers that exceed the TRC last track.
-                List<string> invalidValues = values.Where(val => gt.ValidValue("", val.ToString(CultureInfo.InvariantCulture), eValueType.INTEGER, "value").Results == eResult.PASS).ToList();
+                List<string> invalidValues = values.Where(val => gt.ValidValue("", val.ToString(CultureInfo.InvariantCulture), eValueType.Integer, "value").Results == eResult.Ok).ToList();
                 string invalidValuesString = CsvFormat.GetCsvFromList(invalidValues, true);
 
                 // The count rule and the per-value rule are separate. With TRC 3 and STK "2|5",
@@ -139,7 +139,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 bool valuesAllValid = invalidValues.Count == 0;
                 resultMsgPrefix.Append(string.Format(" Results: {0} '|' delimited {1} present in {2}, and {3} value equals {4}.", values.Count, values.Count == 1 ? "value is" : "values are", ifdSTK.TestTitle(), ifdTRC.TestTitle(), lastTrackValue));
                 resultMsgPrefix.Append(valuesAllValid ? string.Format(" All {0} '|' delimited values are valid and less than {1} value {2}.", ifdSTK.TestTitle(), ifdTRC.TestTitle(), lastTrackValue) : string.Format(" The following {0} '|' delimited values are not valid: [{1}].", ifdSTK.TestTitle(), invalidValuesString));
-                iiToTest.Results.Add(new Result(eLevel.ITEM, tn, testPassed && valuesAllValid ? eResult.PASS : eResult.FAIL, resultMsgPrefix.ToString()));
+                iiToTest.Results.Add(new Result(eLevel.L1, tn, testPassed && valuesAllValid ? eResult.Ok : eResult.Error, resultMsgPrefix.ToString()));
 
                 #endregion
             }

@@ -33,8 +33,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Container";
             Mnemonic = "CONT";
-            CondCode = eCondition.Conditional;
-            Structure = eFieldStructure.VariableLengthTaggedMultiple;
+            CondCode = eCondition.Dependent;
+            Structure = eFieldStructure.MutipleInformationItems;
             // Runs after base construction so the parsed items exist before they are rewrapped
             // with the 11.013 descriptions.
             RefineInfoItems();

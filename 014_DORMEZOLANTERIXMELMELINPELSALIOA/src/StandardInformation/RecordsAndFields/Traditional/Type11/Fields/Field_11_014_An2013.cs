@@ -7,7 +7,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.LogicalFunctions;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
@@ -50,8 +49,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             this.Mnemonic = "CDC";
 
             // Mandatory field, made of tagged information items in one subfield.
-            this.CondCode = eCondition.M;
-            this.Structure = eFieldStructure.TAG_INFO;
+            this.CondCode = eCondition.Mandatory;
+            this.Structure = eFieldStructure.MutipleInformationItems;
 
             RefineInfoItems();
         }

@@ -7,7 +7,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.LogicalFunctions;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
@@ -44,8 +43,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             this.Mnemonic = "RED";
 
             // Optional field, made of tagged items in a single subfield.
-            this.CondCode = eCondition.O;
-            this.Structure = eFieldStructure.TAG_INFO;
+            this.CondCode = eCondition.Optional;
+            this.Structure = eFieldStructure.MutipleInformationItems;
 
             RefineInfoItems();
         }

@@ -7,7 +7,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.LogicalFunctions;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
@@ -46,8 +45,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             this.ContentDescription = "Redaction Diary";
             this.Mnemonic = "RDD";
 
-            this.CondCode = eCondition.M;
-            this.Structure = eFieldStructure.TAG_ONCEPERSUBFIELD;
+            this.CondCode = eCondition.Mandatory;
+            this.Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
 
             RefineInfoItems();
         }

@@ -25,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             this.ContentDescription = "Discontinuities";
             this.Mnemonic = "DIS";
             this.CondCode = LIBRARY_AN.Enumerations.eCondition.Optional;
-            this.Structure = LIBRARY_AN.Enumerations.eFieldStructure.TagIsConjunction;
+            this.Structure = LIBRARY_AN.Enumerations.eFieldStructure.MutipleInformationItems;
             this.RefineInfoItems();
         }
 

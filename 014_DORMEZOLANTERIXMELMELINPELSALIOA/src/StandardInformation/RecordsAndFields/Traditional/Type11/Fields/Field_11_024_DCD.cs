@@ -20,8 +20,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             this.ContentDescription = "Discontinuities Diary";
             this.Mnemonic = "DCD";
-            this.CondCode = LIBRARY_AN.Enumerations.eCondition.OptionalRepeatable;
-            this.Structure = LIBRARY_AN.Enumerations.eFieldStructure.TagIsCollection;
+            this.CondCode = LIBRARY_AN.Enumerations.eCondition.Optional;
+            this.Structure = LIBRARY_AN.Enumerations.eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             this.RefineInfoItems();
         }
 

@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             this.ContentDescription = "Vocal Content";
             this.Mnemonic = "VOC";
             this.CondCode = LIBRARY_AN.Enumerations.eCondition.Optional;
-            this.Structure = LIBRARY_AN.Enumerations.eFieldStructure.TagIsConjunction;
+            this.Structure = LIBRARY_AN.Enumerations.eFieldStructure.MutipleInformationItems;
             this.RefineInfoItems();
         }
 

@@ -8,9 +8,8 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.ClassExtensions.TaggedFieldExtension;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type11;
 
@@ -57,8 +56,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
            // Optional field with subfield structure, repeating 1 to 600000 times as checked in
            // Test.
-           this.CondCode           = eCondition.O;
-           this.Structure          = eFieldStructure.SC;
+           this.CondCode           = eCondition.Optional;
+           this.Structure          = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
 
            this.RefineInfoItems();
         }

@@ -7,9 +7,8 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.ClassExtensions.TaggedFieldExtension;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type11;
 
@@ -39,8 +38,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
            this.Mnemonic           = "OCON";
 
            // Conditional field with a single subfield of 3 items; items 2 and 3 are optional.
-           this.CondCode           = eCondition.C;
-           this.Structure          = eFieldStructure.SFS;
+           this.CondCode           = eCondition.Dependent;
+           this.Structure          = eFieldStructure.MutipleInformationItems;
            
            this.RefineInfoItems();
         }

@@ -14,7 +14,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+    using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type11;
@@ -58,8 +58,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Other Content Diary";
             Mnemonic = "OCD";
-            CondCode = eCondition.OI;
-            Structure = eFieldStructure.TAG;
+            CondCode = eCondition.Optional;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             // ReSharper disable DoNotCallOverridableMethodsInConstructor
             RefineInfoItems();
         }

@@ -43,8 +43,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Vocal Segment Quality Values";
             Mnemonic = "SQV";
-            CondCode = eCondition.O;
-            Structure = eFieldStructure.B;
+            CondCode = eCondition.Optional;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             RefineInfoItems();
         }
 

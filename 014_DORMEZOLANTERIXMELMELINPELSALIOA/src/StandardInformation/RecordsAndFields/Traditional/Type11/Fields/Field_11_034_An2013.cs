@@ -26,8 +26,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Vocal Segment Collision Identifier";
             Mnemonic = "VCI";
-            CondCode = eCondition.C;
-            Structure = eFieldStructure.A;
+            CondCode = eCondition.Dependent;
+            Structure = eFieldStructure.SubFieldsRepeatingValues;
             RefineSubFields();
         }
 

@@ -27,8 +27,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Vocal Segment Processing Priority";
             Mnemonic = "PPY";
-            CondCode = eCondition.C;
-            Structure = eFieldStructure.B;
+            CondCode = eCondition.Dependent;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             RefineInfoItems();
         }
 

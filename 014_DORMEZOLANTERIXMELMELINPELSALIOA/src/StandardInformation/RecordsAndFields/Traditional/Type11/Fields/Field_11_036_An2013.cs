@@ -4,11 +4,8 @@ using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type11;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordMaps;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Messages;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Runtime;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 
 
@@ -44,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
          // The field may be absent from the record. When it is present, the shape rules below
          // apply.
          CondCode = eCondition.Optional;
-         Structure = eFieldStructure.SubfieldsAndInfoItems;
+         Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
          // This runs after the base copy, so the subfields already exist. It has to happen before
          // Test, which relies on the refined item types.
          RefineInfoItems();

@@ -1,13 +1,9 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type11;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type11.InformationItems;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type11.SubFields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Files.FileUtils;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Utils;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Vocal Segment Channel";
             Mnemonic = "SCH";
-            CondCode = eCondition.O; Structure = eFieldStructure.ST;
+            CondCode = eCondition.Optional; Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             // Called only from the copying constructor; the empty constructor is used by
             // deserialization and leaves items unrefined.
             RefineInfoItems();

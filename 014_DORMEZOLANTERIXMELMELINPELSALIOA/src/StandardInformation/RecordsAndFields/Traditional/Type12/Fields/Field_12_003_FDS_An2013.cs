@@ -6,11 +6,8 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Management;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Conditionals;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Standards;
@@ -19,7 +16,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Standards;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type12.InfoItems;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 
 
@@ -56,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             this.Mnemonic = "FDS";
 
             this.CondCode = eCondition.Mandatory;
-            this.Structure = eFieldStructure.FixedLengthfieldWithVariableLengthSubfieldsandInformationItems;
+            this.Structure = eFieldStructure.MutipleInformationItems;
             RefineInfoItems();
         }	
 

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type12;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -39,8 +38,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Type-10 Record Cross Reference";
             base.Mnemonic = "T10C";
-            CondCode = eCondition.M;
-            Structure = eFieldStructure.CFS;
+            CondCode = eCondition.Mandatory;
+            Structure = eFieldStructure.SubFieldsRepeatingValues;
 
             RefineSubfields();
         }

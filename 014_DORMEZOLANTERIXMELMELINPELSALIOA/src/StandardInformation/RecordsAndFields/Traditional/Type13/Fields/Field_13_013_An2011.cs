@@ -1,3 +1,4 @@
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type13;
@@ -6,7 +7,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using System.Linq;
 using System.Xml.Serialization;
 using value = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
-using FieldLevelTester = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.FieldLevelTester;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type13.Fields
 {
@@ -23,8 +23,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Friction Ridge Generalized Position";
             Mnemonic = "FGP";
-            CondCode = eCondition.M;
-            Structure = eFieldStructure.Variable;
+            CondCode = eCondition.Mandatory;
+            Structure = eFieldStructure.SubFieldsRepeatingValues;
             RefineSubFields();
         }
 

@@ -1,3 +1,4 @@
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type13;
@@ -6,8 +7,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using System.Linq;
 using System.Xml.Serialization;
 using value = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
-using FieldLevelTester = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.FieldLevelTester;
-using SubFieldLevelTester = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.SubFieldLevelTester;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type13.Fields
@@ -28,8 +27,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             ContentDescription = "Search Position Descriptors";
             Mnemonic = "SPD";
             // Marked as an extension of the standard rather than mandatory or conditional.
-            CondCode = eCondition.PELSALIO_MELMELIN_Extension;
-            Structure = eFieldStructure.Fixed;
+            CondCode = eCondition.Dependent;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             RefineInfoItems();
         }
 

@@ -1,3 +1,4 @@
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional;
@@ -11,7 +12,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using value = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
-using FieldLevelTester = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.FieldLevelTester;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type13.Fields
@@ -32,9 +32,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Ruler or Scale Presence";
             Mnemonic = "RSP";
-            CondCode = eCondition.C;
+            CondCode = eCondition.Dependent;
             // A single subfield of up to four items, each optional.
-            Structure = eFieldStructure.VariableSingle;
+            Structure = eFieldStructure.MutipleInformationItems;
             RefineInfoItems();
         }
 

@@ -42,8 +42,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // them.
             ContentDescription = "Friction Ridge Generalized Position";
             Mnemonic = "FGP";
-            CondCode = Library_AN.Enumerations.eCondition.O;
-            Structure = Library_AN.Enumerations.eFieldStructure.VariableLengthFieldWithGroupSeparators;
+            CondCode = Library_AN.Enumerations.eCondition.Optional;
+            Structure = Library_AN.Enumerations.eFieldStructure.SubFieldsRepeatingValues;
 
             // Further refine the SubFields
             RefineSubFields();

@@ -1,6 +1,5 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type14;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
@@ -31,7 +30,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             ContentDescription = "PELSALIO Quality Metric";
             Mnemonic = "NQM";
             CondCode = eCondition.Optional;
-            Structure = eFieldStructure.Variable;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             // Wrapping at construction lets a field be inspected with its rules before Test is
             // called.
             RefineInfoItems();

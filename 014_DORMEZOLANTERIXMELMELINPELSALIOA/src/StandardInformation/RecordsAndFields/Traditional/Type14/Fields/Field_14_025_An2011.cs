@@ -1,15 +1,12 @@
+using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 using System.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.PseudoFieldValues;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type14;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Geometry;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Logging;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Results;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 
 
@@ -46,8 +43,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             this.Mnemonic           = "ASEG";
 
             // Individual ANSI/PELSALIO Standards may override the CondCode and Structure
-            this.CondCode  = eCondition.CONDITIONAL;
-            this.Structure = eFieldStructure.VARIABLE;
+            this.CondCode  = eCondition.Dependent;
+            this.Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
 
             // Vertex items are described by index parity, so SubFields must already be populated
             // from the base field when this runs.

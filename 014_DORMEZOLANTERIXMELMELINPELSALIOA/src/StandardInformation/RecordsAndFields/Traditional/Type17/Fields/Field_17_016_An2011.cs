@@ -26,8 +26,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             base.ContentDescription = "Image Property Code";
             base.Mnemonic = "IPC";
-            base.CondCode = eCondition.M;
-            base.Structure = eFieldStructure.Sub_Item;
+            base.CondCode = eCondition.Mandatory;
+            base.Structure = eFieldStructure.MutipleInformationItems;
             // RefineInfoItems reads SubFields[0], so this constructor needs a field with at least
             // one subfield. With none, the indexer throws.
             this.RefineInfoItems();

@@ -4,11 +4,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type17.Common;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Utilities;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Core;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.StandardInformation.RecordsAndFields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
@@ -47,8 +43,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             base.ContentDescription = "Upper Eyelid Boundary";
             base.Mnemonic = "UEB";
-            base.CondCode = Library_AN.Enumerations.eCondition.E;
-            base.Structure = Library_AN.Enumerations.eFieldStructure.NPS;
+            base.CondCode = Library_AN.Enumerations.eCondition.Optional;
+            base.Structure = Library_AN.Enumerations.eFieldStructure.MutipleInformationItems;
             RefineInfoItems();
         }
 

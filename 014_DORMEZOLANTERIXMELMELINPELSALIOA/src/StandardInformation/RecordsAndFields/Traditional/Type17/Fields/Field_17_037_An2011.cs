@@ -2,7 +2,7 @@ using System;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type17.Fields
 {
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+    using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type17;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -24,8 +24,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             this.ContentDescription = "Non-Eyelid Occlusions";
             this.Mnemonic = "NEO";
-            this.CondCode = eCondition.O; // optional field
-            this.Structure = eFieldStructure.SUBFIELD_REQUIRED; // subfield: required
+            this.CondCode = eCondition.Optional; // optional field
+            this.Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems; // subfield: required
             RefineInfoItems();
         }
         public override bool ProperShape

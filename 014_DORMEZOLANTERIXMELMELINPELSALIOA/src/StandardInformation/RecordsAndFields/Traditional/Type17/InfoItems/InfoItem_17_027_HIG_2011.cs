@@ -34,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // A value that does not parse as an unsigned integer ends the test here, before the
             // threshold and divisibility checks.
             if (!GetValueUint(out val))
-                return new Result(eLevel.FIELD, testName, eResult.NOT_OK, "HIG Value Present (" + GetValueString() + ") Is Not A Positive Integer");
+                return new Result(eLevel.L1, testName, eResult.Error, "HIG Value Present (" + GetValueString() + ") Is Not A Positive Integer");
 
             CondValueTest cond = new CondValueTest(new GreaterThan("510", true), this, ValueDescriptions);
             // Zero and 0 mod 10 both pass this check, so only the threshold test in cond rejects
@@ -44,8 +44,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string error = string.Format("{0} greater than equal to 510 and evenly divisble by 10", val);
             // Both checks must hold: 520 passes, while 515 fails the divisibility check even
             // though it clears the threshold.
-            eResult status = (cond.Status && equalsTest ? eResult.OK : eResult.NOT_OK);
-            return new Result(eLevel.FIELD, testName, status, error);
+            eResult status = (cond.Status && equalsTest ? eResult.Ok : eResult.Error);
+            return new Result(eLevel.L1, testName, status, error);
         }
     }
 
@@ -71,14 +71,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
              string testName = TestNameFormat("Value");
              uint val;
              if (!GetValueUint(out val))
-                 return new Result(eLevel.FIELD, testName, eResult.NOT_OK, "LOW Value Present (" + GetValueString() + ") Is Not A Positive Integer");
+                 return new Result(eLevel.L1, testName, eResult.Error, "LOW Value Present (" + GetValueString() + ") Is Not A Positive Integer");
 
              CondValueTest cond = new CondValueTest(new GreaterThan("500", true), this, ValueDescriptions);
              // As in the HIG item, zero passes this check and only the 500 threshold rejects it.
              bool equalsTest = (val % 10 == 0);
              string error = string.Format("{0} greater than equal to 500 and evenly divisble by 10", val);
-             eResult status = (cond.Status && equalsTest ? eResult.OK : eResult.NOT_OK);
-             return new Result(eLevel.FIELD, testName, status, error);
+             eResult status = (cond.Status && equalsTest ? eResult.Ok : eResult.Error);
+             return new Result(eLevel.L1, testName, status, error);
          }
 
      }

@@ -41,8 +41,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "DNA Laboratory Setting";
             Mnemonic = "DLS";
-            CondCode = eCondition.Cond;
-            Structure = eFieldStructure.VScrVar;
+            CondCode = eCondition.Dependent;
+            Structure = eFieldStructure.MutipleInformationItems;
 
             // RefineUty and RefineCsc are virtual, so this call runs a derived override before
             // that class's own constructor body; an override must rely only on SubFields, which

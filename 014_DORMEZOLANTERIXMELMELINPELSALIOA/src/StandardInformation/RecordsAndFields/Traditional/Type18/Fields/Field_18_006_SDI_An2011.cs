@@ -42,8 +42,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Sample Donor Information";
             Mnemonic = "SDI";
-            CondCode = eCondition.Cond;
-            Structure = eFieldStructure.VScrVar;
+            CondCode = eCondition.Dependent;
+            Structure = eFieldStructure.MutipleInformationItems;
 
             RefineInfoItems();
         }

@@ -41,8 +41,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		{
 			this.ContentDescription = "Pedigree Information";
 			this.Mnemonic = "PED";
-			this.CondCode = eCondition.O;
-			this.Structure = eFieldStructure.Tagged;
+			this.CondCode = eCondition.Optional;
+			this.Structure = eFieldStructure.MutipleInformationItems;
 
 			// This runs last, so the items are retyped after the base copy has filled SubFields.
 			this.RefineInfoItems();

@@ -31,8 +31,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		{
 			this.ContentDescription = "Sample Type";
 			this.Mnemonic = "STY";
-			this.CondCode = eCondition.M;
-			this.Structure = eFieldStructure.Tagged;
+			this.CondCode = eCondition.Mandatory;
+			this.Structure = eFieldStructure.MutipleInformationItems;
 
 			this.RefineInfoItems();
 		}

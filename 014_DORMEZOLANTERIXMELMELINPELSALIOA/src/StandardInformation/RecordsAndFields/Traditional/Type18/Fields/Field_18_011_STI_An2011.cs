@@ -25,10 +25,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		{
 			this.ContentDescription = "Sample Typing Information";
 			this.Mnemonic = "STI";
-			this.CondCode = eCondition.M;
+			this.CondCode = eCondition.Mandatory;
 			// This field is declared Normal, not Tagged: its values are whole subfields, not
 			// tagged items within a subfield.
-			this.Structure = eFieldStructure.Normal;
+			this.Structure = eFieldStructure.SubFieldsRepeatingValues;
 
 			this.RefineSubFields();
 		}

@@ -35,8 +35,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		{
 			this.ContentDescription = "DNA Profile Data";
 			this.Mnemonic = "DPD";
-			this.CondCode = eCondition.M;
-			this.Structure = eFieldStructure.Tagged;
+			this.CondCode = eCondition.Mandatory;
+			this.Structure = eFieldStructure.MutipleInformationItems;
 
 			this.RefineInfoItems();
 		}

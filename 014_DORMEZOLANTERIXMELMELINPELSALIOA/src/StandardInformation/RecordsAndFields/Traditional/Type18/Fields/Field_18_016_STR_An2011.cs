@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type18;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type18.InfoItems;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             ContentDescription = "Autosomal STR, X-STR and Y-STR";
             Mnemonic = "STR";
             CondCode = eCondition.Optional;
-            Structure = eFieldStructure.CompoundStructure;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
 
             // Labels the items once, when the field is built from a parsed base field. The
             // parameterless constructor skips this step and sets no descriptions.

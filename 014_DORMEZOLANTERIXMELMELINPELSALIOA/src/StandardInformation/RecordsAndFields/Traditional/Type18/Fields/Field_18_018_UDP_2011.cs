@@ -1,11 +1,7 @@
 using System.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.TestAssertions.Type18;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.TestAssertions.Type18PelsalioUserGuideVersion36;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.LogicalValues;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.PhysicalValues;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type18.Fields
 {
@@ -23,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "DNA User-Defined Profile Data";
             Mnemonic = "UDP";
-            Structure = eFieldStructure.SemiStructured;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             CondCode = eCondition.Optional;
         }
 

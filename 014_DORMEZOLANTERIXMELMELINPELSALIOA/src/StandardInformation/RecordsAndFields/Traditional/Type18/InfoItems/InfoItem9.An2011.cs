@@ -1,10 +1,12 @@
+using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type18;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests;
@@ -75,7 +77,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             if (numLabCodeValues > maxAccredTotal) 
             {
                 errorMsg.Append($"There are {numLabCodeValues} comma-separated values present, with a maximum of {maxAccredTotal} allowed.");
-                return new Result(eLevel.Functional, testName, eResult.Error, errorMsg.ToString());
+                return new Result(eLevel.L1, testName, eResult.Error, errorMsg.ToString());
             }
 
             //Check that all values conform to the desired format. 
@@ -91,7 +93,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 if (!regex.Type18_003_ACC_Value(x))
                 {
                     errorMsg.Append($"Value {x} is not of the correct format.");
-                    return new Result(eLevel.Functional, testName, eResult.Error, errorMsg.ToString());
+                    return new Result(eLevel.L1, testName, eResult.Error, errorMsg.ToString());
                 }
 
                 //Check each letter in the sequence for duplicate scopes.
@@ -101,7 +103,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     if (x.Count(c => c == accr) > 1)
                     {
                         errorMsg.Append($"Value {x} contains {x.Count(c => c == accr)} instances of the scope value {accr}, but no repetitions are allowed.");
-                        return new Result(eLevel.Functional, testName, eResult.Error, errorMsg.ToString());
+                        return new Result(eLevel.L1, testName, eResult.Error, errorMsg.ToString());
                     }
                 }
 
@@ -117,7 +119,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     if (justNum == "255" || justNum == "0")
                     {
                         errorMsg.Append($"If value {justNum} is present, it must occur alone. However, there are {numLabCodeValues} values present.");
-                        return new Result(eLevel.Functional, testName, eResult.Error, errorMsg.ToString());
+                        return new Result(eLevel.L1, testName, eResult.Error, errorMsg.ToString());
                     }
                 }
             }
@@ -132,11 +134,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 errorMsg.Append($"The following lab accreditation numbers were duplicated: {kList}. Each number should only be listed one time, with all scope codes appended.");
                 // Duplicated numbers return Failure, while the format and scope checks above
                 // return Error.
-                return new Result(eLevel.Functional, testName, eResult.Failure, errorMsg.ToString());
+                return new Result(eLevel.L1, testName, eResult.Error, errorMsg.ToString());
             }
 
             // Reached only when every element passed, and the message still holds the rule text.
-            return new Result(eLevel.Functional, testName, eResult.Success, errorMsg.ToString());
+            return new Result(eLevel.L1, testName, eResult.Ok, errorMsg.ToString());
         }
     }
 
@@ -235,10 +237,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             if (!regex.Type18_016_AlleleCallFormat(fldVal))
             {
                 errorMsg.Append(string.Format("Value {0} is not of the correct format.", fldVal));
-                return new Result(eLevel.Functional, testName, eResult.Error, errorMsg.ToString());
+                return new Result(eLevel.L1, testName, eResult.Error, errorMsg.ToString());
             }
 
-            return new Result(eLevel.Functional, testName, eResult.Success, errorMsg.ToString());
+            return new Result(eLevel.L1, testName, eResult.Ok, errorMsg.ToString());
         }
     }
 
@@ -274,10 +276,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             if (!regex.Type18_016_AlleleCallFormat(fldVal))
             {
                 errorMsg.Append(string.Format("Value {0} is not of the correct format.", fldVal));
-                return new Result(eLevel.Functional, testName, eResult.Error, errorMsg.ToString());
+                return new Result(eLevel.L1, testName, eResult.Error, errorMsg.ToString());
             }
 
-            return new Result(eLevel.Functional, testName, eResult.Success, errorMsg.ToString());
+            return new Result(eLevel.L1, testName, eResult.Ok, errorMsg.ToString());
         }
     }
 
@@ -313,10 +315,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             if (!regex.Type18_016_AlleleCallFormat(fldVal))
             {
                 errorMsg.Append(string.Format("Value {0} is not of the correct format.", fldVal));
-                return new Result(eLevel.Functional, testName, eResult.Error, errorMsg.ToString());
+                return new Result(eLevel.L1, testName, eResult.Error, errorMsg.ToString());
             }
 
-            return new Result(eLevel.Functional, testName, eResult.Success, errorMsg.ToString());
+            return new Result(eLevel.L1, testName, eResult.Ok, errorMsg.ToString());
         }
     }
 
@@ -355,14 +357,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             {
                 // Each character is looked up on its own as a one-character string, using the
                 // invariant culture, so multi-character table entries can never match.
-                if (table.ValueInTable(x.ToString(CultureInfo.InvariantCulture), string.Empty, "", true).Results != eResult.Success)
+                if (table.ValueInTable(x.ToString(CultureInfo.InvariantCulture), string.Empty, "", true).Results != eResult.Ok)
                 {
                     errorMsg.Append(string.Format("Character value {0} is not valid.", x));
-                    return new Result(eLevel.Functional, testName, eResult.Error, errorMsg.ToString());
+                    return new Result(eLevel.L1, testName, eResult.Error, errorMsg.ToString());
 
                 }
             }
-            return new Result(eLevel.Functional, testName, eResult.Success, errorMsg.ToString());
+            return new Result(eLevel.L1, testName, eResult.Ok, errorMsg.ToString());
         }
 
         /// <summary>

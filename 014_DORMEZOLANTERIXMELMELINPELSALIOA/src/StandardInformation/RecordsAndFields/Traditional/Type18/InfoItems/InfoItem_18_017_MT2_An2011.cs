@@ -1,5 +1,6 @@
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type18.InfoItems
 {
+    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables;
     using System;
     using System.Linq;
     using System.Text;
@@ -49,14 +50,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             foreach (var c in fldVal.ToList())
             {
                 if (table.ValueInTable(c.ToString()).Results
-                    != Library.Enumerations.eResult.Valid)
+                    != Library.Enumerations.eResult.Ok)
                 {
                     sb.Append(String.Format("Character value {0} is not valid.", c));
-                    return new Library.Classes.Result(Library.Enumerations.eLevel.Field, testName, Library.Enumerations.eResult.Failed, sb.ToString());
+                    return new Library.Classes.Result(Library.Enumerations.eLevel.L1, testName, Library.Enumerations.eResult.Error, sb.ToString());
                 }
             }
 
-            return new Library.Classes.Result(Library.Enumerations.eLevel.Field, testName, Library.Enumerations.eResult.Valid, sb.ToString());
+            return new Library.Classes.Result(Library.Enumerations.eLevel.L1, testName, Library.Enumerations.eResult.Ok, sb.ToString());
         }
 
         protected virtual void AddTestStringValue(string testName, string fldVal)

@@ -51,10 +51,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 // The whole value is echoed, not a single offending part, because the format check
                 // only answers yes or no.
                 sb.Append(String.Format("Value {0} is not of the correct format.", fldVal));
-                return new Library.Classes.Result(Library.Enumerations.eLevel.Field, testName, Library.Enumerations.eResult.Failed, sb.ToString());
+                return new Library.Classes.Result(Library.Enumerations.eLevel.L1, testName, Library.Enumerations.eResult.Error, sb.ToString());
             }
 
-            return new Library.Classes.Result(Library.Enumerations.eLevel.Field, testName, Library.Enumerations.eResult.Valid, sb.ToString());
+            return new Library.Classes.Result(Library.Enumerations.eLevel.L1, testName, Library.Enumerations.eResult.Ok, sb.ToString());
         }
     }
 }

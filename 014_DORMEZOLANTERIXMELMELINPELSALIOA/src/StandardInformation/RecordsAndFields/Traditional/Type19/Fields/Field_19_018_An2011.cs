@@ -27,8 +27,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Amputated or Bandaged";
             Mnemonic = "AMP";
-            CondCode = eCondition.O;
-            Structure = eFieldStructure.v;
+            CondCode = eCondition.Optional;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             RefineInfoItems();
         }
         #endregion Constructors

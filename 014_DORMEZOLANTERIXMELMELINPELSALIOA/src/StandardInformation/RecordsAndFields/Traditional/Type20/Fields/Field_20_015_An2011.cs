@@ -3,9 +3,8 @@ using System.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.Results;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type20;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 
@@ -30,8 +29,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             ContentDescription = "Source Representation Format";
             Mnemonic = "SFT";
 
-            CondCode = Enumerations.eCondition.O;
-            Structure = Enumerations.eFieldStructure.ARRAY_SUBFIELD_XV;
+            CondCode = Library_AN.Enumerations.eCondition.Optional;
+            Structure = Library_AN.Enumerations.eFieldStructure.MutipleInformationItems;
             // Retypes the copied items so that TestInfoItems can apply the FTY and DEI value
             // rules.
             RefineInfoItems();

@@ -45,8 +45,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             Mnemonic = "DRID";
             // The field is marked mandatory-if, compound. Its presence rule is conditional, so it
             // is not enforced by the record's occurrence lists.
-            CondCode = eCondition.PELSALIO_MANDATORY_IF;
-            Structure = eFieldStructure.PELSALIO_COMPOUND;
+            CondCode = eCondition.Dependent;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             // The info items must be refined here, after the base has copied the subfields.
             // Refining earlier would have no subfields to act on.
             RefineInfoItems();

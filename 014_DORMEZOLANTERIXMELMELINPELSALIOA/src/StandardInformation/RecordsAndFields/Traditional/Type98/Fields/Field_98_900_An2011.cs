@@ -27,8 +27,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		{
 			ContentDescription = "Audit Log";
 			Mnemonic = "ALF";
-			CondCode = Library_AN.Enumerations.eCondition.REQ;
-			Structure = Library_AN.Enumerations.eFieldStructure.Structure;
+			CondCode = Library_AN.Enumerations.eCondition.Mandatory;
+			Structure = Library_AN.Enumerations.eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
 			RefineInfoItems();
 		}
 

@@ -1,3 +1,4 @@
+using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 #region
 
 using System.Xml.Serialization;
@@ -47,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             Result result = TestValue();
             // Whatever TestValue finds, the outcome is always overwritten to UNSUPPORTED, with the
             // message below as the reason.
-            result.Results = eResult.UNSUPPORTED;
+            result.Results = eResult.Message;
             result.Message =
                 "The value is dependent upon ANSI/ADA Standard No. 1077, which was under development at the time this test was written.";
             return result;

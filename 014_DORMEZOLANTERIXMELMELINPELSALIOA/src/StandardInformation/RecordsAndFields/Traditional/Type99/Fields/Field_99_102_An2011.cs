@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.AnsiPelsalio;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
@@ -25,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			ContentDescription = "Biometric Data Quality";
 			Mnemonic = "BDQ";
 			CondCode = Library_AN.Enumerations.eCondition.Mandatory;
-			Structure = Library_AN.Enumerations.eFieldStructure.Variable;
+			Structure = Library_AN.Enumerations.eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
 			RefineInfoItems ();
 		}
 

@@ -56,7 +56,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // The comparison is on the exact text, so "str" or " STR" with spaces fails; an empty
             // element fails too.
             var members = new string[] { "STR", "mtDNA", "Other" };
-            return AssertTest.MemberOf(eLevel.SHALL, "Value Test - Is Value Present EQ Allowed Value?", RootNode.Value, members);
+            return AssertTest.MemberOf(eLevel.L1, "Value Test - Is Value Present EQ Allowed Value?", RootNode.Value, members);
         }
 
         /// <summary>

@@ -56,7 +56,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // "RapidHit200".
             var members = new string[] { "RapidHit200", "RapidHitId", "ANDE6C", "Other", "Unknown" };
             // The XML element name is "InstrumentModel", set in Info, not the class name.
-            return AssertTest.MemberOf(eLevel.SHALL, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, members);
+            return AssertTest.MemberOf(eLevel.L2, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, members);
         }
 
 

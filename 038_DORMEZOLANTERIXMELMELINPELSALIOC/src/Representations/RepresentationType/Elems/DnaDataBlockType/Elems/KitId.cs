@@ -58,7 +58,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
         {
 
             //If there is no resource file loaded or present... skip this test.
-            if (Resource.ISO_IEC_19794_14_ed3.DNAKitID == null || Resource.ISO_IEC_19794_14_ed3.DNAKitID.Count == 0)
+            if (ISO_IEC_19794_14_ed3.DNAKitID == null || ISO_IEC_19794_14_ed3.DNAKitID.Count == 0)
             {
                 // When the list is null or empty, no result is added at all, neither a success nor
                 // a warning, so the report omits R-110.
@@ -67,16 +67,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 
             // Containment depends on the collection's own comparison, which for a plain string
             // list is exact and case-sensitive.
-            if (!Resource.ISO_IEC_19794_14_ed3.DNAKitID.Contains(Value))
+            if (!ISO_IEC_19794_14_ed3.DNAKitID.Contains(Value))
             {
                 // A missing kit is reported at level SHALL but with outcome WARNING, so it does
                 // not count as a failure.
-                Results.Add(new Result(eLevel.SHALL, "Quality Check List R-110 - If present, the value of DnaKitIdentifier should be one of the values in Table C.1.  A conformance warning should be displayed if this is not the case.", eResult.WARNING, "The Value present was not found in the list of DNA Kit IDs found in the Resource File. Additional entries can be added to the Resource File."));
+                Results.Add(new Result(eLevel.L1, "Quality Check List R-110 - If present, the value of DnaKitIdentifier should be one of the values in Table C.1.  A conformance warning should be displayed if this is not the case.", eResult.Warning, "The Value present was not found in the list of DNA Kit IDs found in the Resource File. Additional entries can be added to the Resource File."));
             }
             else
             {
                 // Success carries an empty detail message; only the warning explains what to do.
-                Results.Add(new Result(eLevel.SHALL, "Quality Check List R-110 - If present, the value of DnaKitIdentifier should be one of the values in Table C.1.  A conformance warning should be displayed if this is not the case.", eResult.SUCCESS, ""));
+                Results.Add(new Result(eLevel.L1, "Quality Check List R-110 - If present, the value of DnaKitIdentifier should be one of the values in Table C.1.  A conformance warning should be displayed if this is not the case.", eResult.Ok, ""));
             }
 
         }

@@ -54,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
         {
             // Only these two reference names are accepted, with case as written.
             var members = new string[] { "CRS", "rCRS" };
-            return AssertTest.MemberOf(eLevel.SHALL, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, members);
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, members);
         }
 
         /// <summary>

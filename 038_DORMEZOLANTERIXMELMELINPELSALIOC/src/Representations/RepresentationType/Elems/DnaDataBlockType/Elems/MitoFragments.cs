@@ -1,8 +1,8 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.MitoFragmentType;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.LibraryEntryType.Elems;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
 using System.Xml.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems
 {

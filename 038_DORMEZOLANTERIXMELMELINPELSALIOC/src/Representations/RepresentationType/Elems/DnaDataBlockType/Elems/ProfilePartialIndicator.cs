@@ -55,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // These are the four boolean spellings; "True" or "TRUE" fail because matching is
             // exact.
             var members = new string[] { "true", "false", "0", "1" };
-            return AssertTest.MemberOf(eLevel.SHALL, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, members);
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, members);
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // Values are compact names with no spaces, such as "BuccalCell"; "Buccal Cell" fails.
             var members = new string[] { "Blood", "Bone", "BuccalCell", "CommingledBiologicalMaterial", "Hair", "Saliva", "Semen", "Skin", "SweatFingerprint", "Tissue", "ToothPulp", "Other" };
             // The XML element name is "SampleCellKind", set in Info, not the class name.
-            return AssertTest.MemberOf(eLevel.SHALL, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, members);
+            return AssertTest.MemberOf(eLevel.L2, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, members);
         }
 
         /// <summary>

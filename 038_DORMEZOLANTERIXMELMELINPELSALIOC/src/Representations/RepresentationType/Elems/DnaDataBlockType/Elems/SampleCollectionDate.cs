@@ -53,9 +53,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // the rule is recorded at SHOULD level.
             if (!DateTimeUtils.IsUTCRegexCheck(Value))
             {
-                Results.Add(new Result(eLevel.SHOULD, "Quality Check Plan R-315 - If present, the SampleCollectionDate field shall encode the date and time the sample was collected in UTC.", eResult.WARNING, "SampleCollectionDate was not in UTC format."));
+                Results.Add(new Result(eLevel.L1, "Quality Check Plan R-315 - If present, the SampleCollectionDate field shall encode the date and time the sample was collected in UTC.", eResult.Warning, "SampleCollectionDate was not in UTC format."));
             }
-            else Results.Add(new Result(eLevel.SHOULD, "Quality Check Plan R-315 - If present, the SampleCollectionDate field shall encode the date and time the sample was collected in UTC.", eResult.PASS, ""));
+            else Results.Add(new Result(eLevel.L1, "Quality Check Plan R-315 - If present, the SampleCollectionDate field shall encode the date and time the sample was collected in UTC.", eResult.Ok, ""));
         }
 
         /// <summary>
@@ -65,8 +65,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
         {
             // The value is parsed without a fixed format, so a date-time that fails the UTC
             // pattern can still pass here.
-            if (!DateTimeUtils.IsValidDateTimeNoFormat(Value)) { Results.Add(new Result(eLevel.SHOULD, $"Is SampleCollectionDate a Valid DateTime?", eResult.WARNING, "")); }
-            else Results.Add(new Result(eLevel.SHOULD, $"Is SampleCollectionDate a Valid DateTime?", eResult.PASS, ""));
+            if (!DateTimeUtils.IsValidDateTimeNoFormat(Value)) { Results.Add(new Result(eLevel.L1, $"Is SampleCollectionDate a Valid DateTime?", eResult.Warning, "")); }
+            else Results.Add(new Result(eLevel.L1, $"Is SampleCollectionDate a Valid DateTime?", eResult.Ok, ""));
         }
     }
 }

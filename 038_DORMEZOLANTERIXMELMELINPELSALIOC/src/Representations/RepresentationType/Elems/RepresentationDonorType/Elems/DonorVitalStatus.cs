@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // The two allowed words are matched as written, so the result for other casing depends
             // on AssertTest.MemberOf.
             string[] allowedMembers = {"Alive", "Dead"};
-            return AssertTest.MemberOf(eLevel.Mandatory, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, allowedMembers);
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, allowedMembers);
         }
     }
 }

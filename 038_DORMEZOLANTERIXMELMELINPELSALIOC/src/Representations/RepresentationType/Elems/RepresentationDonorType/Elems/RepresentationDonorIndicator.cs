@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // Only "Known" and "Unknown" are accepted; anything else, an empty value included,
             // gives a failing mandatory result.
             string[] allowedMembers = {"Known", "Unknown"};
-            return AssertTest.MemberOf(eLevel.Mandatory, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, allowedMembers);
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, allowedMembers);
         }
     }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.CaptureLocation
 {
     using System;
@@ -198,13 +200,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     xml.Append(eleMin != null 
                             ? (eleSec != null ? names[1] + " and " + names[2] + " are present. " : names[1] + " is present.") 
                             : names[2] + " is present.");
-                    return new Result(eLevel.XSD, name, eResult.ERROR, xml.ToString());
+                    return new Result(eLevel.Parse, name, eResult.Error, xml.ToString());
                 }
 
                 // Returns here so that minutes are never checked once degrees have decided the
                 // result.
                 xml.Append(", and " + names[1] + " and " + names[2] + " are not present.");
-                return new Result(eLevel.XSD, name, eResult.PASS, xml.ToString());
+                return new Result(eLevel.Parse, name, eResult.Ok, xml.ToString());
 
             }
 
@@ -217,16 +219,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 if (eleSec != null)
                 {
                     xml.Append(", but " + names[2] + " is present.");
-                    return new Result(eLevel.XSD, name, eResult.ERROR, xml.ToString());
+                    return new Result(eLevel.Parse, name, eResult.Error, xml.ToString());
                 }
 
                 xml.Append(", and " + names[2] + " is not present.");
-                return new Result(eLevel.XSD, name, eResult.PASS, xml.ToString());
+                return new Result(eLevel.Parse, name, eResult.Ok, xml.ToString());
             }
 
             // When neither degrees nor minutes hold a decimal, seconds are not restricted and the
             // test passes.
-            return new Result(eLevel.XSD, name, eResult.PASS,
+            return new Result(eLevel.Parse, name, eResult.Ok,
                             xml.Append(string.Format("{0} and {1} do not contain decimal values, so there is no requirement.", names[0], names[1])).ToString());
         }
 

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -118,7 +120,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string val = GetValueString(false);
 
             // A value outside the list is reported at Error level.
-            return AssertTest.MemberOf(eLevel.Error, name, val, values);
+            return AssertTest.MemberOf(eLevel.L1, name, val, values);
         }
 
         #endregion
@@ -165,7 +167,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string val = GetValueString(false);
 
             // A value outside the list is reported at Error level.
-            return AssertTest.MemberOf(eLevel.Error, name, val, values);
+            return AssertTest.MemberOf(eLevel.L1, name, val, values);
         }
 
         #endregion

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -117,8 +119,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			// Only the first occurrence of each element is compared; duplicates are ignored here.
 			ValueElement csi = GetElementsByNameAndType<ValueElement>(CSI, false).FirstOrDefault();
 
-			if (csn == null) { return new Result(Enumerations.eLevel.CONDITIONAL, testName, Enumerations.eResult.LOGIC_ERROR, res.Append($"Element <{CSN.FullyQualifiedElementName}> is missing.").ToString()); }
-			if (csi == null) { return new Result(Enumerations.eLevel.CONDITIONAL, testName, Enumerations.eResult.LOGIC_ERROR, res.Append($"Element <{CSI.FullyQualifiedElementName}> is missing.").ToString()); }
+			if (csn == null) { return new Result(Library.Enumerations.eLevel.L2, testName, Library.Enumerations.eResult.Error, res.Append($"Element <{CSN.FullyQualifiedElementName}> is missing.").ToString()); }
+			if (csi == null) { return new Result(Library.Enumerations.eLevel.L2, testName, Library.Enumerations.eResult.Error, res.Append($"Element <{CSI.FullyQualifiedElementName}> is missing.").ToString()); }
 
 
 			string presentValue = csn.GetValueString(csn.AllowWhiteSpace);
@@ -169,8 +171,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			}
 
 
-			Enumerations.eResult ev = (result) ? Enumerations.eResult.PASS : Enumerations.eResult.LOGIC_ERROR;
-			Result r = new Result(Enumerations.eLevel.CONDITIONAL, testName, ev, res.Append(message).ToString());
+			Library.Enumerations.eResult ev = (result) ? Library.Enumerations.eResult.Ok : Library.Enumerations.eResult.Error;
+			Result r = new Result(Library.Enumerations.eLevel.L2, testName, ev, res.Append(message).ToString());
 
 			return r;
 		}

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Linq;
@@ -7,11 +9,8 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFi
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type01.Transaction.TransactionContentSummary.ContentRecordQuantity;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type01.Transaction.TransactionContentSummary.ContentRecordSummary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Logging;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Exceptions;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Factory.RecordFactory;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
@@ -128,7 +127,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // could not be made.
             if (firstElement == null)
             {
-                return new Result(eLevel.LOW, testName, eResult.PASS,
+                return new Result(eLevel.L1, testName, eResult.Ok,
                                   commentStringBuilder.Append("Element <" + firstElementInfo.FullyQualifiedElementName +
                                                               "> is not present, so this assertion cannot be tested.")
                                       .
@@ -145,7 +144,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // counting is compared.
             if (!firstElement.GetValueUint(out firstValue))
             {
-                return new Result(eLevel.LOW, testName, eResult.FAIL,
+                return new Result(eLevel.L1, testName, eResult.Error,
                                   commentStringBuilder.Append("Element <" + firstElementInfo.FullyQualifiedElementName +
                                                               "> contains a non-Integer value (" +
                                                               firstStr + ").").ToString());
@@ -157,9 +156,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             // The int count is compared with the uint value; for example a value of 3 with two
             // summaries present gives FAIL.
-            eResult testResult = (numberOfSecondElementInstances == firstValue) ? eResult.PASS : eResult.FAIL;
+            eResult testResult = (numberOfSecondElementInstances == firstValue) ? eResult.Ok : eResult.Error;
 
-            return new Result(eLevel.LOW, testName, testResult, commentStringBuilder.ToString());
+            return new Result(eLevel.L1, testName, testResult, commentStringBuilder.ToString());
         }
     }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Linq;
@@ -7,11 +9,8 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFi
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type01.Transaction.TransactionContentSummary.ContentRecordQuantity;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type01.Transaction.TransactionContentSummary.ContentRecordSummary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Logging;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Exceptions;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Factory.RecordFactory;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
@@ -131,7 +130,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // A value that is not a uint gets one FAIL result, and no count comparison follows.
             if (!firstElement.GetValueUint(out firstValue))
             {
-                firstElement.Results.Add(new Result(eLevel.LOW, testName, eResult.FAIL,
+                firstElement.Results.Add(new Result(eLevel.L1, testName, eResult.Error,
                                   commentStringBuilder.Append("Element <" + firstElementInfo.FullyQualifiedElementName +
                                                               "> contains a non-Integer value (" +
                                                               firstStr + ").").ToString()));
@@ -144,9 +143,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             // For example a quantity of 2 with two summaries present gives PASS; any difference
             // gives FAIL.
-            eResult testResult = (numberOfSecondElementInstances == firstValue) ? eResult.PASS : eResult.FAIL;
+            eResult testResult = (numberOfSecondElementInstances == firstValue) ? eResult.Ok : eResult.Error;
 
-            firstElement.Results.Add(new Result(eLevel.LOW, testName, testResult, commentStringBuilder.ToString()));
+            firstElement.Results.Add(new Result(eLevel.L1, testName, testResult, commentStringBuilder.ToString()));
 
 
         }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
@@ -17,8 +19,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     /// DateTime is listed twice; both entries name the same type, used for the child element Refine
     /// adds.
     /// </summary>
-    [System.Xml.Serialization.XmlInclude(typeof(DateTime))]
-	[System.Xml.Serialization.XmlInclude(typeof(DateTime))]
+    [System.Xml.Serialization.XmlInclude(typeof(DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.LeafElements.DateTime))]
+	[System.Xml.Serialization.XmlInclude(typeof(DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.LeafElements.DateTime))]
     [System.Xml.Serialization.XmlInclude(typeof(UndefinedElement))]
 	public class Type01_TransactionUTCDate : ValueElement
 	{

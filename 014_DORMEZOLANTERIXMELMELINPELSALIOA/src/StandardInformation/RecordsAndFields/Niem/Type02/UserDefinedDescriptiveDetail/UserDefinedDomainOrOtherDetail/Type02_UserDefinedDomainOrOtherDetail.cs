@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			var testName = TestNameFormat("User-Defined");
 			// The rule cannot be checked automatically. The result is flagged as ERROR with an
 			// evaluation-required outcome for every user-defined element.
-			Results.Add(new Result(eLevel.ERROR, testName, eResult.PELSALIO_EVAL, $"<{RootNode.FullyQualifiedName()}> must be user-defined in a separate, user-declared namespace and must follow NIEM rules."));
+			Results.Add(new Result(eLevel.L1, testName, eResult.Message, $"<{RootNode.FullyQualifiedName()}> must be user-defined in a separate, user-declared namespace and must follow NIEM rules."));
 		}
 		#endregion
 	}

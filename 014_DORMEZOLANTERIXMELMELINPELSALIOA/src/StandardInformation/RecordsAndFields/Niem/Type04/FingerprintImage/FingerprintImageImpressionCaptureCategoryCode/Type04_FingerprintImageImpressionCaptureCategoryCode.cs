@@ -3,7 +3,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Arrays;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -16,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     public class Type04_FingerprintImageImpressionCaptureCategoryCode : AN_CTS.Classes.Niem.ElementTypes.ValueElement
     {
     
-        public static readonly Library_AN.XElements.Xml_Information Info = new Library_AN.XElements.Xml_Information("FingerprintImageImpressionCaptureCategoryCode", Library_AN.XElements.Xml_Namespace.Biom);
+        public static readonly DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("FingerprintImageImpressionCaptureCategoryCode", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Biom);
 
 
         /// <summary>
@@ -63,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 new ValueRange(20,29)
             };
 
-            return AssertTest.MemberOfMultipleRanges(eLevel.FOUR, name, GetValueString(), ranges);
+            return AssertTest.MemberOfMultipleRanges(eLevel.L1, name, GetValueString(), ranges);
 
 
         }

@@ -4,9 +4,7 @@ using System.Xml.Serialization;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Arrays;
 
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Base;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type04.FingerprintImage.ImageCaptureDetail
@@ -37,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         public Type04_ImageCaptureDetail(XElement root, uint recType) : base(root, recType)
         {
             //Populate a list representative of the fields that are mandatory.
-            MandatoryElements = new List<Library_AN.XElements.Xml_Information>()
+            MandatoryElements = new List<DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information>()
             {
                 CaptureResolutionCode.Type04_CaptureResolutionCode.Info
             };
@@ -74,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         /// Info is used by Refine when UndefinedElement children are built, and also by the parent
         /// FingerprintImage when it matches this element.
         /// </summary>
-        public static readonly Library_AN.XElements.Xml_Information Info = new Library_AN.XElements.Xml_Information("ImageCaptureDetail", Library_AN.XElements.Xml_Namespace.Biom);
+        public static readonly DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("ImageCaptureDetail", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Biom);
 
     }
 }

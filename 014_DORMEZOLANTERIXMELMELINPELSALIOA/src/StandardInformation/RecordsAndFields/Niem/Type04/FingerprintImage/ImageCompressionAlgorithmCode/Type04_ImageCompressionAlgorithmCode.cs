@@ -3,7 +3,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Arrays;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
@@ -20,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     public class Type04_ImageCompressionAlgorithmCode : AN_CTS.Classes.Niem.ElementTypes.ValueElement
     {
 
-        public static readonly Library_AN.XElements.Xml_Information Info = new Library_AN.XElements.Xml_Information("ImageCompressionAlgorithmCode", Library_AN.XElements.Xml_Namespace.Biom);
+        public static readonly DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("ImageCompressionAlgorithmCode", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Biom);
 
 
         /// <summary>
@@ -72,15 +71,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             // The legacy codes "2" and "3" are tested first. A hit here counts as INVALID from
             // MemberOf, meaning the value is a member of this list.
-            Result quickTest = AssertTest.MemberOf(eLevel.FOUR, name, GetValueString(), invalidStrings.ToArray());
+            Result quickTest = AssertTest.MemberOf(eLevel.L1, name, GetValueString(), invalidStrings.ToArray());
             
-            Result retVal = AssertTest.MemberOf(eLevel.FOUR, name, GetValueString(), validStrings.ToArray());
+            Result retVal = AssertTest.MemberOf(eLevel.L1, name, GetValueString(), validStrings.ToArray());
 
             // A legacy value fails the valid-list check but is downgraded to a WARNING with a note
             // appended. For example, "2" gives a warning, while "5" stays a plain failure.
-            if (quickTest.Results == eResult.INVALID)
+            if (quickTest.Results == eResult.Error)
             {
-                retVal.Results = eResult.WARNING;
+                retVal.Results = eResult.Warning;
                 retVal.Message += String.Format(". Legacy value ({0}) present.",GetValueString());
             }
             return retVal;

@@ -1,12 +1,10 @@
 using System.Xml.Linq;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Arrays;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Base;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 
@@ -43,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string name = TestNameFormat("Value");
 
             // The value must lie between 10 and 65535 inclusive, so 9 fails and 65535 passes.
-            return AssertTest.InclusiveRange(eLevel.FOUR, name, GetValueString(), 10u, 65535);
+            return AssertTest.InclusiveRange(eLevel.L1, name, GetValueString(), 10u, 65535);
 
         }
     }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
@@ -40,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string value = GetValueString(false);
             // The value must lie between 1 and 99999 inclusive, so 0 fails even though it is a
             // valid one-digit numeric string; 99999 is the largest five-digit value.
-            return InclusiveRange(eLevel.FIVE, ID, value, 1U, 99999);
+            return InclusiveRange(eLevel.L1, ID, value, 1U, 99999);
         }
     }
 }

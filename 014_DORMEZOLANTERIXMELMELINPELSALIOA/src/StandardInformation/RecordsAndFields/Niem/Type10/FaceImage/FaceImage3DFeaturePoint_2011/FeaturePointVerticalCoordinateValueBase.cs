@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
@@ -39,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string ID = TestNameFormat("Value", null);
             string value = GetValueString(false);
             // Like the horizontal value, 1 to 99999 inclusive passes and 0 fails at level five.
-            return InclusiveRange(eLevel.FIVE, ID, value, 1U, 99999);
+            return InclusiveRange(eLevel.L1, ID, value, 1U, 99999);
         }
     }
 }

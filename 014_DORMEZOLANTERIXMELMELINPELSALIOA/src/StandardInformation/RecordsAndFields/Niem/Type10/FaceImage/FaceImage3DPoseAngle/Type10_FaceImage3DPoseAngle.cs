@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -142,7 +144,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string value = GetValueString();
             // Inclusive range from -90 to 90, so both -90 and 90 pass. Written as 0 - 90 so the
             // lower bound is a signed int. A failure is FATAL_ERROR.
-            return AssertTest.InclusiveRange(eLevel.FATAL_ERROR, elementName, value, 0 - 90, 90);
+            return AssertTest.InclusiveRange(eLevel.L1, elementName, value, 0 - 90, 90);
         }
         #endregion
     }
@@ -182,7 +184,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string value = GetValueString();
             // The lower bound is cast to uint, so this range check is unsigned from 0 to 90
             // inclusive. The pitch measure instead uses signed bounds.
-            return AssertTest.InclusiveRange(eLevel.FATAL_ERROR, elementName, value, (uint)0, 90);
+            return AssertTest.InclusiveRange(eLevel.L1, elementName, value, (uint)0, 90);
         }
         #endregion
     }
@@ -218,7 +220,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string value = GetValueString();
             // Inclusive range from -180 to 180 degrees, with both ends accepted. Any value outside
             // is FATAL_ERROR.
-            return AssertTest.InclusiveRange(eLevel.FATAL_ERROR, elementName, value, 0 - 180, 180);
+            return AssertTest.InclusiveRange(eLevel.L1, elementName, value, 0 - 180, 180);
         }
         #endregion
     }
@@ -256,7 +258,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string value = GetValueString();
             // Unsigned inclusive range from 0 to 90, the same bound as the pitch and yaw
             // uncertainties.
-            return AssertTest.InclusiveRange(eLevel.FATAL_ERROR, elementName, value, (uint)0, 90);
+            return AssertTest.InclusiveRange(eLevel.L1, elementName, value, (uint)0, 90);
         }
         #endregion
     }
@@ -290,7 +292,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string elementName = TestNameFormat("Value");
             string value = GetValueString();
             // Inclusive range from -180 to 180, matching roll.
-            return AssertTest.InclusiveRange(eLevel.FATAL_ERROR, elementName, value, 0 - 180, 180);
+            return AssertTest.InclusiveRange(eLevel.L1, elementName, value, 0 - 180, 180);
         }
         #endregion
     }
@@ -327,7 +329,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string elementName = TestNameFormat("Value");
             string value = GetValueString();
             // Unsigned inclusive range from 0 to 90.
-            return AssertTest.InclusiveRange(eLevel.FATAL_ERROR, elementName, value, (uint)0, 90);
+            return AssertTest.InclusiveRange(eLevel.L1, elementName, value, (uint)0, 90);
         }
         #endregion
     }

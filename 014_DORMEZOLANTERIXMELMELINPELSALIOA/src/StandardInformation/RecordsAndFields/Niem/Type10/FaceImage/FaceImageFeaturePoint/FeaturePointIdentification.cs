@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
@@ -21,8 +23,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     public class FeaturePointIdentification : AN_CTS.Classes.Niem.ElementTypes.ValueElement
     {
         public static readonly Xml_Information Info = new Xml_Information(
-            xmlTag: "FeaturePointIdentification",
-            xmlNamespace: Xml_Namespace.Biom);
+            "FeaturePointIdentification",
+            Xml_Namespace.Biom);
 
         public FeaturePointIdentification()
         {

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -21,8 +23,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     public class Type10_FaceImageFeaturePoint : FieldTypeElement
     {
         public static readonly Xml_Information Info = new Xml_Information(
-            xmlTag: "FaceImageFeaturePoint",
-            xmlNamespace: Xml_Namespace.Biom);
+            "FaceImageFeaturePoint",
+            Xml_Namespace.Biom);
 
         public Type10_FaceImageFeaturePoint()
         {

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -61,7 +63,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		    var value = GetValueString();
 			// A single digit from 1 to 5 inclusive; since the constructor already allows only one
 			// numeric character, this rejects 0 and 6 to 9.
-			return AssertTest.InclusiveRange(eLevel.Default, testName, value, 1u, 5);
+			return AssertTest.InclusiveRange(eLevel.L3, testName, value, 1u, 5);
 		}
 		#endregion
 	}
@@ -121,7 +123,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		    var value = GetValueString();
 			// Exactly three digits, from 100 to 999; the range rejects leading-zero forms such as
 			// 099, which still satisfy the 3 digit constraint.
-			return AssertTest.InclusiveRange(eLevel.Default, testName, value, 100u, 999);
+			return AssertTest.InclusiveRange(eLevel.L3, testName, value, 100u, 999);
 		}
 		#endregion
 	}

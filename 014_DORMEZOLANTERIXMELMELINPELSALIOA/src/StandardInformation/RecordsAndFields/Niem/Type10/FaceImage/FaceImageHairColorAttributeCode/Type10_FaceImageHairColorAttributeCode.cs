@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type10;
@@ -13,8 +15,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     public class Type10_FaceImageHairColorAttributeCode : AN_CTS.Classes.Niem.ElementTypes.ValueElement
     {
         public static readonly Xml_Information Info = new Xml_Information(
-            xmlTag: "FaceImageHairColorAttributeCode",
-            xmlNamespace: Xml_Namespace.Biom);
+            "FaceImageHairColorAttributeCode",
+            Xml_Namespace.Biom);
 
         public Type10_FaceImageHairColorAttributeCode()
         {

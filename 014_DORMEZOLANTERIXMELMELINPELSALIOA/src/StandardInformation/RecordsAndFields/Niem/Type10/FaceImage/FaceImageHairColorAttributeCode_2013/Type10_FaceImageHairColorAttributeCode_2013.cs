@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type10;
@@ -14,8 +16,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     public class Type10_FaceImageHairColorAttributeCode_2013 : Type10.FaceImage.FaceImageHairColorAttributeCode.Type10_FaceImageHairColorAttributeCode
     {
         public static readonly Xml_Information Info = new Xml_Information(
-            xmlTag: "FaceImageHairColorAttributeCode",
-            xmlNamespace: Xml_Namespace.Biom);
+            "FaceImageHairColorAttributeCode",
+            Xml_Namespace.Biom);
 
         public Type10_FaceImageHairColorAttributeCode_2013()
         {

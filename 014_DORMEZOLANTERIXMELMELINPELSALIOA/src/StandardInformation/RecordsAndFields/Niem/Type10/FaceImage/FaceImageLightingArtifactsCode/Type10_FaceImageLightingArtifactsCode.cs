@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -15,8 +17,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     public class Type10_FaceImageLightingArtifactsCode : AN_CTS.Classes.Niem.ElementTypes.ValueElement
     {
         public static readonly Xml_Information Info = new Xml_Information(
-            xmlTag: "FaceImageLightingArtifactsCode",
-            xmlNamespace: Xml_Namespace.Biom);
+            "FaceImageLightingArtifactsCode",
+            Xml_Namespace.Biom);
 
         public Type10_FaceImageLightingArtifactsCode()
         {
@@ -41,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var actual = TestNameFormat("Value");
             var expected = GetValueString(false);
             // Only these three letters pass; case must match, as the list holds capitals only.
-            return AssertTest.MemberOf(eLevel.EFTS_7_1, actual, expected, new String[]{ "F", "H", "R" });
+            return AssertTest.MemberOf(eLevel.L1, actual, expected, new String[]{ "F", "H", "R" });
         }
     }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -20,8 +22,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     public class Type10_FaceImageOcclusion : FieldTypeElement
     {
         public static readonly Xml_Information Info = new Xml_Information(
-            xmlTag: "FaceImageOcclusion",
-            xmlNamespace: Xml_Namespace.Biom);
+            "FaceImageOcclusion",
+            Xml_Namespace.Biom);
 
         public Type10_FaceImageOcclusion()
         {

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -15,8 +17,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     public class Type10_FaceImageOcclusionCategoryCode : AN_CTS.Classes.Niem.ElementTypes.ValueElement
     {
         public static readonly Xml_Information Info = new Xml_Information(
-            xmlTag: "FaceImageOcclusionCategoryCode",
-            xmlNamespace: Xml_Namespace.Biom);
+            "FaceImageOcclusionCategoryCode",
+            Xml_Namespace.Biom);
 
         public Type10_FaceImageOcclusionCategoryCode()
         {
@@ -38,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var actual = TestNameFormat("Value");
             var expected = GetValueString(false);
             // Only these five capital letters are accepted; any other letter or lower case fails.
-            return AssertTest.MemberOf(eLevel.EFTS_7_1, actual, expected, new String[]{"H", "S", "C", "R", "O"});
+            return AssertTest.MemberOf(eLevel.L1, actual, expected, new String[]{"H", "S", "C", "R", "O"});
         }
     }
 }

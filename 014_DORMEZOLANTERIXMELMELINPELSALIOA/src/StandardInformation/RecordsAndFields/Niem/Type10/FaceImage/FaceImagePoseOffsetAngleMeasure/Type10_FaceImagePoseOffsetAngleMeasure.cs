@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -14,8 +16,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     public class Type10_FaceImagePoseOffsetAngleMeasure : AN_CTS.Classes.Niem.ElementTypes.ValueElement
     {
         public static readonly Xml_Information Info = new Xml_Information(
-            xmlTag: "FaceImagePoseOffsetAngleMeasure",
-            xmlNamespace: Xml_Namespace.Biom);
+            "FaceImagePoseOffsetAngleMeasure",
+            Xml_Namespace.Biom);
 
         public Type10_FaceImagePoseOffsetAngleMeasure()
         {
@@ -42,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var actual = TestNameFormat("Value");
             var expected = GetValueString(false);
             // Both ends are allowed: -180 and 180 pass, 181 or -181 fail.
-            return AssertTest.InclusiveRange(eLevel.EFTS_7_1, actual, expected, -180, 180);
+            return AssertTest.InclusiveRange(eLevel.L1, actual, expected, -180, 180);
         }
     }
 }

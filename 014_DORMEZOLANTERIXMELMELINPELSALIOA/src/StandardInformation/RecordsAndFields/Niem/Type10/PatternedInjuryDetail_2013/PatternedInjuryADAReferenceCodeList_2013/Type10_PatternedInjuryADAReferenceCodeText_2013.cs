@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
@@ -44,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			// The base test still runs, so its test name and other fields are kept. Only its
 			// outcome and message are replaced.
 			Result result = base.TestCharTypeVc();
-			result.Results = Enumerations.eResult.UNTESTED;
+			result.Results = Library.Enumerations.eResult.Message;
 			result.Message =
 				"The character type is dependent upon ANSI/ADA Standard No. 1077, which was under development at the time this test was written.";
 			return result;
@@ -55,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			// Any pass or fail from the base value check is overridden to UNTESTED, with the
 			// reason given in the message.
 			Result result = base.TestValueVc();
-			result.Results = Enumerations.eResult.UNTESTED;
+			result.Results = Library.Enumerations.eResult.Message;
 			result.Message =
 				"The value is dependent upon ANSI/ADA Standard No. 1077, which was under development at the time this test was written.";
 			return result;

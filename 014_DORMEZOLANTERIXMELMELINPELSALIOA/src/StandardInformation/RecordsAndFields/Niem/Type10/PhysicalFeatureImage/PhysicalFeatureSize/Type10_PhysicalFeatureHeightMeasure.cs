@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
@@ -49,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string name = TestNameFormat("Value", null);
             // Whitespace is not allowed when the value is read for this comparison.
             string val = GetValueString(false);
-            return AssertTest.GreaterThanEqual(eLevel.FieldSpecific, name, val, 1u);
+            return AssertTest.GreaterThanEqual(eLevel.L1, name, val, 1u);
         }
     }
 }

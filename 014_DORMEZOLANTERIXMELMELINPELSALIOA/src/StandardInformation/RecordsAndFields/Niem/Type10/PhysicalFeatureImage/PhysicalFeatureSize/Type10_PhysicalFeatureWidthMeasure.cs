@@ -1,6 +1,7 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -42,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             // Together with the three-digit limit this accepts widths 1 through 999; a value of 0
             // is the only all-digit text that fails here.
-            return AssertTest.GreaterThanEqual(eLevel.FIELD, name, value, 1u);
+            return AssertTest.GreaterThanEqual(eLevel.L1, name, value, 1u);
         }
 	}
 }

@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
 			// The status code is the only child that must be present. Every other child is
 			// optional, unless one of the dependency checks in Test requires it.
-			MandatoryElements = new List<Lib_AN.XElements.Xml_Information> 
+			MandatoryElements = new List<DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information> 
 			{ 
 				Type12_SubjectStatusCode_2013.Info
 			};
@@ -58,7 +58,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			Refine();
 		}
 
-		public readonly static Lib_AN.XElements.Xml_Information Info = new Lib_AN.XElements.Xml_Information("DentalSubjectInformation", Lib_AN.XElements.Xml_Namespace.Biom);
+		public readonly static DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("DentalSubjectInformation", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Biom);
 
 		public sealed override void Refine()
 		{
@@ -158,7 +158,7 @@ public class Type12_SubjectEstimatedDeathDate_2013 : Classes.Niem.ElementTypes.V
 	public Type12_SubjectEstimatedDeathDate_2013(){}
 	public Type12_SubjectEstimatedDeathDate_2013(XElement root, uint recType) : base(root, recType) {}
 
-	public readonly static Lib_AN.XElements.Xml_Information Info = new Lib_AN.XElements.Xml_Information("SubjectEstimatedDeathDate", Lib_AN.XElements.Xml_Namespace.Biom);
+	public readonly static DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("SubjectEstimatedDeathDate", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Biom);
 	
 	/// <summary>
 	/// A new description object is built on each access, so callers should not rely on getting the

@@ -31,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		/// This name is in the Nc namespace, not Biom. The parent's qualified-name match depends on
 		/// this.
 		/// </summary>
-		public readonly static Lib_AN_XML.Xml_Information Info = new Lib_AN_XML.Xml_Information("PersonBirthDate", Lib_AN_XML.Xml_Namespace.Nc);
+		public readonly static DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("PersonBirthDate", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Nc);
 		
 		public override void Test()
 		{
@@ -54,7 +54,7 @@ public class Type12_PersonEthnicityText_2013: Classes.Niem.ElementTypes.ValueEle
 	/// <summary>
 	/// This name is in the Nc namespace, unlike most siblings, which are in Biom.
 	/// </summary>
-	public readonly static Lib_AN_XML.Xml_Information Info = new Lib_AN_XML.Xml_Information("PersonEthnicityText", Lib_AN_XML.Xml_Namespace.Nc);
+	public readonly static DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("PersonEthnicityText", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Nc);
 	
 	public override Lib_AN_ValDescs.ValueDescriptions ValueDescriptions { get { return new FieldDescriptions.Type12.Info_12_006_DPET_2013(); } }
 	

@@ -28,7 +28,7 @@ public class Type12_SubjectCollectionLocationDescriptionText_2013: Classes.Niem.
 	/// Its qualified name is used by the parent's Refine. Renaming it would turn this element into
 	/// an UndefinedElement.
 	/// </summary>
-	public readonly static Lib_AN_XML.Xml_Information Info = new Lib_AN_XML.Xml_Information("SubjectCollectionLocationDescriptionText", Lib_AN_XML.Xml_Namespace.Biom);
+	public readonly static DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("SubjectCollectionLocationDescriptionText", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Biom);
 	
 	public override Lib_AN_ValDescs.ValueDescriptions ValueDescriptions { get { return new FieldDescriptions.Type12.Info_12_006_DCLD_2013(); } }
 	

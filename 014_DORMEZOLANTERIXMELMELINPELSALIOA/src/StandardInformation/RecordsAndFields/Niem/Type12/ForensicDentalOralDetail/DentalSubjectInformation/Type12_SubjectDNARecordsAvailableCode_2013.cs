@@ -28,7 +28,7 @@ public class Type12_SubjectDNARecordsAvailableCode_2013: Classes.Niem.ElementTyp
 	/// The parent's Refine compares this qualified name with each child node's fully qualified
 	/// name.
 	/// </summary>
-	public readonly static Lib_AN_XML.Xml_Information Info = new Lib_AN_XML.Xml_Information("SubjectDNARecordsAvailableCode", Lib_AN_XML.Xml_Namespace.Biom);
+	public readonly static DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("SubjectDNARecordsAvailableCode", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Biom);
 	
 	public override Lib_AN_ValDescs.ValueDescriptions ValueDescriptions { get { return new FieldDescriptions.Type12.Info_12_006_DRAC_2013(); } }
 	

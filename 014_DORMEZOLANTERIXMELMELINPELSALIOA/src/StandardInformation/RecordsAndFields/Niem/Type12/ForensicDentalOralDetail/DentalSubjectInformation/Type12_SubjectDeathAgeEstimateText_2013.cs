@@ -28,7 +28,7 @@ public class Type12_SubjectDeathAgeEstimateText_2013: Classes.Niem.ElementTypes.
 	/// The name is in the Biom namespace. It must match the incoming XML exactly for the parent to
 	/// map it here.
 	/// </summary>
-	public readonly static Lib_AN_XML.Xml_Information Info = new Lib_AN_XML.Xml_Information("SubjectDeathAgeEstimateText", Lib_AN_XML.Xml_Namespace.Biom);
+	public readonly static DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("SubjectDeathAgeEstimateText", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Biom);
 	
 	public override Lib_AN_ValDescs.ValueDescriptions ValueDescriptions { get { return new FieldDescriptions.Type12.Info_12_006_DEAT_2013(); } }
 	

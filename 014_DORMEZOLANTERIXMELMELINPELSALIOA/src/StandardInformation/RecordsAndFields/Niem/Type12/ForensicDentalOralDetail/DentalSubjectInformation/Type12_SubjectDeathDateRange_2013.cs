@@ -24,7 +24,7 @@ public class Type12_SubjectDeathDateRange_2013: Classes.Niem.ElementTypes.ValueE
 	public Type12_SubjectDeathDateRange_2013(){}
 	public Type12_SubjectDeathDateRange_2013(XElement root, uint recType) : base(root, recType) {}
 
-	public readonly static Lib_AN_XML.Xml_Information Info = new Lib_AN_XML.Xml_Information("SubjectDeathDateRange", Lib_AN_XML.Xml_Namespace.Biom);
+	public readonly static DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("SubjectDeathDateRange", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Biom);
 	
 	public override Lib_AN_ValDescs.ValueDescriptions ValueDescriptions { get { return new FieldDescriptions.Type12.Info_12_006_DRDE_Niem_2013(); } }
 	public override void Test()

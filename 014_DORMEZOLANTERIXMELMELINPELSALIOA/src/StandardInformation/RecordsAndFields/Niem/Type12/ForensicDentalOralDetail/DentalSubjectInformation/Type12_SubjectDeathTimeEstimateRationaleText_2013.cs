@@ -28,7 +28,7 @@ public class Type12_SubjectDeathTimeEstimateRationaleText_2013: Classes.Niem.Ele
 	/// The name is in the Biom namespace. A mismatch would make the parent store the element as
 	/// undefined.
 	/// </summary>
-	public readonly static Lib_AN_XML.Xml_Information Info = new Lib_AN_XML.Xml_Information("SubjectDeathTimeEstimateRationaleText", Lib_AN_XML.Xml_Namespace.Biom);
+	public readonly static DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("SubjectDeathTimeEstimateRationaleText", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Biom);
 	
 	public override Lib_AN_ValDescs.ValueDescriptions ValueDescriptions { get { return new FieldDescriptions.Type12.Info_12_006_DTER_2013(); } }
 	

@@ -26,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		/// </summary>
 		public Type12_SubjectLastContactDate_2013(XElement root, uint recType) : base(root, recType, "DLCD", "Subject – Last Contact Date", 6) {}
 
-		public readonly static Lib_AN_XML.Xml_Information Info = new Lib_AN_XML.Xml_Information("SubjectLastContactDate", Lib_AN_XML.Xml_Namespace.Biom);
+		public readonly static DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("SubjectLastContactDate", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Biom);
 		
 		public override void Test()
 		{
@@ -49,7 +49,7 @@ public class Type12_SubjectStatusCode_2013: Classes.Niem.ElementTypes.ValueEleme
 	/// <summary>
 	/// The parent uses this Info both in the mandatory list and in the status-to-death-date check.
 	/// </summary>
-	public readonly static Lib_AN_XML.Xml_Information Info = new Lib_AN_XML.Xml_Information("SubjectStatusCode", Lib_AN_XML.Xml_Namespace.Biom);
+	public readonly static DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("SubjectStatusCode", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Biom);
 	
 	public override Lib_AN_ValDescs.ValueDescriptions ValueDescriptions { get { return new FieldDescriptions.Type12.Info_12_006_DSC_2013(); } }
 	

@@ -26,7 +26,7 @@ public class Type12_ContactInformationDescriptionText_2013: Classes.Niem.Element
 	/// <summary>
 	/// This name is in the Nc namespace, unlike the Biom names of the setting's other children.
 	/// </summary>
-	public readonly static Lib_AN_XML.Xml_Information Info = new Lib_AN_XML.Xml_Information("ContactInformationDescriptionText", Lib_AN_XML.Xml_Namespace.Nc);
+	public readonly static DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("ContactInformationDescriptionText", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Nc);
 	
 	/// <summary>
 	/// A new description object is built on every access. All value rules for this text come from

@@ -1,3 +1,4 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -156,10 +157,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
       {
          string name = TestNameFormat("OnlyOneCountryCodeAllowed", SharedConstants.Niem);
          // The comparison is strict, so a single code does not fail.
-         eResult result = CountryCodeCount > 1 ? eResult.FAIL : eResult.NOT_APPLICABLE;
+         eResult result = CountryCodeCount > 1 ? eResult.Error : eResult.Message;
          string msg = string.Format("Only one Country Code may be specified, and {0} are present.", CountryCodeCount);
 
-         return new Result(eLevel.RECORD, name, result, msg);
+         return new Result(eLevel.L2, name, result, msg);
       }
    }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -43,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // error.
             string[] enumeration = { "XX", "UP" };
             string actual = GetValueString(false);
-            return AssertTest.MemberOf(eLevel.FATAL_ERROR, name, actual, enumeration);
+            return AssertTest.MemberOf(eLevel.L1, name, actual, enumeration);
         }
 
         public static readonly Xml_Information Info = new Xml_Information("FingerMissingCode", Xml_Namespace.Biom);

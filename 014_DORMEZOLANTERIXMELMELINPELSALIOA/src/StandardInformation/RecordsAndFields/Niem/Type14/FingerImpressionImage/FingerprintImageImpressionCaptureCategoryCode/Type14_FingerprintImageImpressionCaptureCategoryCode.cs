@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                              new ValueRange(20, 29)
                          };
 
-            return AssertTest.MemberOfMultipleRanges(eLevel.FATAL_ERROR, name, actual, ranges);
+            return AssertTest.MemberOfMultipleRanges(eLevel.L1, name, actual, ranges);
         }
     }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
@@ -48,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                          };
 
             var actual = GetValueString(false);
-            return AssertTest.MemberOfMultipleRanges(eLevel.FATAL_ERROR, name, actual, ranges);
+            return AssertTest.MemberOfMultipleRanges(eLevel.L1, name, actual, ranges);
         }
 
         public static readonly Xml_Information Info = new Xml_Information("PELSALIOQualityMeasure", Xml_Namespace.Biom);

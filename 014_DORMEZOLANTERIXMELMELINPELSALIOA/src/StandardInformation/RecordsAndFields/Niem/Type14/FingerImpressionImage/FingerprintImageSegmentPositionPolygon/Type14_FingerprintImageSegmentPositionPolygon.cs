@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -152,7 +154,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 // remaining values are not examined.
                 if (!h.GetValueUint(out tempValue))
                 {
-                    Results.Add(new Result(eLevel.Level2, testName, eResult.FAILED,
+                    Results.Add(new Result(eLevel.L2, testName, eResult.Error,
                         string.Format(@"<{0}> value ({1}) is not a positive Integer.", horizInfo.FullyQualifiedElementName, h.GetValueString(h.AllowWhiteSpace))));
                     return;
                 }
@@ -165,7 +167,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 UInt32 tempValue;
                 if (!v.GetValueUint(out tempValue))
                 {
-                    Results.Add(new Result(eLevel.Level2, testName, eResult.FAILED,
+                    Results.Add(new Result(eLevel.L2, testName, eResult.Error,
                         string.Format(@"<{0}> value ({1}) is not a positive Integer.", vertInfo.FullyQualifiedElementName, v.GetValueString(v.AllowWhiteSpace))));
                     return;
                 }
@@ -190,7 +192,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 if (foundPoint != null)
                 {
                     string detail = string.Format(@"Found duplicate vertex ({0},{1})", foundPoint.x, foundPoint.y);
-                    Results.Add(new Result(eLevel.Level2, testName, eResult.FAILED, detail));
+                    Results.Add(new Result(eLevel.L2, testName, eResult.Error, detail));
                     // Only the first duplicate is reported.
                     return;
                 }
@@ -198,7 +200,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             }
 
             // Found no duplicate Vertices
-            Results.Add(new Result(eLevel.Level2, testName, eResult.PASSED, string.Format(@"{0} Unique Vertices Found", vertices.Count())));
+            Results.Add(new Result(eLevel.L2, testName, eResult.Ok, string.Format(@"{0} Unique Vertices Found", vertices.Count())));
         }
     }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -75,7 +77,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			string testName = TestNameFormat(@"Value");
 			string value = GetValueString();
 			// Bounds are inclusive, so 1 and 255 pass while 0 and 256 fail, reported at Level1.
-			return AssertTest.InclusiveRange(Library.Enumerations.eLevel.Level1, testName, value, (UInt32)1, 255);
+			return AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, testName, value, (UInt32)1, 255);
 		}
 	}
 }

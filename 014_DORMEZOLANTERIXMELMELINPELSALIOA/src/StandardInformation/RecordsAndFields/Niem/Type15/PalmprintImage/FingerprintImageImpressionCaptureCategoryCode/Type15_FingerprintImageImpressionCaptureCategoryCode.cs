@@ -46,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string sValue = this.GetValueString();
             // Only these four codes pass for a Type 15 palmprint impression; any other value,
             // including an empty string, fails the membership test at unspecified level.
-            return AssertTest.MemberOf(eLevel.UNSPECIFIED, sName, sValue, new[] {"10", "11", "28", "29"});
+            return AssertTest.MemberOf(eLevel.L1, sName, sValue, new[] {"10", "11", "28", "29"});
         }
         #endregion
     }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
@@ -54,7 +56,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string sName = this.TestNameFormat("Value");
             // Beyond the format check, only the two listed codes are accepted, so a well-formed
             // value such as "AB" still fails here.
-            return AssertTest.MemberOf(eLevel.UNSPECIFIED, sName, GetValueString(), new[] { "XX", "UP"});
+            return AssertTest.MemberOf(eLevel.L1, sName, GetValueString(), new[] { "XX", "UP"});
         }
         #endregion
     }

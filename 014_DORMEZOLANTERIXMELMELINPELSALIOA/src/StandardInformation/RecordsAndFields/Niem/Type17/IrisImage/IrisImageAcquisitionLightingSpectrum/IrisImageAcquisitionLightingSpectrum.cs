@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
@@ -82,16 +84,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // A non-numeric value returns a failure at once, so the range and modulus checks never
             // run on it.
             if (!GetValueUint(out value, AllowWhiteSpace))
-                return new Result(eLevel.ELEMENT, testName, eResult.FAILED, string.Format("Value present ({0}) is not a positive Integer", valueString));
+                return new Result(eLevel.L1, testName, eResult.Error, string.Format("Value present ({0}) is not a positive Integer", valueString));
             // The range check is given the raw string rather than the parsed number, so both
             // checks depend on the same text parsing the same way.
-            eResult r1 = AssertTest.GreaterThanEqual(eLevel.ELEMENT, testName, valueString, 500).Results;
+            eResult r1 = AssertTest.GreaterThanEqual(eLevel.L1, testName, valueString, 500).Results;
             bool bMod = value%10 == 0;
             string expected = string.Format("{0} Greater Than Equal To 500 and {0} Congruent 0 (Mod 10)", value);
             // A single failed result covers both conditions, and the expected text lists both, so
             // the report does not say which one failed.
-            eResult results = r1 != eResult.PASSED || !bMod ? eResult.FAILED : eResult.PASSED;
-            Result r = new Result(eLevel.ELEMENT, testName, results, expected);
+            eResult results = r1 != eResult.Ok || !bMod ? eResult.Error : eResult.Ok;
+            Result r = new Result(eLevel.L1, testName, results, expected);
             return r;
         }
 
@@ -132,12 +134,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string valueString = GetValueString();
             uint value;
             if (!GetValueUint(out value, AllowWhiteSpace))
-                return new Result(eLevel.ELEMENT, testName, eResult.FAILED, string.Format("Value present ({0}) is not a positive Integer", valueString));
-            eResult r1 = AssertTest.GreaterThanEqual(eLevel.ELEMENT, testName, valueString, 510).Results;
+                return new Result(eLevel.L1, testName, eResult.Error, string.Format("Value present ({0}) is not a positive Integer", valueString));
+            eResult r1 = AssertTest.GreaterThanEqual(eLevel.L1, testName, valueString, 510).Results;
             bool bMod = value%10 == 0;
             string expected = string.Format("{0} Greater Than Equal To 510 And {0} Congruent 0 (Mod 10)", value);
-            eResult results = r1 != eResult.PASSED || !bMod ? eResult.FAILED : eResult.PASSED;
-            Result r = new Result(eLevel.ELEMENT, testName, results, expected);
+            eResult results = r1 != eResult.Ok || !bMod ? eResult.Error : eResult.Ok;
+            Result r = new Result(eLevel.L1, testName, results, expected);
             return r;
         }
 

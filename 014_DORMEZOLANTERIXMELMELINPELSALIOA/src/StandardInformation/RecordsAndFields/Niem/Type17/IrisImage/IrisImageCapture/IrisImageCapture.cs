@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -81,7 +83,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string testName = TestNameFormat("Value");
 
             string valueString = GetValueString();
-            return AssertTest.InclusiveRange(eLevel.ELEMENT, testName, valueString, 0u, 2);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, valueString, 0u, 2);
         }
 
         public static readonly Xml_Information Info = new Xml_Information("IrisImageHorizontalOrientationCode", Xml_Namespace.Biom);
@@ -111,7 +113,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string testName = TestNameFormat("Value");
 
             string valueString = GetValueString();
-            return AssertTest.InclusiveRange(eLevel.ELEMENT, testName, valueString, 0u, 1);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, valueString, 0u, 1);
         }
 
         public static readonly Xml_Information Info = new Xml_Information("IrisImageScanCategoryCode", Xml_Namespace.Biom);
@@ -141,7 +143,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string testName = TestNameFormat("Value");
 
             string valueString = GetValueString();
-            return AssertTest.InclusiveRange(eLevel.ELEMENT, testName, valueString, 0u, 2);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, valueString, 0u, 2);
         }
 
         public static readonly Xml_Information Info = new Xml_Information("IrisImageVerticalOrientationCode", Xml_Namespace.Biom);

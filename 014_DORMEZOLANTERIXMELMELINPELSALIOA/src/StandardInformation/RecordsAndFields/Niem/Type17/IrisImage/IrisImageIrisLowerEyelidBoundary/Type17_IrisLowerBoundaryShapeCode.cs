@@ -23,7 +23,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string testName = TestNameFormat("Value");
 
             string valueString = GetValueString();
-            return AssertTest.Equal(eLevel.ELEMENT, testName, valueString, "P");
+            return AssertTest.Equal(eLevel.L1, testName, valueString, "P");
         }
     }
 }

@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string attMbr = TestNameFormat("Value");
             const string actTxt = "P";
             string eleValTxt = GetValueString();
-            return (AssertTest.Equal(eLevel.SHALL, attMbr, expTxt: eleValTxt, actTxt: actTxt));
+            return (AssertTest.Equal(eLevel.L1, attMbr, eleValTxt, actTxt));
         }
         #endregion
     }

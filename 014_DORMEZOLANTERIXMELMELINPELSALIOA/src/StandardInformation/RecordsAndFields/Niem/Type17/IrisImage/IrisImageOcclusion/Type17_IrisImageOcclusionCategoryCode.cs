@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -47,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // The comparison is exact, so lowercase letters fail; an empty value fails both this
             // test and the length rule.
             var tblSnmOccCat = new[] {"L", "S", "C", "R", "O"};
-            return (AssertTest.MemberOf(eLevel.SHALL, attMbr, eleValTxt, tblSnmOccCat));
+            return (AssertTest.MemberOf(eLevel.L1, attMbr, eleValTxt, tblSnmOccCat));
         }
 
         #endregion

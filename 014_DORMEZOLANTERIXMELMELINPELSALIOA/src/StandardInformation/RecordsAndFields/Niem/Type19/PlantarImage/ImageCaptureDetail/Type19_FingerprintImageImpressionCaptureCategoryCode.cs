@@ -7,7 +7,6 @@
 using System;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type10.TransactionInformation;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -35,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var testValue = GetValueString();
             // The check passes only for codes 28 through 31, both ends included; 27 or 32 fails at
             // level ONE. The lower bound is unsigned and the upper bound is an int literal.
-            return AssertTest.InclusiveRange(eLevel.ONE, testName, testValue, 28u, 31);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, testValue, 28u, 31);
         }
     }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type99.CBEFFImage.ImageCaptureDetail
 {
   using System.Linq;
@@ -20,8 +22,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     /// Matched by name in the Biom namespace.
     /// </summary>
     public static readonly Xml_Information Info = new Xml_Information(
-      nameIn: "CaptureDate",
-      nmspaceIn: Xml_Namespace.Biom);
+      "CaptureDate",
+      Xml_Namespace.Biom);
 
     public Type99_CaptureDate()
     {
@@ -47,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         // A child counts as a date part only if its qualified name is in ValidSubElements.
         if (ValidSubElements.ToList().Any(vn => vn.FullyQualifiedElementName == node.FullyQualifiedName()))
         {
-          Elements.Add(item: new DateTime(node: node, recordType: RecordType));
+          Elements.Add(new DateTime(node, RecordType));
         }
         else if (node.FullyQualifiedName() != SharedConstants.CommentId)
         {

@@ -1,6 +1,7 @@
+using TraditionalCts = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using System.Collections.Generic;
 using System.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables;
@@ -37,8 +38,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "EFS Pattern Classification";
             Mnemonic = "PAT";
-            Structure = eFieldStructure.AllInfoItems;
-            CondCode = eCondition.I;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
+            CondCode = eCondition.Mandatory;
             // This runs after the base copy, so SubFields is already filled. Each subfield is
             // refined one by one, so an empty field refines nothing.
             RefineInfoItems();

@@ -1,6 +1,6 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Enumerations;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -27,8 +27,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "EFS Possible Growth or Shrinkage";
             Mnemonic = "PGS";
-            Structure = eFieldStructure.VARIABLE;
-            CondCode = eCondition.REQUIRED_MANDATORY;
+            Structure = eFieldStructure.MutipleInformationItems;
+            CondCode = eCondition.Mandatory;
 
             this.RefineInfoItems();
         }

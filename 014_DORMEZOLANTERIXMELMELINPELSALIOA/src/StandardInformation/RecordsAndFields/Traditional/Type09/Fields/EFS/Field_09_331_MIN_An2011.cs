@@ -3,7 +3,7 @@ using System.Linq;
 using System.Xml.Serialization;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -41,8 +41,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     {
       ContentDescription = "EFS Minutiae";
       Mnemonic = "MIN";
-      Structure = eFieldStructure.VSO;
-      CondCode = eCondition.C;
+      Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
+      CondCode = eCondition.Dependent;
 
       RefineInfoItems();
     }

@@ -2,7 +2,7 @@ using System.Linq;
 using System.Xml.Serialization;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
@@ -29,8 +29,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     {
       ContentDescription = "EFS Ridge Count Confidence";
       Mnemonic = "RCC";
-      Structure = eFieldStructure.VSO;
-      CondCode = eCondition.C;
+      Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
+      CondCode = eCondition.Dependent;
 
       RefineInfoItems();
     }

@@ -6,7 +6,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using Type09Library=DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields.EFS
 {
@@ -32,8 +32,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "EFS Incipient Ridges";
             Mnemonic = "INR";
-            Structure = eFieldStructure.VARIABLE_LENGTH_TAGGED_FIELD;
-            CondCode = eCondition.CASE_4_ACQUIRED_REMOTELY_ANSI_1993_ONLY_BINARY_RECORD_DATA;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
+            CondCode = eCondition.Dependent;
             // This runs after the base constructor, so it works on the subfields built from
             // baseField. Positions whose tag is missing keep their generic item.
             RefineInfoItems();

@@ -4,7 +4,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescrip
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using Type09Library=DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields.EFS
 {
@@ -29,8 +29,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "EFS Ridge Edge Features";
             Mnemonic = "REF";
-            Structure = eFieldStructure.VARIABLE_LENGTH_TAGGED_FIELD;
-            CondCode = eCondition.CASE_4_ACQUIRED_REMOTELY_ANSI_1993_ONLY_BINARY_RECORD_DATA;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
+            CondCode = eCondition.Dependent;
             RefineInfoItems();
         }
 

@@ -4,7 +4,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescrip
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using Type09Library=DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields.EFS
 {
@@ -28,9 +28,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "EFS Pores";
             Mnemonic = "POR";
-            Structure = eFieldStructure.VARIABLE_LENGTH_TAGGED_FIELD;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             // Unlike the other EFS fields here, this one uses the CASE_3 condition code.
-            CondCode = eCondition.CASE_3_ACQUIRED_REMOTELY_ANSI_1986_1993_ONLY_BINARY_RECORD_DATA;
+            CondCode = eCondition.Optional;
             RefineInfoItems();
         }
 

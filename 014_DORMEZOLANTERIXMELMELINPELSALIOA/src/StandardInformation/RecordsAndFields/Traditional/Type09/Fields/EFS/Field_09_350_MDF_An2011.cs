@@ -7,14 +7,11 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
 
-using PelsalioTestResult = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Tests.PelsalioTestResult;
-using PelsalioTestResultList = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Tests.PelsalioTestResultList;
 using ConditionalTests = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.ConditionalTests;
 using CondValueTest = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals.CondValueTest;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.FieldDescriptions.EFS;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 
@@ -55,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		{
 			base.ContentDescription = "EFS Method of Feature Detection";
 			base.Mnemonic = "MFD";
-			base.Structure = eFieldStructure.SubField;
+			base.Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
 			base.CondCode = eCondition.Optional;
 
 			RefineInfoItems();
@@ -284,7 +281,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
 			// 352 ANSI/PELSALIO-MELMELIN-1-2012 Latent Processing Method (Revised 2013)
 
-			base.Structure = eFieldStructure.Repeating;
+			base.Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
 
 			// The 2013 subclass overrides this virtual method, so this call from the base
 			// constructor already builds 2013 value types for Field_09_352_LPM_An2013. The
@@ -382,7 +379,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		{
 			base.ContentDescription = "EFS Examiner Analysis Assessment";
 			base.Mnemonic = "EAA";
-			base.Structure = eFieldStructure.RepeatingSubField;
+			base.Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
 			base.CondCode = eCondition.Optional;
 
 			RefineInfoItems();

@@ -1,3 +1,4 @@
+using TraditionalCts = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
 using System;
 using System.Collections.Generic;
@@ -6,7 +7,7 @@ using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 
@@ -40,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             this.ContentDescription = "EFS Latent Matrix";
             this.Mnemonic = "LMT";
-            this.Structure = eFieldStructure.Repeating_SF_OI;
+            this.Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             this.CondCode = eCondition.Optional;
             this.RefineInfoItems();
         }

@@ -1,3 +1,4 @@
+using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
@@ -100,18 +101,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string fieldValueString = GetValueString();
             // The result starts as SUCCESS, and only a failed pattern match below turns it into
             // FAILURE; no other outcome is possible.
-            eResult witnessTestResult = eResult.SUCCESS;
+            eResult witnessTestResult = eResult.Ok;
 
             // The whole acceptance rule lives in Type9FieldRange. The explanation below restates
             // it in words and must be updated by hand if the pattern changes.
             bool re = new RegExDataFormatTests().Type9FieldRange(fieldValueString);
-            if (!re) witnessTestResult = eResult.FAILURE;
+            if (!re) witnessTestResult = eResult.Error;
             // The explanation is built for both outcomes, so a passing result also carries the
             // rule text, with the value quoted in parentheses, e.g. "(ALL)".
             string explanation = string.Format("The value present ({0}) must equal the string value (ALL) or contain a list" +
                 " of field values from 9.300 to 9.373 separated by commas.", fieldValueString);
             // The result is always reported at FIELD level, whichever way the match went.
-            return new Result(eLevel.FIELD, testname, witnessTestResult, explanation);
+            return new Result(eLevel.L1, testname, witnessTestResult, explanation);
         }
 
         #endregion Public Methods

@@ -1,3 +1,4 @@
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Traditional.Type09.Fields.EFS
 {
     using System.Xml.Serialization;
@@ -6,7 +7,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-    using ValueContainerTester = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts.ValueContainerTester;
 
     /// <summary>
     /// 373 - Information Items that are based on a defined field from the {0} version of the traditional standard.

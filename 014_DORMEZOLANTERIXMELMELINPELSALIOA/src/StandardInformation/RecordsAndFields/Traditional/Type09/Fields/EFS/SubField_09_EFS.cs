@@ -57,12 +57,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // The value passes if it matches either the compressed or the uncompressed pattern, so
             // a string valid in both forms passes once. For example 0000355 uncompressed and 4AD2F
             // compressed describe the same codes.
-            eResult result = (tests.MinutiaRidgeQualityCodesCompressed(valueStr) || tests.MinutiaRidgeQualityCodesUncompressed(valueStr)) ? eResult.PASS : eResult.FAIL;
+            eResult result = (tests.MinutiaRidgeQualityCodesCompressed(valueStr) || tests.MinutiaRidgeQualityCodesUncompressed(valueStr)) ? eResult.Ok : eResult.Error;
             // The description quotes the raw value so a failing report shows exactly what was
             // read.
             string description = string.Format("The value present ({0}) must represent a series of ridge quality codes. This can be uncompressed (represented by a series of values 0 through 5) or compressed, where values 0 through 5 are mapped to values A through F respectively, and repeated values are prefixed with the decimal count. Ex:0000355 in compressed format is 4AD2F.",
                 valueStr);
-            return new Result(eLevel.Field, testName, result, description);
+            return new Result(eLevel.L1, testName, result, description);
         }
     }
 
@@ -108,12 +108,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             RegExDataFormatTests tests = new RegExDataFormatTests();
             // Either form is accepted. The list handed to the base-64 check is created empty, with
             // a capacity of 42 and no characters in it.
-            eResult result = (tests.MinutiaRidgeFlowAnglesUncompressed(valueStr) || tests.Base64(valueStr, new List<char>(42))) ? eResult.PASS : eResult.FAIL;
+            eResult result = (tests.MinutiaRidgeFlowAnglesUncompressed(valueStr) || tests.Base64(valueStr, new List<char>(42))) ? eResult.Ok : eResult.Error;
             // In the uncompressed form each angle is two hex digits from 00 to B3, or XX when the
             // angle is unknown.
             string description = string.Format("The value present ({0}) must represent a series of angles for ridge flows. This can be uncompressed (represented by a series of hexadecimal values 00 through B3 or XX for unknown) or as base-64 containing asterisks for unknown values.",
                 valueStr);
-            return new Result(eLevel.Field, testName, result, description);
+            return new Result(eLevel.L1, testName, result, description);
         }
     }
 
@@ -158,12 +158,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             RegExDataFormatTests tests = new RegExDataFormatTests();
             // Only one format is accepted here: there is no compressed alternative, unlike the
             // quality and flow maps.
-            eResult result = tests.RidgeWavelengthMap(valueStr) ? eResult.PASS : eResult.FAIL;
+            eResult result = tests.RidgeWavelengthMap(valueStr) ? eResult.Ok : eResult.Error;
             // Each entry is two decimal digits from 01 to 99; 00 is outside the stated range, and
             // XX marks an unknown value.
             string description = string.Format("The value present ({0}) must represent a series 2-character decimal values from 01 through 99 or XX for unknown values.",
                 valueStr);
-            return new Result(eLevel.Field, testName, result, description);
+            return new Result(eLevel.L1, testName, result, description);
         }
     }
 

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
@@ -36,9 +36,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             this.ContentDescription = "M1 Finger Minutiae Data";
             this.Mnemonic = "FMD";
-            this.Structure = eFieldStructure.T;
+            this.Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
             // Same multi-subfield form as FQD: each subfield holds one minutia.
-            this.CondCode = eCondition.H;
+            this.CondCode = eCondition.Optional;
 
             RefineInfoItems();
         }

@@ -2,14 +2,12 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.ConditionalTests;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Results;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.ConditionalTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Structure.SubStructure;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
@@ -41,8 +39,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         : base(baseField) {
       ContentDescription = "M1 Ridge Count Information";
       Mnemonic = "RCI";
-      Structure = eFieldStructure.REPEATABLE;
-      CondCode = eCondition.C;
+      Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
+      CondCode = eCondition.Dependent;
       RefineInfoItems();
     }
 
@@ -54,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
     public override void Test() {
       base.Test();
-      Results.Add(FieldLevelTester.SubFieldCountRange(Field: this, minCount: 1, maxCount: sfCountMax)); //RCI R O
+      Results.Add(FieldLevelTester.SubFieldCountRange(this, 1, sfCountMax)); //RCI R O
       SubFieldLevelTester.InfoItemCountMandatoryAllSubfields(this, 3); //RCI.1, RCI.2, RCI.3 NG
       // The counts were already reported above. Stopping here keeps item-level tests from running
       // on a field with the wrong shape.
@@ -79,7 +77,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         var c = new CondVcValueCompare(
           subFieldNMN, nmn,
           subFieldCMI, cmi,
-          takeBinary: 0);
+          0);
         subFieldNMN.Results.Add(ConditionalTests.TestConditional(testName: testName, cond: c));
       }
     }

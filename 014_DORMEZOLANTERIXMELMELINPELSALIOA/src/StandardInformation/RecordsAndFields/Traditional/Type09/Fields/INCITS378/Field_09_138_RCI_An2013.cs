@@ -1,14 +1,12 @@
 using System.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.ConditionalTests;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Results;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.ConditionalTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Structure.SubStructure;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;

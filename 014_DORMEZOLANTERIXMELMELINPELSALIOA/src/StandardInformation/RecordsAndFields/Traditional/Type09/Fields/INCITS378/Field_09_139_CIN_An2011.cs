@@ -2,11 +2,10 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Structure.SubStructure;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using InformationItem = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged.InformationItem;
@@ -26,8 +25,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         : base(baseField) {
       ContentDescription = "M1 Core Information";
       Mnemonic = "CIN";
-      Structure = eFieldStructure.REPEATABLE;
-      CondCode = eCondition.C;
+      Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
+      CondCode = eCondition.Dependent;
       RefineInfoItems();
     }
 
@@ -39,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
     public override void Test() {
       base.Test();
-      Results.Add(FieldLevelTester.SubFieldCountRange(Field: this, minCount: 1, maxCount: 9)); //CIN R O
+      Results.Add(FieldLevelTester.SubFieldCountRange(this, 1, 9)); //CIN R O
       SubFieldLevelTester.InfoItemCountMandatoryAllSubfields(this, 3); //CIN.1, CIN.2, CIN.3 NG
       // Item tests index positions 0 to 2, so they run only after the shape holds.
       if(!ProperShape) return;

@@ -36,8 +36,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "M1 Delta Information";
             Mnemonic = "DIN";
-            Structure = eFieldStructure.NO_BINARY_UNICODE;
-            CondCode = eCondition.MANDATORY;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
+            CondCode = eCondition.Mandatory;
 
             // This is a virtual call from the constructor, so a derived edition's override runs
             // here. It runs before any constructor body of the derived class.
@@ -168,8 +168,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "M1 Additional Delta Angles";
             Mnemonic = "ADA";
-            Structure = eFieldStructure.NO_BINARY_UNICODE;
-            CondCode = eCondition.MANDATORY;
+            Structure = eFieldStructure.SubFieldsRepeatingSetsOfInformationItems;
+            CondCode = eCondition.Mandatory;
 
             RefineInfoItems();
         }

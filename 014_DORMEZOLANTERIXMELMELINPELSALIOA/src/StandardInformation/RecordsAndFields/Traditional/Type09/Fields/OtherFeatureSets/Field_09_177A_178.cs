@@ -31,8 +31,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             ContentDescription = "Other Feature Sets - Processing Algorithm";
             Mnemonic = "PAG";
             // With header structure, unlike the delta fields.
-            Structure = eFieldStructure.W_HEADER;
-            CondCode = eCondition.MANDATORY;
+            Structure = eFieldStructure.MutipleInformationItems;
+            CondCode = eCondition.Mandatory;
 
             RefineInfoItems();
         }
@@ -105,10 +105,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             ContentDescription = "Other Feature Sets - System or Device";
             Mnemonic = "SOD";
-            Structure = eFieldStructure.W_HEADER;
+            Structure = eFieldStructure.MutipleInformationItems;
             // Optional at field level, unlike the processing algorithm field. Once present, it
             // still needs the single-subfield shape for item tests.
-            CondCode = eCondition.OPTIONAL;
+            CondCode = eCondition.Optional;
 
             RefineInfoItems();
         }

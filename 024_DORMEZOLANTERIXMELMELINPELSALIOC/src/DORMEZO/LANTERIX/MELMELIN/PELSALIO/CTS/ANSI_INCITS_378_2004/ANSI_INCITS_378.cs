@@ -14,7 +14,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
 	[System.Xml.Serialization.XmlInclude(typeof(ANSI_INCITS_378_Representation))]
 	public class ANSI_INCITS_378 : DataFormat
 	{
-		public override eBIRType BIRType { get { return eBIRType.WSQ; } }
+		public override eBIRType BIRType { get { return eBIRType.CBEFFHeaderPatronFormatPIV; } }
 
 		/// <summary>
 		/// Constructor for a ANSI / INCITS 378: 2004 PIV Profile.
@@ -31,6 +31,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
 			BiometricDataTypeMin = 128;
 			BiometricDataTypeMax = 159;
 			GeneralHeader = new ANSI_INCITS_378_Header();
+			// "FMR\0" and " 20\0": the record start that BIR looks for.
+			ValidHeader = new byte[] { 0x46, 0x4D, 0x52, 0x00, 0x20, 0x32, 0x30, 0x00 };
 
 			Representations = new List<Representation>();
 
@@ -73,7 +75,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
 		{
 			// 0x1A (26) is the same header-size floor that RecordLengthExpected starts from.
 			return AssertTest.GreaterThanEqual(
-				eLevel.RECORD,
+				eLevel.L2,
 				"Minimum Record Length",
 				Length,
 				0x1Au);
@@ -84,7 +86,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
 			uint diirNumberOfRepresentations = GeneralHeader.NumberOfRepresentations.NumericValue;
 
 			return AssertTest.Equal(
-				eLevel.RECORD,
+				eLevel.L2,
 				"Number of Representations Specified vs. Number of Representations Counted",
 				diirNumberOfRepresentations,
 				Representations.Count);
@@ -156,23 +158,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
 				length += (field.NumericValue * 6);
 			}
 
-			IField fieldTotalLengthOfRecord = GeneralHeader.GetFirstFieldBySpecial(eSpecial.LENGTH);
+			IField fieldTotalLengthOfRecord = GeneralHeader.GetFirstFieldBySpecial(eSpecial.RecordLength);
 
 			Result result;
 			if (length != fieldTotalLengthOfRecord.LongValue)
 			{
 				result = new Result(
-					eLevel.RECORD,
+					eLevel.L2,
 					"Assertion 3.4: Specified Record Length vs. Expected Record Length",
-					eResult.FAIL,
+					eResult.Error,
 					string.Format("Record Length 0x{0:X4} != Expected Length 0x{1:X4}", fieldTotalLengthOfRecord.LongValue, length));
 			}
 			else
 			{
 				result = new Result(
-					eLevel.RECORD,
+					eLevel.L2,
 					"Assertion 3.4: Specified Record Length vs. Expected Record Length",
-					eResult.PASS,
+					eResult.Ok,
 					string.Empty);
 			}
 
@@ -200,7 +202,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
 					// The final argument is passed as true to every X check; its meaning lies with
 					// AssertTest.LessThan.
 					minutia.Results.Add(AssertTest.LessThan(
-						eLevel.RECORD,
+						eLevel.L2,
 						"Assertion 20: Minutia Position X LT Image Size X",
 						minutia.X,
 						imageSizeX.NumericValue,
@@ -224,7 +226,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
 				foreach (MinutiaYLocation minutia in fieldsMinutia)
 				{
 					minutia.Results.Add(AssertTest.LessThan(
-						eLevel.RECORD,
+						eLevel.L2,
 						"Assertion 21: Minutia Position Y LT Image Size Y",
 						minutia.Y,
 						imageSizeY.NumericValue,
@@ -269,9 +271,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
 			AllYMinutiaWithinImageSizeY();
 		}
 
-		public override System.Xml.XmlDocument ToXmlDocument()
+		public override System.Xml.Linq.XDocument ToXDocument()
 		{
-			System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
+			System.Xml.Linq.XDocument xmlDocument = new System.Xml.Linq.XDocument();
 
 			return xmlDocument;
 		}

@@ -1,4 +1,4 @@
-using System.Xml;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -67,7 +67,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
         }
         #endregion
 
-        public override void AddXmlElements(XmlDocument doc, XmlElement root)
+        public override void AddXmlElements(XDocument doc, XElement root)
         {}
     }
 };

@@ -1,5 +1,5 @@
 using System;
-using System.Xml;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Representation;
@@ -22,8 +22,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
     public class ANSI_INCITS_378_Representation : Binary.Classes.Representation
     {
         /// <summary>
-        /// Builds a template field list with room for five minutiae; the count is fixed here,
-        /// unlike Parse, which follows the record's own minutia count.
+        /// Builds a template field list with one minutia, the count the NumberofMinutia template
+        /// holds; Parse follows the record's own minutia count.
         /// </summary>
         public override void SetupAvailableFields()
         {
@@ -32,7 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
             AvailableFields.Add(new ViewNumberandImpressionType());
             AvailableFields.Add(new FingerQuality());
             AvailableFields.Add(new NumberofMinutia());
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < 1; i++)
             {
                 AvailableFields.Add(new MinutiaTypeandXLocation());
                 AvailableFields.Add(new MinutiaYLocation());
@@ -67,7 +67,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
             Fields.Add(new ExtendedDataBlockLength(data, index + Length));
         }
 
-        public override void AddXmlElements(XmlDocument doc, XmlElement root)
+        public override void AddXmlElements(XDocument doc, XElement root)
         {}
 
         #region Assertion 21: Representation Length
@@ -96,7 +96,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
             // reported once and the pairwise check is skipped.
             if (XCoords.Count != YCoords.Count)
             {
-                Results.Add(new Library.Classes.Result(Library.Enumerations.eLevel.Type2, String.Format("# of Minutia X {0} != # of Minutia Y {1}", XCoords.Count, YCoords.Count), Library.Enumerations.eResult.FATAL, ""));
+                Results.Add(new Library.Classes.Result(Library.Enumerations.eLevel.L2, String.Format("# of Minutia X {0} != # of Minutia Y {1}", XCoords.Count, YCoords.Count), Library.Enumerations.eResult.Critical, ""));
                 return;
             }
                 
@@ -120,39 +120,39 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
                         Failed = true;
                         // Point numbers in messages are 1-based, so index j is reported as j + 1.
                         Coordinates[i].XCoord.Results.Add(new Library.Classes.Result(
-                            Library.Enumerations.eLevel.Type2,
+                            Library.Enumerations.eLevel.L2,
                             "Assertion 22: Minutia Positions are Unique",
-                            Library.Enumerations.eResult.FATAL,
+                            Library.Enumerations.eResult.Critical,
                             String.Format("Duplicate of Minutia Point #{0}", j + 1)));
                         Coordinates[i].YCoord.Results.Add(new Library.Classes.Result(
-                            Library.Enumerations.eLevel.Type2,
+                            Library.Enumerations.eLevel.L2,
                             "Assertion 22: Minutia Positions are Unique",
-                            Library.Enumerations.eResult.FATAL,
+                            Library.Enumerations.eResult.Critical,
                             String.Format("Duplicate of Minutia Point #{0}", j + 1)));
 
                         Coordinates[j].XCoord.Results.Add(new Library.Classes.Result(
-                            Library.Enumerations.eLevel.Type2,
+                            Library.Enumerations.eLevel.L2,
                             "Assertion 22: Minutia Positions are Unique",
-                            Library.Enumerations.eResult.FATAL,
+                            Library.Enumerations.eResult.Critical,
                             String.Format("Duplicate of Minutia Point #{0}", i + 1)));
                         Coordinates[j].YCoord.Results.Add(new Library.Classes.Result(
-                            Library.Enumerations.eLevel.Type2,
+                            Library.Enumerations.eLevel.L2,
                             "Assertion 22: Minutia Positions are Unique",
-                            Library.Enumerations.eResult.FATAL,
+                            Library.Enumerations.eResult.Critical,
                             String.Format("Duplicate of Minutia Point #{0}", i + 1)));
                     }
             // Exactly one summary result is added per run, with or without duplicates.
             if (Failed)
                 Results.Add(new Library.Classes.Result(
-                        Library.Enumerations.eLevel.Type2,
+                        Library.Enumerations.eLevel.L2,
                         "Assertion 22: Minutia Positions are Unique",
-                        Library.Enumerations.eResult.FATAL,
+                        Library.Enumerations.eResult.Critical,
                         String.Format("Not all Minutia Points were Unique")));
             else
                 Results.Add(new Library.Classes.Result(
-                        Library.Enumerations.eLevel.Type2,
+                        Library.Enumerations.eLevel.L2,
                         "Assertion 22: Minutia Positions are Unique",
-                        Library.Enumerations.eResult.PASSED,
+                        Library.Enumerations.eResult.Ok,
                         String.Format("All Minutia Points were Unique")));
         }
 
@@ -166,7 +166,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
             int CountedMinutia = GetAllFieldsByType(typeof(MinutiaTypeandXLocation)).Count;
             if (!AllMinutiaFieldsSameCount())
                 return;
-            NOM.Results.Add(Library.AssertTest.Equal(Library.Enumerations.eLevel.Type2, "Number of Minutia vs. Counted Minutia", NOM.NumericValue, CountedMinutia, false));
+            NOM.Results.Add(Library.AssertTest.Equal(Library.Enumerations.eLevel.L2, "Number of Minutia vs. Counted Minutia", NOM.NumericValue, CountedMinutia, false));
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
             bool Success = (X.Count == Y.Count && X.Count == Angle.Count && X.Count == Quality.Count);
             if (!Success)
             {
-                Results.Add(new Library.Classes.Result(Library.Enumerations.eLevel.Type2, "All Minutia Fields Present for each Minutia", Library.Enumerations.eResult.FATAL, ""));
+                Results.Add(new Library.Classes.Result(Library.Enumerations.eLevel.L2, "All Minutia Fields Present for each Minutia", Library.Enumerations.eResult.Critical, ""));
                 return false;
             }
             return true;

@@ -1,6 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Patron_Format_PIV.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -23,7 +22,7 @@ public class Patron_Format_PIV : PatronFormat
         ValidHeader = [0x03];
     }
 
-    public override eBIRType BIRType => eBIRType.SIMPLE;
+    public override eBIRType BIRType => eBIRType.CBEFFHeaderPatronFormatPIV;
 
     public override string Name => "CBEFF Header Patron Format PIV";
 
@@ -67,7 +66,7 @@ public class Patron_Format_PIV : PatronFormat
         // An index past the end of data throws here; no bounds check comes first.
         if (Data[index] != 0x03)
         {
-            Results.Add(new(Enumerations.eLevel.ALERT, "Parse Failed", Enumerations.eResult.ERROR, $"Invalid Patron Header Version: expected 0x03 but found 0x{Data[index]:X2}"));
+            Results.Add(new(Library.Enumerations.eLevel.Parse, "Parse Failed", Library.Enumerations.eResult.Error, $"Invalid Patron Header Version: expected 0x03 but found 0x{Data[index]:X2}"));
             // On a bad version no fields are added, so Fields stays as it was and the Specified_*
             // getters find nothing new.
             return index;

@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 // become typed elements.
                 return new Dictionary<string, Func<XElement, string, Element>>
                 {                   
-                    {PedigreeMemberIds.PedigreeMemberIds.Info.Name, (child, prefix) => { return new PedigreeMemberIds.PedigreeMemberIds(child, prefix); }},
+                    {PedigreeMemberIds.Info.Name, (child, prefix) => { return new PedigreeMemberIds(child, prefix); }},
                     {MotherId.Info.Name, (child, prefix) => { return new MotherId(child, prefix); }},
                     {FatherId.Info.Name, (child, prefix) => { return new FatherId(child, prefix); }},
                     {PedigreeMemberStatus.Info.Name, (child, prefix) => { return new PedigreeMemberStatus(child, prefix); }},

@@ -1,4 +1,3 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType.Elems;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType.Elems.AlleleCallType.Elems;
@@ -17,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
     /// </summary>
     public sealed class LocusInformation : ContainerElement
     {
-        public static Xml_Information Info = new Xml_Information(vName: "LocusInformation", vNamespace: Xml_Namespace.DNADataRecord_ed3);
+        public static Xml_Information Info = new Xml_Information("LocusInformation", Xml_Namespace.DNADataRecord_ed3);
 
         public LocusInformation()
         {
@@ -45,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             Namespace = typeSpecificPrefix;
             Parse();
         }
-        public override Dictionary<string, Func<XElement, string, Classes.Element>> ElementRefiners => new()
+        public override Dictionary<string, Func<XElement, string, Element>> ElementRefiners => new()
         {
             { LocusHeader.Info.Name, (XElement child, string prefix) => new LocusHeader(child, prefix)},   // 2.2.3 (Any LocusInformation element)
             { AlleleCalls.Info.Name, (XElement child, string prefix) => new AlleleCalls(child, prefix) },     // 2.2.3 (Any LocusInformation element)
@@ -108,34 +107,34 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // here, before any value is inspected.
             if (alleleValue.Count > 2 || alleleValue.Count == 0)
             {
-                Results.Add(new(eLevel.TEST_SPECIFIC,
+                Results.Add(new(eLevel.L2,
                         "Quality Check Plan Test R-101 - LocusMarker Amelogenin AlleleValue consistency. The only valid allele value combinations of LocusMarker Amelogenin are \"X\" and \"X\", \"Y\".  Any other combinations are incorrect.  E.g. a single \"Y\" allele value in a LocusInformation is incorrect.",
-                        eResult.FAIL, "AllelMarker is Amelogenin, there should be exactly 1 or 2 AlleleValues."));
+                        eResult.Error, "AllelMarker is Amelogenin, there should be exactly 1 or 2 AlleleValues."));
                 return;
             }
             // Order matters: ["Y","X"] fails here even though the set matches, and a lone "Y" also
             // fails here.
             if (!alleleValue[0].Value.Equals("X"))
             {
-                Results.Add(new(eLevel.TEST_SPECIFIC,
+                Results.Add(new(eLevel.L2,
                         "Quality Check Plan Test R-101 - LocusMarker Amelogenin AlleleValue consistency. The only valid allele value combinations of LocusMarker Amelogenin are \"X\" and \"X\", \"Y\".  Any other combinations are incorrect.  E.g. a single \"Y\" allele value in a LocusInformation is incorrect.",
-                        eResult.FAIL, "AllelMarker is Amelogenin, the first AlleleValue should be 'X'."));
+                        eResult.Error, "AllelMarker is Amelogenin, the first AlleleValue should be 'X'."));
                 return;
             }
             // With one value, reaching this line means it was "X", so the count test keeps a
             // single "X" valid.
             if (alleleValue.Count == 2 && !alleleValue[1].Value.Equals("Y"))
             {
-                Results.Add(new(eLevel.TEST_SPECIFIC,
+                Results.Add(new(eLevel.L2,
                         "Quality Check Plan Test R-101 - LocusMarker Amelogenin AlleleValue consistency. The only valid allele value combinations of LocusMarker Amelogenin are \"X\" and \"X\", \"Y\".  Any other combinations are incorrect.  E.g. a single \"Y\" allele value in a LocusInformation is incorrect.",
-                        eResult.FAIL, "AlleleMarker is Amelogenin, there are 2 AllelleValue elements present, the second AlleleValue should be 'Y'."));
+                        eResult.Error, "AlleleMarker is Amelogenin, there are 2 AllelleValue elements present, the second AlleleValue should be 'Y'."));
                 return;
             }
             // Only one result is ever added per locus. Each failure returns early, so PASS is
             // reached only when every check holds.
-            Results.Add(new(eLevel.TEST_SPECIFIC,
+            Results.Add(new(eLevel.L2,
                 "Quality Check Plan Test R-101 - LocusMarker Amelogenin AlleleValue consistency. The only valid allele value combinations of LocusMarker Amelogenin are \"X\" and \"X\", \"Y\".  Any other combinations are incorrect.  E.g. a single \"Y\" allele value in a LocusInformation is incorrect.",
-                eResult.PASS, ""));
+                eResult.Ok, ""));
             return;
         }
 
@@ -190,15 +189,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 // passes.
                 if (allele.Value.Equals("*"))
                 {
-                    allele.Results.Add(new(eLevel.TEST_SPECIFIC,
+                    allele.Results.Add(new(eLevel.L2,
                         "Quality Check Plan Test R-107 - Wildcard \"*\" allele value is not valid for LocusStatus \"Normal\".",
-                        eResult.FAIL));
+                        eResult.Error));
                 }
                 else
                 {
-                    allele.Results.Add(new(eLevel.TEST_SPECIFIC,
+                    allele.Results.Add(new(eLevel.L2,
                         "Quality Check Plan Test R-107 - Wildcard \"*\" allele value is not valid for LocusStatus \"Normal\".",
-                        eResult.PASS));
+                        eResult.Ok));
                 }
 
             }

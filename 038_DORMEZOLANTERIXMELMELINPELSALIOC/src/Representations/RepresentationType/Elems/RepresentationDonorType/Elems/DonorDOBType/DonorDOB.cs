@@ -6,7 +6,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Repr
 using System.Xml.Linq;
 
 public sealed class DonorDOB : ContainerElement {
-    public static Xml_Information Info = new Xml_Information( Root: "DonorDOB", Xml_Namespace: Xml_Namespace.DNADataRecord_ed3);
+    public static Xml_Information Info = new Xml_Information( "DonorDOB", Xml_Namespace.DNADataRecord_ed3);
     public DonorDOB() {
         this.Results = new List<DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes.Result>();
         // Only Year is required, so a DonorDOB with just a year is accepted and Day and Month may

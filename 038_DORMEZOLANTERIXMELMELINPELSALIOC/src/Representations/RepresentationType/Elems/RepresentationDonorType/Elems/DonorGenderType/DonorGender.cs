@@ -6,7 +6,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Repr
 using System.Xml.Linq;
 
 public sealed class DonorGender : ContainerElement {
-    public static Xml_Information Info = new Xml_Information( Root: "DonorGender", Xml_Namespace: Xml_Namespace.DNADataRecord_ed3);
+    public static Xml_Information Info = new Xml_Information( "DonorGender", Xml_Namespace.DNADataRecord_ed3);
     public DonorGender() {
         this.Results = new List<DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes.Result>();
         // Both children must appear; a DonorGender missing either one fails the mandatory check.

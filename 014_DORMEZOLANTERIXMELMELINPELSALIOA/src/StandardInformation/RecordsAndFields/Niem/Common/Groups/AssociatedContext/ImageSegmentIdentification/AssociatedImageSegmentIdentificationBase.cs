@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
@@ -95,7 +97,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string test = TestNameFormat( "Value", null );
             #endregion
             // Result is at record level; e.g. "7" and "99" pass, "0" fails.
-            return AssertTest.InclusiveRange( eLevel.RECORD,
+            return AssertTest.InclusiveRange( eLevel.L2,
                                               test,
                                               GetValueString( false ),
                                               1u,

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
@@ -89,7 +91,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         public override Result TestValue()
         {
             string resultName = TestNameFormat("Value");
-            return AssertTest.InclusiveRange(eLevel.DETAIL, resultName, GetValueString(), -422.0, 8848.0);
+            return AssertTest.InclusiveRange(eLevel.L1, resultName, GetValueString(), -422.0, 8848.0);
         }
     }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Groups.SourceRepresentation.ImageSegmentIdentification
 {
     using System.Collections.Generic;
@@ -36,9 +38,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                root,
                recType,
                new CharacterConstraints(
-                   minLength: 1,
-                   maxLength: 2,
-                   characterType: new Numeric()))
+                   1,
+                   2,
+                   new Numeric()))
         {
             // Defaults of 997 and RSP apply unless a caller passes its own field number and
             // mnemonic.
@@ -97,7 +99,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // Value must be 1 to 99 inclusive, which agrees with the one to two numeric character
             // limit above; 0 or 100 fail.
             return AssertTest.InclusiveRange(
-                eLevel.FIELD,
+                eLevel.L1,
                 name,
                 GetValueString(),
                 1u,

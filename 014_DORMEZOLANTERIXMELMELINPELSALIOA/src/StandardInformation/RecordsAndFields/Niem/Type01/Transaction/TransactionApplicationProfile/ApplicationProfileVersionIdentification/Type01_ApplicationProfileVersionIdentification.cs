@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
@@ -6,13 +8,11 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type01;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.LeafElements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Biometric;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements.Types;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type01.Transaction.TransactionApplicationProfile.ApplicationProfileVersionIdentification
 {

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
 
 
@@ -47,17 +49,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 				new ValueRange(0u, 4),
 				new ValueRange(128u, 999)
 			};
-			Result res = AssertTest.MemberOfMultipleRanges(Enumerations.eLevel.MANDATORY, testForStr, valueStr, ranges);
+			Result res = AssertTest.MemberOfMultipleRanges(Library.Enumerations.eLevel.L1, testForStr, valueStr, ranges);
 
 			// Check if present element is a Legacy value
-			Result resLegacy = AssertTest.Equal(Enumerations.eLevel.MANDATORY, testForStr, valueStr, 1u);
+			Result resLegacy = AssertTest.Equal(Library.Enumerations.eLevel.L1, testForStr, valueStr, 1u);
 
 			// When the value is 1, the range result's message is extended and its outcome becomes
 			// COUNT_WARN, even though the range check passed.
-			if (resLegacy.Results == Enumerations.eResult.PASS)
+			if (resLegacy.Results == Library.Enumerations.eResult.Ok)
 			{
 				res.Message = res.Message + "Value present (1) is a Legacy Value.";
-				res.Results = Enumerations.eResult.COUNT_WARN;
+				res.Results = Library.Enumerations.eResult.Warning;
 			}
 
 

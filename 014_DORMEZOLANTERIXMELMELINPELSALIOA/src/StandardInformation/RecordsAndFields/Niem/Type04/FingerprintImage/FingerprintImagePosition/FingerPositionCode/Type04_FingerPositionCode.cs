@@ -3,12 +3,10 @@ using System.Xml.Linq;
 using System.Xml.Serialization;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Arrays;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Base;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 
@@ -57,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 new ValueRange(0xFF,0xFF)
             };
 
-            return AssertTest.MemberOfMultipleRanges(eLevel.FOUR, name, GetValueString(), ranges);
+            return AssertTest.MemberOfMultipleRanges(eLevel.L1, name, GetValueString(), ranges);
 
         }
     }

@@ -3,7 +3,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Arrays;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
@@ -19,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     /// </summary>
     public class Type04_CaptureResolutionCode : AN_CTS.Classes.Niem.ElementTypes.ValueElement
     {
-        public static readonly Library_AN.XElements.Xml_Information Info = new Library_AN.XElements.Xml_Information("CaptureResolutionCode", Library_AN.XElements.Xml_Namespace.Biom);
+        public static readonly DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information Info = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information("CaptureResolutionCode", DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace.Biom);
         /// <summary>
         /// Empty constructor for use in serialization.
         /// </summary>
@@ -60,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 "1"
             };
 
-            return AssertTest.MemberOf(eLevel.FOUR, name, GetValueString(), listInt.ToArray());
+            return AssertTest.MemberOf(eLevel.L1, name, GetValueString(), listInt.ToArray());
 
         }
     }

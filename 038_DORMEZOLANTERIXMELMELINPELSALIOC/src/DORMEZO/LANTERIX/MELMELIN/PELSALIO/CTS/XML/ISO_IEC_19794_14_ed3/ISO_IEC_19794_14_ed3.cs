@@ -10,7 +10,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Pedi
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.CCVType.Elems;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
@@ -137,7 +136,7 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
 
         if (RootNode == null)
         {
-            Results.Add(new Result(eLevel.ROOT_ELEMENT, "Does Root Element Exist?", eResult.ERROR,
+            Results.Add(new Result(eLevel.Parse, "Does Root Element Exist?", eResult.Error,
                 "The Root Element Cannot Be Found"));
             return;
         }
@@ -168,13 +167,13 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
             var request = representation.GetElementByType<Request>();
 
             var result = request == null
-                ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-014 - When the communication direction " +
+                ? new Result(eLevel.L2, "Quality Check Plan R-014 - When the communication direction " +
                                                     "is \"Request\", the representation shall contain a Request field.",
-                    eResult.NOT_OKAY,
+                    eResult.Error,
                     "Request Field is Missing.")
-                : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-014 - When the communication direction " +
+                : new Result(eLevel.L2, "Quality Check Plan R-014 - When the communication direction " +
                                                     "is \"Request\", the representation shall contain a Request field.",
-                    eResult.OKAY,
+                    eResult.Ok,
                     "");
 
             representation.Results.Add(result);
@@ -202,13 +201,13 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
             var response = representation.GetElementByType<Response>();
 
             var result = response == null
-                ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-015 - When the communication direction " +
+                ? new Result(eLevel.L2, "Quality Check Plan R-015 - When the communication direction " +
                                                     "is \"Response\", the representation shall contain a Response field.",
-                    eResult.NOT_OKAY,
+                    eResult.Error,
                     "Response Field is Missing.")
-                : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-015 - When the communication direction " +
+                : new Result(eLevel.L2, "Quality Check Plan R-015 - When the communication direction " +
                                                     "is \"Response\", the representation shall contain a Response field.",
-                    eResult.OKAY,
+                    eResult.Ok,
                     "");
 
             representation.Results.Add(result);
@@ -234,14 +233,14 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
         foreach (var pedigree in pedigreeList)
         {
             var result = pedigree.GetElementByType<PedigreeType.Elems.PedigreeIds.PedigreeIds>() == null
-                    ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-079 - When communication direction " +
+                    ? new Result(eLevel.L2, "Quality Check Plan R-079 - When communication direction " +
                         "is not \"Request\", a Pedigree field may contain a pedigree ID list (PedigreeIds field).",
-                        eResult.INDETERMINATE,
+                        eResult.Message,
                         "CommunicationDirection is not \"Request\"; No PedigreeIds field was found; but " +
                         "Requirement specifies \"may contain\" and is therefore optional.")
-                    : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-079 - When communication direction " +
+                    : new Result(eLevel.L2, "Quality Check Plan R-079 - When communication direction " +
                         "is not \"Request\", a Pedigree field may contain a pedigree ID list (PedigreeIds field).",
-                        eResult.OKAY, "");
+                        eResult.Ok, "");
 
             pedigree.Results.Add(result);
         }
@@ -266,14 +265,14 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
         foreach (var pedigree in pedigreeList)
         {
             var result = pedigree.GetElementByType<PedigreeType.Elems.Request>() == null
-                    ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-083 - When communication direction " +
+                    ? new Result(eLevel.L2, "Quality Check Plan R-083 - When communication direction " +
                         "is \"Request\", a Pedigree field shall contain a Request field.",
-                        eResult.NOT_OKAY,
+                        eResult.Error,
                         "CommunicationDirection is \"Request\"; Pedigree is present - " +
                         "no Pedigree.Request was found.")
-                    : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-083 - When communication direction " +
+                    : new Result(eLevel.L2, "Quality Check Plan R-083 - When communication direction " +
                         "is \"Request\", a Pedigree field shall contain a Request field.",
-                        eResult.OKAY, "");
+                        eResult.Ok, "");
 
             pedigree.Results.Add(result);
         }
@@ -298,14 +297,14 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
         foreach (var pedigree in pedigreeList)
         {
             var result = pedigree.GetElementByType<PedigreeType.Elems.Response>() == null
-                ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-084 - When communication direction " +
+                ? new Result(eLevel.L2, "Quality Check Plan R-084 - When communication direction " +
                     "is \"Response\", a Pedigree field shall contain a Response field.",
-                    eResult.NOT_OKAY,
+                    eResult.Error,
                     "CommunicationDirection is \"Response\"; Pedigree is present - " +
                     "no Pedigree.Response was found.")
-                : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-084 - When communication direction " +
+                : new Result(eLevel.L2, "Quality Check Plan R-084 - When communication direction " +
                     "is \"Response\", a Pedigree field shall contain a Response field.",
-                    eResult.OKAY, "");
+                    eResult.Ok, "");
 
             pedigree.Results.Add(result);
         }
@@ -325,16 +324,16 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
         var pedigrees = GetElementByType<Pedigrees>();
 
         if (representations == null && pedigrees == null)
-            Results.Add(new Result(eLevel.IMPLEMENTATION,
+            Results.Add(new Result(eLevel.L2,
                 "Quality Check Plan R-089 - When CommunicationDirection is \"Request\", then at least one element of " +
                 "Representation or Pedigree has to exist",
-                eResult.NOT_OKAY,
+                eResult.Error,
                 "No Representations, or Pedigrees were found; since CommunicationDirection is Request, one must be " +
                 "present."));
         else
-            Results.Add(new Result(eLevel.IMPLEMENTATION,
+            Results.Add(new Result(eLevel.L2,
                 "Quality Check Plan R-089 - When CommunicationDirection is \"Request\", then at least one element of " +
-                "Representation or Pedigree has to exist", eResult.OKAY, ""));
+                "Representation or Pedigree has to exist", eResult.Ok, ""));
     }
 
     private void R095_CommunicationDirection_Request_All_Representations_Have_Requests_No_Responses()
@@ -358,14 +357,14 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
             var response = representation.GetElementByType<Response>();
 
             var result = response != null
-                ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-095 - When the communication direction is \"Request\", " +
+                ? new Result(eLevel.L2, "Quality Check Plan R-095 - When the communication direction is \"Request\", " +
                     "then every Representation, if any, shall be a request (i.e. have a Request field). " +
                     "That is, a DNA transaction cannot have some Representations that are requests and " +
-                    "some that are responses.", eResult.NOT_OKAY, "CommunicationDirection was Request, a Response field was found.")
-                : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-095 - When the communication direction is \"Request\", " +
+                    "some that are responses.", eResult.Error, "CommunicationDirection was Request, a Response field was found.")
+                : new Result(eLevel.L2, "Quality Check Plan R-095 - When the communication direction is \"Request\", " +
                     "then every Representation, if any, shall be a request (i.e. have a Request field). " +
                     "That is, a DNA transaction cannot have some Representations that are requests and " +
-                    "some that are responses.", eResult.OKAY, "CommunicationDirection was Request, no Response fields were found.");
+                    "some that are responses.", eResult.Ok, "CommunicationDirection was Request, no Response fields were found.");
 
             representation.Results.Add(result);
         }
@@ -392,14 +391,14 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
             var request = representation.GetElementByType<Request>();
 
             var result = request != null
-                ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-096 - When the communication direction is \"Response\", " +
+                ? new Result(eLevel.L2, "Quality Check Plan R-096 - When the communication direction is \"Response\", " +
                     "then every Representation, if any, shall be a response (i.e. have a Response field). " +
                     "That is, a DNA transaction cannot have some Representations that are requests and " +
-                    "some that are responses.", eResult.NOT_OKAY, "CommunicationDirection was Response, a Request field was found.")
-                : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-096 - When the communication direction is \"Response\", " +
+                    "some that are responses.", eResult.Error, "CommunicationDirection was Response, a Request field was found.")
+                : new Result(eLevel.L2, "Quality Check Plan R-096 - When the communication direction is \"Response\", " +
                     "then every Representation, if any, shall be a response (i.e. have a Response field). " +
                     "That is, a DNA transaction cannot have some Representations that are requests and " +
-                    "some that are responses.", eResult.OKAY, "CommunicationDirection was Response, no Request fields were found.");
+                    "some that are responses.", eResult.Ok, "CommunicationDirection was Response, no Request fields were found.");
 
             representation.Results.Add(result);
         }
@@ -419,13 +418,13 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
             .Any(requestCategory => requestCategory?.Value.Equals("KinshipVerify") ?? false))
         {
             var result = GetElementByType<Pedigrees>() == null
-                ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-112 - If RequestCategory " +
+                ? new Result(eLevel.L2, "Quality Check Plan R-112 - If RequestCategory " +
                     "is \"KinshipVerify\", then a Pedigree field must exist.",
-                    eResult.NOT_OKAY, "A RequestCategory contained \"KinshipVerify\" but no " +
+                    eResult.Error, "A RequestCategory contained \"KinshipVerify\" but no " +
                     "Pedigrees element is present. The Pedigrees element " +
                     "must contain at least one Pedigree element.")
-                : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-112 - If RequestCategory " +
-                    "is \"KinshipVerify\", then a Pedigree field must exist.", eResult.OKAY,
+                : new Result(eLevel.L2, "Quality Check Plan R-112 - If RequestCategory " +
+                    "is \"KinshipVerify\", then a Pedigree field must exist.", eResult.Ok,
                     "");
 
             Results.Add(result);
@@ -454,29 +453,29 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
             var response = pedigree.GetElementByType<PedigreeType.Elems.Response>();
 
             var result0 = request == null
-                ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-114 - When CommunicationDirection " +
+                ? new Result(eLevel.L2, "Quality Check Plan R-114 - When CommunicationDirection " +
                     "is \"Request\" and a Pedigree is present, then a Pedigree.Request " +
                     "shall exist. Pedigree.Response is an invalid field in this case.",
-                    eResult.NOT_OKAY,
+                    eResult.Error,
                     "CommunicationDirection is \"Request\"; Pedigree is present - " +
                     "no Pedigree.Request was found.")
-                : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-114 - When CommunicationDirection " +
+                : new Result(eLevel.L2, "Quality Check Plan R-114 - When CommunicationDirection " +
                     "is \"Request\" and a Pedigree is present, then a Pedigree.Request " +
                     "shall exist. Pedigree.Response is an invalid field in this case.",
-                    eResult.OKAY, "");
+                    eResult.Ok, "");
 
             pedigree.Results.Add(result0);
 
             var result1 = response != null
-                ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-114 - When CommunicationDirection " +
+                ? new Result(eLevel.L2, "Quality Check Plan R-114 - When CommunicationDirection " +
                     "is \"Request\" and a Pedigree is present, then a Pedigree.Request " +
                     "shall exist. Pedigree.Response is an invalid field in this case.",
-                    eResult.NOT_OKAY,
+                    eResult.Error,
                     "CommunicationDirection is \"Request\"; Pedigree.Response field is invalid.")
-                : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-114 - When CommunicationDirection " +
+                : new Result(eLevel.L2, "Quality Check Plan R-114 - When CommunicationDirection " +
                     "is \"Request\" and a Pedigree is present, then a Pedigree.Request " +
                     "shall exist. Pedigree.Response is an invalid field in this case.",
-                    eResult.OKAY,
+                    eResult.Ok,
                     "CommunicationDirection is \"Request\"; Pedigree.Response field was not found.");
 
             pedigree.Results.Add(result1);
@@ -505,29 +504,29 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
             var request = pedigree.GetElementByType<PedigreeType.Elems.Request>();
 
             var result0 = response == null
-                ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-115 - When CommunicationDirection " +
+                ? new Result(eLevel.L2, "Quality Check Plan R-115 - When CommunicationDirection " +
                     "is \"Response\" and a Pedigree is present, then a Pedigree.Response " +
                     "shall exist. Pedigree.Request is an invalid field in this case.",
-                    eResult.NOT_OKAY,
+                    eResult.Error,
                     "CommunicationDirection is \"Response\"; Pedigree is present - " +
                     "no Pedigree.Response was found.")
-                : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-115 - When CommunicationDirection " +
+                : new Result(eLevel.L2, "Quality Check Plan R-115 - When CommunicationDirection " +
                     "is \"Response\" and a Pedigree is present, then a Pedigree.Response " +
                     "shall exist. Pedigree.Request is an invalid field in this case.",
-                    eResult.OKAY, "");
+                    eResult.Ok, "");
 
             pedigree.Results.Add(result0);
 
             var result1 = request != null
-                ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-115 - When CommunicationDirection " +
+                ? new Result(eLevel.L2, "Quality Check Plan R-115 - When CommunicationDirection " +
                     "is \"Response\" and a Pedigree is present, then a Pedigree.Response " +
                     "shall exist. Pedigree.Request is an invalid field in this case.",
-                    eResult.NOT_OKAY,
+                    eResult.Error,
                     "CommunicationDirection is \"Response\"; Pedigree.Request field is invalid.")
-                : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-115 - When CommunicationDirection " +
+                : new Result(eLevel.L2, "Quality Check Plan R-115 - When CommunicationDirection " +
                     "is \"Response\" and a Pedigree is present, then a Pedigree.Response " +
                     "shall exist. Pedigree.Request is an invalid field in this case.",
-                    eResult.OKAY,
+                    eResult.Ok,
                     "CommunicationDirection is \"Response\"; Pedigree.Request field was not found.");
 
             pedigree.Results.Add(result1);
@@ -553,13 +552,13 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
         foreach (var pedigree in pedigreeList)
         {
             var result = pedigree.GetElementByType<PedigreeType.Elems.PedigreeIds.PedigreeIds>() == null
-                ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-119 - When communication direction " +
+                ? new Result(eLevel.L2, "Quality Check Plan R-119 - When communication direction " +
                     "is \"Request\", a Pedigree field shall contain pedigree ID list (PedigreeIds field).",
-                    eResult.NOT_OKAY,
+                    eResult.Error,
                     "CommunicationDirection is \"Request\"; No PedigreeIds field was found.")
-                : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-119 - When communication direction " +
+                : new Result(eLevel.L2, "Quality Check Plan R-119 - When communication direction " +
                     "is \"Request\", a Pedigree field shall contain pedigree ID list (PedigreeIds field).",
-                    eResult.OKAY, "");
+                    eResult.Ok, "");
 
             pedigree.Results.Add(result);
         }
@@ -584,16 +583,16 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
         foreach (var pedigree in pedigreeList)
         {
             var result = pedigree.GetElementByType<PedigreeType.Elems.Request>() != null
-                ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-120 - When communication " +
+                ? new Result(eLevel.L2, "Quality Check Plan R-120 - When communication " +
                     "direction is not \"Request\", a Pedigree field shall not contain " +
                     "a Request field.",
-                    eResult.NOT_OKAY,
+                    eResult.Error,
                     "CommunicationDirection is not \"Request\"; Pedigree contained a " +
                     "Request field.")
-                : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-120 - When communication " +
+                : new Result(eLevel.L2, "Quality Check Plan R-120 - When communication " +
                     "direction is not \"Request\", a Pedigree field shall not contain " +
                     "a Request field.",
-                    eResult.OKAY,
+                    eResult.Ok,
                     "CommunicationDirection is not \"Request\"; Pedigree did not " +
                     "contain a Request field.");
 
@@ -620,14 +619,14 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
         foreach (var pedigree in pedigreeList)
         {
             var result = pedigree.GetElementByType<PedigreeType.Elems.Response>() != null
-                ? new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-121 - When communication " +
+                ? new Result(eLevel.L2, "Quality Check Plan R-121 - When communication " +
                     "direction is not \"Response\", a Pedigree field shall not contain " +
                     "a Response field.",
-                    eResult.NOT_OKAY,
+                    eResult.Error,
                     "CommunicationDirection is not \"Response\"; Pedigree contained a Response field.")
-                : new Result(eLevel.IMPLEMENTATION, "Quality Check Plan R-121 - When communication direction " +
+                : new Result(eLevel.L2, "Quality Check Plan R-121 - When communication direction " +
                     "is not \"Response\", a Pedigree field shall not contain a Response field.",
-                    eResult.OKAY,
+                    eResult.Ok,
                     "CommunicationDirection is not \"Response\"; Pedigree did not contain a Response field.");
 
             pedigree.Results.Add(result);
@@ -663,25 +662,25 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
                 {
                     if (string.IsNullOrEmpty(dnaProfileId.Value))
                     {
-                        dnaProfileId.Results.Add(new Result(eLevel.SEMANTIC,
+                        dnaProfileId.Results.Add(new Result(eLevel.L3,
                             "Quality Check Plan R-305 - The DnaProfileIdBlock shall encode a unique identifier for the DNA profile. " +
                             "That is, each value of DnaProfileId shall be unique in the request file.",
-                            eResult.NOT_OKAY, "DnaProfileId is null or empty value."));
+                            eResult.Error, "DnaProfileId is null or empty value."));
                     }
                     else if (!seenDnaProfileIds.Add(dnaProfileId.Value))
                     {
                         hasDuplicate = true;
-                        dnaProfileId.Results.Add(new Result(eLevel.SEMANTIC,
+                        dnaProfileId.Results.Add(new Result(eLevel.L3,
                             "Quality Check Plan R-305 - The DnaProfileIdBlock shall encode a unique identifier for the DNA profile. " +
                             "That is, each value of DnaProfileId shall be unique in the request file.",
-                            eResult.NOT_OKAY, "Duplicate DnaProfileId value."));
+                            eResult.Error, "Duplicate DnaProfileId value."));
                     }
                     else
                     {
-                        dnaProfileId.Results.Add(new Result(eLevel.SEMANTIC,
+                        dnaProfileId.Results.Add(new Result(eLevel.L3,
                             "Quality Check Plan R-305 - The DnaProfileIdBlock shall encode a unique identifier for the DNA profile. " +
                             "That is, each value of DnaProfileId shall be unique in the request file.",
-                            eResult.OKAY,
+                            eResult.Ok,
                             "First instance of DnaProfileId value. This does not prevent it from being found again in the file."));
                     }
                 }
@@ -689,14 +688,14 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
         }
 
         Results.Add(hasDuplicate
-            ? new Result(eLevel.SEMANTIC,
+            ? new Result(eLevel.L3,
                 "Quality Check Plan R-305 - The DnaProfileIdBlock shall encode a unique identifier for the DNA profile. " +
                 "That is, each value of DnaProfileId shall be unique in the request file.",
-                eResult.NOT_OKAY, "Duplicate DnaProfileId values were found.")
-            : new Result(eLevel.SEMANTIC,
+                eResult.Error, "Duplicate DnaProfileId values were found.")
+            : new Result(eLevel.L3,
                 "Quality Check Plan R-305 - The DnaProfileIdBlock shall encode a unique identifier for the DNA profile. " +
                 "That is, each value of DnaProfileId shall be unique in the request file.",
-                eResult.OKAY, "No Duplicate DnaProfileId values were found."));
+                eResult.Ok, "No Duplicate DnaProfileId values were found."));
     }
 
     private void R353_DateMissingPersonDisappeared_Predate_DateAndTimeOfSubmitting()
@@ -719,9 +718,9 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
             var dateMissingPersonDisappeared = pedigree.GetElementByType<PedigreeType.Elems.DateMissingPersonDisappeared>();
             if (dateMissingPersonDisappeared == null)
             {
-                pedigree.Results.Add(new Result(eLevel.SEMANTIC,
+                pedigree.Results.Add(new Result(eLevel.L3,
                     "Quality Check Plan R-353 - If present, the value of DateMissingPersonDisappeared should " +
-                    "predate DateAndTimeOfDataSubmitting.", eResult.NOT_OKAY,
+                    "predate DateAndTimeOfDataSubmitting.", eResult.Error,
                     "DateMissingPersonDisappeared field not found."));
             }
             else
@@ -733,13 +732,13 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
                     ? $"DateMissingPersonDisappeared ({dateMissingPersonDisappeared.Value}) does predate DateAndTimeOfDataSubmitting ({dateAndTimeOfSubmitting.Value})."
                     : $"DateMissingPersonDisappeared ({dateMissingPersonDisappeared.Value}) does not predate DateAndTimeOfDataSubmitting ({dateAndTimeOfSubmitting.Value}).";
                 var result = timeComparison == -1
-                    ? eResult.OKAY
-                    : eResult.NOT_OKAY;
+                    ? eResult.Ok
+                    : eResult.Error;
 
-                dateMissingPersonDisappeared.Results.Add(new Result(eLevel.SEMANTIC,
+                dateMissingPersonDisappeared.Results.Add(new Result(eLevel.L3,
                     "Quality Check Plan R-353 - If present, the value of DateMissingPersonDisappeared should " +
                     "predate DateAndTimeOfDataSubmitting.", result, comment));
-                dateAndTimeOfSubmitting.Results.Add(new Result(eLevel.SEMANTIC,
+                dateAndTimeOfSubmitting.Results.Add(new Result(eLevel.L3,
                     "Quality Check Plan R-353 - If present, the value of DateMissingPersonDisappeared should " +
                     "predate DateAndTimeOfDataSubmitting.", result, comment));
             }
@@ -782,9 +781,9 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
             var dateMissingPersonDisappeared = pedigree.GetElementByType<PedigreeType.Elems.DateMissingPersonDisappeared>();
             if (dateMissingPersonDisappeared == null)
             {
-                pedigree.Results.Add(new Result(eLevel.SEMANTIC,
+                pedigree.Results.Add(new Result(eLevel.L3,
                     "Quality Check Plan R-354 - If present, the value of DateMissingPersonDisappeared should " +
-                    "predate the DNA profile's DateAndTimeOfAnalysis.", eResult.NOT_OKAY,
+                    "predate the DNA profile's DateAndTimeOfAnalysis.", eResult.Error,
                     "DateMissingPersonDisappeared field not found."));
             }
             else
@@ -795,31 +794,31 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
                     var dateAndTimeOfAnalysisTime = DateTime.Parse(dateAndTimeOfAnalysis.Value);
                     if (DateTime.Compare(dateMissingPersonDisappearedTime, dateAndTimeOfAnalysisTime) == -1)
                     {
-                        dateMissingPersonDisappeared.Results.Add(new Result(eLevel.SEMANTIC,
+                        dateMissingPersonDisappeared.Results.Add(new Result(eLevel.L3,
                             "Quality Check Plan R-354 - If present, the value of DateMissingPersonDisappeared should " +
                             "predate the DNA profile's DateAndTimeOfAnalysis.",
-                            eResult.OKAY,
+                            eResult.Ok,
                             $"DateMissingPersonDisappeared ({dateMissingPersonDisappeared.Value}) does predate " +
                             $"DateAndTimeOfAnalysis ({dateAndTimeOfAnalysis.Value})."));
-                        dateAndTimeOfAnalysis.Results.Add(new Result(eLevel.SEMANTIC,
+                        dateAndTimeOfAnalysis.Results.Add(new Result(eLevel.L3,
                             "Quality Check Plan R-354 - If present, the value of DateMissingPersonDisappeared should " +
                             "predate the DNA profile's DateAndTimeOfAnalysis.",
-                            eResult.OKAY,
+                            eResult.Ok,
                             $"DateMissingPersonDisappeared ({dateMissingPersonDisappeared.Value}) does predate " +
                             $"DateAndTimeOfAnalysis ({dateAndTimeOfAnalysis.Value})."));
                     }
                     else
                     {
-                        dateMissingPersonDisappeared.Results.Add(new Result(eLevel.SEMANTIC,
+                        dateMissingPersonDisappeared.Results.Add(new Result(eLevel.L3,
                             "Quality Check Plan R-354 - If present, the value of DateMissingPersonDisappeared should " +
                             "predate the DNA profile's DateAndTimeOfAnalysis.",
-                            eResult.NOT_OKAY,
+                            eResult.Error,
                             $"DateMissingPersonDisappeared ({dateMissingPersonDisappeared.Value}) does not predate " +
                             $"DateAndTimeOfAnalysis ({dateAndTimeOfAnalysis.Value})."));
-                        dateAndTimeOfAnalysis.Results.Add(new Result(eLevel.SEMANTIC,
+                        dateAndTimeOfAnalysis.Results.Add(new Result(eLevel.L3,
                             "Quality Check Plan R-354 - If present, the value of DateMissingPersonDisappeared should " +
                             "predate the DNA profile's DateAndTimeOfAnalysis.",
-                            eResult.NOT_OKAY,
+                            eResult.Error,
                             $"DateMissingPersonDisappeared ({dateMissingPersonDisappeared.Value}) does not predate " +
                             $"DateAndTimeOfAnalysis ({dateAndTimeOfAnalysis.Value})."));
                     }
@@ -853,9 +852,9 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
             var dateMissingPersonDisappeared = pedigree.GetElementByType<PedigreeType.Elems.DateMissingPersonDisappeared>();
             if (dateMissingPersonDisappeared == null)
             {
-                pedigree.Results.Add(new Result(eLevel.SEMANTIC,
+                pedigree.Results.Add(new Result(eLevel.L3,
                     "Quality Check Plan R-355 - If present, the value of DateMissingPersonDisappeared should " +
-                    "predate SampleCollectionDate.", eResult.NOT_OKAY,
+                    "predate SampleCollectionDate.", eResult.Error,
                     "DateMissingPersonDisappeared field not found."));
             }
             else
@@ -868,11 +867,11 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
                     var comparison = predates
                         ? $"DateMissingPersonDisappeared ({dateMissingPersonDisappeared.Value}) does predate SampleCollectionDate ({sampleCollectionDate.Value})."
                         : $"DateMissingPersonDisappeared ({dateMissingPersonDisappeared.Value}) does not predate SampleCollectionDate ({sampleCollectionDate.Value}).";
-                    var result = predates ? eResult.OKAY : eResult.NOT_OKAY;
-                    dateMissingPersonDisappeared.Results.Add(new Result(eLevel.SEMANTIC,
+                    var result = predates ? eResult.Ok : eResult.Error;
+                    dateMissingPersonDisappeared.Results.Add(new Result(eLevel.L3,
                         "Quality Check Plan R-355 - If present, the value of DateMissingPersonDisappeared should " +
                         "predate SampleCollectionDate.", result, comparison));
-                    sampleCollectionDate.Results.Add(new Result(eLevel.SEMANTIC,
+                    sampleCollectionDate.Results.Add(new Result(eLevel.L3,
                         "Quality Check Plan R-355 - If present, the value of DateMissingPersonDisappeared should " +
                         "predate SampleCollectionDate.", result, comparison));
                 }

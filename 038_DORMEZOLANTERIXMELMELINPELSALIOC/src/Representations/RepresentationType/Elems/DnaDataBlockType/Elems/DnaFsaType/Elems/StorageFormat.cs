@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
     {
       string[] allowedCollectionSite = { "ab1", "fsa", "hid" };
 
-      return AssertTest.MemberOf(eLevel.AIS0670, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, allowedCollectionSite);
+      return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, allowedCollectionSite);
     }
     public static Xml_Information Info = new Xml_Information("StorageFormat", Xml_Namespace.DNADataRecord_ed3);
   }

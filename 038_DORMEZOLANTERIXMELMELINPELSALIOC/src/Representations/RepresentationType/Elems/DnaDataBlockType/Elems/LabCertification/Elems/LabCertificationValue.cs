@@ -55,7 +55,7 @@ public class LabCertificationValue : ValueElement
             ];
 
         // The check uses the element's full text content as the value to match.
-        return AssertTest.MemberOf(eLevel.MID,
+        return AssertTest.MemberOf(eLevel.L1,
             $"Test Number - Is Value Present EQ Allowed Value?",
             RootNode.Value, options);
     }

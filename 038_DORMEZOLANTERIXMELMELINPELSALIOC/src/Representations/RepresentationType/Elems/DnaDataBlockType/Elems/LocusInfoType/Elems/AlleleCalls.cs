@@ -10,7 +10,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
     /// </summary>
     public sealed class AlleleCalls : ContainerElement
     {
-        public static Xml_Information Info = new Xml_Information(vName: "AlleleCalls", vNamespace: Xml_Namespace.DNADataRecord_ed3);
+        public static Xml_Information Info = new Xml_Information("AlleleCalls", Xml_Namespace.DNADataRecord_ed3);
 
         public AlleleCalls()
         {
@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
         /// Every AlleleCall child is refined through this entry, so repeated calls each become
         /// their own element, and the locus rules later read them back by type.
         /// </summary>
-        public override Dictionary<string, Func<XElement, string, Classes.Element>> ElementRefiners => new()
+        public override Dictionary<string, Func<XElement, string, Element>> ElementRefiners => new()
         {
             { AlleleCallType.AlleleCall.Info.Name, (XElement child, string prefix) => new AlleleCallType.AlleleCall(child, prefix)},   // 2.2.3 (Any AlleleCalls element)
         };

@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             string[] myArray = new string[] { "Sanger", "NGS", "Other" };
             // This reads RootNode.Value directly instead of the Value property, and a result
             // outside the list is only a SHOULD-level finding.
-            return AssertTest.MemberOf(eLevel.SHOULD, "Value Test - Is Value Present EQ Allowed Value?", RootNode.Value, myArray );
+            return AssertTest.MemberOf(eLevel.L1, "Value Test - Is Value Present EQ Allowed Value?", RootNode.Value, myArray );
         }
     }
 }

@@ -5,7 +5,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
 using System.Xml.Linq;
 
 public class Day : ValueElement {
-    public static Xml_Information Info = new Xml_Information( Root: "Day", Xml_Namespace: Xml_Namespace.DNADataRecord_ed3 );
+    public static Xml_Information Info = new Xml_Information( "Day", Xml_Namespace.DNADataRecord_ed3 );
     public Day() {
         this.Results = new List<DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes.Result>();
     }
@@ -27,7 +27,7 @@ public class Day : ValueElement {
 }
 
 public class Month : ValueElement {
-    public static Xml_Information Info = new Xml_Information( Root: "Month", Xml_Namespace: Xml_Namespace.DNADataRecord_ed3 );
+    public static Xml_Information Info = new Xml_Information( "Month", Xml_Namespace.DNADataRecord_ed3 );
     public Month() {
         this.Results = new List<DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes.Result>();
     }
@@ -45,7 +45,7 @@ public class Month : ValueElement {
 }
 
 public class Year : ValueElement {
-    public static Xml_Information Info = new Xml_Information( Root: "Year", Xml_Namespace: Xml_Namespace.DNADataRecord_ed3 );
+    public static Xml_Information Info = new Xml_Information( "Year", Xml_Namespace.DNADataRecord_ed3 );
     public Year() {
         this.Results = new List<DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes.Result>();
     }

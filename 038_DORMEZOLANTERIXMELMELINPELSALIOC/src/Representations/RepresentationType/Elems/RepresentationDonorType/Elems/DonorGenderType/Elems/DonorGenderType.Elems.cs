@@ -8,7 +8,7 @@ using System.Xml.Linq;
 /// Adds only the element name; checking of the content comes entirely from DeterminationMethodType.
 /// </summary>
 public class DeterminationMethod : DeterminationMethodType {
-    public static Xml_Information Info = new Xml_Information( Root: "DeterminationMethod", Xml_Namespace: Xml_Namespace.DNADataRecord_ed3 );
+    public static Xml_Information Info = new Xml_Information( "DeterminationMethod", Xml_Namespace.DNADataRecord_ed3 );
     public DeterminationMethod( XElement root, string typeSpecificPrefix ) : base(root, typeSpecificPrefix) {
     }
 }

@@ -8,7 +8,7 @@ using System.Xml.Linq;
 /// Adds only the element name; the allowed gender values are checked by GenderType, not here.
 /// </summary>
 public class ReportedValue : GenderType {
-    public static Xml_Information Info = new Xml_Information( Root: "ReportedValue", Xml_Namespace: Xml_Namespace.DNADataRecord_ed3 );
+    public static Xml_Information Info = new Xml_Information( "ReportedValue", Xml_Namespace.DNADataRecord_ed3 );
     public ReportedValue( XElement root, string typeSpecificPrefix ) : base( root, typeSpecificPrefix) {
     }
 }

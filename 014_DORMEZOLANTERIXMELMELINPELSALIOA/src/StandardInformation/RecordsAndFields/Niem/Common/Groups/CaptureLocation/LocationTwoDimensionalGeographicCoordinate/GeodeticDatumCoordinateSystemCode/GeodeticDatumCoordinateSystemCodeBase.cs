@@ -1,6 +1,8 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -61,7 +63,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             // The table result is returned only on success, so a table miss is not reported as an
             // error by itself.
-            if (valueIsInList.Results == eResult.SUCCESS)
+            if (valueIsInList.Results == eResult.Ok)
                 return valueIsInList;
 
             // For example "ABC" or "X12345" pass as user-defined, while "AB" (too short) or "AB-1"
@@ -73,7 +75,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             bool isValidType = new Alphanumeric().StringIsOfType(value);
             bool userDefinedValueIsValid = isValidLength && isValidType;
             // The message text is the same whether the result is success or error.
-            return new Result(eLevel.DETAIL, resultName, userDefinedValueIsValid ? eResult.SUCCESS : eResult.ERROR,
+            return new Result(eLevel.L1, resultName, userDefinedValueIsValid ? eResult.Ok : eResult.Error,
                  string.Format("Value present ({0}) is not present in Table 6, so must be a valid user-defined entry of 3 to 6 alphanumeric characters.", value));
         }
 

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -56,10 +58,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             bool isAsciiPrintable = asciiPrintable.StringIsOfType(value);
             // Both the count and the character set must pass; a 4-character value with a space,
             // such as "AB C", passes here.
-            bool isValid = charCount.Results == eResult.SUCCESS && isAsciiPrintable;
+            bool isValid = charCount.Results == eResult.Ok && isAsciiPrintable;
             // The message is the same text whether the result is success or error.
             string message = string.Format("Value present ({0}) is a valid user-defined value of 3 to 6 characters of 7-bit ASCII.", value);
-            return new Result(eLevel.DETAIL, resultName, isValid ? eResult.SUCCESS : eResult.ERROR, message);
+            return new Result(eLevel.L1, resultName, isValid ? eResult.Ok : eResult.Error, message);
         }
     }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
  using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
@@ -54,10 +56,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			{
 				string subValue = value.Substring(0, 1);
 				string rwerror = $"Character 1 Value ({subValue}) Does Not Equal 1 to 9";
-				Result r = AssertTest.InclusiveRange(eLevel.DetailAssertions, rwa, subValue, 1, 9);
-				if (r.Results != eResult.Passed)
+				Result r = AssertTest.InclusiveRange(eLevel.L1, rwa, subValue, 1, 9);
+				if (r.Results != eResult.Ok)
 				{
-					return new Result(eLevel.DetailAssertions, testName, eResult.Failed, rwa + rwerror);
+					return new Result(eLevel.L1, testName, eResult.Error, rwa + rwerror);
 				}
 				cursor = 1;
 			}
@@ -65,10 +67,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			{
 				string subValue = value.Substring(0, 2);
 				string rwerror = $"Characters 1 to 2 Value ({subValue}) Does Not Equal 10 to 60";
-				Result r = AssertTest.InclusiveRange(eLevel.DetailAssertions, rwa, subValue, 10, 60);
-				if (r.Results != eResult.Passed)
+				Result r = AssertTest.InclusiveRange(eLevel.L1, rwa, subValue, 10, 60);
+				if (r.Results != eResult.Ok)
 				{
-					return new Result(eLevel.DetailAssertions, testName, eResult.Failed, rwa + rwerror);
+					return new Result(eLevel.L1, testName, eResult.Error, rwa + rwerror);
 				}
 				cursor = 2;
 			}
@@ -76,7 +78,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			{
 				// Any other length fails at once. The band check would otherwise read past the
 				// zone.
-				return new Result(eLevel.DetailAssertions, testName, eResult.Failed, rwa + "Length Not 2 or 3 Characters");
+				return new Result(eLevel.L1, testName, eResult.Error, rwa + "Length Not 2 or 3 Characters");
 			}
 
 			// Exactly one character after the zone is taken as the band.
@@ -86,10 +88,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 				// cursor + 1 gives the position of the band letter counted from 1, as the failure
 				// message shows it.
 				string rwerror = $"Character {cursor + 1} Value ({bandValue}) Does Not Equal C to X, Excluding I, O";
-				return new Result(eLevel.DetailAssertions, testName, eResult.Failed, rwa + rwerror);
+				return new Result(eLevel.L1, testName, eResult.Error, rwa + rwerror);
 			}
 
-			return new Result(eLevel.DetailAssertions, testName, eResult.Passed, rwa);
+			return new Result(eLevel.L1, testName, eResult.Ok, rwa);
 		}
 
 		private static bool ValidBand(string latBandValue)

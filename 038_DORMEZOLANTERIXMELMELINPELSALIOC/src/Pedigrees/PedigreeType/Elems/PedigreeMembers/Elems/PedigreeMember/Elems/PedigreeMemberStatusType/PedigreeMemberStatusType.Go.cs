@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             string[] onlyCanBe = { "Known", "Unknown", "Target" };
 
             // A value outside the set is reported at WARN level.
-            return AssertTest.MemberOf(eLevel.WARN, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, onlyCanBe);
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, onlyCanBe);
         }
 
         public static Xml_Information Info = new Xml_Information("PedigreeMemberStatusType", Xml_Namespace.DNADataRecord_ed3);

@@ -1,12 +1,12 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType.Elems.AlleleCallType.Elems;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType.Elems.AlleleCallType.Elems;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 
-namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType.Elems.AlleleCallType;
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType.Elems.AlleleCallType;
 
 /// <summary>
 /// A type that provides the set of allele values that determine the genotype of an LTS.
@@ -51,7 +51,7 @@ public sealed class AlleleCall : ContainerElement
         {
             [Operator.Info.Name] = (XElement child, string prefix) => new Operator(child, prefix),
             [AlleleValue.Info.Name] = (XElement child, string prefix) => new AlleleValue(child, prefix),
-            [Representations.RepresentationType.Elems.DnaDataBlockType.Elems.MitoFragmentType.Elems.MitoFragmentExcludedType.Elems.AlleleRequired.Info.Name] = (XElement child, string prefix) => new Representations.RepresentationType.Elems.DnaDataBlockType.Elems.MitoFragmentType.Elems.MitoFragmentExcludedType.Elems.AlleleRequired(child, prefix),
+            [global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.MitoFragmentType.Elems.MitoFragmentExcludedType.Elems.AlleleRequired.Info.Name] = (XElement child, string prefix) => new global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.MitoFragmentType.Elems.MitoFragmentExcludedType.Elems.AlleleRequired(child, prefix),
         };
 
     ///<inheritdoc/>
@@ -87,9 +87,9 @@ public sealed class AlleleCall : ContainerElement
         // operator and fails.
         if (operatorElement.Value != "Equal")
         {
-            Results.Add(new(eLevel.FULL
+            Results.Add(new(eLevel.L2
                 , "Quality Check Plan R-108 - Wildcard \"*\" allele value is only valid for Operator value \"Equal\"; it is not valid for Operator values \"BelowLowerLimit\" and \"AboveUpperLimit\"."
-                , eResult.INTERNAL_ERROR
+                , eResult.Critical
                 )
             );
 
@@ -100,9 +100,9 @@ public sealed class AlleleCall : ContainerElement
 
         // A pass is recorded only for the pair "*" with "Equal". Any other allele value adds
         // nothing for R-108.
-        Results.Add(new(eLevel.FULL
+        Results.Add(new(eLevel.L2
             , "Quality Check Plan R-108 - Wildcard \"*\" allele value is only valid for Operator value \"Equal\"; it is not valid for Operator values \"BelowLowerLimit\" and \"AboveUpperLimit\"."
-            , eResult.PASSED
+            , eResult.Ok
             )
         );
     }

@@ -136,9 +136,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                     // reported against LocusMarker.
                     locusMarker.Results.Add(
                         new Result(
-                            eLevel.SECOND,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.WARNING,
+                            eResult.Warning,
                             "The Value present was not found in the list of Autosomal Locus Markers found in the Resource File. Additional entries can be added to the Resource File."));
 
                     // A marker missing from its own category list gets only a warning and skips
@@ -154,9 +154,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                     // Y-STR list.
                     locusMarker.Results.Add(
                         new Result(
-                            eLevel.SECOND,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.FAIL,
+                            eResult.Error,
                             "LocusCategory is Autosomal; LocusMarker value found In X-STR or Y-STR."));
 
                     // Return so that no PASS is added after the FAIL.
@@ -166,9 +166,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 //Success
                 locusMarker.Results.Add(
                     new Result(
-                        eLevel.SECOND,
+                        eLevel.L2,
                         "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                        eResult.PASS,
+                        eResult.Ok,
                         string.Empty));
 
                 // Without this return the X-STR and Y-STR branches would be tested too, though
@@ -189,9 +189,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                     // Same warning-only path as the Autosomal branch, using the X-STR list.
                     locusMarker.Results.Add(
                         new Result(
-                            eLevel.SECOND,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.WARNING,
+                            eResult.Warning,
                             "The Value present was not found in the list of X-STR Locus Markers found in the Resource File. Additional entries can be added to the Resource File."));
 
                     // Leaving here keeps the cross-list check from running on a marker already
@@ -207,9 +207,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                     // Y-STR lists are used here without that check.
                     locusMarker.Results.Add(
                         new Result(
-                            eLevel.SECOND,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.FAIL,
+                            eResult.Error,
                             "LocusCategory is X-STR; LocusMarker value found In Autosomal or Y-STR."));
 
                     // Return so that no PASS is added after the FAIL.
@@ -219,9 +219,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 //Success
                 locusMarker.Results.Add(
                     new Result(
-                        eLevel.SECOND,
+                        eLevel.L2,
                         "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                        eResult.PASS,
+                        eResult.Ok,
                         string.Empty));
 
                 // Values outside the three categories that still pass the Other check fall past
@@ -242,9 +242,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                     // Same warning-only path as the Autosomal branch, using the Y-STR list.
                     locusMarker.Results.Add(
                         new Result(
-                            eLevel.SECOND,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.WARNING,
+                            eResult.Warning,
                             "The Value present was not found in the list of Y-STR Locus Markers found in the Resource File. Additional entries can be added to the Resource File."));
 
                     // Leaving here keeps the cross-list check from running on a marker already
@@ -260,9 +260,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                     // above.
                     locusMarker.Results.Add(
                         new Result(
-                            eLevel.SECOND,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.FAIL,
+                            eResult.Error,
                             "LocusCategory is Y-STR; LocusMarker value found In X-STR or Autosomal."));
 
                     // Return so that no PASS is added after the FAIL.
@@ -272,9 +272,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 //Success
                 locusMarker.Results.Add(
                     new Result(
-                        eLevel.SECOND,
+                        eLevel.L2,
                         "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                        eResult.PASS,
+                        eResult.Ok,
                         string.Empty));
 
                 // End of the last category branch; every branch returns after adding exactly one

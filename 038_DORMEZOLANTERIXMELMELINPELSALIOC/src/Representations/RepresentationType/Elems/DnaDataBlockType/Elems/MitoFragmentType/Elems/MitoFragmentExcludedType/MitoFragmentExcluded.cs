@@ -11,7 +11,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
     /// </summary>
     public sealed class MitoFragmentExcluded : ContainerElement
     {
-        public static Xml_Information Info = new Xml_Information(vName: "MitoFragmentExcluded", vNamespace: Xml_Namespace.DNADataRecord_ed3);
+        public static Xml_Information Info = new Xml_Information("MitoFragmentExcluded", Xml_Namespace.DNADataRecord_ed3);
         public MitoFragmentExcluded()
         {
             // Direct child elements are Element, ContainerElement, ValueElement, SizeValueElement,
@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
         /// A new dictionary is built on every access. Child names not listed here are not refined
         /// into these types.
         /// </summary>
-        public override Dictionary<string, Func<XElement, string, Classes.Element>> ElementRefiners => new()
+        public override Dictionary<string, Func<XElement, string, Element>> ElementRefiners => new()
         {
             { MitoFragExclRangeStart.Info.Name, (XElement child, string prefix) => new MitoFragExclRangeStart(child, prefix)},   // 2.2.3 (Any MitoFragmentExcluded element)
             { MitoFragExclRangeEnd.Info.Name, (XElement child, string prefix) => new MitoFragExclRangeEnd(child, prefix) },     // 2.2.3 (Any MitoFragmentExcluded element)

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -47,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         public override Result TestValue()
         {
             string resultName = TestNameFormat("Value");
-            return AssertTest.InclusiveRange(eLevel.DETAIL, resultName, GetValueString(), -90.0, 90.0);
+            return AssertTest.InclusiveRange(eLevel.L1, resultName, GetValueString(), -90.0, 90.0);
         }
     }
 }

@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -48,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         public override Result TestValue()
         {
             string resultName = TestNameFormat("Value");
-            return AssertTest.InclusiveRangeLower(eLevel.DETAIL, resultName, GetValueString(), 0.0, 60.0);
+            return AssertTest.InclusiveRangeLower(eLevel.L1, resultName, GetValueString(), 0.0, 60.0);
         }
     }
 }

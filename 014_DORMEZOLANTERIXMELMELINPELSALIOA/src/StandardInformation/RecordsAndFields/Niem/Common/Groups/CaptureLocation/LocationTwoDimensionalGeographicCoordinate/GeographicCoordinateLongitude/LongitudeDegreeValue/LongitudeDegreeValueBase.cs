@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
  using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem;
@@ -49,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		{
 			string testName = TestNameFormat("Value");
 			string value = GetValueString(false);
-			return AssertTest.InclusiveRange(eLevel.DetailAssertions, testName, value, -180.0, 180.0);
+			return AssertTest.InclusiveRange(eLevel.L1, testName, value, -180.0, 180.0);
 		}
 
 		public static readonly Xml_Information Info = new Xml_Information("LongitudeDegreeValue", Xml_Namespace.Nc);

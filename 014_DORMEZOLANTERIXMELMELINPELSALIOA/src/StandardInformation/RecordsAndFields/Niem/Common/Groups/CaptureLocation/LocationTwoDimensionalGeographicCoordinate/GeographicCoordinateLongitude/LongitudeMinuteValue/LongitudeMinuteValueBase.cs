@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
  using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem;
@@ -44,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			string value = GetValueString(false);
 			// This uses InclusiveRangeLower on 0 to 60, while degrees use InclusiveRange. Keep
 			// this difference if either test changes.
-			return AssertTest.InclusiveRangeLower(eLevel.DetailAssertions, testName, value, 0.0, 60.0);
+			return AssertTest.InclusiveRangeLower(eLevel.L1, testName, value, 0.0, 60.0);
 		}
 
 		public static readonly Xml_Information Info = new Xml_Information("LongitudeMinuteValue", Xml_Namespace.Nc);

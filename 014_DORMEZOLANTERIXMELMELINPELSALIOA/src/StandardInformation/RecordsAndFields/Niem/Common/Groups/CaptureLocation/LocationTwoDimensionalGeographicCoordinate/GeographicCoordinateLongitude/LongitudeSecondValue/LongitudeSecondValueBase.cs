@@ -1,3 +1,5 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
  using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem;
@@ -43,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			string value = GetValueString(false);
 			// Seconds follow the same 0 to 60 InclusiveRangeLower check as minutes, so both should
 			// be changed together.
-			return AssertTest.InclusiveRangeLower(eLevel.DetailAssertions, testName, value, 0.0, 60.0);
+			return AssertTest.InclusiveRangeLower(eLevel.L1, testName, value, 0.0, 60.0);
 		}
 
 		public static readonly Xml_Information Info = new Xml_Information("LongitudeSecondValue", Xml_Namespace.Nc);

@@ -54,7 +54,7 @@ public class ScopeOfAccreditation : ValueElement
             ];
 
         // The check uses the element's full text content as the value to match.
-        return AssertTest.MemberOf(eLevel.MID, $"Test Number - Is Value Present EQ Allowed Value?",
+        return AssertTest.MemberOf(eLevel.L1, $"Test Number - Is Value Present EQ Allowed Value?",
             RootNode.Value, options);
     }
 

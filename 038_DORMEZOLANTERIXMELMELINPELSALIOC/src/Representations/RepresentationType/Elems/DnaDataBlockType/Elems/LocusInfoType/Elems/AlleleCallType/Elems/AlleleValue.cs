@@ -47,30 +47,30 @@ public class AlleleValue : NonEmptyStringType
         // The emptiness result is recorded whether or not the pattern check below passes. An empty
         // value fails both checks.
         if(string.IsNullOrEmpty(Value))
-            Results.Add(new(eLevel.MID
+            Results.Add(new(eLevel.L1
                 , "Quality Check Plan R-118 - AlleleValue cannot be null or zero-length string, and must contain alphabets, digits, period (.), or asterisk (*)."
-                , eResult.INTERNAL_ERROR
+                , eResult.Critical
                 , "AlleleValue was null or empty."
                 ));
         else
-            Results.Add(new(eLevel.MID
+            Results.Add(new(eLevel.L1
                     , "Quality Check Plan R-118 - AlleleValue cannot be null or zero-length string, and must contain alphabets, digits, period (.), or asterisk (*)."
-                    , eResult.PASSED
+                    , eResult.Ok
                     ));
 
 
         // The anchors and "+" mean every character must be in the set and at least one is needed.
         // For example, "10.2" and "*" pass, while "10 2" and "10-2" fail.
         if(!Regex.Match(this.Value, @"^[A-Za-z0-9.\\\*]+$").Success)
-            Results.Add(new(eLevel.MID
+            Results.Add(new(eLevel.L1
                 , "Quality Check Plan R-118 - AlleleValue cannot be null or zero-length string, and must contain alphabets, digits, period (.), or asterisk (*)."
-                , eResult.INTERNAL_ERROR
+                , eResult.Critical
                 , "AlleleValue does not contain alphabet, digits, period (.) or asterisk (*) based on the regular expression: ^[A-Za-z0-9.\\\\*]+$"
                 ));
         else
-            Results.Add(new(eLevel.MID
+            Results.Add(new(eLevel.L1
                 , "Quality Check Plan R-118 - AlleleValue cannot be null or zero-length string, and must contain alphabets, digits, period (.), or asterisk (*)."
-                , eResult.PASSED
+                , eResult.Ok
                 , "AlleleValue does contain alphabet, digits, period (.) or asterisk (*) based on the regular expression: ^[A-Za-z0-9.\\\\*]+$"
                 ));
     }

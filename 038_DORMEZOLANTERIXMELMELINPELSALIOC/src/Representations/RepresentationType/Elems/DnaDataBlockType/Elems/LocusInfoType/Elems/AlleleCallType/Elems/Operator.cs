@@ -51,7 +51,7 @@ public class Operator : ValueElement
             ];
 
         // RootNode.Value is the element's full text content, including text in any descendants.
-        return AssertTest.MemberOf(eLevel.MID, $"Test Number - Is Value Present EQ Allowed Value?",
+        return AssertTest.MemberOf(eLevel.L1, $"Test Number - Is Value Present EQ Allowed Value?",
             RootNode.Value, options);
     }
 

@@ -130,9 +130,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 // in the resource file.
                 Results.Add(
                     new Result(
-                        eLevel.THIRD,
+                        eLevel.L3,
                         "Table F.1 R-311 If present, the DnaKitIdentifier field shall encode an identifier for the DNA analysis kit used.",
-                        eResult.WARNING,
+                        eResult.Warning,
                         "The Value present was not found in the list of DNA Kit IDs found in the Resource File. Additional entries can be added to the Resource File."));
 
                 // Return so that no PASS is added after the warning.
@@ -142,9 +142,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // Reached only when the value is in the kit list.
             Results.Add(
                 new Result(
-                    eLevel.THIRD,
+                    eLevel.L3,
                     "Table F.1 R-311 If present, the DnaKitIdentifier field shall encode an identifier for the DNA analysis kit used.",
-                    eResult.PASS,
+                    eResult.Ok,
                     string.Empty));
         }
     }
@@ -202,7 +202,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 "Other"
             };
             // Reads RootNode.Value directly rather than this.Value.
-            return AssertTest.MemberOf(eLevel.FIRST, "Test Number - Is Value Present EQ Allowed Value?", this.RootNode.Value, allowableValues);
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", this.RootNode.Value, allowableValues);
         }
     }
 
@@ -262,9 +262,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 // through the resource files.
                 Results.Add(
                     new Result(
-                        eLevel.SECOND,
+                        eLevel.L2,
                         "Quality Check Plan R-103 - The value of LocusMarker should be one of the values in Table D.1.  A conformance warning should be displayed if this is not the case.",
-                        eResult.WARNING,
+                        eResult.Warning,
                         "Value was not found in current lists of values that make up Table D.1. New values can be added to the resource files."));
 
                 // Return so that no PASS is added after the warning.
@@ -274,9 +274,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // Reached only when the value is in Table D.1.
             Results.Add(
                 new Result(
-                    eLevel.SECOND,
+                    eLevel.L2,
                     "Quality Check Plan R-103 - The value of LocusMarker should be one of the values in Table D.1.  A conformance warning should be displayed if this is not the case.",
-                    eResult.PASS,
+                    eResult.Ok,
                     string.Empty));
         }
 
@@ -291,9 +291,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 // This is a FIRST-level FAIL, while the R-103 check above only warns.
                 Results.Add(
                     new Result(
-                        eLevel.FIRST,
+                        eLevel.L1,
                         "Quality Check Plan R-116 - LocusMarker cannot be null or zero-length string, and must contain text.",
-                        eResult.FAIL,
+                        eResult.Error,
                         string.Empty));
 
                 // Return so that no PASS is added after the FAIL.
@@ -303,9 +303,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
             // Exactly one R-116 result is added per Test call.
             Results.Add(
                 new Result(
-                    eLevel.FIRST,
+                    eLevel.L1,
                     "Quality Check Plan R-116 - LocusMarker cannot be null or zero-length string, and must contain text.",
-                    eResult.PASS,
+                    eResult.Ok,
                     string.Empty));
         }
     }
@@ -362,7 +362,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
                 "Partial"
             };
             // Reads RootNode.Value directly, like LocusCategory.
-            return AssertTest.MemberOf(eLevel.FIRST, "Test Number - Is Value Present EQ Allowed Value?", this.RootNode.Value, allowableValues);
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", this.RootNode.Value, allowableValues);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
     /// </summary>
     public class AlleleRequired : ValueElement
     {
-        public static Xml_Information Info = new Xml_Information(vName: "AlleleRequired", vNamespace: Xml_Namespace.DNADataRecord_ed3);
+        public static Xml_Information Info = new Xml_Information("AlleleRequired", Xml_Namespace.DNADataRecord_ed3);
 
         public AlleleRequired()
         {

@@ -10,7 +10,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
     /// </summary>
     public class MitoFragExclRangeEnd : ValueElement
     {
-        public static Xml_Information Info = new Xml_Information(vName: "MitoFragExclRangeEnd", vNamespace: Xml_Namespace.DNADataRecord_ed3);
+        public static Xml_Information Info = new Xml_Information("MitoFragExclRangeEnd", Xml_Namespace.DNADataRecord_ed3);
         public MitoFragExclRangeEnd()
         {
             Results = [];

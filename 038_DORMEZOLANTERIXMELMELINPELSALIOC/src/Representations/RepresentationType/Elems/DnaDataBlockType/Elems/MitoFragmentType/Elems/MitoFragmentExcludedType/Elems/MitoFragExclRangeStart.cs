@@ -9,7 +9,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
     /// </summary>
     public class MitoFragExclRangeStart : ValueElement
     {
-        public static Xml_Information Info = new Xml_Information(vName: "MitoFragExclRangeStart", vNamespace: Xml_Namespace.DNADataRecord_ed3);
+        public static Xml_Information Info = new Xml_Information("MitoFragExclRangeStart", Xml_Namespace.DNADataRecord_ed3);
         public MitoFragExclRangeStart()
         {
             Results = [];

@@ -1,0 +1,25 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type20.Fields
+{
+    /// <summary>
+    /// Field 20.001 for Type-20 records; all shape and value rules come from Field_XX_001.
+    /// </summary>
+    public class Field_20_001 : Field_XX_001
+    {
+        #region Objects / IDisposable / Cloneable
+
+        public Field_20_001()
+        {
+        }
+
+        public Field_20_001(Field baseField) : base(baseField)
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,21 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type98.Fields
+{
+   /// <summary>
+   /// Adds nothing to the shared 002 field; all behaviour comes from Field_XX_002.
+   /// </summary>
+   public class Field_98_002:Field_XX_002
+   {
+      public Field_98_002()
+      {
+      }
+
+      public Field_98_002(Field baseField) : base(baseField)
+      {
+      }
+   }
+}

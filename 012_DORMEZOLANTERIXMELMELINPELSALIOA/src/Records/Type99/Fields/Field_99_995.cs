@@ -1,0 +1,36 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Interfaces;
+
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
+
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests;
+
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type99.Fields
+{
+  /// <summary>
+  /// Type 99 variant that adds nothing; all description, condition and testing comes from
+  /// Field_XX_995.
+  /// </summary>
+  public class Field_99_995 : Field_XX_995
+  {
+    #region Constructors
+
+    public Field_99_995() : base() { }
+
+    public Field_99_995(Field baseField)
+      : base(baseField)
+    {
+    }
+
+    #endregion
+
+  }
+
+}

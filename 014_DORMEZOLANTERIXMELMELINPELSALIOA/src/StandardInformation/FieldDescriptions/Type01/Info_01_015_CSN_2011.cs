@@ -1,0 +1,30 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type01
+{
+	/// <summary>
+	/// Describes the CSN part of record 1 field 15. It is mandatory, like CSI, while CSV is
+	/// optional.
+	/// </summary>
+	public class Info_01_015_CSN_2011 : ValueDescriptions
+	{
+		/// <summary>
+		/// One to 16 printable ASCII characters. A name longer than 16 characters fails even though
+		/// Opaque accepts any content.
+		/// </summary>
+		public override CharacterConstraints CharFormat { get { return new CharacterConstraints(1, 16, new AsciiPrintable()); } }
+		public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new Opaque()); } }
+
+		public override string Mnemonic { get { return "CSN"; } }
+		public override eCondition CondCode { get { return eCondition.Mandatory; } }
+		public override string ContentDescription { get { return "Character Encoding Set Name"; } }
+		public override uint FieldNumber { get { return 15; } }
+		public override uint RecordType { get { return 1; } }
+	}
+}

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type14
+{
+	/// <summary>
+	/// Type 14 FGP. Its value list is the same as in the Type 15 2011 class, but this class sets
+	/// field number 13 itself. The Type 14 2013 class derives from it.
+	/// </summary>
+	public class Info_14_013_FGP_2011 : Info_XX_013_FGP_2011
+   	{
+		public override ValueConstraints ValueConstraints
+		{
+			get
+			{
+				// The list is two ranges, starting at 20 and at 81, with nothing between them.
+				List<string> values = ListUtilities.GetStringListFromRange (20, 38); 
+				values.AddRange (ListUtilities.GetStringListFromRange (81, 84));
+				return new ValueConstraints (eValueType.NonNegativeInteger, new MemberOf (values));
+			}//get
+		}
+
+		public override uint FieldNumber
+		{
+			get { return 13; }	
+		}
+
+		public override uint RecordType 
+		{
+			get { return 14; }
+		}
+    }//Info_14_013_FGP_2011
+}

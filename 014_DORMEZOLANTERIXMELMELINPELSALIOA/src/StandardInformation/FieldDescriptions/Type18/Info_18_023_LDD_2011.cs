@@ -1,0 +1,73 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type18
+{
+    /// <summary>
+    /// Ladder counterpart of IDD in field 23, with up to 200 Unicode characters.
+    /// </summary>
+    public class Info_18_023_LDD_2011 : ValueDescriptions
+    {
+        #region Inherited Members
+
+        public override Library_AN.CharacterEncodings.CharacterConstraints.CharacterConstraints
+                                CharFormat
+        {
+            get
+            {
+                // The minimum of 1 rejects an empty descriptor, and 200 is the upper bound, as in
+                // IDD.
+                return new Library_AN.CharacterEncodings.CharacterConstraints.CharacterConstraints(
+                                1,
+                                200,
+                                new Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes.Unicode());
+            }
+        }
+
+        public override Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints
+                                ValueConstraints
+        {
+            get
+            {
+                // Opaque String test, matching LIR and LST.
+                return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(
+                                Library_AN.Values.eValueType.String,
+                                new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Opaque());
+            }
+        }
+
+        public override string Mnemonic
+        {
+            get { return "LDD"; }
+        }
+
+        #endregion Inherited Members
+
+        #region Informational Members
+
+        public override Library_AN.Enumerations.eCondition
+                                CondCode
+        {
+            get { return Library_AN.Enumerations.eCondition.Mandatory; }
+        }
+
+        public override string
+                                ContentDescription
+        {
+            get { return "Ladder Image Data Descriptor"; }
+        }
+
+        public override uint
+                                FieldNumber
+        {
+            get { return 23; }
+        }
+
+        public override uint
+                                RecordType
+        {
+            get { return 18; }
+        }
+
+        #endregion Informational Members
+    }
+}

@@ -1,0 +1,74 @@
+using System.IO;
+using System.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Patron_Format_PIV;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using Xunit;
+using Opaque = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Opaque.Opaque;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
+{
+    /// <summary>The PIV profile modules 024 (378), 025 (381) and 026 (385), as 006 drives them.</summary>
+    public class BinaryPivTests
+    {
+        private static byte[] Data(string name) => File.ReadAllBytes(Path.Combine("data", "binary", name));
+
+        private static BIR Run(DataFormat bdb, byte[] bytes, bool piv = false)
+        {
+            var bir = new BIR { FileUnderTestPath = "x", BDB = bdb };
+            if (piv) { bir.SBH = new Patron_Format_PIV(); bir.SB = new Opaque(); }
+            bir.Parse(bytes);
+            bir.Test();
+            return bir;
+        }
+
+        private static byte[] Bytes(BIR bir) => bir.GetAllFields.SelectMany(f => f.Data).ToArray();
+
+        private static bool Has(BIR bir, string test, eResult result) =>
+            bir.GetAllFields.SelectMany(f => f.Results).Any(r => r.Test.Contains(test) && r.Results == result);
+
+        // 088 bytes of 036 header, 50 of 378 data (two views, one minutia each), 4 of 035 block.
+        private static byte[] Piv378 => Data("piv_378_sb.bin");
+
+        [Fact]
+        public void Piv378RecordPassesWithThePivCrossChecks()
+        {
+            var bir = Run(new ANSI_INCITS_378(), Piv378, true);
+            Assert.True(bir.SBH.Parsed && bir.BDB.Parsed && bir.SB.Parsed);
+            Assert.Equal(2, bir.BDB.Representations.Count);
+            Assert.Equal(eOverallResult.Pass, bir.OverallResult);
+            Assert.True(Has(bir, "BDB Format Owner Matches BDB", eResult.Ok));
+            Assert.True(Has(bir, "Biometric Data Type Range Matches BDB", eResult.Ok));
+        }
+
+        [Fact]
+        public void Broken378FailsItsPivAssertionAndAutoFixRepairsLengthAndOwner()
+        {
+            var bytes = Piv378;
+            Assert.Equal(eOverallResult.Pass, Run(new ANSI_INCITS_378(), bytes.Skip(88).Take(50).ToArray()).OverallResult);
+            bytes[88 + 21] = 0xF4; // X resolution 197 -> 244
+            Assert.True(Has(Run(new ANSI_INCITS_378(), bytes, true), "Table 6 Row 22", eResult.Error));
+
+            bytes = Piv378;
+            bytes[9] = 0x1C;       // SBH format owner no longer the 378 owner
+            bytes[88 + 9] = 0x40;  // record length 50 -> 64
+            var bir = Run(new ANSI_INCITS_378(), bytes, true);
+            Assert.True(Has(bir, "BDB Format Owner Matches BDB", eResult.Error));
+            Assert.True(Has(bir, "Specified Record Length vs. Expected Record Length", eResult.Error));
+            bir.AutoFix();
+            Assert.Equal(Piv378, Bytes(bir));
+        }
+
+        [Fact]
+        public void PivTemplateOf378ParsesAndPasses()
+        {
+            var bir = new BIR { SBH = new Patron_Format_PIV(), BDB = new ANSI_INCITS_378() };
+            bir.GetTemplate();
+            bir.AutoFix();
+            var parsed = Run(new ANSI_INCITS_378(), Bytes(bir), true);
+            Assert.Equal(2, parsed.BDB.Representations.Count);
+            Assert.Equal(eOverallResult.Pass, parsed.OverallResult);
+        }
+    }
+}
