@@ -2,6 +2,8 @@ using System.IO;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Patron_Format_PIV;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using Xunit;
@@ -69,6 +71,50 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var parsed = Run(new ANSI_INCITS_378(), Bytes(bir), true);
             Assert.Equal(2, parsed.BDB.Representations.Count);
             Assert.Equal(eOverallResult.Pass, parsed.OverallResult);
+        }
+
+        // 381: one view holding a 28-byte WSQ marker skeleton (SOI, SOF 4x4, SOB, EOI), CGA 2 (WSQ).
+        [Fact]
+        public void Record381PassesAndFailsOnCompressionAndBlockLength()
+        {
+            var bytes = Data("fir.bin");
+            Assert.Equal(eOverallResult.Pass, Run(new ANSI_INCITS_381(), bytes).OverallResult);
+            bytes[33] = 0; // CGA 2 (WSQ) -> 0 (uncompressed) while the image is WSQ
+            Assert.True(Has(Run(new ANSI_INCITS_381(), bytes), "Assertion 30.1", eResult.Error));
+
+            bytes = Data("fir.bin");
+            bytes[39] = 0x30; // finger data block length 42 -> 48
+            var bir = Run(new ANSI_INCITS_381(), bytes);
+            Assert.True(Has(bir, "Assertion 21.1: Representation Length", eResult.Error));
+            bir.AutoFix();
+            Assert.Equal(Data("fir.bin"), Bytes(bir));
+        }
+
+        // 385: one face block, no feature points, a 35-byte JFIF skeleton 4x4, image data type 0 (JPEG).
+        [Fact]
+        public void Record385PassesAndFailsOnImageDataType()
+        {
+            var bytes = Data("fac.bin");
+            Assert.Equal(eOverallResult.Pass, Run(new ANSI_INCITS_385(), bytes).OverallResult);
+            bytes[35] = 1; // image data type JPEG -> JPEG 2000 while the image is JPEG
+            var bir = Run(new ANSI_INCITS_385(), bytes);
+            Assert.True(Has(bir, "Specified CGA vs. Image CGA", eResult.Error));
+            Assert.Equal(eOverallResult.Fail, bir.OverallResult);
+        }
+
+        [Theory]
+        [InlineData("381")]
+        [InlineData("385")]
+        public void PivTemplatesParseWithConsistentLengths(string format)
+        {
+            DataFormat Make() => format == "381" ? new ANSI_INCITS_381() : new ANSI_INCITS_385();
+            var bir = new BIR { SBH = new Patron_Format_PIV(), BDB = Make() };
+            bir.GetTemplate();
+            bir.AutoFix();
+            var parsed = Run(Make(), Bytes(bir), true);
+            Assert.Single(parsed.BDB.Representations);
+            Assert.True(Has(parsed, "SBH Specified BDB Length = BDB.Length", eResult.Ok));
+            Assert.False(parsed.GetAllFields.SelectMany(f => f.Results).Any(r => r.Test.Contains("Length") && r.Results == eResult.Error));
         }
     }
 }

@@ -80,6 +80,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(2, items.Count);
             Assert.Equal("/p:list/p:item[2]", items[1].GetAbsoluteXPath());
             Assert.Equal(":a", new Xml_Searcher("<a/>", true).Document.Root.FullyQualifiedName());
+            Assert.Null(new Xml_Searcher("<a>", true).GetFirstElement("a", "", ""));
         }
 
         [Fact]
@@ -98,6 +99,26 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(eResult.Critical, malformed.Validate().Results);
 
             Assert.Throws<Library.Exceptions.InvalidSchemaException>(() => new Xml_Validator(Data("items.xml"), "<a/>", true));
+        }
+
+        private class Cond : Library.Interfaces.IConditional
+        {
+            public Cond(bool status) { Status = status; }
+            public List<string> ListResults => new List<string> { Status.ToString() };
+            public string PassDescription => "c";
+            public bool Status { get; }
+        }
+
+        [Fact]
+        public void ConditionGroupsCombineTheirConditions()
+        {
+            bool G(bool and, bool nand, bool xor, params bool[] s) => new ConditionGroup(s.Select(b => (Library.Interfaces.IConditional)new Cond(b)).ToList(), and, nand, xor).Status;
+            Assert.True(G(false, false, false, true, false));
+            Assert.False(G(true, false, false, true, false));
+            Assert.False(G(true, true, false, true, true));
+            Assert.True(G(true, true, false, true, false));
+            Assert.True(G(false, false, true, false, true, false));
+            Assert.False(G(false, false, true, true, true));
         }
 
         [Fact]

@@ -1,13 +1,12 @@
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
-using System.Xml.Xsl;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.RegistryIDType;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XMLFormatConverter.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CS.XML.ISO_IEC_19794_14_Ed2_to_Ed3;
 using Xunit;
 using TypeCode = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.VendorSpecificDataType.Elements.TypeCode;
 using Vsd = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.VendorSpecificData.VendorSpecificData;
@@ -16,7 +15,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 {
     public class XmlTests
     {
-        static readonly string Data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "052");
         const string Cmn = "xmlns:cmn='http://standards.iso.org/iso-iec/19794/-1/ed-2/amd/2' xmlns:x='urn:x'";
 
         static RegistryIDType Registry(string children, params Xml_Information[] mandatory)
@@ -77,31 +75,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Contains("<b>cmn:Organization</b>", html);
         }
 
-        class Rename : XmlFormatConverterBase
-        {
-            public string Xslt = "rename.xslt";
-            public override string Name => "rename";
-            public override string ShortName => "rename";
-            protected override string XSLTFileName => Xslt;
-            protected override XsltArgumentList GetXsltArguments()
-            {
-                var args = new XsltArgumentList();
-                args.AddParam("BioCTS_FileName", string.Empty, Path.GetFileName(XMLPath));
-                return args;
-            }
-        }
-
         [Fact]
         public void ConvertsWithTheStylesheetAndKeepsTheOutput()
         {
-            var conv = new Rename();
-            conv.Convert(Data, Path.Combine(Data, "in.xml"));
+            var conv = new ISO_IEC_19794_14_Ed2_to_Ed3();
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "xmlmodules");
+            string input = Path.Combine(data, "ed2_ok.xml");
+            conv.Convert(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "XSLTs"), input);
             Assert.Equal(eOverallResult.Pass, conv.OverallResult);
-            Assert.EndsWith("<c file=\"in.xml\">Grüße</c>", conv.ToString());
+            Assert.Contains("<OrganizationCode>LÄB1</OrganizationCode>", conv.ToString());
             Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>", conv.ToString());
 
-            conv.Xslt = "missing.xslt";
-            Assert.ThrowsAny<IOException>(() => conv.Convert(Data, Path.Combine(Data, "in.xml")));
+            Assert.ThrowsAny<IOException>(() => conv.Convert(data, input));
             Assert.Equal(eOverallResult.Fail, conv.OverallResult);
             Assert.Equal(string.Empty, conv.ToString());
         }

@@ -314,7 +314,7 @@ namespace AN_Extractor
             table.Test();
             // A file whose table of contents fails the library's test leaves Records unchanged,
             // and the caller sees no error.
-            if (table.OverallResult == DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult.FAIL) return;
+            if (table.OverallResult == DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult.Fail) return;
 
             uint start = 0;
             int counter = 0;
@@ -341,7 +341,7 @@ namespace AN_Extractor
                 // can no longer continue.
                 if (new List<uint> {3, 4, 5, 6, 7, 8}.Contains(item.RecordType))
                 {
-                    fields = new List<Field> {new BinaryFieldParser(data).GetField(data.Length)};
+                    fields = new List<Field> {new BinaryFieldParser(data).GetField((uint)data.Length)};
                 }
                 else
                 {

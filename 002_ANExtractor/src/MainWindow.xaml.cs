@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Forms;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using Button = System.Windows.Controls.Button;
 using CheckBox = System.Windows.Controls.CheckBox;

@@ -23,7 +23,7 @@ namespace AN2K11GUI
         private static string CombinedOutputDir { get { return IO.Path.Combine(OutputDirectoryPath, An2K11OutputFolder); } }
 
         /// <summary>
-        /// Static and shared through the property below; nothing in this class sets it.
+        /// Static and shared through the property below; set before each batch run.
         /// </summary>
         private static System.Xml.Serialization.XmlSerializer _traditionalXmlSerializer;
 
@@ -164,7 +164,7 @@ namespace AN2K11GUI
             
             if (DisplayFolderAfterTest)
             {
-                FileIO.OpenOutputFolderIfPossible(IO.Path.Combine(CombinedOutputDir, _timeStamp));
+                FileIO.OpenOutputFolderIfPossible(IO.Path.Combine(CombinedOutputDir, _timeStamp), false);
             }
         }
 
@@ -208,7 +208,7 @@ namespace AN2K11GUI
                 // passed to RunWorkerCompleted as its Error.
                 var fileBytes = FileIO.Read(filePath);
 
-                var file = new Library.AN2K11(filePath, fileBytes);
+                var file = new Library.AN2K11(fileBytes, filePath);
                 file.Process();
 
                 row[0] = file.OverallResult;
@@ -222,7 +222,7 @@ namespace AN2K11GUI
 
                 if (XmlOutputOption)
                 {
-                    FileIO.XmlOutput(Output.Traditional_XmlSeralizer, filePath, CombinedOutputDir, _timeStamp, file);
+                    FileIO.XmlOutput(Traditional_XmlSerializer, filePath, CombinedOutputDir, _timeStamp, file);
                 }
 
                 // Alert the thread about progress being made.
@@ -251,6 +251,7 @@ namespace AN2K11GUI
         {
             if (!BatchPreTest()) return;
 
+            Traditional_XmlSerializer = FileIO.SetupXmlSerializer(new Library.AN2K11());
             BatchClearResults();
             Batch_Buttons_Loaded_Testing();
             _bgwBatchProcesser.RunWorkerAsync();
@@ -405,7 +406,7 @@ namespace AN2K11GUI
             var filePath = (string)_filesToTest.Rows[DgBatchFiles.SelectedIndex][1];
             var fileBytes = FileIO.Read(filePath);
 
-            _loadedFile = new Library.AN2K11(filePath, fileBytes);
+            _loadedFile = new Library.AN2K11(fileBytes, filePath);
             // Only parsed here; EditorLoad then runs the test in the background.
             _loadedFile.Parse();
             EditorLoad();
@@ -493,12 +494,12 @@ namespace AN2K11GUI
                     continue;
                 }
                 
-                if (report.OverallResult == eOverallResult.PASSED)
+                if (report.OverallResult == eOverallResult.Pass)
                 {
                     totalPassedCount++;
                 }
 
-                if (((Report)Results[key]).OverallResult == eOverallResult.FAILED)
+                if (((Report)Results[key]).OverallResult == eOverallResult.Fail)
                 {
                     totalFailedCount++;
                 }

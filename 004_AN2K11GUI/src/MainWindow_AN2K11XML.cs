@@ -42,6 +42,8 @@ namespace AN2K11GUI
         /// is handed from the worker thread back to the UI thread.
         /// </summary>
         private static string _currentXmlBatchLog;
+
+        private static System.Xml.Serialization.XmlSerializer Xml_XmlSerializer { get; set; }
         
         private DateTime _xmlFinish;
         private DateTime _xmlStart;
@@ -153,7 +155,7 @@ namespace AN2K11GUI
             {
                 // The folder is the timestamped one made for this run, so each run writes to a new
                 // folder.
-                FileIO.OpenOutputFolderIfPossible(IO.Path.Combine(CombinedOutputDir, _timeStamp));
+                FileIO.OpenOutputFolderIfPossible(IO.Path.Combine(CombinedOutputDir, _timeStamp), false);
             }
         }
 
@@ -169,7 +171,7 @@ namespace AN2K11GUI
                 return false;
             }
 
-            FileIO.SetupXmlSerializer(new DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.An2K11_Xml());
+            Xml_XmlSerializer = FileIO.SetupXmlSerializer(new DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.An2K11_Xml());
             return true;
         }
 
@@ -224,7 +226,7 @@ namespace AN2K11GUI
 
                     if (XmlOutputOption)
                     {
-                        FileIO.XmlOutput(Output.Xml_XmlSeralizer, filePath, CombinedOutputDir, _timeStamp, file);
+                        FileIO.XmlOutput(Xml_XmlSerializer, filePath, CombinedOutputDir, _timeStamp, file);
                     }
                 }
                 catch (DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Exceptions.InvalidSchemaException err)
@@ -481,12 +483,12 @@ namespace AN2K11GUI
                     continue;
                 }
 
-                if (((Report)XmlResults[key]).OverallResult == eOverallResult.PASSED)
+                if (((Report)XmlResults[key]).OverallResult == eOverallResult.Pass)
                 {
                     totalPassedCount++;
                 }
 
-                if (((Report)XmlResults[key]).OverallResult == eOverallResult.FAILED)
+                if (((Report)XmlResults[key]).OverallResult == eOverallResult.Fail)
                 {
                     totalFailedCount++;
                 }

@@ -98,7 +98,7 @@ namespace AN2K11GUI
             var loadedFile = FileIO.Read(filePath);
 
             // Initialize the AN2K11 class and parse the file.
-            _loadedFile = new Library.AN2K11(filePath, loadedFile);
+            _loadedFile = new Library.AN2K11(loadedFile, filePath);
             // Process is called here where a batch double-click calls only Parse; EditorLoad then
             // tests it again.
             _loadedFile.Process();
@@ -158,13 +158,13 @@ namespace AN2K11GUI
         }
         
         /// <summary>
-        /// Any result other than PASSED shows the fail icon.
+        /// Any result other than Pass shows the fail icon.
         /// </summary>
         private void setTransactionHeaderImage()
         {
             var imageSourceUri = "pack://application:,,,/BioCTS_AN2011;component/Images/" +
                                  (_loadedFile.ResultsOverallResult ==
-                                  DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult.PASSED
+                                  DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult.Pass
                                       ? "pass.png"
                                       : "fail.png");
 
@@ -180,9 +180,9 @@ namespace AN2K11GUI
         private void UpdateStatusLabel()
         {
             LblOverallResults.Content = string.Format("Overall Results: {0}", _loadedFile.OverallResult);
-            // Only FAILED is shown red; any other result is shown green.
+            // Only Fail is shown red; any other result is shown green.
             LblOverallResults.Background = _loadedFile.OverallResult ==
-                                           DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult.FAILED
+                                           DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult.Fail
                                                ? new SolidColorBrush(Colors.Red)
                                                : new SolidColorBrush(Colors.Green);
         }

@@ -86,7 +86,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML
             builder.AppendLine(string.Format("File: {0}", FilePath));
             builder.AppendLine(string.Format("Overall Result: {0}", OverallResults));
             builder.AppendLine(StringMarkup.HardBreak);
-            builder.Append(ResultListFormatter.PrintResults(Results, false, null, true));
+            builder.Append(new ResultListFormatter().PrintResults(Results, false, null, true));
             if (Transaction != null) builder.Append(Transaction.ToString(false));
             return builder.ToString();
         }

@@ -1,3 +1,4 @@
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -15,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
       /// <summary>
       /// Element name matched by MouthDataADAReferenceCodeList.Refine.
       /// </summary>
-      public new static readonly Xml_Information Info = new Xml_Information("ADAReferenceCodeText");
+      public new static readonly Xml_Information Info = new Xml_Information("ADAReferenceCodeText", Xml_Namespace.Biom);
 
       public Type12_ADAReferenceCodeText_2013()
       {

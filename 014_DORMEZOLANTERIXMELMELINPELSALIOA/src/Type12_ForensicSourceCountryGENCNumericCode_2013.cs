@@ -1,3 +1,4 @@
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -20,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
       /// Element name matched by ForensicDentalSetting.Refine, where this form also adds to
       /// CountryCodeCount.
       /// </summary>
-      public new static readonly Xml_Information Info = new Xml_Information("ForensicSourceCountryGENCNumericCode");
+      public new static readonly Xml_Information Info = new Xml_Information("ForensicSourceCountryGENCNumericCode", Xml_Namespace.Biom);
 
       public Type12_ForensicSourceCountryGENCNumericCode_2013()
       {

@@ -1,3 +1,4 @@
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -16,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
    [XmlInclude(typeof(Info_12_003_FSCC_Niem_IsoA3_2013))]
    public class Type12_ForensicSourceCountryISO3166Alpha3Code_2013 : ValueElement
    {
-      public new static readonly Xml_Information Info = new Xml_Information("ForensicSourceCountryISO3166Alpha3Code");
+      public new static readonly Xml_Information Info = new Xml_Information("ForensicSourceCountryISO3166Alpha3Code", Xml_Namespace.Biom);
 
       public Type12_ForensicSourceCountryISO3166Alpha3Code_2013()
       {

@@ -1,3 +1,4 @@
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System.Collections.Generic;
 using System.Xml.Linq;
@@ -23,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
       /// <summary>
       /// Element name for field 11. Unlike field 3, it may repeat.
       /// </summary>
-      public new static readonly Xml_Information Info = new Xml_Information("MouthDataDetail");
+      public new static readonly Xml_Information Info = new Xml_Information("MouthDataDetail", Xml_Namespace.Biom);
 
       public Type12_MouthDataDetail_2013()
       {

@@ -1,3 +1,4 @@
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -17,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
    [XmlInclude(typeof(Info_12_011_MDRR_Niem_2013))]
    public class Type12_MouthDataRecordingDateEstimateRange_2013 : ValueElement
    {
-      public new static readonly Xml_Information Info = new Xml_Information("MouthDataRecordingDateEstimateRange");
+      public new static readonly Xml_Information Info = new Xml_Information("MouthDataRecordingDateEstimateRange", Xml_Namespace.Biom);
 
       public Type12_MouthDataRecordingDateEstimateRange_2013()
       {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using System.Xml;
+using System.Xml.Linq;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -41,6 +41,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
 	    #endregion
 
             GeneralHeader = new ANSI_INCITS_381_Header();
+            // "FIR\0" and "010\0": the record start that BIR looks for.
+            ValidHeader = new byte[] { 0x46, 0x49, 0x52, 0x00, 0x30, 0x31, 0x30, 0x00 };
             Representations = new List<Representation>();
             Results = new List<Result>();
 	    }
@@ -60,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
 			{
 				IField field;
 				field = rep.GetFirstFieldBySpecial(eSpecial.Image);
-				field.Results.Add(AssertTest.Equal(eLevel.L2, "Assertion 30.1: General Header Specified CGA vs. Image CGA", rep.ImageFormat, generalHeaderFormat));
+				field.Results.Add(AssertTest.Equal(eLevel.L3, "Assertion 30.1: General Header Specified CGA vs. Image CGA", rep.ImageFormat, generalHeaderFormat));
 			}
 		}
 
@@ -110,21 +112,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
 
 			switch (CGAField.NumericValue)
 			{
-				// Values 0 and 1 both map to WSQ, and unknown values give UNSPECIFIED, which then
+				// The codes of the standard: 0 and 1 uncompressed (no bit packing, bit packed),
+				// 2 WSQ, 3 JPEG, 4 JPEG 2000, 5 PNG; unknown values give Unknown, which then
 				// fails the per-view format comparison.
 				case 0:
-				case 1: return eImageFormat.WSQ;
-				case 2: return eImageFormat.JPEG2000;
-				case 3: return eImageFormat.PNG;
-				case 4: return eImageFormat.JPEG;
-				case 5: return eImageFormat.JPEG;
+				case 1: return eImageFormat.Raw;
+				case 2: return eImageFormat.WSQ;
+				case 3: return eImageFormat.JPEG;
+				case 4: return eImageFormat.JPEG2000;
+				case 5: return eImageFormat.PNG;
 				default: return eImageFormat.Unknown;
 			}
 		}
 
-        public override XmlDocument ToXmlDocument()
+        public override XDocument ToXDocument()
         {
-            return new XmlDocument();
+            return new XDocument();
         }
 
 		public override void GetTemplate()
@@ -270,7 +273,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
 
 				if (bitDepth.HasValue)
 				{
-					CGAField.Results.Add(AssertTest.Equal(eLevel.L2, "Specified Pixel Depth vs. Image Metadata Pixel Depth", HeaderPixelDepth.NumericValue, (uint)bitDepth.Value));
+					CGAField.Results.Add(AssertTest.Equal(eLevel.L3, "Specified Pixel Depth vs. Image Metadata Pixel Depth", HeaderPixelDepth.NumericValue, (uint)bitDepth.Value));
 				}
 			}
 		}
@@ -339,16 +342,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
                     if (ScaleUnitsField.NumericValue != scaleUnits)
                     {
                         string msg = string.Format("Specified Scale Units ({0}) != Found Scale Units ({1})", ScaleUnitsField.NumericValue, scaleUnits);
-                        CGAField.Results.Add(new Result(eLevel.L2, "Header Scale Units Matches Internal Scale Units", eResult.Error, msg));                        
+                        CGAField.Results.Add(new Result(eLevel.L3, "Header Scale Units Matches Internal Scale Units", eResult.Error, msg));                        
                         // The header field gets the representation number appended so a failure
                         // can be traced to its view; the view's own result omits it.
                         msg += string.Format(" in Representation {0}", rep.RepresentationNumber);
-                        ScaleUnitsField.Results.Add(new Result(eLevel.L2, "Header Scale Units Matches Internal Scale Units", eResult.Error, msg));
+                        ScaleUnitsField.Results.Add(new Result(eLevel.L3, "Header Scale Units Matches Internal Scale Units", eResult.Error, msg));
                     }
                     else
                     {
-                        CGAField.Results.Add(new Result(eLevel.L2, "Header Scale Units Matches Internal Scale Units", eResult.Ok, string.Empty));
-                        ScaleUnitsField.Results.Add(new Result(eLevel.L2, "Header Scale Units Matches Internal Scale Units", eResult.Ok, string.Empty));
+                        CGAField.Results.Add(new Result(eLevel.L3, "Header Scale Units Matches Internal Scale Units", eResult.Ok, string.Empty));
+                        ScaleUnitsField.Results.Add(new Result(eLevel.L3, "Header Scale Units Matches Internal Scale Units", eResult.Ok, string.Empty));
                     }
                 }
             }

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using System.Xml;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Interfaces;
@@ -117,7 +117,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
             Fields.Add(new HeaderReserved(data, index + Length));
         }
 
-		public override void AddXmlElements(XmlDocument doc, XmlElement root)
+		public override void AddXmlElements(XDocument doc, XElement root)
 		{
 		}
 

@@ -1,4 +1,4 @@
-using System.Xml;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -61,7 +61,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
             Fields.Add(new Finger_PalmImageData(data, index + Length, length));
         }
 
-        public override void AddXmlElements(XmlDocument doc, XmlElement root)
+        public override void AddXmlElements(XDocument doc, XElement root)
         {
 
         }

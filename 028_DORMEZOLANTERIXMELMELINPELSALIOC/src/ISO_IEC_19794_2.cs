@@ -89,6 +89,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             {
                 r.AutoFix();
             }
+
+            // Last, so the stored record length matches the total after the other repairs.
+            FixRecordLength();
         }
 
         /// <summary>
@@ -234,9 +237,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
                 if (repNumField.NumericValue == repIdx[fingerPosField.NumericValue])
                 {
                     result = new(
-                        eLevel.Conformance,
+                        eLevel.L2,
                         assertion,
-                        eResult.Pass,
+                        eResult.Ok,
                         $"Representation number ({repNumField.NumericValue}) " +
                         $"is unique for finger position {fingerPosField.NumericValue}"
                     );
@@ -244,9 +247,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
                 else
                 {
                     result = new(
-                        eLevel.Conformance,
+                        eLevel.L2,
                         assertion,
-                        eResult.Fail,
+                        eResult.Error,
                         $"Found ({repNumField.NumericValue}) != Expected " +
                         $"({repIdx[fingerPosField.NumericValue]})"
                     );
@@ -267,7 +270,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
         private Result MinSize()
         {
             return AssertTest.GreaterThanEqual(
-                eLevel.Conformance,
+                eLevel.Parse,
                 "Minimum Record Length",
                 Length,
                 54u
@@ -285,7 +288,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             uint found = GeneralHeader.NumberOfRepresentations.NumericValue;
 
             return AssertTest.Equal(
-                eLevel.Conformance,
+                eLevel.L2,
                 assertion,
                 found,
                     Representations.Count
@@ -396,7 +399,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             // against that field rather than the record.
             recordLength.Results.Add(
                 AssertTest.Equal(
-                    eLevel.Conformance,
+                    eLevel.L2,
                     "Record Length Expected",
                     recordLength.NumericValue,
                     lengthExp
@@ -438,9 +441,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
                 {
                     repNumField.Results.Add(
                         new(
-                            eLevel.Conformance,
+                            eLevel.L2,
                             "Representation Number is in Order",
-                            eResult.Fail,
+                            eResult.Error,
                             $"Representation number not in order. " +
                             $"Should be {repNum[fingerPosField.NumericValue]}"
                         )
@@ -450,9 +453,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
                 {
                     repNumField.Results.Add(
                         new(
-                            eLevel.Conformance,
+                            eLevel.L2,
                             "Representation Number is in Order",
-                            eResult.Pass,
+                            eResult.Ok,
                             $"Representation number is in correct order " +
                             $"({repNumField.NumericValue})")
                     );

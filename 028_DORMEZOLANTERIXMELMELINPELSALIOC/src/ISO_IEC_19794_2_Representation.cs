@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Interfaces;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
 {
@@ -138,7 +137,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
         {
             var len = area.GetFirstFieldByType(typeof(ExtendedDataAreas.ExtendedDataAreaLength));
             var calculatedLength = area.Length;
-            len.Results.Add(Library.AssertTest.Equal(Enumerations.eLevel.Normal,
+            len.Results.Add(Library.AssertTest.Equal(Library.Enumerations.eLevel.L2,
                 "Extended Data Area Length vs. Counted", len.NumericValue, calculatedLength));
         }
 
@@ -151,9 +150,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             // device passes silently, and no pass result is recorded.
             if (vendor.NumericValue == 0 && device.NumericValue != 0)
             {
-                var r = new Library.Classes.Result(Enumerations.eLevel.Normal,
+                var r = new Library.Classes.Result(Library.Enumerations.eLevel.L2,
                     "Capture Device Vendor and Device Type Unreported",
-                    Enumerations.eResult.Error, "Device Type ID must be 0 when Device Vendor ID is 0");
+                    Library.Enumerations.eResult.Error, "Device Type ID must be 0 when Device Vendor ID is 0");
                 // One Result object is shared by both fields.
                 vendor.Results.Add(r);
                 device.Results.Add(r);
@@ -165,7 +164,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             var height = area.GetFirstFieldByType(typeof(ExtendedDataAreas.ZoneQuality.Fields.CellHeight));
             var imageHeight = GetFirstFieldByType(typeof(Fields.Representation.SizeofScannedImageinYDirection)).NumericValue;
 
-            height.Results.Add(Library.AssertTest.LessThanEqual(Enumerations.eLevel.Normal,
+            height.Results.Add(Library.AssertTest.LessThanEqual(Library.Enumerations.eLevel.L2,
                 "Cell Height vs. Image Height", height.NumericValue, imageHeight));
         }
 
@@ -209,7 +208,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             var expectedPadding =
                 (byte)(leftoverBits == 0 ? 0 : (data.Data[((IByteRange)data).Length - 1] << leftoverBits));
 
-            data.Results.Add(Library.AssertTest.Equal(Enumerations.eLevel.Normal,
+            data.Results.Add(Library.AssertTest.Equal(Library.Enumerations.eLevel.L2,
                 "Padding Bits = 0", expectedPadding, 0u));
         }
 
@@ -218,7 +217,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             var width = area.GetFirstFieldByType(typeof(ExtendedDataAreas.ZoneQuality.Fields.CellWidth));
             var imageWidth = GetFirstFieldByType(typeof(Fields.Representation.SizeofScannedImageinXDirection)).NumericValue;
 
-            width.Results.Add(Library.AssertTest.LessThanEqual(Enumerations.eLevel.Normal,
+            width.Results.Add(Library.AssertTest.LessThanEqual(Library.Enumerations.eLevel.L2,
                 "Cell Width vs. Image Width", width.NumericValue, imageWidth));
         }
 
@@ -234,11 +233,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             // The block count below is compared against the authority count only. This separate
             // error catches blocks where the scheme field count differs.
             if (certAuth != certSchemeId) //if either are not present then the count doesn't increment.
-                Results.Add(new Library.Classes.Result(Enumerations.eLevel.Normal,
-                    "Certification Block Count vs. Counted Certification Blocks", Enumerations.eResult.Error,
+                Results.Add(new Library.Classes.Result(Library.Enumerations.eLevel.L2,
+                    "Certification Block Count vs. Counted Certification Blocks", Library.Enumerations.eResult.Error,
                     "Not all Certification Block Fields are present for every Certification Block."));
 
-            certCountField.Results.Add(Library.AssertTest.Equal(Enumerations.eLevel.Normal,
+            certCountField.Results.Add(Library.AssertTest.Equal(Library.Enumerations.eLevel.L2,
                 "Certification Block Count vs. Counted Certification Blocks", certCountField.NumericValue,
                 certAuth));
         }
@@ -271,7 +270,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             var calculcatedLength = ExtendedDataAreas.Aggregate((ulong) 0,
                 (current, extDat) => current + extDat.Length);
 
-            len.Results.Add(Library.AssertTest.Equal(Enumerations.eLevel.Normal, name, len.NumericValue,
+            len.Results.Add(Library.AssertTest.Equal(Library.Enumerations.eLevel.L2, name, len.NumericValue,
                 calculcatedLength));
         }
 
@@ -284,7 +283,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             foreach (var r in reses)
             {
                 var minX = (Fields.Representation.MinutiaType_MinutiaX)r;
-                var res = Library.AssertTest.LessThanEqual(Enumerations.eLevel.Normal,
+                var res = Library.AssertTest.LessThanEqual(Library.Enumerations.eLevel.L2,
                     "Minutia X vs. Image Width", minX.MinutiaX, imageWidth.NumericValue);
 
                 r.Results.Add(res);
@@ -300,7 +299,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             foreach (var r in reses)
             {
                 var minY = (Fields.Representation.Reserved_MinutiaY)r;
-                var res = Library.AssertTest.LessThanEqual(Enumerations.eLevel.Normal,
+                var res = Library.AssertTest.LessThanEqual(Library.Enumerations.eLevel.L2,
                     "Minutia Y vs. Image Height", minY.MinutiaY, imgHeight.NumericValue);
 
                 r.Results.Add(res);
@@ -376,11 +375,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             // The block count is compared against the score count only. This check flags blocks
             // whose three fields are not present in equal numbers.
             if (qualScore != qualVendorId || qualVendorId != qualAlgmId)
-                Results.Add(new Library.Classes.Result(Enumerations.eLevel.Normal,
-                    "Quality Block Count vs. Counted Quality Blocks", Enumerations.eResult.Error,
+                Results.Add(new Library.Classes.Result(Library.Enumerations.eLevel.L2,
+                    "Quality Block Count vs. Counted Quality Blocks", Library.Enumerations.eResult.Error,
                     "Not all Quality Block Fields are present for every Quality Block."));
 
-            qualityBlkCountField.Results.Add(Library.AssertTest.Equal(Enumerations.eLevel.Normal,
+            qualityBlkCountField.Results.Add(Library.AssertTest.Equal(Library.Enumerations.eLevel.L2,
                 "Quality Block Count vs. Counted Quality Blocks", qualityBlkCountField.NumericValue, qualScore));
         }
 
@@ -405,10 +404,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
 
             // The same Result instance is attached to every field of every duplicate point. It is
             // shared, not copied.
-            var res = new Library.Classes.Result(Enumerations.eLevel.Normal,
-                name, Enumerations.eResult.Error, "Duplicate minutia point found (same X, Y, and angle)");
-            var res2 = new Library.Classes.Result(Enumerations.eLevel.Normal,
-                name, Enumerations.eResult.Pass, "Minutia point is unique");
+            var res = new Library.Classes.Result(Library.Enumerations.eLevel.L2,
+                name, Library.Enumerations.eResult.Error, "Duplicate minutia point found (same X, Y, and angle)");
+            var res2 = new Library.Classes.Result(Library.Enumerations.eLevel.L2,
+                name, Library.Enumerations.eResult.Ok, "Minutia point is unique");
 
             var dupsFound = new List<int>();
             // Every pair is compared, which takes quadratic time. An index can enter dupsFound
@@ -463,11 +462,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             // depth. Any trailing byte beyond that, or any shortfall, is reported as an error on
             // the data field.
             if (((IByteRange)data).Length != totalBytesInCells)
-                lengthTest = new Library.Classes.Result(Enumerations.eLevel.Normal,
-                    "Zone Quality Area Length = Expected", Enumerations.eResult.Error, $"Actual ({((IByteRange)data).Length}) != Expected ({totalBytesInCells})");
+                lengthTest = new Library.Classes.Result(Library.Enumerations.eLevel.L2,
+                    "Zone Quality Area Length = Expected", Library.Enumerations.eResult.Error, $"Actual ({((IByteRange)data).Length}) != Expected ({totalBytesInCells})");
             else
-                lengthTest = new Library.Classes.Result(Enumerations.eLevel.Normal,
-                    "Zone Quality Area Length = Expected", Enumerations.eResult.Pass, $"Actual ({((IByteRange)data).Length}) == Expected ({totalBytesInCells})");
+                lengthTest = new Library.Classes.Result(Library.Enumerations.eLevel.L2,
+                    "Zone Quality Area Length = Expected", Library.Enumerations.eResult.Ok, $"Actual ({((IByteRange)data).Length}) == Expected ({totalBytesInCells})");
 
             data.Results.Add(lengthTest);
         }

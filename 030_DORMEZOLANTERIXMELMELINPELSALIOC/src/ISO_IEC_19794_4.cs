@@ -81,6 +81,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011
             {
                 r.AutoFix();
             }
+            // The record length is set last, from the fixed representations.
+            FixRecordLength();
         }
 
         /// <summary>
@@ -188,7 +190,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011
         {
             // 57 bytes is the smallest record accepted: a 16-byte header and one 41-byte
             // representation header.
-            return AssertTest.GreaterThanEqual(eLevel.Mandatory, "Minimum Record Length", Length, 57u, false);
+            return AssertTest.GreaterThanEqual(eLevel.Parse, "Minimum Record Length", Length, 57u, false);
         }
 
         private Result NumberOfRepresentations()
@@ -196,11 +198,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011
             string assertion = GetFormattedAssertion("4.2") + ": Number of Representations Specified vs. Number of Representations Counted";
             if (GeneralHeader.NumberOfRepresentations == null)
             {
-                return new Result(eLevel.Mandatory, assertion, eResult.BIR_INCOMPATIBLE, "Number of Representations field not found");
+                return new Result(eLevel.L2, assertion, eResult.Error, "Number of Representations field not found");
             }
 
             uint numRep = GeneralHeader.NumberOfRepresentations.NumericValue;
-            return AssertTest.Equal(eLevel.Mandatory, assertion, numRep, Representations.Count);
+            return AssertTest.Equal(eLevel.L2, assertion, numRep, Representations.Count);
         }
 
         /// <summary>
@@ -235,7 +237,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011
         private Result RecordLengthExpected()
         {
             string methodName = GetFormattedAssertion("3.3") + ": Record Length Expected";
-            IField recLen = GeneralHeader.GetFirstFieldBySpecial(eSpecial.Length);
+            IField recLen = GeneralHeader.GetFirstFieldBySpecial(eSpecial.RecordLength);
             IField certFlg = GeneralHeader.GetFirstFieldByType(typeof(CertificationFlag));
 
             // Add fixed header size
@@ -259,26 +261,25 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011
                 // Each quality block takes five bytes.
                 runningTotal += 5 * quaCnt.NumericValue;
 
-                // Add the extended data length
-                IField extDatLen = rep.GetFirstFieldBySpecial(eSpecial.ExtendedDataLength);
-                // Counts the extended-data length field itself, then the length of each extended
-                // data area.
-                runningTotal += extDatLen.Length;
+                // Add the image data length
+                IField image = rep.GetFirstFieldBySpecial(eSpecial.Image);
+                // Counts the image data, then the length of each extended data area.
+                runningTotal += image.Length;
                 runningTotal = (ulong)rep.ExtendedDataAreas.Aggregate((ulong)runningTotal, (current, extDat) => current + extDat.Length);
             }
 
             Result result;
             if (recLen == null)
             {
-                result = new Result(eLevel.Mandatory, methodName, eResult.BIR_INCOMPATIBLE, "Record Length not found.");
+                result = new Result(eLevel.L2, methodName, eResult.Error, "Record Length not found.");
             }
             else if (recLen.NumericValue != runningTotal)
             {
-                result = new Result(eLevel.Mandatory, methodName, eResult.BIR_INCOMPATIBLE, "Record Length " + Hex.NiceHexString(recLen.NumericValue, 4) + " != Expected Length " + Hex.NiceHexString(runningTotal, 4));
+                result = new Result(eLevel.L2, methodName, eResult.Error, "Record Length " + Hex.NiceHexString(recLen.NumericValue, 4) + " != Expected Length " + Hex.NiceHexString(runningTotal, 4));
             }
             else
             {
-                result = new Result(eLevel.Mandatory, methodName, eResult.BIR_COMPATIBLE, "Record length matches expected value (" + Hex.NiceHexString(runningTotal, 4) + ")");
+                result = new Result(eLevel.L2, methodName, eResult.Ok, "Record length matches expected value (" + Hex.NiceHexString(runningTotal, 4) + ")");
             }
             // The result is also attached to the length field so it shows up next to that field.
             recLen?.Results.Add(result);
@@ -320,11 +321,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011
                 }
                 if (currentNum.NumericValue != repNumbers[fingerPosition])
                 {
-                    currentNum.Results.Add(new Result(eLevel.Mandatory, methodName, eResult.BIR_INCOMPATIBLE, $"Representation Number Expected: {repNumbers[fingerPosition]}"));
+                    currentNum.Results.Add(new Result(eLevel.L2, methodName, eResult.Error, $"Representation Number Expected: {repNumbers[fingerPosition]}"));
                 }
                 else
                 {
-                    currentNum.Results.Add(new Result(eLevel.Mandatory, methodName, eResult.BIR_COMPATIBLE, $"Representation number is in correct order ({currentNum.NumericValue})"));
+                    currentNum.Results.Add(new Result(eLevel.L2, methodName, eResult.Ok, $"Representation number is in correct order ({currentNum.NumericValue})"));
                 }
                 // The count moves on whether or not the number matched, so one bad number does not
                 // fail the rest.

@@ -5,7 +5,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
     /// <summary>
     /// Application type with no members beyond those of Application.
     /// </summary>
-    public class App : Application
+    public partial class App : Application
     {
     }
 }

@@ -25,47 +25,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC;
 /// </summary>
 public partial class MainWindow
 {
-    /// <summary>
-    ///     Batch Runner for Binary (BDB, SBH, SB) files.
-    /// </summary>
-    private BatchRunner_Generic<BIR> _batch_Binary;
-
-    /// <summary>
-    ///     Coordinator that subscribes to batch events and flips button
-    ///     enablement (Running / Done / Cancelled / Idle) for the
-    ///     Binary batch runner.
-    /// </summary>
-    private BatchEventCoordinator<BIR> _batch_Binary_EventCoordinator;
-
-    /// <summary>
-    ///     Batch Runner for XML files.
-    /// </summary>
-    private BatchRunner_Generic<IXmlDataFormat> _batch_Xml;
-
-    /// <summary>
-    ///     Coordinator that subscribes to batch events and flips button
-    ///     enablement (Running / Done / Cancelled / Idle) for the
-    ///     XML batch runner.
-    /// </summary>
-    private BatchEventCoordinator<IXmlDataFormat> _batch_Xml_EventCoordinator;
-
-    /// <summary>
-    ///     Batch Runner for XML File Converters
-    /// </summary>
-    private BatchRunner_Generic<IXmlFormatConverter> _batch_XmlFileConverter;
-
-    /// <summary>
-    ///     Coordinator that subscribes to batch events and flips button
-    ///     enablement (Running / Done / Cancelled / Idle) for the
-    ///     XML File Converter batch runner.
-    /// </summary>
-    private BatchEventCoordinator<IXmlFormatConverter> _batch_XmlFileConverter_EventCoordinator;
-
-    /// <summary>
-    ///     BioCTS for ISO IEC Output folder.
-    /// </summary>
-    private const string Options_BioCtsIsoiecOutputFolder = "BioCTS for ISO IEC Output";
-
     private void Main_Window_KeyDown(object sender, KeyEventArgs e)
     {
         // Without a selected tab, key presses are ignored. Routing depends on the tab Name strings
@@ -284,14 +243,14 @@ public partial class MainWindow
         var folderDialog = FileDialogs.OpenFolderDialog();
         // Starts the dialog in the current text box folder; the output browse does not preset a
         // folder.
-        folderDialog.FolderName = Txt_Options_LogDirectory.Text;
-        if (folderDialog.ShowDialog() == true)
+        folderDialog.SelectedPath = Txt_Options_LogDirectory.Text;
+        if (folderDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
             // Only an existing folder is copied into the text box; a cancel or a missing folder
             // leaves the text as it was.
-            if (Directory.Exists(folderDialog.FolderName))
+            if (Directory.Exists(folderDialog.SelectedPath))
             {
-                Txt_Options_LogDirectory.Text = folderDialog.FolderName;
+                Txt_Options_LogDirectory.Text = folderDialog.SelectedPath;
             }
         }
     }
@@ -302,11 +261,11 @@ public partial class MainWindow
     private void OnOptions_OutputDirectoryBrowseClick(object sender, RoutedEventArgs e)
     {
         var folderDialog = FileDialogs.OpenFolderDialog();
-        if (folderDialog.ShowDialog() == true)
+        if (folderDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
-            if (Directory.Exists(folderDialog.FolderName))
+            if (Directory.Exists(folderDialog.SelectedPath))
             {
-                Txt_Options_OutputDirectory.Text = folderDialog.FolderName;
+                Txt_Options_OutputDirectory.Text = folderDialog.SelectedPath;
             }
         }
     }

@@ -12,7 +12,6 @@ using System.Windows.Threading;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC;
 
 using UI;
-using Binary.Generic;
 using Binary.Interfaces;
 using BioCTSCore.UI.WPF.Helpers;
 using BioCTSCore.UI.WPF.UIHelpers;

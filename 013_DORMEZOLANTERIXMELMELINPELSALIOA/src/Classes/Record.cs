@@ -204,7 +204,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             // An empty record fails here, so First() below never runs on an empty list.
             if (Elements.Count == 0)
             {
-                return new Result(eLevel.ONE, resultName, eResult.FAIL, "There are not elements present in the record.");
+                return new Result(eLevel.L1, resultName, eResult.Error, "There are not elements present in the record.");
             }
             else
             {
@@ -213,7 +213,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                 bool correctElement = (firstElementName == RecordCategoryCodeBase.Info.FullyQualifiedElementName);
                
                 string prefix = string.Format("The first element ({0}) in the record shall be <biom:RecordCategoryCode>.", firstElementName);
-                return new Result(eLevel.ONE, resultName, correctElement ? eResult.PASS : eResult.FAIL, prefix);
+                return new Result(eLevel.L1, resultName, correctElement ? eResult.Ok : eResult.Error, prefix);
             }
         }
 
@@ -228,7 +228,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             string resultName = TestNameFormat(string.Format("{0}.002-Exists", RecordType), An2K11_Xml.Niem);
             // Any count above zero passes here.
             bool correctFound = (GetElementsByName(ImageReferenceIdentificationBase.Info).Count != 0);    //A count of zero should fail.
-            return new Result(eLevel.ONE, resultName, correctFound ? eResult.PASS : eResult.FAIL, "Each record (other than Type-1) shall include an IDC field.");
+            return new Result(eLevel.L1, resultName, correctFound ? eResult.Ok : eResult.Error, "Each record (other than Type-1) shall include an IDC field.");
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             string resultName = TestNameFormat(string.Format("{0}.002-Second", RecordType), An2K11_Xml.Niem);
             // The Count guard keeps Elements[1] from throwing for records with zero or one child.
             bool correctFound = (Elements.Count > 1 && Elements[1].GetRootName() == ImageReferenceIdentificationBase.Info.FullyQualifiedElementName);
-            return new Result(eLevel.ONE, resultName, correctFound ? eResult.PASS : eResult.FAIL, "The second element in every record (other than Type-1) shall be <biom:ImageReferenceIdentification>.");
+            return new Result(eLevel.L1, resultName, correctFound ? eResult.Ok : eResult.Error, "The second element in every record (other than Type-1) shall be <biom:ImageReferenceIdentification>.");
         }
         #endregion
         #region Validation - Level 2 (Standard)
@@ -259,7 +259,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             if (MandatoryElements == null || MandatoryElements.Count == 0)
             {
                 // A null or empty mandatory list is an automatic pass.
-                return new Result(eLevel.ONE, resultName, eResult.PASS, "There are no mandatory requirements for elements in this record.");
+                return new Result(eLevel.L1, resultName, eResult.Ok, "There are no mandatory requirements for elements in this record.");
             }
             else
             {
@@ -268,11 +268,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
 
                 //Prepare results
                 int total = errors.Count;
-                eResult res = total == 0 ? eResult.PASS : eResult.FAIL;
+                eResult res = total == 0 ? eResult.Ok : eResult.Error;
 
-                if (res == eResult.PASS)
+                if (res == eResult.Ok)
                 {
-                    return new Result(eLevel.ONE, resultName, res, sb.ToString());
+                    return new Result(eLevel.L1, resultName, res, sb.ToString());
                 }
 
                 // Example: two missing elements give "(2) Missing mandatory elements:", and one
@@ -291,7 +291,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                 // trailing ", " to drop.
                 sb.Remove(sb.Length - 2, 2);
 
-                return new Result(eLevel.ONE, resultName, res, sb.ToString());
+                return new Result(eLevel.L1, resultName, res, sb.ToString());
             }
         }
 
@@ -310,12 +310,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
 
             //Prepare results
             int total = errors.Count;
-            eResult res = total == 0 ? eResult.PASS : eResult.FAIL;
+            eResult res = total == 0 ? eResult.Ok : eResult.Error;
 
-            if (res == eResult.PASS)
+            if (res == eResult.Ok)
             {
                 // Unlike the mandatory-element test, this result is level TWO.
-                return new Result(eLevel.TWO, resultName, res, sb.ToString());
+                return new Result(eLevel.L2, resultName, res, sb.ToString());
             }
 
             // Same message layout as the mandatory-element test: the count, a singular or plural
@@ -331,7 +331,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             // At least one error exists here, so the trailing ", " is always present.
             sb.Remove(sb.Length - 2, 2);
 
-            return new Result(eLevel.TWO, resultName, res, sb.ToString());
+            return new Result(eLevel.L2, resultName, res, sb.ToString());
         }
         #endregion
 

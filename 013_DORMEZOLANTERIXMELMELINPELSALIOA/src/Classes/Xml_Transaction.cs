@@ -383,11 +383,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
 
             int numRec1s = Elements.Count(rec => rec.RootNode.Name == Type01PackageInformationRecord.Info.FullyQualifiedElementName);
             int numRecOthers = Elements.Count(rec => rec.RootNode.Name != Type01PackageInformationRecord.Info.FullyQualifiedElementName);
-            Enumerations_eResult res = (numRec1s == 1 && numRecOthers >= 1) ? Enumerations_eResult.Pass : Enumerations_eResult.Fail;
+            Enumerations_eResult res = (numRec1s == 1 && numRecOthers >= 1) ? Enumerations_eResult.Ok : Enumerations_eResult.Error;
 
             string message = string.Format("Is there only one Type-1 Record and at least one other Record Type present? Found ({0}) Type-1 Record{1}, and ({2}) other records.", numRec1s, numRec1s == 1 ? string.Empty : "s", numRecOthers);
 
-            return new Classes_Result(Enumerations_eLevel.Mandatory, testName, res, message);
+            return new Classes_Result(Enumerations_eLevel.L2, testName, res, message);
         }
 
         // The limit of 1000 includes the Type-1 record and any unknown records, so 999 biometric
@@ -396,10 +396,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
         {
             string testName = TestNameFormat("Size", null);
             int size = RecordCount();
-            Enumerations_eResult res = size <= 1000 ? Enumerations_eResult.Pass : Enumerations_eResult.Fail;
+            Enumerations_eResult res = size <= 1000 ? Enumerations_eResult.Ok : Enumerations_eResult.Error;
             string message = string.Format("The number of Records present in the transaction ({0}) shall be less than or equal to 1000.", size);
 
-            return new Classes_Result(Enumerations_eLevel.Mandatory, testName, res, message);
+            return new Classes_Result(Enumerations_eLevel.L2, testName, res, message);
         }
 
         // When the Type-1 record or its quantity element is absent this returns Pass, because
@@ -417,13 +417,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             Record r1Rec = GetRecordsByName(r1).FirstOrDefault();
             if (r1Rec == null)
             {
-                return new Classes_Result(Enumerations_eLevel.Optimal, testName, Enumerations_eResult.Pass, message.Append("Record <" + r1.FullyQualifiedElementName + "> is not present, so this assertion cannot be tested.").ToString());
+                return new Classes_Result(Enumerations_eLevel.L2, testName, Enumerations_eResult.Ok, message.Append("Record <" + r1.FullyQualifiedElementName + "> is not present, so this assertion cannot be tested.").ToString());
             }
 
             ValueElement crQuantElement = r1Rec.GetElementsByNameAndType<ValueElement>(crQuant, true).FirstOrDefault();
             if (crQuantElement == null)
             {
-                return new Classes_Result(Enumerations_eLevel.Optimal, testName, Enumerations_eResult.Pass, message.Append("Element <" + crQuant.FullyQualifiedElementName + "> is not present, so this assertion cannot be tested.").ToString());
+                return new Classes_Result(Enumerations_eLevel.L2, testName, Enumerations_eResult.Ok, message.Append("Element <" + crQuant.FullyQualifiedElementName + "> is not present, so this assertion cannot be tested.").ToString());
             }
 
             // Type-1 is excluded because the quantity counts only the records that follow it. For
@@ -436,12 +436,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             // count can be checked against it.
             if (!crQuantElement.GetValueUint(out actualUint, false))
             {
-                return new Classes_Result(Enumerations_eLevel.Optimal, testName, Enumerations_eResult.Fail, message.Append("Element <" + crQuant.FullyQualifiedElementName + "> contains a non-Integer value (" + valString + ").").ToString());
+                return new Classes_Result(Enumerations_eLevel.L2, testName, Enumerations_eResult.Error, message.Append("Element <" + crQuant.FullyQualifiedElementName + "> contains a non-Integer value (" + valString + ").").ToString());
             }
             message.Append("Element <" + crQuant.FullyQualifiedElementName + "> contains value (" + valString + "). ");
             message.Append("The number of Type-2 through Type-99 records present is (" + recordCountNon1 + "). ");
-            Enumerations_eResult result = recordCountNon1 == actualUint ? Enumerations_eResult.Pass : Enumerations_eResult.Fail;
-            return new Classes_Result(Enumerations_eLevel.Optimal, testName, result, message.ToString());
+            Enumerations_eResult result = recordCountNon1 == actualUint ? Enumerations_eResult.Ok : Enumerations_eResult.Error;
+            return new Classes_Result(Enumerations_eLevel.L2, testName, result, message.ToString());
         }
 
         // For each Type-10 record: if its capture source code equals "TYPE20", then the record
@@ -514,7 +514,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                 {
                     return new List<Classes_Result>
                     {
-                        new Classes_Result(Enumerations_eLevel.Optimal, testNameRec, Enumerations_eResult.Fail, messageRec.Append(string.Format("Element <{0}> is missing in <{1}> element {2} of {3}.", c2ContRecSummCatCodeInfo.FullyQualifiedElementName, c1ContRecSummaryInfo.FullyQualifiedElementName, c2Count, c2ContRecSummInfoColl.Count)).ToString())
+                        new Classes_Result(Enumerations_eLevel.L2, testNameRec, Enumerations_eResult.Error, messageRec.Append(string.Format("Element <{0}> is missing in <{1}> element {2} of {3}.", c2ContRecSummCatCodeInfo.FullyQualifiedElementName, c1ContRecSummaryInfo.FullyQualifiedElementName, c2Count, c2ContRecSummInfoColl.Count)).ToString())
                     };
                 }
 
@@ -524,7 +524,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                 {
                     return new List<Classes_Result>
                     {
-                        new Classes_Result(Enumerations_eLevel.Optimal, testNameRec, Enumerations_eResult.Fail, messageRec.Append(string.Format("Element <{0}> value ({1}) is not a positive Integer for <{2}> element {3} of {4}.", c2ContRecSummCatCodeInfo.FullyQualifiedElementName, valString, c1ContRecSummaryInfo.FullyQualifiedElementName, c2Count, c2ContRecSummInfoColl.Count)).ToString())
+                        new Classes_Result(Enumerations_eLevel.L2, testNameRec, Enumerations_eResult.Error, messageRec.Append(string.Format("Element <{0}> value ({1}) is not a positive Integer for <{2}> element {3} of {4}.", c2ContRecSummCatCodeInfo.FullyQualifiedElementName, valString, c1ContRecSummaryInfo.FullyQualifiedElementName, c2Count, c2ContRecSummInfoColl.Count)).ToString())
                     };
                 }
 
@@ -550,7 +550,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             {
                 return new List<Classes_Result>
                 {
-                    new Classes_Result(Enumerations_eLevel.Optimal, testNameRec, Enumerations_eResult.Fail,
+                    new Classes_Result(Enumerations_eLevel.L2, testNameRec, Enumerations_eResult.Error,
                         messageRec.Append(
                             string.Format(
                                 "The number of <{0}> elements ({1}) does not equal the number of Type-2 through Type-99 records present ({2})",
@@ -570,7 +570,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                 {
                     return new List<Classes_Result>
                     {
-                        new Classes_Result(Enumerations_eLevel.Optimal, testNameRec, Enumerations_eResult.Fail, messageRec.Append(string.Format("Record Type {0} was found at position {1} in the transaction (not including Record Type-1), but Record Type {2} is specified in the related <{3}> element. The specified record types are [{4}] and the record types present are [{5}]. ", otherRecCatCodeList[i], i + 1, c2ContRecSummCatCodeList[i], c2ContRecSummCatCodeInfo.FullyQualifiedElementName, c2ContRecSummCatCodeListStr, otherRecCatCodeListStr)).ToString())
+                        new Classes_Result(Enumerations_eLevel.L2, testNameRec, Enumerations_eResult.Error, messageRec.Append(string.Format("Record Type {0} was found at position {1} in the transaction (not including Record Type-1), but Record Type {2} is specified in the related <{3}> element. The specified record types are [{4}] and the record types present are [{5}]. ", otherRecCatCodeList[i], i + 1, c2ContRecSummCatCodeList[i], c2ContRecSummCatCodeInfo.FullyQualifiedElementName, c2ContRecSummCatCodeListStr, otherRecCatCodeListStr)).ToString())
                     };
                 }
             }
@@ -596,11 +596,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             // count before the values are looked at.
             if (countIdcC2 != countRec)
             {
-                matchNumRes = new Classes_Result(Enumerations_eLevel.Optimal, testNameIdc, Enumerations_eResult.Fail, messageIdc.Append(string.Format("The number of <{0}> elements ({1}) does not equal the number of <{2}> elements ({3})", c2ContRecSummIdcInfo.FullyQualifiedElementName, countIdcC2, c2ContRecSummCatCodeInfo.FullyQualifiedElementName, countRec)).ToString());
+                matchNumRes = new Classes_Result(Enumerations_eLevel.L2, testNameIdc, Enumerations_eResult.Error, messageIdc.Append(string.Format("The number of <{0}> elements ({1}) does not equal the number of <{2}> elements ({3})", c2ContRecSummIdcInfo.FullyQualifiedElementName, countIdcC2, c2ContRecSummCatCodeInfo.FullyQualifiedElementName, countRec)).ToString());
             }
             else if (countIdcC2 != otherRecIdcValList.Count())
             {
-                matchNumRes = new Classes_Result(Enumerations_eLevel.Optimal, testNameIdc, Enumerations_eResult.Fail, messageIdc.Append(string.Format("The number of <{0}> elements ({1}) does not equal the number of IDC values present ({2})", c2ContRecSummIdcInfo.FullyQualifiedElementName, countIdcC2, otherRecIdcValList.Count())).ToString());
+                matchNumRes = new Classes_Result(Enumerations_eLevel.L2, testNameIdc, Enumerations_eResult.Error, messageIdc.Append(string.Format("The number of <{0}> elements ({1}) does not equal the number of IDC values present ({2})", c2ContRecSummIdcInfo.FullyQualifiedElementName, countIdcC2, otherRecIdcValList.Count())).ToString());
             }
             else
             {
@@ -609,7 +609,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                     uint idc;
                     if (!c2ContRecSummIdcs[i].GetValueUint(out idc, false))
                     {
-                        matchNumRes = new Classes_Result(Enumerations_eLevel.Optimal, testNameIdc, Enumerations_eResult.Fail, messageIdc.Append(string.Format("Element <{0}> value ({1}) is not a positive Integer for <{2}> element {3} of {4}.", c2ContRecSummIdcInfo.FullyQualifiedElementName, c2ContRecSummIdcs[i].GetValueString(c2ContRecSummIdcs[i].AllowWhiteSpace), c1ContRecSummaryInfo.FullyQualifiedElementName, i, c2ContRecSummInfoColl.Count)).ToString());
+                        matchNumRes = new Classes_Result(Enumerations_eLevel.L2, testNameIdc, Enumerations_eResult.Error, messageIdc.Append(string.Format("Element <{0}> value ({1}) is not a positive Integer for <{2}> element {3} of {4}.", c2ContRecSummIdcInfo.FullyQualifiedElementName, c2ContRecSummIdcs[i].GetValueString(c2ContRecSummIdcs[i].AllowWhiteSpace), c1ContRecSummaryInfo.FullyQualifiedElementName, i, c2ContRecSummInfoColl.Count)).ToString());
                     }
                     // Pairs the i-th listed IDC with the i-th IDC found among the records in
                     // document order; the first mismatch returns at once with both full lists in
@@ -620,7 +620,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                     }
                     return new List<Classes_Result>
                     {
-                        new Classes_Result(Enumerations_eLevel.Optimal, testNameIdc, Enumerations_eResult.Fail, messageIdc.Append(string.Format("IDC value {0} was found at position {1} in the transaction (not including Record Type-1), but IDC value {2} is specified in the related <{3}> element. The specified IDC values are [{4}] and the IDC values present are [{5}]. ", otherRecIdcValList[i], i + 1, idc, c2ContRecSummIdcInfo.FullyQualifiedElementName, c2ContRecIdcListStr, otherRecIdcListStr)).ToString())
+                        new Classes_Result(Enumerations_eLevel.L2, testNameIdc, Enumerations_eResult.Error, messageIdc.Append(string.Format("IDC value {0} was found at position {1} in the transaction (not including Record Type-1), but IDC value {2} is specified in the related <{3}> element. The specified IDC values are [{4}] and the IDC values present are [{5}]. ", otherRecIdcValList[i], i + 1, idc, c2ContRecSummIdcInfo.FullyQualifiedElementName, c2ContRecIdcListStr, otherRecIdcListStr)).ToString())
                     };
                 }
             }
@@ -631,18 +631,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             {
                 return new List<Classes_Result>
                 {
-                    new Classes_Result(Enumerations_eLevel.Optimal, testNameRec, Enumerations_eResult.Pass, messageRec.Append("No records are specified and no records are present.").ToString()),
-                    new Classes_Result(Enumerations_eLevel.Optimal, testNameIdc, Enumerations_eResult.Pass, messageIdc.Append("No IDC values are specified and no records are present.").ToString())
+                    new Classes_Result(Enumerations_eLevel.L2, testNameRec, Enumerations_eResult.Ok, messageRec.Append("No records are specified and no records are present.").ToString()),
+                    new Classes_Result(Enumerations_eLevel.L2, testNameIdc, Enumerations_eResult.Ok, messageIdc.Append("No IDC values are specified and no records are present.").ToString())
                 };
             }
 
             if (matchNumRes == null)
             {
-                matchNumRes = new Classes_Result(Enumerations_eLevel.Optimal, testNameIdc, Enumerations_eResult.Pass, messageIdc.Append(string.Format("The ({0}) specified IDC values [{1}] match the ({2}) IDC values that are present [{3}].", countIdcC2, c2ContRecIdcListStr, otherRecIdcValList.Count(), otherRecIdcListStr)).ToString());
+                matchNumRes = new Classes_Result(Enumerations_eLevel.L2, testNameIdc, Enumerations_eResult.Ok, messageIdc.Append(string.Format("The ({0}) specified IDC values [{1}] match the ({2}) IDC values that are present [{3}].", countIdcC2, c2ContRecIdcListStr, otherRecIdcValList.Count(), otherRecIdcListStr)).ToString());
             }
             List<Classes_Result> returnList = new List<Classes_Result>
             {
-                new Classes_Result(Enumerations_eLevel.Optimal, testNameRec, Enumerations_eResult.Pass, messageRec.Append(string.Format("The ({0}) specified records [{1}] match the ({2}) records that are present [{3}].", countRec, c2ContRecSummCatCodeListStr, otherRecCatCodeList.Count, otherRecCatCodeListStr)).ToString()),
+                new Classes_Result(Enumerations_eLevel.L2, testNameRec, Enumerations_eResult.Ok, messageRec.Append(string.Format("The ({0}) specified records [{1}] match the ({2}) records that are present [{3}].", countRec, c2ContRecSummCatCodeListStr, otherRecCatCodeList.Count, otherRecCatCodeListStr)).ToString()),
                 matchNumRes // check for idcs match
             };
             return returnList;
@@ -670,8 +670,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             // value lies in a reserved range and is collected as an offending code.
             List<ValueElement>
                 lValid = recCats.Where(
-                    recCat => AssertTest.MemberOfMultipleRanges(Enumerations_eLevel.Mandatory, testName,
-                        recCat.GetValueString(false), invalid).Results == Enumerations_eResult.Pass).ToList();
+                    recCat => AssertTest.MemberOfMultipleRanges(Enumerations_eLevel.L2, testName,
+                        recCat.GetValueString(false), invalid).Results == Enumerations_eResult.Ok).ToList();
 
             // Empty values are dropped so a missing code is not reported as a reserved one;
             // absence is left to other tests.
@@ -680,7 +680,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             if (lValid.Count == 0)
             {
                 message += " No record types in the transaction are reserved.";
-                return new Classes_Result(Enumerations_eLevel.Mandatory, testName, Enumerations_eResult.Pass, message);
+                return new Classes_Result(Enumerations_eLevel.L2, testName, Enumerations_eResult.Ok, message);
             }
 
             else
@@ -695,7 +695,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                 sValidList = sValidList.Remove(sValidList.LastIndexOf(','));
 
                 message += string.Format(" The following reserved category codes are present: ({0}).", sValidList);
-                return new Classes_Result(Enumerations_eLevel.Mandatory, testName, Enumerations_eResult.Fail, message);
+                return new Classes_Result(Enumerations_eLevel.L2, testName, Enumerations_eResult.Error, message);
             }
         }
 
@@ -709,7 +709,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             int count = recsList.Count();
 
             string message = string.Format("The number of Type-1 Records present ({0}) shall be equal to the expected number ({1}).", count, 1);
-            return new Classes_Result(Enumerations_eLevel.Mandatory, testName, count == 1 ? Enumerations_eResult.Pass : Enumerations_eResult.Fail, message);
+            return new Classes_Result(Enumerations_eLevel.L2, testName, count == 1 ? Enumerations_eResult.Ok : Enumerations_eResult.Error, message);
         }
 
         // An empty transaction fails here directly, because there is no first record to compare.
@@ -720,7 +720,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
 
             if (recList.Count == 0)
             {
-                return new Classes_Result(Enumerations_eLevel.Mandatory, testName, Enumerations_eResult.Fail, "No Records are present in the transaction");
+                return new Classes_Result(Enumerations_eLevel.L2, testName, Enumerations_eResult.Error, "No Records are present in the transaction");
             }
 
             string value = recList.First().GetRootName();
@@ -730,7 +730,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             // naturally when the first record has no root name.
             string message = string.Format("The name of the first Record present{0} shall be equal to the expected value ({1}).", (value != string.Empty ? " (" + value + ")" : string.Empty), element);
 
-            Classes_Result res = AssertTest.Equal(Enumerations_eLevel.Mandatory, testName, value, element);
+            Classes_Result res = AssertTest.Equal(Enumerations_eLevel.L2, testName, value, element);
             // The assertion supplies the pass or fail outcome; only its message is replaced with
             // the clearer wording above.
             res.Message = message;
@@ -753,7 +753,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
         private Classes_Result TestMatchingIdcsHaveComparableBiometricType()
         {
             string testName = TestNameFormat("MatchingIDCValues-ComparableBiometricTypes", null);
-            Enumerations_eResult finalResult = Enumerations_eResult.Pass;
+            Enumerations_eResult finalResult = Enumerations_eResult.Ok;
             StringBuilder testMessage = new StringBuilder("Are all matching IDC values from the same biometric sample type (or from a comparable derivative type)? Refer to test note t-5 in PELSALIO SP 500-295 for full details. ");
             List<uint> idcRecs = GetIdcValues();
             // When every IDC value is unique there is nothing to compare, so the test passes
@@ -762,7 +762,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             {
                 testMessage.Append(" No matching IDC values are present, so there is no requirement for comparable biometric types.");
                 return new Classes_Result(
-                        Enumerations_eLevel.Optimal, testName, Enumerations_eResult.Pass,
+                        Enumerations_eLevel.L2, testName, Enumerations_eResult.Ok,
                         testMessage.ToString());
             }
 
@@ -774,7 +774,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             finalResult = CompareAllIdcFields(testName, testMessage, finalResult, idcFldRecs, idcOccurrences);
 
             return new Classes_Result(
-                Enumerations_eLevel.Optimal, testName, finalResult,
+                Enumerations_eLevel.L2, testName, finalResult,
                 testMessage.ToString());
         }
 
@@ -842,7 +842,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                     if (typeList.All(t => IdcHelper.IdcSmt.Contains(t)))
                     {
                         testMessage.Append("], which is a warning due to mixed SMT (Scar, Mark, and/or Tattoo) types. ");
-                        if (finalResult != Enumerations_eResult.Fail)
+                        if (finalResult != Enumerations_eResult.Error)
                         {
                             finalResult = Enumerations_eResult.Warning;
                         }
@@ -857,19 +857,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                         if (!possVal.Contains(compareVal))
                         {
                             testMessage.Append("], which is an error due to mixed Finger and Palm types with non-hypothenar comparison IDs (position codes 33 or 36). ");
-                            finalResult = Enumerations_eResult.Fail;
+                            finalResult = Enumerations_eResult.Error;
                         }
                         else if (idcCompareList.Any(g => g.Type != IdcHelper.eIDCTypes.Minutiae && g.CompareVal != compareVal))
                         {
                             testMessage.Append("], which is an error due to non-matching comparison IDs (position codes) for palm-comparable biometric types (Palm, Finger, Minutiae, and Friction Ridge). ");
-                            finalResult = Enumerations_eResult.Fail;
+                            finalResult = Enumerations_eResult.Error;
                         }
                         else
                         {
                             testMessage.Append("], which is OK due to hypothenar matching comparison IDs (position codes 33 or 36) of Finger and Palm types. ");
                         }
                     }
-                    else if (typeList.All(t => IdcHelper.IdcMinutiaeAllowed.Contains(t)) && typeList.Contains(IdcHelper.eIDCTypes.Minutiae) && (typeList.Count == 2 || (typeList.Count == 3 && typeList.Contains(IdcHelper.eIDCTypes.Friction))))
+                    else if (typeList.All(t => IdcHelper.IdcMinutiaeAllowed.Contains(t)) && typeList.Contains(IdcHelper.eIDCTypes.Minutiae) && (typeList.Count == 2 || (typeList.Count == 3 && typeList.Contains(IdcHelper.eIDCTypes.FrictionRidgeType))))
                     {
                         // Minutiae carry no comparison value, so the reference comes from the
                         // first entry of another type, and only non-minutiae entries are checked
@@ -878,20 +878,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                         if (idcCompareList.Any(g => g.Type != IdcHelper.eIDCTypes.Minutiae && g.CompareVal != compareVal))
                         {
                             testMessage.Append("], which is an error due to non-matching comparison IDs for minutiae-comparable types (Minutiae and one of Finger, Palm, OR Plantar--Friction Ridge is optional). ");
-                            finalResult = Enumerations_eResult.Fail;
+                            finalResult = Enumerations_eResult.Error;
                         }
                         else
                         {
                             testMessage.Append("], which is Ok for minutiae-comparable types (Minutiae and one of Finger, Palm, OR Plantar--Friction Ridge is optional). ");
                         }
                     }
-                    else if (typeList.All(t => IdcHelper.IdcFrictionRidgeAllowed.Contains(t)) && typeList.Contains(IdcHelper.eIDCTypes.Friction) && typeList.Count == 2)
+                    else if (typeList.All(t => IdcHelper.IdcFrictionRidgeAllowed.Contains(t)) && typeList.Contains(IdcHelper.eIDCTypes.FrictionRidgeType) && typeList.Count == 2)
                     {
                         string compareVal = idcCompareList.First().CompareVal;
                         if (idcCompareList.Any(g => g.CompareVal != compareVal))
                         {
                             testMessage.Append("], which is an error due to non-matching comparison IDs (position codes) for friction-ridge-comparable types (Friction Ridge, Finger, Palm, and Plantar). ");
-                            finalResult = Enumerations_eResult.Fail;
+                            finalResult = Enumerations_eResult.Error;
                         }
                         else
                         {
@@ -901,7 +901,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                     else if (typeList.Contains(IdcHelper.eIDCTypes.Other) && typeList.Count == 2)
                     {
                         testMessage.Append("], which is a warning due to matching IDC values for mixed supported and unsupported biometric sample types. ");
-                        if (finalResult != Enumerations_eResult.Fail)
+                        if (finalResult != Enumerations_eResult.Error)
                         {
                             finalResult = Enumerations_eResult.Warning;
                         }
@@ -909,7 +909,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                     else
                     {
                         testMessage.Append("], which is an error due to matching IDC values for non-comparable biometric sample types. ");
-                        finalResult = Enumerations_eResult.Fail;
+                        finalResult = Enumerations_eResult.Error;
                     }
                 }
                 else
@@ -969,7 +969,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                     case 13:
                         {
                             ValueElement latComp = fldRec.Key is Type13PackageLatentImageRecord ? ((Type13PackageLatentImageRecord)fldRec.Key).GetIdcCompElement() : null;
-                            idcCompareList.Add(latComp == null ? new IdcInfo(fldRec.Value, IdcHelper.eIDCTypes.Friction) : new IdcInfo(fldRec.Value, IdcHelper.eIDCTypes.Friction, latComp.GetValueString(latComp.AllowWhiteSpace)));
+                            idcCompareList.Add(latComp == null ? new IdcInfo(fldRec.Value, IdcHelper.eIDCTypes.FrictionRidgeType) : new IdcInfo(fldRec.Value, IdcHelper.eIDCTypes.FrictionRidgeType, latComp.GetValueString(latComp.AllowWhiteSpace)));
                         }
                         break;
                     // Fingerprint
@@ -1017,7 +1017,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
         {
             if (idcCompareList == null)
             {
-                finalResult = Enumerations_eResult.Fail;
+                finalResult = Enumerations_eResult.Error;
                 return finalResult;
             }
             // The first entry is the reference; every other entry must equal it, and an empty
@@ -1028,14 +1028,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             switch (idcType)
             {
                 case IdcHelper.eIDCTypes.Finger:
-                case IdcHelper.eIDCTypes.Friction:
+                case IdcHelper.eIDCTypes.FrictionRidgeType:
                 case IdcHelper.eIDCTypes.Palm:
                 case IdcHelper.eIDCTypes.Plantar:
 
                     if (idcCompareList.Any(g => g.CompareVal != compareVal))
                     {
                         testMessage.Append(string.Format("], which is an error due to non-matching comparison IDs (position codes) for {0} biometric sample type. ", IdcHelper.StringFromIdcType(idcType)));
-                        finalResult = Enumerations_eResult.Fail;
+                        finalResult = Enumerations_eResult.Error;
                     }
                     else
                         testMessage.Append(string.Format("], which is Ok due to matching comparison IDs (position codes) for {0} biometric sample type. ", IdcHelper.StringFromIdcType(idcType)));
@@ -1047,7 +1047,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                     if (idcCompareList.Any(g => g.CompareVal != compareVal))
                     {
                         testMessage.Append(string.Format("], which is an error due to non-matching comparison IDs (eye labels) for {0} biometric sample type. ", IdcHelper.StringFromIdcType(idcType)));
-                        finalResult = Enumerations_eResult.Fail;
+                        finalResult = Enumerations_eResult.Error;
                     }
                     else
                         testMessage.Append(string.Format("], which is Ok due to matching comparison IDs (eye labels) for {0} biometric sample type. ", IdcHelper.StringFromIdcType(idcType)));
@@ -1062,7 +1062,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                     if (idcCompareList.Any(g => g.CompareVal != compareVal))
                     {
                         testMessage.Append(string.Format("], which is a warning due to non-matching comparison IDs (RALSAVIA SMT codes) for {0} biometric sample type. ", IdcHelper.StringFromIdcType(idcType)));
-                        if (finalResult != Enumerations_eResult.Fail)
+                        if (finalResult != Enumerations_eResult.Error)
                         {
                             finalResult = Enumerations_eResult.Warning;
                         }
@@ -1080,10 +1080,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                     {
                         foreach (IdcInfo item in idcCompareList)
                         {
-                            item.IdcElement.Results.Add(new Classes_Result(Enumerations_eLevel.Optimal, testName, Enumerations_eResult.Warning, "Partially Supported Record types present with matching IDC values but non-matching record types."));
+                            item.IdcElement.Results.Add(new Classes_Result(Enumerations_eLevel.L2, testName, Enumerations_eResult.Warning, "Partially Supported Record types present with matching IDC values but non-matching record types."));
                         }
                         testMessage.Append(string.Format("], which is a warning due to non-matching record types for partially supported {0} biometric sample type (unknown whether this is an error due to partially supported type). ", IdcHelper.StringFromIdcType(idcType)));
-                        if (finalResult != Enumerations_eResult.Fail)
+                        if (finalResult != Enumerations_eResult.Error)
                         {
                             finalResult = Enumerations_eResult.Warning;
                         }
@@ -1101,14 +1101,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
         private Classes_Result TestSameIdcImgDimEqual()
         {
             StringBuilder testDescription;
-            Enumerations_eResult finalResult = Enumerations_eResult.Pass;
+            Enumerations_eResult finalResult = Enumerations_eResult.Ok;
 
             testDescription = new StringBuilder("Do the images associated with each set of matching IDC values contain the same image dimensions? ");
             List<uint> idcRecs = GetIdcValues();
             if (idcRecs.Count() == idcRecs.Distinct().Count())
             {
                 return new Classes_Result(
-                    Enumerations_eLevel.Optimal, "Transaction-MatchingIDCSameImageDimension", Enumerations_eResult.Pass,
+                    Enumerations_eLevel.L2, "Transaction-MatchingIDCSameImageDimension", Enumerations_eResult.Ok,
                     testDescription.Append(
                         "No matching IDC values are present, so there is no requirement for matching image dimensions.")
                         .ToString());
@@ -1138,7 +1138,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             if (eachIdcRecords.All(num => num.Count() == 1))
             {
                 return new Classes_Result(
-                    Enumerations_eLevel.Optimal, "Transaction-MatchingIDCSameImageDimension", Enumerations_eResult.Pass,
+                    Enumerations_eLevel.L2, "Transaction-MatchingIDCSameImageDimension", Enumerations_eResult.Ok,
                     testDescription.Append("No image-type records have matching IDC values, so there is no requirement for matching image dimensions.").ToString());
             }
             else
@@ -1171,9 +1171,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                 // with a warning rather than a failure.
                 if (fldImgHorz == null || !fldImgHorz.GetValueUint(out temp, false))
                 {
-                    finalResult = (finalResult == Enumerations_eResult.Pass ? Enumerations_eResult.Warning : finalResult);
+                    finalResult = (finalResult == Enumerations_eResult.Ok ? Enumerations_eResult.Warning : finalResult);
                     testDescription.Append(WarningStringElementNotPresent(ImageHorizontalLineLengthPixelQuantityBase.Info, fldRecs.First().Value.RecordType, set.Key, "width"));
-                    return new Classes_Result(Enumerations_eLevel.Optimal, testName, finalResult,
+                    return new Classes_Result(Enumerations_eLevel.L2, testName, finalResult,
                                               testDescription.ToString());
                 }
 
@@ -1181,9 +1181,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
 
                 if (fldImgVert == null || !fldImgVert.GetValueUint(out temp, false))
                 {
-                    finalResult = (finalResult == Enumerations_eResult.Pass ? Enumerations_eResult.Warning : finalResult);
+                    finalResult = (finalResult == Enumerations_eResult.Ok ? Enumerations_eResult.Warning : finalResult);
                     testDescription.Append(WarningStringElementNotPresent(ImageVerticalLineLengthPixelQuantityBase.Info, fldRecs.First().Value.RecordType, set.Key, "height"));
-                    return new Classes_Result(Enumerations_eLevel.Optimal, testName, finalResult,
+                    return new Classes_Result(Enumerations_eLevel.L2, testName, finalResult,
                                               testDescription.ToString());
                 }
 
@@ -1199,9 +1199,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
 
                     if (imgHorz == null || !imgHorz.GetValueUint(out temp, false))
                     {
-                        finalResult = (finalResult == Enumerations_eResult.Pass ? Enumerations_eResult.Warning : finalResult);
+                        finalResult = (finalResult == Enumerations_eResult.Ok ? Enumerations_eResult.Warning : finalResult);
                         testDescription.Append(WarningStringElementNotPresent(ImageHorizontalLineLengthPixelQuantityBase.Info, numRecType, numIdc, "width"));
-                        return new Classes_Result(Enumerations_eLevel.Optimal, testName, finalResult,
+                        return new Classes_Result(Enumerations_eLevel.L2, testName, finalResult,
                                                   testDescription.ToString());
                     }
 
@@ -1209,24 +1209,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                     // height after the width check passes.
                     if (temp != checkWidth)
                     {
-                        return new Classes_Result(Enumerations_eLevel.Optimal, testName, Enumerations_eResult.Fail, testDescription.Append(ErrorStringDimensionDifferent("width", temp, numRecType, checkWidth, numIdc)).ToString());
+                        return new Classes_Result(Enumerations_eLevel.L2, testName, Enumerations_eResult.Error, testDescription.Append(ErrorStringDimensionDifferent("width", temp, numRecType, checkWidth, numIdc)).ToString());
                     }
 
                     if (imgVert == null || !imgVert.GetValueUint(out temp, false))
                     {
-                        finalResult = (finalResult == Enumerations_eResult.Pass ? Enumerations_eResult.Warning : finalResult);
+                        finalResult = (finalResult == Enumerations_eResult.Ok ? Enumerations_eResult.Warning : finalResult);
                         testDescription.Append(WarningStringElementNotPresent(ImageVerticalLineLengthPixelQuantityBase.Info, numRecType, numIdc, "height"));
-                        return new Classes_Result(Enumerations_eLevel.Optimal, testName, finalResult,
+                        return new Classes_Result(Enumerations_eLevel.L2, testName, finalResult,
                                                   testDescription.ToString());
                     }
 
                     if (temp != checkHeight)
                     {
-                        return new Classes_Result(Enumerations_eLevel.Optimal, testName, Enumerations_eResult.Fail, testDescription.Append(ErrorStringDimensionDifferent("height", temp, numRecType, checkHeight, numIdc)).ToString());
+                        return new Classes_Result(Enumerations_eLevel.L2, testName, Enumerations_eResult.Error, testDescription.Append(ErrorStringDimensionDifferent("height", temp, numRecType, checkHeight, numIdc)).ToString());
                     }
                 }
             }
-            return new Classes_Result(Enumerations_eLevel.Optimal, testName, Enumerations_eResult.Pass,
+            return new Classes_Result(Enumerations_eLevel.L2, testName, Enumerations_eResult.Ok,
                 testDescription.Append(string.Format("Each set of records with matching IDC values also contains matching image dimension values determined by the <{0}> and <{1}> elements.", ImageHorizontalLineLengthPixelQuantityBase.Info.Name, ImageVerticalLineLengthPixelQuantityBase.Info.Name)).ToString());
         }
 
@@ -1262,7 +1262,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
 
             if (t10Vals.Count() == t10Vals.Distinct().Count())
             {
-                return new Classes_Result(Enumerations_eLevel.Optimal, testName, Enumerations_eResult.Pass, message.Append(" There are no matching T10 values, and therefore no requirement for different IDC values.").ToString());
+                return new Classes_Result(Enumerations_eLevel.L2, testName, Enumerations_eResult.Ok, message.Append(" There are no matching T10 values, and therefore no requirement for different IDC values.").ToString());
             }
 
             IEnumerable<IGrouping<string, string>> t10Counts = t10Vals.GroupBy(x => x);
@@ -1301,7 +1301,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
 
             if (!res.Any())
             {
-                return new Classes_Result(Enumerations_eLevel.Optimal, testName, Enumerations_eResult.Pass, message.Append(" All sets of Type-10 Records with matching T10 values contain different IDC values.").ToString());
+                return new Classes_Result(Enumerations_eLevel.L2, testName, Enumerations_eResult.Ok, message.Append(" All sets of Type-10 Records with matching T10 values contain different IDC values.").ToString());
             }
 
             StringBuilder failedMsg = message.Append(string.Format("The following {0} repeating IDC values, which is an error: ", (res.Count > 1 ? "sets of Type-10 Records with matching T10 values contain" : "set of Type-10 Records with matching T10 values contains")));
@@ -1319,7 +1319,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                 currentSet.Append(csvIdcs + "]. ");
                 failedMsg.Append(currentSet);
             }
-            return new Classes_Result(Enumerations_eLevel.Optimal, testName, Enumerations_eResult.Fail, failedMsg.ToString());
+            return new Classes_Result(Enumerations_eLevel.L2, testName, Enumerations_eResult.Error, failedMsg.ToString());
         }
 
         // For every source representation reference that has both an SRN and an RSP, a Type-20
@@ -1374,12 +1374,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                     {
                         // When no Type-20 record matches, both the SRN and the RSP fail, since the
                         // RSP cannot be looked up without its record.
-                        srnRec.Results.Add(new Classes_Result(Enumerations_eLevel.Optimal, testNameS, Enumerations_eResult.Fail, messageS + " No Type-20 Record contains a matching SRN value. " + recTestMsg));
-                        rspRec.Results.Add(new Classes_Result(Enumerations_eLevel.Optimal, testNameR, Enumerations_eResult.Fail, messageR + " No associated Type-20 Record (indicated by a matching SRN value) is present. " + recTestMsg));
+                        srnRec.Results.Add(new Classes_Result(Enumerations_eLevel.L2, testNameS, Enumerations_eResult.Error, messageS + " No Type-20 Record contains a matching SRN value. " + recTestMsg));
+                        rspRec.Results.Add(new Classes_Result(Enumerations_eLevel.L2, testNameR, Enumerations_eResult.Error, messageR + " No associated Type-20 Record (indicated by a matching SRN value) is present. " + recTestMsg));
                         continue;
                     }
 
-                    srnRec.Results.Add(new Classes_Result(Enumerations_eLevel.Optimal, testNameS, Enumerations_eResult.Pass, string.Format("{0} {1} Type-20 {2} a matching SRN value. {3}", messageS, matchingNoData.Count, matchingNoData.Count == 1 ? "Record contains" : "Records contain", recTestMsg)));
+                    srnRec.Results.Add(new Classes_Result(Enumerations_eLevel.L2, testNameS, Enumerations_eResult.Ok, string.Format("{0} {1} Type-20 {2} a matching SRN value. {3}", messageS, matchingNoData.Count, matchingNoData.Count == 1 ? "Record contains" : "Records contain", recTestMsg)));
 
                     List<ValueElement> matchingElem = new List<ValueElement>();
 
@@ -1394,10 +1394,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
 
                     if (rspRtvRec.Count == 0)
                     {
-                        rspRec.Results.Add(new Classes_Result(Enumerations_eLevel.Optimal, testNameR, Enumerations_eResult.Fail, string.Format("{0} No associated Type-20 Record (indicated by a matching SRN value) contains an RTV value that matches this RSP value.", messageR)));
+                        rspRec.Results.Add(new Classes_Result(Enumerations_eLevel.L2, testNameR, Enumerations_eResult.Error, string.Format("{0} No associated Type-20 Record (indicated by a matching SRN value) contains an RTV value that matches this RSP value.", messageR)));
                     }
                     else
-                        rspRec.Results.Add(new Classes_Result(Enumerations_eLevel.Optimal, testNameR, Enumerations_eResult.Pass, string.Format("{0} No RTV value was found  in an associated Type-20 Record that matches this RSP value.", messageR)));
+                        rspRec.Results.Add(new Classes_Result(Enumerations_eLevel.L2, testNameR, Enumerations_eResult.Ok, string.Format("{0} No RTV value was found  in an associated Type-20 Record that matches this RSP value.", messageR)));
                 }
             }
         }
@@ -1452,12 +1452,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
 
                     if (matchingNoData.Count == 0)
                     {
-                        acnRec.Results.Add(new Classes_Result(Enumerations_eLevel.Optimal, testNameA, Enumerations_eResult.Fail, messageStrA + " No Type-21 Record contains a matching ACN value. " + recTestMsg));
-                        aspRec.Results.Add(new Classes_Result(Enumerations_eLevel.Optimal, testNameP, Enumerations_eResult.Fail, messageStrP + " No associated Type-21 Record (indicated by a matching ACN value) is present. " + recTestMsg));
+                        acnRec.Results.Add(new Classes_Result(Enumerations_eLevel.L2, testNameA, Enumerations_eResult.Error, messageStrA + " No Type-21 Record contains a matching ACN value. " + recTestMsg));
+                        aspRec.Results.Add(new Classes_Result(Enumerations_eLevel.L2, testNameP, Enumerations_eResult.Error, messageStrP + " No associated Type-21 Record (indicated by a matching ACN value) is present. " + recTestMsg));
                         continue;
                     }
 
-                    acnRec.Results.Add(new Classes_Result(Enumerations_eLevel.Optimal, testNameA, Enumerations_eResult.Pass, string.Format("{0} {1} Type-21 {2} a matching ACN value. {3}", messageStrA, matchingNoData.Count, matchingNoData.Count == 1 ? "Record contains" : "Records contain", recTestMsg)));
+                    acnRec.Results.Add(new Classes_Result(Enumerations_eLevel.L2, testNameA, Enumerations_eResult.Ok, string.Format("{0} {1} Type-21 {2} a matching ACN value. {3}", messageStrA, matchingNoData.Count, matchingNoData.Count == 1 ? "Record contains" : "Records contain", recTestMsg)));
 
                     List<ValueElement> matchingElem = new List<ValueElement>();
 
@@ -1470,10 +1470,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
 
                     if (aspRtvRec.Count == 0)
                     {
-                        aspRec.Results.Add(new Classes_Result(Enumerations_eLevel.Optimal, testNameP, Enumerations_eResult.Fail, string.Format("{0} No associated Type-21 Record (indicated by a matching ACN value) contains a matching ASP value.", messageStrP)));
+                        aspRec.Results.Add(new Classes_Result(Enumerations_eLevel.L2, testNameP, Enumerations_eResult.Error, string.Format("{0} No associated Type-21 Record (indicated by a matching ACN value) contains a matching ASP value.", messageStrP)));
                     }
                     else
-                        aspRec.Results.Add(new Classes_Result(Enumerations_eLevel.Optimal, testNameP, Enumerations_eResult.Pass, string.Format("{0} A matching ASP value was found in an associated Type-21 Record.", messageStrP)));
+                        aspRec.Results.Add(new Classes_Result(Enumerations_eLevel.L2, testNameP, Enumerations_eResult.Ok, string.Format("{0} A matching ASP value was found in an associated Type-21 Record.", messageStrP)));
                 }
             }
         }

@@ -655,7 +655,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
 
 			// Data whose format is not recognised is treated as raw grayscale, with its dimensions
 			// taken from the width and height fields instead of an image header.
-			if (ImageFormat == eImageFormat.Raw || ImageFormat == eImageFormat.Unknown)
+			if (ImageFormat == eImageFormat.Raw || ImageFormat == eImageFormat.None || ImageFormat == eImageFormat.Unknown)
 			{
 				CreateRawFormattedImageFromRepresentation(imgField.Data);
 				return;

@@ -70,14 +70,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
         /// When false, <see cref="ResultsMrt" /> will not be serialized.
         /// </summary>
         [XmlIgnore]
-        public bool ResultsSpecified = false;
+        public override bool ResultsSpecified { get; set; } = false;
 
         /// <summary>
         /// Property to control the serialization of the <see cref="TraditionalField.SubFields">SubFields property.</see>
         /// Thisproperty is specific to the derived type for the XML Namespace.
         /// </summary>
         [XmlIgnore]
-        public bool SubFieldsSpecified = false;
+        public override bool SubFieldsSpecified { get; set; } = false;
         private FieldDef _fieldDef;
         private uint _fldPos;
 

@@ -31,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
 
         /// <summary>When false, <see cref="InformationItems" /> will not be serialized.</summary>
         [XmlIgnore]
-        public bool InformationItemsSpecified = false;
+        public override bool InformationItemsSpecified { get; set; } = false;
 
         /// <summary>Method that wraps the works of <see cref="ResultsFormatter.PrintResults(IEnumerable{IResult}, bool, string, bool)" />.</summary>
         /// <returns></returns>
@@ -122,11 +122,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
 #region Implementation of ITestable
 
         /// <summary>
-        /// Explicit implementation that forwards to the inherited OverallResultThisOnly.
+        /// Verdict of this subfield's own results.
         /// </summary>
         eOverallResult ITestable.OverallResultThisOnly
         {
-            get { return OverallResultThisOnly; }
+            get { return Library.Classes.ResultMapper.MapToOverallResult(Results); }
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
 
         /// <summary>When false, <see cref="ResultsMrt" /> will not be serialized.</summary>
         [XmlIgnore]
-        public bool ResultsSpecified = false;
+        public override bool ResultsSpecified { get; set; } = false;
 #endregion
     }
 }

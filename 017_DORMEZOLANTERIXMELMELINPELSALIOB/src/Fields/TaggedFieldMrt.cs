@@ -38,10 +38,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields {
         /// These flags are public fields marked XmlIgnore and are initialised to false.
         /// </summary>
         [XmlIgnore]
-        public bool ResultsSpecified = false;
+        public override bool ResultsSpecified { get; set; } = false;
 
         [XmlIgnore]
-        public bool SubFieldsSpecified = false;
+        public override bool SubFieldsSpecified { get; set; } = false;
 
         [XmlIgnore]
         protected List<FieldDef> ChildDefs;
@@ -231,7 +231,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields {
                 string expectedStr = string.Format("{0} or greater", expected);
                 string actual = string.Format("For information item with conditional code value {0}, the expected occurrence is {1}. The number present is {2}.", cc, expectedStr, count);
 
-                string tstName = new TestNameFormatterMrt().TestNameFormat(cd, CondCode.ElementName);
+                string tstName = new TestNameFormatterMrt().TestNameFormat(cd, MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.SubElements.CondCode.ElementName);
 
                 sf.Results.Add(
                     new ResultMrt(eLevel.Parse, tstName, result, cd.Ele_CondCode, actual));

@@ -88,7 +88,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records
     /// </summary>
     [System.Xml.Serialization.XmlIgnore]
     // ReSharper disable once MemberCanBeProtected.Global
-    public Boolean FieldsSpecified = false;
+    public override Boolean FieldsSpecified { get; set; } = false;
 
     /// <summary>
     /// Holds the running occurrence count per field number while fields are refined; the count

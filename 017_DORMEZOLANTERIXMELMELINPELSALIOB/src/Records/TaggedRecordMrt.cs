@@ -31,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records {
         private TraditionalTransactionMrt parentTransaction;
 
         [XmlIgnore]
-        public bool FieldsSpecified = false;
+        public override bool FieldsSpecified { get; set; } = false;
 
         /// <summary>
         /// Parameterless constructor used by XML deserialization; Config and ParentTransaction stay

@@ -304,7 +304,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             // The name uses the range element's expected name, which keeps this test apart from
             // the FieldDef value range.
             string testName = TestNameFormatter.TestNameFormat(fdv.FieldDef, string.Format("{0}-{1}", TOTFieldDetail.ElementName, totFldDetail.Ele_ValueRange.ExpectedName));
-            DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.TOTFieldDetails.SubElements.ValueRange eValRange = totFldDetail.Ele_ValueRange;
+            DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common.ValueRange eValRange = totFldDetail.Ele_ValueRange;
 
             // Tests of type None are dropped before evaluation.
             List<ValueTest> valTests = totFldDetail.Ele_ValueRange.Value.Where(v => v.TestType != eValueTestType.Invalid).ToList();
@@ -367,7 +367,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             }
 
             string testName = TestNameFormatter.TestNameFormat(fdv.FieldDef, DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common.ValueRange.ElementName);
-            DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions.SubElements.ValueRange mrtValRange = fdv.FieldDef.Ele_ValueRange;
+            DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common.ValueRange mrtValRange = fdv.FieldDef.Ele_ValueRange;
 
             List<ValueTest> valTests = mrtValRange.Value.Where(v => v.TestType != eValueTestType.Invalid).ToList();
 
@@ -550,7 +550,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
         {
             // Only user-specified values take the single-Equals path below. Every other type goes
             // through the general value test evaluation.
-            if (fRefValueTests.Type != eDependConditionType.UserSpecifiedValue)
+            if (fRefValueTests.Type != eDependConditionType.Equality)
             {
                 return GetValueTestResult(fdv, testName, valueTestInfo, fRefValueTests.ValueTests, refs);
             }
@@ -819,7 +819,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             List<string> strLookups = lookups[toLookUp].Where(lu => lu.Ele_Code != null && !string.IsNullOrEmpty(lu.Ele_Code.Value)).Select(lu => lu.Ele_Code.Value).ToList();
 
             string tableTitle = string.Format("{0} values", toLookUp);
-            Table<string> lookupTable = new Table<string>(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables.TableTypes.TableType.Delimited, tableTitle, strLookups);
+            Table<string> lookupTable = new Table<string>(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables.TableTypes.TableType.List, tableTitle, strLookups);
             // The two true flags are passed to MemberOfTable as given. The test name is left
             // empty, because the caller builds the combined result under its own name.
             DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.MemberOfTable<string> testObj = new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.MemberOfTable<string>(lookupTable, true, true)

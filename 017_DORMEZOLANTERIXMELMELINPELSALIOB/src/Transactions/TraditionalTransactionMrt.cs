@@ -48,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions
 		private readonly TraditionalTransactionMrtTester _tester;
 
 		[XmlIgnore]
-		public bool RecordsSpecified = false;
+		public override bool RecordsSpecified { get; set; } = false;
 
 		/// <summary>
 		/// Parameterless constructor for XmlSerializer; Config, processors and record info stay

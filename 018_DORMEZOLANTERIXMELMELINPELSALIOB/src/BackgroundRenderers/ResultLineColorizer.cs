@@ -33,8 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.BackgroundRendere
         /// marker and an opening bracket. The double marker is listed before the single one so the
         /// alternation does not stop at the first character.
         /// </summary>
-        [GeneratedRegex(@"^[\s│]*\+[-─]\s*(✗✗|✗|⚠|ℹ)\s*\[", RegexOptions.IgnoreCase | RegexOptions.Compiled, "en-US")]
-        private static partial Regex KeywordRegexAttribute();
+        private static Regex KeywordRegexAttribute() => new Regex(@"^[\s│]*\+[-─]\s*(✗✗|✗|⚠|ℹ)\s*\[", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
         private static readonly Regex KeywordRegex = KeywordRegexAttribute();
 
@@ -90,7 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.BackgroundRendere
                 {
                     "Critical" => eOverallResult.Fail,
                     "Error" => eOverallResult.Fail,
-                    "Warning" => eOverallResult.Conditional,
+                    "Warning" => eOverallResult.Warning,
                     _ => eOverallResult.Pass
                 };
 

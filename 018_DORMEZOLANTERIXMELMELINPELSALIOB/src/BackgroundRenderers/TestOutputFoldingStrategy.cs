@@ -25,8 +25,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.BackgroundRendere
         /// </summary>
         public void UpdateFoldings(FoldingManager manager, TextDocument document)
         {
-            ArgumentNullException.ThrowIfNull(manager, nameof(manager));
-            ArgumentNullException.ThrowIfNull(document, nameof(document));
+            if (manager == null) throw new ArgumentNullException(nameof(manager));
+            if (document == null) throw new ArgumentNullException(nameof(document));
             var newFoldings = CreateNewFoldings(document, out var firstErrorOffset);
             manager.UpdateFoldings(newFoldings, firstErrorOffset);
         }
@@ -37,14 +37,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.BackgroundRendere
         /// Capture group 1 is the leading whitespace/pipe to determine indentation level
         /// </summary>
 #pragma warning disable SYSLIB1045 // Convert to 'GeneratedRegexAttribute'.
-        [GeneratedRegex(@"^([\s│]*)\+[-─]\s*(?:✗✗|✗|⚠|ℹ|✓)?\s*(.+?)(?:\[.+?\])?\s*(.+?)(?::|\()", RegexOptions.Compiled)]
-        private static partial Regex FoldStartRegexPattern();
+        private static Regex FoldStartRegexPattern() => new Regex(@"^([\s│]*)\+[-─]\s*(?:✗✗|✗|⚠|ℹ|✓)?\s*(.+?)(?:\[.+?\])?\s*(.+?)(?::|\()", RegexOptions.Compiled);
 #pragma warning restore SYSLIB1045 // Convert to 'GeneratedRegexAttribute'.
 
         // Builds folds from the nested header lines according to their indentation
         private IEnumerable<NewFolding> CreateNewFoldings(TextDocument document, out int firstErrorOffset)
         {
-            ArgumentNullException.ThrowIfNull(document, nameof(document));
+            if (document == null) throw new ArgumentNullException(nameof(document));
             // Passing -1 tells the folding manager there is no error offset, so no fold is forced
             // open around a parse error.
             firstErrorOffset = -1; // We don't auto-scroll to folded content

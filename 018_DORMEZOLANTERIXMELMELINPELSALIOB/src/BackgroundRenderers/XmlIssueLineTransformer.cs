@@ -73,8 +73,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.BackgroundRendere
         /// </remarks>
         protected override void DrawLines(TextView textView, DrawingContext drawingContext)
         {
-            ArgumentNullException.ThrowIfNull(textView, nameof(textView));
-            ArgumentNullException.ThrowIfNull(drawingContext, nameof(drawingContext));
+            if (textView == null) throw new ArgumentNullException(nameof(textView));
+            if (drawingContext == null) throw new ArgumentNullException(nameof(drawingContext));
             foreach (var line in textView.VisualLines)
             {
                 // Only the first document line of each visual line is checked, so a visual line

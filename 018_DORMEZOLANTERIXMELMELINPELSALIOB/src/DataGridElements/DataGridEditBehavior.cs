@@ -21,9 +21,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.DataGridElements
             Func<object, string, bool> validateEdit,
             Func<object, bool>? shouldShowRowDetails = null)
         {
-            ArgumentNullException.ThrowIfNull(dataGrid);
-            ArgumentNullException.ThrowIfNull(shouldPreventEdit);
-            ArgumentNullException.ThrowIfNull(validateEdit);
+            if (dataGrid == null) throw new ArgumentNullException(nameof(dataGrid));
+            if (shouldPreventEdit == null) throw new ArgumentNullException(nameof(shouldPreventEdit));
+            if (validateEdit == null) throw new ArgumentNullException(nameof(validateEdit));
 
             // Use provided function or default to always showing row details
             shouldShowRowDetails ??= _ => true;
@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.DataGridElements
         public static void RemoveEditHandlers(DataGrid dataGrid)
         {
             // Only the argument is checked; no handler is removed.
-            ArgumentNullException.ThrowIfNull(dataGrid);
+            if (dataGrid == null) throw new ArgumentNullException(nameof(dataGrid));
         }
     }
 }

@@ -1,5 +1,5 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.UIHelpers;
 using System.Reflection;
-using System.Text.Json;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -35,9 +35,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.DataGridElements
         /// <param name="shouldPreventEdit">Function to determine if editing should be prevented.</param>
         public static void PreventEditIf(DataGridBeginningEditEventArgs e, Func<object?, bool> shouldPreventEdit)
         {
-            ArgumentNullException.ThrowIfNull(e);
+            if (e == null) throw new ArgumentNullException(nameof(e));
 
-            ArgumentNullException.ThrowIfNull(shouldPreventEdit);
+            if (shouldPreventEdit == null) throw new ArgumentNullException(nameof(shouldPreventEdit));
 
             // A row with no bound item, such as the new-item row, is never blocked.
             if (e.Row?.Item is null)
@@ -79,7 +79,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.DataGridElements
         /// <returns>True if the property matches any value; false otherwise.</returns>
         public static bool PropertyIsOneOf(object? item, string propertyName, params string[] values)
         {
-            ArgumentNullException.ThrowIfNull(values);
+            if (values == null) throw new ArgumentNullException(nameof(values));
 
             object? value = GetPropertyValue(item, propertyName);
             // Only string property values can match; any other type gives false even when its text
@@ -96,7 +96,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.DataGridElements
         /// <param name="shouldToggle">Optional function to determine if row details can be toggled.</param>
         public static void ToggleRowDetailsOnClick(object? sender, MouseButtonEventArgs e, Func<object?, bool>? shouldToggle = null)
         {
-            ArgumentNullException.ThrowIfNull(e);
+            if (e == null) throw new ArgumentNullException(nameof(e));
 
             if (sender is not DataGrid dataGrid)
             {
@@ -136,9 +136,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.DataGridElements
         /// <param name="validator">Function to validate the value. Should return false if invalid.</param>
         public static void ValidateCellEdit(DataGridCellEditEndingEventArgs e, Func<object?, string, bool> validator)
         {
-            ArgumentNullException.ThrowIfNull(e);
+            if (e == null) throw new ArgumentNullException(nameof(e));
 
-            ArgumentNullException.ThrowIfNull(validator);
+            if (validator == null) throw new ArgumentNullException(nameof(validator));
 
             if (e.EditAction != DataGridEditAction.Commit)
             {

@@ -18,8 +18,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         public static OpenFileDialog OpenFileDialog(bool multiselect, string defaultExt, string filter)
         {
             // Null is rejected, but an empty string is accepted as no default extension.
-            ArgumentNullException.ThrowIfNull(defaultExt);
-            ArgumentNullException.ThrowIfNull(filter);
+            if (defaultExt == null) throw new ArgumentNullException(nameof(defaultExt));
+            if (filter == null) throw new ArgumentNullException(nameof(filter));
 
             // With RestoreDirectory false, the directory the user browsed to is not restored when
             // the dialog closes.
@@ -35,14 +35,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         /// <summary>
         /// Creates a folder selection dialog
         /// </summary>
-        /// <returns>Configured OpenFolderDialog</returns>
-        public static OpenFolderDialog OpenFolderDialog()
+        /// <returns>Configured folder browser dialog</returns>
+        public static System.Windows.Forms.FolderBrowserDialog OpenFolderDialog()
         {
-            return new OpenFolderDialog
-            {
-                Multiselect = false,
-                Title = "Select Folder"
-            };
+            var dialog = Library.FileIO.OpenFolderDialog();
+            dialog.Description = "Select Folder";
+            return dialog;
         }
 
         /// <summary>
@@ -53,8 +51,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         /// <returns>Configured SaveFileDialog</returns>
         public static SaveFileDialog SaveFileDialog(string defaultExt, string filter)
         {
-            ArgumentNullException.ThrowIfNull(defaultExt);
-            ArgumentNullException.ThrowIfNull(filter);
+            if (defaultExt == null) throw new ArgumentNullException(nameof(defaultExt));
+            if (filter == null) throw new ArgumentNullException(nameof(filter));
 
             // AddExtension appends DefaultExt when the typed name has no extension.
             return new SaveFileDialog

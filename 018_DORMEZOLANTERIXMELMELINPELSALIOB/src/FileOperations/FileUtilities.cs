@@ -87,8 +87,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         {
             // Both TextBoxes are required, so a missing one throws before any field is cleared and
             // the display is never left half reset.
-            ArgumentNullException.ThrowIfNull(pathTextBox);
-            ArgumentNullException.ThrowIfNull(sizeTextBox);
+            if (pathTextBox == null) throw new ArgumentNullException(nameof(pathTextBox));
+            if (sizeTextBox == null) throw new ArgumentNullException(nameof(sizeTextBox));
 
             pathTextBox.Text = string.Empty;
             sizeTextBox.Text = string.Empty;
@@ -115,7 +115,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         {
             // Only an explicit Yes counts as confirmation; No, Cancel or closing the dialog all
             // return false.
-            MessageBoxResult result = UiOps.QueryUser(
+            MessageBoxResult result = Library.UI.QueryUser(
                 "Confirm Reload",
                 "Are you sure you want to reload the file? Any unsaved changes will be lost.");
 
@@ -156,8 +156,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         /// <param name="isHtml">Whether the report should be HTML format.</param>
         public static void GenerateReport(string outputPath, string content, bool isHtml = false)
         {
-            ArgumentNullException.ThrowIfNull(outputPath);
-            ArgumentNullException.ThrowIfNull(content);
+            if (outputPath == null) throw new ArgumentNullException(nameof(outputPath));
+            if (content == null) throw new ArgumentNullException(nameof(content));
 
             try
             {
@@ -191,8 +191,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
             bool isHtml,
             CancellationToken cancellationToken = default)
         {
-            ArgumentNullException.ThrowIfNull(outputPath);
-            ArgumentNullException.ThrowIfNull(content);
+            if (outputPath == null) throw new ArgumentNullException(nameof(outputPath));
+            if (content == null) throw new ArgumentNullException(nameof(content));
 
             // The blocking write runs on the thread pool; the token is checked only before the
             // write starts and cannot interrupt it.
@@ -226,7 +226,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
             UIHelpers.StatusMessageManager? statusManager = null,
             CancellationToken cancellationToken = default)
         {
-            ArgumentNullException.ThrowIfNull(getReportContent);
+            if (getReportContent == null) throw new ArgumentNullException(nameof(getReportContent));
 
             // ValidateFileLoaded warns the user itself, so this path returns false without a
             // second message.
@@ -348,36 +348,36 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         {
             // Each button is optional; null entries are skipped, so a window can pass only the
             // buttons it has.
-            ArgumentNullException.ThrowIfNull(config);
+            if (config == null) throw new ArgumentNullException(nameof(config));
 
             if (config.StopTestButton is not null)
             {
-                UiOps.DisableElement(config.StopTestButton);
+                Library.UI.DisableElement(config.StopTestButton);
             }
 
             if (config.OpenButton is not null)
             {
-                UiOps.DisableElement(config.OpenButton);
+                Library.UI.DisableElement(config.OpenButton);
             }
 
             if (config.SaveButton is not null)
             {
-                UiOps.DisableElement(config.SaveButton);
+                Library.UI.DisableElement(config.SaveButton);
             }
 
             if (config.TestButton is not null)
             {
-                UiOps.DisableElement(config.TestButton);
+                Library.UI.DisableElement(config.TestButton);
             }
 
             if (config.ReloadButton is not null)
             {
-                UiOps.DisableElement(config.ReloadButton);
+                Library.UI.DisableElement(config.ReloadButton);
             }
 
             if (config.GenerateReportButton is not null)
             {
-                UiOps.DisableElement(config.GenerateReportButton);
+                Library.UI.DisableElement(config.GenerateReportButton);
             }
 
             // The tree navigation buttons are disabled as part of "all".
@@ -392,31 +392,31 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         {
             // In the loaded state only Open is enabled; Test, Save, Reload and Report stay off,
             // despite the summary's wording.
-            ArgumentNullException.ThrowIfNull(config);
+            if (config == null) throw new ArgumentNullException(nameof(config));
 
             if (config.StopTestButton is not null)
             {
-                UiOps.DisableElement(config.StopTestButton);
+                Library.UI.DisableElement(config.StopTestButton);
             }
 
             if (config.SaveButton is not null)
             {
-                UiOps.DisableElement(config.SaveButton);
+                Library.UI.DisableElement(config.SaveButton);
             }
 
             if (config.TestButton is not null)
             {
-                UiOps.DisableElement(config.TestButton);
+                Library.UI.DisableElement(config.TestButton);
             }
 
             if (config.ReloadButton is not null)
             {
-                UiOps.DisableElement(config.ReloadButton);
+                Library.UI.DisableElement(config.ReloadButton);
             }
 
             if (config.GenerateReportButton is not null)
             {
-                UiOps.DisableElement(config.GenerateReportButton);
+                Library.UI.DisableElement(config.GenerateReportButton);
             }
 
             SetTreeButtonsEnabled(config, false);
@@ -424,7 +424,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
             // Open is enabled last, after every other button has been turned off.
             if (config.OpenButton is not null)
             {
-                UiOps.EnableElement(config.OpenButton);
+                Library.UI.EnableElement(config.OpenButton);
             }
         }
 
@@ -435,36 +435,36 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         public static void SetButtonsPostTest(ButtonStateConfig config)
         {
             // After a test everything is enabled except Stop Test.
-            ArgumentNullException.ThrowIfNull(config);
+            if (config == null) throw new ArgumentNullException(nameof(config));
 
             if (config.StopTestButton is not null)
             {
-                UiOps.DisableElement(config.StopTestButton);
+                Library.UI.DisableElement(config.StopTestButton);
             }
 
             if (config.OpenButton is not null)
             {
-                UiOps.EnableElement(config.OpenButton);
+                Library.UI.EnableElement(config.OpenButton);
             }
 
             if (config.SaveButton is not null)
             {
-                UiOps.EnableElement(config.SaveButton);
+                Library.UI.EnableElement(config.SaveButton);
             }
 
             if (config.TestButton is not null)
             {
-                UiOps.EnableElement(config.TestButton);
+                Library.UI.EnableElement(config.TestButton);
             }
 
             if (config.ReloadButton is not null)
             {
-                UiOps.EnableElement(config.ReloadButton);
+                Library.UI.EnableElement(config.ReloadButton);
             }
 
             if (config.GenerateReportButton is not null)
             {
-                UiOps.EnableElement(config.GenerateReportButton);
+                Library.UI.EnableElement(config.GenerateReportButton);
             }
 
             SetTreeButtonsEnabled(config, true);
@@ -477,36 +477,36 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         public static void SetButtonsTesting(ButtonStateConfig config)
         {
             // While a test runs, Stop Test is the only button enabled.
-            ArgumentNullException.ThrowIfNull(config);
+            if (config == null) throw new ArgumentNullException(nameof(config));
 
             if (config.StopTestButton is not null)
             {
-                UiOps.EnableElement(config.StopTestButton);
+                Library.UI.EnableElement(config.StopTestButton);
             }
 
             if (config.OpenButton is not null)
             {
-                UiOps.DisableElement(config.OpenButton);
+                Library.UI.DisableElement(config.OpenButton);
             }
 
             if (config.SaveButton is not null)
             {
-                UiOps.DisableElement(config.SaveButton);
+                Library.UI.DisableElement(config.SaveButton);
             }
 
             if (config.TestButton is not null)
             {
-                UiOps.DisableElement(config.TestButton);
+                Library.UI.DisableElement(config.TestButton);
             }
 
             if (config.ReloadButton is not null)
             {
-                UiOps.DisableElement(config.ReloadButton);
+                Library.UI.DisableElement(config.ReloadButton);
             }
 
             if (config.GenerateReportButton is not null)
             {
-                UiOps.DisableElement(config.GenerateReportButton);
+                Library.UI.DisableElement(config.GenerateReportButton);
             }
 
             SetTreeButtonsEnabled(config, false);
@@ -519,7 +519,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         /// <param name="enabled">True to enable, false to disable.</param>
         public static void SetTreeButtonsEnabled(ButtonStateConfig config, bool enabled)
         {
-            ArgumentNullException.ThrowIfNull(config);
+            if (config == null) throw new ArgumentNullException(nameof(config));
 
             // The same five buttons are handled in both branches, so adding one means changing
             // both branches.
@@ -527,54 +527,54 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
             {
                 if (config.ExpandAllButton is not null)
                 {
-                    UiOps.EnableElement(config.ExpandAllButton);
+                    Library.UI.EnableElement(config.ExpandAllButton);
                 }
 
                 if (config.CollapseAllButton is not null)
                 {
-                    UiOps.EnableElement(config.CollapseAllButton);
+                    Library.UI.EnableElement(config.CollapseAllButton);
                 }
 
                 if (config.ExpandIssuesButton is not null)
                 {
-                    UiOps.EnableElement(config.ExpandIssuesButton);
+                    Library.UI.EnableElement(config.ExpandIssuesButton);
                 }
 
                 if (config.PreviousIssueButton is not null)
                 {
-                    UiOps.EnableElement(config.PreviousIssueButton);
+                    Library.UI.EnableElement(config.PreviousIssueButton);
                 }
 
                 if (config.NextIssueButton is not null)
                 {
-                    UiOps.EnableElement(config.NextIssueButton);
+                    Library.UI.EnableElement(config.NextIssueButton);
                 }
             }
             else
             {
                 if (config.ExpandAllButton is not null)
                 {
-                    UiOps.DisableElement(config.ExpandAllButton);
+                    Library.UI.DisableElement(config.ExpandAllButton);
                 }
 
                 if (config.CollapseAllButton is not null)
                 {
-                    UiOps.DisableElement(config.CollapseAllButton);
+                    Library.UI.DisableElement(config.CollapseAllButton);
                 }
 
                 if (config.ExpandIssuesButton is not null)
                 {
-                    UiOps.DisableElement(config.ExpandIssuesButton);
+                    Library.UI.DisableElement(config.ExpandIssuesButton);
                 }
 
                 if (config.PreviousIssueButton is not null)
                 {
-                    UiOps.DisableElement(config.PreviousIssueButton);
+                    Library.UI.DisableElement(config.PreviousIssueButton);
                 }
 
                 if (config.NextIssueButton is not null)
                 {
-                    UiOps.DisableElement(config.NextIssueButton);
+                    Library.UI.DisableElement(config.NextIssueButton);
                 }
             }
         }
@@ -590,13 +590,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         /// <param name="ex">Exception that occurred.</param>
         public static void ShowErrorMessage(string operation, Exception ex)
         {
-            ArgumentNullException.ThrowIfNull(operation);
-            ArgumentNullException.ThrowIfNull(ex);
+            if (operation == null) throw new ArgumentNullException(nameof(operation));
+            if (ex == null) throw new ArgumentNullException(nameof(ex));
 
             // The operation name goes into the text as given and also into the title, for example
             // "report generation Error".
             string message = $"Error during {operation}: {ex.Message}";
-            UiOps.WarnUser($"{operation} Error", message);
+            Library.UI.WarnUser($"{operation} Error", message);
         }
 
         #endregion Error/Success Messages
@@ -615,9 +615,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
             string filter,
             string title = "Open File")
         {
-            ArgumentNullException.ThrowIfNull(defaultExtension);
-            ArgumentNullException.ThrowIfNull(filter);
-            ArgumentNullException.ThrowIfNull(title);
+            if (defaultExtension == null) throw new ArgumentNullException(nameof(defaultExtension));
+            if (filter == null) throw new ArgumentNullException(nameof(filter));
+            if (title == null) throw new ArgumentNullException(nameof(title));
 
             OpenFileDialog openFileDialog = new()
             {
@@ -643,9 +643,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
             string filter,
             string title = "Save File")
         {
-            ArgumentNullException.ThrowIfNull(defaultFileName);
-            ArgumentNullException.ThrowIfNull(filter);
-            ArgumentNullException.ThrowIfNull(title);
+            if (defaultFileName == null) throw new ArgumentNullException(nameof(defaultFileName));
+            if (filter == null) throw new ArgumentNullException(nameof(filter));
+            if (title == null) throw new ArgumentNullException(nameof(title));
 
             SaveFileDialog saveFileDialog = new()
             {
@@ -668,8 +668,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         /// <returns>Selected file path, or null if cancelled.</returns>
         public static string? ShowSaveReportDialog(string sourceFilePath, string reportType = "Report", bool isHtml = false)
         {
-            ArgumentNullException.ThrowIfNull(sourceFilePath);
-            ArgumentNullException.ThrowIfNull(reportType);
+            if (sourceFilePath == null) throw new ArgumentNullException(nameof(sourceFilePath));
+            if (reportType == null) throw new ArgumentNullException(nameof(reportType));
 
             // Default name example: "scan.bin" with type "Report" gives
             // "scan_Report_<timestamp>.txt", or ".html" when isHtml is set.
@@ -694,14 +694,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         /// <param name="details">Optional details to include in message.</param>
         public static void ShowSuccessMessage(string operation, string? details = null)
         {
-            ArgumentNullException.ThrowIfNull(operation);
+            if (operation == null) throw new ArgumentNullException(nameof(operation));
 
             // Details, such as the saved path, go on a second line only when they are non-empty.
             string message = string.IsNullOrEmpty(details)
                 ? $"{operation} completed successfully."
                 : $"{operation} completed successfully.\n{details}";
 
-            UiOps.AlertUser($"{operation} Complete", message);
+            Library.UI.AlertUser($"{operation} Complete", message);
         }
 
         /// <summary>
@@ -712,8 +712,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         /// <param name="sizeTextBox">TextBox for displaying formatted file size (required).</param>
         public static void UpdateFileMetadataUI(string? filePath, TextBox pathTextBox, TextBox sizeTextBox)
         {
-            ArgumentNullException.ThrowIfNull(pathTextBox);
-            ArgumentNullException.ThrowIfNull(sizeTextBox);
+            if (pathTextBox == null) throw new ArgumentNullException(nameof(pathTextBox));
+            if (sizeTextBox == null) throw new ArgumentNullException(nameof(sizeTextBox));
 
             (string, string, long) metadata = GetFileMetadata(filePath);
             // A missing file shows an empty path, an empty size and a "0 bytes" tooltip.
@@ -734,13 +734,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         /// <returns>True if file exists, false otherwise.</returns>
         public static bool ValidateFileLoaded(string? filePath, string operationName)
         {
-            ArgumentNullException.ThrowIfNull(operationName);
+            if (operationName == null) throw new ArgumentNullException(nameof(operationName));
 
             // Only emptiness is checked; a non-empty path counts as loaded whether or not the file
             // exists.
             if (string.IsNullOrEmpty(filePath))
             {
-                UiOps.WarnUser(operationName + " Error", "No file is currently loaded.");
+                Library.UI.WarnUser(operationName + " Error", "No file is currently loaded.");
                 return false;
             }
 
@@ -859,8 +859,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         /// <summary>
         /// Non-greedy match of a single tag, used only when HTML is written to a .txt report.
         /// </summary>
-        [GeneratedRegex("<.*?>")]
-        private static partial Regex GenReportRegex();
+        private static Regex GenReportRegex() => new Regex("<.*?>");
 
         #endregion Button Configuration Types
     }

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -27,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Helpers
         /// </summary>
         public static T? GetPropertyValue<T>(object obj, string propertyName) where T : class
         {
-            ArgumentNullException.ThrowIfNull(propertyName);
+            if (propertyName == null) throw new ArgumentNullException(nameof(propertyName));
 
             // GetProperty throws AmbiguousMatchException when more than one property has this
             // name, for example through hiding with new.
@@ -37,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Helpers
 
         public static object? GetPropertyValueUntyped(object obj, string propertyName)
         {
-            ArgumentNullException.ThrowIfNull(propertyName);
+            if (propertyName == null) throw new ArgumentNullException(nameof(propertyName));
 
             return obj?.GetType().GetProperty(propertyName)?.GetValue(obj);
         }

@@ -85,7 +85,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.UIHelpers
                 {
                     // Any result other than Error, including values with no issue, shows the
                     // warning icon if it is present in the map.
-                    var icon = issueType == eOverallResult.Error
+                    var icon = issueType == eOverallResult.Fail
                         ? ErrorIcon
                         : WarningIcon;
 

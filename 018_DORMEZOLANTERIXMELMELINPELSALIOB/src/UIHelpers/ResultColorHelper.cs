@@ -1,6 +1,6 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Messages;
 using System.Windows.Media;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Messages;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.UIHelpers
 {
@@ -33,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.UIHelpers
             // result look alike.
             return result switch
             {
-                eOverallResult.Error => Color.FromArgb(80, 255, 0, 0),
+                eOverallResult.Fail => Color.FromArgb(80, 255, 0, 0),
                 eOverallResult.Warning => Color.FromArgb(80, 255, 165, 0),
                 _ => Colors.Transparent
             };
@@ -79,7 +79,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.UIHelpers
             // These use the same dark red and dark goldenrod as the eResult overload.
             return result switch
             {
-                eOverallResult.Error => new SolidColorBrush(Color.FromRgb(139, 0, 0)),
+                eOverallResult.Fail => new SolidColorBrush(Color.FromRgb(139, 0, 0)),
                 eOverallResult.Warning => new SolidColorBrush(Color.FromRgb(184, 134, 11)),
                 _ => Brushes.Black
             };

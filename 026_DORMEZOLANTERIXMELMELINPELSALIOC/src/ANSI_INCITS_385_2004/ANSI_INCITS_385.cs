@@ -34,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004
             Results = new List<Result>();
         }
 
-        public override eBIRType BIRType => eBIRType.Template;
+        public override eBIRType BIRType => eBIRType.CBEFFHeaderPatronFormatPIV;
 
         public override string Name => "PIV Profile of ANSI/INCITS 385: 2004";
 
@@ -134,7 +134,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004
             // All CBEFF records contain a header and a body of one or more data elements
             // The minimum length of the data element is five octets
             // Therefore the minimum length of the CBEFF is 46 octets
-            return AssertTest.GreaterThanEqual(eLevel.Conformance, assertion, Length, 46);
+            return AssertTest.GreaterThanEqual(eLevel.Parse, assertion, Length, 46);
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004
             var assertion = GetBaseFormatAssertion("5.4.4") + " : Number Representations vs. Counted Representations";
             var numberOfRepresentations = GeneralHeader.NumberOfRepresentations.NumericValue;
 
-            return AssertTest.Equal(eLevel.Conformance, assertion, numberOfRepresentations, Representations.Count);
+            return AssertTest.Equal(eLevel.L2, assertion, numberOfRepresentations, Representations.Count);
         }
 
         private ulong ParseHeader(byte[] data, ulong index)
@@ -194,19 +194,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004
                 expectedRecordLength += 12;
                 
                 // Add size of first image
-                var imageField = representation.GetFirstFieldBySpecial(eSpecial.FormatImageLength);
+                var imageField = representation.GetFirstFieldBySpecial(eSpecial.Image);
 
                 var imageLength = imageField.Length;
                 expectedRecordLength += imageLength;
             }
 
-            var recordLengthField = GeneralHeader.GetFirstFieldBySpecial(eSpecial.FormatLength);
+            var recordLengthField = GeneralHeader.GetFirstFieldBySpecial(eSpecial.RecordLength);
             Result result;
 
             if (expectedRecordLength != recordLengthField.LongValue)
-                result = new Result(eLevel.Conformance, assertion, eResult.Fail, $"Record Length 0x{recordLengthField.LongValue:X8} != Expected Length 0x{expectedRecordLength:X8}");
+                result = new Result(eLevel.L2, assertion, eResult.Error, $"Record Length 0x{recordLengthField.LongValue:X8} != Expected Length 0x{expectedRecordLength:X8}");
             else
-                result = new Result(eLevel.Conformance, assertion, eResult.Pass, $"Record Length 0x{recordLengthField.LongValue:X8} matches Expected Length 0x{expectedRecordLength:X8}");
+                result = new Result(eLevel.L2, assertion, eResult.Ok, $"Record Length 0x{recordLengthField.LongValue:X8} matches Expected Length 0x{expectedRecordLength:X8}");
 
             // The result is also attached to the length field itself, so a report on that field
             // shows the mismatch.

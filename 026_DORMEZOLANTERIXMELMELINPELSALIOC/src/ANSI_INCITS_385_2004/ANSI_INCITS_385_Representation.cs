@@ -1,6 +1,7 @@
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Representation;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004
@@ -118,20 +119,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004
             var assertion = ANSI_INCITS_385.GetBaseFormatAssertion("5.7.2") + " : Specified CGA vs. Image CGA";
             var imageFormat = GetImageFormat();
 
-            var imageField = GetFirstFieldBySpecial(eSpecial.FormatImageLength);
-            imageField.Results.Add(AssertTest.Equal(eLevel.Conformance, assertion, ImageFormat, imageFormat));
+            var imageField = GetFirstFieldBySpecial(eSpecial.Image);
+            imageField.Results.Add(Library.AssertTest.Equal(eLevel.L3, assertion, ImageFormat, imageFormat));
         }
 
         private eImageFormat GetImageFormat()
         {
             var imageDataTypeField = GetFirstFieldByType(typeof(ImageDataType));
 
-            // 0 maps to WSQ and 1 to JPEG2000. Any other value gives Unknown, which then cannot
+            // 0 maps to JPEG and 1 to JPEG2000. Any other value gives Unknown, which then cannot
             // match a detected format.
             switch (imageDataTypeField.NumericValue)
             {
                 case 0:
-                    return eImageFormat.WSQ;
+                    return eImageFormat.JPEG;
 
                 case 1:
                     return eImageFormat.JPEG2000;
@@ -143,7 +144,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004
 
         private void ImageFormatTests()
         {
-            var imageField = GetFirstFieldBySpecial(eSpecial.FormatImageLength);
+            var imageField = GetFirstFieldBySpecial(eSpecial.Image);
             // A block without an image field gets no image format results.
             if (imageField == null)
                 return;

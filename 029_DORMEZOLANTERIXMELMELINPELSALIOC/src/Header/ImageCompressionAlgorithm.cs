@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -23,7 +24,7 @@ public class ImageCompressionAlgorithm : Field
         this.MinLength = 1;
         this.MaxLength = 1;
 
-        this.SpecialType = eSpecial.NumericEnumeration;
+        this.SpecialType = eSpecial.None;
     }
     public ImageCompressionAlgorithm(byte[] data, ulong index)
         : this() =>
@@ -72,6 +73,6 @@ public class ImageCompressionAlgorithm : Field
         string assertion = ISO_IEC_19794_4.GetFormattedAssertion("13.1") + " - Value Within Range";
 
         // Both bounds are inclusive, so 0 and 5 pass and 6 fails.
-        return AssertTest.InclusiveRange(eLevel.Test, assertion, Data, 0u, 5u);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0u, 5u);
     }
 }

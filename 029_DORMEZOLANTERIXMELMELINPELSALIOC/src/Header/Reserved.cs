@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -22,7 +23,7 @@ public class Reserved : Field
         this.MinLength = 2;
         this.MaxLength = 2;
 
-        this.SpecialType = eSpecial.NumericEnumeration;
+        this.SpecialType = eSpecial.None;
     }
     public Reserved(byte[] data, ulong index)
         : this() =>
@@ -50,6 +51,6 @@ public class Reserved : Field
     {
         string assertion = ISO_IEC_19794_4.GetFormattedAssertion("14") + " - Reserved Value is Zero";
 
-        return AssertTest.Equal(eLevel.Test, assertion, Data, 0u);
+        return AssertTest.Equal(eLevel.L1, assertion, Data, 0u);
     }
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -15,7 +16,7 @@ public class VerticalLineLength : Field
         // Min and max of 2 fix the field at exactly two bytes.
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = eSpecial.Length;
+        SpecialType = eSpecial.ImageHeight;
     }
 
     public VerticalLineLength(byte[] data, ulong index) : this() => Data = Parse(data, index);
@@ -51,7 +52,7 @@ public class VerticalLineLength : Field
     {
         string assertion = ISO_IEC_19794_4.GetFormattedAssertion("22.1") + " - All Values Allowed";
         // Opaque records the assertion without checking the value, since every value is allowed.
-        return AssertTest.Opaque(eLevel.Assertion, assertion, "");
+        return AssertTest.Opaque(eLevel.L1, assertion, "");
     }
 
     #endregion

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Properties;
@@ -23,7 +24,7 @@ public class LengthOfData : Field
         FieldName = "Length of Data";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = eSpecial.UnsignedInteger;
+        SpecialType = eSpecial.ExtendedDataAreaLength;
     }
 
     /// <summary>
@@ -36,7 +37,7 @@ public class LengthOfData : Field
         FieldName = "Length of Data";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = eSpecial.UnsignedInteger;
+        SpecialType = eSpecial.ExtendedDataAreaLength;
 
         // Parse reads at the given index; the enclosing block passes index + Length, so each field
         // begins where the previous one ended.
@@ -75,6 +76,6 @@ public class LengthOfData : Field
 
         // The lower bound of 4 allows for the type code and this length field themselves, so a
         // block claiming fewer than 4 bytes fails.
-        return AssertTest.InclusiveRange(eLevel.Fail, assertion, Data, 4u, 65535u, true);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 4u, 65535u, true);
     }
 }

@@ -1,5 +1,5 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -61,6 +61,6 @@ public class TypeIdentificationCode : Field {
     private Result Value() {
         string assertion = ISO_IEC_19794_4.GetFormattedAssertion("24") + @": " + TestType.WithinRange;
         // Inclusive 1..65535: only 0, described as reserved, fails.
-        return AssertTest.InclusiveRange(eLevel.Error, assertion, Data, 1u, 65535u, true);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 1u, 65535u, true);
     }
 }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Hea
             FieldName = "Format Identifier";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.BINARY;
+            SpecialType = eSpecial.None;
         }
 
         public FormatIdentifier(byte[] data, UInt64 index) : this()
@@ -72,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Hea
             var assertion = ISO_IEC_19794_5.GetFormattedAssertion("1") + " - Value is Big Endian";
             var otherData = new byte[] { 0x46, 0x41, 0x43, 0 };
             // An exact byte match in this order is the big-endian form required by assertion 1.
-            return AssertTest.Equal(eLevel.ONE, assertion, Data, otherData);
+            return AssertTest.Equal(eLevel.L1, assertion, Data, otherData);
         }
 
         private Result ValueIsNotLittleEndian()
@@ -81,7 +81,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Hea
             var otherData = new byte[] { 0, 0x43, 0x41, 0x46 };
             // This catches the same bytes in reversed order. Such data already fails the Equal
             // check above, but it is reported separately under assertion 2.
-            return AssertTest.NotEqual(eLevel.ONE, assertion, Data, otherData);
+            return AssertTest.NotEqual(eLevel.L1, assertion, Data, otherData);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Hea
             MinLength = 4;
             MaxLength = 4;
             // Unlike the identifier fields, this one is marked NONE rather than BINARY.
-            SpecialType = eSpecial.NONE;
+            SpecialType = eSpecial.RecordLength;
         }
 
         public LengthOfRecord(byte[] data, UInt64 index) : this()
@@ -58,7 +58,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Hea
             var assertion = ISO_IEC_19794_5.GetFormattedAssertion("5") + " - Level 1 Test of Value Within Range";
             // The upper bound is uint.MaxValue, so any 4-byte value of 57 or more passes. Only
             // values from 0 to 56 fail.
-            return AssertTest.InclusiveRange(eLevel.ONE, assertion, Data, (uint)57, uint.MaxValue);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, (uint)57, uint.MaxValue);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Hea
             MaxLength = 2;
             // This field is marked RAW, unlike the BINARY and NONE markers on the other header
             // fields.
-            SpecialType = eSpecial.RAW;
+            SpecialType = eSpecial.NumberOfRepresentations;
         }
 
         public NumberOfFacialImages(byte[] data, UInt64 index) : this()
@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Hea
         {
             var assertion = ISO_IEC_19794_5.GetFormattedAssertion("8") + " - Value is Within Allowable Range";
             // 65535 is the 2-byte maximum, so this range check effectively only rejects 0.
-            return AssertTest.InclusiveRange(eLevel.ONE, assertion, Data, (uint)1, (uint)65535);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, (uint)1, (uint)65535);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Hea
             FieldName = "Version Number";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.BINARY;
+            SpecialType = eSpecial.None;
         }
 
         public VersionNumber(byte[] data, UInt64 index) : this()
@@ -71,7 +71,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Hea
             var assertion = ISO_IEC_19794_5.GetFormattedAssertion("3") + " - Value is Big Endian";
             var otherData = new byte[] { 0x30, 0x31, 0x30, 0 };
             // Assertion 3 requires exactly these bytes in this order.
-            return AssertTest.Equal(eLevel.ONE, assertion, Data, otherData);
+            return AssertTest.Equal(eLevel.L1, assertion, Data, otherData);
         }
 
         private Result ValueIsNotLittleEndian()
@@ -80,7 +80,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Hea
             var otherData = new byte[] { 0, 0x30, 0x31, 0x30 };
             // The reversed byte order is reported under assertion 4 even though it already fails
             // assertion 3.
-            return AssertTest.NotEqual(eLevel.ONE, assertion, Data, otherData);
+            return AssertTest.NotEqual(eLevel.L1, assertion, Data, otherData);
         }
     }
 }

@@ -16,7 +16,7 @@ public class ImageData : Field
         MinLength = 0;
         // The upper bound stays just below the 32-bit unsigned maximum.
         MaxLength = 4294967263;
-        SpecialType = Binary.Enumerations.eSpecial.BINARY;
+        SpecialType = Binary.Enumerations.eSpecial.Image;
     }
 
     /// <summary>
@@ -60,6 +60,6 @@ public class ImageData : Field
     private static Library.Classes.Result Value()
     {
         // Image bytes are not interpreted here, so the check reports opaque with no description.
-        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.PROPRIETARY, "Value", string.Empty);
+        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.L1, "Value", string.Empty);
     }
 }

@@ -15,7 +15,7 @@ public class NumberOfFeaturePoints : Field
         FieldName = "Number of Feature Points";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = Binary.Enumerations.eSpecial.AT_LEAST_ONE;
+        SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     /// <summary>
@@ -70,6 +70,6 @@ public class NumberOfFeaturePoints : Field
         // Every count is accepted, so the result is opaque rather than a pass or an error.
         string assertion_description = $"{GetFormattedAssertion("15")} - All Values Allowed";
 
-        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, string.Empty);
+        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.L1, assertion_description, string.Empty);
     }
 }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Hea
             FieldName = "Format Identifier";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.ISO195945;
+            SpecialType = eSpecial.None;
         }
 
         public FormatIdentifier(byte[] data, ulong index) : this()
@@ -43,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Hea
             // check.
             var magicWord = new[] {(byte) 0x46, (byte) 0x41, (byte) 0x43, (byte) 0x00};
 
-            return AssertTest.Equal(eLevel.SHALL, assertion, Data, magicWord);
+            return AssertTest.Equal(eLevel.L1, assertion, Data, magicWord);
         }
 
         private Result LittleEndian()
@@ -54,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Hea
             // little-endian.
             var littleEndian = new byte[] {0x00, 0x43, 0x41, 0x46};
 
-            return AssertTest.NotEqual(eLevel.SHALL, assertion, Data, littleEndian);
+            return AssertTest.NotEqual(eLevel.L1, assertion, Data, littleEndian);
         }
 
         public override void GetTemplate()

@@ -6,8 +6,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.NISTtoolXML.Common;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Template;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Header
 {
@@ -27,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Hea
             FieldName = "Length of Record";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.lengthMin68;
+            SpecialType = eSpecial.RecordLength;
         }
 
         /// <summary>
@@ -60,7 +58,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Hea
             string assertionText = string.Format("{0}: {1}", ISO_IEC_19794_5.GetFormattedAssertion(5), TestType.WithinRange);
             // Lower bound 68 matches the template value; there is no upper limit below
             // uint.MaxValue.
-            return AssertTest.InclusiveRange(eLevel.Auto, assertionText, Data, (uint)68, (uint)uint.MaxValue, true);
+            return AssertTest.InclusiveRange(eLevel.L1, assertionText, Data, (uint)68, (uint)uint.MaxValue, true);
         }
 
         public override void GetTemplate()

@@ -19,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Hea
             FieldName = "Number of Representations";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.RepresentationCount;
+            SpecialType = eSpecial.NumberOfRepresentations;
         }
 
         public NumberofRepresentations(byte[] data, ulong index)
@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Hea
             string Assertion = string.Format("{0}: {1}", ISO_IEC_19794_5.GetFormattedAssertion(7), TestType.WithinRange);
 
             // Passes for 1 to 65535, the whole non-zero range of two bytes, so only 0 fails.
-            return AssertTest.InclusiveRange(eLevel.Level1, Assertion, Data, 1, 65535);
+            return AssertTest.InclusiveRange(eLevel.L1, Assertion, Data, 1, 65535);
         }
 
         #region Template

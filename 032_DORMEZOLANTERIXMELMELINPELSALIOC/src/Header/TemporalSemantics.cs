@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Hea
             FieldName = "Temporal Semantics";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.ISO195945;
+            SpecialType = eSpecial.None;
         }
 
         public TemporalSemantics(byte[] data, ulong index) : this()
@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Hea
                 TestType.AllValuesValid);
 
             // This is not used, just for display...
-            return AssertTest.Opaque(eLevel.SHALL, assertion, "");
+            return AssertTest.Opaque(eLevel.L1, assertion, "");
         }
     }
 }

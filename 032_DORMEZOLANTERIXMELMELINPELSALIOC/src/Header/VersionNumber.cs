@@ -22,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Hea
             FieldName = "Version Number";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.SubField;
+            SpecialType = eSpecial.None;
         }
 
         public VersionNumber(byte[] data, ulong index)
@@ -56,7 +56,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Hea
             // ASCII '0', '3', '0' followed by a zero byte.
             byte[] Expected = new byte[] { 0x30, 0x33, 0x30, 0 };
 
-            return AssertTest.Equal(eLevel.Level1, Assertion, Data, Expected);
+            return AssertTest.Equal(eLevel.L1, Assertion, Data, Expected);
         }
 
         /*
@@ -70,7 +70,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Hea
             // its bytes swapped.
             byte[] Reversed = new byte[] { 0, 0x30, 0x33, 0x30 };
 
-            return AssertTest.NotEqual(eLevel.Level1, Assertion, Data, Reversed);
+            return AssertTest.NotEqual(eLevel.L1, Assertion, Data, Reversed);
         }
 
         #region Template

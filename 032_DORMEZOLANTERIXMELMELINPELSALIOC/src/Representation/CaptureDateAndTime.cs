@@ -7,7 +7,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
-    using System.Xml;
+    using System.Xml.Linq;
 
     // Capture Time
     public class CaptureDateAndTime : Field
@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Capture Date and Time";
             MinLength = 9;
             MaxLength = 9;
-            SpecialType = eSpecial.SubField;
+            SpecialType = eSpecial.None;
         }
 
         public CaptureDateAndTime(byte[] data, ulong index)
@@ -141,7 +141,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             byte[] Max = new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
 
-            return new Result(eLevel.Level1, testAssertion, eResult.Pass, string.Format("Value Present ({0}) Less Than or Equal To Maximum Value ({1})", Hex.NiceHexString(Data), Hex.NiceHexString(Max)));
+            return new Result(eLevel.L1, testAssertion, eResult.Ok, string.Format("Value Present ({0}) Less Than or Equal To Maximum Value ({1})", Hex.NiceHexString(Data), Hex.NiceHexString(Max)));
         }
 
         /// <summary>
@@ -153,13 +153,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             if (ByteUtilities.IsNullOrEmpty(year))
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.NotTested, "No Data Passed In");
+                return new Result(eLevel.L1, testAssertion, eResult.Message, "No Data Passed In");
             }
 
             uint Value;
             ByteUtilities.UnsignedValue(year, out Value);
 
-            return AssertTest.InclusiveRange(eLevel.Level1, testAssertion, Value, 1, 65535);
+            return AssertTest.InclusiveRange(eLevel.L1, testAssertion, Value, 1, 65535);
         }
 
         private static Result MonthTest(byte[] month)
@@ -168,7 +168,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             if (ByteUtilities.IsNullOrEmpty(month))
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.NotTested, "No Data Passed In");
+                return new Result(eLevel.L1, testAssertion, eResult.Message, "No Data Passed In");
             }
 
             uint Value;
@@ -178,10 +178,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             // outside the range fails.
             if (Value == 255)
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.Warning, "Unassigned");
+                return new Result(eLevel.L1, testAssertion, eResult.Warning, "Unassigned");
             }
 
-            return AssertTest.InclusiveRange(eLevel.Level1, testAssertion, Value, 1, 12);
+            return AssertTest.InclusiveRange(eLevel.L1, testAssertion, Value, 1, 12);
         }
 
         private static Result DayTest(byte[] day)
@@ -190,7 +190,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             if (ByteUtilities.IsNullOrEmpty(day))
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.NotTested, "No Data Passed In");
+                return new Result(eLevel.L1, testAssertion, eResult.Message, "No Data Passed In");
             }
 
             uint Value;
@@ -198,10 +198,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             if (Value == 255)
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.Warning, "Unassigned");
+                return new Result(eLevel.L1, testAssertion, eResult.Warning, "Unassigned");
             }
 
-            return AssertTest.InclusiveRange(eLevel.Level1, testAssertion, Value, 1, 31);
+            return AssertTest.InclusiveRange(eLevel.L1, testAssertion, Value, 1, 31);
         }
 
         private static Result HourTest(byte[] hour)
@@ -210,7 +210,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             if (ByteUtilities.IsNullOrEmpty(hour))
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.NotTested, "No Data Passed In");
+                return new Result(eLevel.L1, testAssertion, eResult.Message, "No Data Passed In");
             }
 
             uint Value;
@@ -218,11 +218,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             if (Value == 255)
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.Warning, "Unassigned");
+                return new Result(eLevel.L1, testAssertion, eResult.Warning, "Unassigned");
             }
 
             // Hour, minute and second start at 0, so only an upper bound is checked.
-            return AssertTest.LessThanEqual(eLevel.Level1, testAssertion, Value, 23);
+            return AssertTest.LessThanEqual(eLevel.L1, testAssertion, Value, 23);
         }
 
         private static Result MinuteTest(byte[] minute)
@@ -231,7 +231,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             if (ByteUtilities.IsNullOrEmpty(minute))
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.NotTested, "No Data Passed In");
+                return new Result(eLevel.L1, testAssertion, eResult.Message, "No Data Passed In");
             }
 
             uint Value;
@@ -239,10 +239,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             if (Value == 255)
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.Warning, "Unassigned");
+                return new Result(eLevel.L1, testAssertion, eResult.Warning, "Unassigned");
             }
 
-            return AssertTest.LessThanEqual(eLevel.Level1, testAssertion, Value, 59);
+            return AssertTest.LessThanEqual(eLevel.L1, testAssertion, Value, 59);
         }
 
         private static Result SecondTest(byte[] second)
@@ -251,7 +251,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             if (ByteUtilities.IsNullOrEmpty(second))
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.NotTested, "No Data Passed In");
+                return new Result(eLevel.L1, testAssertion, eResult.Message, "No Data Passed In");
             }
 
             uint Value;
@@ -259,10 +259,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             if (Value == 255)
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.Warning, "Unassigned");
+                return new Result(eLevel.L1, testAssertion, eResult.Warning, "Unassigned");
             }
 
-            return AssertTest.LessThanEqual(eLevel.Level1, testAssertion, Value, 59);
+            return AssertTest.LessThanEqual(eLevel.L1, testAssertion, Value, 59);
         }
 
         private static Result MillisecondTest(byte[] millisecond)
@@ -271,7 +271,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             if (ByteUtilities.IsNullOrEmpty(millisecond))
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.NotTested, "No Data Passed In");
+                return new Result(eLevel.L1, testAssertion, eResult.Message, "No Data Passed In");
             }
 
             uint Value;
@@ -281,10 +281,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             // 65534 fail.
             if (Value == 65535)
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.Warning, "Unassigned");
+                return new Result(eLevel.L1, testAssertion, eResult.Warning, "Unassigned");
             }
 
-            return AssertTest.LessThanEqual(eLevel.Level1, testAssertion, Value, 999);
+            return AssertTest.LessThanEqual(eLevel.L1, testAssertion, Value, 999);
         }
 
         /*
@@ -306,13 +306,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
              </xsd:complexType> 
           </CaptureDateTime>
         */
-        public override XmlElement ToXmlElement(XmlDocument doc)
+        public override XElement ToXElement()
         {
             // The text is built from the raw values with no range check, so unassigned markers
             // such as 255 are written as they are.
             string time = ConvertDate();
 
-            return Xml_Writer.MakeElement(doc, Xml_Namespace.FaceImageRecord.Prefix, "CaptureDateTime", Xml_Namespace.FaceImageRecord.Uri, time);
+            return Xml_Writer.MakeElement(Xml_Namespace.FaceImageRecord.Prefix, "CaptureDateTime", Xml_Namespace.FaceImageRecord.Uri, time);
         }
 
         /*

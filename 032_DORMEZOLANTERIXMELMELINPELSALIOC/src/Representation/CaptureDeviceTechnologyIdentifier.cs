@@ -22,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Capture Device Technology Identifier";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.SubField;
+            SpecialType = eSpecial.None;
         }
 
         public CaptureDeviceTechnologyIdentifier(byte[] data, ulong index)
@@ -53,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             string testAssertion = string.Format("{0}: {1}", ISO_IEC_19794_5.GetFormattedAssertion(21), TestType.LessThanEqualToMax);
 
             // Check the value
-            return AssertTest.LessThanEqual(eLevel.Level1, testAssertion, Data, 255);
+            return AssertTest.LessThanEqual(eLevel.L1, testAssertion, Data, 255);
         }
 
         /*
@@ -69,14 +69,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             // passes.
             if (NumericValue == 0)
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.Warning, "Unknown or unspecified value.");
+                return new Result(eLevel.L1, testAssertion, eResult.Warning, "Unknown or unspecified value.");
             }
             else if ((NumericValue >= 7) && (NumericValue <= 127))
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.Fail, "Reserved");
+                return new Result(eLevel.L1, testAssertion, eResult.Error, "Reserved");
             }
 
-            return new Result(eLevel.Level1, testAssertion, eResult.Pass, "");
+            return new Result(eLevel.L1, testAssertion, eResult.Ok, "");
         }
     }
 }

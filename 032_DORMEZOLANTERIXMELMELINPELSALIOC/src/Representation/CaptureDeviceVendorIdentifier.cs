@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Capture Device Vendor Identifier";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.ISO195945;
+            SpecialType = eSpecial.None;
         }
 
         public CaptureDeviceVendorIdentifier(byte[] data, ulong index) : this()
@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
                 TestType.WithinRange);
 
             // Zero is treated as the unspecified value for this identifier.
-            return AssertTest.Unspecified(eLevel.SHALL, assertion, Data, 0u);
+            return AssertTest.Unspecified(eLevel.L1, assertion, Data, 0u);
         }
     }
 }

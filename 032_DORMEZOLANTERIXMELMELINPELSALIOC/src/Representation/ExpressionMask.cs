@@ -6,7 +6,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Template;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Representation
 {
@@ -26,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Expression Mask";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.numeric;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -62,11 +61,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             // Passes 0 to 127 (low seven bits) or 61440 to 61567, which is 0xF000 plus the same
             // seven bits.
             if (NumericValue <= 127)
-                return new Result(eLevel.Auto, assertionText, eResult.SUCCESS);
+                return new Result(eLevel.L1, assertionText, eResult.Ok);
             else if (NumericValue >= 61440 && NumericValue <= 61567)
-                return new Result(eLevel.Auto, assertionText, eResult.SUCCESS);
+                return new Result(eLevel.L1, assertionText, eResult.Ok);
             else
-                return new Result(eLevel.Auto, assertionText, eResult.FAILURE);
+                return new Result(eLevel.L1, assertionText, eResult.Error);
         }
 
         private Result PropertiesAreSpecified()
@@ -77,10 +76,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             if (properties == 0)
             {
                 // E.g. 2 fails here because bit 0 is clear yet another bit is set.
-                return AssertTest.Equal(eLevel.Auto, assertionText, NumericValue, 0);
+                return AssertTest.Equal(eLevel.L1, assertionText, NumericValue, 0);
             }
             else
-                return new Result(eLevel.Auto, assertionText, eResult.SUCCESS);
+                return new Result(eLevel.L1, assertionText, eResult.Ok);
         }
 
         private Result ReservedAreZero()
@@ -89,7 +88,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             // The mask keeps every bit except the low seven and the top four of the 16-bit value
             // (0xFFFF0F80), so any set bit in 7 to 11 makes this check fail.
             uint res = NumericValue & 4294905728;
-            return AssertTest.Equal(eLevel.Auto, assertionText, res, (uint)0);
+            return AssertTest.Equal(eLevel.L1, assertionText, res, (uint)0);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Eye Colour";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.ISO195945;
+            SpecialType = eSpecial.None;
         }
 
         public EyeColour(byte[] data, ulong index) : this()
@@ -41,22 +41,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             // Codes 8 through 254 are reserved and are reported as such instead of failing.
             if (NumericValue >= 8 && NumericValue <= 254)
             {
-                return new Result(eLevel.SHALL, assertion, eResult.RESERVED, "Value is Reserved.");
+                return new Result(eLevel.L1, assertion, eResult.Error, "Value is Reserved.");
             }
 
             if (NumericValue == 0)
             {
-                return new Result(eLevel.SHALL, assertion, eResult.UNSPECIFIED, "Value is Unspecified.");
+                return new Result(eLevel.L1, assertion, eResult.Warning, "Value is Unspecified.");
             }
 
             // 255 means unknown and shares the unspecified result with 0, so only codes 1 to 7
             // give success.
             if (NumericValue == 255)
             {
-                return new Result(eLevel.SHALL, assertion, eResult.UNSPECIFIED, "Value is Unknown.");
+                return new Result(eLevel.L1, assertion, eResult.Warning, "Value is Unknown.");
             }
 
-            return new Result(eLevel.SHALL, assertion, eResult.SUCCESS, "");
+            return new Result(eLevel.L1, assertion, eResult.Ok, "");
         }
     }
 }

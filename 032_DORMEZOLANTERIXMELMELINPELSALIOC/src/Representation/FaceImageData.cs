@@ -5,7 +5,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Template;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Representation
 {
@@ -26,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Face Image Data";
             MinLength = 0;
             MaxLength = uint.MaxValue;
-            SpecialType = eSpecial.data;
+            SpecialType = eSpecial.Image;
         }
 
         /// <summary>
@@ -40,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
         {
             // The caller supplies the length, so this field takes the bytes it is given and has no
             // Test override of its own.
-            Data = Field.Parse(data, index, length);
+            Data = Parse(data, index, length);
         }
     }
 }

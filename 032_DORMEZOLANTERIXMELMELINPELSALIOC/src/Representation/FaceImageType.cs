@@ -6,7 +6,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Template;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Representation
 {
@@ -18,6 +17,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
     public class FaceImageType : Field
     {
         /// <summary>
+        /// Face image type codes used by the representation checks.
+        /// </summary>
+        public enum eType
+        {
+            BASIC = 0,
+            FULL_FRONTAL = 1,
+            THREE_QUARTERS_ROTATED = 3
+        }
+
+        /// <summary>
         /// Initiailizes a new instance of the ??? class.
         /// </summary>
         public FaceImageType()
@@ -26,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Face Image Type";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.numeric;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -58,7 +67,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
         {
             string assertionText = string.Format("{0}: {1}", ISO_IEC_19794_5.GetFormattedAssertion(50), TestType.WithinRange);
             // Two allowed bands: 0 to 3 and 128 to 130; everything between and above fails.
-            return AssertTest.InclusiveTwoRanges(eLevel.Auto, assertionText, Data, (uint)0, (uint)3, (uint)128, (uint)130, true);
+            return AssertTest.InclusiveTwoRanges(eLevel.L1, assertionText, Data, (uint)0, (uint)3, (uint)128, (uint)130, true);
         }
 
     }

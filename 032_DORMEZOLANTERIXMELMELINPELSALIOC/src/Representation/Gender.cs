@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Gender";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.SubField;
+            SpecialType = eSpecial.None;
         }
 
         public Gender(byte[] data, ulong index)
@@ -45,11 +45,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             // 255 is checked first, so it gives a warning rather than falling outside the range.
             if (NumericValue == 255)
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.Warning, "Value is unknown.");
+                return new Result(eLevel.L1, testAssertion, eResult.Warning, "Value is unknown.");
             }
 
             // Only 0, 1 and 2 pass; 3 to 254 fail.
-            return AssertTest.InclusiveRange(eLevel.Level1, testAssertion, Data, 0, 2);
+            return AssertTest.InclusiveRange(eLevel.L1, testAssertion, Data, 0, 2);
         }
     }
 }

@@ -6,7 +6,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Template;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Representation
 {
@@ -26,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Hair Colour";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.numeric;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -60,13 +59,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             // The reserved block 8 to 254 is checked first and fails; 0 and 255 only warn; 1 to 7
             // pass.
             if (NumericValue >= 8 && NumericValue <= 254)
-                return new Result(eLevel.Auto, assertionText, eResult.FAILURE, "Value is Reserved.");
+                return new Result(eLevel.L1, assertionText, eResult.Error, "Value is Reserved.");
             else if (NumericValue == 0)
-                return new Result(eLevel.Auto, assertionText, eResult.WARNING, "Value is Unspecified.");
+                return new Result(eLevel.L1, assertionText, eResult.Warning, "Value is Unspecified.");
             else if (NumericValue == 255)
-                return new Result(eLevel.Auto, assertionText, eResult.WARNING, "Value is Unknown.");
+                return new Result(eLevel.L1, assertionText, eResult.Warning, "Value is Unknown.");
             else
-                return new Result(eLevel.Auto, assertionText, eResult.SUCCESS);
+                return new Result(eLevel.L1, assertionText, eResult.Ok);
         }
     }
 }

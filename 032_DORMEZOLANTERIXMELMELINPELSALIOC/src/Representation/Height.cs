@@ -23,7 +23,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Height";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.Dependent;
+            SpecialType = eSpecial.ImageHeight;
         }
 
         public Height(byte[] data, ulong index)
@@ -50,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             // Every height value is accepted, so this always adds one opaque result and never a
             // failure.
-            return AssertTest.Opaque(eLevel.Level1, testAssertion, "");
+            return AssertTest.Opaque(eLevel.L1, testAssertion, "");
         }
     }
 }

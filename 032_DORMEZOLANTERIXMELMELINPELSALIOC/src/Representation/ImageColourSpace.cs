@@ -22,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Image Colour Space";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.SubField;
+            SpecialType = eSpecial.None;
         }
 
         public ImageColourSpace(byte[] data, ulong index)
@@ -52,10 +52,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             // warning case.
             if ((NumericValue >= 7) && (NumericValue <= 127))
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.Fail, "Value is Reserved.");
+                return new Result(eLevel.L1, testAssertion, eResult.Error, "Value is Reserved.");
             }
 
-            return new Result(eLevel.Level1, testAssertion, eResult.Pass, "");
+            return new Result(eLevel.L1, testAssertion, eResult.Ok, "");
         }
     }
 }

@@ -6,7 +6,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Template;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Representation
 {
@@ -18,6 +17,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
     public class ImageDataType : Field
     {
         /// <summary>
+        /// Image data type codes (the field accepts 0 to 3).
+        /// </summary>
+        public enum eCompressionAlgorithm
+        {
+            NOT_COMPRESSED = 0,
+            JPEG_LS_LOSSLESS = 1,
+            JPEG_2000_LOSSLESS = 2,
+            PNG = 3
+        }
+
+        /// <summary>
         /// Initiailizes a new instance of the ??? class.
         /// </summary>
         public ImageDataType()
@@ -26,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Image Data Type";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.numeric;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -58,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
         {
             string assertionText = string.Format("{0}: {1}", ISO_IEC_19794_5.GetFormattedAssertion(51), TestType.WithinRange);
             // Only 0 to 3 pass.
-            return AssertTest.InclusiveRange(eLevel.Auto, assertionText, Data, (uint)0, (uint)3, true);
+            return AssertTest.InclusiveRange(eLevel.L1, assertionText, Data, (uint)0, (uint)3, true);
         }
     }
 }

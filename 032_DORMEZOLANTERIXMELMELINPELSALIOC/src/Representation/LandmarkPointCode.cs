@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Landmark Point Code";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.ISO195945;
+            SpecialType = eSpecial.None;
         }
 
         public LandmarkPointCode(byte[] data, ulong index) : this()
@@ -90,7 +90,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             memberset = noDups.ToArray();
 
-            return AssertTest.MemberOf(eLevel.SHALL, assertion, Data, memberset);
+            return AssertTest.MemberOf(eLevel.L1, assertion, Data, memberset);
         }
     }
 }

@@ -6,7 +6,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Template;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Representation
 {
@@ -26,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Y Coordinate";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.numeric;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -57,7 +56,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
         private Result Value()
         {
             // Every coordinate value is allowed.
-            return AssertTest.Opaque(eLevel.Auto, "All Values Allowed", "");
+            return AssertTest.Opaque(eLevel.L1, "All Values Allowed", "");
         }
     }
 }

@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Z Coordinate";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.SubField;
+            SpecialType = eSpecial.None;
         }
 
         public Landmark_Z_Coordinate(byte[] data, ulong index)
@@ -47,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
         {
             // Unlike the other fields, this uses a literal assertion text rather than a numbered
             // assertion.
-            return AssertTest.Opaque(eLevel.Level1, "All Values Allowed", "");
+            return AssertTest.Opaque(eLevel.L1, "All Values Allowed", "");
         }
     }
 }

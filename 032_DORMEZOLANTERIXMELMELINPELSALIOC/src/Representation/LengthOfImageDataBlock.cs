@@ -6,7 +6,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Template;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Representation
 {
@@ -26,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Length of Image Data Block";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.lengthMin9;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -60,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             // The upper bound leaves room for the 68 bytes counted by the record length minimum,
             // so image block plus record overhead still fits in 32 bits, e.g. uint.MaxValue - 68 =
             // 4294967227.
-            return AssertTest.InclusiveRange(eLevel.Auto, assertionText, this.Data, (uint)0, (uint)(uint.MaxValue - 68), true);
+            return AssertTest.InclusiveRange(eLevel.L1, assertionText, this.Data, (uint)0, (uint)(uint.MaxValue - 68), true);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Number of Landmark Points";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.ISO195945;
+            SpecialType = eSpecial.None;
         }
 
         public NumberOfLandmarkPoints(byte[] data, ulong index) : this()
@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
                 TestType.AllValuesValid);
 
             // Not used, just for display
-            return AssertTest.Opaque(eLevel.SHALL, assertion, "");
+            return AssertTest.Opaque(eLevel.L1, assertion, "");
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Pose Angle - Roll";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.ISO195945;
+            SpecialType = eSpecial.None;
         }
 
         public PoseAngleRoll(byte[] data, ulong index) : this()
@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
                 TestType.WithinRange);
 
             // Accepted encoded roll values are 0 through 180 inclusive.
-            return AssertTest.InclusiveRange(eLevel.SHALL, assertion, Data, 0u, 180u);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0u, 180u);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Pose Angle Uncertainty - Pitch";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.ISO195945;
+            SpecialType = eSpecial.None;
         }
 
         public PoseAngleUncertaintyPitch(byte[] data, ulong index) : this()
@@ -42,11 +42,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             // at 1.
             if (NumericValue == 0)
             {
-                return new Result(eLevel.SHALL, assertion, eResult.UNSPECIFIED, "Value was Unspecified.");
+                return new Result(eLevel.L1, assertion, eResult.Warning, "Value was Unspecified.");
             }
 
             // Specified uncertainties must be 1 through 181 inclusive.
-            return AssertTest.InclusiveRange(eLevel.SHALL, assertion, Data, 1u, 181u);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 1u, 181u);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Pose Angle Uncertainty - Roll";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.SubField;
+            SpecialType = eSpecial.None;
         }
 
         public PoseAngleUncertaintyRoll(byte[] data, ulong index)
@@ -42,11 +42,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             // 0 means unspecified and gives a warning before the range test runs.
             if (NumericValue == 0)
             {
-                return new Result(eLevel.Level1, testAssertion, eResult.Warning, "Value was Unspecified.");
+                return new Result(eLevel.L1, testAssertion, eResult.Warning, "Value was Unspecified.");
             }
 
             // 1 to 181 pass; 182 to 255 fail.
-            return AssertTest.InclusiveRange(eLevel.Level1, testAssertion, Data, 1, 181);
+            return AssertTest.InclusiveRange(eLevel.L1, testAssertion, Data, 1, 181);
         }
     }
 }

@@ -6,7 +6,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Template;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Representation
 {
@@ -27,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Pose Angle Uncertainty - Yaw";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.numeric;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -61,9 +60,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             // Zero is the unspecified marker, so it is reported as a warning rather than failed by
             // the range check below.
             if (NumericValue == 0)
-                return new Result(eLevel.Auto, assertionText, eResult.WARNING, "Value was Unspecified.");
+                return new Result(eLevel.L1, assertionText, eResult.Warning, "Value was Unspecified.");
             // Non-zero values must lie in 1 to 181 inclusive; 182 to 255 fail.
-            return AssertTest.InclusiveRange(eLevel.Auto, assertionText, Data, (uint)1, (uint)181, true);
+            return AssertTest.InclusiveRange(eLevel.L1, assertionText, Data, (uint)1, (uint)181, true);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Pose Angle - Yaw";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.ISO195945;
+            SpecialType = eSpecial.None;
         }
 
         public PoseAngleYaw(byte[] data, ulong index) : this()
@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
                 TestType.WithinRange);
 
             // Accepted encoded yaw values are 0 through 180 inclusive; anything above 180 fails.
-            return AssertTest.InclusiveRange(eLevel.SHALL, assertion, Data, 0u, 180u);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0u, 180u);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Post-Acquisition Processing";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.ISO195945;
+            SpecialType = eSpecial.None;
         }
 
         public PostAcquisitionProcessing(byte[] data, ulong index) : this()
@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
                 TestType.WithinRange);
 
             // Only the low 11 bits may be used, so valid values run from 0 to 2047 inclusive.
-            return AssertTest.InclusiveRange(eLevel.SHALL, assertion, Data, 0u, 2047u);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0u, 2047u);
         }
     }
 }

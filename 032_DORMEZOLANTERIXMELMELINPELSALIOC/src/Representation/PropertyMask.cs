@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Property Mask";
             MinLength = 3;
             MaxLength = 3;
-            SpecialType = eSpecial.ISO195945;
+            SpecialType = eSpecial.None;
         }
 
         public PropertyMask(byte[] data, ulong index) : this()
@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             var assertion = string.Format("{0}: {1}", ISO_IEC_19794_5.GetFormattedAssertion(38),
                 TestType.LessThanEqualToMax);
             // 2047 is the largest value that uses only the low 11 bits.
-            return AssertTest.LessThanEqual(eLevel.SHALL, assertion, Data, 2047u, false);
+            return AssertTest.LessThanEqual(eLevel.L1, assertion, Data, 2047u, false);
         }
 
         private Result PropertiesAreSpecified()
@@ -69,10 +69,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             if (lsb == 0)
             {
-                return AssertTest.Equal(eLevel.SHALL, assertion, NumericValue, 0, false);
+                return AssertTest.Equal(eLevel.L1, assertion, NumericValue, 0, false);
             }
 
-            return new Result(eLevel.SHALL, assertion, eResult.SUCCESS, "");
+            return new Result(eLevel.L1, assertion, eResult.Ok, "");
 
         }
 
@@ -85,7 +85,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             uint reservedMask = 0xFFFFF800;
             uint result = NumericValue & reservedMask;
 
-            return AssertTest.Equal(eLevel.SHALL, assertion, result, 0u, false);
+            return AssertTest.Equal(eLevel.L1, assertion, result, 0u, false);
         }
 
     }

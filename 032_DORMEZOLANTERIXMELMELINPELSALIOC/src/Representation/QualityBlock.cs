@@ -23,7 +23,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Quality Block";
             MinLength = 5;
             MaxLength = 5;
-            SpecialType = eSpecial.SubField;
+            SpecialType = eSpecial.None;
         }
 
         public QualityBlock(byte[] data, ulong index)
@@ -99,8 +99,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             // Check the value
             return (QualityScore == 255) ?
-                new Result(eLevel.Level1, testAssertion, eResult.Warning, "Value was undefined.") :
-                AssertTest.InclusiveRange(eLevel.Level1, testAssertion, QualityScore, 0, 100);
+                new Result(eLevel.L1, testAssertion, eResult.Warning, "Value was undefined.") :
+                AssertTest.InclusiveRange(eLevel.L1, testAssertion, QualityScore, 0, 100);
         }
 
         /*
@@ -116,7 +116,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             string testAssertion = string.Format("{0}: Quality Algorithm Vendor Identifier {1}", ISO_IEC_19794_5.GetFormattedAssertion(29), TestType.WithinRange);
 
             // Check the value
-            return AssertTest.GreaterThanEqual(eLevel.Level1, testAssertion, QualityAlgorithmVendorId, 1);
+            return AssertTest.GreaterThanEqual(eLevel.L1, testAssertion, QualityAlgorithmVendorId, 1);
         }
 
         /*
@@ -132,7 +132,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             string testAssertion = string.Format("{0}: Quality Algorithm Identifier {1}", ISO_IEC_19794_5.GetFormattedAssertion(30), TestType.WithinRange);
 
             // Check the value
-            return AssertTest.GreaterThanEqual(eLevel.Level1, testAssertion, QualityAlgorithmId, 1);
+            return AssertTest.GreaterThanEqual(eLevel.L1, testAssertion, QualityAlgorithmId, 1);
         }
     }
 }

@@ -6,7 +6,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Template;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Representation
 {
@@ -26,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Representation Length";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.lengthMin51;
+            SpecialType = eSpecial.RepresentationLength;
         }
 
         /// <summary>
@@ -58,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
         {
             string assertionText = string.Format("{0}: {1}", ISO_IEC_19794_5.GetFormattedAssertion(11), TestType.WithinRange);
             // Lower bound 51 matches the minimum set in the constructor and used by the template.
-            return AssertTest.InclusiveRange(eLevel.Auto, assertionText, this.Data, (uint)51, (uint)4294967278, true);
+            return AssertTest.InclusiveRange(eLevel.L1, assertionText, this.Data, (uint)51, (uint)4294967278, true);
         }
 
         public override void GetTemplate()

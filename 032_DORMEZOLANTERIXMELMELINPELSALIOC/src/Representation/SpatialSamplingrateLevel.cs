@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Spatial Sampling rate Level";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.ISO195945;
+            SpecialType = eSpecial.None;
         }
 
         public SpatialSamplingrateLevel(byte[] data, ulong index) : this()
@@ -43,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
 
             // Legal levels are 0 through 7 inclusive; a byte of 8 or more fails this SHALL
             // assertion.
-            return AssertTest.InclusiveRange(eLevel.SHALL, assertion, Data, 0u, 7u);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0u, 7u);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Subject Height";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.ISO195945;
+            SpecialType = eSpecial.None;
         }
 
         public SubjectHeight(byte[] data, ulong index) : this()
@@ -41,10 +41,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             // Zero means unspecified; every non-zero byte then falls inside 1 to 255.
             if (NumericValue == 0)
             {
-                return new Result(eLevel.SHALL, assertion, eResult.UNSPECIFIED, "Value is Unspecified.");
+                return new Result(eLevel.L1, assertion, eResult.Warning, "Value is Unspecified.");
             }
 
-            return AssertTest.InclusiveRange(eLevel.SHALL, assertion, Data, 1u, 255u);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 1u, 255u);
         }
     }
 }

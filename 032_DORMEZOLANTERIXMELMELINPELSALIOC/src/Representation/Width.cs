@@ -6,7 +6,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Template;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Representation
 {
@@ -26,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             FieldName = "Width";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.bit;
+            SpecialType = eSpecial.ImageWidth;
         }
 
         /// <summary>
@@ -59,7 +58,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             string assertionText = string.Format("{0}: {1}", ISO_IEC_19794_5.GetFormattedAssertion(53), TestType.AllValuesValid);
             // No range is enforced on width; any two-byte value is accepted and recorded as
             // opaque.
-            return AssertTest.Opaque(eLevel.Auto, assertionText, "");
+            return AssertTest.Opaque(eLevel.L1, assertionText, "");
         }
     }
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -71,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Hea
 		Result Value()
 		{
 			// Only 0 passes, so a flag of 1 is described but still fails this check.
-			return AssertTest.Equal(eLevel.CONVENTION,"Value",Data,(uint)0);
+			return AssertTest.Equal(eLevel.L1,"Value",Data,(uint)0);
 		}
 	}
 }

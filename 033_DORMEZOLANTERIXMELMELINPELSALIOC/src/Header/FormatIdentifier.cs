@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -74,7 +75,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Hea
 			// This is the required value in reverse byte order; matching it points to data written
 			// in the wrong byte order.
 			byte[]IIR={(byte)'\0',(byte)'R',(byte)'I',(byte)'I'};
-			return AssertTest.NotEqual(eLevel.CONVENTION,"Little Endian Value",Data,IIR);
+			return AssertTest.NotEqual(eLevel.L1,"Little Endian Value",Data,IIR);
 		}
 		/// <summary>
 		/// Test if value is as required by CBEFF standard.
@@ -84,7 +85,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Hea
 		{
 			// The required bytes are "IIR" followed by a null terminator.
 			byte[]IIR={(byte)'I',(byte)'I',(byte)'R',(byte)'\0'};
-			return AssertTest.Equal(eLevel.CONVENTION,"Value",Data,IIR);
+			return AssertTest.Equal(eLevel.L1,"Value",Data,IIR);
 		}
 	}
 }

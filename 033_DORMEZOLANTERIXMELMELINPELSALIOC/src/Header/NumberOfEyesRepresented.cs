@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -64,7 +65,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Hea
 		{
 			uint[]values={0,1,2};
 			// Only the three described values pass; any other byte fails.
-			return AssertTest.MemberOf(eLevel.CONVENTION,"Value",Data,values);
+			return AssertTest.MemberOf(eLevel.L1,"Value",Data,values);
 		}
 	}
 }

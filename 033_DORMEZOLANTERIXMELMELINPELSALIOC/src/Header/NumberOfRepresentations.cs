@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -21,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Hea
 			MaxLength=2;
 			// Marking the field as a count lets the record match it against the representations
 			// parsed.
-			SpecialType=eSpecial.Count;
+			SpecialType=eSpecial.NumberOfRepresentations;
 		}
 		
 		/// <summary>
@@ -51,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Hea
 		Result Value()
 		{
 			// At least one representation is required; 0xFFFF is the two-byte maximum.
-			return AssertTest.InclusiveRange(eLevel.CONVENTION,"Value",Data,1u,0xFFFFu);
+			return AssertTest.InclusiveRange(eLevel.L1,"Value",Data,1u,0xFFFFu);
 		}
 	}
 }

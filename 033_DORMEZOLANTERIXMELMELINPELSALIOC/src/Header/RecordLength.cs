@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -21,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Hea
 			MaxLength=4;
 			// Marking the field as a length lets the record compare it with the bytes actually
 			// present.
-			SpecialType=eSpecial.Length;
+			SpecialType=eSpecial.RecordLength;
 		}
 		
 		/// <summary>
@@ -59,7 +60,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Hea
 		Result Value()
 		{
 			// 69 bytes is the smallest total this check allows; anything shorter fails.
-			return AssertTest.GreaterThanEqual(eLevel.CONVENTION,"Value",Data,(uint)69);
+			return AssertTest.GreaterThanEqual(eLevel.L1,"Value",Data,(uint)69);
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -74,7 +75,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Hea
 		{
 			// This is "020" plus null in reverse order; a match points to reversed byte order.
 			byte[]v020={(byte)'\0',(byte)'0',(byte)'2',(byte)'0'};
-			return AssertTest.NotEqual(eLevel.CONVENTION,"Little Endian Value",Data,v020);
+			return AssertTest.NotEqual(eLevel.L1,"Little Endian Value",Data,v020);
 		}
 		/// <summary>
 		/// Test if value is as required by CBEFF standard.
@@ -84,7 +85,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Hea
 		{
 			// Only this exact four-byte sequence passes.
 			byte[]v020={(byte)'0',(byte)'2',(byte)'0',(byte)'\0'};
-			return AssertTest.Equal(eLevel.CONVENTION,"Value",Data,v020);
+			return AssertTest.Equal(eLevel.L1,"Value",Data,v020);
 		}
 	}
 }

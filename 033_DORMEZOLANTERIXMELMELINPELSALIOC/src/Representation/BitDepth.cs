@@ -3,7 +3,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
     using System;
     using System.Linq;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
     using Classes = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -25,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             this.FieldName = "Bit Depth";
             this.MinLength = 1;
             this.MaxLength = 1;
-            this.SpecialType = eSpecial.BitDepth;
+            this.SpecialType = eSpecial.ImageBitDepth;
         }
 
         /// <summary>
@@ -88,7 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
         private Classes.Result Value()
         {
             //Assert the inclusive range.
-            return AssertTest.InclusiveRange(eLevel.RESTRICTED, "Value", this.Data, 0x08u, 0x10u);
+            return AssertTest.InclusiveRange(eLevel.L1, "Value", this.Data, 0x08u, 0x10u);
         }
     }
 }

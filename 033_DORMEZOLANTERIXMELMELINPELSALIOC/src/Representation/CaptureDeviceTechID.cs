@@ -1,7 +1,8 @@
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Representation
 {
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -30,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             // MinLength and MaxLength are both 1, so this field is always exactly one octet wide.
             this.MinLength = 1;
             this.MaxLength = 1;
-            this.SpecialType = eSpecial.Default;
+            this.SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -117,11 +118,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             byte[] ENUMERATED = { 0x01 };
             // Zero is checked first as the unspecified value, and a non-pass result from that
             // check is what gets returned.
-            Result ret = AssertTest.Unspecified(eLevel.RESTRICTED, "Value", this.Data, 0u);
+            Result ret = AssertTest.Unspecified(eLevel.L1, "Value", this.Data, 0u);
             // The equality test runs only when the zero check passes, so a zero value never
             // reaches the comparison with 0x01.
-            if (ret.Results == eResult.PASS)
-                ret = AssertTest.Equal(eLevel.RESTRICTED, "Value", this.Data, ENUMERATED);
+            if (ret.Results == eResult.Ok)
+                ret = AssertTest.Equal(eLevel.L1, "Value", this.Data, ENUMERATED);
             return ret;
         }
     }

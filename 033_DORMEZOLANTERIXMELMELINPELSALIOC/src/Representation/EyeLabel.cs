@@ -3,7 +3,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
     using System;
     using System.Linq;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -25,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             this.FieldName = "Eye Label";
             this.MinLength = 1;
             this.MaxLength = 1;
-            this.SpecialType = eSpecial.Default;
+            this.SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -106,7 +107,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             // Assert the enumerated range.
             uint[] ENUMERATED = { 0x0, 0x1, 0x2 };
             // MemberOf passes only 0, 1 or 2, matching the cases in DataValueContext.
-            return AssertTest.MemberOf(eLevel.RESTRICTED, "Value", this.Data, ENUMERATED);
+            return AssertTest.MemberOf(eLevel.L1, "Value", this.Data, ENUMERATED);
         }
     }
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -21,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
 			MaxLength=4294967226;
 			// The length of this field comes from the image length field, passed in to the
 			// three-argument constructor.
-			SpecialType=eSpecial.ImageData;
+			SpecialType=eSpecial.Image;
 		}
 		
 		/// <summary>

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -21,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
 			MaxLength=4;
 			// Marking the field as an image length lets the record link it to the image data that
 			// follows.
-			SpecialType=eSpecial.ImageLength;
+			SpecialType=eSpecial.None;
 		}
 		
 		/// <summary>
@@ -61,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
 		{
 			// The upper bound 4294967226 is the same as the largest image data field size, so a
 			// length never claims more than that field allows.
-			return AssertTest.InclusiveRange(eLevel.CONVENTION,"Value",Data,(uint)1,(uint)4294967226);
+			return AssertTest.InclusiveRange(eLevel.L1,"Value",Data,(uint)1,(uint)4294967226);
 		}
 	}
 }

@@ -2,7 +2,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
 {
     using System;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -23,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             this.FieldName = "Image Format";
             this.MinLength = 1;
             this.MaxLength = 1;
-            this.SpecialType = eSpecial.Default;
+            this.SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -103,7 +104,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             // Assert the enumerated range.
             uint[] ENUMERATED = { 0x02, 0x0A, 0x0E };
             // For example, 0x0A (decimal 10) passes and 0x01 fails.
-            return AssertTest.MemberOf(eLevel.RESTRICTED, "Value", this.Data, ENUMERATED);
+            return AssertTest.MemberOf(eLevel.L1, "Value", this.Data, ENUMERATED);
         }
     }
 }

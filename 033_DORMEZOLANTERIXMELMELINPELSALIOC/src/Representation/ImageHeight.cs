@@ -2,7 +2,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
 {
     using System;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
     using Classes = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -25,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             this.MaxLength = 2;
             // Two octets wide; its special type is Padded, whereas ImageWidth uses Numeric, and
             // Parse may treat the two differently.
-            this.SpecialType = eSpecial.Padded;
+            this.SpecialType = eSpecial.ImageHeight;
         }
 
         /// <summary>
@@ -88,7 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
         private Classes.Result Value()
         {
             //Assert that the value is greater than zero.
-            return AssertTest.GreaterThan(eLevel.RESTRICTED, "Value", this.Data, 0u);
+            return AssertTest.GreaterThan(eLevel.L1, "Value", this.Data, 0u);
         }
     }
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -62,10 +63,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
 		{
 			// Zero is tested first; the range check only runs when that test passes, so a zero
 			// value reports as unspecified, not out of range.
-			Result result=AssertTest.Unspecified(eLevel.CONVENTION,"Value",Data,(uint)0);
+			Result result=AssertTest.Unspecified(eLevel.L1,"Value",Data,(uint)0);
 			// The range starts at 1 because zero is already handled above; 65535 is the largest
 			// two-byte value.
-			if(result.Results==eResult.Pass) result=AssertTest.InclusiveRange(eLevel.CONVENTION,"Value",Data,(uint)1,(uint)65535);
+			if(result.Results==eResult.Ok) result=AssertTest.InclusiveRange(eLevel.L1,"Value",Data,(uint)1,(uint)65535);
 			return result;
 		}
 	}

@@ -3,7 +3,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
     using System;
     using System.Linq;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
     using Classes = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -27,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             this.FieldName = "Iris Center Smallest X";
             this.MinLength = 2;
             this.MaxLength = 2;
-            this.SpecialType = eSpecial.Default;
+            this.SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -108,11 +109,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
         private Classes.Result Value()
         {
             //Assert the unspecified value, then the inclusive range.
-            Classes.Result ret = AssertTest.Unspecified(eLevel.RESTRICTED, "Value", this.Data, 0u);
+            Classes.Result ret = AssertTest.Unspecified(eLevel.L1, "Value", this.Data, 0u);
             // Zero is reported as unspecified, and the range check then accepts every other 16-bit
             // value, from 1 to 0xFFFF.
-            if (ret.Results == eResult.PASS)
-                ret = AssertTest.InclusiveRange(eLevel.RESTRICTED, "Value", this.Data, 0x0001u, 0xFFFFu);
+            if (ret.Results == eResult.Ok)
+                ret = AssertTest.InclusiveRange(eLevel.L1, "Value", this.Data, 0x0001u, 0xFFFFu);
             return ret;
         }
     }

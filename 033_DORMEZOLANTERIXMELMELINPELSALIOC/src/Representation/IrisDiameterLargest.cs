@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -60,9 +61,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
 		Result Value()
 		{
 			// The unspecified test on zero runs first and decides whether the range test runs.
-			Result result=AssertTest.Unspecified(eLevel.CONVENTION,"Value",Data,(uint)0);
+			Result result=AssertTest.Unspecified(eLevel.L1,"Value",Data,(uint)0);
 			// Values from 1 to the two-byte maximum pass.
-			if(result.Results==eResult.Pass) result=AssertTest.InclusiveRange(eLevel.CONVENTION,"Value",Data,(uint)1,(uint)65535);
+			if(result.Results==eResult.Ok) result=AssertTest.InclusiveRange(eLevel.L1,"Value",Data,(uint)1,(uint)65535);
 			return result;
 		}
 	}

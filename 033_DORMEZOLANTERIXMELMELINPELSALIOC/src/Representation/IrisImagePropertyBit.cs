@@ -2,7 +2,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
 {
     using System;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -24,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             this.FieldName = "Iris Image Property Bit";
             this.MinLength = 1;
             this.MaxLength = 1;
-            this.SpecialType = eSpecial.Default;
+            this.SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -157,8 +158,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             // Assert the enumerated range; this will handle the exlusions, which in this case is just the 0x00 values.
             uint[] enumerated = { 0x01, 0x02 };
             // A value of 0 stops at this check; 3 passes it and is then rejected by MemberOf.
-            Result res = AssertTest.Unspecified(eLevel.RESTRICTED, "Compression History", value, 0u); // 00 is exluded because it means undef.
-            return res.Results == eResult.PASS ? AssertTest.MemberOf(eLevel.RESTRICTED, "Compression History", value, enumerated) : res;
+            Result res = AssertTest.Unspecified(eLevel.L1, "Compression History", value, 0u); // 00 is exluded because it means undef.
+            return res.Results == eResult.Ok ? AssertTest.MemberOf(eLevel.L1, "Compression History", value, enumerated) : res;
         }
 
         /// <summary>
@@ -177,8 +178,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             uint[] enumerated = { 0x01, 0x02 };
             // The same two-step check as for compression: 0 is unspecified, 1 and 2 pass, and 3
             // fails membership.
-            Result res = AssertTest.Unspecified(eLevel.RESTRICTED, "Horizontal Orientation", value, 0u); // 00 is exluded because it means undef.
-            return res.Results == eResult.PASS ? AssertTest.MemberOf(eLevel.RESTRICTED, "Horizontal Orientation", value, enumerated) : res;
+            Result res = AssertTest.Unspecified(eLevel.L1, "Horizontal Orientation", value, 0u); // 00 is exluded because it means undef.
+            return res.Results == eResult.Ok ? AssertTest.MemberOf(eLevel.L1, "Horizontal Orientation", value, enumerated) : res;
         }
 
         /// <summary>
@@ -192,7 +193,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
         private static Result TestReserved(uint value)
         {
             // Assert that the value is 0x00.
-            return AssertTest.Equal(eLevel.RESTRICTED, "Reserved", value, 0);
+            return AssertTest.Equal(eLevel.L1, "Reserved", value, 0);
         }
 
         /// <summary>
@@ -209,8 +210,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             uint[] enumerated = { 0x01, 0x02 };
             // Shares the rule of the horizontal check: 0 is unspecified, 1 and 2 pass, and 3 fails
             // membership.
-            Result res = AssertTest.Unspecified(eLevel.RESTRICTED, "Vertical Orientation", value, 0u); // 00 is exluded because it means undef.
-            return res.Results == eResult.PASS ? AssertTest.MemberOf(eLevel.RESTRICTED, "Vertical Orientation", value, enumerated) : res;
+            Result res = AssertTest.Unspecified(eLevel.L1, "Vertical Orientation", value, 0u); // 00 is exluded because it means undef.
+            return res.Results == eResult.Ok ? AssertTest.MemberOf(eLevel.L1, "Vertical Orientation", value, enumerated) : res;
         }
     }
 }

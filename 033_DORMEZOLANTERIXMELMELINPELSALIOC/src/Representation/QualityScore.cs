@@ -1,7 +1,8 @@
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Representation
 {
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -24,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             this.FieldName = "Quality Score";
             this.MinLength = 1;
             this.MaxLength = 1;
-            this.SpecialType = eSpecial.Default;
+            this.SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -95,11 +96,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
         public Result Value()
         {
             //Unspecified the 255 version of the Data.
-            Result ret = AssertTest.Unspecified(eLevel.RESTRICTED, "Quality Score", this.Data, 255u);
+            Result ret = AssertTest.Unspecified(eLevel.L1, "Quality Score", this.Data, 255u);
 
             // If the value is not specified.
-            if (ret.Results == eResult.PASS)
-                ret = AssertTest.InclusiveRange(eLevel.RESTRICTED, "Quality Score", this.Data, 0u, 100u);
+            if (ret.Results == eResult.Ok)
+                ret = AssertTest.InclusiveRange(eLevel.L1, "Quality Score", this.Data, 0u, 100u);
 
             // Yield the results.
             return ret;

@@ -2,7 +2,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
 {
     using System;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
     using Classes = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -25,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             this.FieldName = "Range";
             this.MinLength = 2;
             this.MaxLength = 2;
-            this.SpecialType = eSpecial.Default;
+            this.SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -111,10 +112,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
         private Classes.Result Value()
         {
             //Assert the unspecified value, then the inclusive range.
-            Classes.Result ret = AssertTest.Unspecified(eLevel.RESTRICTED, "Value", this.Data, 0u);
+            Classes.Result ret = AssertTest.Unspecified(eLevel.L1, "Value", this.Data, 0u);
             // Zero is reported as unspecified; only non-zero values go on to the range test.
-            if (ret.Results == eResult.PASS)
-                ret = AssertTest.InclusiveRange(eLevel.RESTRICTED, "Value", this.Data, 0x0001u, 0xFFFEu);
+            if (ret.Results == eResult.Ok)
+                ret = AssertTest.InclusiveRange(eLevel.L1, "Value", this.Data, 0x0001u, 0xFFFEu);
             return ret;
         }
     }

@@ -2,7 +2,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
 {
     using StringMarkup = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats.StringMarkup;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 
@@ -24,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             this.FieldName = "Representation Number";
             this.MinLength = 2;
             this.MaxLength = 2;
-            this.SpecialType = eSpecial.Default;
+            this.SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -88,7 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
         private Result Value()
         {
             //Assert the range of the Data.
-            return AssertTest.InclusiveRange(eLevel.RESTRICTED, "Value", this.Data, 0x0001u, 0xFFFFu);
+            return AssertTest.InclusiveRange(eLevel.L1, "Value", this.Data, 0x0001u, 0xFFFFu);
         }
     }
 }

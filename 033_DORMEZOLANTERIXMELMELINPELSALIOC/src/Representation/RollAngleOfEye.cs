@@ -3,7 +3,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
     using System;
     using System.Linq;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
+    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
     using Classes = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -28,7 +29,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
             this.FieldName = "Roll Angle of Eye";
             this.MinLength = 2;
             this.MaxLength = 2;
-            this.SpecialType = eSpecial.Default;
+            this.SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -114,11 +115,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.Fields.Rep
         private Classes.Result Value()
         {
             //Assert the unspecified value, then the inclusive range.
-            Classes.Result ret = AssertTest.Unspecified(eLevel.RESTRICTED, "Value", this.Data, 0xFFFFu);
+            Classes.Result ret = AssertTest.Unspecified(eLevel.L1, "Value", this.Data, 0xFFFFu);
             // 0xFFFF is reported as unspecified; all other values are then checked against 0 to
             // 0xFFFE.
-            if (ret.Results == eResult.PASS)
-                ret = AssertTest.InclusiveRange(eLevel.RESTRICTED, "Value", this.Data, 0x0000u, 0xFFFEu);
+            if (ret.Results == eResult.Ok)
+                ret = AssertTest.InclusiveRange(eLevel.L1, "Value", this.Data, 0x0000u, 0xFFFEu);
             return ret;
         }
     }

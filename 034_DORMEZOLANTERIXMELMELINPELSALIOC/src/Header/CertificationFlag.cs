@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -15,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             FieldName = "Certification Flag";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.RANGE;
+            SpecialType = eSpecial.None;
         }
 
         public CertificationFlag(byte[] data, ulong index)
@@ -65,10 +66,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
         {
             // Only 0 passes. The value 1 has a description but still fails.
             var result = AssertTest.Equal(
-                level: eLevel.SHALL,
-                field: "Value",
-                actual: Data,
-                equal: 0u);
+                eLevel.L1,
+                "Value",
+                Data,
+                0u);
 
             return result;
         }

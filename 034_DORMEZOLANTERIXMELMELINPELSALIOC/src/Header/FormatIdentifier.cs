@@ -1,8 +1,8 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Validators;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fields.Header
 {
@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             FieldName = "Format Identifier";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.RANGE;
+            SpecialType = eSpecial.None;
         }
 
         public FormatIdentifier(byte[] data, ulong index)
@@ -25,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             Data = Parse(data: data, index: index);
         }
 
-        public override string DataValueContext => AsciiLib.ToString(data: Data);
+        public override string DataValueContext => AsciiLib.ToString(Data);
 
         /// <summary>
         /// Replaces the data with the exact bytes that Value expects.
@@ -65,10 +65,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             byte[] littleEndian = { 0x00, 0x52, 0x49, 0x49 };
 
             var result = AssertTest.NotEqual(
-                level: eLevel.SHALL,
-                field: "Little Endian Value",
-                actual: Data,
-                notEqual: littleEndian);
+                eLevel.L1,
+                "Little Endian Value",
+                Data,
+                littleEndian);
 
             return result;
         }
@@ -78,10 +78,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             byte[] value = { 0x49, 0x49, 0x52, 0x00 };
 
             var result = AssertTest.Equal(
-                level: eLevel.SHALL,
-                field: "Value",
-                actual: Data,
-                equal: value);
+                eLevel.L1,
+                "Value",
+                Data,
+                value);
 
             return result;
         }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -15,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             FieldName = "Number of Representations";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.QUANTITY;
+            SpecialType = eSpecial.NumberOfRepresentations;
         }
 
         public NumberOfRepresentations(byte[] data, ulong index)
@@ -44,11 +45,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             // Only 1 or 2 pass. Zero fails even though the description would read "0
             // representations."
             var result = AssertTest.InclusiveRange(
-                level: eLevel.SHALL,
-                field: assertionName,
-                actual: Data,
-                minValue: 1u,
-                maxValue: 2u);
+                eLevel.L1,
+                assertionName,
+                Data,
+                1u,
+                2u);
 
             return result;
         }

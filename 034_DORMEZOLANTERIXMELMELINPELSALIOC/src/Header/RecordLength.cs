@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -15,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             FieldName = "Record Length";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.BYTES;
+            SpecialType = eSpecial.RecordLength;
         }
 
         public RecordLength(byte[] data, ulong index)
@@ -42,10 +43,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
         {
             // Lengths below 69 fail. The 69 also sets the ImageDataLength upper bound.
             var result = AssertTest.GreaterThanEqual(
-                level: eLevel.SHALL,
-                field: "Value",
-                actual: Data,
-                minValue: 69u);
+                eLevel.L1,
+                "Value",
+                Data,
+                69u);
 
             return result;
         }

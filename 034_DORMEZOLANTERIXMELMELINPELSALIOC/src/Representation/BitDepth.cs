@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -15,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			FieldName = "Bit Depth";
 			MinLength = 1;
 			MaxLength = 1;
-			SpecialType = Binary.Enumerations.eSpecial.Complex;
+			SpecialType = Binary.Enumerations.eSpecial.ImageBitDepth;
 		}
 
 		public BitDepth(Byte[] data, UInt64 index)
@@ -46,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 		private Result Value()
 		{
 			// Only 8 bits per pixel is accepted.
-			return AssertTest.Equal(eLevel.API, "Value", Data, 8u, false);
+			return AssertTest.Equal(eLevel.L1, "Value", Data, 8u, false);
 		}
 	}
 }

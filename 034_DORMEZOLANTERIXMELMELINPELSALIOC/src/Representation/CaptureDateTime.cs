@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -17,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			FieldName = "Capture Date and Time";
 			MinLength = 9;
 			MaxLength = 9;
-			SpecialType = Binary.Enumerations.eSpecial.Complex;
+			SpecialType = Binary.Enumerations.eSpecial.None;
 		}
 
 		public CaptureDateTime(Byte[] data, UInt64 index)
@@ -111,7 +112,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 
 			if (ByteUtilities.IsNullOrEmpty(year))
 			{
-				return new Result(eLevel.API, assertion, eResult.FAIL, "No data provided for year field");
+				return new Result(eLevel.L1, assertion, eResult.Error, "No data provided for year field");
 			}
 
 			ByteUtilities.UnsignedValue(year, out var yearValue);
@@ -124,13 +125,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 				// not a fail.
 				if (yearValue is >= 2011 and <= 65534)
 				{
-					return new Result(eLevel.API, assertion, eResult.PASS, $"Year value {yearValue} (0x{yearValue:X4}) is within valid PIV range {2011}-{65534}");
+					return new Result(eLevel.L1, assertion, eResult.Ok, $"Year value {yearValue} (0x{yearValue:X4}) is within valid PIV range {2011}-{65534}");
 				}
 
-				return new Result(eLevel.API, assertion, eResult.WARNING, $"Year value {yearValue} (0x{yearValue:X4}) is outside valid PIV range {2011}-{65534} (0x{2011:X4}-0x{65534:X4})");
+				return new Result(eLevel.L1, assertion, eResult.Warning, $"Year value {yearValue} (0x{yearValue:X4}) is outside valid PIV range {2011}-{65534} (0x{2011:X4}-0x{65534:X4})");
 			}
 
-			return new Result(eLevel.API, assertion, eResult.NOT_TESTED, $"Year is unassigned (0x{65535:X4})");
+			return new Result(eLevel.L1, assertion, eResult.Message, $"Year is unassigned (0x{65535:X4})");
 		}
 
 		private String ConvertDate()

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -16,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			FieldName = "Capture Device Technology Identifier";
 			MinLength = 1;
 			MaxLength = 1;
-			SpecialType = Binary.Enumerations.eSpecial.Complex;
+			SpecialType = Binary.Enumerations.eSpecial.None;
 		}
 
 		public CaptureDeviceTechID(Byte[] data, UInt64 index)
@@ -46,8 +47,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 
 			// Zero means unspecified. A non-pass on that check is returned as it is, and only a
 			// pass goes on to the equality test against 1.
-			Result unspecified = AssertTest.Unspecified(eLevel.API, "Value", Data, 0u, true);
-			return unspecified.Results != eResult.PASS ? unspecified : AssertTest.Equal(eLevel.API, "Value", Data, validPIV, true);
+			Result unspecified = AssertTest.Unspecified(eLevel.L1, "Value", Data, 0u, true);
+			return unspecified.Results != eResult.Ok ? unspecified : AssertTest.Equal(eLevel.L1, "Value", Data, validPIV, true);
 		}
 	}
 }

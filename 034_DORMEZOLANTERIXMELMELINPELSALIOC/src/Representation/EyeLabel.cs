@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -15,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			FieldName = "Eye Label";
 			MinLength = 1;
 			MaxLength = 1;
-			SpecialType = Binary.Enumerations.eSpecial.Complex;
+			SpecialType = Binary.Enumerations.eSpecial.None;
 		}
 
 		public EyeLabel(Byte[] data, UInt64 index)
@@ -53,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			String assertion = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(15)}: Value";
 			// The range is 1 to 2, so an undefined eye (0) fails under PIV even though it has a
 			// display name.
-			return AssertTest.InclusiveRange(eLevel.API, assertion, Data, 1u, 2u, false);
+			return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 1u, 2u, false);
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fields.Representation
@@ -13,7 +14,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             MinLength = 1;
             // The maximum matches the upper bound that ImageDataLength accepts.
             MaxLength = 4294967226;
-            SpecialType = eSpecial.BINARY;
+            SpecialType = eSpecial.Image;
         }
 
         public ImageData(byte[] data, ulong index, ulong length)

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -15,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             FieldName = "Image Data Length";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.TOTALBYTES;
+            SpecialType = eSpecial.None;
         }
 
         public ImageDataLength(byte[] data, ulong index)
@@ -43,11 +44,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             // The upper bound 4294967226 equals 4294967295 minus 69, and 69 is the minimum Record
             // Length. A length of zero fails.
             var result = AssertTest.InclusiveRange(
-                level: eLevel.SHALL,
-                field: "Value",
-                actual: Data,
-                minValue: 1u,
-                maxValue: 4294967226);
+                eLevel.L1,
+                "Value",
+                Data,
+                1u,
+                4294967226);
 
             return result;
         }

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -15,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			FieldName = "Image Height";
 			MinLength = 2;
 			MaxLength = 2;
-			SpecialType = Binary.Enumerations.eSpecial.Height;
+			SpecialType = Binary.Enumerations.eSpecial.ImageHeight;
 		}
 
 		public ImageHeight(Byte[] data, UInt64 index)
@@ -47,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 		{
 			String assertion = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(20)}: Value";
 			// PIV fixes the height at exactly 480, together with a width of 640.
-			return AssertTest.Equal(eLevel.API, assertion, Data, 480u, true);
+			return AssertTest.Equal(eLevel.L1, assertion, Data, 480u, true);
 		}
 	}
 }

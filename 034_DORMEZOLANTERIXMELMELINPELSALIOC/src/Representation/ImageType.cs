@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -16,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			FieldName = "Image Type";
 			MinLength = 1;
 			MaxLength = 1;
-			SpecialType = Binary.Enumerations.eSpecial.Complex;
+			SpecialType = Binary.Enumerations.eSpecial.None;
 		}
 
 		public ImageType(Byte[] data, UInt64 index)
@@ -54,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 		{
 			String assertion = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(16)}: Value";
 			// PIV requires the VGA image type, code 2.
-			return AssertTest.Equal(eLevel.API, assertion, Data, 2u, false);
+			return AssertTest.Equal(eLevel.L1, assertion, Data, 2u, false);
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -15,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			FieldName = "Image Width";
 			MinLength = 2;
 			MaxLength = 2;
-			SpecialType = Binary.Enumerations.eSpecial.Width;
+			SpecialType = Binary.Enumerations.eSpecial.ImageWidth;
 		}
 
 		public ImageWidth(Byte[] data, UInt64 index)
@@ -48,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			String assertion = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(19)}: Value";
 			// PIV fixes the width at exactly 640, together with a height of 480 for the VGA image
 			// type.
-			return AssertTest.Equal(eLevel.API, assertion, Data, 640u, true);
+			return AssertTest.Equal(eLevel.L1, assertion, Data, 640u, true);
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -15,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             FieldName = "Iris Diameter Largest";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.RANGE;
+            SpecialType = eSpecial.None;
         }
 
         public IrisDiameterLargest(byte[] data, ulong index)
@@ -55,10 +56,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             var assertionName = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(30)}: Value";
             // The upper bound 280 is inclusive, so 280 passes and 281 fails.
             var result = AssertTest.LessThanEqual(
-                level: eLevel.SHALL,
-                field: assertionName,
-                actual: Data,
-                maxValue: 280u);
+                eLevel.L1,
+                assertionName,
+                Data,
+                280u);
                 
             return result;
         }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -15,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             FieldName = "Iris Diameter Smallest";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.RANGE;
+            SpecialType = eSpecial.None;
         }
 
         public IrisDiameterSmallest(byte[] data, ulong index)
@@ -55,10 +56,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             var assertionName = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(29)}: Value";
             // The lower bound 180 applies to the raw pixel count, so 179 fails and 180 passes.
             var result = AssertTest.GreaterThanEqual(
-                level: eLevel.SHALL,
-                field: assertionName,
-                actual: Data,
-                minValue: 180u);
+                eLevel.L1,
+                assertionName,
+                Data,
+                180u);
 
             return result;
         }

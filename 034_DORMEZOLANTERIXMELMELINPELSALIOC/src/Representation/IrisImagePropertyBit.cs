@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -16,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			FieldName = "Iris Image Property Bit";
 			MinLength = 1;
 			MaxLength = 1;
-			SpecialType = Binary.Enumerations.eSpecial.Complex;
+			SpecialType = Binary.Enumerations.eSpecial.None;
 		}
 
 		public IrisImagePropertyBit(Byte[] data, UInt64 index)
@@ -98,7 +99,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 		{
 			String assertion = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(18)}: Compression History";
 			// Only 1, lossless or no previous compression, passes. Lossy history fails.
-			return AssertTest.Equal(eLevel.API, assertion, value, 1u, true);
+			return AssertTest.Equal(eLevel.L1, assertion, value, 1u, true);
 		}
 
 		private static Result TestHoriz(UInt32 value)
@@ -106,14 +107,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			String assertion = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(18)}: Horizontal Orientation";
 			UInt32[] validData = { 1, 2 };
 			// Base (1) or flipped (2). 0 and 3 fail.
-			return AssertTest.MemberOf(eLevel.API, assertion, value, validData, true);
+			return AssertTest.MemberOf(eLevel.L1, assertion, value, validData, true);
 		}
 
 		private static Result TestReserved(UInt32 value)
 		{
 			String assertion = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(18)}: Reserved";
 			// The scan-type bits must equal 1, the value shown as progressive.
-			return AssertTest.Equal(eLevel.API, assertion, value, 1, true);
+			return AssertTest.Equal(eLevel.L1, assertion, value, 1, true);
 		}
 
 		private static Result TestVert(UInt32 value)
@@ -121,7 +122,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			String assertion = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(18)}: Vertical Orientation";
 			// Base (1) or flipped (2). 0 and 3 fail.
 			UInt32[] validData = { 1, 2 };
-			return AssertTest.MemberOf(eLevel.API, assertion, value, validData, true);
+			return AssertTest.MemberOf(eLevel.L1, assertion, value, validData, true);
 		}
 	}
 }

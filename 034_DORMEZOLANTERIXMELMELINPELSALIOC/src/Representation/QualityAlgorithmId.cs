@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -17,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			FieldName = "Quality Algorithm ID";
 			MinLength = 2;
 			MaxLength = 2;
-			SpecialType = Binary.Enumerations.eSpecial.Complex;
+			SpecialType = Binary.Enumerations.eSpecial.None;
 		}
 
 		public QualityAlgorithmId(Byte[] data, UInt64 index)
@@ -44,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 		public Result Value()
 		{
 			// The only check is for the unspecified value 0.
-			return AssertTest.Unspecified(eLevel.API, "Value", Data, 0u, true);
+			return AssertTest.Unspecified(eLevel.L1, "Value", Data, 0u, true);
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -16,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			FieldName = "Quality Score";
 			MinLength = 1;
 			MaxLength = 1;
-			SpecialType = Binary.Enumerations.eSpecial.Complex;
+			SpecialType = Binary.Enumerations.eSpecial.None;
 		}
 
 		public QualityScore(Byte[] data, UInt64 index)
@@ -44,8 +45,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 		{
 			// The special value 255 is checked first. Only when that check passes is the score
 			// held to 0 to 100, so 101 to 254 fail the range.
-			Result unspecified = AssertTest.Unspecified(eLevel.API, "Quality Score", Data, 255u, true);
-			return unspecified.Results == eResult.PASS ? AssertTest.InclusiveRange(eLevel.API, "Quality Score", Data, 0u, 100u, true, null) : unspecified;
+			Result unspecified = AssertTest.Unspecified(eLevel.L1, "Quality Score", Data, 255u, true);
+			return unspecified.Results == eResult.Ok ? AssertTest.InclusiveRange(eLevel.L1, "Quality Score", Data, 0u, 100u, true, null) : unspecified;
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -16,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             FieldName = "Range";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.RANGE;
+            SpecialType = eSpecial.None;
         }
 
         public Range(byte[] data, ulong index)
@@ -34,11 +35,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
                 // a distance.
                 switch (NumericValue)
                 {
-                    case 0UL:
+                    case 0u:
                         return "RANGE_UNASSIGNED.";
-                    case 1UL:
+                    case 1u:
                         return "RANGE_FAILED.";
-                    case 65535UL:
+                    case 65535u:
                         return "RANGE_OVERFLOW.";
                     default:
                         return $"Estimated Distance between optical center of the camera lens and the subject iris is {NumericValue}.";
@@ -66,20 +67,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             // The range check runs only if the unspecified check passes. Otherwise its failing
             // result is returned alone.
             var result = AssertTest.Unspecified(
-                level: eLevel.SHALL,
-                field: "Value",
-                actual: Data,
-                unspecifiedValue: 0u);
+                eLevel.L1,
+                "Value",
+                Data,
+                0u);
 
-            if (result.Results == eResult.VALID)
+            if (result.Results == eResult.Ok)
             {
                // The upper bound 65534 keeps the 65535 sentinel out of the accepted range.
                return AssertTest.InclusiveRange(
-                    level: eLevel.SHALL,
-                    field: "Value",
-                    actual: Data,
-                    minValue: 1u,
-                    maxValue: 65534u);
+                    eLevel.L1,
+                    "Value",
+                    Data,
+                    1u,
+                    65534u);
             }
             return result;
         }

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -16,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			FieldName = "Representation Number";
 			MinLength = 2;
 			MaxLength = 2;
-			SpecialType = Binary.Enumerations.eSpecial.Complex;
+			SpecialType = Binary.Enumerations.eSpecial.None;
 		}
 
 		public RepresentationNumber(Byte[] data, UInt64 index)
@@ -45,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 		{
 			String assertion = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(14)}: Value";
 			// The PIV profile allows only the first or second representation, 1 or 2 inclusive.
-			return AssertTest.InclusiveRange(eLevel.API, assertion, Data, 1u, 2u, false);
+			return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 1u, 2u, false);
 		}
 	}
 }

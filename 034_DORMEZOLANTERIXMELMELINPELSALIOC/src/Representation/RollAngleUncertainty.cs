@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -16,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             FieldName = "Roll Angle Uncertainty";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.RANGE;
+            SpecialType = eSpecial.None;
         }
 
         public RollAngleUncertainty(byte[] data, ulong index)
@@ -59,10 +60,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			var assertionName = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(24)}: Value";			
 			// The raw stored value must be at most 5.
 			var result = AssertTest.LessThanEqual(
-                level: eLevel.SHALL,
-                field: assertionName,
-                actual: Data,
-                maxValue: 5u);
+                eLevel.L1,
+                assertionName,
+                Data,
+                5u);
 
             return result;
         }

@@ -1,5 +1,6 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using System.Linq;
-using System.Xml;
+using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
 
@@ -34,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
             };
         }
 
-        public RepresentationList(XmlNode root, string typeSpecificPrefix): this()
+        public RepresentationList(XElement root, string typeSpecificPrefix): this()
         {
             RootNode = root;
             _typeSpecificPrefix = typeSpecificPrefix;
@@ -51,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
         protected override void Parse()
         {
             // Comment nodes are skipped so they are not recorded as undefined elements.
-            foreach (var child in RootNode.ChildNodes.Cast<XmlNode>().Where(child => child.Name != Element.CommentId))
+            foreach (var child in RootNode.Elements())
             {
                 Refine(child);
             }
@@ -60,11 +61,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
         #endregion
         #region Public Methods
 
-        public void Refine(XmlNode child)
+        public void Refine(XElement child)
         {
             // Only prefixed Representation tags are recognised; any other child is kept as an
             // UndefinedElement so it still shows in results.
-            if (child.Name == ISO_IEC_19794_4.CombinePrefixAndName(_typeSpecificPrefix, Representation.Representation.Info.Name))
+            if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, Representation.Representation.Info.Name))
             {
                 Elements.Add(new Representation.Representation(child, _typeSpecificPrefix));
             }

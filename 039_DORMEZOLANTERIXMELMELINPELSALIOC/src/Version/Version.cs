@@ -1,6 +1,7 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using System.Collections.Generic;
 using System.Linq;
-using System.Xml;
+using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
@@ -25,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Ve
             }; 
         }
 
-        public Version(XmlNode root)
+        public Version(XElement root)
             : this()
         {
             RootNode = root;
@@ -36,15 +37,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Ve
         {
             // Comment nodes are skipped so they neither become elements nor count as unexpected
             // content.
-            foreach (var child in RootNode.ChildNodes.Cast<XmlNode>().Where(child => child.Name != CommentId))
+            foreach (var child in RootNode.Elements())
             {
                 // Names are compared with the fully qualified name, so a child with any other
                 // prefix falls through to UndefinedElement.
-                if (child.Name == Major.Info.FullyQualifiedElementName)
+                if (child.FullyQualifiedName() == Major.Info.FullyQualifiedElementName)
                 {
                    Elements.Add(new Major(child));
                 }
-                else if (child.Name == Minor.Info.FullyQualifiedElementName)
+                else if (child.FullyQualifiedName() == Minor.Info.FullyQualifiedElementName)
                 {
                    Elements.Add(new Minor(child));
                 }
@@ -52,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Ve
                 {
                    // Unknown children are still recorded so the element count reflects everything
                    // present.
-                   Elements.Add(new UndefinedElement());
+                   Elements.Add(new UndefinedElement(child));
                 }
             }
         }

@@ -66,7 +66,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
         }
 
         /// <summary>
-        /// The format the data's own signature shows; Unknown when none matches.
+        /// The format the data's own signature shows; Unknown when there is no data, None when the
+        /// data carries no supported signature (raw or uncompressed pixels; AssertTest.Equal reads
+        /// a discovered None that way).
         /// </summary>
         public static eImageFormat GetImageFormat(byte[] data)
         {
@@ -90,7 +92,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
             {
                 return eImageFormat.WSQ;
             }
-            return eImageFormat.Unknown;
+            return eImageFormat.None;
         }
 
         /// <summary>

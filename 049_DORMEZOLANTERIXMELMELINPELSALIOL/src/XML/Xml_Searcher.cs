@@ -8,7 +8,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML
 {
     /// <summary>
     /// Loads an XML document (from a file, or from text when xmlIsString is set) and finds its
-    /// elements by name. Loading a document that is not well-formed throws XmlException.
+    /// elements by name. In a document that is not well-formed no element is found.
     /// </summary>
     public class Xml_Searcher
     {
@@ -31,9 +31,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML
                 options |= LoadOptions.SetBaseUri;
             }
 
-            Document = xmlIsString ? XDocument.Parse(xml, options) : XDocument.Load(xml, options);
+            try
+            {
+                Document = xmlIsString ? XDocument.Parse(xml, options) : XDocument.Load(xml, options);
+            }
+            catch (XmlException)
+            {
+                // A document that is not well-formed has no elements to find; the testers report
+                // it through their own well-formedness check.
+                Document = null;
+            }
         }
 
+        /// <summary>
+        /// The loaded document; null when it is not well-formed.
+        /// </summary>
         public XDocument Document { get; }
 
         /// <summary>
@@ -90,7 +102,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML
 
         private IEnumerable<XElement> Scope(XElement parent)
         {
-            var start = parent ?? Document.Root;
+            var start = parent ?? Document?.Root;
             return start == null ? Enumerable.Empty<XElement>() : start.DescendantsAndSelf();
         }
     }

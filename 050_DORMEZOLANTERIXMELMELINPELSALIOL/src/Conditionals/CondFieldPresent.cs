@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
         public List<string>             ListResults =>
             new List<string>
             {
-                Status  ?  $"Field {_fldTitle} occurs {_numPresent} {(_numPresent == 1 ? "time" : "times")}"
+                Status == _present  ?  $"Field {_fldTitle} occurs {_numPresent} {(_numPresent == 1 ? "time" : "times")}"
                         :  string.Format(ConditionalMessage.StatementNotPresent, $"Field {_fldTitle}")
             };
 

@@ -48,9 +48,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
         #region Member Variables
 
         [XmlIgnore]
-        public bool InformationItemsSpecified = true;
+        public virtual bool InformationItemsSpecified { get; set; } = true;
         [XmlIgnore]
-        public bool ResultsSpecified = true;
+        public virtual bool ResultsSpecified { get; set; } = true;
         [XmlIgnore]
         protected ResultListFormatter ResultListFormatter;
 

@@ -67,6 +67,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
 
         public List<SubField> SubFields { get; set; }
 
+        /// <summary>
+        /// Whether SubFields and Results are serialized; derived fields that write their own lists turn them off.
+        /// </summary>
+        [XmlIgnore]
+        public virtual bool SubFieldsSpecified { get; set; } = true;
+        [XmlIgnore]
+        public virtual bool ResultsSpecified { get; set; } = true;
+
         [XmlIgnore]
         public string Guid { get; set; }
 

@@ -26,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
         /// Kept out of the XML output.
         /// </summary>
         [XmlIgnore]
-        public bool FieldsSpecified = true;
+        public virtual bool FieldsSpecified { get; set; } = true;
         private byte[] _data;
         private List<TraditionalField> _fields;
         private CharacterEncoding.eCharacterEncoding _encoding;

@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
         ///     Determines if the Records are specified.
         /// </summary>
         [XmlIgnore]
-        public bool RecordsSpecified = true;
+        public virtual bool RecordsSpecified { get; set; } = true;
 
         /// <summary>
         ///     Constructor of Transaction Class.

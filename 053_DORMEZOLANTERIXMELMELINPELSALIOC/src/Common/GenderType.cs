@@ -48,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
             // The list is matched exactly and is case-sensitive, so "male" or "M" fails. "Unknown"
             // is accepted as well as the three other values.
             var allowedValues = new[] { "Female", "Male", "Other", "Unknown" };
-            return AssertTest.MemberOf(eLevel.MandatoryShouldConformToStandard, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
                 allowedValues);
         }
     }

@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
             // space gives length 1 and passes.
             var length = RootNode.Value.Length;
             // With the minimum set to 1, only an empty string can fail this check.
-            return AssertTest.GreaterThanEqual(eLevel.MandatoryShouldConformToStandard, "Is Length Greater or Equal to 1?", length, 1);
+            return AssertTest.GreaterThanEqual(eLevel.L1, "Is Length Greater or Equal to 1?", length, 1);
         }
     }
 }

@@ -1,7 +1,6 @@
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements
 {
     using Interfaces;
-    using Library.Classes.Results;
     using System;
     using System.Xml;
 

@@ -108,7 +108,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements
 			string tn = TestNameFormat("ElementUserDefined");
 			// The warning is added on every test run whatever the content, because any element
 			// that reaches this class is outside the standard's set.
-			Results.Add(new Result(eLevel.DEFAULT, tn, eResult.WARNING, $"<{RootNode.Name}>  must be user-defined in a separate, user-declared namespace and must follow NIEM rules."));
+			Results.Add(new Result(eLevel.L1, tn, eResult.Warning, $"<{RootNode.Name}>  must be user-defined in a separate, user-declared namespace and must follow NIEM rules."));
 		}
 
 		/// <summary>

@@ -148,10 +148,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements
             var display = new StringBuilder();
 
             display.AppendLine(Title);
-            display.AppendLine(string.Format(StringFormats.StringMarkup.HardBreak));
+            display.AppendLine(string.Format(Library.StringFormats.StringMarkup.HardBreak));
             display.Append(DisplayData());
             display.Append(PrintResults(errorsOnly));
-            display.AppendLine(StringFormats.StringMarkup.HardBreak);
+            display.AppendLine(Library.StringFormats.StringMarkup.HardBreak);
 
             return display.ToString();
         }
@@ -179,7 +179,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements
 
             // The pipes mark where the value starts and ends, so leading or trailing whitespace
             // stays visible.
-            display.AppendLine(string.Format("{0}{1}{2}|{3}|", leader, Environment.NewLine, StringFormats.StringMarkup.SmallTab, GetValueStringVerbose()));
+            display.AppendLine(string.Format("{0}{1}{2}|{3}|", leader, Environment.NewLine, Library.StringFormats.StringMarkup.SmallTab, GetValueStringVerbose()));
             return display.ToString();
         }
 
@@ -228,7 +228,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements
             // The message is built first, but a result is added only when whitespace is detected.
             // The result is informational if whitespace is allowed and an error if not.
             if (!HasLeadingOrTrailingWhiteSpace) return;
-            Results.Add(new Result(Enumerations.eLevel.System, testName, AllowWhiteSpace ? Enumerations.eResult.INFORMATIONAL : Enumerations.eResult.ERROR, displayMessage));
+            Results.Add(new Result(Library.Enumerations.eLevel.L1, testName, AllowWhiteSpace ? Library.Enumerations.eResult.Message : Library.Enumerations.eResult.Error, displayMessage));
         }
         private void AddTestLeadingZeros()
         {
@@ -240,7 +240,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements
             if (!HasLeadingZeros || GetValueLength() <= 1) return;
             var testName = TestNameFormat("LeadingZeros", An2K11_Xml.Niem);
             var displayMessage = string.Format("Leading zeros were detected for the Numeric value present, which {0} permitted for this element.", AllowLeadingZeros ? "are" : "are not");
-            Results.Add(new Result(Enumerations.eLevel.System, testName, AllowLeadingZeros ? Enumerations.eResult.INFORMATIONAL : Enumerations.eResult.WARNING, displayMessage));
+            Results.Add(new Result(Library.Enumerations.eLevel.L1, testName, AllowLeadingZeros ? Library.Enumerations.eResult.Message : Library.Enumerations.eResult.Warning, displayMessage));
         }
 
         // Test that this element has the required leaf element value and attribute present
@@ -257,10 +257,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements
             var value = GetValueString(AllowWhiteSpace);
             // Without a value, the type check is replaced by a warning.
             if (!HasValue) 
-                return new Result(Enumerations.eLevel.System, testName, Enumerations.eResult.WARNING, NoValueMessage);
+                return new Result(Library.Enumerations.eLevel.Parse, testName, Library.Enumerations.eResult.Warning, NoValueMessage);
             var valueSummary = string.Format("The character type of the value present shall be {0}.", CharFormat.CharType.Description);
             var conforms = CharFormat.CharType.StringIsOfType(value);
-            return new Result(Enumerations.eLevel.System, testName, conforms ? Enumerations.eResult.INFORMATIONAL : Enumerations.eResult.WARNING, valueSummary);
+            return new Result(Library.Enumerations.eLevel.L1, testName, conforms ? Library.Enumerations.eResult.Message : Library.Enumerations.eResult.Warning, valueSummary);
         }
         protected virtual Result TestCharCount()
         {
@@ -271,9 +271,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements
             // at least one character. Equal bounds require an exact count, and anything else is
             // checked as an inclusive range.
             if (CharFormat.CharCountMax == null)
-                return AssertTest.GreaterThanEqual(Enumerations.eLevel.System, testName, charCount, CharFormat.CharCountMin);
-            return CharFormat.CharCountMin == CharFormat.CharCountMax ? AssertTest.Equal(Enumerations.eLevel.System, testName, charCount, CharFormat.CharCountMin) :
-                                                                             AssertTest.InclusiveRange(Enumerations.eLevel.System, testName, charCount, CharFormat.CharCountMin, CharFormat.CharCountMax);
+                return AssertTest.GreaterThanEqual(Library.Enumerations.eLevel.L1, testName, charCount, CharFormat.CharCountMin);
+            return CharFormat.CharCountMin == CharFormat.CharCountMax ? AssertTest.Equal(Library.Enumerations.eLevel.L1, testName, charCount, CharFormat.CharCountMin) :
+                                                                             AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, testName, charCount, CharFormat.CharCountMin, CharFormat.CharCountMax);
         }
         private Result TestForEmptyAndValue()
         {
@@ -284,7 +284,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements
             if (HasValue) return valueTest;
             
             var testNameFull = valueTest.Test;
-            return new Result(Enumerations.eLevel.System, testNameFull, Enumerations.eResult.WARNING, NoValueMessage);
+            return new Result(Library.Enumerations.eLevel.Parse, testNameFull, Library.Enumerations.eResult.Warning, NoValueMessage);
         }     
         #endregion
     }

@@ -66,7 +66,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals {
 
     private ConditionalMessage CondMessage {
       get {
-        var type = _theElementList.Count <= 1 ? eCondType.OneElement : _passIfAnyInRange ? eCondType.PassIfAny : eCondType.AllElements;
+        var type = _theElementList.Count <= 1 ? eCondType.Single : _passIfAnyInRange ? eCondType.Any : eCondType.All;
 
         return new ConditionalMessage(type, _negate);
       }
@@ -117,19 +117,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals {
 
         // Despite its name, this is true when any element meets the condition: in range normally,
         // outside the range when negated.
-        bool isOutOfRange = _negate ? _theElementList.Any(e => AssertTest.InclusiveRange(eLevel.Warning, "",
+        bool isOutOfRange = _negate ? _theElementList.Any(e => AssertTest.InclusiveRange(eLevel.L2, "",
           e.GetValueString(e.AllowWhiteSpace),
-          _minValue, uVal).Results != eResult.Pass) : _theElementList.Any(e => AssertTest.InclusiveRange(eLevel.Warning, "",
+          _minValue, uVal).Results != eResult.Ok) : _theElementList.Any(e => AssertTest.InclusiveRange(eLevel.L2, "",
           e.GetValueString(e.AllowWhiteSpace),
-          _minValue, uVal).Results == eResult.Pass);
+          _minValue, uVal).Results == eResult.Ok);
 
         // Likewise true only when every element meets the condition; the warning level and empty
         // name passed in do not affect the pass result used here.
-        bool allOutOfRange = _negate ? _theElementList.All(e => AssertTest.InclusiveRange(eLevel.Warning, "",
+        bool allOutOfRange = _negate ? _theElementList.All(e => AssertTest.InclusiveRange(eLevel.L2, "",
           e.GetValueString(e.AllowWhiteSpace),
-          _minValue, uVal).Results != eResult.Pass) : _theElementList.All(e => AssertTest.InclusiveRange(eLevel.Warning, "",
+          _minValue, uVal).Results != eResult.Ok) : _theElementList.All(e => AssertTest.InclusiveRange(eLevel.L2, "",
           e.GetValueString(e.AllowWhiteSpace),
-          _minValue, uVal).Results == eResult.Pass);
+          _minValue, uVal).Results == eResult.Ok);
 
         // Pass-if-any uses the any result, otherwise every element must meet the condition.
         return _passIfAnyInRange ? isOutOfRange : allOutOfRange;

@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
 		{
 		}
 
-		private ConditionalMessage CondMessage { get {return(new ConditionalMessage(Enumerations.eCondType.Element, _negate)); }}
+		private ConditionalMessage CondMessage { get {return(new ConditionalMessage(Library.Enumerations.eCondType.General, _negate)); }}
 
 		public string PassDescription
 		{

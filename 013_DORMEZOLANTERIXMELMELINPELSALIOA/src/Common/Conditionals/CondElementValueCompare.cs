@@ -67,7 +67,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
             get
             {
                 // Any/All is only shown when more than one element is compared.
-                return new ConditionalMessage(_theElements.Count > 1 ? _passIfAnyValid ? eCondType.Any : eCondType.All : eCondType.None, _negate);
+                return new ConditionalMessage(_theElements.Count > 1 ? _passIfAnyValid ? eCondType.Any : eCondType.All : eCondType.Single, _negate);
             }
         }
 
@@ -120,19 +120,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
                 // cases pass before the ordered test. With equalToPasses false and compareType 0,
                 // no test runs and Status stays false.
                 if (_equalToPasses)
-                    tssVal = !_passIfAnyValid ? !_negate ? _theElements.All(e => AssertTest.Equal(eLevel.Error, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success) : _theElements.All(e => !(AssertTest.Equal(eLevel.Error, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success))
-                                       : !_negate ? _theElements.Any(e => AssertTest.Equal(eLevel.Error, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success) : _theElements.Any(e => !(AssertTest.Equal(eLevel.Error, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success));
+                    tssVal = !_passIfAnyValid ? !_negate ? _theElements.All(e => AssertTest.Equal(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _theElements.All(e => !(AssertTest.Equal(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok))
+                                       : !_negate ? _theElements.Any(e => AssertTest.Equal(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _theElements.Any(e => !(AssertTest.Equal(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok));
                 // The ordered test only runs if equality did not already pass. In all-mode, values
                 // that pass only by a mix of equal and greater do not pass either test, because
                 // each test must hold for every element.
                 if (!tssVal && _compareType != 0)
                 {
                     if (_compareType > 0)
-                        tssVal = !_passIfAnyValid ? (!_negate ? _theElements.All(e => AssertTest.GreaterThan(eLevel.Error, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success) : _theElements.All(e => !(AssertTest.GreaterThan(eLevel.Error, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success)))
-                                       : !_negate ? _theElements.Any(e => AssertTest.GreaterThan(eLevel.Error, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success) : _theElements.Any(e => !(AssertTest.GreaterThan(eLevel.Error, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success));
+                        tssVal = !_passIfAnyValid ? (!_negate ? _theElements.All(e => AssertTest.GreaterThan(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _theElements.All(e => !(AssertTest.GreaterThan(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok)))
+                                       : !_negate ? _theElements.Any(e => AssertTest.GreaterThan(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _theElements.Any(e => !(AssertTest.GreaterThan(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok));
                     else
-                        tssVal = !_passIfAnyValid ? (!_negate ? _theElements.All(e => AssertTest.LessThan(eLevel.Error, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success) : _theElements.All(e => !(AssertTest.LessThan(eLevel.Error, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success)))
-                                       : !_negate ? _theElements.Any(e => AssertTest.LessThan(eLevel.Error, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success) : _theElements.Any(e => !(AssertTest.LessThan(eLevel.Error, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Success));
+                        tssVal = !_passIfAnyValid ? (!_negate ? _theElements.All(e => AssertTest.LessThan(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _theElements.All(e => !(AssertTest.LessThan(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok)))
+                                       : !_negate ? _theElements.Any(e => AssertTest.LessThan(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _theElements.Any(e => !(AssertTest.LessThan(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok));
                 }
                 return tssVal;
             }

@@ -79,7 +79,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
 			{
 				// With zero or one element the message is Normal; Any versus All wording only
 				// applies to two or more.
-				eCondType cond = _theElementList.Count <= 1 ? eCondType.Normal : _passIfAnyInRange ? eCondType.Any : eCondType.All;
+				eCondType cond = _theElementList.Count <= 1 ? eCondType.Single : _passIfAnyInRange ? eCondType.Any : eCondType.All;
 				return new ConditionalMessage(cond, _negate);
 			}
 		}
@@ -139,11 +139,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
 				// when at least one value is out of range, which differs from not(Any in range).
 				bool flag = _passIfAnyInRange
 					? _negate
-						? _theElementList.Any(e => AssertTest.InclusiveRange(eLevel.LEVEL1, "", e.GetValueString(e.AllowWhiteSpace), _minValue, _maxValue).Results != eResult.PASS)
-						: _theElementList.Any(e => AssertTest.InclusiveRange(eLevel.LEVEL1, "", e.GetValueString(e.AllowWhiteSpace), _minValue, _maxValue).Results == eResult.PASS)
+						? _theElementList.Any(e => AssertTest.InclusiveRange(eLevel.L1, "", e.GetValueString(e.AllowWhiteSpace), _minValue, _maxValue).Results != eResult.Ok)
+						: _theElementList.Any(e => AssertTest.InclusiveRange(eLevel.L1, "", e.GetValueString(e.AllowWhiteSpace), _minValue, _maxValue).Results == eResult.Ok)
 					: _negate
-						? _theElementList.All(e => AssertTest.InclusiveRange(eLevel.LEVEL1, "", e.GetValueString(e.AllowWhiteSpace), _minValue, _maxValue).Results != eResult.PASS)
-						: _theElementList.All(e => AssertTest.InclusiveRange(eLevel.LEVEL1, "", e.GetValueString(e.AllowWhiteSpace), _minValue, _maxValue).Results == eResult.PASS);
+						? _theElementList.All(e => AssertTest.InclusiveRange(eLevel.L1, "", e.GetValueString(e.AllowWhiteSpace), _minValue, _maxValue).Results != eResult.Ok)
+						: _theElementList.All(e => AssertTest.InclusiveRange(eLevel.L1, "", e.GetValueString(e.AllowWhiteSpace), _minValue, _maxValue).Results == eResult.Ok);
 				return flag;
 			}
 		}

@@ -240,8 +240,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
                 // SpecialMemberOf (any) or SpecialAllMemberOf (all). Zero or one element always
                 // gives MemberOf, whatever _passIfAnyMemberOf holds.
                 eCondType type = this._theElementList.Count > 1
-                                     ? this._passIfAnyMemberOf ? eCondType.SpecialMemberOf : eCondType.SpecialAllMemberOf
-                                     : eCondType.MemberOf;
+                                     ? this._passIfAnyMemberOf ? eCondType.Any : eCondType.All
+                                     : eCondType.Single;
 
                 // Negate is passed to the message as well as used in Status, so both carry the
                 // same flag.
@@ -344,63 +344,63 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
                                             ? this._theElementList.Any(
                                                 e =>
                                                 AssertTest.MemberOf(
-                                                    eLevel.Fail,
+                                                    eLevel.L2,
                                                     string.Empty,
                                                     e.GetValueString(e.AllowWhiteSpace),
-                                                    this._validStringList.ToArray()).Results == eResult.Pass)
+                                                    this._validStringList.ToArray()).Results == eResult.Ok)
                                             : this._theElementList.Any(
                                                 e =>
                                                 AssertTest.MemberOf(
-                                                    eLevel.Fail,
+                                                    eLevel.L2,
                                                     string.Empty,
                                                     e.GetValueString(e.AllowWhiteSpace),
-                                                    this._validStringList.ToArray()).Results != eResult.Pass)
+                                                    this._validStringList.ToArray()).Results != eResult.Ok)
                                       : this._negate == false
                                             ? this._theElementList.All(
                                                 e =>
                                                 AssertTest.MemberOf(
-                                                    eLevel.Fail,
+                                                    eLevel.L2,
                                                     string.Empty,
                                                     e.GetValueString(e.AllowWhiteSpace),
-                                                    this._validStringList.ToArray()).Results == eResult.Pass)
+                                                    this._validStringList.ToArray()).Results == eResult.Ok)
                                             : this._theElementList.All(
                                                 e =>
                                                 AssertTest.MemberOf(
-                                                    eLevel.Fail,
+                                                    eLevel.L2,
                                                     string.Empty,
                                                     e.GetValueString(e.AllowWhiteSpace),
-                                                    this._validStringList.ToArray()).Results != eResult.Pass)
+                                                    this._validStringList.ToArray()).Results != eResult.Ok)
                                 : this._passIfAnyMemberOf
                                       ? this._negate == false
                                             ? this._theElementList.Any(
                                                 e =>
                                                 AssertTest.MemberOf(
-                                                    eLevel.Fail,
+                                                    eLevel.L2,
                                                     string.Empty,
                                                     e.GetValueString(e.AllowWhiteSpace),
-                                                    this._validValueList.ToArray()).Results == eResult.Pass)
+                                                    this._validValueList.ToArray()).Results == eResult.Ok)
                                             : this._theElementList.Any(
                                                 e =>
                                                 AssertTest.MemberOf(
-                                                    eLevel.Fail,
+                                                    eLevel.L2,
                                                     string.Empty,
                                                     e.GetValueString(e.AllowWhiteSpace),
-                                                    this._validValueList.ToArray()).Results != eResult.Pass)
+                                                    this._validValueList.ToArray()).Results != eResult.Ok)
                                       : this._negate == false
                                             ? this._theElementList.All(
                                                 e =>
                                                 AssertTest.MemberOf(
-                                                    eLevel.Fail,
+                                                    eLevel.L2,
                                                     string.Empty,
                                                     e.GetValueString(e.AllowWhiteSpace),
-                                                    this._validValueList.ToArray()).Results == eResult.Pass)
+                                                    this._validValueList.ToArray()).Results == eResult.Ok)
                                             : this._theElementList.All(
                                                 e =>
                                                 AssertTest.MemberOf(
-                                                    eLevel.Fail,
+                                                    eLevel.L2,
                                                     string.Empty,
                                                     e.GetValueString(e.AllowWhiteSpace),
-                                                    this._validValueList.ToArray()).Results != eResult.Pass);
+                                                    this._validValueList.ToArray()).Results != eResult.Ok);
 
                 return pass;
             }

@@ -5,9 +5,8 @@ using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Maps;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11Helpers;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 
 
@@ -102,11 +101,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
         // distinguish "one or more" from "all".
         if (_theElementList.Count <= 1)
         {
-          eCondType = Library.Enumerations.eCondType.OneElementExist;
+          eCondType = Library.Enumerations.eCondType.Single;
         }
         else
         {
-          eCondType = _passIfAnyMemberOf ? Library.Enumerations.eCondType.OneOrMoreExist : Library.Enumerations.eCondType.AllElementsExist;
+          eCondType = _passIfAnyMemberOf ? Library.Enumerations.eCondType.Any : Library.Enumerations.eCondType.All;
         }
         return new Library.ConditionalMessage(eCondType, _negate);
       }
@@ -121,8 +120,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
         var qualifiedName = string.Format("<{0}>", _theElementInfo.FullyQualifiedElementName);
         // Only the list matching the active table kind is shown; the other becomes an empty string
         // and is unused.
-        var globalList = _validStringTables == null ? string.Empty : CsvFormat.GetCsvFromList(_validStringTables.Select(t => t.GetTableName()).ToList(), true);
-        var transList = _validValueTables == null ? string.Empty : CsvFormat.GetCsvFromList(_validValueTables.Select(t => t.GetTableName()).ToList(), true);
+        var globalList = _validStringTables == null ? string.Empty : CsvFormat.GetCsvFromList(_validStringTables.Select(t => Tables.TableTypeToString(t.tableType) + " " + t.tableNumber).ToList(), true);
+        var transList = _validValueTables == null ? string.Empty : CsvFormat.GetCsvFromList(_validValueTables.Select(t => Tables.TableTypeToString(t.tableType) + " " + t.tableNumber).ToList(), true);
         string dMemberOf = CondMessage.MemberOf;
 
         return _validStringTables != null ? string.Format(dMemberOf, qualifiedName, globalList) : string.Format(dMemberOf, qualifiedName, transList);
@@ -170,11 +169,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
         // elements.
         var status = this._validStringTables != null ?
                this._passIfAnyMemberOf ?
-                     this._negate ? this._theElementList.Any(e => this._validStringTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Success)) : this._theElementList.Any(e => this._validStringTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Success))
-               : this._negate ? this._theElementList.All(e => this._validStringTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Success)) : this._theElementList.All(e => this._validStringTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Success))
+                     this._negate ? this._theElementList.Any(e => this._validStringTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Ok)) : this._theElementList.Any(e => this._validStringTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Ok))
+               : this._negate ? this._theElementList.All(e => this._validStringTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Ok)) : this._theElementList.All(e => this._validStringTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Ok))
                : this._passIfAnyMemberOf ?
-               this._negate ? this._theElementList.Any(e => this._validValueTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Success)) : this._theElementList.Any(e => this._validValueTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Success))
-               : this._negate ? this._theElementList.All(e => this._validValueTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Success)) : this._theElementList.All(e => this._validValueTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Success));
+               this._negate ? this._theElementList.Any(e => this._validValueTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Ok)) : this._theElementList.Any(e => this._validValueTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Ok))
+               : this._negate ? this._theElementList.All(e => this._validValueTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Ok)) : this._theElementList.All(e => this._validValueTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Ok));
         return status;
       }
     }

@@ -59,10 +59,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
                 // Zero or one element selects the SingleElement wording. With more, the wording is
                 // AtLeastOne or AllEqual, following passIfAnyEqual.
                 eCondType condType = _theElementList.Count <= 1
-                    ? eCondType.SingleElement
+                    ? eCondType.Single
                     : _passIfAnyEqual
-                        ? eCondType.AtLeastOne
-                        : eCondType.AllEqual;
+                        ? eCondType.Any
+                        : eCondType.All;
                 return new ConditionalMessage(condType, _negate);
             }
         }
@@ -105,7 +105,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
                 // equals, all+negate passes if none equals, and all passes if every value equals.
                 // For values "A","B" and expected "A": any is true, all is false, any negated is
                 // true, all negated is false.
-                bool atLeastOneEqual = _passIfAnyEqual ? _negate ? _theElementList.Any(e => AssertTest.Equal(eLevel.Entry, "", e.GetValueString(e.AllowWhiteSpace), _expectedStringValue).Results != eResult.Pass) : _theElementList.Any(e => AssertTest.Equal(eLevel.Entry, "", e.GetValueString(e.AllowWhiteSpace), _expectedStringValue).Results == eResult.Pass) : _negate ? _theElementList.All(e => AssertTest.Equal(eLevel.Entry, "", e.GetValueString(e.AllowWhiteSpace), _expectedStringValue).Results != eResult.Pass) : _theElementList.All(e => AssertTest.Equal(eLevel.Entry, "", e.GetValueString(e.AllowWhiteSpace), _expectedStringValue).Results == eResult.Pass);
+                bool atLeastOneEqual = _passIfAnyEqual ? _negate ? _theElementList.Any(e => AssertTest.Equal(eLevel.L1, "", e.GetValueString(e.AllowWhiteSpace), _expectedStringValue).Results != eResult.Ok) : _theElementList.Any(e => AssertTest.Equal(eLevel.L1, "", e.GetValueString(e.AllowWhiteSpace), _expectedStringValue).Results == eResult.Ok) : _negate ? _theElementList.All(e => AssertTest.Equal(eLevel.L1, "", e.GetValueString(e.AllowWhiteSpace), _expectedStringValue).Results != eResult.Ok) : _theElementList.All(e => AssertTest.Equal(eLevel.L1, "", e.GetValueString(e.AllowWhiteSpace), _expectedStringValue).Results == eResult.Ok);
                 return atLeastOneEqual;
             }
         }

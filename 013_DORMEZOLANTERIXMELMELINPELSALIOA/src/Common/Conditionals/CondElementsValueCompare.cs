@@ -85,8 +85,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
 				// Multi or single wording is chosen only when there is more than one first
 				// element.
 				eCondType x = _theFirstElements.Count > 1
-					? _passIfAnyValid ? eCondType.EleValueCompareMulti : eCondType.EleValueCompareSingle
-					: eCondType.EleValueCompare;
+					? _passIfAnyValid ? eCondType.Any : eCondType.All
+					: eCondType.Single;
 				return new ConditionalMessage(x, _negate);
 			}
 		}
@@ -177,21 +177,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
 							? !_negate
 								? _theFirstElements.All(
 									e =>
-										AssertTest.Equal(eLevel.THREE, string.Empty, e.GetValueString(e.AllowWhiteSpace),
-											_secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results == eResult.PASS)
+										AssertTest.Equal(eLevel.L3, string.Empty, e.GetValueString(e.AllowWhiteSpace),
+											_secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results == eResult.Ok)
 								: _theFirstElements.All(
 									e =>
-										AssertTest.Equal(eLevel.THREE, string.Empty, e.GetValueString(e.AllowWhiteSpace),
-											_secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results != eResult.PASS)
+										AssertTest.Equal(eLevel.L3, string.Empty, e.GetValueString(e.AllowWhiteSpace),
+											_secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results != eResult.Ok)
 							: !_negate
 								? _theFirstElements.Any(
 									e =>
-										AssertTest.Equal(eLevel.THREE, string.Empty, e.GetValueString(e.AllowWhiteSpace),
-											_secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results == eResult.PASS)
+										AssertTest.Equal(eLevel.L3, string.Empty, e.GetValueString(e.AllowWhiteSpace),
+											_secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results == eResult.Ok)
 								: _theFirstElements.Any(
 									e =>
-										AssertTest.Equal(eLevel.THREE, string.Empty, e.GetValueString(e.AllowWhiteSpace),
-											_secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results != eResult.PASS);
+										AssertTest.Equal(eLevel.L3, string.Empty, e.GetValueString(e.AllowWhiteSpace),
+											_secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results != eResult.Ok);
 					}
 					// The ordering test runs only if equality did not already pass, so greater or
 					// equal means either check may succeed.
@@ -202,14 +202,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
 							b = !_passIfAnyValid
 								? !_negate
 									? _theFirstElements
-										.All(e => AssertTest.GreaterThan(eLevel.THREE, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results == eResult.PASS)
+										.All(e => AssertTest.GreaterThan(eLevel.L3, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results == eResult.Ok)
 									: _theFirstElements
-										.All(e => AssertTest.GreaterThan(eLevel.THREE, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results != eResult.PASS)
+										.All(e => AssertTest.GreaterThan(eLevel.L3, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results != eResult.Ok)
 								: !_negate
 									? _theFirstElements
-										.Any(e => AssertTest.GreaterThan(eLevel.THREE, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results == eResult.PASS)
+										.Any(e => AssertTest.GreaterThan(eLevel.L3, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results == eResult.Ok)
 									: _theFirstElements
-										.Any(e => AssertTest.GreaterThan(eLevel.THREE, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results != eResult.PASS)
+										.Any(e => AssertTest.GreaterThan(eLevel.L3, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results != eResult.Ok)
 								;
 						}
 						else
@@ -217,14 +217,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
 							b = !_passIfAnyValid
 								? !_negate
 									? _theFirstElements
-										.All(e => AssertTest.LessThan(eLevel.THREE, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results == eResult.PASS)
+										.All(e => AssertTest.LessThan(eLevel.L3, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results == eResult.Ok)
 									: _theFirstElements
-										.All(e => AssertTest.LessThan(eLevel.THREE, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results != eResult.PASS)
+										.All(e => AssertTest.LessThan(eLevel.L3, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results != eResult.Ok)
 								: !_negate
 									? _theFirstElements
-										.Any(e => AssertTest.LessThan(eLevel.THREE, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results == eResult.PASS)
+										.Any(e => AssertTest.LessThan(eLevel.L3, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results == eResult.Ok)
 									: _theFirstElements
-										.Any(e => AssertTest.LessThan(eLevel.THREE, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results != eResult.PASS);
+										.Any(e => AssertTest.LessThan(eLevel.L3, string.Empty, e.GetValueString(e.AllowWhiteSpace), val).Results != eResult.Ok);
 						}
 					}
 				}

@@ -59,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals {
       get {
         // Zero or one first element is reported as a single element; otherwise the pass-if-any
         // flag picks between any and all wording.
-        var type = _theFirstElements.Count <= 1 ? eCondType.OneElement : _passIfAnyValid ? eCondType.PassIfAny : eCondType.AllElements;
+        var type = _theFirstElements.Count <= 1 ? eCondType.Single : _passIfAnyValid ? eCondType.Any : eCondType.All;
 
         return new ConditionalMessage(type, _negate);
       }

@@ -118,7 +118,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
                 // With zero or one first element the message is the plain pass form; with more it
                 // states whether any or all instances must match. For example, three instances
                 // with passIfAnyEqual set give Any.
-                var type = _firstEleList.Count <= 1 ? eCondType.Pass : _passIfAnyEqual ? eCondType.Any : eCondType.All;
+                var type = _firstEleList.Count <= 1 ? eCondType.Single : _passIfAnyEqual ? eCondType.Any : eCondType.All;
                 return new ConditionalMessage(type, _negate);
             }
         }
@@ -194,23 +194,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
                         ? _negate
                               ? _firstEleList.Any(
                                   e =>
-                                      AssertTest.Equal(eLevel.Default, "", e.GetValueString(e.AllowWhiteSpace),
-                                          (_secondEle.GetValueString(_secondEle.AllowWhiteSpace))).Results != eResult.Pass)
+                                      AssertTest.Equal(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace),
+                                          (_secondEle.GetValueString(_secondEle.AllowWhiteSpace))).Results != eResult.Ok)
                               : _firstEleList.Any(
                                   e =>
-                                      AssertTest.Equal(eLevel.Default, "", e.GetValueString(e.AllowWhiteSpace),
-                                          (_secondEle.GetValueString(_secondEle.AllowWhiteSpace))).Results == eResult.Pass)
+                                      AssertTest.Equal(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace),
+                                          (_secondEle.GetValueString(_secondEle.AllowWhiteSpace))).Results == eResult.Ok)
                         : _negate
                               ? _firstEleList.All(
                                   e =>
-                                      AssertTest.Equal(eLevel.Default, "", e.GetValueString(e.AllowWhiteSpace),
+                                      AssertTest.Equal(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace),
                                           (_secondEle.GetValueString(_secondEle.AllowWhiteSpace))).Results !=
-                                      eResult.Pass)
+                                      eResult.Ok)
                               : _firstEleList.All(
                                   e =>
-                                      AssertTest.Equal(eLevel.Default, "", e.GetValueString(e.AllowWhiteSpace),
+                                      AssertTest.Equal(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace),
                                           (_secondEle.GetValueString(_secondEle.AllowWhiteSpace))).Results ==
-                                      eResult.Pass);
+                                      eResult.Ok);
 
                 return theFirstElementsAreNotPresent;
             }

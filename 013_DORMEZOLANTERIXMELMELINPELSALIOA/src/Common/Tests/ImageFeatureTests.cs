@@ -69,7 +69,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
         /// The xml information for CgaCode
         /// </summary>
         private static readonly Xml_Information CgaCodeInfo =
-            Type04_PackageHighResolutionGrayscaleImageRecord.FingerprintImage.ImageCompressionAlgorithmCode.Type04_ImageCompressionAlgorithmCode.Info;
+            Records.Type04_PackageHighResolutionGrayscaleImageRecord.FingerprintImage.ImageCompressionAlgorithmCode.Type04_ImageCompressionAlgorithmCode.Info;
 
         /// <summary>
         /// The xml information for Bpx
@@ -97,7 +97,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             if (imgData.Format == eImageFormat.Unknown)
             {
                 msg = string.Format("Unknown image format or compression algorithm");
-                return new Result(eLevel.INFO, testName, eResult.WARNING, msg);
+                return new Result(eLevel.L3, testName, eResult.Warning, msg);
             }
 
             // get the cga string
@@ -107,7 +107,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             // if the value is not a uint and is binary then return the statement
             if (!featElem.GetValueUint(out value) && binary)
             {
-                return new Result(eLevel.INFO, testName, eResult.FAIL,
+                return new Result(eLevel.L3, testName, eResult.Error,
                     string.Format("CGA value ({0}) is not a positive Integer.", valueString));
             }
 
@@ -120,22 +120,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             eImageFormat converted = ImageTypes.StringToImageFormat(valueStr);
             // J2K is remembered separately because a mismatch on it is downgraded to a warning
             // below instead of a failure.
-            bool isJ2K = converted == eImageFormat.J2K;
+            bool isJ2K = converted == eImageFormat.JPEG2000;
 
             // check Image type and compare to value element
-            eResult results = imgData.Format == converted ? eResult.PASS : eResult.FAIL;
+            eResult results = imgData.Format == converted ? eResult.Ok : eResult.Error;
             msg = string.Format("Compression algorithm ({0}) is specified, and image type ({1}) is detected using Image Metadata", valueStr, imgData.Format);
 
             // if the j2k is detected from the compression algorithm text then this fails because there 
             // is no j2k code
-            if ((results == eResult.FAIL) && isJ2K)
+            if ((results == eResult.Error) && isJ2K)
             {
-                results = eResult.WARNING;
+                results = eResult.Warning;
                 msg = string.Format("{0} specified, but {1} detected using Image Metadata", valueStr, imgData.Format);
             }
 
             // result for test
-            return new Result(eLevel.INFO, testName, results, msg);
+            return new Result(eLevel.L3, testName, results, msg);
         }
 
         /// <summary>
@@ -152,13 +152,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             uint? prop = imgData.GetFeature(feat);
             // A missing image value (null) always fails, even though the lifted comparison alone
             // would already be false.
-            var results = prop == fldValue && prop.HasValue ? eResult.PASS : eResult.FAIL;
+            var results = prop == fldValue && prop.HasValue ? eResult.Ok : eResult.Error;
             string msg;
 
             // if the values match then simply return the result 
-            if (results == eResult.PASS)
+            if (results == eResult.Ok)
             {
-                return new Result(eLevel.INFO, testName, results, string.Format("{0} equals Image {1} {2}", fldValue, feat, prop));
+                return new Result(eLevel.L3, testName, results, string.Format("{0} equals Image {1} {2}", fldValue, feat, prop));
             }
 
             // This cast assumes the caller has already checked that the image format is Jpeg, as
@@ -171,20 +171,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             // check that there is a list of feature values
             if (validValues.Count == 0)
             {
-                return new Result(eLevel.INFO, testName, eResult.FAIL, "No values specified in Image Metadata");
+                return new Result(eLevel.L3, testName, eResult.Error, "No values specified in Image Metadata");
             }
 
             // there is only one value expected
             if (validValues.Count == 1)
             {
                 // check if the list matches the value passed in
-                results = (fldValue == validValues[0]) ? eResult.PASS : eResult.FAIL;
+                results = (fldValue == validValues[0]) ? eResult.Ok : eResult.Error;
                 msg = string.Format("{0} equals Image {1} {2}", fldValue, feat, validValues[0]);
-                return new Result(eLevel.INFO, testName, results, msg);
+                return new Result(eLevel.L3, testName, results, msg);
             }
 
             // this will check if the value exists in the given list
-            var result = AssertTest.MemberOf(eLevel.INFO, testName, fldValue, validValues.ToArray());
+            var result = AssertTest.MemberOf(eLevel.L3, testName, fldValue, validValues.ToArray());
             results = result.Results;
 
             string values = string.Empty;
@@ -196,7 +196,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             values = values.Remove(values.LastIndexOf(','));
 
             msg = string.Format("{0} Member Of Image {1} values present in Image {2}", fldValue, feat, values);
-            return new Result(eLevel.INFO, testName, results, msg);
+            return new Result(eLevel.L3, testName, results, msg);
         }
 
         /// <summary>
@@ -213,52 +213,52 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             eResult results;
             switch (imgData.Format)
             {
-                case eImageFormat.Png:
+                case eImageFormat.PNG:
                     // For PNG, element values 1 and 2 are both accepted only when the image
                     // reports scale unit 1, because the PNG image value does not tell inches from
                     // centimetres.
                     if (scaleUnitsElemValue == 1 || scaleUnitsElemValue == 2)
                     {
-                        results = imgScaleUnits == 1 ? eResult.PASS : eResult.FAIL;
+                        results = imgScaleUnits == 1 ? eResult.Ok : eResult.Error;
                         msg = string.Format("Value equals {0}, so Image {1} value {2} equals (1)",
                             scaleUnitsElemValue, eImageFeature.ScaleUnits, imgScaleUnits);
-                        return new Result(eLevel.INFO, testName, results, msg);
+                        return new Result(eLevel.L3, testName, results, msg);
                     }
 
                     // A value of 0 means no scale is given, so there is nothing to compare and the
                     // test passes.
                     if (scaleUnitsElemValue == 0)
                     {
-                        results = eResult.PASS;
+                        results = eResult.Ok;
                         msg = string.Format("Value equals {0}, so no scale provided", scaleUnitsElemValue);
-                        return new Result(eLevel.INFO, testName, results, msg);
+                        return new Result(eLevel.L3, testName, results, msg);
                     }
 
-                    results = eResult.FAIL;
+                    results = eResult.Error;
                     msg = string.Format("Value {0}, not supported", scaleUnitsElemValue);
-                    return new Result(eLevel.INFO, testName, results, msg);
+                    return new Result(eLevel.L3, testName, results, msg);
 
-                case eImageFormat.Jpeg:
+                case eImageFormat.JPEG:
                     // For JPEG, a value of 0 passes without consulting the image; any other value
                     // must equal the image's unit code exactly.
                     if (scaleUnitsElemValue == 0)
                     {
-                        results = eResult.PASS;
+                        results = eResult.Ok;
                         msg = string.Format("Value equals {0}, so no scale provided", scaleUnitsElemValue);
-                        return new Result(eLevel.INFO, testName, results, msg);
+                        return new Result(eLevel.L3, testName, results, msg);
                     }
 
-                    results = imgScaleUnits == scaleUnitsElemValue ? eResult.PASS : eResult.FAIL;
+                    results = imgScaleUnits == scaleUnitsElemValue ? eResult.Ok : eResult.Error;
                     msg = string.Format("{0} equals image {1} {2}", scaleUnitsElemValue, eImageFeature.ScaleUnits,
                         imgScaleUnits);
-                    return new Result(eLevel.INFO, testName, results, msg);
+                    return new Result(eLevel.L3, testName, results, msg);
 
                 // Formats other than PNG and JPEG get a warning, not a failure, because their
                 // scale units are not checked here.
                 default:
-                    results = eResult.WARNING;
+                    results = eResult.Warning;
                     msg = string.Format("Not supported for image type {0}", imgData.Format);
-                    return new Result(eLevel.INFO, testName, results, msg);
+                    return new Result(eLevel.L3, testName, results, msg);
             }
         }
 
@@ -271,7 +271,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
         /// <returns></returns>
         public static Result GetHorizontalDensityResults(string testName, Record rec, ValueElement featElem)
         {
-            var imgThps = rec.FormattedImage.GetFeature(eImageFeature.HorizontalScale);
+            var imgThps = rec.FormattedImage.GetFeature(eImageFeature.HorizontalDensityUnits);
             var imgType = rec.FormattedImage.Format;
             string valueString = featElem.GetValueString(featElem.AllowWhiteSpace);
 
@@ -279,14 +279,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             // check for uint
             if (!featElem.GetValueUint(out thpsval))
             {
-                return new Result(eLevel.INFO, testName, eResult.FAIL,
+                return new Result(eLevel.L3, testName, eResult.Error,
                     string.Format("Horizontal Density value ({0}) is not a positive Integer.", valueString));
             }
 
             // no data then there is no comparison
             if (imgThps == null)
             {
-                return new Result(eLevel.INFO, testName, eResult.WARNING,
+                return new Result(eLevel.L3, testName, eResult.Warning,
                     string.Format("Could not find Image Horizontal Density Value"));
             }
 
@@ -296,7 +296,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             // test cannot be done
             if (slcElem == null)
             {
-                return new Result(eLevel.INFO, testName, eResult.WARNING,
+                return new Result(eLevel.L3, testName, eResult.Warning,
                     string.Format("Result based on missing SLC element"));
             }
 
@@ -305,18 +305,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             uint slc;
             if (!slcElem.GetValueUint(out slc))
             {
-                return new Result(eLevel.INFO, testName, eResult.FAIL,
+                return new Result(eLevel.L3, testName, eResult.Error,
                     string.Format("SLC value ({0}) is not a positive Integer.", valString));
             }
 
             // The vertical image density is required here even for the horizontal test, because
             // SLC values other than 1 and 2 switch to an aspect ratio comparison.
-            uint? imgTvps = rec.FormattedImage.GetFeature(eImageFeature.VerticalScale);
+            uint? imgTvps = rec.FormattedImage.GetFeature(eImageFeature.VerticalDensityUnits);
 
             // no data so no comparison
             if (imgTvps == null)
             {
-                return new Result(eLevel.INFO, testName, eResult.WARNING,
+                return new Result(eLevel.L3, testName, eResult.Warning,
                     string.Format("Could not find Image Vertical Density Value"));
             }
 
@@ -327,7 +327,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             switch (imgType)
             {
                 // format type is png
-                case eImageFormat.Png:
+                case eImageFormat.PNG:
                     // check for 1 or 2 in the value element
                     // there is no check for all other version because the values are in a seperate spec.
                     if (slc == 1 || slc == 2)
@@ -347,21 +347,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                         // if either converted value matches the value element then pass
                         bool match1 = roundDown == thpsval;
                         bool match2 = roundUp == thpsval;
-                        results = match1 || match2 ? eResult.PASS : eResult.FAIL;
+                        results = match1 || match2 ? eResult.Ok : eResult.Error;
 
                         // format message
                         msg =
-                            $"{thpsval} Equals Image {eImageFeature.HorizontalScale} Value ({imgThps} * {convValue} {msgSubFix}) Rounded Up {roundUp} Or Rounded Down {roundDown}";
+                            $"{thpsval} Equals Image {eImageFeature.HorizontalDensityUnits} Value ({imgThps} * {convValue} {msgSubFix}) Rounded Up {roundUp} Or Rounded Down {roundDown}";
 
                         // return the result
-                        return new Result(eLevel.INFO, testName, results, msg);
+                        return new Result(eLevel.L3, testName, results, msg);
                     }
                     // With SLC values other than 1 and 2 the densities only give a ratio, so the
                     // element pair is compared with the image pair as an aspect ratio.
                     var valElem = rec.GetElementsByNameAndType<ValueElement>(TvpsInfo).FirstOrDefault();
                     if (valElem == null)
                     {
-                        return new Result(eLevel.INFO, testName, eResult.WARNING,
+                        return new Result(eLevel.L3, testName, eResult.Warning,
                             string.Format("Result based on missing TVPS element"));
                     }
 
@@ -370,7 +370,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                     uint tvpsVal;
                     if (!valElem.GetValueUint(out tvpsVal))
                     {
-                        return new Result(eLevel.INFO, testName, eResult.FAIL,
+                        return new Result(eLevel.L3, testName, eResult.Error,
                             string.Format("Vertical density value ({0}) is not a positive Integer.", valElemStringTvps));
                     }
 
@@ -379,7 +379,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                     double imgRatio = ((double)imgThps.Value) / imgTvps.Value;
                     // Ratios must agree within Epsilon (0.0001); exact double equality would
                     // reject ratios that differ only by rounding.
-                    results = Math.Abs(valueRatio - imgRatio) < Epsilon ? eResult.PASS : eResult.FAIL;
+                    results = Math.Abs(valueRatio - imgRatio) < Epsilon ? eResult.Ok : eResult.Error;
 
                     // set the test name based on image type
                     testName = featElem.TestNameFormat("Aspect ratio matches Image Metadata");
@@ -388,25 +388,25 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                     msg =
                         $"Aspect ratio {thpsval}/{tvpsVal} equals Image aspect ratio {imgThps}/{imgTvps}";
 
-                    return new Result(eLevel.INFO, testName, results, msg);
+                    return new Result(eLevel.L3, testName, results, msg);
 
-                case eImageFormat.Jpeg:
+                case eImageFormat.JPEG:
                     // check the scale units for 1 or 2
                     // there is no check for all other version because the values are in a seperate spec.
                     if (slc == 1 || slc == 2)
                     {
                         // A JPEG stores density in the same units as the element, so no conversion
                         // is needed and the values must be equal.
-                        results = imgThps == thpsval ? eResult.PASS : eResult.FAIL;
-                        msg = $"{thpsval} equals Image {eImageFeature.HorizontalScale} {imgThps}";
-                        return new Result(eLevel.INFO, testName, results, msg);
+                        results = imgThps == thpsval ? eResult.Ok : eResult.Error;
+                        msg = $"{thpsval} equals Image {eImageFeature.HorizontalDensityUnits} {imgThps}";
+                        return new Result(eLevel.L3, testName, results, msg);
                     }
 
                     // get Tvps element
                     var valElemTvps = rec.GetElementsByNameAndType<ValueElement>(TvpsInfo).FirstOrDefault();
                     if (valElemTvps == null)
                     {
-                        return new Result(eLevel.INFO, testName, eResult.WARNING,
+                        return new Result(eLevel.L3, testName, eResult.Warning,
                             string.Format("Result based on missing TVPS element"));
                     }
 
@@ -416,14 +416,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                     // its scope with the whole switch block.
                     if (!valElemTvps.GetValueUint(out tvpsVal))
                     {
-                        return new Result(eLevel.INFO, testName, eResult.FAIL,
+                        return new Result(eLevel.L3, testName, eResult.Error,
                             string.Format("Vertical density value ({0}) is not a positive Integer.", valElemStrTvps));
                     }
 
                     // calculate aspect ratios
                     valueRatio = ((double)thpsval) / (tvpsVal);
                     imgRatio = ((double)imgThps.Value) / imgTvps.Value;
-                    results = Math.Abs(valueRatio - imgRatio) < Epsilon ? eResult.PASS : eResult.FAIL;
+                    results = Math.Abs(valueRatio - imgRatio) < Epsilon ? eResult.Ok : eResult.Error;
 
                     // set test name based on slc
                     testName = featElem.TestNameFormat("Aspect ratio matches Image Metadata");
@@ -431,13 +431,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                     // format message for results
                     msg = $"Aspect ratio {thpsval}/{tvpsVal} equals Image aspect Ratio {imgThps}/{imgTvps}";
 
-                    return new Result(eLevel.INFO, testName, results, msg);
+                    return new Result(eLevel.L3, testName, results, msg);
 
                 // Formats other than PNG and JPEG get a warning instead of a failure.
                 default:
-                    results = eResult.WARNING;
+                    results = eResult.Warning;
                     msg = $"Not Supported For Image Type {imgType}";
-                    return new Result(eLevel.INFO, testName, results, msg);
+                    return new Result(eLevel.L3, testName, results, msg);
             }
         }
 
@@ -450,12 +450,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
         /// <returns></returns>
         public static Result GetVerticalDensityResults(string testName, Record rec, ValueElement featElem)
         {
-            var imgTvps = rec.FormattedImage.GetFeature(eImageFeature.VerticalScale);
+            var imgTvps = rec.FormattedImage.GetFeature(eImageFeature.VerticalDensityUnits);
             // Unlike the horizontal test, this checks the image value before parsing the element,
             // so a missing image density gives a warning even when the element is malformed.
             if (imgTvps == null)
             {
-                return new Result(eLevel.INFO, testName, eResult.WARNING,
+                return new Result(eLevel.L3, testName, eResult.Warning,
                     string.Format("Could not find Image Vertical Density Value"));
             }
 
@@ -466,15 +466,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             // if this value is not a uint return
             if (!featElem.GetValueUint(out tvpsval))
             {
-                return new Result(eLevel.INFO, testName, eResult.FAIL,
+                return new Result(eLevel.L3, testName, eResult.Error,
                     string.Format("Vertical density value ({0}) is not a positive Integer.", valueString));
             }
 
-            var imgThps = rec.FormattedImage.GetFeature(eImageFeature.HorizontalScale);
+            var imgThps = rec.FormattedImage.GetFeature(eImageFeature.HorizontalDensityUnits);
             // get the value
             if (imgThps == null)
             {
-                return new Result(eLevel.INFO, testName, eResult.WARNING,
+                return new Result(eLevel.L3, testName, eResult.Warning,
                     string.Format("Could not find Image Horizontal Density Value"));
             }
 
@@ -483,7 +483,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             // return because the element does not exist
             if (slcElem == null)
             {
-                return new Result(eLevel.INFO, testName, eResult.WARNING,
+                return new Result(eLevel.L3, testName, eResult.Warning,
                     string.Format("Result based on missing SLC element"));
             }
 
@@ -492,7 +492,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             uint slc;
             if (!slcElem.GetValueUint(out slc))
             {
-                return new Result(eLevel.INFO, testName, eResult.FAIL,
+                return new Result(eLevel.L3, testName, eResult.Error,
                     string.Format("SLC value ({0}) is not a positive Integer.", valString));
             }
 
@@ -502,7 +502,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             switch (imgType)
             {
                 // image type is png
-                case eImageFormat.Png:
+                case eImageFormat.PNG:
                     if (slc == 1 || slc == 2)
                     {
                         // convert value to meters for image
@@ -517,14 +517,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                         // if either converted value matches the value element then pass
                         bool match1 = roundDown == tvpsval;
                         bool match2 = roundUp == tvpsval;
-                        results = match1 || match2 ? eResult.PASS : eResult.FAIL;
+                        results = match1 || match2 ? eResult.Ok : eResult.Error;
 
                         // format message
                         msg =
-                            $"{tvpsval} Equals Image {eImageFeature.VerticalScale} Value ({imgTvps} * {convValue} {msgSubFix}) Rounded Up {roundUp} Or Rounded Down {roundDown}";
+                            $"{tvpsval} Equals Image {eImageFeature.VerticalDensityUnits} Value ({imgTvps} * {convValue} {msgSubFix}) Rounded Up {roundUp} Or Rounded Down {roundDown}";
 
                         // return the result
-                        return new Result(eLevel.INFO, testName, results, msg);
+                        return new Result(eLevel.L3, testName, results, msg);
                     }
 
                     // find the thps
@@ -532,7 +532,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                     // thps is not there so we cannot perform the test
                     if (thpsValElem == null)
                     {
-                        return new Result(eLevel.INFO, testName, eResult.WARNING,
+                        return new Result(eLevel.L3, testName, eResult.Warning,
                             string.Format("Result based on missing THPS element"));
                     }
 
@@ -541,14 +541,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                     uint thpsval;
                     if (!thpsValElem.GetValueUint(out thpsval))
                     {
-                        return new Result(eLevel.INFO, testName, eResult.FAIL,
+                        return new Result(eLevel.L3, testName, eResult.Error,
                             string.Format("Horizontal density value ({0}) is not a positive Integer.", valStrThpsr));
                     }
 
                     // do the aspect ratios match
                     double valueRatio = ((double)thpsval) / tvpsval;
                     double imgRatio = ((double)imgThps.Value) / imgTvps.Value;
-                    results = Math.Abs(valueRatio - imgRatio) < Epsilon ? eResult.PASS : eResult.FAIL;
+                    results = Math.Abs(valueRatio - imgRatio) < Epsilon ? eResult.Ok : eResult.Error;
 
                     // set the test name
                     testName = featElem.TestNameFormat("Aspect ratio matches Image Metadata");
@@ -557,14 +557,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                     msg =
                         $"Aspect ratio {thpsval}/{tvpsval} equals Image aspect ratio {imgThps}/{imgTvps}";
 
-                    return new Result(eLevel.INFO, testName, results, msg);
+                    return new Result(eLevel.L3, testName, results, msg);
 
-                case eImageFormat.Jpeg:
+                case eImageFormat.JPEG:
                     if (slc == 1 || slc == 2)
                     {
-                        results = imgTvps == tvpsval ? eResult.PASS : eResult.FAIL;
-                        msg = $"{tvpsval} equals Image {eImageFeature.VerticalScale} {imgTvps}";
-                        return new Result(eLevel.INFO, testName, results, msg);
+                        results = imgTvps == tvpsval ? eResult.Ok : eResult.Error;
+                        msg = $"{tvpsval} equals Image {eImageFeature.VerticalDensityUnits} {imgTvps}";
+                        return new Result(eLevel.L3, testName, results, msg);
                     }
 
                     // check the horizontal pixel density
@@ -573,7 +573,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                     // thps is not there so we cannot perform the test
                     if (thpsElems == null)
                     {
-                        return new Result(eLevel.INFO, testName, eResult.WARNING,
+                        return new Result(eLevel.L3, testName, eResult.Warning,
                             string.Format("Result Based On Missing THPS Field"));
                     }
 
@@ -583,7 +583,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                     // switch scope.
                     if (!thpsElems.GetValueUint(out thpsval))
                     {
-                        return new Result(eLevel.INFO, testName, eResult.FAIL,
+                        return new Result(eLevel.L3, testName, eResult.Error,
                             string.Format("Horizontal density value ({0}) is not a positive Integer.", valElemstrThps));
                     }
 
@@ -592,19 +592,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                     imgRatio = ((double)imgThps.Value) / imgTvps.Value;
 
                     // compare the values
-                    results = Math.Abs(valueRatio - imgRatio) < Epsilon ? eResult.PASS : eResult.FAIL;
+                    results = Math.Abs(valueRatio - imgRatio) < Epsilon ? eResult.Ok : eResult.Error;
 
                     // set the test name
                     testName = featElem.TestNameFormat("Aspect Ratio Matches Metadata");
 
                     msg = $"Aspect Ratio {thpsval}/{tvpsval} Equals Image Aspect Ratio {imgThps}/{imgTvps}";
 
-                    return new Result(eLevel.INFO, testName, results, msg);
+                    return new Result(eLevel.L3, testName, results, msg);
 
                 default:
-                    results = eResult.WARNING;
+                    results = eResult.Warning;
                     msg = $"Not Supported For Image Type {imgType}";
-                    return new Result(eLevel.INFO, testName, results, msg);
+                    return new Result(eLevel.L3, testName, results, msg);
             }
         }
 
@@ -683,13 +683,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             // get the values
             if (!hllElem.GetValueUint(out hllVal))
             {
-                imgElem.Results.Add(new Result(eLevel.INFO, testName, eResult.FAIL, string.Format("HLL value ({0}) is not a positive Integer", hllElemStr)));
+                imgElem.Results.Add(new Result(eLevel.L3, testName, eResult.Error, string.Format("HLL value ({0}) is not a positive Integer", hllElemStr)));
                 return;
             }
 
             if (!vllElem.GetValueUint(out vllVal))
             {
-                imgElem.Results.Add(new Result(eLevel.INFO, testName, eResult.FAIL, string.Format("VLL value ({0}) is not a positive Integer", vllElemStr)));
+                imgElem.Results.Add(new Result(eLevel.L3, testName, eResult.Error, string.Format("VLL value ({0}) is not a positive Integer", vllElemStr)));
                 return;
             }
 
@@ -698,7 +698,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             uint product = hllVal * vllVal;
 
             // check they are equal
-            eResult results = (product == imgValString.Length) ? eResult.PASS : eResult.FAIL;
+            eResult results = (product == imgValString.Length) ? eResult.Ok : eResult.Error;
 
             // result for test
             string msg = string.Format("Length of Image ({0}) equals element <{1}> value ({2}) times element <{3}> value ({4})",
@@ -707,7 +707,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                 vllInfo, vllVal
                 );
 
-            imgElem.Results.Add(new Result(eLevel.INFO, testName, results, msg));
+            imgElem.Results.Add(new Result(eLevel.L3, testName, results, msg));
         }
 
         /// <summary>
@@ -747,7 +747,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
         /// <param name="binary">if set to <c>true</c> [binary].</param>
         public static void TestMatchesImageMetadataThps(Record rec, bool binary = false)
         {
-            TestMatchesImageMetadata(rec, eImageFeature.HorizontalScale, ThpsInfo, ImageInfo, binary);
+            TestMatchesImageMetadata(rec, eImageFeature.HorizontalDensityUnits, ThpsInfo, ImageInfo, binary);
         }
 
         /// <summary>
@@ -757,7 +757,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
         /// <param name="binary">if set to <c>true</c> [binary].</param>
         public static void TestMatchesImageMetadataTvps(Record rec, bool binary = false)
         {
-            TestMatchesImageMetadata(rec, eImageFeature.VerticalScale, TvpsInfo, ImageInfo, binary);
+            TestMatchesImageMetadata(rec, eImageFeature.VerticalDensityUnits, TvpsInfo, ImageInfo, binary);
         }
 
         /// <summary>
@@ -770,7 +770,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             var cga = (binary) ? CgaCodeInfo : CgaTxtInfo;
             // Binary records carry the compression as a numeric code element and text records as a
             // name element, so the element looked up depends on the mode.
-            TestMatchesImageMetadata(rec, eImageFeature.Cga, cga, ImageInfo, binary);
+            TestMatchesImageMetadata(rec, eImageFeature.CompressionAlgorithm, cga, ImageInfo, binary);
         }
 
         /// <summary>
@@ -819,7 +819,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             List<eImageFeature> feats = img.GetAvailableFeatures();
 
             // feature not available in the image
-            if (!feats.Contains(feat) && feat != eImageFeature.Cga)
+            if (!feats.Contains(feat) && feat != eImageFeature.CompressionAlgorithm)
             {
                 return;
             }
@@ -827,10 +827,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             var prop = img.GetFeature(feat);
 
             // the feature specified is not available 
-            if (prop == null && feat != eImageFeature.Cga)
+            if (prop == null && feat != eImageFeature.CompressionAlgorithm)
             {
                 string msgNoFeat = $"{feat} is not present in image metadata.";
-                fldElem.Results.Add(new Result(eLevel.INFO, testName, eResult.FAIL, msgNoFeat));
+                fldElem.Results.Add(new Result(eLevel.L3, testName, eResult.Error, msgNoFeat));
                 return;
             }
 
@@ -839,10 +839,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             // CGA and both densities parse their own elements in the helpers, because text CGA
             // values and the aspect ratio paths need the raw element; so the generic number check
             // is skipped for them.
-            var done = feat == eImageFeature.Cga || feat == eImageFeature.HorizontalScale || feat == eImageFeature.VerticalScale;
+            var done = feat == eImageFeature.CompressionAlgorithm || feat == eImageFeature.HorizontalDensityUnits || feat == eImageFeature.VerticalDensityUnits;
             if (!featElem.GetValueUint(out value) && !done)
             {
-                featElem.Results.Add(new Result(eLevel.INFO, testName, eResult.FAIL,
+                featElem.Results.Add(new Result(eLevel.L3, testName, eResult.Error,
                     string.Format("{0} value present ({1}) is not a positive Integer.", feat, valString)));
                 return;
             }
@@ -850,7 +850,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             // switch to determine what action to perform
             switch (feat)
             {
-                case eImageFeature.Cga:
+                case eImageFeature.CompressionAlgorithm:
                     featElem.Results.Add(GetCgaResults(testName, img, featElem, binary));
                     break; // leave switch because we have completed our task
 
@@ -860,18 +860,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                     featElem.Results.Add(GetScaleUnitsResults(testName, img, value));
                     break;
 
-                case eImageFeature.HorizontalScale:
+                case eImageFeature.HorizontalDensityUnits:
                     featElem.Results.Add(GetHorizontalDensityResults(testName, rec, featElem));
                     break;
 
-                case eImageFeature.VerticalScale:
+                case eImageFeature.VerticalDensityUnits:
                     featElem.Results.Add(GetVerticalDensityResults(testName, rec, featElem));
                     break;
 
                 case eImageFeature.Width:
                 case eImageFeature.Height:
                     // check if there is a match 
-                    if (img.Format == eImageFormat.Jpeg)
+                    if (img.Format == eImageFormat.JPEG)
                     {
                         featElem.Results.Add(GetJpegWidthOrHeightResults(testName, feat, img, value));
                     }
@@ -879,12 +879,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                     {
                         // The comparison against uint? is false when prop is null, so a missing
                         // image value fails.
-                        eResult results = (value == prop) && prop != null ? eResult.PASS : eResult.FAIL;
+                        eResult results = (value == prop) && prop != null ? eResult.Ok : eResult.Error;
 
                         // format message
                         string msg = $"{value} Equals Image {feat} {prop}";
 
-                        featElem.Results.Add(new Result(eLevel.INFO, testName, results, msg));
+                        featElem.Results.Add(new Result(eLevel.L3, testName, results, msg));
                     }
                     break;
 
@@ -892,12 +892,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                 default:
                     // check if there is a match 
                     {
-                        eResult results = (value == prop) && prop != null ? eResult.PASS : eResult.FAIL;
+                        eResult results = (value == prop) && prop != null ? eResult.Ok : eResult.Error;
 
                         // format message
                         string msg = $"{value} Equals Image {feat} {prop}";
 
-                        featElem.Results.Add(new Result(eLevel.INFO, testName, results, msg));
+                        featElem.Results.Add(new Result(eLevel.L3, testName, results, msg));
                     }
                     break;
             }
@@ -966,14 +966,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             // get the values
             if (!hllElem.GetValueUint(out hllVal))
             {
-                imgElem.Results.Add(new Result(eLevel.INFO, testName, eResult.FAIL,
+                imgElem.Results.Add(new Result(eLevel.L3, testName, eResult.Error,
                     string.Format("HLL value ({0}) is not a positive Integer", hllElem.GetValueString(hllElem.AllowWhiteSpace))));
                 return;
             }
 
             if (!vllElem.GetValueUint(out vllVal))
             {
-                imgElem.Results.Add(new Result(eLevel.INFO, testName, eResult.FAIL,
+                imgElem.Results.Add(new Result(eLevel.L3, testName, eResult.Error,
                     string.Format("VLL value ({0}) is not a positive Integer", vllElem.GetValueString(vllElem.AllowWhiteSpace))));
                 return;
             }
@@ -988,7 +988,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             uint product = hllVal * vllVal;
 
             // check they are equal
-            eResult results = (product == imgvalue.Length) ? eResult.PASS : eResult.FAIL;
+            eResult results = (product == imgvalue.Length) ? eResult.Ok : eResult.Error;
 
             // result for test
             string msg = string.Format("Length of Image ({0}) equals element <{1}> value ({2}) times element <{3}> value ({4})",
@@ -997,7 +997,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                 VllInfo.FullyQualifiedElementName, vllVal
                 );
 
-            imgElem.Results.Add(new Result(eLevel.INFO, testName, results, msg));
+            imgElem.Results.Add(new Result(eLevel.L3, testName, results, msg));
         }
 
         /// <summary>
@@ -1039,7 +1039,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                 $"Metadata must match specified image format: {rec.ImageFormat}. ");
 
             // get the list of failures
-            var collected3 = results.Where(res => res.Results == eResult.FAIL || res.Results == eResult.INFO).Select(res => res.Test).ToList();
+            var collected3 = results.Where(res => res.Results == eResult.Error || res.Results == eResult.Message).Select(res => res.Test).ToList();
             // if fails found
             if (collected3.Count > 0)
             {
@@ -1050,7 +1050,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             }
 
             // get the list of passes
-            var collected1 = results.Where(res => res.Results == eResult.PASS).Select(res => res.Test).ToList();
+            var collected1 = results.Where(res => res.Results == eResult.Ok).Select(res => res.Test).ToList();
 
             // if passes found
             if (collected1.Count > 0)
@@ -1062,7 +1062,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             }
 
             // get the warnings
-            var collected2 = results.Where(res => res.Results == eResult.WARNING).Select(res => res.Test).ToList();
+            var collected2 = results.Where(res => res.Results == eResult.Warning).Select(res => res.Test).ToList();
 
             // warnings found
             if (collected2.Count > 0)
@@ -1074,13 +1074,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             }
 
             // if we failed add failure result
-            var imgResult = collected3.Count > 0 ? eResult.FAIL : eResult.PASS;
+            var imgResult = collected3.Count > 0 ? eResult.Error : eResult.Ok;
             // The summary result is added before the individual results, so it comes first in the
             // element's list.
             string testName = element.TestNameFormat("Valid Image Format");
 
             // add the new result
-            element.Results.Add(new Result(eLevel.INFO, testName, imgResult, imgResults.ToString()));
+            element.Results.Add(new Result(eLevel.L3, testName, imgResult, imgResults.ToString()));
 
             // add the test results for the image
             element.Results.AddRange(results);

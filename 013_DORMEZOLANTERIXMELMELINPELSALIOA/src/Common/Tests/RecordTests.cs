@@ -167,14 +167,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                 string txt = String.Format("{0} value is ", "HLL") + (hllEle == null ? ("not present") : ("not numeric")) + " so there is no value dependency."; 
                 sbLhx.Append(txt);
                 sbRhx.Append(txt);
-                results.Add(new Result(eLevel.RULE, testNameLhx, eResult.PELSALIO_MANUAL, sbLhx.ToString()));
-                results.Add(new Result(eLevel.RULE, testNameRhx, eResult.PELSALIO_MANUAL, sbRhx.ToString()));
+                results.Add(new Result(eLevel.L2, testNameLhx, eResult.Message, sbLhx.ToString()));
+                results.Add(new Result(eLevel.L2, testNameRhx, eResult.Message, sbRhx.ToString()));
             }
             else
             {
                 // The result starts as manual, so a list with no numeric values keeps the manual
                 // result rather than passing.
-                eResult result = eResult.PELSALIO_MANUAL;
+                eResult result = eResult.Message;
                 List<uint> values = new List<uint>();
                 foreach (ValueElement ele in lhcEles)
                 {
@@ -186,29 +186,29 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                         // Once a value fails, the result stays FAIL; a later passing value does
                         // not overwrite it. Before any failure, each value's own result replaces
                         // the previous one.
-                        result = result == eResult.FAIL ? eResult.FAIL : AssertTest.InclusiveRange(eLevel.RULE, testNameLhx, val, 0u, hll).Results;
+                        result = result == eResult.Error ? eResult.Error : AssertTest.InclusiveRange(eLevel.L2, testNameLhx, val, 0u, hll).Results;
                         values.Add(val);
                     }
                 }
 
                 string valuesTxt = CsvFormat.GetCsvFromList(values);
                 sbLhx.Append(values.Count == 0 ? String.Format("No {0} values present.", "LHC") : String.Format("Each of the following {0} values [{1}] shall be in the Inclusive Range ({2}) to ({3}).", "LHC", valuesTxt, 0, hll));
-                results.Add(new Result(eLevel.RULE, testNameLhx, result, sbLhx.ToString()));
+                results.Add(new Result(eLevel.L2, testNameLhx, result, sbLhx.ToString()));
 
-                result = eResult.PELSALIO_MANUAL;
+                result = eResult.Message;
                 values = new List<uint>();
                 foreach (ValueElement ele in rhcEles)
                 {
                     uint val;
                     if (ele != null && ele.GetValueUint(out val, ele.AllowWhiteSpace))
                     {
-                        result = result == eResult.FAIL ? eResult.FAIL : AssertTest.InclusiveRange(eLevel.RULE, testNameRhx, val, 0u, hll).Results;
+                        result = result == eResult.Error ? eResult.Error : AssertTest.InclusiveRange(eLevel.L2, testNameRhx, val, 0u, hll).Results;
                         values.Add(val);
                     }
                 }
                 valuesTxt = CsvFormat.GetCsvFromList(values);
                 sbRhx.Append(values.Count == 0 ? String.Format("No {0} values present.", "RHC") : String.Format("Each of the following {0} values [{1}] shall be in the Inclusive Range ({2}) to ({3}).", "RHC", valuesTxt, 0, hll));
-                results.Add(new Result(eLevel.RULE, testNameRhx, result, sbRhx.ToString()));
+                results.Add(new Result(eLevel.L2, testNameRhx, result, sbRhx.ToString()));
             }
 
             uint vll;
@@ -219,40 +219,40 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
                 string txt =  String.Format("{0} value is ", "VLL") + (vllEle == null ? ("not present") : ("not numeric")) + " so there is no value dependency."; 
                 sbTvy.Append(txt);
                 sbBvy.Append(txt);
-                results.Add(new Result(eLevel.RULE, testNameTvy, eResult.PELSALIO_MANUAL, sbTvy.ToString()));
-                results.Add(new Result(eLevel.RULE, testNameBvy, eResult.PELSALIO_MANUAL, sbBvy.ToString()));
+                results.Add(new Result(eLevel.L2, testNameTvy, eResult.Message, sbTvy.ToString()));
+                results.Add(new Result(eLevel.L2, testNameBvy, eResult.Message, sbBvy.ToString()));
             }
             else
             {
-                eResult result = eResult.PELSALIO_MANUAL;
+                eResult result = eResult.Message;
                 List<uint> values = new List<uint>();
                 foreach (ValueElement ele in tvcEles)
                 {
                     uint val;
                     if (ele != null && ele.GetValueUint(out val, ele.AllowWhiteSpace))
                     {
-                        result = result == eResult.FAIL ? eResult.FAIL : AssertTest.InclusiveRange(eLevel.RULE, testNameTvy, val, 0u, vll).Results;
+                        result = result == eResult.Error ? eResult.Error : AssertTest.InclusiveRange(eLevel.L2, testNameTvy, val, 0u, vll).Results;
                         values.Add(val);
                     }
                 }
                 string valuesTxt = CsvFormat.GetCsvFromList(values);
                 sbTvy.Append(values.Count == 0 ? String.Format("No {0} values present.", "TVC") : String.Format("Each of the following {0} values [{1}] shall be in the Inclusive Range ({2}) to ({3}).", "TVC", valuesTxt, 0, vll)); 
-                results.Add(new Result(eLevel.RULE, testNameTvy, result, sbTvy.ToString()));
+                results.Add(new Result(eLevel.L2, testNameTvy, result, sbTvy.ToString()));
 
-                result = eResult.PELSALIO_MANUAL;
+                result = eResult.Message;
                 values = new List<uint>();
                 foreach (ValueElement ele in bvcEles)
                 {
                     uint val;
                     if (ele != null && ele.GetValueUint(out val, ele.AllowWhiteSpace))
                     {
-                        result = result == eResult.FAIL ? eResult.FAIL : AssertTest.InclusiveRange(eLevel.RULE, testNameBvy, val, 0u, vll).Results;
+                        result = result == eResult.Error ? eResult.Error : AssertTest.InclusiveRange(eLevel.L2, testNameBvy, val, 0u, vll).Results;
                         values.Add(val);
                     }
                 }
                 valuesTxt = CsvFormat.GetCsvFromList(values);
                 sbBvy.Append(values.Count == 0 ? String.Format("No {0} values present.", "BVC") : String.Format("Each of the following {0} values [{1}] shall be in the Inclusive Range ({2}) to ({3}).", "BVC", valuesTxt, 0, vll));
-                results.Add(new Result(eLevel.RULE, testNameBvy, result, sbBvy.ToString()));
+                results.Add(new Result(eLevel.L2, testNameBvy, result, sbBvy.ToString()));
             }
 
             return results;

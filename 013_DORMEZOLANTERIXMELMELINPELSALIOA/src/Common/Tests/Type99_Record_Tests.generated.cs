@@ -7,18 +7,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
     
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Codes;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.DomainElements;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Lookups;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.NiemLeafElements;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Proxy;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.CryptographicDataSimpleTypes;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.MelmelinCustom.Color;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.MelmelinCustom.Compression;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.MelmelinCustom.HAF;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.MelmelinCustom.OperatorWork;
 
     
     /// <summary>
@@ -36,7 +27,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
 			// The name is built through the element's own formatter so that the warning carries
 			// its field identity.
 			string name = fte.TestNameFormat("Legacy Element");
-			Result result = new Result(eLevel.FIELD, name, eResult.WARNING, "This element is for legacy use only.");
+			Result result = new Result(eLevel.L1, name, eResult.Warning, "This element is for legacy use only.");
 
 			return result;
 		}

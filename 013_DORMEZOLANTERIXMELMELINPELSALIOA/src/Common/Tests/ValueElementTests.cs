@@ -7,7 +7,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.NiemLeafElem
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11Helpers;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
 {
@@ -34,11 +34,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
 
             // String tables compare the raw text, so no numeric conversion is tried.
             if (type == typeof(string))
-                return Tables.ValueInTable(table as Table<string>, value: s, name: testName,
+                return Tables.ValueInTable(table as Table<string>, value: s, testName: testName,
                                            message:
                                                string.Format(
                                                    "The value present ({0}) shall be a member of Table {1}.",
-                                                   s, table.TableNumber));
+                                                   s, table.tableNumber));
 
 
             uint v;
@@ -51,14 +51,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             }
             catch (System.Exception)
             {
-                return new Result(eLevel.L1, testName, eResult.FAILURE, string.Format(
+                return new Result(eLevel.L1, testName, eResult.Error, string.Format(
                                                                             "Cannot test if value present ({0}) is a member of Table {1} because it is not a valid positive Integer.",
-                                                                            s, table.TableNumber));
+                                                                            s, table.tableNumber));
             }
 
-            return Tables.ValueInTable(table as Table<uint>, v, name: testName, message: string.Format(
+            return Tables.ValueInTable(table as Table<uint>, v, testName: testName, message: string.Format(
                                                                                               "The value present ({0}) shall be a member of Table {1}.",
-                                                                                              s, table.TableNumber));
+                                                                                              s, table.tableNumber));
         }
 
         public static Result TestHexValueRange(ValueElement ve, uint min, uint max)
@@ -69,8 +69,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
 
             uint val;
             // The value is read as hexadecimal, so "1F" gives 31 before the inclusive range check.
-            if (Ascii.HexStringToNumber(s, out val) == false)
-                return new Result(eLevel.L1, testName, eResult.FAILURE,
+            if (Ascii.AsciiEncodedHexStringToUint(s, out val) == false)
+                return new Result(eLevel.L1, testName, eResult.Error,
                                   string.Format(
                                       "Cannot test if value present ({0}) is in the valid range because it is not a valid positive Integer.",
                                       s));
@@ -83,7 +83,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             string testName = ve.TestNameFormat("Value");
             // An element with no children cannot say which date form it uses, so it fails at once.
             if (ve.Elements.Count == 0)
-                return new Result(eLevel.L1, testName, eResult.FAILURE, "No value present");
+                return new Result(eLevel.L1, testName, eResult.Error, "No value present");
 
             // The first child's name chooses the date form. Any later children are not looked at.
             string uName = ve.Elements.First().RootNode.Name;
@@ -112,7 +112,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
 
             t = string.Format("The value present ({0}) shall be a {1}.", s, t);
 
-            return new Result(eLevel.L1, testName, b ? eResult.SUCCESS : eResult.FAILURE, t);
+            return new Result(eLevel.L1, testName, b ? eResult.Ok : eResult.Error, t);
         }
 
         public static Result TestUtcDateXml(ValueElement ve)
@@ -125,7 +125,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             string t = "valid UTC/GMT date in the form YYYY-MM-DDThh:mm:ssZ, where T and Z are constants.";
             t = string.Format("The value present ({0}) shall a {1}.)", s, t);
 
-            return new Result(eLevel.L1, testName, b ? eResult.SUCCESS : eResult.FAILURE, t);
+            return new Result(eLevel.L1, testName, b ? eResult.Ok : eResult.Error, t);
         }
 
         public static Result TestResolutionFormat(ValueElement ve)
@@ -138,7 +138,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             // third fractional digit, so "12.345" fails, while "12.34" and "1.50" pass.
             Match m = Regex.Match(s, @"^[0-9][0-9]?\.[0-9][0-9]\b", RegexOptions.IgnoreCase);
 
-            return new Result(eLevel.L1, testName, m.Success ? eResult.SUCCESS : eResult.FAILURE, string.Format(
+            return new Result(eLevel.L1, testName, m.Success ? eResult.Ok : eResult.Error, string.Format(
                                                                                                        "The value present ({0}) shall match expected pattern xx.xx or x.xx where x is a digit 0 through 9.",
                                                                                                        s));
         }

@@ -47,13 +47,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHi
 			// elements that these checks report on.
 			base.Results.Add(TestMandatoryElementsPresent());
 			base.Results.Add(TestCardinality());
-			// ConvertHtoV is true for every image test, so the horizontal and vertical values are
-			// converted before the image data length, format and metadata are compared.
-			ImageFeatureTests.TestImageDataUncompressedLength(this, ConvertHtoV: true);
+			// binary is true for every image test: Type-4 describes its image the way the binary
+			// records do (compression as a code).
+			ImageFeatureTests.TestImageDataUncompressedLength(this, binary: true);
 			ImageFeatureTests.TestImageFormatValid(this);
-			ImageFeatureTests.TestMatchesImageMetadataHll(this, ConvertHtoV: true);
-			ImageFeatureTests.TestMatchesImageMetadataVll(this, ConvertHtoV: true);
-			ImageFeatureTests.TestMatchesImageMetadataCga(this, ConvertHtoV: true);
+			ImageFeatureTests.TestMatchesImageMetadataHll(this, binary: true);
+			ImageFeatureTests.TestMatchesImageMetadataVll(this, binary: true);
+			ImageFeatureTests.TestMatchesImageMetadataCga(this, binary: true);
 		}
 
 		public override void Parse()

@@ -257,13 +257,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
             // membership of the compression value is reported, and testing stops.
             if (!flagHoriz || !flagVert)
             {
-                var tableResult = ValueElementTests.TestValueInTable(compressionElement, "", An2K11Helpers.Tables.Table15).Results;
+                var tableResult = ValueElementTests.TestValueInTable(compressionElement, "", Tables.Table15).Results;
                 var tableMessage = string.Format("({0}) {1} a Member Of Table 15 - further testing is dependent on PPI class in <{2}> and <{3}>, but they are not numeric",
                     compressionValue,
-                    tableResult == eResult.Pass ? "is" : "is not",
+                    tableResult == eResult.Ok ? "is" : "is not",
                     horizInfo.FullyQualifiedElementName,
                     vertInfo.FullyQualifiedElementName);
-                compressionElement.Results.Add(new Result(eLevel.Error, testName, tableResult, tableMessage));
+                compressionElement.Results.Add(new Result(eLevel.L2, testName, tableResult, tableMessage));
                 return;
             }
 
@@ -275,13 +275,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                         // class accepts 495 to 505 inclusive and the 1000 class accepts 990 to
                         // 1010 inclusive. Both axes must fall in the same band for that class to
                         // apply.
-                        var horiz500 = AssertTest.InclusiveRange(eLevel.Error, testName, horiz, 495, 505, false, null).Results;
-                        var vert500 = AssertTest.InclusiveRange(eLevel.Error, testName, vert, 495, 505, false, null).Results;
-                        var horiz1000 = AssertTest.InclusiveRange(eLevel.Error, testName, horiz, 990, 1010, false, null).Results;
-                        var vert1000 = AssertTest.InclusiveRange(eLevel.Error, testName, vert, 990, 1010, false, null).Results;
+                        var horiz500 = AssertTest.InclusiveRange(eLevel.L2, testName, horiz, 495, 505, false, null).Results;
+                        var vert500 = AssertTest.InclusiveRange(eLevel.L2, testName, vert, 495, 505, false, null).Results;
+                        var horiz1000 = AssertTest.InclusiveRange(eLevel.L2, testName, horiz, 990, 1010, false, null).Results;
+                        var vert1000 = AssertTest.InclusiveRange(eLevel.L2, testName, vert, 990, 1010, false, null).Results;
                         // The 500 class is checked first. The bands do not overlap, so at most one
                         // class branch can match.
-                        if (horiz500 == eResult.Pass && vert500 == eResult.Pass)
+                        if (horiz500 == eResult.Ok && vert500 == eResult.Ok)
                         {
                             string message = string.Format("<{0}> value ({1}) must equal (WSQ20) because elements <{2}> and <{3}> are 500 PPI class.",
                                 compressionInfo.FullyQualifiedElementName,
@@ -293,15 +293,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                             List<string> legacyValues = new List<string> { "JPEGB", "JPEGL" };
                             if (legacyValues.Contains(compressionValue))
                             {
-                                compressionElement.Results.Add(new Result(eLevel.Error, testName, eResult.Warning, "Legacy value found: (" + compressionValue + ")."));
+                                compressionElement.Results.Add(new Result(eLevel.L2, testName, eResult.Warning, "Legacy value found: (" + compressionValue + ")."));
                             }
                             else
                             {
-                                var result = compressionValue.Equals("WSQ20") ? eResult.Pass : eResult.Fail;
-                                compressionElement.Results.Add(new Result(eLevel.Error, testName, result, message));
+                                var result = compressionValue.Equals("WSQ20") ? eResult.Ok : eResult.Error;
+                                compressionElement.Results.Add(new Result(eLevel.L2, testName, result, message));
                             }
                         }
-                        else if (horiz1000 == eResult.Pass && vert1000 == eResult.Pass)
+                        else if (horiz1000 == eResult.Ok && vert1000 == eResult.Ok)
                         {
                             string message = string.Format("<{0}> value ({1}) must be a Member Of [JP2, JP2L] because elements <{2}> and <{3}> are 1000 PPI class.",
                                 compressionInfo.FullyQualifiedElementName,
@@ -309,8 +309,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                                 horizInfo.FullyQualifiedElementName,
                                 vertInfo.FullyQualifiedElementName);
                             var isMember = new List<string> { "JP2", "JP2L" }.Contains(compressionValue);
-                            var result = isMember ? eResult.Pass : eResult.Fail;
-                            compressionElement.Results.Add(new Result(eLevel.Error, testName, result, message));
+                            var result = isMember ? eResult.Ok : eResult.Error;
+                            compressionElement.Results.Add(new Result(eLevel.L2, testName, result, message));
                         }
                         else
                         {
@@ -322,8 +322,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                                 compressionValue,
                                 horizInfo.FullyQualifiedElementName,
                                 vertInfo.FullyQualifiedElementName);
-                            var isMember = ValueElementTests.TestValueInTable(compressionElement, "", An2K11Helpers.Tables.Table15).Results == eResult.Pass && !compressionValue.Equals("WSQ20");
-                            compressionElement.Results.Add(new Result(eLevel.Error, testName, isMember ? eResult.Pass : eResult.Fail, message));
+                            var isMember = ValueElementTests.TestValueInTable(compressionElement, "", Tables.Table15).Results == eResult.Ok && !compressionValue.Equals("WSQ20");
+                            compressionElement.Results.Add(new Result(eLevel.L2, testName, isMember ? eResult.Ok : eResult.Error, message));
                         }
                         return;
                     }
@@ -335,11 +335,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                         // becomes 1000.76 PPI (1000 class).
                         double horizPpi = horiz * 2.54;
                         double vertPpi = vert * 2.54;
-                        var horiz500 = AssertTest.InclusiveRange(eLevel.Error, testName, horizPpi, 495, 505, false, null).Results;
-                        var vert500 = AssertTest.InclusiveRange(eLevel.Error, testName, vertPpi, 495, 505, false, null).Results;
-                        var horiz1000 = AssertTest.InclusiveRange(eLevel.Error, testName, horizPpi, 990, 1010, false, null).Results;
-                        var vert1000 = AssertTest.InclusiveRange(eLevel.Error, testName, vertPpi, 990, 1010, false, null).Results;
-                        if (horiz500 == eResult.Pass && vert500 == eResult.Pass)
+                        var horiz500 = AssertTest.InclusiveRange(eLevel.L2, testName, horizPpi, 495, 505, false, null).Results;
+                        var vert500 = AssertTest.InclusiveRange(eLevel.L2, testName, vertPpi, 495, 505, false, null).Results;
+                        var horiz1000 = AssertTest.InclusiveRange(eLevel.L2, testName, horizPpi, 990, 1010, false, null).Results;
+                        var vert1000 = AssertTest.InclusiveRange(eLevel.L2, testName, vertPpi, 990, 1010, false, null).Results;
+                        if (horiz500 == eResult.Ok && vert500 == eResult.Ok)
                         {
                             var message = string.Format("<{0}> value ({1}) must equal (WSQ20) because elements <{2}> and <{3}> are 500 PPI class.",
                                compressionInfo.FullyQualifiedElementName,
@@ -350,15 +350,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                             List<string> legacyValues = new List<string> { "JPEGB", "JPEGL" };
                             if (legacyValues.Contains(compressionValue))
                             {
-                                compressionElement.Results.Add(new Result(eLevel.Error, testName, eResult.Warning, "Legacy value found: (" + compressionValue + ")."));
+                                compressionElement.Results.Add(new Result(eLevel.L2, testName, eResult.Warning, "Legacy value found: (" + compressionValue + ")."));
                             }
                             else
                             {
-                                var result = compressionValue.Equals("WSQ20") ? eResult.Pass : eResult.Fail;
-                                compressionElement.Results.Add(new Result(eLevel.Error, testName, result, message));
+                                var result = compressionValue.Equals("WSQ20") ? eResult.Ok : eResult.Error;
+                                compressionElement.Results.Add(new Result(eLevel.L2, testName, result, message));
                             }
                         }
-                        else if (horiz1000 == eResult.Pass && vert1000 == eResult.Pass)
+                        else if (horiz1000 == eResult.Ok && vert1000 == eResult.Ok)
                         {
                             var message = string.Format("<{0}> value ({1}) must be a Member Of [JP2, JP2L] because elements <{2}> and <{3}> are 1000 PPI class.",
                                 compressionInfo.FullyQualifiedElementName,
@@ -366,8 +366,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                                 horizInfo.FullyQualifiedElementName,
                                 vertInfo.FullyQualifiedElementName);
                             var isMember = new List<string> { "JP2", "JP2L" }.Contains(compressionValue);
-                            var result = isMember ? eResult.Pass : eResult.Fail;
-                            compressionElement.Results.Add(new Result(eLevel.Error, testName, result, message));
+                            var result = isMember ? eResult.Ok : eResult.Error;
+                            compressionElement.Results.Add(new Result(eLevel.L2, testName, result, message));
                         }
                         else
                         {
@@ -376,7 +376,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                                 compressionValue,
                                 horizInfo.FullyQualifiedElementName,
                                 vertInfo.FullyQualifiedElementName);
-                            compressionElement.Results.Add(new Result(eLevel.Error, testName, ValueElementTests.TestValueInTable(compressionElement, "", An2K11Helpers.Tables.Table15).Results == eResult.Pass && !compressionValue.Equals("WSQ20") ? eResult.Pass : eResult.Fail, message));
+                            compressionElement.Results.Add(new Result(eLevel.L2, testName, ValueElementTests.TestValueInTable(compressionElement, "", Tables.Table15).Results == eResult.Ok && !compressionValue.Equals("WSQ20") ? eResult.Ok : eResult.Error, message));
                         }
                         return;
                     }
@@ -385,12 +385,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
             // Only units codes 1 and 2 reach a return inside the switch. Every other code,
             // including 0, falls through to this membership-only check, because the PPI class
             // cannot be worked out.
-            var unitResult = ValueElementTests.TestValueInTable(compressionElement, "", An2K11Helpers.Tables.Table15).Results;
+            var unitResult = ValueElementTests.TestValueInTable(compressionElement, "", Tables.Table15).Results;
             var unitMessage = string.Format("({0}) {1} a Member Of Table 15 - further testing is dependent on PPI class, which cannot be determined for when the <{2}> value is not equal 1 or 2",
                 compressionValue,
-                unitResult == eResult.Pass ? "is" : "is not",
+                unitResult == eResult.Ok ? "is" : "is not",
                 unitsInfo.FullyQualifiedElementName);
-            compressionElement.Results.Add(new Result(eLevel.Error, testName, unitResult, unitMessage));
+            compressionElement.Results.Add(new Result(eLevel.L2, testName, unitResult, unitMessage));
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                 foreach (var lhc in lhcs)
                 {
                     var el = lhc;
-                    var cvcAs = new CondElementValueCompare(lhcInfo, el, CondType.EQ, 0, true, false);
+                    var cvcAs = new CondElementValueCompare(lhcInfo, el, 1, 0, true, false);
                     // The left coordinate must be at least 0 and must compare against the first
                     // horizontal line length element, using direction -1.
                     var cvcB = new CondElementsValueCompare(lhcInfo, hllInfo, el, lhss.FirstOrDefault(), -1, true, false, false);
@@ -445,7 +445,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                 foreach (var tvc in tvcs)
                 {
                     var el3 = tvc;
-                    var cvcAs = new CondElementValueCompare(tvcInfo, el3, CondType.EQ, 0, true, false);
+                    var cvcAs = new CondElementValueCompare(tvcInfo, el3, 1, 0, true, false);
                     var cvcB = new CondElementsValueCompare(tvcInfo, vllInfo, el3, vss.FirstOrDefault(), -1, true, false, false);
                     var conditionGroup = new ConditionGroup(new List<IConditional> { cvcAs, cvcB }, true);
                     el3.Results.Add(ConditionalTests.TestConditional(string.Format(testName, "TVC"), conditionGroup));

@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type99_PackageCB
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(SourceRepresentationBase))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Type99_CBEFFImage))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(UndefinedElement))]
-    public class Type99PackageCBEFFBiometricDataRecord : UnsupportedRecord
+    public class Type99PackageCBEFFBiometricDataRecord : UnsupportedRecord.UnsupportedRecord
     {
         /// <summary>
         /// Record type number handed to the base constructor and to every element built from this

@@ -55,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.UndefinedRecord
 		{
 			// The info result is added before base.Test, so it comes ahead of the element results.
 			string tn = TestNameFormat("ElementUndefined");
-			Results.Add(new Result(eLevel.DEFAULT, tn, eResult.INFO, $"Record <{RootNode.Name}> is not defined in PELSALIO SP 500-290."));
+			Results.Add(new Result(eLevel.L2, tn, eResult.Message, $"Record <{RootNode.Name}> is not defined in PELSALIO SP 500-290."));
 			base.Test();
 		}
 

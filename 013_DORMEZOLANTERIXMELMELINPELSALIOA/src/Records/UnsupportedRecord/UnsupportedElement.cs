@@ -83,7 +83,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.UnsupportedRecor
 
             // Every unsupported element adds exactly one Unsupported result on top of the base
             // results, whatever its content.
-            Results.Add(new Result(eLevel.Check, testTitle, eResult.Unsupported, $"<{RootNode.Name}> is not supported in this version of {An2K11_Xml.ToolName}"));
+            Results.Add(new Result(eLevel.L1, testTitle, eResult.Message, $"<{RootNode.Name}> is not supported in this version of {An2K11_Xml.ToolName}"));
         }
 
         public override void Parse()

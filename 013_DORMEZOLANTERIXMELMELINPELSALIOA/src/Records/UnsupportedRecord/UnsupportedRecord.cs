@@ -53,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.UnsupportedRecor
 		{
 			string assert = TestNameFormat("RecordType-PartiallySupported");
 
-			Results.Add(new Result(Enumerations.eLevel.FullFile, assert, Enumerations.eResult.Marginal,
+			Results.Add(new Result(Library.Enumerations.eLevel.L2, assert, Library.Enumerations.eResult.Warning,
 			                       string.Format("Record Type-{0} is only partially supported in this version of {1}.", RecordType, An2K11_Xml.ToolName)));
 
 			base.Test();

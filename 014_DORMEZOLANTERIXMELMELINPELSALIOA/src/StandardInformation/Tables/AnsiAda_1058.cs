@@ -209,15 +209,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables
         /// apart, so it must name the section whose list is passed.
         /// </summary>
         public static Table<string> ListOfSection10Codes = new Table<string>(
-            TableTypes.TableType.T3,
+            TableTypes.TableType.List,
             "Section 10 - Mouth Data Set Descriptor Codes",
             Section10Codes, StandardInformation);
         public static Table<string> ListOfSection11Codes = new Table<string>(
-            TableTypes.TableType.T3,
+            TableTypes.TableType.List,
             "Section 11 - Visual Image Data Set Descriptor Codes",
             Section11Codes, StandardInformation);
         public static Table<string> ListOfSection12Codes = new Table<string>(
-            TableTypes.TableType.T3,
+            TableTypes.TableType.List,
             "Section 12 - Radiographic Image Data Set Descriptor Codes",
             Section12Codes, StandardInformation);
         /// <summary>
@@ -225,11 +225,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables
         /// single code is found in more than one table.
         /// </summary>
         public static Table<string> ListOfSection12_5Codes = new Table<string>(
-            TableTypes.TableType.T3,
+            TableTypes.TableType.List,
             "Section 12.5 - Radiographic Image Data Set Descriptor Codes",
             Section12_5Codes, StandardInformation);
         public static Table<string> ListOfSection12_6Codes = new Table<string>(
-            TableTypes.TableType.T3,
+            TableTypes.TableType.List,
             "Section 12.6 - Radiographic Image Data Set Descriptor Codes",
             Section12_6Codes, StandardInformation);
         /// <summary>
@@ -238,15 +238,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables
         /// already set above.
         /// </summary>
         public static Table<string> ListOfSection7Codes = new Table<string>(
-            TableTypes.TableType.T3,
+            TableTypes.TableType.List,
             "Section 7 - Familial Data Set Descriptor Codes",
             Section7Codes, StandardInformation);
         public static Table<string> ListOfSection8Codes = new Table<string>(
-            TableTypes.TableType.T3,
+            TableTypes.TableType.List,
             "Section 8 - Dental History Data Set Descriptor Codes",
             Section8Codes, StandardInformation);
         public static Table<string> ListOfSection9Codes = new Table<string>(
-            TableTypes.TableType.T3,
+            TableTypes.TableType.List,
             "Section 9 - Tooth Data Set Descriptor Codes",
             Section9Codes, StandardInformation);
     }

@@ -73,14 +73,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables
         /// a copy.
         /// </summary>
         public static Table<string> ListOfAlpha2 = new Table<string>(
-            TableType.OneDimensional, "Alpha-2 Codes", Alpha2Data, StandardInformation);
+            TableType.List, "Alpha-2 Codes", Alpha2Data, StandardInformation);
 
         /// <summary>
         /// Must follow the three-letter list, because a table declared earlier would receive a null
         /// list during static initialization.
         /// </summary>
         public static Table<string> ListOfAlpha3 = new Table<string>(
-            TableType.OneDimensional, "Alpha-3 Codes", Alpha3Data, StandardInformation);
+            TableType.List, "Alpha-3 Codes", Alpha3Data, StandardInformation);
 
         /// <summary>
         /// Numeric codes are held as three-character strings so that leading zeros survive. A value
@@ -114,6 +114,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables
         /// filled when the table is built.
         /// </summary>
         public static Table<string> ListOfNumericCodes = new Table<string>(
-            TableType.OneDimensional, "Numeric Codes", NumericCodeData, StandardInformation);
+            TableType.List, "Numeric Codes", NumericCodeData, StandardInformation);
     }
 }

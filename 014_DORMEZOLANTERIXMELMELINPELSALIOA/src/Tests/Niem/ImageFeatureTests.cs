@@ -33,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
         #region Private Properties
 
         private static readonly Xml_Information BpxInfo = ImageBitsPerPixelQuantityBase.Info;
-        private static readonly Xml_Information CgaCodeInfo = ImageCompressionAlgorithmCode.Type04_ImageCompressionAlgorithmCode.Info;
+        private static readonly Xml_Information CgaCodeInfo = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type04.FingerprintImage.ImageCompressionAlgorithmCode.Type04_ImageCompressionAlgorithmCode.Info;
         private static readonly Xml_Information CgaTxtInfo = ImageCompressionAlgorithmTextBase.Info;
         private static readonly Xml_Information HllInfo = ImageHorizontalLineLengthPixelQuantityBase.Info;
         private static readonly Xml_Information ImageInfo = BinaryBase64ObjectBase.Info;

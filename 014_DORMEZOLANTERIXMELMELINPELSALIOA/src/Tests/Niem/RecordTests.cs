@@ -192,7 +192,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                 foreach (ValueElement ve in veHpos.ToList())
                     {
                     hpocTestName = ve.TestNameFormat("ValueDependent", SharedConstants.Niem);
-                    hpocGreaterThanMin = new CondElementValueCompare(hpocInfo, ve, (Int32)eRelationalOperator.Greater_Than, 0, true);
+                    hpocGreaterThanMin = new CondElementValueCompare(hpocInfo, ve, 1, 0, true);
                     // The equalToPasses flag is handed straight through as notAllowed. It decides
                     // how a coordinate equal to HLL is judged.
                     hpocRelationalCheck = new CondElementsValueCompare(hpocInfo, hllInfo, ve, veHll, -1, equalToPasses);
@@ -205,7 +205,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                 foreach (ValueElement ve in veVpos.ToList())
                     {
                     vpocTestName = ve.TestNameFormat("ValueDependent", SharedConstants.Niem);
-                    vpocGreaterThanMin = new CondElementValueCompare(vpocInfo, ve, (Int32)eRelationalOperator.Greater_Than, 0, true);
+                    vpocGreaterThanMin = new CondElementValueCompare(vpocInfo, ve, 1, 0, true);
                     // This applies the same comparison to vertical coordinates, against the first
                     // VLL.
                     vpocRelationalCheck = new CondElementsValueCompare(vpocInfo, vllInfo, ve, veVll, -1, equalToPasses);

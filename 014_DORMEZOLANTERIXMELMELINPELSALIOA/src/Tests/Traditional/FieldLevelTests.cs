@@ -1,3 +1,4 @@
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -676,7 +677,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             var val = fld.GetValueString(true);
             string infoStr = string.Format("{0} Is Format XX.XX", val);
 
-            byte[] delimLower = new byte[] { Ascii.Period };
+            byte[] delimLower = new byte[] { Ascii.AsciiPeriod };
 
             // The raw data must be exactly 5 bytes before any position is checked. Example:
             // "12.34" passes the length check and "1.234" passes it too, but is rejected by
@@ -696,7 +697,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             // The period must sit at position 2, with two digits on each side.
             if (!Ascii.IsNumeric(var[0]) ||
                 !Ascii.IsNumeric(var[1]) ||
-                (var[2] != Ascii.Period) ||
+                (var[2] != Ascii.AsciiPeriod) ||
                 !Ascii.IsNumeric(var[3]) ||
                 !Ascii.IsNumeric(var[4]))
             {

@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.DataGridElements;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations.FileUtilities;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations.FileUtilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Images;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.ViewModel;
 
@@ -219,8 +219,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer.Services
             // Step 2: Create managers via factory
             var managers = ViewerManagerFactory.CreateManagers(
                 treeView: _components.TreeView!,
-                previewImage: _components.PreviewImage!,
-                imageScrollViewer: _components.ImageScrollViewer!,
+                image: _components.PreviewImage!,
+                scrollViewer: _components.ImageScrollViewer!,
                 statusLabel: _components.StatusLabel!,
                 buttonConfig: _components.ButtonConfig!,
                 dispatcher: _components.Dispatcher!,

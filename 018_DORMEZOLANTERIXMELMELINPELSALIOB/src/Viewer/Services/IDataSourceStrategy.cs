@@ -15,6 +15,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer.Services
         /// <returns>
         /// A tuple containing the prepared enumerable data source and the data member name to use for binding.
         /// </returns>
-        (IEnumerable dataSource, string dataMember) PrepareDataSource(TNode node);
+        (IEnumerable Source, string ContentType) PrepareDataSource(TNode node);
     }
 }

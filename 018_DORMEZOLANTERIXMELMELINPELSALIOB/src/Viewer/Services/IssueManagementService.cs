@@ -1,8 +1,5 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.BioCoreSystem;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.ViewModel;
-using IBTreeNode = DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.BTree.ITreeNode;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer.Services
 {
     /// <summary>
@@ -112,8 +109,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer.Services
             return new IssueStatistics
             {
                 TotalIssues = issueNodes.Count,
-                FailCount = issueNodes.Count(n => getResult(n) == eOverallResult.FAIL),
-                WarningCount = issueNodes.Count(n => getResult(n) == eOverallResult.WARNING)
+                FailCount = issueNodes.Count(n => getResult(n) == eOverallResult.Fail),
+                WarningCount = issueNodes.Count(n => getResult(n) == eOverallResult.Warning)
             };
         }
 

@@ -4,7 +4,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.ViewModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using IBTreeNode = DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.BTree.ITreeNode;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer.Services
 {
     /// <summary>

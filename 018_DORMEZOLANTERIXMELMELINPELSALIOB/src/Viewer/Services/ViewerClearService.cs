@@ -2,7 +2,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.UIHelpers;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.ViewModel;
 using System.Windows.Controls;
 using ICSharpCode.AvalonEdit;
-using IBTreeNode = DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.BTree.ITreeNode;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer.Services
 {
     /// <summary>

@@ -3,7 +3,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.UIHelpers;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.ViewModel;
 using System.Windows;
 using System.Windows.Controls;
-using IBTreeNode = DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.BTree.ITreeNode;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer.Services
 {
     /// <summary>
@@ -120,13 +119,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer.Services
             // not-found message instead of the type message.
             if (!System.IO.File.Exists(filePath))
             {
-                UiOps.WarnUser("File Not Found", $"The file could not be found:\n{filePath}");
+                Library.UI.WarnUser("File Not Found", $"The file could not be found:\n{filePath}");
                 return;
             }
 
             if (!_validateFileType(filePath))
             {
-                UiOps.WarnUser("Invalid File Type", invalidFileMessage);
+                Library.UI.WarnUser("Invalid File Type", invalidFileMessage);
                 // After a type rejection the options tab is shown and the event is left unhandled.
                 _showOptionsTab();
                 return;
@@ -188,7 +187,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer.Services
         public void HandleFileChanged(object sender, FileOperations.FileChangedEventArgs e)
         {
             // This is a modal prompt, so the handler must run on the UI thread.
-            var result = UiOps.QueryUser("File Changed", 
+            var result = Library.UI.QueryUser("File Changed", 
                 $"The file '{System.IO.Path.GetFileName(e.FilePath)}' has been modified on disk.\n\nWould you like to reload it?");
             
             if (result == MessageBoxResult.Yes)

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -53,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 
 			// Parse reads an angle for any non-zero type, but this check expects one only for type
 			// 1. A core with another non-zero type therefore gives a mismatch.
-			numCoreField.Results.Add(AssertTest.Equal(eLevel.ASSERTION, "Core Length Expected", coreLength, dataLength));
+			numCoreField.Results.Add(AssertTest.Equal(eLevel.L2, "Core Length Expected", coreLength, dataLength));
 		}
 
 		/// <summary>
@@ -85,7 +86,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 			dataLength = deltaAngleFields_2.Aggregate(dataLength, (current, fld) => current + fld.Length);
 			dataLength = deltaAngleFields_3.Aggregate(dataLength, (current, fld) => current + fld.Length);
 
-			numDeltaField.Results.Add(AssertTest.Equal(eLevel.ASSERTION, "Delta Length Expected", deltaLength, dataLength));
+			numDeltaField.Results.Add(AssertTest.Equal(eLevel.L2, "Delta Length Expected", deltaLength, dataLength));
 		}
 
 		public sealed override void Parse(byte[] data, ulong index)

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System.Collections.Generic;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -43,8 +44,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 
 		private static Result Reserved()
 		{
-			return new Result(eLevel.NOTE, "Reserved Value Extended Data Area Found", 
-					eResult.FAILED, "Extended Data Area using a Reserved value is not allowed.");
+			return new Result(eLevel.L2, "Reserved Value Extended Data Area Found", 
+					eResult.Error, "Extended Data Area using a Reserved value is not allowed.");
 		}
 
 		public override void Test()

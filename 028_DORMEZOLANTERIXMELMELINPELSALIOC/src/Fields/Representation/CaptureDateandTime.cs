@@ -20,7 +20,7 @@ public class CaptureDateandTime : Field
         MaxLength = 9;
         // The nine bytes are laid out as two for the year, one each for month, day, hour, minute
         // and second, then two for milliseconds.
-        SpecialType = eSpecial.SpecialValue;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -84,22 +84,22 @@ public class CaptureDateandTime : Field
 
         // Each date and time part is checked on its own against its own assertion, from year down
         // to milliseconds.
-        Results.Add(Common.CaptureDateTime.YearTest(Year, ISO_IEC_19794_2.GetFormattedAssertion(10) + ": Year Validity"));
-        Results.Add(Common.CaptureDateTime.MonthTest(Month, ISO_IEC_19794_2.GetFormattedAssertion(11) + ": Month Validity"));
-        Results.Add(Common.CaptureDateTime.DayTest(Day, ISO_IEC_19794_2.GetFormattedAssertion(12) + ": Day Validity"));
+        Results.Add(Binary.Classes.Common.CaptureDateTime.YearTest(Year, ISO_IEC_19794_2.GetFormattedAssertion(10) + ": Year Validity"));
+        Results.Add(Binary.Classes.Common.CaptureDateTime.MonthTest(Month, ISO_IEC_19794_2.GetFormattedAssertion(11) + ": Month Validity"));
+        Results.Add(Binary.Classes.Common.CaptureDateTime.DayTest(Day, ISO_IEC_19794_2.GetFormattedAssertion(12) + ": Day Validity"));
 
-        Results.Add(Common.CaptureDateTime.HourTest(Hour, ISO_IEC_19794_2.GetFormattedAssertion(13) + ": Hour Validity"));
-        Results.Add(Common.CaptureDateTime.MinuteTest(Minute, ISO_IEC_19794_2.GetFormattedAssertion(14) + ": Minute Validity"));
-        Results.Add(Common.CaptureDateTime.SecondTest(Second, ISO_IEC_19794_2.GetFormattedAssertion(15) + ": Seconds Validity"));
-        Results.Add(Common.CaptureDateTime.MillisecondTest(Millisecond, ISO_IEC_19794_2.GetFormattedAssertion(16) + ": Milliseconds Validity"));
+        Results.Add(Binary.Classes.Common.CaptureDateTime.HourTest(Hour, ISO_IEC_19794_2.GetFormattedAssertion(13) + ": Hour Validity"));
+        Results.Add(Binary.Classes.Common.CaptureDateTime.MinuteTest(Minute, ISO_IEC_19794_2.GetFormattedAssertion(14) + ": Minute Validity"));
+        Results.Add(Binary.Classes.Common.CaptureDateTime.SecondTest(Second, ISO_IEC_19794_2.GetFormattedAssertion(15) + ": Seconds Validity"));
+        Results.Add(Binary.Classes.Common.CaptureDateTime.MillisecondTest(Millisecond, ISO_IEC_19794_2.GetFormattedAssertion(16) + ": Milliseconds Validity"));
 
         // This check takes all seven parts together rather than one at a time, and it carries no
         // assertion number.
-        Results.Add(Common.CaptureDateTime.CascadingUnknownTest(Year, Month, Day, Hour, Minute, Second, Millisecond, "Cascading Unknown Values"));
+        Results.Add(Binary.Classes.Common.CaptureDateTime.CascadingUnknownTest(Year, Month, Day, Hour, Minute, Second, Millisecond, "Cascading Unknown Values"));
     }
 
     private string ConvertDate()
     {
-        return Common.CaptureDateTime.FormatDateTime(Year, Month, Day, Hour, Minute, Second, Millisecond);
+        return Binary.Classes.Common.CaptureDateTime.FormatDateTime(Year, Month, Day, Hour, Minute, Second, Millisecond);
     }
 }

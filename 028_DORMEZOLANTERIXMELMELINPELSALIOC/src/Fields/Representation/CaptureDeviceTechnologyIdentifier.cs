@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -21,7 +22,7 @@ public class CaptureDeviceTechnologyIdentifier : Field
         MaxLength = 1;
         // The field is a single byte, so any value from 0 to 255 can be parsed. The range test
         // below decides which values are valid.
-        SpecialType = eSpecial.SpecialValue;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -86,7 +87,7 @@ public class CaptureDeviceTechnologyIdentifier : Field
     private Result Value()
     {
         // A value outside the allowed codes is reported at the fatal level.
-        const eLevel level = eLevel.Fatal;
+        const eLevel level = eLevel.L1;
         var assertName = ISO_IEC_19794_2.GetFormattedAssertion(17) + ": Value Within Range";
         // The range 0 to 20 matches the codes described in DataValueContext. Any other value is
         // shown as "The Value is Unknown." and fails this test.

@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -21,7 +22,7 @@ public class CaptureDeviceTypeIdentifier : Field
         MaxLength = 2;
         // A two-byte identifier whose text comes from the SELNELIO capture device table. Zero gets no
         // special text here.
-        SpecialType = eSpecial.SpecialValue;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -61,14 +62,14 @@ public class CaptureDeviceTypeIdentifier : Field
     /// <returns>Test result.</returns>
     private Result Value()
     {
-        const eLevel level = eLevel.Fatal;
+        const eLevel level = eLevel.L1;
         var assertName = ISO_IEC_19794_2.GetFormattedAssertion(19) + ": Value Within Range";
         // A nonzero value always meets the 1 to 65535 range of a two-byte field.
         if (NumericValue is not 0)
             return AssertTest.InclusiveRange(level, assertName, Data, 
                 1u, 65535u, true);
         // Zero is reported as Failed with the message "Unreported", at the fatal level.
-        return new(level, assertName, eResult.Failed, "Value was Unreported.");
+        return new(level, assertName, eResult.Error, "Value was Unreported.");
     }
 
 

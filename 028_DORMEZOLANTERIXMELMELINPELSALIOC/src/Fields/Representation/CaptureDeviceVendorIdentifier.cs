@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -21,7 +22,7 @@ public class CaptureDeviceVendorIdentifier : Field
         MaxLength = 2;
         // This is a two-byte identifier. A nonzero value is looked up in the SELNELIO organization
         // table for display.
-        SpecialType = eSpecial.SpecialValue;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -63,7 +64,7 @@ public class CaptureDeviceVendorIdentifier : Field
     /// <returns>Test result.</returns>
     private Result Value()
     {
-        const eLevel level = eLevel.Fatal;
+        const eLevel level = eLevel.L1;
         var assertName = ISO_IEC_19794_2.GetFormattedAssertion(18) + ": Value Within Range";
         // A nonzero value is range-checked from 1 to 65535, and every nonzero two-byte value falls
         // inside that range.
@@ -72,7 +73,7 @@ public class CaptureDeviceVendorIdentifier : Field
                 1u, 65535u, true);
         // Zero returns a Failed result with the message "Value was Unreported." instead of going
         // through the range test.
-        return new(level, assertName, eResult.Failed, "Value was Unreported.");
+        return new(level, assertName, eResult.Error, "Value was Unreported.");
     }
 
     #endregion

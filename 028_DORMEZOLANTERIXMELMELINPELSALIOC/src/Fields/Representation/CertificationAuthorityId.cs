@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -21,7 +22,7 @@ public class CertificationAuthorityId : Field
         MaxLength = 2;
         // A two-byte identifier whose name is looked up in the SELNELIO organization table. Unknown
         // values are still accepted.
-        SpecialType = eSpecial.SpecialValue;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -61,7 +62,7 @@ public class CertificationAuthorityId : Field
     /// <returns>Test result.</returns>
     public static Result Value()
     {
-        const eLevel level = eLevel.Fatal;
+        const eLevel level = eLevel.L1;
         var assertName = ISO_IEC_19794_2.GetFormattedAssertion(25) + ": All Values Allowed";
         // Every value is allowed, so an unlisted authority only changes the displayed text and
         // never causes a failure.

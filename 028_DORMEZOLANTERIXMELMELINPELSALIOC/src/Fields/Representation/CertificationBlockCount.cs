@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -20,7 +21,7 @@ public class CertificationBlockCount : Field
         MinLength = 1;
         MaxLength = 1;
         // This is a one-byte count, so it holds between 0 and 255 certification blocks.
-        SpecialType = eSpecial.SpecialValue;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -67,7 +68,7 @@ public class CertificationBlockCount : Field
     /// <returns>Test result.</returns>
     public static Result Value()
     {
-        const eLevel level = eLevel.Fatal;
+        const eLevel level = eLevel.L1;
         var assertName = ISO_IEC_19794_2.GetFormattedAssertion(24) + ": All Values Allowed";
         // The opaque assertion accepts every value, and the method is static because it does not
         // read Data.

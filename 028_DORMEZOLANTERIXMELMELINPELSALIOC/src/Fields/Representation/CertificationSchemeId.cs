@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -21,7 +22,7 @@ public class CertificationSchemeId : Field
         MaxLength = 1;
         // This is a one-byte scheme ID. Only the values 1 to 3 have descriptions, and every other
         // value is shown as reserved.
-        SpecialType = eSpecial.SpecialValue;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -67,7 +68,7 @@ public class CertificationSchemeId : Field
     /// <returns>Test result.</returns>
     public static Result Value()
     {
-        const eLevel level = eLevel.Fatal;
+        const eLevel level = eLevel.L1;
         var assertName = ISO_IEC_19794_2.GetFormattedAssertion(26) + ": All Values Allowed";
         // Reserved values still pass, because the opaque assertion accepts any value.
         return AssertTest.Opaque(level, assertName);

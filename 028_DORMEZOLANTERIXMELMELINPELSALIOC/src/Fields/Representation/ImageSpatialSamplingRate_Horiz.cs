@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -20,7 +21,7 @@ public class ImageSpatialSamplingRate_Horiz : Field
         MinLength = 2;
         MaxLength = 2;
         // A two-byte rate, so the parsed value lies between 0 and 65535.
-        SpecialType = eSpecial.SpecialValue;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -68,7 +69,7 @@ public class ImageSpatialSamplingRate_Horiz : Field
     /// <returns>Test result.</returns>
     private Result Value()
     {
-        const eLevel level = eLevel.Fatal;
+        const eLevel level = eLevel.L1;
         var assertName = ISO_IEC_19794_2.GetFormattedAssertion(30) + ": Value Within Range";
         // Rates below 98 fail. The upper bound is the largest value two bytes can hold, so only
         // the lower bound can reject a value.

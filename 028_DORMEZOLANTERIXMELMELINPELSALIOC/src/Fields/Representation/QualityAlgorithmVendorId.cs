@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -20,7 +21,7 @@ public class QualityAlgorithmVendorId : Field
         MinLength = 2;
         MaxLength = 2;
         // A two-byte vendor identifier whose name is looked up in the SELNELIO organization table.
-        SpecialType = eSpecial.SpecialValue;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -60,7 +61,7 @@ public class QualityAlgorithmVendorId : Field
     /// <returns>Test result.</returns>
     public Result Value()
     {
-        const eLevel level = eLevel.Fatal;
+        const eLevel level = eLevel.L1;
         var assertName = ISO_IEC_19794_2.GetFormattedAssertion(22) + ": Value Within Range";
         // The value is checked against the unspecified marker 0, with no range limits.
         return AssertTest.Unspecified(level, assertName, Data, 0u);

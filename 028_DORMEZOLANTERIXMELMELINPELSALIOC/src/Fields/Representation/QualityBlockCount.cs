@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -20,7 +21,7 @@ public class QualityBlockCount : Field
         MinLength = 1;
         MaxLength = 1;
         // This is a one-byte count, so it holds between 0 and 255 quality blocks.
-        SpecialType = eSpecial.SpecialValue;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -71,7 +72,7 @@ public class QualityBlockCount : Field
     /// <returns>Test result.</returns>
     public static Result Value()
     {
-        const eLevel level = eLevel.Fatal;
+        const eLevel level = eLevel.L1;
         var assertName = ISO_IEC_19794_2.GetFormattedAssertion(20) + ": All Values Allowed";
         // The opaque assertion accepts every value, so the count never fails here. The method is
         // static because it reads no field data.

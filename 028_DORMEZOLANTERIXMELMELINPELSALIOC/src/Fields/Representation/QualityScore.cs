@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -20,7 +21,7 @@ public class QualityScore : Field
         MinLength = 1;
         MaxLength = 1;
         // This is a single byte, so the parsed value lies between 0 and 255.
-        SpecialType = eSpecial.SpecialValue;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -60,13 +61,13 @@ public class QualityScore : Field
     /// <returns>Test result.</returns>
     public Result Value()
     {
-        const eLevel level = eLevel.Fatal;
+        const eLevel level = eLevel.L1;
         var assertName = ISO_IEC_19794_2.GetFormattedAssertion(21) + ": Value Within Range";
         // The special value 255 is tested first. Any result other than Success is returned as is.
         var result = AssertTest.Unspecified(level, assertName, Data, 255u);
         // Only when the first check succeeds is the score limited to 0 to 100. For example, 80
         // passes and 150 fails.
-        return result.Results is not eResult.Success
+        return result.Results is not eResult.Ok
             ? result
             : AssertTest.InclusiveRange(level, assertName, Data, 0u, 100u);
     }

@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -20,7 +21,7 @@ public class RepresentationLength : Field
         MaxLength = 4;
         // The four length bytes are read most significant byte first, so the bytes 00 00 00 2A
         // give a length of 42.
-        SpecialType = eSpecial.BigEndian;
+        SpecialType = eSpecial.RepresentationLength;
     }
 
     /// <summary>
@@ -63,7 +64,7 @@ public class RepresentationLength : Field
 
     private Result Value()
     {
-        const eLevel level = eLevel.Fatal;
+        const eLevel level = eLevel.L1;
         var assertName = ISO_IEC_19794_2.GetFormattedAssertion(8) + ": Value Within Range";
         // Lengths below 39 fail at the fatal level. The upper bound is the largest value four
         // bytes can hold, so only the lower bound can ever reject a value.

@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -21,7 +22,7 @@ public class RepresentationNumber : Field
         MinLength = 1;
         MaxLength = 1;
         // A single-byte representation number.
-        SpecialType = eSpecial.SpecialValue;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -37,7 +38,7 @@ public class RepresentationNumber : Field
     /// <summary>
     /// Provides a value context, if any, to accompany the value.
     /// </summary>
-    public override string DataValueContext => NumericValue.ToOrdinal() + " representation.";
+    public override string DataValueContext => StringMarkup.ToOrdinal(NumericValue) + " representation.";
 
     /// <summary>
     /// Performs the tests for this field.
@@ -60,7 +61,7 @@ public class RepresentationNumber : Field
     /// <returns>Test result.</returns>
     private Result Value()
     {
-        const eLevel level = eLevel.Fatal;
+        const eLevel level = eLevel.L1;
         var assertName = ISO_IEC_19794_2.GetFormattedAssertion(28) + ": Value Within Range";
         // Values from 0 to 15 inclusive pass. Anything from 16 to 255 fails at the fatal level.
         return AssertTest.InclusiveRange(level, assertName, Data, 0u, 15u);

@@ -1,7 +1,7 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.ExtendedDataTypes.SegmentationArea.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 
@@ -120,8 +120,8 @@ public class Segmentation : Binary.Classes.ExtendedData
 
         // Don't overwrite a Duplicate Result if later in the sequence you reach a duplicate.
         List<int> duplicateIndices = [];
-        Result duplicateResult = new(eLevel.Warning, assertion, eResult.Error, "Duplicate segment coordinate found (same X and Y values)");
-        Result uniqueResult = new(eLevel.Warning, assertion, eResult.Success, "Segment coordinate is unique");
+        Result duplicateResult = new(eLevel.L2, assertion, eResult.Error, "Duplicate segment coordinate found (same X and Y values)");
+        Result uniqueResult = new(eLevel.L2, assertion, eResult.Ok, "Segment coordinate is unique");
 
         // Do a double nested comparison that skips the current index for each sub-comparison iteration.
         for (int i = 0; i <= numKeysAndValues; i++)

@@ -1,4 +1,4 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Utilities;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 
 #nullable enable
 

@@ -1,4 +1,4 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -54,6 +54,6 @@ public class CertificationFlag : Field {
     private Result Value() {
         string assertion = ISO_IEC_19794_4.GetFormattedAssertion("5.1") + @": " + TestType.WithinRange;
         // Inclusive 0..1, so only the two described values pass.
-        return AssertTest.InclusiveRange(eLevel.Error, assertion, Data, 0u, 1u);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0u, 1u);
     }
 }

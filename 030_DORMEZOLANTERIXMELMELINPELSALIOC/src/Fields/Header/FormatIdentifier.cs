@@ -1,5 +1,5 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -70,13 +70,13 @@ public class FormatIdentifier : Field {
         // the opposite byte order.
         Byte[] flags = [0x00, 0x52, 0x49, 0x46];
         // NotEqual: the check passes unless Data matches the reversed pattern exactly.
-        return AssertTest.NotEqual(eLevel.Error, assertion, Data, flags, true);
+        return AssertTest.NotEqual(eLevel.L1, assertion, Data, flags, true);
     }
 
     private Result Value() {
         string assertion = ISO_IEC_19794_4.GetFormattedAssertion("1.1") + @": " + TestType.ValueIsExpected;
         Byte[] value = [0x46, 0x49, 0x52, 0x00];
         // Equal: all four bytes must match the expected sequence.
-        return AssertTest.Equal(eLevel.Error, assertion, Data, value, true);
+        return AssertTest.Equal(eLevel.L1, assertion, Data, value, true);
     }
 }

@@ -1,6 +1,6 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
 using System.Xml.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -54,6 +54,6 @@ public class NumberOfDistinctPositions : Field {
         // The label is TestType.Member, but the check below is a range test.
         string assertion = ISO_IEC_19794_4.GetFormattedAssertion("6.1") + @": " + TestType.Member;
         // Inclusive 1..255: only 0 fails, because one byte cannot exceed 255.
-        return AssertTest.InclusiveRange(eLevel.Error, assertion, Data, 1u, 255u, true);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 1u, 255u, true);
     }
 }

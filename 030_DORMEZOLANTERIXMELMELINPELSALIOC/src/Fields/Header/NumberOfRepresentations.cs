@@ -1,4 +1,4 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -50,6 +50,6 @@ public class NumberOfRepresentations : Field {
     private Result Value() {
         string assertion = ISO_IEC_19794_4.GetFormattedAssertion("4.1") + @": " + TestType.WithinRange;
         // Inclusive 1..672: zero representations fails, and so does 673.
-        return AssertTest.InclusiveRange(eLevel.Error, assertion, Data, 1u, 672u, true);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 1u, 672u, true);
     }
 }

@@ -1,5 +1,5 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -50,6 +50,6 @@ public class RecordLength : Field {
         string assertion = ISO_IEC_19794_4.GetFormattedAssertion("3.1") + @": " + TestType.WithinRange;
         // The lower bound of 57 is the same figure subtracted in the image length limits. The
         // upper bound is the largest 32-bit value, so only values below 57 fail.
-        return AssertTest.InclusiveRange(eLevel.Error, assertion, Data, 57u, UInt32.MaxValue, true);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 57u, UInt32.MaxValue, true);
     }
 }

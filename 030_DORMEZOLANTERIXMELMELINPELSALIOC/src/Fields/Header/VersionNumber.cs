@@ -1,7 +1,7 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
 using System.Globalization;
 using System.Xml.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -84,13 +84,13 @@ public class VersionNumber : Field {
         // This is the expected version bytes in reverse order. A match means the bytes were
         // written in the opposite byte order.
         Byte[] value = [0x00, 0x30, 0x32, 0x30];
-        return AssertTest.NotEqual(eLevel.Error, assertion, Data, value, true);
+        return AssertTest.NotEqual(eLevel.L1, assertion, Data, value, true);
     }
 
     private Result Value() {
         string assertion = ISO_IEC_19794_4.GetFormattedAssertion("2.1") + @": " + TestType.ValueIsExpected;
         Byte[] value = [0x30, 0x32, 0x30, 0x00];
         // All four bytes must match exactly.
-        return AssertTest.Equal(eLevel.Error, assertion, Data, value, true);
+        return AssertTest.Equal(eLevel.L1, assertion, Data, value, true);
     }
 }

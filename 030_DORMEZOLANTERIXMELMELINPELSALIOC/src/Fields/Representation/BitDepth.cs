@@ -1,6 +1,6 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
 using System.Xml.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -24,7 +24,7 @@ public class BitDepth : Field {
         MaxLength = 1;
         // The BitDepth special type marks this field for callers that look up the image's bit
         // depth.
-        SpecialType = eSpecial.BitDepth;
+        SpecialType = eSpecial.ImageBitDepth;
     }
 
     /// <summary>
@@ -60,6 +60,6 @@ public class BitDepth : Field {
     private Result Value() {
         string assertion = ISO_IEC_19794_4.GetFormattedAssertion("18") + @": " + TestType.WithinRange;
         // The bounds are inclusive, so both 1 and 16 pass.
-        return AssertTest.InclusiveRange(eLevel.Error, assertion, Data, 1u, 16u);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 1u, 16u);
     }
 }

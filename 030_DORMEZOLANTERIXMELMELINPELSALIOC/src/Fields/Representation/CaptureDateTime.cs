@@ -1,3 +1,5 @@
+using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System.Xml.Linq;
 using CaptureDateTimeHelper = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Common.CaptureDateTime;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -34,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
 
             // Unlike the length field, this one is marked for endian flipping, like the other
             // numeric fields here.
-            SpecialType = eSpecial.EndianFlip;
+            SpecialType = eSpecial.None;
         }
 
         public CaptureDateTime(byte[] data, ulong index)
@@ -100,9 +102,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
 
         public override XElement ToXElement()
         {
-            string formattedDate = ConvertDate();
+            // The XML text is the first line of the readable description, the ISO date and time
+            // (e.g. 2020-01-02T03:04:05.006); the lines after it list the parts one by one.
+            string formattedDate = ConvertDate().Split(new[] { Environment.NewLine }, StringSplitOptions.None)[0];
 
-            // The XML text uses the same formatted date as the readable description.
             return Xml_Writer.MakeElement(Xml_Namespace.FingerImageRecord.Prefix, "CaptureDateTime",
                                            Xml_Namespace.FingerImageRecord.Uri,
                                            formattedDate);

@@ -1,6 +1,8 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using System.Xml.Linq;
@@ -20,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
             MinLength = 1;
             MaxLength = 1;
 
-            SpecialType = eSpecial.EndianFlip;
+            SpecialType = eSpecial.None;
         }
 
         public CaptureDeviceTechID(byte[] data, ulong index)
@@ -160,14 +162,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
                                TestType.WithinRange;
 
             // 0x00 is a valid value
-            Result result = AssertTest.Unspecified(eLevel.Warning, assertion, Data, 0x00);
+            Result result = AssertTest.Unspecified(eLevel.L1, assertion, Data, 0x00);
             // A pass or warning from the 0x00 check is returned at once. Only a failure goes on to
             // the range check.
-            if (result.Results != eResult.Fail)
+            if (result.Results != eResult.Error)
                 return result;
 
             // With 0x00 handled above, the range covers only the defined codes 0x01 to 0x14.
-            return AssertTest.InclusiveRange(eLevel.Warning, assertion, Data, 0x01, 0x14);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0x01, 0x14);
         }
         #endregion
     }

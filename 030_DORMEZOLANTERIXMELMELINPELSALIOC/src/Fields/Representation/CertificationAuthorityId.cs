@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -31,7 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
             MinLength = 2;
             MaxLength = 2;
 
-            SpecialType = eSpecial.EndianFlip;
+            SpecialType = eSpecial.None;
         }
 
         public CertificationAuthorityId(byte[] data, ulong index)
@@ -69,7 +70,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
             string assertion = ISO_IEC_19794_4.GetFormattedAssertion("11.3") + ": " +
                                TestType.AllValuesValid;
 
-            return AssertTest.Opaque(eLevel.Warning, assertion, string.Empty);
+            return AssertTest.Opaque(eLevel.L1, assertion, string.Empty);
         }
     }
 }

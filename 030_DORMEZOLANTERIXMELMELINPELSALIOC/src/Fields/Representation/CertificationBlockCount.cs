@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -28,7 +29,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
             MinLength = 1;
             MaxLength = 1;
 
-            SpecialType = eSpecial.EndianFlip;
+            SpecialType = eSpecial.None;
         }
 
         public CertificationBlockCount(byte[] data, ulong index)
@@ -66,7 +67,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
             string assertion = ISO_IEC_19794_4.GetFormattedAssertion("11.2") + ": " +
                                TestType.AllValuesValid;
 
-            return AssertTest.Opaque(eLevel.Warning, assertion, string.Empty);
+            return AssertTest.Opaque(eLevel.L1, assertion, string.Empty);
         }
     }
 }

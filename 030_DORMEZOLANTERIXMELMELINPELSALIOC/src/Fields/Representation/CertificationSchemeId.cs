@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -35,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
             MinLength = 1;
             MaxLength = 1;
 
-            SpecialType = eSpecial.EndianFlip;
+            SpecialType = eSpecial.None;
         }
 
         public CertificationSchemeId(byte[] data, ulong index)
@@ -90,7 +91,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
 
             // Values outside 0x01 to 0x03, including 0 and the reserved codes, are reported as
             // warnings.
-            return AssertTest.InclusiveRange(eLevel.Warning, assertion, Data, 0x01, 0x03);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0x01, 0x03);
         }
     }
 }

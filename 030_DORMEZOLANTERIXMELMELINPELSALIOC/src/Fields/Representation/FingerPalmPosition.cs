@@ -1,8 +1,10 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System.Linq;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using System.Collections.Generic;
@@ -73,7 +75,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
             MinLength = 1;
             MaxLength = 1;
 
-            SpecialType = eSpecial.EndianFlip;
+            SpecialType = eSpecial.None;
         }
 
         public FingerPalmPosition(byte[] data, ulong index)
@@ -118,7 +120,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
             // entry makes that code valid and named.
             uint[] validValues = DataValueContextMapping.Keys.ToArray();
 
-            return AssertTest.MemberOf(eLevel.Warning, assertion, Data, validValues);
+            return AssertTest.MemberOf(eLevel.L1, assertion, Data, validValues);
         }
         #endregion
     }

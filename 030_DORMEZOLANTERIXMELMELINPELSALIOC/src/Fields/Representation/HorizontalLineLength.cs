@@ -1,6 +1,6 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
 using System.Xml.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -24,7 +24,7 @@ public class HorizontalLineLength : Field {
         MaxLength = 2;
         // The Width special type marks this field as the image width for other parts of the
         // record.
-        SpecialType = eSpecial.Width;
+        SpecialType = eSpecial.ImageWidth;
     }
 
     /// <summary>
@@ -59,6 +59,6 @@ public class HorizontalLineLength : Field {
     public override XElement ToXElement() => Xml_Writer.MakeElement(Xml_Namespace.FingerImageRecord.Prefix, "Width", Xml_Namespace.FingerImageRecord.Uri, NumericValue);
 
     private static Result Value() {
-        return AssertTest.Opaque(eLevel.Error, "Value", string.Empty);
+        return AssertTest.Opaque(eLevel.L1, "Value", string.Empty);
     }
 }

@@ -1,6 +1,6 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
 using System.Xml.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -86,6 +86,6 @@ public class ImageCompressionAlg : Field {
     private Result Value() {
         string assertion = ISO_IEC_19794_4.GetFormattedAssertion("19.1") + @": " + TestType.WithinRange;
         // Inclusive 0..6 covers every code listed in DataValueContext.
-        return AssertTest.InclusiveRange(eLevel.Error, assertion, Data, 0u, 6u);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0u, 6u);
     }
 }

@@ -1,6 +1,6 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
 using System.Xml.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -25,7 +25,7 @@ public class ImageData : Field {
         MinLength = 1;
         // This matches the ImageDataLength upper bound, uint.MaxValue − 57.
         MaxLength = UInt32.MaxValue - 57;
-        SpecialType = eSpecial.Other;
+        SpecialType = eSpecial.Image;
     }
 
     /// <summary>

@@ -1,4 +1,4 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -53,6 +53,6 @@ public class ImageDataLength : Field {
         string assertion = ISO_IEC_19794_4.GetFormattedAssertion("23") + @": " + TestType.WithinRange;
         // The trailing true is passed through to InclusiveRange as given. The lower bound of 0
         // accepts an empty length.
-        return AssertTest.InclusiveRange(eLevel.Error, assertion, Data, 0u, max, true);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0u, max, true);
     }
 }

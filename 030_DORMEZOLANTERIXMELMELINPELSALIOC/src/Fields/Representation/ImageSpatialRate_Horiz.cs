@@ -1,6 +1,6 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
 using System.Xml.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -64,6 +64,6 @@ public class ImageSpatialRate_Horiz : Field {
     /// Opaque result: the value is not range-checked here.
     /// </summary>
     private static Result Value() {
-        return AssertTest.Opaque(eLevel.Error, "Value", string.Empty);
+        return AssertTest.Opaque(eLevel.L1, "Value", string.Empty);
     }
 }

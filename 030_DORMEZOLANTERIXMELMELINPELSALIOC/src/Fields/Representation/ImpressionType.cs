@@ -1,6 +1,6 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
 using System.Xml.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -119,6 +119,6 @@ public class ImpressionType : Field {
         // membership check even though 20–29 pass.
         UInt32[] members = [0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29];
         // Membership, not range: a value is accepted only if it equals one of the listed codes.
-        return AssertTest.MemberOf(eLevel.Error, assertion, Data, members);
+        return AssertTest.MemberOf(eLevel.L1, assertion, Data, members);
     }
 }

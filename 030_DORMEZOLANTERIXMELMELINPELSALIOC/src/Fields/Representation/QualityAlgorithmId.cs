@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -31,7 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
             MinLength = 2;
             MaxLength = 2;
 
-            SpecialType = eSpecial.EndianFlip;
+            SpecialType = eSpecial.None;
         }
 
         public QualityAlgorithmId(byte[] data, ulong index)
@@ -73,7 +74,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
                                TestType.WithinRange;
              
             // 0x0000 is a valid value
-            return AssertTest.Unspecified(eLevel.Warning, assertion, Data, 0x0, true);
+            return AssertTest.Unspecified(eLevel.L1, assertion, Data, 0x0, true);
         }
     }
 }

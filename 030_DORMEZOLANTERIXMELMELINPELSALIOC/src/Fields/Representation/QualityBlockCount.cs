@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -43,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
             MinLength = 1;
             MaxLength = 1;
 
-            SpecialType = eSpecial.EndianFlip;
+            SpecialType = eSpecial.None;
         }
 
         public QualityBlockCount(byte[] data, ulong index)
@@ -81,7 +82,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
             string assertion = ISO_IEC_19794_4.GetFormattedAssertion("10.1") + ": " +
                                TestType.AllValuesValid;
 
-            return AssertTest.Opaque(eLevel.Warning, assertion, string.Empty);
+            return AssertTest.Opaque(eLevel.L1, assertion, string.Empty);
         }
     }
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -36,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
             MinLength = 1;
             MaxLength = 1;
 
-            SpecialType = eSpecial.EndianFlip;
+            SpecialType = eSpecial.None;
         }
 
         public QualityScore(byte[] data, ulong index)
@@ -74,14 +75,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
                                TestType.WithinRange;
 
             // 0xFF is a valid value.
-            Result result = AssertTest.Unspecified(eLevel.Warning, assertion, Data, 0xFF, true);
+            Result result = AssertTest.Unspecified(eLevel.L1, assertion, Data, 0xFF, true);
             // A pass or warning from the 0xFF check is returned at once. Only a failure goes on to
             // the range check.
-            if (result.Results != eResult.Fail)
+            if (result.Results != eResult.Error)
                 return result;
 
             // 0x64 is 100, so scores 0 to 100 inclusive pass.
-            return AssertTest.InclusiveRange(eLevel.Warning, assertion, Data, 0x00, 0x64, true);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0x00, 0x64, true);
         }
     }
 }

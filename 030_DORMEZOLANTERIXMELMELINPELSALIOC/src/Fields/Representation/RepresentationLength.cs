@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -35,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
 
             // Marks this field as a length value rather than an endian-flipped number, so the base
             // class treats it as a length.
-            SpecialType = eSpecial.Length;
+            SpecialType = eSpecial.RepresentationLength;
         }
 
         public RepresentationLength(byte[] data, ulong index)
@@ -71,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
         {
             // Reported as a warning named "Value". The trailing flag is passed through to the
             // range check as it stands.
-            return AssertTest.InclusiveRange(eLevel.Warning, "Value",
+            return AssertTest.InclusiveRange(eLevel.L1, "Value",
                 Data, 41U, 4294967279U, true);
         }
         #endregion

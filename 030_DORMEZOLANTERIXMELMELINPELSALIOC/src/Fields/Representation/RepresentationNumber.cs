@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -30,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
             MinLength = 1;
             MaxLength = 1;
 
-            SpecialType = eSpecial.EndianFlip;
+            SpecialType = eSpecial.None;
         }
 
         public RepresentationNumber(byte[] data, ulong index)
@@ -43,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
         {
             // Shown as an ordinal, so index 0 reads as the zeroth representation in whatever form
             // ToOrdinal produces.
-            get { return NumericValue.ToOrdinal() + " representation."; }
+            get { return StringMarkup.ToOrdinal(NumericValue) + " representation."; }
         }
 
         public override void Test()
@@ -59,7 +60,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
         Result Value()
         {
             // Accepts 0x0 to 0xF, which allows 16 representations.
-            return AssertTest.InclusiveRange(eLevel.Warning, "Value",
+            return AssertTest.InclusiveRange(eLevel.L1, "Value",
                                                                 Data, 0X0, 0XF);
         }
     }

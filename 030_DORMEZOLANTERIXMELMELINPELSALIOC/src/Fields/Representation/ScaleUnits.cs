@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -40,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
             MinLength = 1;
             MaxLength = 1;
 
-            SpecialType = eSpecial.EndianFlip;
+            SpecialType = eSpecial.None;
         }
 
         public ScaleUnits(byte[] data, ulong index)
@@ -102,7 +103,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
                                TestType.WithinRange;
 
             // 0x00 is NOT a valid value.
-            return AssertTest.InclusiveRange(eLevel.Warning, assertion, Data, 0x01, 0x02, true);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0x01, 0x02, true);
         }
     }
 }

@@ -1,6 +1,6 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
 using System.Xml.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -63,6 +63,6 @@ public class ScanSpatialRate_Vert : Field {
     /// Error level with an empty detail string. This is a placeholder result, not a value check.
     /// </summary>
     private static Result Value() {
-        return AssertTest.Opaque(eLevel.Error, "Value", string.Empty);
+        return AssertTest.Opaque(eLevel.L1, "Value", string.Empty);
     }
 }

@@ -1,6 +1,6 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
 using System.Xml.Linq;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -24,7 +24,7 @@ public class VerticalLineLength : Field {
         MaxLength = 2;
         // The Height special type marks this field as the image height for other parts of the
         // record.
-        SpecialType = eSpecial.Height;
+        SpecialType = eSpecial.ImageHeight;
     }
 
     /// <summary>
@@ -59,6 +59,6 @@ public class VerticalLineLength : Field {
     public override XElement ToXElement() => Xml_Writer.MakeElement(Xml_Namespace.FingerImageRecord.Prefix, "Height", Xml_Namespace.FingerImageRecord.Uri, NumericValue);
 
     private static Result Value() {
-        return AssertTest.Opaque(eLevel.Error, "Value", string.Empty);
+        return AssertTest.Opaque(eLevel.L1, "Value", string.Empty);
     }
 }

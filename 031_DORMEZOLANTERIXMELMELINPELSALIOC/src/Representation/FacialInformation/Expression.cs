@@ -30,7 +30,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
             FieldName = "Expression";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.BINARY;
+            SpecialType = eSpecial.None;
         }
 
         public Expression(byte[] data, UInt64 index) : this()
@@ -148,19 +148,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
             // 0x0008-0x7FFF.
             if (NumericValue >= 8 && NumericValue <= 32767)
             {
-                return new Result(eLevel.ONE, assertion, eResult.FAIL,
+                return new Result(eLevel.L1, assertion, eResult.Error,
                     $"Value ({NumericValue}) falls within reserved range (0x{8:X4}-0x{32767:X4})");
             }
             else if (NumericValue >= 32768 && NumericValue <= 65535)
             {
-                return new Result(eLevel.ONE, assertion, eResult.PASS,
+                return new Result(eLevel.L1, assertion, eResult.Ok,
                     $"Value ({NumericValue}) falls within vendor-defined range (0x{32768:X4}-0x{65535:X4})");
             }
             else
             {
                 // Only 0-7 reach this point, because a 2-byte value at or above 8 was caught by
                 // one of the earlier branches.
-                return AssertTest.InclusiveRange(eLevel.ONE, assertion, Data, (uint)0, (uint)7);
+                return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, (uint)0, (uint)7);
             }
         }
     }

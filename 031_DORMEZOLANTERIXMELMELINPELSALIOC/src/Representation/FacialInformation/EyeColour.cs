@@ -14,7 +14,7 @@ public class EyeColour : Field
         FieldName = "Eye Colour";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = Binary.Enumerations.eSpecial.AT_LEAST_ONE;
+        SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     /// <summary>
@@ -108,16 +108,16 @@ public class EyeColour : Field
             {
                 return new Library.Classes.Result
                     (
-                        Library.Enumerations.eLevel.PROPRIETARY,
+                        Library.Enumerations.eLevel.L1,
                         assertion_description,
-                        Library.Enumerations.eResult.ERROR,
+                        Library.Enumerations.eResult.Error,
                         string.Format("Eye Colour using a Reserved Value.")
                     );
             }
             else
             {
                 // Only 0 to 7 remain on this path, so the range assertion passes.
-                return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x07u);
+                return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, assertion_description, Data, 0x00u, 0x07u);
             }
 
         }
@@ -125,9 +125,9 @@ public class EyeColour : Field
         {
             return new Library.Classes.Result
                     (
-                        Library.Enumerations.eLevel.PROPRIETARY,
+                        Library.Enumerations.eLevel.L1,
                         assertion_description,
-                        Library.Enumerations.eResult.INDETERMINATE,
+                        Library.Enumerations.eResult.Message,
                         string.Format("Eye Colour was unknown.")
                     );
         }

@@ -14,7 +14,7 @@ public class Gender : Field
         FieldName = "Gender";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = Binary.Enumerations.eSpecial.AT_LEAST_ONE;
+        SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     /// <summary>
@@ -88,16 +88,16 @@ public class Gender : Field
         {
             return new Library.Classes.Result
                     (
-                        Library.Enumerations.eLevel.PROPRIETARY,
+                        Library.Enumerations.eLevel.L1,
                         assertion_description,
-                        Library.Enumerations.eResult.INDETERMINATE,
+                        Library.Enumerations.eResult.Message,
                         string.Format("Gender was unknown.")
                     );
         }
         else
         {
             // Values from 3 to 0xFE fail the range, since 0xFF has already been handled.
-            return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x02u);
+            return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, assertion_description, Data, 0x00u, 0x02u);
         }
     }
 }

@@ -14,7 +14,7 @@ public class HairColour : Field
         FieldName = "Hair Colour";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = Binary.Enumerations.eSpecial.AT_LEAST_ONE;
+        SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     /// <summary>
@@ -105,16 +105,16 @@ public class HairColour : Field
             {
                 return new Library.Classes.Result
                     (
-                        Library.Enumerations.eLevel.PROPRIETARY,
+                        Library.Enumerations.eLevel.L1,
                         assertion_description,
-                        Library.Enumerations.eResult.ERROR,
+                        Library.Enumerations.eResult.Error,
                         string.Format("Hair Colour using a Reserved Value.")
                     );
             }
             else
             {
                 // Only 0 to 7 remain on this path, so the range assertion passes.
-                return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x07u);
+                return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, assertion_description, Data, 0x00u, 0x07u);
             }
 
         }
@@ -122,9 +122,9 @@ public class HairColour : Field
         {
             return new Library.Classes.Result
                     (
-                        Library.Enumerations.eLevel.PROPRIETARY,
+                        Library.Enumerations.eLevel.L1,
                         assertion_description,
-                        Library.Enumerations.eResult.INDETERMINATE,
+                        Library.Enumerations.eResult.Message,
                         string.Format("Hair Colour was unknown.")
                     );
         }

@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
             FieldName = "Pose Angle Uncertainty - Pitch";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.BINARY;
+            SpecialType = eSpecial.None;
         }
 
         public PoseAngleUncertainty_Pitch(byte[] data, UInt64 index) : this()
@@ -60,12 +60,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
             // Values 182-255 fail that check.
             if (NumericValue != 0)
             {
-                return AssertTest.InclusiveRange(eLevel.ONE, assertion, Data, (uint)1, (uint)181);
+                return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, (uint)1, (uint)181);
             }
             else
             {
                 // A value of 0 gives NOT_TESTABLE instead of a pass or fail.
-                return new Result(eLevel.ONE, assertion, eResult.NOT_TESTABLE, $"Uncertainty is unspecified.");
+                return new Result(eLevel.L1, assertion, eResult.Message, $"Uncertainty is unspecified.");
             }
         }
     }

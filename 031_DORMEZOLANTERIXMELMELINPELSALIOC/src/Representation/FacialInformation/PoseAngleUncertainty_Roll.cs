@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
             FieldName = "Pose Angle Uncertainty - Roll";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.BINARY;
+            SpecialType = eSpecial.None;
         }
 
         public PoseAngleUncertainty_Roll(byte[] data, UInt64 index) : this()
@@ -60,12 +60,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
             // range check.
             if (NumericValue != 0)
             {
-                return AssertTest.InclusiveRange(eLevel.ONE, assertion, Data, (uint)1, (uint)181);
+                return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, (uint)1, (uint)181);
             }
             else
             {
                 // Unspecified is reported as NOT_TESTABLE, neither a pass nor a failure.
-                return new Result(eLevel.ONE, assertion, eResult.NOT_TESTABLE, $"Uncertainty is unspecified.");
+                return new Result(eLevel.L1, assertion, eResult.Message, $"Uncertainty is unspecified.");
             }
         }
     }

@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
             FieldName = "Pose Angle Uncertainty - Yaw";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.BINARY;
+            SpecialType = eSpecial.None;
         }
 
         public PoseAngleUncertainty_Yaw(byte[] data, UInt64 index) : this()
@@ -60,13 +60,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
             // bound of 1.
             if (NumericValue != 0)
             {
-                return AssertTest.InclusiveRange(eLevel.ONE, assertion, Data, (uint)1, (uint)181);
+                return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, (uint)1, (uint)181);
             }
             else
             {
                 // An unspecified uncertainty gives NOT_TESTABLE rather than PASS, so it remains
                 // visible in the results without counting as conforming.
-                return new Result(eLevel.ONE, assertion, eResult.NOT_TESTABLE, $"Uncertainty is unspecified.");
+                return new Result(eLevel.L1, assertion, eResult.Message, $"Uncertainty is unspecified.");
             }
         }
     }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
             FieldName = "Pose Angle - Roll";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.BINARY;
+            SpecialType = eSpecial.None;
         }
 
         public PoseAngle_Roll(byte[] data, UInt64 index) : this()
@@ -92,7 +92,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
         private Result Value()
         {
             var assertion = ISO_IEC_19794_5.GetFormattedAssertion("26") + " - Value is Within Allowed Range";
-            return AssertTest.InclusiveRange(eLevel.ONE, assertion, Data, (uint)0, (uint)180);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, (uint)0, (uint)180);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
             FieldName = "Property Mask";
             MinLength = 3;
             MaxLength = 3;
-            SpecialType = eSpecial.BINARY;
+            SpecialType = eSpecial.None;
         }
 
         public PropertyMask(byte[] data, UInt64 index) : this()
@@ -142,7 +142,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
             // 0b111_1111_1111 (2047) is the largest value that uses only bits 0-10. Any value
             // above it must have a reserved bit set, so this check and ReservedBitsValue fail on
             // the same inputs.
-            return AssertTest.LessThanEqual(eLevel.ONE, assertion, Data, (uint)0b111_1111_1111, false);
+            return AssertTest.LessThanEqual(eLevel.L1, assertion, Data, (uint)0b111_1111_1111, false);
         }
 
         private Result ReservedBitsValue()
@@ -151,10 +151,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
 
             if (ReservedBits != 0)
             {
-                return new Result(eLevel.ONE, assertion, eResult.FAIL, $"Reserved bits (11-23) must be zero. Found: 0x{ReservedBits:X3}");
+                return new Result(eLevel.L1, assertion, eResult.Error, $"Reserved bits (11-23) must be zero. Found: 0x{ReservedBits:X3}");
             }
 
-            return new Result(eLevel.ONE, assertion, eResult.PASS, "Reserved bits (11-23) are correctly set to zero");
+            return new Result(eLevel.L1, assertion, eResult.Ok, "Reserved bits (11-23) are correctly set to zero");
         }
 
         private Result Value()
@@ -167,10 +167,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
             if (NumericValue == 0 || NumericValue % 2 == 1)
             {
                 var message = NumericValue == 0 ? "No properties are set (value is 0)" : "Properties are correctly specified with flag set";
-                return new Result(eLevel.ONE, assertion, eResult.PASS, message);
+                return new Result(eLevel.L1, assertion, eResult.Ok, message);
             }
 
-            return new Result(eLevel.ONE, assertion, eResult.FAIL, "Properties Are Set, but the 'Properties Are Specified' Flag is Not");
+            return new Result(eLevel.L1, assertion, eResult.Error, "Properties Are Set, but the 'Properties Are Specified' Flag is Not");
         }
     }
 }

@@ -4,7 +4,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005;
@@ -54,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
                 "Reserved Value is 0");
             // Compares the parsed two-byte value to 0u; any nonzero bit in either byte fails
             // conformance statement 44.
-            return AssertTest.Equal(eLevel.EXPECTED, assertion, this.Data, 0u);
+            return AssertTest.Equal(eLevel.L1, assertion, this.Data, 0u);
         }
     }
 }

@@ -4,7 +4,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005;
@@ -51,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
                 "Value is Allowable Value");
             // Any type other than 1, including 0, fails conformance statement 36 at EXPECTED
             // level.
-            return AssertTest.Equal(eLevel.EXPECTED, assertion, this.Data, 1u);
+            return AssertTest.Equal(eLevel.L1, assertion, this.Data, 1u);
 
         }
     }

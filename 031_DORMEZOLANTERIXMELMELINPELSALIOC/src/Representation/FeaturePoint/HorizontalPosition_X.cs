@@ -4,7 +4,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005;
@@ -50,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
         {
             // Opaque records the value at EXPECTED level without judging it; any coordinate
             // passes.
-            return AssertTest.Opaque( eLevel.EXPECTED, "Value");
+            return AssertTest.Opaque( eLevel.L1, "Value");
         }
     }
 }

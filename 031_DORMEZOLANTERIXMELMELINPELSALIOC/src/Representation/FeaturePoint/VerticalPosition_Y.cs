@@ -4,7 +4,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Utilities;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005;
@@ -47,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005.Fields.Rep
         Result Value()
         {
             // Records the value as opaque; no bound is enforced on the coordinate.
-            return AssertTest.Opaque( eLevel.EXPECTED, "Value");
+            return AssertTest.Opaque( eLevel.L1, "Value");
 
         }
     }

@@ -15,7 +15,7 @@ public class DeviceType : Field
         MinLength = 2;
         MaxLength = 2;
         // The two-byte ID is shown in hexadecimal with four digits, for example 0x00A1.
-        SpecialType = Binary.Enumerations.eSpecial.AT_LEAST_ONE;
+        SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     /// <summary>
@@ -77,6 +77,6 @@ public class DeviceType : Field
         string assertion_description = $"{GetFormattedAssertion("61")} - All Values Allowed";
 
         // Any device ID is accepted, so the result is opaque.
-        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, string.Empty);
+        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.L1, assertion_description, string.Empty);
     }
 }

@@ -14,7 +14,7 @@ public class FaceImageType : Field
         FieldName = "Face Image Type";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = Binary.Enumerations.eSpecial.AT_LEAST_ONE;
+        SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     /// <summary>
@@ -75,6 +75,6 @@ public class FaceImageType : Field
 
         // Only 0 to 2 pass, so a value such as 129 is described as "Full Frontal 3D." and still
         // fails.
-        return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x02u);
+        return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, assertion_description, Data, 0x00u, 0x02u);
     }
 }

@@ -15,7 +15,7 @@ public class Height : Field
         MinLength = 2;
         MaxLength = 2;
         // For an unsigned two-byte value, POSITIVE_INTEGER and NON_ZERO both exclude only zero.
-        SpecialType = Binary.Enumerations.eSpecial.POSITIVE_INTEGER;
+        SpecialType = Binary.Enumerations.eSpecial.ImageHeight;
     }
 
     /// <summary>
@@ -68,6 +68,6 @@ public class Height : Field
         // Range limits come from the special type in the base test, so this assertion is opaque.
         string assertion_description = $"{GetFormattedAssertion("51")} - All Values Allowed";
 
-        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, string.Empty);
+        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.L1, assertion_description, string.Empty);
     }
 }

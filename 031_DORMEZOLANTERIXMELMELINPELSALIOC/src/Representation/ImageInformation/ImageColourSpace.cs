@@ -14,7 +14,7 @@ public class ImageColourSpace : Field
         FieldName = "Image Colour Space";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = Binary.Enumerations.eSpecial.AT_LEAST_ONE;
+        SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     /// <summary>
@@ -97,9 +97,9 @@ public class ImageColourSpace : Field
         {
             return new Library.Classes.Result
                 (
-                    Library.Enumerations.eLevel.PROPRIETARY,
+                    Library.Enumerations.eLevel.L1,
                     assertion_description,
-                    Library.Enumerations.eResult.ERROR,
+                    Library.Enumerations.eResult.Error,
                     "Value was a reserved value."
                 );
         }
@@ -107,16 +107,16 @@ public class ImageColourSpace : Field
         {
             return new Library.Classes.Result
                 (
-                    Library.Enumerations.eLevel.PROPRIETARY,
+                    Library.Enumerations.eLevel.L1,
                     assertion_description,
-                    Library.Enumerations.eResult.WARNING,
+                    Library.Enumerations.eResult.Warning,
                     "Value falls with Vendor Definition."
                 );
         }
         else
         {
             // The value can only be 0 to 4 on this path unless it is wider than a byte.
-            return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x04u);
+            return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, assertion_description, Data, 0x00u, 0x04u);
         }
     }
 }

@@ -14,7 +14,7 @@ public class ImageDataType : Field
         FieldName = "Image Data Type";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = Binary.Enumerations.eSpecial.AT_LEAST_ONE;
+        SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     /// <summary>
@@ -69,6 +69,6 @@ public class ImageDataType : Field
         string assertion_description = $"{GetFormattedAssertion("49")} - Value is an Allowable Value";
 
         // Only 0 (JPEG) and 1 (JPEG2000) pass.
-        return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x01u);
+        return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, assertion_description, Data, 0x00u, 0x01u);
     }
 }

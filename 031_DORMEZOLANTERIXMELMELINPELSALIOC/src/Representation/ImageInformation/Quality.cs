@@ -14,7 +14,7 @@ public class Quality : Field
         FieldName = "Quality";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = Binary.Enumerations.eSpecial.AT_LEAST_ONE;
+        SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     /// <summary>
@@ -62,6 +62,6 @@ public class Quality : Field
         string assertion_description = $"{GetFormattedAssertion("62")} - Value is Allowable Value";
 
         // Only zero passes, and any other quality value is an error.
-        return Library.AssertTest.Equal(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u);
+        return Library.AssertTest.Equal(Library.Enumerations.eLevel.L1, assertion_description, Data, 0x00u);
     }
 }

@@ -14,7 +14,7 @@ public class SourceType : Field
         FieldName = "Source Type";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = Binary.Enumerations.eSpecial.AT_LEAST_ONE;
+        SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     /// <summary>
@@ -96,9 +96,9 @@ public class SourceType : Field
         {
             return new Library.Classes.Result
                 (
-                    Library.Enumerations.eLevel.PROPRIETARY,
+                    Library.Enumerations.eLevel.L1,
                     assertion_description,
-                    Library.Enumerations.eResult.ERROR
+                    Library.Enumerations.eResult.Error
                 );
         }
         else if ((NumericValue >= 0x80) && (NumericValue <= 0xff))
@@ -106,16 +106,16 @@ public class SourceType : Field
             // Vendor-specific values give only a warning rather than an error.
             return new Library.Classes.Result
                 (
-                    Library.Enumerations.eLevel.PROPRIETARY,
+                    Library.Enumerations.eLevel.L1,
                     assertion_description,
-                    Library.Enumerations.eResult.WARNING,
+                    Library.Enumerations.eResult.Warning,
                     "Value falls with Vendor Definition."
                 );
         }
         else
         {
             // The value can only be 0 to 7 on this path, so the range assertion passes.
-            return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u, 0x07u);
+            return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, assertion_description, Data, 0x00u, 0x07u);
         }
     }
 }

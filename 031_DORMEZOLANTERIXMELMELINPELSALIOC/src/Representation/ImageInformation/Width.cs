@@ -15,7 +15,7 @@ public class Width : Field
         MinLength = 2;
         MaxLength = 2;
         // NON_ZERO is the special type here, while Height uses POSITIVE_INTEGER.
-        SpecialType = Binary.Enumerations.eSpecial.NON_ZERO;
+        SpecialType = Binary.Enumerations.eSpecial.ImageWidth;
     }
 
     /// <summary>
@@ -69,6 +69,6 @@ public class Width : Field
         // opaque.
         string assertion_description = $"{GetFormattedAssertion("50")} - All Values Allowed";
 
-        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, string.Empty);
+        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.L1, assertion_description, string.Empty);
     }
 }

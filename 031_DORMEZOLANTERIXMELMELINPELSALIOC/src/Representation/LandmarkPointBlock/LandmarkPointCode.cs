@@ -14,7 +14,7 @@ public class LandmarkPointCode : Field
         FieldName = "Landmark Point Code";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = Binary.Enumerations.eSpecial.AT_LEAST_ONE;
+        SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     /// <summary>
@@ -96,6 +96,6 @@ public class LandmarkPointCode : Field
         ];
         
         // Membership is tested against the raw data, not against the split major and minor values.
-        return Library.AssertTest.MemberOf(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, ALLOWED_VALUES);
+        return Library.AssertTest.MemberOf(Library.Enumerations.eLevel.L1, assertion_description, Data, ALLOWED_VALUES);
     }
 }

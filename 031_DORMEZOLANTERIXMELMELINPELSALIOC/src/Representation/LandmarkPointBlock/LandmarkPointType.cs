@@ -14,7 +14,7 @@ public class LandmarkPointType : Field
         FieldName = "Landmark Point Type";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = Binary.Enumerations.eSpecial.AT_LEAST_ONE;
+        SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     /// <summary>
@@ -71,6 +71,6 @@ public class LandmarkPointType : Field
 
         // Only 1 passes, so the 2D and 3D anthropometric types shown above still fail this
         // assertion.
-        return Library.AssertTest.Equal(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x01u);
+        return Library.AssertTest.Equal(Library.Enumerations.eLevel.L1, assertion_description, Data, 0x01u);
     }
 }

@@ -14,7 +14,7 @@ public class Y_Coordinate : Field
         FieldName = "Y Coordinate";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = Binary.Enumerations.eSpecial.AT_LEAST_ONE;
+        SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     /// <summary>
@@ -64,6 +64,6 @@ public class Y_Coordinate : Field
     private static Library.Classes.Result Value()
     {
         // Any two-byte value is accepted, so the result is opaque.
-        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.PROPRIETARY, "Value", string.Empty);
+        return Library.AssertTest.Opaque(Library.Enumerations.eLevel.L1, "Value", string.Empty);
     }
 }

@@ -14,7 +14,7 @@ public class Z_Coordinate : Field
         FieldName = "Z Coordinate";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = Binary.Enumerations.eSpecial.AT_LEAST_ONE;
+        SpecialType = Binary.Enumerations.eSpecial.None;
     }
 
     /// <summary>
@@ -63,6 +63,6 @@ public class Z_Coordinate : Field
         string assertion_description = $"{GetFormattedAssertion("44")} - Reserved Value is 0";
 
         // Any nonzero Z value fails this equality check.
-        return Library.AssertTest.Equal(Library.Enumerations.eLevel.PROPRIETARY, assertion_description, Data, 0x00u);
+        return Library.AssertTest.Equal(Library.Enumerations.eLevel.L1, assertion_description, Data, 0x00u);
     }
 }

@@ -1,7 +1,8 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Xml;
+using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.RepresentationList.Representation.Elements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -44,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
             Results = new System.Collections.Generic.List<Library.Classes.Result>();
         }
 
-        public Representation(XmlNode root, string typeSpecificPrefix): this()
+        public Representation(XElement root, string typeSpecificPrefix): this()
         {
             RootNode = root;
             _typeSpecificPrefix = typeSpecificPrefix;
@@ -84,14 +85,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
 
         private Library.Classes.Result TestImageCompression()
         {
-            const eLevel level = eLevel.Feature;
+            const eLevel level = eLevel.L3;
             const string name = "Proposed Test Number X5 - Representation.ImageCompressionAlgorithmName vs. Decoded Image Compression Type";
 
             var compFromString = GetElementByType<ImageCompressionAlgorithmName>();
 
             if (compFromString == null)
             {
-                return new Library.Classes.Result(level, name, eResult.NOT_TESTED, "Representation.ImageCompressionAlgorithmName Element Missing");
+                return new Library.Classes.Result(level, name, eResult.Message, "Representation.ImageCompressionAlgorithmName Element Missing");
             }
 
             // Names not in the mapping become Undefined, so an unknown name fails unless the
@@ -110,33 +111,33 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
             {
                 // "None" means uncompressed, which maps to RAW.
                 case "None":
-                    return eImageFormat.RAW;
+                    return eImageFormat.Raw;
                 case "BitPacked":
-                    return eImageFormat.Bitpacked;
+                    return eImageFormat.Raw;
                 case "JPG":
-                    return eImageFormat.JPG;
+                    return eImageFormat.JPEG;
                 case "WSQ":
                     return eImageFormat.WSQ;
                 case "JP2":
                 // JP2 and JP2_LS both map to JP2, so the check cannot tell the two apart.
                 case "JP2_LS":
-                    return eImageFormat.JP2;
+                    return eImageFormat.JPEG2000;
                 case "PNG":
                     return eImageFormat.PNG;
                 default:
-                    return eImageFormat.Undefined;
+                    return eImageFormat.Unknown;
             }
         }
 
         private Library.Classes.Result TestImageWidth()
         {
-            const eLevel level = eLevel.Feature;
+            const eLevel level = eLevel.L3;
             const string name = "Proposed Test Number X6 - Representation.Width vs. Image.Width";
             var xmlWidthElement = GetElementByType<Width>();
 
             if (xmlWidthElement == null)
             {
-                return new Library.Classes.Result(level, name, eResult.NOT_TESTED, "Representation.Width Element Missing");
+                return new Library.Classes.Result(level, name, eResult.Message, "Representation.Width Element Missing");
             }
 
             // Checking for a missing image comes first, so a declared width with no decodable
@@ -144,7 +145,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
             var imageWidth = FormattedImage == null ? (uint?)null : FormattedImage.GetFeature(eImageFeature.Width);
             if (imageWidth == null)
             {
-                return new Library.Classes.Result(level, name, eResult.IGNORED, "Unable to Determine Image.Width");
+                return new Library.Classes.Result(level, name, eResult.Message, "Unable to Determine Image.Width");
             }
 
             int widthFromString;
@@ -153,7 +154,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
 
             if (!parseable)
             {
-                return new Library.Classes.Result(level, name, eResult.NOT_TESTED, "Representation.Width was not Numeric");
+                return new Library.Classes.Result(level, name, eResult.Message, "Representation.Width was not Numeric");
             }
 
             // Compares an int with a uint?; whether 512 and 512u count as equal depends on
@@ -166,13 +167,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
 
         private Library.Classes.Result TestImageHeight()
         {
-            const eLevel level = eLevel.Feature;
+            const eLevel level = eLevel.L3;
             const string name = "Proposed Test Number X7 - Representation.Height vs. Image.Height";
             var xmlHeightElement = GetElementByType<Height>();
 
             if (xmlHeightElement == null)
             {
-                return new Library.Classes.Result(level, name, eResult.NOT_TESTED, "Representation.Height Element Missing");
+                return new Library.Classes.Result(level, name, eResult.Message, "Representation.Height Element Missing");
             }
 
             // Checking for a missing image comes first, so a declared height with no decodable
@@ -180,7 +181,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
             var imageHeight = FormattedImage == null ? (uint?)null : FormattedImage.GetFeature(eImageFeature.Height);
             if (imageHeight == null)
             {
-                return new Library.Classes.Result(level, name, eResult.IGNORED, "Unable to Determine Image.Height");
+                return new Library.Classes.Result(level, name, eResult.Message, "Unable to Determine Image.Height");
             }
 
             int heightFromString;
@@ -189,7 +190,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
 
             if (!parseable)
             {
-                return new Library.Classes.Result(level, name, eResult.NOT_TESTED, "Representation.Height was not Numeric");
+                return new Library.Classes.Result(level, name, eResult.Message, "Representation.Height was not Numeric");
             }
 
             // Compares an int with a uint?; whether 480 and 480u count as equal depends on
@@ -251,7 +252,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
         protected override void Parse()
         {
             // Comment nodes are skipped so they are not recorded as undefined elements.
-            foreach (var child in RootNode.ChildNodes.Cast<XmlNode>().Where(child => child.Name != Element.CommentId))
+            foreach (var child in RootNode.Elements())
             {
                 Refine(child);
             }
@@ -261,60 +262,60 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
         /// Every name is compared with the type-specific prefix added; a child with no match is
         /// kept as an UndefinedElement.
         /// </summary>
-        public void Refine(XmlNode child)
+        public void Refine(XElement child)
         {
             //Finger Specific
-            if (child.Name == ISO_IEC_19794_4.CombinePrefixAndName(_typeSpecificPrefix, Position.Info.Name))
+            if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, Position.Info.Name))
             {
                 Elements.Add(new Position(child));
             }
-            else if (child.Name == ISO_IEC_19794_4.CombinePrefixAndName(_typeSpecificPrefix, Impression.Info.Name))
+            else if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, Impression.Info.Name))
             {
                 Elements.Add(new Impression(child));
             }
-            else if (child.Name == ISO_IEC_19794_4.CombinePrefixAndName(_typeSpecificPrefix, BitDepth.Info.Name))
+            else if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, BitDepth.Info.Name))
             {
                 Elements.Add(new BitDepth(child));
             }
-            else if (child.Name == ISO_IEC_19794_4.CombinePrefixAndName(_typeSpecificPrefix, Height.Info.Name))
+            else if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, Height.Info.Name))
             {
                 Elements.Add(new Height(child));
             }
-            else if (child.Name == ISO_IEC_19794_4.CombinePrefixAndName(_typeSpecificPrefix, Width.Info.Name))
+            else if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, Width.Info.Name))
             {
                 Elements.Add(new Width(child));
             }
-            else if (child.Name == ISO_IEC_19794_4.CombinePrefixAndName(_typeSpecificPrefix, FingerImageData.Info.Name))
+            else if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, FingerImageData.Info.Name))
             {
                 Elements.Add(new FingerImageData(child));
             }
-            else if (child.Name == ISO_IEC_19794_4.CombinePrefixAndName(_typeSpecificPrefix, ImageCompressionAlgorithmName.Info.Name))
+            else if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, ImageCompressionAlgorithmName.Info.Name))
             {
                 Elements.Add(new ImageCompressionAlgorithmName(child));
             }
-            else if (child.Name == ISO_IEC_19794_4.CombinePrefixAndName(_typeSpecificPrefix, CaptureDateTime.Info.Name))
+            else if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, CaptureDateTime.Info.Name))
             {
                 Elements.Add(new CaptureDateTime(child));
             }
 
             //Common
-            else if (child.Name == ISO_IEC_19794_4.CombinePrefixAndName(_typeSpecificPrefix, ImageXSpatialSamplingRate.Info.Name))
+            else if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, ImageXSpatialSamplingRate.Info.Name))
             {
                 Elements.Add(new ImageXSpatialSamplingRate(child));
             }
-            else if (child.Name == ISO_IEC_19794_4.CombinePrefixAndName(_typeSpecificPrefix, ImageYSpatialSamplingRate.Info.Name))
+            else if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, ImageYSpatialSamplingRate.Info.Name))
             {
                 Elements.Add(new ImageYSpatialSamplingRate(child));
             }
-            else if (child.Name == ISO_IEC_19794_4.CombinePrefixAndName(_typeSpecificPrefix, ImageCompressionAlgorithmID.Info.Name))
+            else if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, ImageCompressionAlgorithmID.Info.Name))
             {
                 Elements.Add(new ImageCompressionAlgorithmID(child));
             }
-            else if (child.Name == ISO_IEC_19794_4.CombinePrefixAndName(_typeSpecificPrefix, CaptureDevice.Info.Name))
+            else if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, CaptureDevice.Info.Name))
             {
                 Elements.Add(new CaptureDevice(child));
             }
-            else if (child.Name == ISO_IEC_19794_4.CombinePrefixAndName(_typeSpecificPrefix, QualityList.Info.Name))
+            else if (child.FullyQualifiedName() == CombinePrefixAndName(_typeSpecificPrefix, QualityList.Info.Name))
             {
                 Elements.Add(new QualityList(child));
             }

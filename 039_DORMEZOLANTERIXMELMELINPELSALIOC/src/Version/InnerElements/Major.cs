@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -18,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Ve
             Results = new System.Collections.Generic.List<Library.Classes.Result>();
         }
 
-        public Major(System.Xml.XmlNode root): this()
+        public Major(XElement root): this()
         {
             RootNode = root;
         }
@@ -37,14 +38,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Ve
 
         private Library.Classes.Result ValueTest()
         {
-            const eLevel testType = eLevel.Shall;
+            const eLevel testType = eLevel.L1;
             const string name = "Test Number X1 - Is Value Present EQ Allowed Value?";
 
-            // Compares plain text, so " 2" or "02" fail; InnerText also joins the text of any
+            // Compares plain text, so " 2" or "02" fail; Value also joins the text of any
             // child nodes.
             return AssertTest.Equal(testType,
                 name,
-                RootNode.InnerText,
+                RootNode.Value,
                 "2" //It Should Be 
                 );
         }

@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -18,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Ve
             Results = new System.Collections.Generic.List<Library.Classes.Result>();
         }
 
-        public Minor(System.Xml.XmlNode root): this()
+        public Minor(XElement root): this()
         {
             RootNode = root;
         }
@@ -37,14 +38,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Ve
 
         private Library.Classes.Result ValueTest()
         {
-            const eLevel testType = eLevel.Shall;
+            const eLevel testType = eLevel.L1;
             const string name = "Test Number X2 - Is Value Present EQ Allowed Value?";
 
-            // Compares plain text, so " 0" or "00" fail; InnerText also joins the text of any
+            // Compares plain text, so " 0" or "00" fail; Value also joins the text of any
             // child nodes.
             return AssertTest.Equal(testType,
                 name,
-                RootNode.InnerText,
+                RootNode.Value,
                 "0" //It Should Be 
                 );
         }

@@ -106,9 +106,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
             // present-but-empty case.
             if (countryCode == null && fedStateCode == null && orgCode == null)
             {
-                Results.Add(new Result(eLevel.FIELD, 
+                Results.Add(new Result(eLevel.L1, 
                     "Quality Check Plan R-106 - In DnaProfileIdBlock field, at least one of the three fields shall have value: CountryCode, FederalStateCode, OrganizationCode",
-                    eResult.FAIL,
+                    eResult.Error,
                     "CountryCode, FederalStateCode, and OrganizationCode were not found."));
             }
             else
@@ -155,16 +155,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
 
                 if (!atLeastOneWithData)
                 {
-                    Results.Add(new Result(eLevel.FIELD,
+                    Results.Add(new Result(eLevel.L1,
                         "Quality Check Plan R-106 - In DnaProfileIdBlock field, at least one of the three fields shall have value: CountryCode, FederalStateCode, OrganizationCode",
-                        eResult.FAIL,
+                        eResult.Error,
                         "At least one of the Fields: CountryCode, FederalStateCode, or OrganizationCode was present, but did not contain data."));
                 }
                 else
                 {
-                    Results.Add(new Result(eLevel.FIELD,
+                    Results.Add(new Result(eLevel.L1,
                         "Quality Check Plan R-106 - In DnaProfileIdBlock field, at least one of the three fields shall have value: CountryCode, FederalStateCode, OrganizationCode",
-                        eResult.PASS, ""));
+                        eResult.Ok, ""));
                 }
             }
         }

@@ -79,9 +79,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
 
                 else
                 {
-                    // Unlike IdType, this passes no XElement, so the unknown child itself is not
-                    // kept.
-                    Elements.Add(new UndefinedElement());
+                    Elements.Add(new UndefinedElement(child));
                 }
 
             }

@@ -101,11 +101,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
 
             if (desc == null)
             {
-                Results.Add(new Result(eLevel.CONFORMANCE_ERROR, "Quality Check Plan R-018 - " +
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-018 - " +
                                       "If RequestCategory is \"Other\", then " +
                                       "Description must exist, cannot be null or " +
                                       "zero-length string, and must contain text since details shall be " +
-                                      "included in the Description field.", eResult.INVALID,
+                                      "included in the Description field.", eResult.Error,
                                       "Description Field not present."));
                 return;
             }
@@ -115,11 +115,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
             switch (string.IsNullOrEmpty(desc.Value))
             {
                 case true:
-                    Results.Add(new Result(eLevel.CONFORMANCE_ERROR, "Quality Check Plan R-018 - " +
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-018 - " +
                                         "If RequestCategory is \"Other\", then " +
                                         "Description must exist, cannot be null or " +
                                         "zero-length string, and must contain text since details shall be " +
-                                        "included in the Description field.", eResult.INVALID,
+                                        "included in the Description field.", eResult.Error,
                                         "Description Field is present; no data found within field."));
                     break;
                 default:
@@ -130,25 +130,25 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
                         // passes through the second search.
                         case int index when index < 0 && desc.Value.IndexOf("Request Category",
                                       System.StringComparison.OrdinalIgnoreCase) < 0:
-                            Results.Add(new Result(eLevel.CONFORMANCE_ERROR, "Quality Check Plan R-355 - " +
+                            Results.Add(new Result(eLevel.L2, "Quality Check Plan R-355 - " +
                                                     "If RequestCategory is \"Other\", then " +
                                                     "the details about the RequestCategory shall be included" +
-                                                    " in the Description field.", eResult.WARNING,
+                                                    " in the Description field.", eResult.Warning,
                                 "Description Field is present; \"RequestCategory\" was not found " +
                                 "within it."));
                             break;
                         // Success adds two VALID results, one for R-018 and one for R-355, in that
                         // order.
                         default:
-                            Results.Add(new Result(eLevel.CONFORMANCE_ERROR, "Quality Check Plan R-018 - " +
+                            Results.Add(new Result(eLevel.L2, "Quality Check Plan R-018 - " +
                                                    "If RequestCategory is \"Other\", then " +
                                                    "Description must exist, cannot be null or " +
                                                    "zero-length string, and must contain text since details shall be " +
-                                                   "included in the Description field.", eResult.VALID));
-                            Results.Add(new Result(eLevel.CONFORMANCE_ERROR, "Quality Check Plan R-355 - " +
+                                                   "included in the Description field.", eResult.Ok));
+                            Results.Add(new Result(eLevel.L2, "Quality Check Plan R-355 - " +
                                                    "If RequestCategory is \"Other\", then " +
                                                    "the details about the RequestCategory shall be included" +
-                                                   " in the Description field.", eResult.VALID));
+                                                   " in the Description field.", eResult.Ok));
                             break;
                     }
 

@@ -130,11 +130,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
 
             if (desc == null)
             {
-                Results.Add(new Result(eLevel.CONFORMANCE_ERROR, "Quality Check Plan R-022 - " +
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-022 - " +
                                       "If ResponseCategory is \"Other\", then Description " +
                                       "must exist, cannot be null or zero-length string, and " +
                                       "must contain text since details shall be included in the " +
-                                      "Description field.", eResult.INVALID, "Description Field not present."));
+                                      "Description field.", eResult.Error, "Description Field not present."));
                 return;
             }
 
@@ -143,11 +143,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
             switch (string.IsNullOrEmpty(desc.Value))
             {
                 case true:
-                    Results.Add(new Result(eLevel.CONFORMANCE_ERROR, "Quality Check Plan R-022 - " +
+                    Results.Add(new Result(eLevel.L2, "Quality Check Plan R-022 - " +
                                         "If ResponseCategory is \"Other\", then Description " +
                                         "must exist, cannot be null or zero-length string, and " +
                                         "must contain text since details shall be included in the " +
-                                        "Description field.", eResult.INVALID, "Description Field is " +
+                                        "Description field.", eResult.Error, "Description Field is " +
                                         "present; no data found within field."));
                     break;
                 default:
@@ -159,27 +159,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
                         // search finds index 0.
                         case int index when index < 0 && desc.Value.IndexOf("Response Category",
                                       System.StringComparison.OrdinalIgnoreCase) < 0:
-                            Results.Add(new Result(eLevel.CONFORMANCE_ERROR,
+                            Results.Add(new Result(eLevel.L2,
                                                    "Quality Check Plan R-356 - " +
                                                    "If ResponseCategory is \"Other\", " +
                                                    "then details about the " +
                                                    "ResponseCategory shall be " +
                                                    "included in the Description field.",
-                                                   eResult.WARNING, "Description Field is " +
+                                                   eResult.Warning, "Description Field is " +
                                                    "present; \"ResponseCategory\" was not found " +
                                                    "within it."));
                             break;
                         // Unlike the request rule, success records only the R-022 VALID result. No
                         // R-356 VALID result is added.
                         default:
-                            Results.Add(new Result(eLevel.CONFORMANCE_ERROR, "Quality Check Plan R-022 - " +
+                            Results.Add(new Result(eLevel.L2, "Quality Check Plan R-022 - " +
                                                    "If ResponseCategory is \"Other\", " +
                                                    "then Description " +
                                                    "must exist, cannot be null or " +
                                                    "zero-length string, and " +
                                                    "must contain text since details shall be " +
                                                    "included in the Description field.",
-                                                   eResult.VALID));
+                                                   eResult.Ok));
                             break;
                     }
 
@@ -202,18 +202,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
             var rtpi = GetElementByType<TC_RTPI>();
             if (rtpi == null)
             {
-                Results.Add(new Result(eLevel.CONFORMANCE_ERROR, 
+                Results.Add(new Result(eLevel.L2, 
                     "Quality Check Plan R-023 - If ResponseCategory is " +
                     "\"MatchCandidate\", the Response field shall contain a " +
-                    "RespondingToProfileId field.", eResult.INVALID, "RespondingToProfileId Field " +
+                    "RespondingToProfileId field.", eResult.Error, "RespondingToProfileId Field " +
                     "not present."));
                 return;
             }
             
-            Results.Add(new Result(eLevel.CONFORMANCE_ERROR, "Quality Check Plan R-023 - " 
+            Results.Add(new Result(eLevel.L2, "Quality Check Plan R-023 - " 
                 + "If ResponseCategory is " +
                 "\"MatchCandidate\", the Response field shall contain a " +
-                "RespondingToProfileId field.", eResult.VALID));
+                "RespondingToProfileId field.", eResult.Ok));
         }
 
         /// <summary>
@@ -238,21 +238,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
 
             if (ev == null)
             {
-                Results.Add(new Result(eLevel.CONFORMANCE_ERROR,
+                Results.Add(new Result(eLevel.L2,
                                        "Quality Check Plan R-113 - " +
                                        "MatchQuality is an invalid field if ResponseCategory" +
                                        " is \"UnableToProcess\", \"DataAdded\", \"DataEdited\"," +
                                        " \"DataRemoved\", \"DataVerifiedNotExist\", \"NonMatch\"," +
-                                       " \"NoHit\", \"KinshipNegated\".", eResult.VALID,
+                                       " \"NoHit\", \"KinshipNegated\".", eResult.Ok,
                                        "MatchQuality field was not present."));
                 return;
             }
 
-            Results.Add(new Result(eLevel.CONFORMANCE_ERROR, "Quality Check Plan R-113 - " +
+            Results.Add(new Result(eLevel.L2, "Quality Check Plan R-113 - " +
                                        "MatchQuality is an invalid field if ResponseCategory" +
                                        " is \"UnableToProcess\", \"DataAdded\", \"DataEdited\"," +
                                        " \"DataRemoved\", \"DataVerifiedNotExist\", \"NonMatch\"," +
-                                       " \"NoHit\", \"KinshipNegated\".", eResult.INVALID,
+                                       " \"NoHit\", \"KinshipNegated\".", eResult.Error,
                                    $"ResponseCategory was \"{rc.Value}\"; and a MatchQuality field " +
                                    $"was present."));
         }

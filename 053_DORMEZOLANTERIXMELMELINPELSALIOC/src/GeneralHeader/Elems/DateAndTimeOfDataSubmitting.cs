@@ -51,9 +51,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
             // A failing format check adds a Failure with a message, and a passing one adds a
             // Success with an empty message, so this rule always leaves exactly one result.
             if (!DateTimeUtils.IsUTCRegexCheck(Value))
-                Results.Add(new Result(eLevel.MandatoryShouldConformToStandard, "Quality Check Plan R-093 - Is DateAndTimeOfDataSubmitting in UTC Format?",
-                    eResult.Failure, $"DateAndTimeOfDataSubmitting was not in UTC format."));
-            else Results.Add(new Result(eLevel.MandatoryShouldConformToStandard, "Quality Check Plan R-093 - Is DateAndTimeOfDataSubmitting in UTC Format?", eResult.Success, ""));
+                Results.Add(new Result(eLevel.L1, "Quality Check Plan R-093 - Is DateAndTimeOfDataSubmitting in UTC Format?",
+                    eResult.Error, $"DateAndTimeOfDataSubmitting was not in UTC format."));
+            else Results.Add(new Result(eLevel.L1, "Quality Check Plan R-093 - Is DateAndTimeOfDataSubmitting in UTC Format?", eResult.Ok, ""));
         }
 
         private void IsValidTime()
@@ -61,8 +61,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
             // This only asks whether the value can be read as a date and time at all, whatever its
             // format.
             if (!DateTimeUtils.IsValidDateTimeNoFormat(Value))
-                Results.Add(new Result(eLevel.MandatoryShouldConformToStandard, "Is DateAndTimeOfDataSubmitting a Valid DateTime?", eResult.Failure, ""));
-            else Results.Add(new Result(eLevel.MandatoryShouldConformToStandard, "Is DateAndTimeOfDataSubmitting a Valid DateTime?", eResult.Success, ""));
+                Results.Add(new Result(eLevel.L1, "Is DateAndTimeOfDataSubmitting a Valid DateTime?", eResult.Error, ""));
+            else Results.Add(new Result(eLevel.L1, "Is DateAndTimeOfDataSubmitting a Valid DateTime?", eResult.Ok, ""));
         }
     }
 }

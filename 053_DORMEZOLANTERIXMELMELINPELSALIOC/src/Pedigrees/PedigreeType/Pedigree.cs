@@ -157,14 +157,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Pedi
             {
                 response.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-024 - "
                                                            + "If DnaData.Pedigrees.Pedigree.Response.ResponseCategory is “MatchCandidate”, the Response field shall contain a RespondingToPedigreeId field.",
-                                                           eResult.FAIL,
+                                                           eResult.Error,
                                                    "ResponseCategory was MatchCandidate and there was no RespondingToPedigreeId field present."));
             }
             else
             {
                 response.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-024 - "
                                                            + "If DnaData.Pedigrees.Pedigree.Response.ResponseCategory is “MatchCandidate”, the Response field shall contain a RespondingToPedigreeId field.",
-                                                           eResult.PASS,
+                                                           eResult.Ok,
                                                    "ResponseCategory was MatchCandidate and there was a RespondingToPedigreeId field present."));
             }
 

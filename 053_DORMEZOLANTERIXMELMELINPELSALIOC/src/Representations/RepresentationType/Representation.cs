@@ -3,7 +3,7 @@ using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.DnaDataBlockType;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.AlleleCallType;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType.Elems.AlleleCallType;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType.Elems.LocusHeaderType;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.RepresentationDonorType;
@@ -13,9 +13,10 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.AlleleCallType.Elems;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType.Elems.AlleleCallType.Elems;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType.Elems;
 using PedigreeElems = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Pedigrees.PedigreeType.Elems;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType.Elems.LocusHeaderType.Elems;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType
 {
@@ -83,11 +84,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             // rejects the case where both are present.
             if (request is not null && response is not null)
             {
-                Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-094 - A Representation must have either a Request field or a Response field, but not both.", eResult.FAIL, "Both a Request and Response field were found."));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-094 - A Representation must have either a Request field or a Response field, but not both.", eResult.Error, "Both a Request and Response field were found."));
             }
             else
             {
-                Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-094 - A Representation must have either a Request field or a Response field, but not both.", eResult.PASS, "Only a Request or Response field were found, not both."));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-094 - A Representation must have either a Request field or a Response field, but not both.", eResult.Ok, "Only a Request or Response field were found, not both."));
             }
         }
 
@@ -110,18 +111,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             SupplementaryMessage suppMsg = GetElementByType<SupplementaryMessage>();
             if (suppMsg is null)
             {
-                Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-031 - If RepresentationCategory is \"Other\", then SupplementaryMessage must exist, cannot be null or zero-length string, and must contain text since details shall be included in the SupplementaryMessage field.", eResult.FAIL, "SupplementaryMessage field is not present; no details contained."));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-031 - If RepresentationCategory is \"Other\", then SupplementaryMessage must exist, cannot be null or zero-length string, and must contain text since details shall be included in the SupplementaryMessage field.", eResult.Error, "SupplementaryMessage field is not present; no details contained."));
                 return;
             }
 
             // This checks for null or an empty string only. Whitespace-only text passes this rule.
             if (string.IsNullOrEmpty(suppMsg.Value))
             {
-                Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-031 - If RepresentationCategory is \"Other\", then SupplementaryMessage must exist, cannot be null or zero-length string, and must contain text since details shall be included in the SupplementaryMessage field.", eResult.FAIL, "SupplementaryMessage field is present; field is empty."));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-031 - If RepresentationCategory is \"Other\", then SupplementaryMessage must exist, cannot be null or zero-length string, and must contain text since details shall be included in the SupplementaryMessage field.", eResult.Error, "SupplementaryMessage field is present; field is empty."));
                 return;
             }
 
-            Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-031 - If RepresentationCategory is \"Other\", then SupplementaryMessage must exist, cannot be null or zero-length string, and must contain text since details shall be included in the SupplementaryMessage field.", eResult.PASS, ""));
+            Results.Add(new Result(eLevel.L2, "Quality Check Plan R-031 - If RepresentationCategory is \"Other\", then SupplementaryMessage must exist, cannot be null or zero-length string, and must contain text since details shall be included in the SupplementaryMessage field.", eResult.Ok, ""));
         }
 
         private void R097_Each_Representation_Shall_Only_Have_At_Most_One_LociiInformation_Field()
@@ -154,11 +155,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             // give FAIL with a count of 3.
             if (found > 1)
             {
-                Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-097 - Each Representation shall have at most one LociInformation field.", eResult.FAIL, string.Format("There were {0} LociInformation fields found; at most one is allowed.", found)));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-097 - Each Representation shall have at most one LociInformation field.", eResult.Error, string.Format("There were {0} LociInformation fields found; at most one is allowed.", found)));
             }
             else
             {
-                Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-097 - Each Representation shall have at most one LociInformation field.", eResult.PASS, string.Format("At most one LociInformation field was found.")));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-097 - Each Representation shall have at most one LociInformation field.", eResult.Ok, string.Format("At most one LociInformation field was found.")));
             }
         }
 
@@ -184,11 +185,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
 
             if (found > 1)
             {
-                Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-098 - Each Representation shall have at most one MitoFragments field.", eResult.FAIL, string.Format("There were {0} MitoFragments fields found; at most one is allowed.", found)));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-098 - Each Representation shall have at most one MitoFragments field.", eResult.Error, string.Format("There were {0} MitoFragments fields found; at most one is allowed.", found)));
             }
             else
             {
-                Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-098 - Each Representation shall have at most one MitoFragments field.", eResult.PASS, string.Format("At most one MitoFragments field was found.")));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-098 - Each Representation shall have at most one MitoFragments field.", eResult.Ok, string.Format("At most one MitoFragments field was found.")));
             }
         }
 
@@ -219,13 +220,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 // When the message is missing, the failure is recorded on the Representation
                 // because there is no message element to attach it to. The later outcomes are
                 // recorded on the SupplementaryMessage element.
-                Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-109 - If Gender is “Other”, then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.FAIL, "SupplementaryMessage field was not found."));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-109 - If Gender is “Other”, then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.Error, "SupplementaryMessage field was not found."));
                 return;
             }
 
             if (string.IsNullOrEmpty(msg.Value))
             {
-                msg.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-109 - If Gender is “Other”, then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.FAIL, "SupplementaryMessage was present, but value was null or empty."));
+                msg.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-109 - If Gender is “Other”, then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.Error, "SupplementaryMessage was present, but value was null or empty."));
                 return;
             }
 
@@ -233,11 +234,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             // in any case passes, for example "donor gender undisclosed".
             if (msg.Value.IndexOf("Gender", System.StringComparison.InvariantCultureIgnoreCase) < 0 && msg.Value.IndexOf("DonorGender", System.StringComparison.InvariantCultureIgnoreCase) < 0 && msg.Value.IndexOf("Donor Gender", System.StringComparison.InvariantCultureIgnoreCase) < 0)
             {
-                msg.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-109 - If Gender is “Other”, then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.FAIL, "SupplementaryMessage was present, but value did not contain \"Gender\" or \"DonorGender\" or \"Donor Gender\""));
+                msg.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-109 - If Gender is “Other”, then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.Error, "SupplementaryMessage was present, but value did not contain \"Gender\" or \"DonorGender\" or \"Donor Gender\""));
                 return;
             }
 
-            msg.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-109 - If Gender is “Other”, then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.PASS, ""));
+            msg.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-109 - If Gender is “Other”, then SupplementaryMessage must exist and cannot be null or zero-length string since it should contain specific information on Gender.", eResult.Ok, ""));
         }
 
         private void R111_ErrorMessage_Invalid_If_Request()
@@ -272,7 +273,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                     found++;
                     // Each offending ErrorMessage is marked individually, and one summary result
                     // is added afterwards, whatever the count.
-                    error.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.FAIL, "ErrorMessage field is invalid for this representation."));
+                    error.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.Error, "ErrorMessage field is invalid for this representation."));
                 }
             }
 
@@ -280,11 +281,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             // one Representation-level failure.
             if (found > 0)
             {
-                Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.FAIL, "ErrorMessage fields were found in this representation."));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.Error, "ErrorMessage fields were found in this representation."));
             }
             else
             {
-                Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.PASS, ""));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.Ok, ""));
             }
         }
 
@@ -398,39 +399,39 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                         {
                             if (gender.Value.Equals("Female") || gender.Value.Equals("Other"))
                             {
-                                gender.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.PASS, "DonorGender is consistent with Amelogenin AlleleValues"));
-                                allele.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.PASS, "DonorGender is consistent with Amelogenin AlleleValues"));
+                                gender.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Ok, "DonorGender is consistent with Amelogenin AlleleValues"));
+                                allele.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Ok, "DonorGender is consistent with Amelogenin AlleleValues"));
                             }
                             else if (gender.Value.Equals("Male"))
                             {
-                                gender.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.FAIL, string.Format("DonorGender (found: \"{0}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{1}\")", gender.Value, combAlleleValues)));
-                                allele.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.FAIL, string.Format("DonorGender (found: \"{0}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{1}\")", gender.Value, combAlleleValues)));
+                                gender.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Error, string.Format("DonorGender (found: \"{0}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{1}\")", gender.Value, combAlleleValues)));
+                                allele.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Error, string.Format("DonorGender (found: \"{0}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{1}\")", gender.Value, combAlleleValues)));
                             } else if (gender.Value.Equals("Unknown"))
                             {
                                 // For an X-only Amelogenin call, Unknown gender is a warning
                                 // rather than an error.
-                                gender.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.WARN, "DonorGender is unknown."));
-                                allele.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.WARN, "DonorGender is unknown."));
+                                gender.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Warning, "DonorGender is unknown."));
+                                allele.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Warning, "DonorGender is unknown."));
                             }
                         }
                         else if (combAlleleValues.Equals("XY"))
                         {
                             if (gender.Value.Equals("Male") || gender.Value.Equals("Other"))
                             {
-                                gender.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.PASS, "DonorGender is consistent with Amelogenin AlleleValues"));
-                                allele.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.PASS, "DonorGender is consistent with Amelogenin AlleleValues"));
+                                gender.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Ok, "DonorGender is consistent with Amelogenin AlleleValues"));
+                                allele.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Ok, "DonorGender is consistent with Amelogenin AlleleValues"));
                             }
                             else if (gender.Value.Equals("Female"))
                             {
-                                gender.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.FAIL, string.Format("DonorGender (found: \"{0}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{1}\")", gender.Value, combAlleleValues)));
-                                allele.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.FAIL, string.Format("DonorGender (found: \"{0}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{1}\")", gender.Value, combAlleleValues)));
+                                gender.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Error, string.Format("DonorGender (found: \"{0}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{1}\")", gender.Value, combAlleleValues)));
+                                allele.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Error, string.Format("DonorGender (found: \"{0}\") is not consistent with Amelogenin AlleleValues (found and combined value(s): \"{1}\")", gender.Value, combAlleleValues)));
                             }
                             else if (gender.Value.Equals("Unknown"))
                             {
                                 // For an XY Amelogenin call, Unknown gender is also only a
                                 // warning.
-                                gender.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.WARN, "DonorGender is unknown."));
-                                allele.Results.Add(new Result(eLevel.ERROR, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.WARN, "DonorGender is unknown."));
+                                gender.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Warning, "DonorGender is unknown."));
+                                allele.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-343 - If present, DonorGender value and Amelogenin allele values (<LocusMarker>Amelogenin</LocusMarker>) should be consistent. If Amelogenin is X, then valid DonorGender value is Female or Other, Error Male, Warning Unknown. If Amelogenin is XY, then valid DonorGender value is Male or Other.  Error Female, Warning Unknown.", eResult.Warning, "DonorGender is unknown."));
                             }
                         }
                     }
@@ -497,8 +498,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                         {
                             // The marker is marked at element level, and the Representation
                             // summary names the repeated value.
-                            marker.Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.FAIL, "LocusMarker was not unique."));
-                            Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.FAIL, string.Format("Not all LocusMarkers were unique in this Representation. Duplicate LocusMarker \"{0}\"", marker.Value)));
+                            marker.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Error, "LocusMarker was not unique."));
+                            Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Error, string.Format("Not all LocusMarkers were unique in this Representation. Duplicate LocusMarker \"{0}\"", marker.Value)));
                         }
                         else if (marker.Value.Equals("DYS19") || marker.Value.Equals("DYS394"))
                         {
@@ -508,37 +509,37 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                             // the second one fail R-345. The same applies to each pair below.
                             seenMarkers.Add("DYS19");
                             seenMarkers.Add("DYS394");
-                            marker.Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.PASS, "LocusMarker has an alternate (DYS19 = DYS394); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
+                            marker.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Ok, "LocusMarker has an alternate (DYS19 = DYS394); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
                         }
                         else if (marker.Value.Equals("DYS527a") || marker.Value.Equals("DYF401a"))
                         {
                             seenMarkers.Add("DYS527a");
                             seenMarkers.Add("DYF401a");
-                            marker.Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.PASS, "LocusMarker has an alternate (DYS527a = DYF401a); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
+                            marker.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Ok, "LocusMarker has an alternate (DYS527a = DYF401a); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
                         }
                         else if (marker.Value.Equals("DYS527b") || marker.Value.Equals("DYF401b"))
                         {
                             seenMarkers.Add("DYS527b");
                             seenMarkers.Add("DYF401b");
-                            marker.Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.PASS, "LocusMarker has an alternate (DYS527b = DYF401b); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
+                            marker.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Ok, "LocusMarker has an alternate (DYS527b = DYF401b); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
                         }
                         else if (marker.Value.Equals("DYS635") || marker.Value.Equals("Y-GATA-C4"))
                         {
                             seenMarkers.Add("DYS635");
                             seenMarkers.Add("Y-GATA-C4");
-                            marker.Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.PASS, "LocusMarker has an alternate (DYS635 = Y-GATA-C4); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
+                            marker.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Ok, "LocusMarker has an alternate (DYS635 = Y-GATA-C4); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
                         }
                         else if (marker.Value.Equals("DYS724a") || marker.Value.Equals("CDYa"))
                         {
                             seenMarkers.Add("DYS724a");
                             seenMarkers.Add("CDYa");
-                            marker.Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.PASS, "LocusMarker has an alternate (DYS724a = CDYa); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
+                            marker.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Ok, "LocusMarker has an alternate (DYS724a = CDYa); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
                         }
                         else if (marker.Value.Equals("DYS724b") || marker.Value.Equals("CDYb"))
                         {
                             seenMarkers.Add("DYS724b");
                             seenMarkers.Add("CDYb");
-                            marker.Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.PASS, "LocusMarker has an alternate (DYS724b = CDYb); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
+                            marker.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Ok, "LocusMarker has an alternate (DYS724b = CDYb); added both to list of unique markers. This was the first instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
                         }
                         else
                         {
@@ -546,7 +547,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                             seenMarkers.Add(marker.Value);
                             // PASS here only means the marker had not been seen before this point.
                             // A later copy is flagged on that later element, not on this one.
-                            marker.Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.PASS, "First instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
+                            marker.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-345 - The value of LocusMarker shall be unique in a Representation.", eResult.Ok, "First instance of this LocusMarker, it was not previously found. This does not preclude it being found later."));
                         }
                     }
                 }
@@ -631,14 +632,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                                 // Under R-348 a repeated value is only a conformance warning.
                                 // R-349 reports the same situation as FAIL for mixed-stain
                                 // sources.
-                                alleleValue.Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-348 - When RepresentationSource is \"Composite\", \"Person\", or \"SingleSourceStain\", then the value of  AlleleValue should be unique in a LocusInformation.  A conformance warning should be displayed if this is not the case.", eResult.WARN, "AlleleValue is not unique in this LocusInformation."));
+                                alleleValue.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-348 - When RepresentationSource is \"Composite\", \"Person\", or \"SingleSourceStain\", then the value of  AlleleValue should be unique in a LocusInformation.  A conformance warning should be displayed if this is not the case.", eResult.Warning, "AlleleValue is not unique in this LocusInformation."));
                             }
                             else
                             {
                                 seenAlleleValues.Add(alleleValue.Value);
                                 // The first copy is recorded so that later calls in the same locus
                                 // can be compared against it.
-                                alleleValue.Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-348 - When RepresentationSource is \"Composite\", \"Person\", or \"SingleSourceStain\", then the value of  AlleleValue should be unique in a LocusInformation.  A conformance warning should be displayed if this is not the case.", eResult.PASS, "First instance of this AlleleValue in this LocusInformation, it was not previously found. This does not preclude it being found later."));
+                                alleleValue.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-348 - When RepresentationSource is \"Composite\", \"Person\", or \"SingleSourceStain\", then the value of  AlleleValue should be unique in a LocusInformation.  A conformance warning should be displayed if this is not the case.", eResult.Ok, "First instance of this AlleleValue in this LocusInformation, it was not previously found. This does not preclude it being found later."));
                             }
                         }
                     }
@@ -718,14 +719,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                             // value keeps its PASS result.
                             if (seenAlleleValues.Contains(alleleValue.Value))
                             {
-                                alleleValue.Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-349 - When RepresentationSource is \"MixedStain\", \"MixedOrSingleSourceStain\", or \"DeconvolutedFromMixedStain\", then the value of AlleleValue shall be unique in a LocusInformation.", eResult.FAIL, "AlleleValue is not unique in this LocusInformation."));
+                                alleleValue.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-349 - When RepresentationSource is \"MixedStain\", \"MixedOrSingleSourceStain\", or \"DeconvolutedFromMixedStain\", then the value of AlleleValue shall be unique in a LocusInformation.", eResult.Error, "AlleleValue is not unique in this LocusInformation."));
                             }
                             else
                             {
                                 seenAlleleValues.Add(alleleValue.Value);
                                 // As in R-348, PASS only covers the calls seen so far in this
                                 // locus.
-                                alleleValue.Results.Add(new Result(eLevel.WARN, "Quality Check Plan R-349 - When RepresentationSource is \"MixedStain\", \"MixedOrSingleSourceStain\", or \"DeconvolutedFromMixedStain\", then the value of AlleleValue shall be unique in a LocusInformation.", eResult.PASS, "First instance of this AlleleValue in this LocusInformation, it was not previously found. This does not preclude it being found later."));
+                                alleleValue.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-349 - When RepresentationSource is \"MixedStain\", \"MixedOrSingleSourceStain\", or \"DeconvolutedFromMixedStain\", then the value of AlleleValue shall be unique in a LocusInformation.", eResult.Ok, "First instance of this AlleleValue in this LocusInformation, it was not previously found. This does not preclude it being found later."));
                             }
                         }
                     }

@@ -2,8 +2,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.NiemLeaf
 {
     using Classes;
     using Classes.Elements;
-    using Library.Classes.Results;
-    using Library.Elements;
     using Library.Enumerations;
     using Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
     using Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;

@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
         /// </summary>
         protected override Result TestCharType()
         {
-            return new Result(Enumerations.eLevel.One, TestNameFormat(CharTypeTitle), Enumerations.eResult.Pass, "The character type is tested by the schema validation for BinaryBase64Objects.");
+            return new Result(Library.Enumerations.eLevel.L1, TestNameFormat(CharTypeTitle), Library.Enumerations.eResult.Ok, "The character type is tested by the schema validation for BinaryBase64Objects.");
         }
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
         {
           this.Elements.Add( SubGroupUtils.GetDateSubElement( node, this.RecordType ) );
         }
-        else if( node.Name != CommentId )
+        else if( node.Name != An2K11_Xml.CommentId )
         {
           // Unrecognised children are recorded against this element's Info, and comment nodes are
           // skipped.

@@ -87,8 +87,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
 				// strLen counts the leading 'M', so 13 means 'M' plus exactly 12 hex digits;
 				// "M0A1B2C3D4E5F" passes, a 14-character value fails.
 				var valid = new Hexadecimal().StringIsOfType(strData) && strLen == 13;
-				return new Result(eLevel.item, valTitle,
-					valid ? eResult.valid : eResult.error,
+				return new Result(eLevel.L1, valTitle,
+					valid ? eResult.Ok : eResult.Error,
 					"First character 'M' indicates MAC address. Requires M followed by 12 Hexadecimal characters.");
 			}
 			if (iMd == 'P')
@@ -96,11 +96,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
 				// The length check also counts the 'P', so 13 to 16 characters means 12 to 15
 				// after the prefix; the characters themselves are not checked here.
 				var valid = strLen >= 13 && strLen <= 16;
-				return new Result(eLevel.item, valTitle,
-					valid ? eResult.valid : eResult.error,
+				return new Result(eLevel.L1, valTitle,
+					valid ? eResult.Ok : eResult.Error,
 					"First character 'P' indicates processor ID. Requires P followed by 12 to 15 characters.");
 			}
-			return new Result(eLevel.item, valTitle, eResult.error,
+			return new Result(eLevel.L1, valTitle, eResult.Error,
 				"First character must be 'M' for MAC address or 'P' for processor ID.");
 		}
 

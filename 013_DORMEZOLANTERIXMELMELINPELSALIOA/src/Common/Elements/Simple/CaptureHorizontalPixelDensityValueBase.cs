@@ -5,6 +5,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
 {
@@ -89,7 +90,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
 
             // The range allows up to 999999, but the 5-digit limit from the base test caps the
             // value at 99999; zero fails the range check.
-            return AssertTest.InclusiveRange(Eloop, captureHorizontalPixelDensityValue, value, 1u, 999999);
+            return AssertTest.InclusiveRange(eLevel.L1, captureHorizontalPixelDensityValue, value, 1u, 999999);
         }
 
         #endregion

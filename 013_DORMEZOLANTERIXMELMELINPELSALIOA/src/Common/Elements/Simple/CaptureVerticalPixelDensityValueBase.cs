@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
             String value = GetValueString(AllowWhiteSpace);
             // Range test is run apart from the 1 to 5 digit length test, so each failure is
             // reported on its own.
-            return AssertTest.InclusiveRange(eLevel.FAIL, test, value, 1u, 999999);
+            return AssertTest.InclusiveRange(eLevel.L1, test, value, 1u, 999999);
         }
     }
 }

@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
         {
             String test = TestNameFormat(ValueTitle);
             // 1 to 255 fits the 1 to 3 digit limit; "0" passes the length test but fails here.
-            return AssertTest.InclusiveRange(eLevel.FAIL, test, GetValueString(AllowWhiteSpace), 1u, 255);
+            return AssertTest.InclusiveRange(eLevel.L1, test, GetValueString(AllowWhiteSpace), 1u, 255);
         }
 
         public sealed override void Parse()

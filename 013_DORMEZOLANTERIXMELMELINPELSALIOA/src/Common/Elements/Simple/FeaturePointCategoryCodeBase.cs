@@ -5,7 +5,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Utilities;
 using System.Xml;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
@@ -33,7 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
             string valueString = GetValueString(AllowWhiteSpace);
             // Only 1 and 2 pass. A single digit already rules out longer values, so this check
             // rejects 0 and 3 to 9.
-            return AssertTest.InclusiveRange(eLevel.ONE, valueTitle, valueString, 1, 2);
+            return AssertTest.InclusiveRange(eLevel.L1, valueTitle, valueString, 1, 2);
         }
         public static readonly Xml_Information Info = new Xml_Information("FeaturePointCategoryCode", Xml_Namespace.Biom);
     }

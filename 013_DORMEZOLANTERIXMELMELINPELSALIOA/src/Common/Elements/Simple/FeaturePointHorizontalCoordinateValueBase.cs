@@ -46,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
             String value = GetValueString(AllowWhiteSpace);
             // 1 to 99999 fits the 5-digit limit exactly; "0" has a valid length and character type
             // but fails this range.
-            return AssertTest.InclusiveRange(eLevel.FAIL, test, value, 1u, 99999);
+            return AssertTest.InclusiveRange(eLevel.L1, test, value, 1u, 99999);
         }
     }
 }

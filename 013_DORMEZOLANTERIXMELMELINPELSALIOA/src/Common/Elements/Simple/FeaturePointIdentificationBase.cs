@@ -79,14 +79,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
 
             // The result is Fail only when none of the three lookups passed. Their separate
             // messages are dropped and only this combined level-one result is returned.
-            eResult passResult = r13.Results != eResult.Pass && r14.Results != eResult.Pass &&
-                                 r65.Results != eResult.Pass
-                ? eResult.Fail
-                : eResult.Pass;
+            eResult passResult = r13.Results != eResult.Ok && r14.Results != eResult.Ok &&
+                                 r65.Results != eResult.Ok
+                ? eResult.Error
+                : eResult.Ok;
 
 
             // The message states the requirement and reads the same for Pass and Fail.
-            return new Result(Enumerations.eLevel.One, valueTitle, passResult,
+            return new Result(Library.Enumerations.eLevel.L1, valueTitle, passResult,
                 string.Format("Value present ({0}) is a member of Figure 13, or Figure14, or Table 65", valueStr));
         }
 

@@ -61,7 +61,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
 			string value = GetValueString(AllowWhiteSpace);
 			// The 1 to 5 digit constraint alone would allow 0 and 99999; this range check narrows
 			// it to 1..65535, e.g. "70000" fails.
-			return AssertTest.InclusiveRange(eLevel.Level1, name, value, 1u, 65535);
+			return AssertTest.InclusiveRange(eLevel.L1, name, value, 1u, 65535);
 		}
 	}
 }

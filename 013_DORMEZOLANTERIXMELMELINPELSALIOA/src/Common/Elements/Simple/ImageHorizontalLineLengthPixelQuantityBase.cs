@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
         protected override Result TestValue()
         {
             string incomingTitle = TestNameFormat(ValueTitle);
-            return AssertTest.InclusiveRange(eLevel.Entry, incomingTitle, GetValueString(AllowWhiteSpace), 10u, 99999);
+            return AssertTest.InclusiveRange(eLevel.L1, incomingTitle, GetValueString(AllowWhiteSpace), 10u, 99999);
         }
 
         public override void Test()

@@ -5,6 +5,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
 {
@@ -73,7 +74,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
             var value = GetValueString(AllowWhiteSpace);
 
             // Only 0, 1 and 2 are accepted; any other single digit fails the range check.
-            return AssertTest.InclusiveRange(Eloop, imageScaleUnitsCodeValue, value, 0u, 2);
+            return AssertTest.InclusiveRange(eLevel.L1, imageScaleUnitsCodeValue, value, 0u, 2);
         }
 
         #endregion

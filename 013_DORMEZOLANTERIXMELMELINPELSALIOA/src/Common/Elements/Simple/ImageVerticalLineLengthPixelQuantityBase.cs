@@ -59,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
         {
             string testTitle = TestNameFormat(ValueTitle, null);
             // The range is inclusive: 10 and 99999 pass, and 9 fails.
-            return AssertTest.InclusiveRange(eLevel.FIVE, testTitle, GetValueString(AllowWhiteSpace), 10u, 99999);
+            return AssertTest.InclusiveRange(eLevel.L1, testTitle, GetValueString(AllowWhiteSpace), 10u, 99999);
         }
 
         #endregion Validation

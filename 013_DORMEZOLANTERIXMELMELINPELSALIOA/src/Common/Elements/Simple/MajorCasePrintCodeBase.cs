@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
         /// The record Type.
         /// </param>
         public MajorCasePrintCodeBase(XmlNode root, uint recType)
-            : base(root, recType, new CharacterConstraints(3, 3, new CharacterTypes.Alphanumeric()))
+            : base(root, recType, new CharacterConstraints(3, 3, new Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes.Alphanumeric()))
         {
             // The code may appear up to nine times; each value is exactly three alphanumeric
             // characters.
@@ -75,21 +75,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
             const string ExcludeValue = "NA";
             // The same name is used for the table result, the exclusion result and the combined
             // result.
-            string name = this.TestNameFormat(this.ValueTitle);
+            string name = this.TestNameFormat(ValueTitle);
             var vals = this.GetValueString(this.AllowWhiteSpace);
 
             Result result01 = ValueElementTests.TestValueInTable(this, name, Tables.Table9);
             // This test passes when the value is "NA". Below it is inverted so that "NA" causes a
             // failure.
-            Result result02 =  AssertTest.Equal(eLevel.One, name, vals, ExcludeValue);
+            Result result02 =  AssertTest.Equal(eLevel.L1, name, vals, ExcludeValue);
 
             // The value passes only when it is in Table 9 and is not "NA"; for example, "NA" fails
             // even if Table 9 lists it.
-            bool finalRes = result01.Results == eResult.Pass && result02.Results != eResult.Pass;
+            bool finalRes = result01.Results == eResult.Ok && result02.Results != eResult.Ok;
 
             // A single combined result is returned, and the details of the two test results above
             // are not passed on.
-            return new Result(eLevel.One, name, finalRes ? eResult.Pass : eResult.Fail, $"Value present ({vals}) Is A Member Of Table 9, Excluding Value 'NA'.");
+            return new Result(eLevel.L1, name, finalRes ? eResult.Ok : eResult.Error, $"Value present ({vals}) Is A Member Of Table 9, Excluding Value 'NA'.");
         }
     }
 }

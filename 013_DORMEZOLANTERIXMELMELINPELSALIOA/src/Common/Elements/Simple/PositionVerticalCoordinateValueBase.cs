@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
             // The value may have up to five digits, and its range is 0 to 99999 inclusive. So
             // "00042" passes the range check.
             return Library.AssertTest.InclusiveRange(
-                eLevel.One, id,
+                eLevel.L1, id,
                 value,
                 0u, 99999);
         }

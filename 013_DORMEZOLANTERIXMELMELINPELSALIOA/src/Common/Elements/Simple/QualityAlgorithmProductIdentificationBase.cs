@@ -99,7 +99,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
             // whether padding makes the range test fail.
             string stringValue = GetValueString(AllowWhiteSpace);
             return AssertTest.InclusiveRange(
-                eLevel.LEVEL_1,
+                eLevel.L1,
                 valueTitle,
                 stringValue,
                 1u,

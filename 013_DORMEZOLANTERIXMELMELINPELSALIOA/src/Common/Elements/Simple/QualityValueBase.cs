@@ -6,6 +6,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
 {
@@ -84,7 +85,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
             string value = GetValueString(AllowWhiteSpace);
 
             // The value passes if it falls inside any one of the ranges.
-            return AssertTest.MemberOfMultipleRanges(Eloop, qualityValue, value, ranges);
+            return AssertTest.MemberOfMultipleRanges(eLevel.L1, qualityValue, value, ranges);
         }
 
         #endregion

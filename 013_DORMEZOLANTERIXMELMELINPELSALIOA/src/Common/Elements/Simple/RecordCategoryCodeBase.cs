@@ -31,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
 
             // The field value must equal the record's own type number, for example a record of
             // type 14 must carry "14".
-            return AssertTest.Equal(eLevel.ERROR, testName, value, rt);
+            return AssertTest.Equal(eLevel.L1, testName, value, rt);
         }
 
         public static readonly Xml_Information Info = new Xml_Information("RecordCategoryCode", Xml_Namespace.Biom);

@@ -5,7 +5,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Utilities;
 using System.Xml;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
@@ -47,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
             string valueString = GetValueString(AllowWhiteSpace);
             // The upper bound 99999 matches the five-digit character limit. The lower bound comes
             // from the caller through _minValidValue.
-            return AssertTest.InclusiveRange(eLevel.ONE, valueTitle, valueString, _minValidValue, 99999);
+            return AssertTest.InclusiveRange(eLevel.L1, valueTitle, valueString, _minValidValue, 99999);
         }
         public static readonly Xml_Information Info = new Xml_Information("SegmentBottomVerticalCoordinateValue", Xml_Namespace.Biom);
     }

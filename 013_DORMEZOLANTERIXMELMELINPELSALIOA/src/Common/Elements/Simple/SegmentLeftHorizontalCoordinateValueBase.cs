@@ -63,7 +63,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
 
             // The upper limit of 99999 matches the five-digit character limit. Only the lower
             // bound actually narrows what the constraint allows.
-            return AssertTest.InclusiveRange(eLevel.ONE, testName, val, _minValidValue, 99999);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, val, _minValidValue, 99999);
         }
 
         #endregion -------- Custom Test Methods --------
@@ -104,7 +104,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
             var val = GetValueString(AllowWhiteSpace);
 
             // Unlike the left coordinate's default, 0 is always rejected here.
-            return AssertTest.InclusiveRange(eLevel.ONE, testName, val, 1u, 99999);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, val, 1u, 99999);
         }
 
 

@@ -6,7 +6,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes.IntegerConstraintsList;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
 {
@@ -52,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
 
             // The upper bound matches the 1-to-5 numeric digit constraint: 99999 is the largest
             // five-digit value. With minValidValue 1, "0" fails and "99999" passes.
-            return AssertTest.InclusiveRange(Enumerations.eLevel.One, valueTitle, valueString, _minValidValue, 99999);
+            return AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, valueTitle, valueString, _minValidValue, 99999);
         }
 
         public static readonly Xml_Information Info = new Xml_Information("SegmentRightHorizontalCoordinateValue",

@@ -65,7 +65,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
             // Five digits cap the value at 99999, which matches the length constraint.
             const int maxValue = 99999;
 
-            return AssertTest.InclusiveRange(eLevel.ERROR, testName, value, _minValidValue, maxValue);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, value, _minValidValue, maxValue);
         }
         #endregion
 

@@ -55,10 +55,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type08_PackageSi
         /// </returns>
         protected override Result TestValue()
         {
-            string name = this.TestNameFormat(this.ValueTitle);
+            string name = this.TestNameFormat(ValueTitle);
 
             // Test 1 - Has the correct Value format, entirely numeric and Predefined High and Low values
-            Result result01 = AssertTest.InclusiveRange(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.One, name, this.GetValueString(this.AllowWhiteSpace), 10U, 65535);
+            Result result01 = AssertTest.InclusiveRange(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L1, name, this.GetValueString(this.AllowWhiteSpace), 10U, 65535);
 
             return result01;
         }

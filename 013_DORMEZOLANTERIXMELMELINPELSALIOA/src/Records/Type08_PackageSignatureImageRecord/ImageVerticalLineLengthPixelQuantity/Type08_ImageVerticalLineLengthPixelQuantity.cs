@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type08_PackageSi
             string testTitle = TestNameFormat(ValueTitle, null);
             // This replaces the base range with 10 to 65535 inclusive. A five-digit value such as
             // 70000 passes the character constraint but fails here.
-            return AssertTest.InclusiveRange(eLevel.FIVE, testTitle, GetValueString(AllowWhiteSpace), 10u, 65535);
+            return AssertTest.InclusiveRange(eLevel.L1, testTitle, GetValueString(AllowWhiteSpace), 10u, 65535);
         }
 
         #endregion Validation

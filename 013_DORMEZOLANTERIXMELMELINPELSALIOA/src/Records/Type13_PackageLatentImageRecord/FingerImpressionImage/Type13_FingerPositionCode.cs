@@ -31,7 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type13_PackageLa
         {
             string testName = TestNameFormat(ValueTitle, null);
             // Passes only when the value, read as unsigned, appears in Table 8.
-            return ValueElementTests.TestValueInTable<uint>(this, testName, An2K11Helpers.Tables.Table8);
+            return ValueElementTests.TestValueInTable<uint>(this, testName, Tables.Table8);
         }
         #endregion
     }

@@ -50,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type13_PackageLa
                                                  new ValueRange(32, 39)
                                              };
 
-            return AssertTest.MemberOfMultipleRanges(eLevel.FIVE, strParent, valueStr, lstRanges);
+            return AssertTest.MemberOfMultipleRanges(eLevel.L1, strParent, valueStr, lstRanges);
         }
 
         #endregion

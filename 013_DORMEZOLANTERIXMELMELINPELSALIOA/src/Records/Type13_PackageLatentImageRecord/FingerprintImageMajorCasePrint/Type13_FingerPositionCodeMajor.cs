@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type13_PackageLa
 
 			// Allowed codes are 0 through 10 plus the single values 16 and 17; 11 through 15 and
 			// anything above 17 report an error.
-			return Library.AssertTest.MemberOfMultipleRanges(eLevel.item, valTitle, fldVal, rngs);
+			return Library.AssertTest.MemberOfMultipleRanges(eLevel.L1, valTitle, fldVal, rngs);
 		}
 	}
 }

@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type13_PackageLa
             var pelsalioAcceptedValues = new[] { "NONE", "JPEGL", "JP2L", "PNG" };
 
             return
-                AssertTest.MemberOf(eLevel.Level2,
+                AssertTest.MemberOf(eLevel.L2,
                     name,
                     value,
                     pelsalioAcceptedValues);

@@ -4,7 +4,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type13_PackageLa
     using Classes.Elements;
     using Common;
     using Common.Elements.Simple;
-    using Library.Classes.Results;
     using Library.Enumerations;
     using Library.StandardInformation;
     using Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;

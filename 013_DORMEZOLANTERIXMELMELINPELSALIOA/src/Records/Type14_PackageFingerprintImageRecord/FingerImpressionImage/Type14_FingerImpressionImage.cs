@@ -204,8 +204,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
             var idcCompCode = GetElementsByNameAndType<ValueElement>(xmlInfoIdcComp).FirstOrDefault();
             // Both ranges are inclusive, giving the allowed set 13, 14, 15, 40, 41 through 50,
             // fourteen values in all.
-            var thenClass = ListUtilities.GetListFromRange(13, 15);
-            thenClass.AddRange(ListUtilities.GetListFromRange(40, 50));
+            var thenClass = ListUtilities.GetListFromRange(13, 15).Cast<ValueType>().ToList();
+            thenClass.AddRange(ListUtilities.GetListFromRange(40, 50).Cast<ValueType>());
             var pelsalioImageType1 = new CondElementPresent(xmlInfoSquare, fgpOfSquare);
             var idcNotFlatCap = new CondElementValueMemberOf(xmlInfoIdcComp, idcCompCode, thenClass);
             // An if-then test: when no square is present the condition is not triggered and the

@@ -65,7 +65,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
             // The whole value string is tested against the ranges, so a value such as "11" fails
             // even though its characters pass the numeric constraint.
             string testTitle = TestNameFormat(ValueTitle, null);
-            return AssertTest.MemberOfMultipleRanges(eLevel.FIVE, testTitle, GetValueString(AllowWhiteSpace), _validValues);
+            return AssertTest.MemberOfMultipleRanges(eLevel.L1, testTitle, GetValueString(AllowWhiteSpace), _validValues);
         }
 
         #endregion Validation

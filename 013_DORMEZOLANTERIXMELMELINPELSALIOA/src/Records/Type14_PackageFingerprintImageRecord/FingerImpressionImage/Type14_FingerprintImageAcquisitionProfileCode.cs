@@ -65,7 +65,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
             string[] rgstrValues = { "10", "20", "30", "40", "45", "50", "60" };
             var valueStr = GetValueString(AllowWhiteSpace);
 
-            return AssertTest.MemberOf(eLevel.FIVE, strParent, valueStr, rgstrValues);
+            return AssertTest.MemberOf(eLevel.L1, strParent, valueStr, rgstrValues);
         }
         #endregion
 

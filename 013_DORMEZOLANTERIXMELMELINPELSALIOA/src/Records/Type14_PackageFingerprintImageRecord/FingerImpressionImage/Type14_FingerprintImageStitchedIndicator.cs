@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
 
             // Only "Y" passes; the flag is either present with "Y" or left out, so "N" is
             // rejected.
-            return MelmelinLib.AssertTest.Equal(MelmelinLib.Enumerations.eLevel.TYPE_1, tnr, value, "Y", false);
+            return MelmelinLib.AssertTest.Equal(MelmelinLib.Enumerations.eLevel.L1, tnr, value, "Y", false);
         }
 
 

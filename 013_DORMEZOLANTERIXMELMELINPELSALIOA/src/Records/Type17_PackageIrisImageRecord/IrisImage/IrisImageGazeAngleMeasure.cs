@@ -150,7 +150,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
             var strParent = TestNameFormat(ValueTitle);
             var valueStr = GetValueString(AllowWhiteSpace);
 
-            return AssertTest.InclusiveRange(eLevel.FIVE, strParent, valueStr, 0u, 90);
+            return AssertTest.InclusiveRange(eLevel.L1, strParent, valueStr, 0u, 90);
         }
         #endregion
     }

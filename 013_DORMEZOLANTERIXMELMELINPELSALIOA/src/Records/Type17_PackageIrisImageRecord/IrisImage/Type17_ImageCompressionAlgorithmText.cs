@@ -33,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
 			// The match is case-sensitive against these four values, so "jp2" does not pass.
 			string[]    vals  = { "NONE", "JP2", "JP2L", "PNG" };
 
-			return AssertTest.MemberOf(Enumerations.eLevel.Field, assert, value, vals);
+			return AssertTest.MemberOf(Library.Enumerations.eLevel.L1, assert, value, vals);
 		}
 	}
 }

@@ -37,8 +37,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
     protected override Result TestValue()
     {
       string name = TestNameFormat( ValueTitle );
-      // A single letter that is not listed in An2K11Helpers.Tables.Table19 fails the test.
-      return ValueElementTests.TestValueInTable<string>( this, name, An2K11Helpers.Tables.Table19 );
+      // A single letter that is not listed in Tables.Table19 fails the test.
+      return ValueElementTests.TestValueInTable<string>( this, name, Tables.Table19 );
     }
   }
 }

@@ -41,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
 
             // Range 10 to 9999 mirrors the width rule: two digits give at least 10, four at most
             // 9999.
-            return AssertTest.InclusiveRange(eLevel.INTERMEDIATE, nameStr, valStr, 10u, 9999);
+            return AssertTest.InclusiveRange(eLevel.L1, nameStr, valStr, 10u, 9999);
         }
     }
 }

@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
             string valueSTringOne = GetValueString(AllowWhiteSpace);
             // Inclusive range: 0, 1 and 2 pass, while 3 through 9 fit the one-digit constraint but
             // fail here.
-            return AssertTest.InclusiveRange(eLevel.Level1,
+            return AssertTest.InclusiveRange(eLevel.L1,
             testCollector, valueSTringOne, 0u, 2);
         }
     }

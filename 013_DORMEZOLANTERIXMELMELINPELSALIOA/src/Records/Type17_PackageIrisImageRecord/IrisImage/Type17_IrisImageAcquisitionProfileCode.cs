@@ -62,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
             // Even a two-digit numeric such as "10" passes the character constraints yet fails
             // here; only these three profile codes are accepted.
             string[] acceptableValues = { "20", "30", "40" };
-            return MelmelinLib.AssertTest.MemberOf(MelmelinLib.Enumerations.eLevel.TYPE_1, tnr, value, acceptableValues);
+            return MelmelinLib.AssertTest.MemberOf(MelmelinLib.Enumerations.eLevel.L1, tnr, value, acceptableValues);
 
 
            

@@ -67,7 +67,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
             // Only these two codes pass; the comparison is against exact strings, so lowercase
             // "ma" is rejected.
             string[] acceptableValues = { "MA", "UC" };
-            return MelmelinLib.AssertTest.MemberOf(MelmelinLib.Enumerations.eLevel.TYPE_1, tnr, value, acceptableValues);
+            return MelmelinLib.AssertTest.MemberOf(MelmelinLib.Enumerations.eLevel.L1, tnr, value, acceptableValues);
         }
 
 

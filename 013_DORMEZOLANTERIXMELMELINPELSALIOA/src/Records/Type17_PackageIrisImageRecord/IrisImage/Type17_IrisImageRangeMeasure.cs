@@ -46,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
             string valueString = GetValueString(AllowWhiteSpace);
             // The inclusive range is 1 to 9999999, the largest seven-digit number. Zero fails even
             // though the character rule allows "0".
-            return AssertTest.InclusiveRange(eLevel.Entry, incomingTitle, valueString, 1u, 9999999);
+            return AssertTest.InclusiveRange(eLevel.L1, incomingTitle, valueString, 1u, 9999999);
         }
 
         #endregion

@@ -59,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
             };
 
 			string value = GetValueString(AllowWhiteSpace);
-			return AssertTest.MemberOfMultipleRanges(Enumerations.eLevel.TECHNICAL, name, value, rangesOfValidVals);
+			return AssertTest.MemberOfMultipleRanges(Library.Enumerations.eLevel.L1, name, value, rangesOfValidVals);
 		}
 		#endregion methods
 

@@ -26,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type19_PackagePl
             var valueTitle = TestNameFormat(ValueTitle);
             var val = GetValueString(AllowWhiteSpace);
             // Accepts only codes 60 through 79, both ends included; 59 or 80 fails.
-            return AssertTest.InclusiveRange(eLevel.DEFAULT, valueTitle, val, (uint)60, 79);
+            return AssertTest.InclusiveRange(eLevel.L1, valueTitle, val, (uint)60, 79);
         }
 
     }

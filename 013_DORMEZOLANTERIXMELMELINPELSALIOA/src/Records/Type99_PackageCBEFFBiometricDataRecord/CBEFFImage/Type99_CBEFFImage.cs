@@ -63,7 +63,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type99_PackageCB
           // defaults.
           Elements.Add( new ImageQualityBase( node,  RecordType, 102, "BDQ" ) );
         }
-        else if( node.Name != CommentId )
+        else if( node.Name != An2K11_Xml.CommentId )
         {
           // Unknown children become UnsupportedElement here rather than UndefinedElement, and
           // comment nodes are skipped.

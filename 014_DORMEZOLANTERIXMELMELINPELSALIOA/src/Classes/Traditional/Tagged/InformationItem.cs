@@ -22,8 +22,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged
         {
         }
 
+        public InformationItem(IInformationItem item)
+            : base(item)
+        {
+        }
+
         public InformationItem(IInformationItem item, ValueDescriptions valueDescriptions)
             : base(item)
+        {
+            ValueDescriptions = valueDescriptions;
+        }
+
+        /// <summary>
+        /// Sets the description the item is tested against (subclasses call it from their
+        /// constructors).
+        /// </summary>
+        public void SetValueDescriptions(ValueDescriptions valueDescriptions)
         {
             ValueDescriptions = valueDescriptions;
         }

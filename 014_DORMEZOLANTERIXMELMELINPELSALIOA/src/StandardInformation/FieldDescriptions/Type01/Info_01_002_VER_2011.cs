@@ -89,6 +89,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     }
 
     /// <summary>
+    /// NIEM major version of the 2011 transaction: the two digits "05" of version 0500, checked
+    /// like the minor part.
+    /// </summary>
+    public class Info_01_002_VER_Niem_Major_2011 : Info_01_002_VER_Niem_Minor_2011
+    {
+        public override ValueConstraints ValueConstraints
+        {
+            get { return new ValueConstraints(eValueType.String, new Equals("05", false)); }
+        }
+
+        public override string ContentDescription
+        {
+            get { return "Version Number-Major"; }
+        }
+    }
+
+    /// <summary>
     /// Minor part of the version number, checked on its own: exactly two digits equal to "00".
     /// </summary>
     public class Info_01_002_VER_Niem_Minor_2011 : ValueDescriptions

@@ -129,7 +129,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Images.Converter.
         {
             // Caps depth at 8 bits so the pixel bytes line up with the 8-bit-per-channel Bgr24
             // layout used in ToBitmapImage.
-            ArgumentNullException.ThrowIfNull(image);
+            if (image == null) throw new ArgumentNullException(nameof(image));
 
             // Reduce bit depth for faster processing and smaller file size
             if (image.Depth > 8)
@@ -149,7 +149,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Images.Converter.
         /// </summary>
         private static BitmapImage ToBitmapImage(MagickImage magickImage)
         {
-            ArgumentNullException.ThrowIfNull(magickImage);
+            if (magickImage == null) throw new ArgumentNullException(nameof(magickImage));
 
             int width = (int)magickImage.Width;
             int height = (int)magickImage.Height;

@@ -1,4 +1,3 @@
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.DataRecord.Record.Images.Header;
 using System;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;

@@ -1,8 +1,8 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Globals;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Header
 {
@@ -30,7 +30,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Hea
             FieldName = "Version Number";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.Other;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -82,11 +82,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Hea
 
             // Any differing byte fails the comparison.
             return AssertTest.Equal(
-                level: eLevel.Level1,
-                assertion: assertion,
-                value: Data,
-                equals: _valid,
-                test: true
+                eLevel.L1,
+                assertion,
+                Data,
+                _valid,
+                true
             );
         }
         #endregion

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             FieldName = "Expression";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.FormatNumberRepresetations;
+            SpecialType = eSpecial.None;
         }
 
         public Expression(byte[] data, ulong index)
@@ -46,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
         {
             var assertion = ANSI_INCITS_385.GetPIVFormattedAssertion(14);
             // Any other value is only a warning, not a conformance failure.
-            return AssertTest.Equal(eLevel.Warning, assertion, Data, 0x0001);
+            return AssertTest.Equal(eLevel.L1, assertion, Data, 0x0001);
         }
         #endregion
     }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             FieldName = "Eye Color";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.FormatNumberRepresetations;
+            SpecialType = eSpecial.None;
         }
 
         public EyeColor(byte[] data, ulong index)
@@ -47,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
                 0x00, 0x01, 0x02, 0x03, 0x12, 0x22, 0x10, 0x20, 0xFF // Unspecified, Black, Blue, Brown, Gray, Green, Multi-Color, Pink, Other
             };
 
-            return AssertTest.MemberOf(eLevel.Warning, assertion, Data, acceptedValues);
+            return AssertTest.MemberOf(eLevel.L1, assertion, Data, acceptedValues);
         }
         #endregion
     }

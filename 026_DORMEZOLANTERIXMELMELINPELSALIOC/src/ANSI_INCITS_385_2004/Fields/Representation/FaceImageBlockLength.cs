@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             FieldName = "Face Image Block Length";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.FormatRepresentationLength;
+            SpecialType = eSpecial.RepresentationLength;
         }
 
         public FaceImageBlockLength(byte[] data, ulong index)
@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             var assertion = ANSI_INCITS_385.GetBaseFormatAssertion("5.5.1");
             // Anything under 32 is reported as a warning, not a conformance failure. 32 is also
             // the template value.
-            return AssertTest.GreaterThanEqual(eLevel.Warning, assertion, Data, 32);
+            return AssertTest.GreaterThanEqual(eLevel.L1, assertion, Data, 32);
         }
         #endregion
     }

@@ -1,8 +1,8 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Globals;
 using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.ANSI_INCITS_385;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Representation
@@ -24,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             FieldName = "Face Image Type";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.Other;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -71,11 +71,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             // The profile fixes the type at 1. Any other byte fails, even if the base standard
             // would allow it.
             return AssertTest.Equal(
-                level: eLevel.Level1,
-                assertion: assertion,
-                value: Data,
-                equals: 1u,
-                test: true);
+                eLevel.L1,
+                assertion,
+                Data,
+                1u,
+                true);
         }
         #endregion
     }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             FieldName = "Feature Mask";
             MinLength = 3;
             MaxLength = 3;
-            SpecialType = eSpecial.FormatNumberRepresetations;
+            SpecialType = eSpecial.None;
         }
 
         public FeatureMask(byte[] data, ulong index)
@@ -50,9 +50,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             // This is a conformance failure, not a warning, because the flag marks the eyes as not
             // visible.
             if(!PupilOrIrisNotVisible)
-                return new Result(eLevel.Conformance, assertion, eResult.Pass, "Blink flag is not set - pupil/iris is visible");
+                return new Result(eLevel.L1, assertion, eResult.Ok, "Blink flag is not set - pupil/iris is visible");
 
-            return new Result(eLevel.Conformance, assertion, eResult.Fail, "Blink flag is set - pupil/iris is obstructed or not visible");
+            return new Result(eLevel.L1, assertion, eResult.Error, "Blink flag is set - pupil/iris is obstructed or not visible");
         }
 
         #region ---------- Tests ----------
@@ -63,14 +63,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             // An odd value means the specified flag is set, which passes. Otherwise the whole mask
             // must be 0, so property bits without the flag give a warning.
             return (NumericValue % 2 != 0)
-                ? new Result(eLevel.Warning, assertion, eResult.Pass, "Properties are specified with flag set")
-                : AssertTest.Equal(eLevel.Warning, assertion, NumericValue, 0);
+                ? new Result(eLevel.L1, assertion, eResult.Ok, "Properties are specified with flag set")
+                : AssertTest.Equal(eLevel.L1, assertion, NumericValue, 0);
         }
 
         private Result Value()
         {
             var assertion = ANSI_INCITS_385.GetBaseFormatAssertion("5.5.6");
-            return AssertTest.LessThanEqual(eLevel.Warning, assertion, Data, 0x00000FFF);
+            return AssertTest.LessThanEqual(eLevel.L1, assertion, Data, 0x00000FFF);
         }
         #endregion
     }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             FieldName = "Gender";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.FormatNumberRepresetations;
+            SpecialType = eSpecial.None;
         }
 
         public Gender(byte[] data, ulong index)
@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
         public Result Value()
         {
             var assertion = ANSI_INCITS_385.GetBaseFormatAssertion("5.5.3");
-            return AssertTest.InclusiveRange(eLevel.Warning, assertion, Data, 0, 3);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0, 3);
         }
         #endregion
     }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             FieldName = "Hair Color";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.FormatNumberRepresetations;
+            SpecialType = eSpecial.None;
         }
 
         public HairColor(byte[] data, ulong index)
@@ -48,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
                 // Unspecified, Dyed Blonde, Bald, Black, Blonde, Brown, Gray, Light Brown, Red, Sandy, White, Green, Pink, Blue, Purple, Other
             };
 
-            return AssertTest.MemberOf(eLevel.Warning, assertion, Data, acceptedValues);
+            return AssertTest.MemberOf(eLevel.L1, assertion, Data, acceptedValues);
         }
         #endregion
     }

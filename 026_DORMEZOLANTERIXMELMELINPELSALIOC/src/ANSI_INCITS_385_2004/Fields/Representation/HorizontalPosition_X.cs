@@ -1,8 +1,8 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Globals;
 using System.Xml.Linq;
 using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.ANSI_INCITS_385;
 
@@ -25,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             FieldName = "Horizontal Position (X)";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.Other;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -72,11 +72,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             // The two bytes are compared against a minimum of 1. The template value [0x00, 0x01]
             // is exactly that minimum, so it passes, while [0x00, 0x00] fails.
             return AssertTest.GreaterThanEqual(
-                level: eLevel.Level1,
-                assertion: assertion,
-                value: Data,
-                minimumLength: 0x0001u,
-                test: true);
+                eLevel.L1,
+                assertion,
+                Data,
+                0x0001u,
+                true);
         }
         #endregion
     }

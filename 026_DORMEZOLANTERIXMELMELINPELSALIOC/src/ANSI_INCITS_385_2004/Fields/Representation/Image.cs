@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -25,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             MaxLength = uint.MaxValue - 32;
             // The Data special type marks this field as the variable-length payload, not a
             // fixed-size field.
-            SpecialType = eSpecial.Data;
+            SpecialType = eSpecial.Image;
         }
         
         /// <summary>
@@ -61,9 +62,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             // the SDK says this is opaque...
 
             return AssertTest.Opaque(
-                level: eLevel.Level1, 
-                assertion: "Value",
-                additionalInfo: "");
+                eLevel.L1, 
+                "Value",
+                "");
         }
         #endregion
     }

@@ -1,8 +1,8 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Globals;
 using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.ANSI_INCITS_385;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Representation
@@ -24,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             FieldName = "Image Color Space";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.Other;
+            SpecialType = eSpecial.None;
         }
         
         /// <summary>
@@ -69,11 +69,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
 
             // Any byte other than 0x01 is a Level 1 failure.
             return AssertTest.Equal(
-                level: eLevel.Level1,
-                assertion: assertion,
-                value: Data,
-                equals: 0x01u,
-                test: true);
+                eLevel.L1,
+                assertion,
+                Data,
+                0x01u,
+                true);
         }
         #endregion
     }

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             FieldName = "Number of Feature Points";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.FormatNumberRepresetations;
+            SpecialType = eSpecial.None;
         }
 
         public NumberofFeaturePoints(byte[] data, ulong index)
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
         public static Result Value()
         {
             const string assertion = "Value";
-            return AssertTest.Opaque(eLevel.Warning, assertion);
+            return AssertTest.Opaque(eLevel.L1, assertion);
         }
         #endregion
     }

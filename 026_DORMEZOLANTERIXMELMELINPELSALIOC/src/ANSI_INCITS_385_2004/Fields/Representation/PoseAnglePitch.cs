@@ -1,8 +1,8 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Globals;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Representation
 {
@@ -24,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             FieldName = "Pose Angle Pitch";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.Other;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -64,11 +64,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             // Any nonzero pitch fails, because the profile requires the unspecified value zero
             // here.
             return AssertTest.Equal(
-                level: eLevel.Level1,
-                assertion: assertion,
-                value: Data,
-                equals: 0u,
-                test: true
+                eLevel.L1,
+                assertion,
+                Data,
+                0u,
+                true
             );
         }
         #endregion

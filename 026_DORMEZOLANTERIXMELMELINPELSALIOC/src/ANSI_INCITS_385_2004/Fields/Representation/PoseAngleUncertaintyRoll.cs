@@ -1,8 +1,8 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Globals;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Representation
 {
@@ -23,7 +23,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             FieldName = "Pose Angle Uncertainty Roll";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.Other;
+            SpecialType = eSpecial.None;
         }
 
         /// <summary>
@@ -61,11 +61,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
 
             // Any nonzero byte fails. Zero is the only accepted value.
             return AssertTest.Equal(
-                level: eLevel.Level1,
-                assertion: assertion, 
-                value: Data,
-                equals: 0u,
-                test: true
+                eLevel.L1,
+                assertion, 
+                Data,
+                0u,
+                true
             );
         }
         #endregion

@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             FieldName = "Pose Angle Yaw";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.FormatNumberRepresetations;
+            SpecialType = eSpecial.None;
         }
 
         public PoseAngleYaw(byte[] data, ulong index)
@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
         public Result Value()
         {
             var assertion = ANSI_INCITS_385.GetPIVFormattedAssertion(15);
-            return AssertTest.Equal(eLevel.Warning, assertion, Data, 0x00);
+            return AssertTest.Equal(eLevel.L1, assertion, Data, 0x00);
         }
         #endregion
     }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -58,9 +59,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
         {
             // This carries the literal assertion "Value" instead of a cited clause.
             return AssertTest.Opaque(
-                level: eLevel.Level1, 
-                assertion: "Value",
-                additionalInfo: "");
+                eLevel.L1, 
+                "Value",
+                "");
         }
         #endregion
     }

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -16,7 +17,7 @@ public class CoreAngle : Field
         FieldName = "Core - Core Angle";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.Padding;
+        SpecialType = eSpecial.None;
     }
 
     public CoreAngle(byte[] data,
@@ -42,5 +43,5 @@ public class CoreAngle : Field
     /// <summary>
     /// The angle is recorded as opaque, since every byte value is a legal angle.
     /// </summary>
-    private static Result Value() => AssertTest.Opaque(eLevel.Normative, "Value", "");
+    private static Result Value() => AssertTest.Opaque(eLevel.L1, "Value", "");
 }

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -16,7 +17,7 @@ public class CoreInformationType_XCoordinate : Field
         FieldName = "Core - Core Information Type / X Coordinate";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = eSpecial.Padding;
+        SpecialType = eSpecial.None;
     }
 
     public CoreInformationType_XCoordinate(byte[] data,
@@ -61,11 +62,11 @@ public class CoreInformationType_XCoordinate : Field
     }
 
     private Result CoreInformationTypeValue() =>
-        AssertTest.InclusiveRange(eLevel.Normative, "Core Information Type Value", CoreInformationType, 0u, 1u);
+        AssertTest.InclusiveRange(eLevel.L1, "Core Information Type Value", CoreInformationType, 0u, 1u);
 
     /// <summary>
     /// Fourteen bits hold at most 16383, so this check documents the limit and cannot fail.
     /// </summary>
     private Result XCoordinateValue() =>
-        AssertTest.InclusiveRange(eLevel.Normative, "X Coordinate Value", X_Coordinate, 0u, 16383u);
+        AssertTest.InclusiveRange(eLevel.L1, "X Coordinate Value", X_Coordinate, 0u, 16383u);
 }

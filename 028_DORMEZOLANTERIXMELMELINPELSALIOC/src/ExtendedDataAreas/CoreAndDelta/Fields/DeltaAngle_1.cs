@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -16,7 +17,7 @@ public class DeltaAngle_1 : Field
         FieldName = "Delta - Delta Angle 1";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.Padding;
+        SpecialType = eSpecial.None;
     }
 
     public DeltaAngle_1(byte[] data,
@@ -48,5 +49,5 @@ public class DeltaAngle_1 : Field
     /// <summary>
     /// Recorded as opaque, since any byte value is a legal angle.
     /// </summary>
-    private static Result Value() => AssertTest.Opaque(eLevel.Normative, "Value", "");
+    private static Result Value() => AssertTest.Opaque(eLevel.L1, "Value", "");
 }

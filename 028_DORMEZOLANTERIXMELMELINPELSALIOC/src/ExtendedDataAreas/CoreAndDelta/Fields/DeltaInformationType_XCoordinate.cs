@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -17,7 +18,7 @@ public class DeltaInformationType_XCoordinate : Field
         FieldName = "Delta - Delta Information Type / X Coordinate";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = eSpecial.Padding;
+        SpecialType = eSpecial.None;
     }
 
     public DeltaInformationType_XCoordinate(byte[] data,
@@ -72,11 +73,11 @@ public class DeltaInformationType_XCoordinate : Field
     }
 
     private Result DeltaInformationTypeValue() =>
-        AssertTest.InclusiveRange(eLevel.Normative, "Delta Information Type Value", DeltaInformationType, 0u, 1u);
+        AssertTest.InclusiveRange(eLevel.L1, "Delta Information Type Value", DeltaInformationType, 0u, 1u);
 
     /// <summary>
     /// Fourteen bits cap the value at 16383, so this check cannot fail.
     /// </summary>
     private Result XCoordinateValue() =>
-        AssertTest.InclusiveRange(eLevel.Normative, "X Coordinate Value", X_Coordinate, 0u, 16383u);
+        AssertTest.InclusiveRange(eLevel.L1, "X Coordinate Value", X_Coordinate, 0u, 16383u);
 }

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -16,7 +17,7 @@ public class Delta_Reserved_YCoordinate : Field
         FieldName = "Delta - Reserved / Y Coordinate";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = eSpecial.Padding;
+        SpecialType = eSpecial.None;
     }
 
     public Delta_Reserved_YCoordinate(byte[] data,
@@ -49,8 +50,8 @@ public class Delta_Reserved_YCoordinate : Field
         Results.Add(YCoordinateValue());
     }
 
-    private Result ReservedValue() => AssertTest.Equal(eLevel.Normative, "Reserved Value", Reserved, 0u);
+    private Result ReservedValue() => AssertTest.Equal(eLevel.L1, "Reserved Value", Reserved, 0u);
 
     private Result YCoordinateValue() =>
-        AssertTest.InclusiveRange(eLevel.Normative, "Y Coordinate Value", Y_Coordinate, 0u, 16383u);
+        AssertTest.InclusiveRange(eLevel.L1, "Y Coordinate Value", Y_Coordinate, 0u, 16383u);
 }

@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -16,7 +17,7 @@ public class Reserved_NumberOfCores : Field
         FieldName = "Reserved / Core - Number of Cores";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.Padding;
+        SpecialType = eSpecial.None;
     }
 
     public Reserved_NumberOfCores(byte []
@@ -63,8 +64,8 @@ public class Reserved_NumberOfCores : Field
         var assertion = ISO_IEC_19794_2.GetFormattedAssertion(51) + ": Number of Cores Value";
         // A four-bit mask cannot exceed 15, so this range check records the assertion rather than
         // catching values out of range.
-        return AssertTest.InclusiveRange(eLevel.Normative, assertion, NumberOfCores, 0u, 15u);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, NumberOfCores, 0u, 15u);
     }
 
-    private Result ReservedValue() => AssertTest.Equal(eLevel.Normative, "Reserved Value", Reserved, 0u);
+    private Result ReservedValue() => AssertTest.Equal(eLevel.L1, "Reserved Value", Reserved, 0u);
 }

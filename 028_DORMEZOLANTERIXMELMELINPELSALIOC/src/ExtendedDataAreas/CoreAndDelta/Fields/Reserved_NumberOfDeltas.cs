@@ -1,4 +1,5 @@
 using System;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -16,7 +17,7 @@ public class Reserved_NumberOfDeltas : Field
         FieldName = "Reserved / Delta - Number of Deltas";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.Padding;
+        SpecialType = eSpecial.None;
     }
 
     public Reserved_NumberOfDeltas(byte[] data,
@@ -60,8 +61,8 @@ public class Reserved_NumberOfDeltas : Field
         var assertion = ISO_IEC_19794_2.GetFormattedAssertion(53) + ": Number of Deltas Value";
         // Four bits cannot exceed 15, so this check records the assertion rather than rejecting
         // values.
-        return AssertTest.InclusiveRange(eLevel.Normative, assertion, NumberOfDeltas, 0u, 15u);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, NumberOfDeltas, 0u, 15u);
     }
 
-    private Result ReservedValue() => AssertTest.Equal(eLevel.Normative, "Reserved Value", Reserved, 0u);
+    private Result ReservedValue() => AssertTest.Equal(eLevel.L1, "Reserved Value", Reserved, 0u);
 }

@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -17,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 			MinLength = 0;
 			MaxLength = ushort.MaxValue;
 
-			SpecialType = eSpecial.BigEndian;
+			SpecialType = eSpecial.None;
 		}
 		public Extended_Reserved(byte[] data, ulong index, ulong length) : this()
 		{
@@ -36,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 
 		private static Result Value()
 		{
-			return AssertTest.Opaque(eLevel.NOTE, "Value", string.Empty);
+			return AssertTest.Opaque(eLevel.L1, "Value", string.Empty);
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -19,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 			MinLength = 1;
 			MaxLength = 1;
 
-			SpecialType = eSpecial.BigEndian;
+			SpecialType = eSpecial.None;
 		}
 		public RidgeCountData_Index_1(byte[] data, ulong index) : this()
 		{
@@ -47,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 		private Result Value()
 		{
 			// Index 0 is flagged because the check requires a value of at least 1.
-			return AssertTest.GreaterThanEqual(eLevel.NOTE, "Value", Data, 1u);
+			return AssertTest.GreaterThanEqual(eLevel.L1, "Value", Data, 1u);
 		}
 	}
 }

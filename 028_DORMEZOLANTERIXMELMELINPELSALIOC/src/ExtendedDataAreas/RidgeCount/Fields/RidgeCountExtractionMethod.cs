@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -17,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 			MinLength = 1;
 			MaxLength = 1;
 
-			SpecialType = eSpecial.BigEndian;
+			SpecialType = eSpecial.None;
 		}
 		public RidgeCountExtractionMethod(byte[] data, ulong index) : this()
 		{
@@ -52,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 
 		private Result Value()
 		{
-			return AssertTest.InclusiveRange(eLevel.NOTE, "Value", Data, 0u, 2u);
+			return AssertTest.InclusiveRange(eLevel.L1, "Value", Data, 0u, 2u);
 		}
 	}
 }

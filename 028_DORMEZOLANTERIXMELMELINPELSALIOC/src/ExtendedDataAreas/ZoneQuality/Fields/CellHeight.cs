@@ -1,6 +1,7 @@
 using System;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -19,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 			MinLength = 1;
 			MaxLength = 1;
 
-			SpecialType = eSpecial.BigEndian;
+			SpecialType = eSpecial.None;
 		}
 		public CellHeight(byte[] data, ulong index) : this()
 		{
@@ -49,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 		private Result Value()
 		{
 			// The height must be at least 1 pixel, and the check is reported at NOTE level.
-			return AssertTest.GreaterThanEqual(eLevel.NOTE, "Value", Data, 1u);
+			return AssertTest.GreaterThanEqual(eLevel.L1, "Value", Data, 1u);
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -19,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 			MinLength = 1;
 			MaxLength = 1;
 
-			SpecialType = eSpecial.BigEndian;
+			SpecialType = eSpecial.None;
 		}
 		public CellInformationBitDepth(byte[] data, ulong index) : this()
 		{
@@ -48,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 		private Result Value()
 		{
 			// Only 1 to 8 bits per cell pass. For example, 0 or 9 is reported as out of range.
-			return AssertTest.InclusiveRange(eLevel.NOTE, "Value", Data, 1u, 8u);
+			return AssertTest.InclusiveRange(eLevel.L1, "Value", Data, 1u, 8u);
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -18,7 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 			MinLength = 0;
 			MaxLength = ushort.MaxValue;
 
-			SpecialType = eSpecial.BigEndian;
+			SpecialType = eSpecial.None;
 		}
 		public CellQualityData(byte[] data, ulong index, ulong length) : this()
 		{
@@ -40,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 			// Every byte pattern is allowed, so the note carries assertion 55 in place of a value
 			// check.
 			string assertionText = ISO_IEC_19794_2.GetFormattedAssertion(55) + ": All Values Allowed";
-			return AssertTest.Opaque(eLevel.NOTE, assertionText, string.Empty);
+			return AssertTest.Opaque(eLevel.L1, assertionText, string.Empty);
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -20,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 			MinLength = 2;
 			MaxLength = 2;
 
-			SpecialType = eSpecial.BigEndian;
+			SpecialType = eSpecial.None;
 		}
 		public ZoneQualityAlgorithm(byte[] data, ulong index) : this()
 		{
@@ -48,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ExtendedDa
 
 		private static Result Value()
 		{
-			return AssertTest.Opaque(eLevel.NOTE, "Value", string.Empty);
+			return AssertTest.Opaque(eLevel.L1, "Value", string.Empty);
 		}
 	}
 }

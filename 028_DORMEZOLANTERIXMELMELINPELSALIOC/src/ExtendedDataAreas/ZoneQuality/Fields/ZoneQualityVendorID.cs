@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -14,7 +15,7 @@ public class ZoneQualityVendorID : Field
         // The identifier is exactly two bytes.
         MinLength = 2u;
         MaxLength = 2u;
-        SpecialType = eSpecial.BiometricOrganization;
+        SpecialType = eSpecial.None;
     }
 
     public ZoneQualityVendorID(byte[] data, ulong index) : this() => Data = Parse(data, index);
@@ -38,5 +39,5 @@ public class ZoneQualityVendorID : Field
         Results.Add(Value());
     }
 
-    private static Result Value() => AssertTest.Opaque(eLevel.Normative, "Value", "");
+    private static Result Value() => AssertTest.Opaque(eLevel.L1, "Value", "");
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using ValueType = System.ValueType;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.ExtendedDataTypes.AnnotationArea.Fields
@@ -7,9 +8,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.ExtendedDa
         public AnnotationCode()
         {
             base.FieldName = "Annotation Code";
-            base.MinLength = 1UL;
-            base.MaxLength = 1UL;
-            base.SpecialType = Binary.Enumerations.eSpecial.SPECIAL_NUMERIC;
+            base.MinLength = 1u;
+            base.MaxLength = 1u;
+            base.SpecialType = Binary.Enumerations.eSpecial.None;
         }
 
         public AnnotationCode
@@ -57,12 +58,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.ExtendedDa
 
             return Library.AssertTest.InclusiveRange
                    (
-                       Library.Enumerations.eLevel.SHALL,
+                       Library.Enumerations.eLevel.L1,
                        assertion,
                        base.Data,
-                       min: 1u,
-                       max: 2u,
-                       hasFailureProperty: false
+                       lower: 1u,
+                       upper: 2u
                    );
         }
     }

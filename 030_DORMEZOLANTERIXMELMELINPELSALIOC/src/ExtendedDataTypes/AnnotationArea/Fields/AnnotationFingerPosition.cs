@@ -1,3 +1,5 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using System.Linq;
 using System.Collections.Generic;
 
@@ -10,9 +12,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.ExtendedDa
         public AnnotationFingerPosition()
         {
             base.FieldName = "Finger Position";
-            base.MinLength = 1UL;
-            base.MaxLength = 1UL;
-            base.SpecialType = Binary.Enumerations.eSpecial.SPECIAL_NUMERIC;
+            base.MinLength = 1u;
+            base.MaxLength = 1u;
+            base.SpecialType = Binary.Enumerations.eSpecial.None;
         }
 
         public AnnotationFingerPosition
@@ -69,11 +71,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.ExtendedDa
 
             return Library.AssertTest.MemberOf
                    (
-                       Library.Enumerations.eLevel.SHALL,
+                       Library.Enumerations.eLevel.L1,
                        assertion,
                        base.Data,
-                       validValues,
-                       hasFailureProperty: false
+                       validValues
                    );
         }
     }

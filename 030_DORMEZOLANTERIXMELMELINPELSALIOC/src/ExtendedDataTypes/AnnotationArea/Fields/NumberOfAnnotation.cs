@@ -5,9 +5,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.ExtendedDa
         public NumberOfAnnotation()
         {
             base.FieldName = "Number of Annotation";
-            base.MinLength = 1UL;
-            base.MaxLength = 1UL;
-            base.SpecialType = Binary.Enumerations.eSpecial.SPECIAL_NUMERIC;
+            base.MinLength = 1u;
+            base.MaxLength = 1u;
+            base.SpecialType = Binary.Enumerations.eSpecial.None;
         }
 
         public NumberOfAnnotation
@@ -45,12 +45,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.ExtendedDa
 
             return Library.AssertTest.InclusiveRange
                    (
-                       Library.Enumerations.eLevel.SHALL,
+                       Library.Enumerations.eLevel.L1,
                        assertion,
                        base.Data,
-                       min: 1u,
-                       max: 4u,
-                       hasFailureProperty: false
+                       lower: 1u,
+                       upper: 4u
                    );
         }
     }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Properties;
@@ -22,7 +23,7 @@ public class Comment : Field
         MinLength = 1;
         // Between 1 and 65535 bytes.
         MaxLength = 65535;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -36,7 +37,7 @@ public class Comment : Field
         FieldName = "Comment";
         MinLength = 1;
         MaxLength = 65535;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
 
         // Reads exactly the claimed length.
         Data = Parse(data, index, length);
@@ -56,6 +57,6 @@ public class Comment : Field
     private static Result Value()
     {
         // Comment text is reported only, never validated.
-        return AssertTest.Opaque(eLevel.Fail, "Value", Resources.Opaque);
+        return AssertTest.Opaque(eLevel.L1, "Value", Resources.Opaque);
     }
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Properties;
@@ -21,7 +22,7 @@ public class FingerImageQualityOwnerID : Field
         FieldName = "Finger Image Quality Owner ID";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -34,7 +35,7 @@ public class FingerImageQualityOwnerID : Field
         FieldName = "Finger Image Quality Owner ID";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
 
         Data = Parse(data, index);
     }
@@ -71,6 +72,6 @@ public class FingerImageQualityOwnerID : Field
         string assertion = $"{ISO_IEC_19794_4.GetFormattedAssertion("28.1")}: {TestType.AllValuesValid}";
 
         // Every value is accepted; the result only records that no restriction applies.
-        return AssertTest.Opaque(eLevel.Fail, assertion, "All Values Allowed.");
+        return AssertTest.Opaque(eLevel.L1, assertion, "All Values Allowed.");
     }
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -22,7 +23,7 @@ public class FingerOrientation : Field
         FieldName = "Finger Orientation";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -35,7 +36,7 @@ public class FingerOrientation : Field
         FieldName = "Finger Orientation";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
 
         Data = Parse(data, index);
     }
@@ -58,6 +59,6 @@ public class FingerOrientation : Field
     private static Result Value()
     {
         // Every byte value is accepted.
-        return AssertTest.Opaque(eLevel.Fail, "Value", "All Values Allowed.");
+        return AssertTest.Opaque(eLevel.L1, "Value", "All Values Allowed.");
     }
 }

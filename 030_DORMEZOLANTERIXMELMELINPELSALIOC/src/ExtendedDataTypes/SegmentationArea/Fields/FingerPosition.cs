@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -27,7 +28,7 @@ public class FingerPosition : Field
         FieldName = "Finger Position";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -40,7 +41,7 @@ public class FingerPosition : Field
         FieldName = "Finger Position";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
 
         Data = Parse(data, index);
     }
@@ -74,6 +75,6 @@ public class FingerPosition : Field
         string assertion = $"{ISO_IEC_19794_4.GetFormattedAssertion("30")}: {TestType.WithinRange}";
 
         // Only 0 to 10 are accepted; anything higher fails.
-        return AssertTest.InclusiveRange(eLevel.Fail, assertion, Data, 0u, 10u);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0u, 10u);
     }
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Properties;
@@ -21,7 +22,7 @@ public class FingerQuality : Field
         FieldName = "Finger Quality";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -34,7 +35,7 @@ public class FingerQuality : Field
         FieldName = "Finger Quality";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
 
         Data = Parse(data, index);
     }
@@ -72,12 +73,12 @@ public class FingerQuality : Field
 
         // Markers warn, because they are outside the 0 to 100 range checked below.
         if (NumericValue == 254)
-            return new(eLevel.Fail, assertion, eResult.Warning, "Quality Score was not reported.");
+            return new(eLevel.L1, assertion, eResult.Warning, "Quality Score was not reported.");
 
         if (NumericValue == 255)
-            return new(eLevel.Fail, assertion, eResult.Warning, "Quality Score Computation Failed.");
+            return new(eLevel.L1, assertion, eResult.Warning, "Quality Score Computation Failed.");
 
         // Values 101 to 253 fail.
-        return AssertTest.InclusiveRange(eLevel.Fail, assertion, Data, 0u, 100u);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0u, 100u);
     }
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -20,7 +21,7 @@ public class NumberCoordinates : Field
         FieldName = "Number Coordinates";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -33,7 +34,7 @@ public class NumberCoordinates : Field
         FieldName = "Number Coordinates";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
 
         Data = Parse(data, index);
     }
@@ -66,6 +67,6 @@ public class NumberCoordinates : Field
         string assertion = $"{ISO_IEC_19794_4.GetFormattedAssertion("32.1")}: {TestType.WithinRange}";
 
         // At least 2 and at most 99 coordinates per segment; a value outside still drives parsing.
-        return AssertTest.InclusiveRange(eLevel.Fail, assertion, Data, 2u, 99u);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 2u, 99u);
     }
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -20,7 +21,7 @@ public class NumberOfSegments : Field
         FieldName = "Number Of Segments";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -33,7 +34,7 @@ public class NumberOfSegments : Field
         FieldName = "Number Of Segments";
         MinLength = 1;
         MaxLength = 1;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
 
         Data = Parse(data, index);
     }
@@ -71,9 +72,9 @@ public class NumberOfSegments : Field
 
         // 255 warns rather than failing the 0 to 4 range below.
         if (NumericValue == 255)
-            return new(eLevel.Fail, assertion, eResult.Warning, "Segmentation Attempt Failed.");
+            return new(eLevel.L1, assertion, eResult.Warning, "Segmentation Attempt Failed.");
 
         // 0 is in range and stands for a multi-finger impression with no segments.
-        return AssertTest.InclusiveRange(eLevel.Fail, assertion, Data, 0u, 4u);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0u, 4u);
     }
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Properties;
@@ -21,7 +22,7 @@ public class SegmentationAlgorithmId : Field
         FieldName = "Segmentation Algorithm ID";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -34,7 +35,7 @@ public class SegmentationAlgorithmId : Field
         FieldName = "Segmentation Algorithm ID";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
 
         Data = Parse(data, index);
     }
@@ -72,8 +73,8 @@ public class SegmentationAlgorithmId : Field
 
         // Same rule as the owner field: 0 warns as unreported, anything else is range checked.
         if (NumericValue != 0)
-            return AssertTest.InclusiveRange(eLevel.Fail, assertion, Data, 1u, 65535u);
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 1u, 65535u);
 
-        return new(eLevel.Fail, assertion, eResult.Warning, "The Segmentation Algorithm ID was Unreported.");
+        return new(eLevel.L1, assertion, eResult.Warning, "The Segmentation Algorithm ID was Unreported.");
     }
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Properties;
@@ -21,7 +22,7 @@ public class YCoordinate : Field
         FieldName = "Y Coordinate";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -34,7 +35,7 @@ public class YCoordinate : Field
         FieldName = "Y Coordinate";
         MinLength = 2;
         MaxLength = 2;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
 
         Data = Parse(data, index);
     }
@@ -57,6 +58,6 @@ public class YCoordinate : Field
     private static Result Value()
     {
         // Any Y value passes; duplicates are caught by the Segmentation uniqueness check instead.
-        return AssertTest.Opaque(eLevel.Fail, "Value", "All Values Allowed.");
+        return AssertTest.Opaque(eLevel.L1, "Value", "All Values Allowed.");
     }
 }

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Properties;
@@ -22,7 +23,7 @@ public class VendorDefined : Field
         FieldName = "Vendor Defined";
         MinLength = 1;
         MaxLength = 65535;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
     }
 
     /// <summary>
@@ -36,7 +37,7 @@ public class VendorDefined : Field
         FieldName = "Vendor Defined";
         MinLength = 1;
         MaxLength = 65535;
-        SpecialType = eSpecial.List;
+        SpecialType = eSpecial.None;
 
         // Reads exactly the claimed length from the index rather than a fixed width.
         Data = Parse(data, index, length);
@@ -57,6 +58,6 @@ public class VendorDefined : Field
     private static Result Value()
     {
         // The content has no defined structure, so it is only reported, never range checked.
-        return AssertTest.Opaque(eLevel.Fail, "Value", Resources.Opaque);
+        return AssertTest.Opaque(eLevel.L1, "Value", Resources.Opaque);
     }
 }

@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
 
@@ -16,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
             Results = new System.Collections.Generic.List<Library.Classes.Result>();
         }
 
-        public FingerImageData(System.Xml.XmlNode root): this()
+        public FingerImageData(XElement root): this()
         {
             RootNode = root;
         }

@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.RegistryIDType;
 
@@ -16,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
             Results = new System.Collections.Generic.List<Library.Classes.Result>();
         }
 
-        public ImageCompressionAlgorithmID(System.Xml.XmlNode root): this()
+        public ImageCompressionAlgorithmID(XElement root): this()
         {
             RootNode = root;
             // Parses right away so the registry fields exist before any test runs.

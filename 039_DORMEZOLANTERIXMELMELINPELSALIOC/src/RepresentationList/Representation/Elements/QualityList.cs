@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.QualityListType;
 
@@ -15,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
             Results = new System.Collections.Generic.List<Library.Classes.Result>();
         }
 
-        public QualityList(System.Xml.XmlNode root): this()
+        public QualityList(XElement root): this()
         {
             RootNode = root;
             // Parses right away so the quality entries exist before any test runs.

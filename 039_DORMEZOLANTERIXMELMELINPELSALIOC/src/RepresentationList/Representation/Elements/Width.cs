@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
 
@@ -15,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4.Elements.Re
             Results = new System.Collections.Generic.List<Library.Classes.Result>();
         }
 
-        public Width(System.Xml.XmlNode root): this()
+        public Width(XElement root): this()
         {
             RootNode = root;
         }

@@ -206,10 +206,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
     {
         public static string ElementName { get { return "NonPrintChar"; } }
         public override string ExpectedName { get { return ElementName; } }
-        public string Value { get; protected set; }
+        public List<string> Value { get; protected set; }
         public NonPrintChar(XElement ele, bool parseValues = true) : base(ele, parseValues) { }
         public override bool HasValidValue { get { string v; return GetValueRaw(out v); } }
-        public override void PreparseData() { Value = GetValueRaw(true); }
+        public override void PreparseData()
+        {
+            List<string> v;
+            new ValueTestInfo().GetRawValueTestsFromCommaSeparatedList(GetValueRaw(true) ?? string.Empty, out v);
+            Value = v;
+        }
     }
 
     /// <summary>Y when the field has an exception described in TechNotes.</summary>

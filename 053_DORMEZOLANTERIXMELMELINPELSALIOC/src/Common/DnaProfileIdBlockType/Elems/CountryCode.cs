@@ -1,5 +1,6 @@
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using System.Xml.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.ISO3166Alpha2Type;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Common.DnaProfileIdBlockType.Elems
 {
@@ -7,7 +8,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
     /// All checking is inherited from ISO3166Alpha2Type; this class only binds the CountryCode
     /// element name and namespace.
     /// </summary>
-    public class CountryCode : ISO3166Alpha2Type.ISO3166Alpha2Type
+    public class CountryCode : ISO3166Alpha2Type
     {
         public CountryCode(XElement root) : base(root)
         {

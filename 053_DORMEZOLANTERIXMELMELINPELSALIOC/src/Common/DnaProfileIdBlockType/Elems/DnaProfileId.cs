@@ -45,11 +45,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
         {
             if (string.IsNullOrEmpty(Value))
             {
-                Results.Add(new Result(eLevel.IMAGE, "Quality Test Plan R-102 - DnaProfileId cannot be null or zero-length string", eResult.INVALID, ""));
+                Results.Add(new Result(eLevel.L3, "Quality Test Plan R-102 - DnaProfileId cannot be null or zero-length string", eResult.Error, ""));
             }
             else
             {
-                Results.Add(new Result(eLevel.IMAGE, "Quality Test Plan R-102 - DnaProfileId cannot be null or zero-length string", eResult.VALID, ""));
+                Results.Add(new Result(eLevel.L3, "Quality Test Plan R-102 - DnaProfileId cannot be null or zero-length string", eResult.Ok, ""));
             }
         }
         public static Xml_Information Info = new Xml_Information("DnaProfileId", Xml_Namespace.DNADataRecord);

@@ -43,16 +43,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
             // not trim.
             if (String.IsNullOrEmpty(Value))
             {
-                Results.Add(new Result(eLevel.DEFAULT,
+                Results.Add(new Result(eLevel.L1,
                     "Quality Check Plan R-091 - OrganizationName cannot be null or zero-length string, and must contain text",
-                    eResult.FAIL,
+                    eResult.Error,
                     "OrganizationName was null or zero-length string."));
             }
             else
             {
-                Results.Add(new Result(eLevel.DEFAULT,
+                Results.Add(new Result(eLevel.L1,
                     "Quality Check Plan R-091 - OrganizationName cannot be null or zero-length string, and must contain text",
-                    eResult.PASS,
+                    eResult.Ok,
                     ""));
             }
         }

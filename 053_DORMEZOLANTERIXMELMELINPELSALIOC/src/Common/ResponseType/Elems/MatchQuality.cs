@@ -55,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
                  };
             // RootNode.Value joins all descendant text. An empty element therefore tests ""
             // against the list.
-            var result = AssertTest.MemberOf(eLevel.SYSTEM, "Test Number - Is Value Present EQ Allowed Value?",
+            var result = AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?",
                                              RootNode.Value, allowableValues);
             return result;
         }

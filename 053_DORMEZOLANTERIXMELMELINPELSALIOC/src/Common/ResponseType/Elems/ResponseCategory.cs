@@ -59,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
                      "KinshipCandidate",
                      "Other"
                  };
-            var result = AssertTest.MemberOf(eLevel.SYSTEM, "Test Number - Is Value Present EQ Allowed Value?", 
+            var result = AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", 
                 RootNode.Value, allowableValues);
             return result;
         }

@@ -53,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
                     Elements.Add(new TransactionProcessingMessage(childNode));
                 else if (childNode.FullyQualifiedName() == RespondingToRequestId.Info.FullyQualifiedElementName)
                     Elements.Add(new RespondingToRequestId(childNode));
-                else Elements.Add(new UndefinedElement());
+                else Elements.Add(new UndefinedElement(childNode));
         }
 
         /// <inheritdoc />
@@ -83,11 +83,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
             // Only the presence of the element is checked. An empty TransactionProcessingStatus
             // still counts as present.
             if (element == null)
-                Results.Add(new Result(eLevel.SHOULD, "Quality Check Plan R-005 - TransactionProcessingStatus Shall Be Present if CommunicationDirection Value is Response",
-                    eResult.Failure, $"CommunicationDirection value is Response, but TransactionProcessingStatus field missing."));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-005 - TransactionProcessingStatus Shall Be Present if CommunicationDirection Value is Response",
+                    eResult.Error, $"CommunicationDirection value is Response, but TransactionProcessingStatus field missing."));
             else
-                Results.Add(new Result(eLevel.SHOULD, "Quality Check Plan R-005 - TransactionProcessingStatus Shall Be Present if CommunicationDirection Value is Response",
-                    eResult.Success, ""));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-005 - TransactionProcessingStatus Shall Be Present if CommunicationDirection Value is Response",
+                    eResult.Ok, ""));
         }
 
         /// <summary>
@@ -101,11 +101,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
             if (!parentElement.Value.Equals("Response")) return;
             var element = GetElementByType<TransactionProcessingMessage>();
             if (element == null)
-                Results.Add(new Result(eLevel.SHOULD, "Quality Check Plan R-006 - TransactionProcessingMessage Shall Be Present if CommunicationDirection Value is Response",
-                    eResult.Failure, $"CommunicationDirection value is Response, but TransactionProcessingMessage field missing."));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-006 - TransactionProcessingMessage Shall Be Present if CommunicationDirection Value is Response",
+                    eResult.Error, $"CommunicationDirection value is Response, but TransactionProcessingMessage field missing."));
             else
-                Results.Add(new Result(eLevel.SHOULD, "Quality Check Plan R-006 - TransactionProcessingMessage Shall Be Present if CommunicationDirection Value is Response",
-                    eResult.Success, ""));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-006 - TransactionProcessingMessage Shall Be Present if CommunicationDirection Value is Response",
+                    eResult.Ok, ""));
         }
 
         /// <summary>
@@ -121,11 +121,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
             // the element's own test.
             var element = GetElementByType<RespondingToRequestId>();
             if (element == null)
-                Results.Add(new Result(eLevel.SHOULD, "Quality Check Plan R-007 - RespondingToRequestId Shall Be Present if CommunicationDirection Value is Response",
-                    eResult.Failure, $"CommunicationDirection value is Response, but RespondingToRequestId field missing."));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-007 - RespondingToRequestId Shall Be Present if CommunicationDirection Value is Response",
+                    eResult.Error, $"CommunicationDirection value is Response, but RespondingToRequestId field missing."));
             else
-                Results.Add(new Result(eLevel.SHOULD, "Quality Check Plan R-007 - RespondingToRequestId Shall Be Present if CommunicationDirection Value is Response",
-                    eResult.Success, ""));
+                Results.Add(new Result(eLevel.L2, "Quality Check Plan R-007 - RespondingToRequestId Shall Be Present if CommunicationDirection Value is Response",
+                    eResult.Ok, ""));
         }
     }
 }

@@ -40,13 +40,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
         protected override void Parse()
         {
             // A child that matches neither name still adds an entry, so the count of elements
-            // equals the count of child nodes, and unknown children are kept but not identified.
+            // equals the count of child nodes, and unknown children are kept as undefined elements.
             foreach (var childNode in RootNode.Elements())
                 if (childNode.FullyQualifiedName() == Major.Info.FullyQualifiedElementName)
                     Elements.Add(new Major(childNode));
                 else if (childNode.FullyQualifiedName() == Minor.Info.FullyQualifiedElementName)
                     Elements.Add(new Minor(childNode));
-                else Elements.Add(new UndefinedElement());
+                else Elements.Add(new UndefinedElement(childNode));
         }
     }
 }

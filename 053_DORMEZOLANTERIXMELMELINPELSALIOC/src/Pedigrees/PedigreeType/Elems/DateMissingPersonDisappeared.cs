@@ -6,7 +6,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.DateElement;
 
 // ReSharper disable UseObjectOrCollectionInitializer
 // ReSharper disable UnusedMember.Local

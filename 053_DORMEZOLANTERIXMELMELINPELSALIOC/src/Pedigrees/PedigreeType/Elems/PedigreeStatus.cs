@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Pedi
             // The comparison is exact, so any other spelling or case, or an empty value, gives a
             // failing result.
             string[] allowedTypes = { "Claimed", "Verified", "Negated", "Candidate" };
-            return AssertTest.MemberOf(eLevel.ERROR, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, allowedTypes);
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value, allowedTypes);
         }
 
         public static Xml_Information Info = new("PedigreeStatus", Xml_Namespace.DNADataRecord);

@@ -5,7 +5,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces.Results;
 
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems
@@ -47,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             // These are the four lexical forms of an XML Schema boolean; "True" or "yes" would be
             // reported as errors.
             var ret = new List<string>( new string[]{ "true", "false", "1", "0"} );
-            return AssertTest.MemberOf(eLevel.ERROR,
+            return AssertTest.MemberOf(eLevel.L1,
                                        @"Test Number - Is Value Present EQ Allowed Value?",
                                        RootNode.Value,ret.ToArray());
         }

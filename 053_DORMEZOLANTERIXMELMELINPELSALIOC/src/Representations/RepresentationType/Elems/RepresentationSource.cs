@@ -5,7 +5,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces.Results;
 
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems
@@ -49,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
         private Result ValueTest()
         {
             var ret = new List<string>( new string[]{ "Composite", "Person", "MixedStain", "SingleSourceStain", "MixedOrSingleSourceStain", "DeconvolutedFromMixedStain"} );
-            return AssertTest.MemberOf(eLevel.ERROR,
+            return AssertTest.MemberOf(eLevel.L1,
                                        @"Test Number - Is Value Present EQ Allowed Value?",
                                        RootNode.Value,ret.ToArray());
         }

@@ -269,7 +269,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
 		{
 			// The names list must follow the same order as elements; it only shapes the title,
 			// e.g. "GCM-GCE-GCN-Conditional".
-			var name = TestNameFormat(StringFormats.CsvFormat.GetCsvFromList(names, '-') + "-" + "Conditional");
+			var name = TestNameFormat(Library.StringFormats.CsvFormat.GetCsvFromList(names, '-') + "-" + "Conditional");
 			var list = elements.Select(ele => new CondElementPresent(ele, GetElementsByName(ele))).ToList();
 			return ConditionalTests.TestIfOneThenAll(name, list);
 		}
@@ -325,7 +325,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
 			if (elements == null || names == null) throw new InvalidOperationException("CaptureLocation: TestConditionalDms - Null List parameter");
 			if (elements.Count != names.Count) throw new InvalidOperationException("CaptureLocation: TestConditionalDms - Element and Name Lists Of Unequal Length");
 			if(elements.Count != 3) throw new InvalidOperationException("CaptureLocation: TestConditionalDms - number of elements does not equal 3");
-			var name = TestNameFormat(StringFormats.CsvFormat.GetCsvFromList(names, '-') + "-" + "Conditional");
+			var name = TestNameFormat(Library.StringFormats.CsvFormat.GetCsvFromList(names, '-') + "-" + "Conditional");
 			var sb =
 				new StringBuilder(
 					string.Format(
@@ -347,10 +347,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
 					// Reaching this branch means at least one of ele2 and ele3 is present, so the
 					// final arm can name the seconds element alone.
 					sb.Append(ele2 != null ? ele3 != null ? names[1] + " and " + names[2] + " are present. " : names[1] + " is present." : names[2] + " is present.");
-					return new Result(eLevel.Level2, name, eResult.FAIL, sb.ToString());
+					return new Result(eLevel.L2, name, eResult.Error, sb.ToString());
 				}
 				sb.Append(", and " + names[1] + " and " + names[2] + " are not present.");
-				return new Result(eLevel.Level2, name, eResult.PASS, sb.ToString());
+				return new Result(eLevel.L2, name, eResult.Ok, sb.ToString());
 			}
 			// Checked only when degrees are not decimal: a minute value such as "30.25" forbids
 			// seconds.
@@ -360,14 +360,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
 				if (ele3 != null)
 				{
 					sb.Append(", but " + names[2] + " is present.");
-					return new Result(eLevel.Level2, name, eResult.FAIL, sb.ToString());
+					return new Result(eLevel.L2, name, eResult.Error, sb.ToString());
 				}
 				sb.Append(", and " + names[2] + " is not present.");
-				return new Result(eLevel.Level2, name, eResult.PASS, sb.ToString());
+				return new Result(eLevel.L2, name, eResult.Ok, sb.ToString());
 			}
 			// A decimal in the seconds element is allowed, so no check is made on it.
 			return
-				new Result(eLevel.Level2, name, eResult.PASS,
+				new Result(eLevel.L2, name, eResult.Ok,
 					sb.Append(string.Format("{0} and {1} do not contain decimal values, so there is no requirement.",
 						names[0], names[1])).ToString());
 		}

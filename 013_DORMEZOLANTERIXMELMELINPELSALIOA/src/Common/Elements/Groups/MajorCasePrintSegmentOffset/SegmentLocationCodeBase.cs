@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.M
       string[] lstCanddiates = new string[] { "PRX", "DST", "MED", "NA" };
       string value = GetValueString( AllowWhiteSpace );
       // Any value outside the four listed codes fails at mandatory level.
-      return AssertTest.MemberOf( eLevel.MANDATORY, name, value, lstCanddiates );
+      return AssertTest.MemberOf( eLevel.L1, name, value, lstCanddiates );
     }
   }
 }

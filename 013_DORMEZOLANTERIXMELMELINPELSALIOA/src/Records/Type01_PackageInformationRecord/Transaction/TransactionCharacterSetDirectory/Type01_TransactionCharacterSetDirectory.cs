@@ -5,7 +5,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Exceptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageInformationRecord.Transaction.TransactionCharacterSetDirectory.CharacterSetCommonNameCode;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageInformationRecord.Transaction.TransactionCharacterSetDirectory.CharacterSetIndexCode;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageInformationRecord.Transaction.TransactionCharacterSetDirectory.CharacterSetVersionIdentification;
@@ -132,12 +131,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
             // common name code is checked first, so if both are missing only it is reported.
             if (common == null)
             {
-                return new Result(eLevel.Logic, "CSN-Dependent", eResult.Fail,
+                return new Result(eLevel.L2, "CSN-Dependent", eResult.Error,
                                   tableInfo.Append(string.Format(@"Element <{0}> is missing.", cscsInfo.FullyQualifiedElementName)).ToString());
             }
             if (ccs == null)
             {
-                return new Result(eLevel.Logic, "CSN-Dependent", eResult.Fail,
+                return new Result(eLevel.L2, "CSN-Dependent", eResult.Error,
                                   tableInfo.Append(string.Format(@"Element <{0}> is missing.", csiInfo.FullyQualifiedElementName)).ToString());
             }
 
@@ -188,9 +187,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
                                          cscsInfo.FullyQualifiedElementName, string.Format("value ({0}) shall equal ({1}).", csnValue, display));
             }
 
-            var result = correlates ? eResult.Pass : eResult.Fail;
+            var result = correlates ? eResult.Ok : eResult.Error;
 
-            return new Result(eLevel.Logic, "CSN-Dependent", result, tableInfo.Append(encoding).ToString());
+            return new Result(eLevel.L2, "CSN-Dependent", result, tableInfo.Append(encoding).ToString());
         }
 
         #endregion

@@ -82,7 +82,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
 			{
 				// A missing quantity element is reported as PASSED rather than failed, because
 				// there is nothing to compare against.
-				return new Result( eLevel.TYPE_2 , testName , eResult.PASSED , resultText.Append( "Element <" + recordCountXmlInfo.FullyQualifiedElementName + "> is not present, so this assertion cannot be tested." ).ToString() );
+				return new Result( eLevel.L2 , testName , eResult.Ok , resultText.Append( "Element <" + recordCountXmlInfo.FullyQualifiedElementName + "> is not present, so this assertion cannot be tested." ).ToString() );
 			}
 			var numberOfSummaries = GetElementsByName( contentSummaryInfo , true ).Count();
 			
@@ -95,12 +95,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
 			// stops here with an error.
 			if (!element.GetValueUint( out var value ))
 			{
-				return new Result( eLevel.TYPE_2 , testName , eResult.PELSALIO_ERROR , resultText.Append( "Element <" + recordCountXmlInfo.FullyQualifiedElementName + "> contains a non-Integer value (" + valueString + ")." ).ToString() );
+				return new Result( eLevel.L2 , testName , eResult.Error , resultText.Append( "Element <" + recordCountXmlInfo.FullyQualifiedElementName + "> contains a non-Integer value (" + valueString + ")." ).ToString() );
 			}
 			resultText.Append( $"Element <{recordCountXmlInfo.FullyQualifiedElementName}> contains value (" ).Append( valueString ).Append( "). " );
 			resultText.Append( $"The number of <{contentSummaryInfo.FullyQualifiedElementName}> elements present is (" ).Append( numberOfSummaries ).Append( "). " );
-			rc = numberOfSummaries == value ? eResult.PASSED : eResult.PELSALIO_ERROR;
-			return new Result( eLevel.TYPE_2 , testName , rc , resultText.ToString() );
+			rc = numberOfSummaries == value ? eResult.Ok : eResult.Error;
+			return new Result( eLevel.L2 , testName , rc , resultText.ToString() );
 		}
 
 		/// <summary>

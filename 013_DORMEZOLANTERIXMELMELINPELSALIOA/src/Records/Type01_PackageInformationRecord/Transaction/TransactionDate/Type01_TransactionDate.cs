@@ -87,7 +87,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
             {
                 if (ValidSubElements.Any(vn => vn.FullyQualifiedElementName == node.Name))
                 {
-                    Elements.Add(node.GetDateSubElement(RecordType));
+                    Elements.Add(SubGroupUtils.GetDateSubElement(node, RecordType));
                 }
                 else if (node.Name != An2K11_Xml.CommentId)
                 {

@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
         {
             var name = TestNameFormat(ValueTitle);
             var list = new List<string> {"5", "05"};
-            return AssertTest.MemberOf(eLevel.ONE, name, GetValueString(AllowWhiteSpace), list.ToArray());
+            return AssertTest.MemberOf(eLevel.L1, name, GetValueString(AllowWhiteSpace), list.ToArray());
         }
     }
 }

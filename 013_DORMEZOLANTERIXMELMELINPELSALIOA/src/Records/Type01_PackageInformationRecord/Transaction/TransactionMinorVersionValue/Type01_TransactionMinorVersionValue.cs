@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
     {
       string name = TestNameFormat( ValueTitle );
       // The value is compared as a string, so only the exact text "00" passes.
-      return AssertTest.Equal( eLevel.MANDATORY, name, GetValueString( AllowWhiteSpace ), "00" );
+      return AssertTest.Equal( eLevel.L1, name, GetValueString( AllowWhiteSpace ), "00" );
     }
   }
 }

@@ -1,7 +1,6 @@
 using System.Xml;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Exceptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -67,7 +66,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
             var annotation = GetValueString(AllowWhiteSpace);
 
             // The bounds are inclusive, so both 1 and 9 pass.
-            return AssertTest.InclusiveRange(eLevel.Default, testName, annotation, 1u, 9);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, annotation, 1u, 9);
         }
 
         #endregion

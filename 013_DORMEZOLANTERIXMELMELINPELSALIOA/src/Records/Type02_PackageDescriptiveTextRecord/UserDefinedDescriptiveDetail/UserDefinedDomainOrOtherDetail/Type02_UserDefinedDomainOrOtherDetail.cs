@@ -51,9 +51,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type02_PackageDe
             base.Test();
             string testName = TestNameFormat("User-Defined");
             Results.Add(new Result(
-                eLevel.INTENDED,
+                eLevel.L1,
                 testName,
-                eResult.WARNING,
+                eResult.Warning,
                 string.Format(
                     "<{0}> must be user-defined in a separate, user-declared namespace and must follow NIEM rules.",
                     RootNode.Name)));

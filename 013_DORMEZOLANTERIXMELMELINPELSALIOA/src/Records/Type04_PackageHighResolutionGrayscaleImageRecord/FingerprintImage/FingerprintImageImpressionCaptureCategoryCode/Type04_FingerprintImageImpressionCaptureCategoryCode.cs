@@ -44,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHi
                 new ValueRange(20, 29)
             };
             // Checked at INFO level, so a value outside the ranges is reported at that level.
-            return AssertTest.MemberOfMultipleRanges(eLevel.INFO, 
+            return AssertTest.MemberOfMultipleRanges(eLevel.L1, 
                 lValue, GetValueString(AllowWhiteSpace),
                 lRanges);
         }

@@ -43,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHi
           // becomes UndefinedElement.
           Elements.Add( new Type04_CaptureResolutionCode( node, RecordType ) );
         }
-        else if( node.Name != CommentId )
+        else if( node.Name != An2K11_Xml.CommentId )
         {
           // Undefined children are tagged with this container's Info so they can be traced to
           // their parent.

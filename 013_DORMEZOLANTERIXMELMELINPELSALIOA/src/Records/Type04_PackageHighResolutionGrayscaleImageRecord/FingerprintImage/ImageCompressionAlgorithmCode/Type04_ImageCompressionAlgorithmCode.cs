@@ -42,21 +42,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHi
 			var allowedAlgors = new List<string> { "2", "3" };
 
 			var value = GetValueString(AllowWhiteSpace);
-			Result result = AssertTest.MemberOf(eLevel.THREE,
+			Result result = AssertTest.MemberOf(eLevel.L3,
 				w, value,
 				allowedAlgors.ToArray());
-			Result resultlegacy = AssertTest.MemberOf(eLevel.THREE,
+			Result resultlegacy = AssertTest.MemberOf(eLevel.L3,
 				w, value,
 				legacyAlgors.ToArray());
 			// An allowed value returns its passing result. A value in neither list returns the
 			// failure from the allowed-code test, so the message lists 2 and 3.
-			if (result.Results == eResult.PASS || resultlegacy.Results != eResult.PASS)
+			if (result.Results == eResult.Ok || resultlegacy.Results != eResult.Ok)
 			{
 				return result;
 			}
 			// A legacy value keeps its own result object, lowered to a warning and with the value
 			// added to the message, e.g. "... Legacy value (0) present."
-			resultlegacy.Results = eResult.WARN;
+			resultlegacy.Results = eResult.Warning;
 			resultlegacy.Message += string.Format(". Legacy value ({0}) present.", value);
 			return resultlegacy;
 		}

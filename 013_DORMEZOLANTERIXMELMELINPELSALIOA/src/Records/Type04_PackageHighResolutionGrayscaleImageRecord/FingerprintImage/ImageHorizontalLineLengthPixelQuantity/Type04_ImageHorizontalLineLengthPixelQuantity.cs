@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHi
         protected override Result TestValue()
         {
             string incomingTitle = TestNameFormat(ValueTitle);
-            return AssertTest.InclusiveRange(eLevel.Entry, incomingTitle, GetValueString(AllowWhiteSpace), 10u, 65535);
+            return AssertTest.InclusiveRange(eLevel.L1, incomingTitle, GetValueString(AllowWhiteSpace), 10u, 65535);
         }
 
         #endregion

@@ -27,7 +27,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHi
 		{
 			string f = TestNameFormat(ValueTitle);
 			// Vertical line length must lie in 10 to 65535 inclusive; 9 fails and 65535 passes.
-			return AssertTest.InclusiveRange(eLevel.THREE,
+			return AssertTest.InclusiveRange(eLevel.L3,
 				f, GetValueString(AllowWhiteSpace), 10u, 65535);
 		}
 	}

@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             var value = GetValueString(AllowWhiteSpace);
 
             return
-                AssertTest.InclusiveRange(eLevel.Level2,
+                AssertTest.InclusiveRange(eLevel.L2,
                     name,
                     value,
                     -90,

@@ -5,7 +5,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
     using Common.Elements.Simple;
     using Library;
     using Library.Classes;
-    using Library.Elements;
     using Library.Enumerations;
     using Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
     using Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
@@ -48,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             string name = TestNameFormat(ValueTitle);
             string valStr = GetValueString(AllowWhiteSpace);
             // Whitespace handling follows AllowWhiteSpace when the raw value string is read.
-            return AssertTest.InclusiveRange(eLevel.FATAL,name,valStr,0u,90);
+            return AssertTest.InclusiveRange(eLevel.L1,name,valStr,0u,90);
         }
     }
 }

@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             var name = TestNameFormat(ValueTitle);
             var val = GetValueString(AllowWhiteSpace);
             // Both bounds are included, so 0 and 90 pass and 91 fails.
-            return AssertTest.InclusiveRange(eLevel.INFO, name, val, 0u, 90);
+            return AssertTest.InclusiveRange(eLevel.L1, name, val, 0u, 90);
         }
     }
 }

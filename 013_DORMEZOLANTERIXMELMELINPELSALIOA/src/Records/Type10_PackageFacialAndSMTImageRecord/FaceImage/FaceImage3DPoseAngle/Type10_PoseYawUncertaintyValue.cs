@@ -5,7 +5,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Utilities;
 using System.Xml;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFacialAndSMTImageRecord.FaceImage.FaceImage3DPoseAngle
@@ -35,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             string valueString = GetValueString(AllowWhiteSpace);
             // Accepts 0 to 90 inclusive. The one-or-two-digit constraint still lets 91 to 99
             // through as characters, so this check is what rejects them.
-            return AssertTest.InclusiveRange(eLevel.ONE, valueTitle, valueString, 0u, 90);
+            return AssertTest.InclusiveRange(eLevel.L1, valueTitle, valueString, 0u, 90);
         }
         public static readonly Xml_Information Info = new Xml_Information("PoseYawUncertaintyValue", Xml_Namespace.Biom);
     }

@@ -34,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
         /// The record Type.
         /// </param>
         public Type10_CaptureSourceDescriptionText(XmlNode root, uint recType)
-            : base(root, recType, new CharacterConstraints(1, 64, new CharacterTypes.Unicode()))
+            : base(root, recType, new CharacterConstraints(1, 64, new Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes.Unicode()))
         {
             // The field is optional and appears at most once.
             this.FieldNumber = 23;

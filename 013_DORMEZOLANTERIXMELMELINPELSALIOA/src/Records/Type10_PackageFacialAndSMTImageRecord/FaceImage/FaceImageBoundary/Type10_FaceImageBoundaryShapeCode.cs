@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
         /// The record Type.
         /// </param>
         public Type10_FaceImageBoundaryShapeCode(XmlNode root, uint recType)
-            : base(root, recType, new CharacterConstraints(1, 1, new CharacterTypes.Alphabetic()))
+            : base(root, recType, new CharacterConstraints(1, 1, new Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes.Alphabetic()))
         {
             // Unlike the pose code, no cardinality is set here, so the base class defaults apply.
             this.FieldNumber = 15;
@@ -65,7 +65,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
         protected override Result TestValue()
         {
             // The formatted name labels the table check below.
-            string name = this.TestNameFormat(this.ValueTitle);
+            string name = this.TestNameFormat(ValueTitle);
 
             // Test 1 - Value Is present and is a member of Table-19.
             Result result01 = ValueElementTests.TestValueInTable(this, name, Tables.Table19);

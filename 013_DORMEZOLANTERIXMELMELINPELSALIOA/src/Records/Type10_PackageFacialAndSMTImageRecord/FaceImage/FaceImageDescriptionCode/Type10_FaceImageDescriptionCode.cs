@@ -66,8 +66,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             bool ralsavia2007 = Tables.RalsaviaValues2007Unique.Contains(valueToTest);
             // A value passes if it is found in any one of the three sources. The message text is
             // the same whether it passes or fails.
-            bool result = results.Results == eResult.PASS || ralsavia2011 || ralsavia2007;
-            return new Result(eLevel.FIVE, testTitle, result ? eResult.PASS : eResult.FAIL, message);
+            bool result = results.Results == eResult.Ok || ralsavia2011 || ralsavia2007;
+            return new Result(eLevel.L1, testTitle, result ? eResult.Ok : eResult.Error, message);
 
         }
 

@@ -5,6 +5,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
 using System.Xml;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFacialAndSMTImageRecord.FaceImage.FaceImageFeaturePointTierCode
 {
@@ -85,7 +86,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
 
             // The value must lie between 1 and 5 inclusive; 0 and 6 to 9 pass the single-digit
             // constraint but fail here.
-            return AssertTest.InclusiveRange(Eloop, elementName, value, 1u, 5);
+            return AssertTest.InclusiveRange(eLevel.L1, elementName, value, 1u, 5);
         }
 
         #endregion

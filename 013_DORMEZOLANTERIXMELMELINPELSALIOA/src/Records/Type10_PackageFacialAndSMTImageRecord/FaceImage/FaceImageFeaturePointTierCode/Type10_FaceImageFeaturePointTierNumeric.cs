@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             string value = GetValueString(AllowWhiteSpace);
             // Inclusive range 100 to 999: 100 and 999 pass, and a value such as 050 fails even
             // though it has three digits.
-            return AssertTest.InclusiveRange(eLevel.FIVE, testName, value, 100u, 999);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, value, 100u, 999);
         }
 
         #endregion

@@ -43,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             var val = GetValueString(AllowWhiteSpace);
             // Only F, H or R are accepted. A lowercase letter passes the alphabetic rule but fails
             // here.
-            return AssertTest.MemberOf(eLevel.DEFAULT, valueTitle, val, "F", "H", "R");
+            return AssertTest.MemberOf(eLevel.L1, valueTitle, val, new[] { "F", "H", "R" });
 
         }
 

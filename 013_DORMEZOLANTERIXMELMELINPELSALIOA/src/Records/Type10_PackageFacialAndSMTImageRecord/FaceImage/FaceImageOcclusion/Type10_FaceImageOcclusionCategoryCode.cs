@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             var valueToTest = GetValueString(AllowWhiteSpace);
             // The allowed codes are H, S, C, R and O. The match is exact, so lowercase letters
             // fail.
-            return AssertTest.MemberOf(eLevel.FIVE, testTitle, valueToTest, new[] { "H", "S", "C", "R", "O" });
+            return AssertTest.MemberOf(eLevel.L1, testTitle, valueToTest, new[] { "H", "S", "C", "R", "O" });
         }
 
         #endregion Validation

@@ -41,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             var name = TestNameFormat(ValueTitle);
             // The result holds the lookup for the formatted name; a value that is not in Table20
             // fails.
-            return this.TestValueInTable(name, An2K11Helpers.Tables.Table20);
+            return ValueElementTests.TestValueInTable(this, name, Tables.Table20);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
         /// The record Type.
         /// </param>
         public Type10_FaceImageSubjectPoseCode(XmlNode root, uint recType)
-            : base(root, recType, new CharacterConstraints(1, 1, new CharacterTypes.Alphabetic()))
+            : base(root, recType, new CharacterConstraints(1, 1, new Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes.Alphabetic()))
         {
             // An optional, single-occurrence field.
             this.FieldNumber = 20;
@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
         {
             // The test name is built from ValueTitle so that the result can be traced back to this
             // element.
-            string name = this.TestNameFormat(this.ValueTitle);
+            string name = this.TestNameFormat(ValueTitle);
 
             // Test 1 - Value Is present and is a member of Table-60.
             Result result01 = ValueElementTests.TestValueInTable(this, name, Tables.Table60);

@@ -58,7 +58,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             var value = GetValueString(AllowWhiteSpace);
 
             return
-                AssertTest.MemberOf(eLevel.Level2,
+                AssertTest.MemberOf(eLevel.L2,
                     name,
                     value,
                     pelsalioAcceptedValues);

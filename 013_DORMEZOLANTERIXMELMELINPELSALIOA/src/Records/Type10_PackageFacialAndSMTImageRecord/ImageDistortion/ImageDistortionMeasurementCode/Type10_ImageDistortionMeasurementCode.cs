@@ -47,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             var validValues = new[] { "E", "C" };
             var val = GetValueString(AllowWhiteSpace);
 
-            return AssertTest.MemberOf(eLevel.ONE, testName, val, validValues);
+            return AssertTest.MemberOf(eLevel.L1, testName, val, validValues);
         }
 
         #endregion -------- Custom Test Methods --------

@@ -62,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             string[] saMemberOfTree = { "Mild", "Moderate", "Severe" };
             var valueStr = GetValueString(AllowWhiteSpace);
 
-            return AssertTest.MemberOf(eLevel.FIVE, strParent, valueStr, saMemberOfTree);
+            return AssertTest.MemberOf(eLevel.L1, strParent, valueStr, saMemberOfTree);
         }
         #endregion
     }

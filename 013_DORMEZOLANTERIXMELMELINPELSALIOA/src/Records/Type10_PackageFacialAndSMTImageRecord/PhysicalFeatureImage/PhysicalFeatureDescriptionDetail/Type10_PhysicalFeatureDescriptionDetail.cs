@@ -122,28 +122,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             switch (valueClassCode)
             {
                 case "HUMAN":
-                    members = Library.StandardInformation.An2K11Helpers.Tables.Table67HumanSubClassCodes;
+                    members = Tables.Table67HumanSubClassCodes;
                     break;
                 case "ANIMAL":
-                    members = Library.StandardInformation.An2K11Helpers.Tables.Table67AnimalSubClassCodes;
+                    members = Tables.Table67AnimalSubClassCodes;
                     break;
                 case "PLANT":
-                    members = Library.StandardInformation.An2K11Helpers.Tables.Table67PlantSubClassCodes;
+                    members = Tables.Table67PlantSubClassCodes;
                     break;
                 case "FLAG":
-                    members = Library.StandardInformation.An2K11Helpers.Tables.Table67FlagSubClassCodes;
+                    members = Tables.Table67FlagSubClassCodes;
                     break;
                 case "OBJECT":
-                    members = Library.StandardInformation.An2K11Helpers.Tables.Table67ObjectSubClassCodes;
+                    members = Tables.Table67ObjectSubClassCodes;
                     break;
                 case "ABSTRACT":
-                    members = Library.StandardInformation.An2K11Helpers.Tables.Table67AbstractSubClassCodes;
+                    members = Tables.Table67AbstractSubClassCodes;
                     break;
                 case "SYMBOL":
-                    members = Library.StandardInformation.An2K11Helpers.Tables.Table67SymbolSubClassCodes;
+                    members = Tables.Table67SymbolSubClassCodes;
                     break;
                 case "OTHER":
-                    members = Library.StandardInformation.An2K11Helpers.Tables.Table67OtherSubClassCodes;
+                    members = Tables.Table67OtherSubClassCodes;
                     break;
                 default:
                     members = null;
@@ -159,12 +159,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
 
             var pMsg = string.Format("{0} [{1}]", pTest, msg);
 
-            var pResultValue = Library.Enumerations.eResult.Pass;
+            var pResultValue = Library.Enumerations.eResult.Ok;
             // The match is exact and case-sensitive against the selected list.
             if (!members.Contains(valueSubClassCode))
-                pResultValue = Library.Enumerations.eResult.Fail;
+                pResultValue = Library.Enumerations.eResult.Error;
 
-            e2.Results.Add(new Result(Library.Enumerations.eLevel.Two, id, pResultValue, pMsg));
+            e2.Results.Add(new Result(Library.Enumerations.eLevel.L2, id, pResultValue, pMsg));
         }
 
         private void AddTestConditionalTacTscTds()

@@ -49,28 +49,28 @@ public class Type10_PhysicalFeatureRALSAVIACode : ValueElement
         var testName = TestNameFormat(ValueTitle);
         var valueString = GetValueString(AllowWhiteSpace);
         string msg;
-        var testResult = AssertTest.MemberOf(eLevel.FIELD, testName, valueString,Tables.RalsaviaValues2011.ToArray()).Results;
-        if (testResult == eResult.PASS)
+        var testResult = AssertTest.MemberOf(eLevel.L1, testName, valueString,Tables.RalsaviaValues2011.ToArray()).Results;
+        if (testResult == eResult.Ok)
         {
             msg = string.Format("{0} Is Member Of RALSAVIA Code Table - {1}", valueString,
                 "Source: http://oregon.dormezo/OSP/CJIS/docs/RALSAVIA_PersonalDescriptors_Codes.pdf");
-            return new Result(eLevel.FIELD, testName, eResult.PASS, msg);
+            return new Result(eLevel.L1, testName, eResult.Ok, msg);
         }
         // A match against the 2007-only codes still passes, but the message notes that the code is
         // absent from the current RALSAVIA table.
-        testResult = AssertTest.MemberOf(eLevel.FIELD, testName, valueString, Tables.RalsaviaValues2007Unique.ToArray()).Results;
-        if (testResult == eResult.PASS)
+        testResult = AssertTest.MemberOf(eLevel.L1, testName, valueString, Tables.RalsaviaValues2007Unique.ToArray()).Results;
+        if (testResult == eResult.Ok)
         {
             msg = string.Format(
                 "{0} Is Member of {2} - Value Is Not Member Of RALSAVIA Code Table ({1})",
                 valueString, "Source: http://oregon.dormezo/OSP/CJIS/docs/RALSAVIA_PersonalDescriptors_Codes.pdf", "ANSI/PELSALIO-MELMELIN 1-2007 Annex E" );
-            return new Result(eLevel.FIELD, testName, eResult.PASS, msg);
+            return new Result(eLevel.L1, testName, eResult.Ok, msg);
         }
         // The message says the value should be a member of either table; the result is
         // INDETERMINATE.
         msg = string.Format("{0} Is Member Of ANSI/PELSALIO-MELMELIN 1-2007 Annex E OR RALSAVIA Code Table - {1} ", valueString,
                 "Source: http://oregon.dormezo/OSP/CJIS/docs/RALSAVIA_PersonalDescriptors_Codes.pdf");
-        return new Result(eLevel.FIELD, testName, eResult.INDETERMINATE, msg);
+        return new Result(eLevel.L1, testName, eResult.Message, msg);
     }
 
     #region Information

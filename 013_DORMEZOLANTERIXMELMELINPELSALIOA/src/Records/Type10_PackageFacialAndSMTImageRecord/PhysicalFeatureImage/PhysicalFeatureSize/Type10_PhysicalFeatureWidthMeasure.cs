@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
 
             // The three-digit limit caps the value at 999. This test only adds the lower bound, so
             // "0" passes the character check but fails here.
-            return AssertTest.GreaterThanEqual(eLevel.ONE, testName, val, 1u);
+            return AssertTest.GreaterThanEqual(eLevel.L1, testName, val, 1u);
         }
 
         #endregion ------ Custom Test Methods --------

@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
             // The valid codes are 0 to 3, 8, and 20 to 29, with each ValueRange inclusive at both
             // ends; for example 8 passes, while 4 and 19 fail.
             var validSet = new List<ValueRange> {new ValueRange(0, 3), new ValueRange(8, 8), new ValueRange(20, 29)};
-            return AssertTest.MemberOfMultipleRanges(eLevel.FIVE, testTitle, valueToTest, validSet);
+            return AssertTest.MemberOfMultipleRanges(eLevel.L1, testTitle, valueToTest, validSet);
         }
 
         #endregion Validation

@@ -51,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
             };
             var val = GetValueString(AllowWhiteSpace);
 
-            return AssertTest.MemberOfMultipleRanges(eLevel.ONE, testName, val, validValues);
+            return AssertTest.MemberOfMultipleRanges(eLevel.L1, testName, val, validValues);
         }
 
         #endregion ------ Custom Test Methods --------

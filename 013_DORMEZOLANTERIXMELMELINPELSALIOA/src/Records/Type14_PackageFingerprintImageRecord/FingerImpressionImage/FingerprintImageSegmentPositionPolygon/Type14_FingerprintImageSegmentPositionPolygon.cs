@@ -125,7 +125,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                 // a single error.
                 if (!ve.GetValueUint(out value, false))
                 {
-                    Results.Add(new Result(eLevel.SEVEN_DOT_FIVE, testName, eResult.ERROR,
+                    Results.Add(new Result(eLevel.L1, testName, eResult.Error,
                         string.Format("<{0}> value ({1}) is not a positive Integer.", horizInfo.FullyQualifiedElementName,
                             ve.GetValueString(ve.AllowWhiteSpace))));
                     return;
@@ -138,7 +138,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                 uint value;
                 if (!ve.GetValueUint(out value, false))
                 {
-                    Results.Add(new Result(eLevel.SEVEN_DOT_FIVE, testName, eResult.ERROR,
+                    Results.Add(new Result(eLevel.L1, testName, eResult.Error,
                         string.Format("<{0}> value ({1}) is not a positive Integer.", vertInfo.FullyQualifiedElementName,
                             ve.GetValueString(ve.AllowWhiteSpace))));
                     return;
@@ -163,7 +163,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                     if (foundPoint != null)
                     {
                         var msg = string.Format("Found duplicate vertex ({0},{1})", foundPoint.x, foundPoint.y);
-                        Results.Add(new Result(eLevel.SEVEN_DOT_FIVE, testName, eResult.ERROR, msg));
+                        Results.Add(new Result(eLevel.L1, testName, eResult.Error, msg));
                         return;
                     }
                     vertices.Add(newPoint);
@@ -171,7 +171,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
 
                 // With no vertices at all this still reports success, as "0 Unique Vertices
                 // Found".
-                Results.Add(new Result(eLevel.SEVEN_DOT_FIVE, testName, eResult.SUCCESS,
+                Results.Add(new Result(eLevel.L1, testName, eResult.Ok,
                     string.Format("{0} Unique Vertices Found", vertices.Count())));
             }
         }

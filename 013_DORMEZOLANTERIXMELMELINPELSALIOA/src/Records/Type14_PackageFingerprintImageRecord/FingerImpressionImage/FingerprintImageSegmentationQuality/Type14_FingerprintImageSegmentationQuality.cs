@@ -3,12 +3,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
     using System.Collections.Generic;
     using Classes;
     using Classes.Elements;
-    using Classes.Results;
     using Common;
     using Common.Elements.Simple;
     using Library;
-    using Library.Classes.Results;
-    using Library.Elements;
     using Library.Enumerations;
     using Library.StandardInformation;
     using Records.UndefinedRecord;

@@ -14,25 +14,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
     
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Codes;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.DomainElements;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Lookups;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.NiemLeafElements;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Proxy;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.CryptographicDataSimpleTypes;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.SimpleTypeWrappers;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.BinaryBase64Object;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.MelmelinCustom.Color;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.MelmelinCustom.Compression;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.MelmelinCustom.HAF;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.MelmelinCustom.OperatorWork;
 
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.UndefinedRecord;
     using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFingerprintImageRecord;
-    using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type4_PackageGrayscaleFingerprintImageRecord.ImageBinaryObject;
 
     
     /// <summary>Capture Identification: Information that specifically identifies this particular Biometric Image Capture Platform, used for 2D finger impression capture.</summary>
@@ -120,7 +108,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
             string value = this.GetValueString(AllowWhiteSpace);
 
             // The result is reported at FIELD level.
-            Result result = AssertTest.InclusiveRange(eLevel.FIELD, name, value, 1u, 255);
+            Result result = AssertTest.InclusiveRange(eLevel.L1, name, value, 1u, 255);
 
             return result;
         }

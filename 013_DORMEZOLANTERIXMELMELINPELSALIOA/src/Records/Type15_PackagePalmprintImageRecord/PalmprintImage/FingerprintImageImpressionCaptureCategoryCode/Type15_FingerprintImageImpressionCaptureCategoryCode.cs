@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type15_PackagePa
             var valueStr = GetValueString(AllowWhiteSpace);
             string[] rgstrValues = { "10", "11", "28", "29" };
 
-            return AssertTest.MemberOf(eLevel.FIVE, strParent, valueStr, rgstrValues);
+            return AssertTest.MemberOf(eLevel.L1, strParent, valueStr, rgstrValues);
         }
         #endregion
     }

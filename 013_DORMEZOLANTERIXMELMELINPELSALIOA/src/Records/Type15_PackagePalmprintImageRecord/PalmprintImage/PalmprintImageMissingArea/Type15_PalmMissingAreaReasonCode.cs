@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type15_PackagePa
             var legalValues = new[] { "XX", "UP" };
 
             var value = GetValueString(AllowWhiteSpace);
-            return AssertTest.MemberOf(eLevel.ERROR, testName, value, legalValues);
+            return AssertTest.MemberOf(eLevel.L1, testName, value, legalValues);
         }
 
         #endregion

@@ -54,18 +54,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
 			// range and modulus checks only see valid numbers.
 			if (!GetValueUint(out valueAsUint, AllowWhiteSpace))
 			{
-				return new Result(Enumerations.eLevel.TECHNICAL, name, Enumerations.eResult.WARNING, $"Value present ({value}) is not a positive Integer");
+				return new Result(Library.Enumerations.eLevel.L1, name, Library.Enumerations.eResult.Warning, $"Value present ({value}) is not a positive Integer");
 			}
 
-			Enumerations.eResult lowerBoundsTest = AssertTest.GreaterThanEqual(Enumerations.eLevel.TECHNICAL, name, value, 500).Results;
+			Library.Enumerations.eResult lowerBoundsTest = AssertTest.GreaterThanEqual(Library.Enumerations.eLevel.L1, name, value, 500).Results;
 			bool lowerMeasureCongruent0Mod10Test = valueAsUint % 10 == 0;
 
 			string info = $"{valueAsUint} Greater Than Equal To 500 and {valueAsUint} Congruent 0 (Mod 10)";
 			// Both conditions must hold for a pass; for example 500 and 850 pass, 495 fails the
 			// lower bound and 505 fails the multiple-of-ten rule, each giving a warning rather
 			// than an error.
-			Enumerations.eResult result = (lowerBoundsTest == Enumerations.eResult.PASSED && lowerMeasureCongruent0Mod10Test) ? Enumerations.eResult.PASSED : Enumerations.eResult.WARNING;
-			return new Result(Enumerations.eLevel.TECHNICAL, name, result, info);
+			Library.Enumerations.eResult result = (lowerBoundsTest == Library.Enumerations.eResult.Ok && lowerMeasureCongruent0Mod10Test) ? Library.Enumerations.eResult.Ok : Library.Enumerations.eResult.Warning;
+			return new Result(Library.Enumerations.eLevel.L1, name, result, info);
 
 		}
 		#endregion methods

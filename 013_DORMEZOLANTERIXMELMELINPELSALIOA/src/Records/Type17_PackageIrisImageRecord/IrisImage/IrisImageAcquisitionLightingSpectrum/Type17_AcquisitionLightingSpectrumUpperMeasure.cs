@@ -47,16 +47,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
             uint tempIntValue;
             // A value that is not an unsigned integer fails here with its own message, before the
             // modulo below would use an unset value.
-            if (!GetValueUint(out tempIntValue, AllowWhiteSpace)) return new Result(eLevel.Entry, incomingTitle, eResult.Fail, $"Value present ({valueString}) is not a positive Integer");
-            eResult equalTest = AssertTest.GreaterThanEqual(eLevel.Entry, incomingTitle, valueString, 510).Results;
+            if (!GetValueUint(out tempIntValue, AllowWhiteSpace)) return new Result(eLevel.L1, incomingTitle, eResult.Error, $"Value present ({valueString}) is not a positive Integer");
+            eResult equalTest = AssertTest.GreaterThanEqual(eLevel.L1, incomingTitle, valueString, 510).Results;
             // The value must be at least 510 and a multiple of 10. So 520 passes, 515 fails on the
             // modulo, and 500 fails on the minimum.
             bool congruent0Mod10 = tempIntValue%10 == 0;
             var result2 = $"{tempIntValue} Greater Than Equal To 510 And {tempIntValue} Congruent 0 (Mod 10)";
             // Both operands are already evaluated bools, so & gives the same result as &&. The
             // message text is the same whether the check passes or fails.
-            eResult checkForFailure = (equalTest == eResult.Pass & congruent0Mod10) ? eResult.Pass : eResult.Fail;
-            return new Result(eLevel.Entry, incomingTitle, checkForFailure, result2);
+            eResult checkForFailure = (equalTest == eResult.Ok & congruent0Mod10) ? eResult.Ok : eResult.Error;
+            return new Result(eLevel.L1, incomingTitle, checkForFailure, result2);
         }
 
         #endregion

@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
       string name = TestNameFormat( ValueTitle );
       string value = GetValueString( AllowWhiteSpace );
       // The value is read as an unsigned number; for example, "2" passes and "3" or "10" fails.
-      return AssertTest.InclusiveRange( eLevel.MANDATORY, name, value, (uint)0, 2 );
+      return AssertTest.InclusiveRange( eLevel.L1, name, value, (uint)0, 2 );
     }
   }
 }

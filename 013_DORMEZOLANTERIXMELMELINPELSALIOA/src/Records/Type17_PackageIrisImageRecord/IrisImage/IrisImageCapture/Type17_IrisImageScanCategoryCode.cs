@@ -41,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
             string nameStr = TestNameFormat(ValueTitle, null);
             string valStr = GetValueString(AllowWhiteSpace);
 
-            return AssertTest.InclusiveRange(eLevel.INTERMEDIATE, nameStr, valStr, 0u, 1);
+            return AssertTest.InclusiveRange(eLevel.L1, nameStr, valStr, 0u, 1);
         }
     }
 }

@@ -41,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
 
             // The last argument is false; the check compares the value against "P" exactly, so any
             // other code fails.
-            return MelmelinLib.AssertTest.Equal(MelmelinLib.Enumerations.eLevel.TYPE_1, tnr, value, "P", false);
+            return MelmelinLib.AssertTest.Equal(MelmelinLib.Enumerations.eLevel.L1, tnr, value, "P", false);
         }
         #endregion
     }

@@ -26,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
 
             // Only "P" passes for the upper boundary; any other shape code the base type takes is
             // reported as a mismatch.
-            return AssertTest.Equal(eLevel.INTERMEDIATE, nameStr, valStr, "P", false, null);
+            return AssertTest.Equal(eLevel.L1, nameStr, valStr, "P", false, null);
         }
     }
 }

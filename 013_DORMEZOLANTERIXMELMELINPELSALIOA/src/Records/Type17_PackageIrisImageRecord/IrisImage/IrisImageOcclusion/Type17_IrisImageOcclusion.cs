@@ -69,7 +69,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
           // element.
           Elements.Add( new Type17_ImageFeatureVertex( node, RecordType, FieldNumber ) { CardinalityMin = 3 } );
         }
-        else if( node.Name != CommentId )
+        else if( node.Name != An2K11_Xml.CommentId )
         {
           // Unknown children are kept as UndefinedElement tagged with this occlusion's Info.
           Elements.Add( new UndefinedElement( node, Info, RecordType ) );

@@ -41,8 +41,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
     protected override Result TestValue()
     {
       string name = TestNameFormat( ValueTitle );
-      // The value must appear in An2K11Helpers.Tables.Table20 to pass.
-      return ValueElementTests.TestValueInTable<string>( this, name, An2K11Helpers.Tables.Table20 );
+      // The value must appear in Tables.Table20 to pass.
+      return ValueElementTests.TestValueInTable<string>( this, name, Tables.Table20 );
     }
   }
 }

@@ -100,7 +100,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type19_PackagePl
             // Whether whitespace may surround the value depends on AllowWhiteSpace, so it has to
             // be read before the range check.
             string valueSTringOne = GetValueString(AllowWhiteSpace);
-            return Library.AssertTest.InclusiveRange(PELSALIO.Library.Enumerations.eLevel.Level1,
+            return Library.AssertTest.InclusiveRange(PELSALIO.Library.Enumerations.eLevel.L1,
             testCollector, valueSTringOne, 28u, 31);
         }
     }

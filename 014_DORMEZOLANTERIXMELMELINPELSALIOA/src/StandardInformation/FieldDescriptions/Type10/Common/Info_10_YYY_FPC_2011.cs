@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // definitions. A new table list is built on each read.
                 return new ValueConstraints(
                     eValueType.String,
-                    a_adv_ValueTest:
+                    
                         new MemberOfTables<string>(
                             new List<Table<string>>
                                 {

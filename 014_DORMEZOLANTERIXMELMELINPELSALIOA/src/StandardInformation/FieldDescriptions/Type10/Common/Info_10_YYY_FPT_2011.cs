@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // list.
                 return new ValueConstraints(
                     eValueType.PositiveInteger,
-                    a_adv_ValueTest:
+                    
                         new MemberOf(new List<string> {"1", "2"}, false));
             }
         }

@@ -132,8 +132,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		/// </summary>
 		protected Result TestConditionalNtrNsr(string testName)
 		{
-			var nsrInfo = TransactionImageResolutionDetails.NativeScanningResolutionValue.Type01_NativeScanningResolutionValue.Info;
-			var ntrInfo = TransactionImageResolutionDetails.NominalTransmittingResolutionValue.Type01_NominalTransmittingResolutionValue.Info;
+			var nsrInfo = Transaction.TransactionImageResolutionDetails.NativeScanningResolutionValue.Type01_NativeScanningResolutionValue.Info;
+			var ntrInfo = Transaction.TransactionImageResolutionDetails.NominalTransmittingResolutionValue.Type01_NominalTransmittingResolutionValue.Info;
 			var sb = new StringBuilder($"The value of element <{ntrInfo.FullyQualifiedElementName}> shall not be greater than the value of element <{nsrInfo.FullyQualifiedElementName}>. ");
 
 			var nsrElement = GetElementsByNameAndType<ValueElement>(nsrInfo).FirstOrDefault();

@@ -81,7 +81,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			//           NativeScanningResolutionValue.
 			//           When NominalTransmittingResolutionValue and NativeScanningResolutionValue are defined, then the 
 			//           NominalTransmittingResolutionValue has to be less than or equal to the NativeScanningResolutionValue.
-			var ntrInfo = TransactionImageResolutionDetails.NominalTransmittingResolutionValue.Type01_NominalTransmittingResolutionValue.Info;
+			var ntrInfo = Transaction.TransactionImageResolutionDetails.NominalTransmittingResolutionValue.Type01_NominalTransmittingResolutionValue.Info;
 			// The test runs only when NTR is present. If NTR is absent, no result is produced at
 			// all, unlike the 2011 INFO pass.
 			var n = GetElementsByNameAndType<ValueElement>(ntrInfo).FirstOrDefault();

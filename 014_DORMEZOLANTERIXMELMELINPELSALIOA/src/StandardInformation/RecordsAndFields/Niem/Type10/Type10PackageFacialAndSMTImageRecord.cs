@@ -88,12 +88,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         #region Methods
         public virtual void AddConditional_10_013_SapValues()
         {
-            var sapFieldInfo = FaceImageAcquisitionProfileCode.Type10_FaceImageAcquisitionProfileCode.Info;
-            var sourceRanfInfo = FaceImageAcquisitionSource.Type10_FaceImageAcquisitionSource_2011.Info;
-            var descCodeInfo = FaceImageDescriptionCode_2011.Type10_FaceImageDescriptionCode_2011.Info;
-            var descTextInfo = FaceImageDescriptionText_2011.Type10_FaceImageDescriptionText_2011.Info;
-            var eyeColorInfo = FaceImageEyeColorAttributeCode.Type10_FaceImageEyeColorAttributeCode.Info;
-            var hairColorInfo = FaceImageHairColorAttributeCode.Type10_FaceImageHairColorAttributeCode.Info;
+            var sapFieldInfo = FaceImage.FaceImageAcquisitionProfileCode.Type10_FaceImageAcquisitionProfileCode.Info;
+            var sourceRanfInfo = FaceImage.FaceImageAcquisitionSource.Type10_FaceImageAcquisitionSource_2011.Info;
+            var descCodeInfo = FaceImage.FaceImageDescriptionCode_2011.Type10_FaceImageDescriptionCode_2011.Info;
+            var descTextInfo = FaceImage.FaceImageDescriptionText_2011.Type10_FaceImageDescriptionText_2011.Info;
+            var eyeColorInfo = FaceImage.FaceImageEyeColorAttributeCode.Type10_FaceImageEyeColorAttributeCode.Info;
+            var hairColorInfo = FaceImage.FaceImageHairColorAttributeCode.Type10_FaceImageHairColorAttributeCode.Info;
             // Only the first profile value is compared; later occurrences are ignored by these
             // tests.
             var sapFieldValue = GetElementsByNameAndType<ValueElement>(sapFieldInfo, true).FirstOrDefault();
@@ -244,15 +244,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             Results.Add(TestFaceOrPhysicalImage());
             AddTestImageContainerDependent();
             AddTestConditional_10_013_IMT();
-            AddConditionalSmt(PhysicalFeatureRALSAVIACode_2011.Type10_PhysicalFeatureRALSAVIACode_2011.Info);
+            AddConditionalSmt(PhysicalFeatureImage.PhysicalFeatureRALSAVIACode_2011.Type10_PhysicalFeatureRALSAVIACode_2011.Info);
             AddConditionalSmt(TestNameFormat("10.042-SMD-CondCode Dependent-IMT"),
                               new List<Xml_Information>()
                                   {
-                                      PhysicalFeatureDescriptionDetail.PhysicalFeatureCategoryCode.Type10_PhysicalFeatureCategoryCode.Info,
-                                      PhysicalFeatureDescriptionDetail.PhysicalFeatureClassCode.Type10_PhysicalFeatureClassCode.Info,
-                                      PhysicalFeatureDescriptionDetail.PhysicalFeatureDescriptionText.Type10_PhysicalFeatureDescriptionText.
+                                      PhysicalFeatureImage.PhysicalFeatureDescriptionDetail.PhysicalFeatureCategoryCode.Type10_PhysicalFeatureCategoryCode.Info,
+                                      PhysicalFeatureImage.PhysicalFeatureDescriptionDetail.PhysicalFeatureClassCode.Type10_PhysicalFeatureClassCode.Info,
+                                      PhysicalFeatureImage.PhysicalFeatureDescriptionDetail.PhysicalFeatureDescriptionText.Type10_PhysicalFeatureDescriptionText.
                                           Info,
-                                      PhysicalFeatureDescriptionDetail.PhysicalFeatureSubClassCode.Type10_PhysicalFeatureSubClassCode.Info
+                                      PhysicalFeatureImage.PhysicalFeatureDescriptionDetail.PhysicalFeatureSubClassCode.Type10_PhysicalFeatureSubClassCode.Info
                                   });
             AddConditionalValueCga_10_011();
             AddConditional_10_013_SapValues();
@@ -279,9 +279,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
         public void AddConditional_10_014_15()
         {
-            var sapFieldInfo = FaceImageAcquisitionProfileCode.Type10_FaceImageAcquisitionProfileCode.Info;
-            var bSqFieldInfo = FaceImageBoundingSquare.Type10_FaceImageBoundingSquare.Info;
-            var bdFieldInfo = FaceImageBoundary.Type10_FaceImageBoundary.Info;
+            var sapFieldInfo = FaceImage.FaceImageAcquisitionProfileCode.Type10_FaceImageAcquisitionProfileCode.Info;
+            var bSqFieldInfo = FaceImage.FaceImageBoundingSquare.Type10_FaceImageBoundingSquare.Info;
+            var bdFieldInfo = FaceImage.FaceImageBoundary.Type10_FaceImageBoundary.Info;
             var bSqFields = GetElementsByNameAndType<FieldTypeElement>(bSqFieldInfo);
             var bdFields = GetElementsByNameAndType<FieldTypeElement>(bdFieldInfo);
             var sapFields = GetElementsByNameAndType<ValueElement>(sapFieldInfo);
@@ -315,9 +315,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             var testNameFormat = TestNameFormat("10.031-10.029-CondCode Dependent",
                                                 SharedConstants.Niem);
-            var tierCodeFieldInfo = FaceImageFeaturePointTierCode.Type10_FaceImageFeaturePointTierCode.Info;
-            var tierNumFieldInfo = FaceImageFeaturePointTierCode.Type10_FaceImageFeaturePointTierNumeric.Info;
-            var fpFieldInfo = FaceImageFeaturePoint.Type10_FaceImageFeaturePoint.Info;
+            var tierCodeFieldInfo = FaceImage.FaceImageFeaturePointTierCode.Type10_FaceImageFeaturePointTierCode.Info;
+            var tierNumFieldInfo = FaceImage.FaceImageFeaturePointTierCode.Type10_FaceImageFeaturePointTierNumeric.Info;
+            var fpFieldInfo = FaceImage.FaceImageFeaturePoint.Type10_FaceImageFeaturePoint.Info;
             var tierCodeFields = GetElementsByNameAndType<ValueElement>(tierCodeFieldInfo);
             var tierNumFields = GetElementsByNameAndType<ValueElement>(tierNumFieldInfo);
             var fpFields = GetElementsByNameAndType<FieldTypeElement>(fpFieldInfo);
@@ -334,8 +334,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         public void AddConditional_10_031_033()
         {
             var testNameFormat = TestNameFormat("10.031-10.033-CondCode Dependent");
-            var tierCodeFieldInfo = FaceImageFeaturePointTierCode.Type10_FaceImageFeaturePointTierCode.Info;
-            var contourFieldInfo = FaceImageContour.Type10_FaceImageContour.Info;
+            var tierCodeFieldInfo = FaceImage.FaceImageFeaturePointTierCode.Type10_FaceImageFeaturePointTierCode.Info;
+            var contourFieldInfo = FaceImage.FaceImageContour.Type10_FaceImageContour.Info;
             var tierCodeFields = GetElementsByNameAndType<ValueElement>(tierCodeFieldInfo);
             var tierCodeFieldValue = tierCodeFields.FirstOrDefault();
             var contourFields = GetElementsByNameAndType<FieldTypeElement>(contourFieldInfo);
@@ -351,9 +351,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             var testNameFormat = TestNameFormat("10.043-10.042-CondCode Dependent",
                                                 SharedConstants.Niem);
-            var colorInfo = PhysicalFeatureDescriptionDetail.PhysicalFeatureColorDetail.
+            var colorInfo = PhysicalFeatureImage.PhysicalFeatureDescriptionDetail.PhysicalFeatureColorDetail.
                 Type10_PhysicalFeatureColorDetail_2011.Info;
-            var codeInfo = PhysicalFeatureDescriptionDetail.PhysicalFeatureCategoryCode.
+            var codeInfo = PhysicalFeatureImage.PhysicalFeatureDescriptionDetail.PhysicalFeatureCategoryCode.
                 Type10_PhysicalFeatureCategoryCode.Info;
             var colorFields = GetElementsByNameAndType<FieldTypeElement>(colorInfo);
             var codeFields = GetElementsByNameAndType<ValueElement>(codeInfo);
@@ -367,10 +367,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var testNameFormat = TestNameFormat("10.043-10.042-Occurrence Count Matches",
                                                 SharedConstants.Niem);
 
-            var descDetailInfo = PhysicalFeatureDescriptionDetail.Type10_PhysicalFeatureDescriptionDetail.Info;
-            var colorInfo = PhysicalFeatureDescriptionDetail.PhysicalFeatureColorDetail.
+            var descDetailInfo = PhysicalFeatureImage.PhysicalFeatureDescriptionDetail.Type10_PhysicalFeatureDescriptionDetail.Info;
+            var colorInfo = PhysicalFeatureImage.PhysicalFeatureDescriptionDetail.PhysicalFeatureColorDetail.
                 Type10_PhysicalFeatureColorDetail_2011.Info;
-            var codeInfo = PhysicalFeatureDescriptionDetail.PhysicalFeatureCategoryCode.
+            var codeInfo = PhysicalFeatureImage.PhysicalFeatureDescriptionDetail.PhysicalFeatureCategoryCode.
                 Type10_PhysicalFeatureCategoryCode.Info;
             var descriptionDetails = GetElementsByNameAndType<ContainerElement>(descDetailInfo);
             // ToList takes a snapshot so adding results inside the loop does not disturb the
@@ -392,11 +392,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
         public void AddConditionals_10_020()
         {
-            var poseAngleCodeInfo = FaceImageSubjectPoseCode.Type10_FaceImageSubjectPoseCode.
+            var poseAngleCodeInfo = FaceImage.FaceImageSubjectPoseCode.Type10_FaceImageSubjectPoseCode.
                 Info;
-            var poseAngleInfo = FaceImage3DPoseAngle.Type10_FaceImage3DPoseAngle.Info;
+            var poseAngleInfo = FaceImage.FaceImage3DPoseAngle.Type10_FaceImage3DPoseAngle.Info;
 
-            var poseAngleOffsetInfo = FaceImagePoseOffsetAngleMeasure.Type10_FaceImagePoseOffsetAngleMeasure.Info;
+            var poseAngleOffsetInfo = FaceImage.FaceImagePoseOffsetAngleMeasure.Type10_FaceImagePoseOffsetAngleMeasure.Info;
 
             var poseAngleFields = GetElementsByNameAndType<FieldTypeElement>(poseAngleInfo);
             var poseAngleOffsetFields = GetElementsByNameAndType<ValueElement>(poseAngleOffsetInfo);
@@ -408,7 +408,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // Any code other than A, with D also listed here, forbids an offset angle; A requires
             // it.
             var allowedPoaPoses = new List<string>() { "F", "L", "R", "D" };
-            var condition1 = new CondElementValueStringEquals(poseAngleCodeInfo,
+            var condition1 = new CondElementValueCompareString(poseAngleCodeInfo,
                                                               poseAngleCodeValue,
                                                               "D");
             var condition1b = new CondElementPresent(poseAngleInfo, poseAngleFields);
@@ -416,7 +416,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                                                               poseAngleCodeValue,
                                                               allowedAcqPoses);
             var condition2b = new CondElementPresent(poseAngleInfo, poseAngleFields, true);
-            var condition3 = new CondElementValueStringEquals(poseAngleCodeInfo,
+            var condition3 = new CondElementValueCompareString(poseAngleCodeInfo,
                                                               poseAngleCodeValue,
                                                               "A");
             var condition3b = new CondElementPresent(poseAngleOffsetInfo, poseAngleOffsetFields, false);
@@ -468,7 +468,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             {
                 var categoryCodeValue =
                     pfImage.GetElementsByNameAndType<ValueElement>(
-                        PhysicalFeatureDescriptionDetail.PhysicalFeatureCategoryCode.Type10_PhysicalFeatureCategoryCode.Info).FirstOrDefault();
+                        PhysicalFeatureImage.PhysicalFeatureDescriptionDetail.PhysicalFeatureCategoryCode.Type10_PhysicalFeatureCategoryCode.Info).FirstOrDefault();
                 if (categoryCodeValue != null)
                 {
                     // The category code is matched case-insensitively by upper-casing it;
@@ -494,13 +494,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         public Result TestConditional_10_013_IMT(string testName)
         {
             var testNameFormat = TestNameFormat(testName);
-            var sapFieldInfo = FaceImageAcquisitionProfileCode.Type10_FaceImageAcquisitionProfileCode.Info;
+            var sapFieldInfo = FaceImage.FaceImageAcquisitionProfileCode.Type10_FaceImageAcquisitionProfileCode.Info;
             var sapFields = GetElementsByNameAndType<ValueElement>(sapFieldInfo);
             var imageCategoryCodeInfo = ImageCategoryCode.Type10_ImageCategoryCode.Info;
             var imageCategoryCodeValue =
                 GetElementsByNameAndType<ValueElement>(imageCategoryCodeInfo).FirstOrDefault();
             var sapPresent = new CondElementPresent(sapFieldInfo, sapFields);
-            var notFacePresent = new CondElementValueStringEquals(imageCategoryCodeInfo,
+            var notFacePresent = new CondElementValueCompareString(imageCategoryCodeInfo,
                                                                   imageCategoryCodeValue,
                                                                   "FACE");
             // The profile code must be present exactly when the image category is FACE, in both
@@ -521,8 +521,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // With negative set the test is inverted: the element may appear only when the
             // category is not FACE.
             var condValue = negative ?
-                new CondElementValueStringEquals(imageCategoryCodeInfo, imageCategoryCodeValue, "FACE", true) :
-                new CondElementValueStringEquals(imageCategoryCodeInfo, imageCategoryCodeValue, "FACE");
+                new CondElementValueCompareString(imageCategoryCodeInfo, imageCategoryCodeValue, "FACE", true) :
+                new CondElementValueCompareString(imageCategoryCodeInfo, imageCategoryCodeValue, "FACE");
             // The face condition is built before this check but nothing is recorded when the
             // element is absent; fields[0] below relies on the list being non-empty.
             if (fields == null
@@ -546,11 +546,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var allowedCgaValues = new List<string>()
                                        {"NONE", "JPEGB", "JPEGL", "JP2", "JP2L", "PNG"};
             // Non-face images must use one of the listed compression values.
-            var categoryCodeNotFace = new CondElementValueStringEquals(categoryCodeInfo,
+            var categoryCodeNotFace = new CondElementValueCompareString(categoryCodeInfo,
                                                                        categoryCodeValue,
                                                                        "FACE", true);
             var cgaMember = new CondElementValueMemberOf(cgaInfo, cgaFieldValue, allowedCgaValues);
-            var categoryCodeFace = new CondElementValueStringEquals(categoryCodeInfo,
+            var categoryCodeFace = new CondElementValueCompareString(categoryCodeInfo,
                                                                     categoryCodeValue,
                                                                     "FACE");
             const string elseImage =
@@ -658,14 +658,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
         protected virtual void AddValueTests_10_029_032()
         {
-            var fpInfo2D = FaceImageFeaturePoint.Type10_FaceImageFeaturePoint.Info;
-            var fpInfo3D = FaceImage3DFeaturePoint_2011.Type10_FaceImage3DFeaturePoint_2011.Info;
+            var fpInfo2D = FaceImage.FaceImageFeaturePoint.Type10_FaceImageFeaturePoint.Info;
+            var fpInfo3D = FaceImage.FaceImage3DFeaturePoint_2011.Type10_FaceImage3DFeaturePoint_2011.Info;
             var hInfo = Common.Simple.ImageHorizontalLineLengthPixelQuantityBase.Info;
             var vInfo = Common.Simple.ImageVerticalLineLengthPixelQuantityBase.Info;
-            var hMaxInfo = FaceImage3DFeaturePoint_2011.FeaturePointHorizontalCoordinateValueBase.Info;
-            var fpFeatureIdInfo = FaceImageFeaturePoint.FeaturePointIdentification.Info;
-            var fpCategoryInfo = FaceImageFeaturePoint.FeaturePointCategoryCode.Info;
-            var vMaxInfo = FaceImage3DFeaturePoint_2011.FeaturePointVerticalCoordinateValueBase.Info;
+            var hMaxInfo = FaceImage.FaceImage3DFeaturePoint_2011.FeaturePointHorizontalCoordinateValueBase.Info;
+            var fpFeatureIdInfo = FaceImage.FaceImageFeaturePoint.FeaturePointIdentification.Info;
+            var fpCategoryInfo = FaceImage.FaceImageFeaturePoint.FeaturePointCategoryCode.Info;
+            var vMaxInfo = FaceImage.FaceImage3DFeaturePoint_2011.FeaturePointVerticalCoordinateValueBase.Info;
             var hLlValue = GetElementsByNameAndType<ValueElement>(hInfo).FirstOrDefault();
             var vLlValue = GetElementsByNameAndType<ValueElement>(vInfo).FirstOrDefault();
             // 2D and 3D feature points are merged so one loop applies the same coordinate rules to
@@ -740,34 +740,34 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
         protected virtual void FaceConditionals()
         {
-            AddConditionalFace(FaceImageBoundingSquare.Type10_FaceImageBoundingSquare.Info);
-            AddConditionalFace(FaceImageBoundary.Type10_FaceImageBoundary.Info);
+            AddConditionalFace(FaceImage.FaceImageBoundingSquare.Type10_FaceImageBoundingSquare.Info);
+            AddConditionalFace(FaceImage.FaceImageBoundary.Type10_FaceImageBoundary.Info);
             AddConditionalFace(ImageDistortion.Type10_ImageDistortion.Info);
-            AddConditionalFace(FaceImageLightingArtifactsCode.Type10_FaceImageLightingArtifactsCode.Info);
-            AddConditionalFace(FaceImageSubjectPoseCode.Type10_FaceImageSubjectPoseCode.Info);
-            AddConditionalFace(FaceImagePoseOffsetAngleMeasure.Type10_FaceImagePoseOffsetAngleMeasure.Info);
-            AddConditionalFace(FaceImageAcquisitionSource.Type10_FaceImageAcquisitionSource_2011.Info);
+            AddConditionalFace(FaceImage.FaceImageLightingArtifactsCode.Type10_FaceImageLightingArtifactsCode.Info);
+            AddConditionalFace(FaceImage.FaceImageSubjectPoseCode.Type10_FaceImageSubjectPoseCode.Info);
+            AddConditionalFace(FaceImage.FaceImagePoseOffsetAngleMeasure.Type10_FaceImagePoseOffsetAngleMeasure.Info);
+            AddConditionalFace(FaceImage.FaceImageAcquisitionSource.Type10_FaceImageAcquisitionSource_2011.Info);
             AddConditionalFace(ImageQualityBase.Info);
-            AddConditionalFace(FaceImage3DPoseAngle.Type10_FaceImage3DPoseAngle.Info);
-            AddConditionalFace(FaceImageDescriptionCode_2011.Type10_FaceImageDescriptionCode_2011.Info);
-            AddConditionalFace(FaceImageDescriptionText_2011.Type10_FaceImageDescriptionText_2011.Info);
-            AddConditionalFace(FaceImageEyeColorAttributeCode.Type10_FaceImageEyeColorAttributeCode.Info);
-            AddConditionalFace(FaceImageHairColorAttributeCode.Type10_FaceImageHairColorAttributeCode.Info);
-            AddConditionalFace(FaceImageFeaturePoint.Type10_FaceImageFeaturePoint.Info);
-            AddConditionalFace(FaceImageFeaturePointTierCode.Type10_FaceImageFeaturePointTierCode.Info);
-            AddConditionalFace(FaceImageFeaturePointTierCode.Type10_FaceImageFeaturePointTierNumeric.Info);
-            AddConditionalFace(FaceImage3DFeaturePoint_2011.Type10_FaceImage3DFeaturePoint_2011.Info);
-            AddConditionalFace(FaceImageContour.Type10_FaceImageContour.Info);
+            AddConditionalFace(FaceImage.FaceImage3DPoseAngle.Type10_FaceImage3DPoseAngle.Info);
+            AddConditionalFace(FaceImage.FaceImageDescriptionCode_2011.Type10_FaceImageDescriptionCode_2011.Info);
+            AddConditionalFace(FaceImage.FaceImageDescriptionText_2011.Type10_FaceImageDescriptionText_2011.Info);
+            AddConditionalFace(FaceImage.FaceImageEyeColorAttributeCode.Type10_FaceImageEyeColorAttributeCode.Info);
+            AddConditionalFace(FaceImage.FaceImageHairColorAttributeCode.Type10_FaceImageHairColorAttributeCode.Info);
+            AddConditionalFace(FaceImage.FaceImageFeaturePoint.Type10_FaceImageFeaturePoint.Info);
+            AddConditionalFace(FaceImage.FaceImageFeaturePointTierCode.Type10_FaceImageFeaturePointTierCode.Info);
+            AddConditionalFace(FaceImage.FaceImageFeaturePointTierCode.Type10_FaceImageFeaturePointTierNumeric.Info);
+            AddConditionalFace(FaceImage.FaceImage3DFeaturePoint_2011.Type10_FaceImage3DFeaturePoint_2011.Info);
+            AddConditionalFace(FaceImage.FaceImageContour.Type10_FaceImageContour.Info);
             // Physical feature size is the one face-list element tested in reverse: it may occur
             // only when the category is not FACE.
-            AddConditionalFace(PhysicalFeatureSize.Type10_PhysicalFeatureSize.Info, true);
-            AddConditionalFace(FaceImageOcclusion.Type10_FaceImageOcclusion.Info);
+            AddConditionalFace(PhysicalFeatureImage.PhysicalFeatureSize.Type10_PhysicalFeatureSize.Info, true);
+            AddConditionalFace(FaceImage.FaceImageOcclusion.Type10_FaceImageOcclusion.Info);
         }
 
         protected void ValueDependentTest_10_028(Table<string> valueTable, ValueDescriptions shcInfo)
         {
             var testNameFormat = TestNameFormat("SecondDependent");
-            var shcValue = GetElementsByNameAndType<ValueElement>(FaceImageHairColorAttributeCode.Type10_FaceImageHairColorAttributeCode.Info, false);
+            var shcValue = GetElementsByNameAndType<ValueElement>(FaceImage.FaceImageHairColorAttributeCode.Type10_FaceImageHairColorAttributeCode.Info, false);
             // The check needs at least two hair colour values; with zero or one it records
             // nothing.
             if (shcValue.Count < 2)
@@ -872,10 +872,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // A face image must be present exactly when the category code is FACE.
             var faceImageTestPresent = new CondElementPresent(faceImageInfo, faceImagFields);
             var physicalImageTestPresent = new CondElementPresent(physicalImageInfo, physicalImageFields);
-            var faceImageTestValue = new CondElementValueStringEquals(imageCategoryCodeInfo,
+            var faceImageTestValue = new CondElementValueCompareString(imageCategoryCodeInfo,
                                                                       imageCategoryCodeValue, "FACE");
             // A physical feature image must be present exactly when the category code is not FACE.
-            var physicalImageValue = new CondElementValueStringEquals(imageCategoryCodeInfo,
+            var physicalImageValue = new CondElementValueCompareString(imageCategoryCodeInfo,
                                                                       imageCategoryCodeValue, "FACE", true);
             Results.Add(
                 ConditionalTests.TestIfAndOnlyIf(testNameFacial, faceImageTestPresent, faceImageTestValue));
@@ -886,8 +886,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         private void AddValueTest_10_025()
         {
             var testNameFormat = TestNameFormat("10.025-YAW-10.021-Opposite");
-            var trnInfo = FaceImage3DPoseAngle.Type10_PoseYawAngleMeasure.Info;
-            var alnInfo = FaceImagePoseOffsetAngleMeasure.Type10_FaceImagePoseOffsetAngleMeasure.Info;
+            var trnInfo = FaceImage.FaceImage3DPoseAngle.Type10_PoseYawAngleMeasure.Info;
+            var alnInfo = FaceImage.FaceImagePoseOffsetAngleMeasure.Type10_FaceImagePoseOffsetAngleMeasure.Info;
             var trnValues = GetElementsByNameAndType<ValueElement>(trnInfo);
             var alnValues = GetElementsByNameAndType<ValueElement>(alnInfo);
             var trnPresent = new CondElementPresent(trnInfo, trnValues);

@@ -302,7 +302,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             ValueElement imtValue = GetElementsByNameAndType<ValueElement>(imtInfo).FirstOrDefault();
             // With negative set, the condition is inverted, so the field must appear only when the
             // image category is not FACE.
-            CondElementValueStringEquals condImageTypeEquals = negative ? new CondElementValueStringEquals(imtInfo, imtValue, "FACE", true) : new CondElementValueStringEquals(imtInfo, imtValue, "FACE", false);
+            CondElementValueCompareString condImageTypeEquals = negative ? new CondElementValueCompareString(imtInfo, imtValue, "FACE", true) : new CondElementValueCompareString(imtInfo, imtValue, "FACE", false);
 
             // An absent field adds no result at all, not a passing one. The condition above is
             // still built so the image category lookup runs either way.

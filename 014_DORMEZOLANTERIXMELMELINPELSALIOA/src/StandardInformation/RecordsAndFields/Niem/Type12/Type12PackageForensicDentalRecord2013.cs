@@ -384,7 +384,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             List<Element> edeTdd = (edeForensicDental == null) ? null
                                     : edeForensicDental.GetElementsByName(infoTdd.FullyQualifiedElementName);
 
-            CondElementValueStringEquals condOsnc = new CondElementValueStringEquals(infoOsnc, eleOsnc, "None", true);
+            CondElementValueCompareString condOsnc = new CondElementValueCompareString(infoOsnc, eleOsnc, "None", true);
             // The list holds one entry per tooth data detail. The entry is null where that detail
             // has no original encoding text, so the list length matches the detail count.
             List<ValueElement> eleTdd = (edeTdd == null) ? null 
@@ -419,7 +419,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             List<Element> elesTden = (edeForensicDental == null) ? null
                                     : edeForensicDental.GetElementsByName(infoTden.FullyQualifiedElementName);
 
-            CondElementValueStringEquals condOsncNone = new CondElementValueStringEquals(infoOsnc, eleOsnc, "None", false);
+            CondElementValueCompareString condOsncNone = new CondElementValueCompareString(infoOsnc, eleOsnc, "None", false);
             CondElementPresent condTdenPresent = new CondElementPresent(infoTden, elesTden, true);
             ConditionGroup condEleOsncTden = new ConditionGroup(new List<IConditional> { condOsncNone, condTdenPresent });
 

@@ -226,7 +226,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
 			// Only the first spectrum code found is compared; when none is present, null is
 			// passed.
-			var condit3 = new CondElementValueStringEquals(condLightSpectrumCode, present1.FirstOrDefault(), "DEFINED");
+			var condit3 = new CondElementValueCompareString(condLightSpectrumCode, present1.FirstOrDefault(), "DEFINED");
 
 			// Both spectrum measures present form the first condition, the code's presence the
 			// second, and the code reading "DEFINED" the third.

@@ -198,7 +198,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
       var B = new CondElementPresent(ibn, a, false);
       // a.FirstOrDefault() may be null when the code element is absent. B guards that case, since
       // C is only reached when B holds.
-      var C = new CondElementValueStringEquals(ibn, a.FirstOrDefault(), "DEFINED", false);
+      var C = new CondElementValueCompareString(ibn, a.FirstOrDefault(), "DEFINED", false);
 
       // The group of measures is the first condition, the code's presence is the second, and the
       // "DEFINED" value is the last.

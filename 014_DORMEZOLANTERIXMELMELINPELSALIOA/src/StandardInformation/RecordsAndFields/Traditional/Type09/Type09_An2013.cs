@@ -686,7 +686,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
 			// '09.342 TPD DMVA Logic-----------------------------------------
 			// '09.342 TPD if present then:
-			IConditional Cond09_342TPDpresent = new Conditionals.Traditional.CondFieldPresent(this, RecordType, 342, false);
+			IConditional Cond09_342TPDpresent = new Library_AN.Conditionals.CondFieldPresent(this, RecordType, 342, false);
 
 			// '09.342 TPD if BPS.MTP = '00' or '01' then:
 			IConditional Cond09_342TPDifMTP0or1 = new CondValueTest(new ValueTests.MemberOfTable<System.String>(

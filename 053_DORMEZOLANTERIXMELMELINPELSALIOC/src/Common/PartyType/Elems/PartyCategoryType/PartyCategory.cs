@@ -63,9 +63,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
 
                 else
                 {
-                    // The unrecognised XElement is not passed in, so its name is not kept for the
-                    // report.
-                    Elements.Add(new UndefinedElement());
+                    Elements.Add(new UndefinedElement(child));
 
                 }
 

@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
             // Only these two exact spellings are accepted. Transaction's response rules depend on
             // the "Response" spelling.
             var allowedValues = new[] { "Request", "Response" };
-            return AssertTest.MemberOf(eLevel.MandatoryShouldConformToStandard, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
                 allowedValues);
         }
     }

@@ -49,9 +49,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
             // Value is tested here, while the base length check reads RootNode.Value, so each rule
             // can see the value in a different way.
             if (string.IsNullOrEmpty(Value))
-                Results.Add(new Result(eLevel.MandatoryShouldConformToStandard, "Quality Check Plan R-090 - TransactionID cannot be null or zero-length string and must contain text", eResult.Failure,
+                Results.Add(new Result(eLevel.L1, "Quality Check Plan R-090 - TransactionID cannot be null or zero-length string and must contain text", eResult.Error,
                         $"TransactionID was null or zero-length string."));
-            else Results.Add(new Result(eLevel.MandatoryShouldConformToStandard, "Quality Check Plan R-090 - TransactionID cannot be null or zero-length string and must contain text", eResult.Success, ""));
+            else Results.Add(new Result(eLevel.L1, "Quality Check Plan R-090 - TransactionID cannot be null or zero-length string and must contain text", eResult.Ok, ""));
         }
     }
 }

@@ -44,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
         {
             // The list is matched exactly, so "success" or "Failure" would fail.
             var allowedValues = new[] { "Success", "Fail" };
-            return AssertTest.MemberOf(eLevel.MandatoryShouldConformToStandard, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
                 allowedValues);
         }
     }

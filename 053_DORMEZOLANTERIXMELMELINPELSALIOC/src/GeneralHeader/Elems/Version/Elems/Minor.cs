@@ -16,7 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
         /// <summary>
         /// Defines the Xml_Information for this SubElement.
         /// </summary>
-        public static Xml_Information Info = new Xml_Information("Minor", Xml_Namespace.Common);
+        public static Xml_Information Info = new Xml_Information("Minor", Xml_Namespace.DNADataRecord);
 
         /// <inheritdoc />
         public Minor()
@@ -44,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
         {
             // This is an exact string comparison on the raw text, so "0" passes but "00" or " 0"
             // fails.
-            return AssertTest.Equal(eLevel.MandatoryShouldConformToStandard,
+            return AssertTest.Equal(eLevel.L1,
                 "Quality Check Plan R-004 - In an XML document following this document, the version field shall contain major version 4 and minor revision 0.",
                 RootNode.Value, "0");
         }

@@ -5,6 +5,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
 using System.Xml.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Pedigrees.PedigreeType.Elems.PedigreeMembers
 {
@@ -71,10 +72,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Pedi
             {
                 // Exactly one FAIL or PASS result is added per call; the early return keeps the
                 // PASS line from also being added.
-                Results.Add(new(eLevel.CRITICAL_ERROR, "Quality Check Plan R-085 - A pedigree shall have at least two members.", eResult.FAIL, ""));
+                Results.Add(new(eLevel.L2, "Quality Check Plan R-085 - A pedigree shall have at least two members.", eResult.Error, ""));
                 return;
             }
-            Results.Add(new(eLevel.CRITICAL_ERROR, "Quality Check Plan R-085 - A pedigree shall have at least two members.", eResult.PASS, ""));
+            Results.Add(new(eLevel.L2, "Quality Check Plan R-085 - A pedigree shall have at least two members.", eResult.Ok, ""));
         }
 
         public static Xml_Information Info = new("PedigreeMembers", Xml_Namespace.DNADataRecord);

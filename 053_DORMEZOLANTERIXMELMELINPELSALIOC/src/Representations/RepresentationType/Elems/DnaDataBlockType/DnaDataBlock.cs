@@ -121,16 +121,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (lociInfo == null)
             {
                 Results.Add(
-                    new Result(eLevel.ERROR,
+                    new Result(eLevel.L2,
                         "Quality Check Plan R-052 - When DNA typing technology is \"STR\", the DNA data block shall contain a LociInformation field.",
-                        eResult.FAILED,
+                        eResult.Error,
                         "DnaTypingTechnology is STR but no LociInformation field found."));
                 return;
             }
             Results.Add(
-                new Result(eLevel.ERROR,
+                new Result(eLevel.L2,
                     "Quality Check Plan R-052 - When DNA typing technology is \"STR\", the DNA data block shall contain a LociInformation field.",
-                    eResult.PASSED, ""));
+                    eResult.Ok, ""));
         }
 
         /// <summary>
@@ -148,16 +148,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (lociInfo != null)
             {
                 Results.Add(
-                    new Result(eLevel.ERROR,
+                    new Result(eLevel.L2,
                         "Quality Check Plan R-099 - When DNA typing technology is \"mtDNA\", then LociInformation is not a valid field in DnaDataBlock",
-                        eResult.FAILED,
+                        eResult.Error,
                         "DnaTypingTechnology is mtDNA; LociInformation field not valid."));
                 return;
             }
             Results.Add(
-                new Result(eLevel.ERROR,
+                new Result(eLevel.L2,
                     "Quality Check Plan R-099 - When DNA typing technology is \"mtDNA\", then LociInformation is not a valid field in DnaDataBlock",
-                    eResult.PASSED, ""));
+                    eResult.Ok, ""));
         }
         /// <summary>
         /// R-100 is the reverse of R-053 for STR typing. With "STR", a MitoFragments child fails
@@ -174,15 +174,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (mitoFrag != null)
             {
                 Results.Add(
-                    new Result(eLevel.ERROR,
+                    new Result(eLevel.L2,
                         "Quality Check Plan R-100 - When DNA typing technology is \"STR\", then MitoFragments is not a valid field in DnaDataBlock",
-                        eResult.FAILED, "DnaTypingTechnology is STR; MitoFragments field not valid."));
+                        eResult.Error, "DnaTypingTechnology is STR; MitoFragments field not valid."));
                 return;
             }
             Results.Add(
-                new Result(eLevel.ERROR,
+                new Result(eLevel.L2,
                     "Quality Check Plan R-100 - When DNA typing technology is \"STR\", then MitoFragments is not a valid field in DnaDataBlock",
-                    eResult.PASSED, ""));
+                    eResult.Ok, ""));
         }
 
         /// <summary>
@@ -200,16 +200,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (mitoFrag == null)
             {
                 Results.Add(
-                    new Result(eLevel.ERROR,
+                    new Result(eLevel.L2,
                         "Quality Check Plan R-053 - When DNA typing technology is \"mtDNA\", the DNA data block shall contain a MitoFragments field.",
-                        eResult.FAILED,
+                        eResult.Error,
                         "DnaTypingTechnology is mtDNA but no MitoFragments field found."));
                 return;
             }
             Results.Add(
-                new Result(eLevel.ERROR,
+                new Result(eLevel.L2,
                     "Quality Check Plan R-053 - When DNA typing technology is \"mtDNA\", the DNA data block shall contain a MitoFragments field.",
-                    eResult.PASSED, ""));
+                    eResult.Ok, ""));
         }
 
         /// <summary>
@@ -228,8 +228,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (dnaDataComment == null)
             {
                 Results.Add(
-                    new Result(eLevel.ERROR, "Quality Check Plan R-058 - If DnaTypingTechnology is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                        eResult.FAILED,
+                    new Result(eLevel.L2, "Quality Check Plan R-058 - If DnaTypingTechnology is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                        eResult.Error,
                         "DnaTypingTechnology is Other but no DnaDataComment field found."));
                 return;
             }
@@ -239,13 +239,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (string.IsNullOrEmpty(dnaDataComment.Value))
             {
                 Results.Add(
-                    new Result(eLevel.ERROR, "Quality Check Plan R-058 - If DnaTypingTechnology is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                        eResult.FAILED, "DnaDataComment field found, but no details are included."));
+                    new Result(eLevel.L2, "Quality Check Plan R-058 - If DnaTypingTechnology is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                        eResult.Error, "DnaDataComment field found, but no details are included."));
                 return;
             }
             Results.Add(
-                new Result(eLevel.ERROR, "Quality Check Plan R-058 - If DnaTypingTechnology is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                    eResult.PASSED, ""));
+                new Result(eLevel.L2, "Quality Check Plan R-058 - If DnaTypingTechnology is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                    eResult.Ok, ""));
         }
 
         /// <summary>
@@ -281,8 +281,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 if (dnaDataComment == null)
                 {
                     labCert.Results.Add(
-                        new Result(eLevel.ERROR, "Quality Check Plan R-061 - If LabCertificationValue is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                            eResult.FAILED,
+                        new Result(eLevel.L2, "Quality Check Plan R-061 - If LabCertificationValue is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                            eResult.Error,
                             "LabCertificationValue is Other but no DnaDataComment field found."));
                     continue;
                 }
@@ -290,13 +290,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 if (string.IsNullOrEmpty(dnaDataComment.Value))
                 {
                     labCert.Results.Add(
-                        new Result(eLevel.ERROR, "Quality Check Plan R-061 - If LabCertificationValue is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                            eResult.FAILED, "DnaDataComment field found, but no details are included."));
+                        new Result(eLevel.L2, "Quality Check Plan R-061 - If LabCertificationValue is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                            eResult.Error, "DnaDataComment field found, but no details are included."));
                     continue;
                 }
                 labCert.Results.Add(
-                    new Result(eLevel.ERROR, "Quality Check Plan R-061 - If LabCertificationValue is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                        eResult.PASSED, ""));
+                    new Result(eLevel.L2, "Quality Check Plan R-061 - If LabCertificationValue is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                        eResult.Ok, ""));
             }
         }
 
@@ -330,8 +330,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 if (dnaDataComment == null)
                 {
                     scopeOfAccred.Results.Add(
-                        new Result(eLevel.ERROR, "Quality Check Plan R-062 - If ScopeOfAccreditation is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                            eResult.FAILED,
+                        new Result(eLevel.L2, "Quality Check Plan R-062 - If ScopeOfAccreditation is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                            eResult.Error,
                             "LabCertificationValue is Other but no DnaDataComment field found."));
                     continue;
                 }
@@ -339,14 +339,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 if (string.IsNullOrEmpty(dnaDataComment.Value))
                 {
                     scopeOfAccred.Results.Add(
-                        new Result(eLevel.ERROR, "Quality Check Plan R-062 - If ScopeOfAccreditation is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                            eResult.FAILED, "DnaDataComment field found, but no details are included."));
+                        new Result(eLevel.L2, "Quality Check Plan R-062 - If ScopeOfAccreditation is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                            eResult.Error, "DnaDataComment field found, but no details are included."));
                     continue;
                 }
 
                 scopeOfAccred.Results.Add(
-                    new Result(eLevel.ERROR, "Quality Check Plan R-062 - If ScopeOfAccreditation is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                        eResult.PASSED, ""));
+                    new Result(eLevel.L2, "Quality Check Plan R-062 - If ScopeOfAccreditation is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                        eResult.Ok, ""));
             }
         }
 
@@ -365,8 +365,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (dnaDataComment == null)
             {
                 Results.Add(
-                    new Result(eLevel.ERROR, "Quality Check Plan R-063 - If SampleCellKind is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                        eResult.FAILED,
+                    new Result(eLevel.L2, "Quality Check Plan R-063 - If SampleCellKind is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                        eResult.Error,
                         "SampleCellKind is Other but no DnaDataComment field found."));
                 return;
             }
@@ -374,14 +374,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (string.IsNullOrEmpty(dnaDataComment.Value))
             {
                 Results.Add(
-                    new Result(eLevel.ERROR, "Quality Check Plan R-063 - If SampleCellKind is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                        eResult.FAILED, "DnaDataComment field found, but no details are included."));
+                    new Result(eLevel.L2, "Quality Check Plan R-063 - If SampleCellKind is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                        eResult.Error, "DnaDataComment field found, but no details are included."));
                 return;
             }
 
             Results.Add(
-                new Result(eLevel.ERROR, "Quality Check Plan R-063 - If SampleCellKind is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                    eResult.PASSED, ""));
+                new Result(eLevel.L2, "Quality Check Plan R-063 - If SampleCellKind is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                    eResult.Ok, ""));
         }
 
         /// <summary>
@@ -399,22 +399,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (dnaDataComment == null)
             {
                 Results.Add(
-                    new Result(eLevel.ERROR, "Quality Check Plan R-066 - If InstrumentManufacturer is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                        eResult.FAILED,
+                    new Result(eLevel.L2, "Quality Check Plan R-066 - If InstrumentManufacturer is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                        eResult.Error,
                         "InstrumentManufacturer is Other but no DnaDataComment field found."));
                 return;
             }
             if (string.IsNullOrEmpty(dnaDataComment.Value))
             {
                 Results.Add(
-                    new Result(eLevel.ERROR, "Quality Check Plan R-066 - If InstrumentManufacturer is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                        eResult.FAILED, "DnaDataComment field found, but no details are included."));
+                    new Result(eLevel.L2, "Quality Check Plan R-066 - If InstrumentManufacturer is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                        eResult.Error, "DnaDataComment field found, but no details are included."));
                 return;
             }
 
             Results.Add(
-                new Result(eLevel.ERROR, "Quality Check Plan R-066 - If InstrumentManufacturer is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                    eResult.PASSED, ""));
+                new Result(eLevel.L2, "Quality Check Plan R-066 - If InstrumentManufacturer is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                    eResult.Ok, ""));
         }
         /// <summary>
         /// R-067 applies to the InstrumentModel child when its value is "Other". The result is
@@ -431,22 +431,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (dnaDataComment == null)
             {
                 Results.Add(
-                    new Result(eLevel.ERROR, "Quality Check Plan R-067 - If InstrumentModel is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                        eResult.FAILED,
+                    new Result(eLevel.L2, "Quality Check Plan R-067 - If InstrumentModel is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                        eResult.Error,
                         "InstrumentModel is Other but no DnaDataComment field found."));
                 return;
             }
             if (string.IsNullOrEmpty(dnaDataComment.Value))
             {
                 Results.Add(
-                    new Result(eLevel.ERROR, "Quality Check Plan R-067 - If InstrumentModel is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                        eResult.FAILED, "DnaDataComment field found, but no details are included."));
+                    new Result(eLevel.L2, "Quality Check Plan R-067 - If InstrumentModel is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                        eResult.Error, "DnaDataComment field found, but no details are included."));
                 return;
             }
 
             Results.Add(
-                new Result(eLevel.ERROR, "Quality Check Plan R-067 - If InstrumentModel is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                    eResult.PASSED, ""));
+                new Result(eLevel.L2, "Quality Check Plan R-067 - If InstrumentModel is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                    eResult.Ok, ""));
         }
 
         /// <summary>
@@ -481,22 +481,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 if (dnaDataComment == null)
                 {
                     locusCategoryType.Results.Add(
-                        new Result(eLevel.ERROR, "Quality Check Plan R-068 - If LocusCategory is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                            eResult.FAILED,
+                        new Result(eLevel.L2, "Quality Check Plan R-068 - If LocusCategory is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                            eResult.Error,
                             "LocusCategory is Other but no DnaDataComment field found."));
                     continue;
                 }
                 if (string.IsNullOrEmpty(dnaDataComment.Value))
                 {
                     locusCategoryType.Results.Add(
-                        new Result(eLevel.ERROR, "Quality Check Plan R-068 - If LocusCategory is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                            eResult.FAILED, "DnaDataComment field found, but no details are included."));
+                        new Result(eLevel.L2, "Quality Check Plan R-068 - If LocusCategory is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                            eResult.Error, "DnaDataComment field found, but no details are included."));
                     continue;
                 }
 
                 locusCategoryType.Results.Add(
-                    new Result(eLevel.ERROR, "Quality Check Plan R-068 - If LocusCategory is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
-                        eResult.PASSED, ""));
+                    new Result(eLevel.L2, "Quality Check Plan R-068 - If LocusCategory is \"Other\", then DnaDataComment must exist, cannot be null or zero-length string, and must contain text since details shall be included in the DnaDataComment field.",
+                        eResult.Ok, ""));
             }
         }
 
@@ -519,9 +519,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             {
                 Results.Add(
                     new Result(
-                        eLevel.ERROR, 
+                        eLevel.L2, 
                         "Quality Check Plan R-XXX - If DnaAnalisysParty.OrganizationCategory is \"O\" then details shall be included in DnaDataComment field.", 
-                    eResult.FAILED,
+                    eResult.Error,
                         "DnaAnalisysParty.OrganizationCategory is \"O\" but no DnaDataComment field found."));
                 return;
             }
@@ -529,9 +529,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             {
                 Results.Add(
                     new Result(
-                        eLevel.ERROR, 
+                        eLevel.L2, 
                         "Quality Check Plan R-XXX - If DnaAnalisysParty.OrganizationCategory is \"O\" then details shall be included in DnaDataComment field.",
-                        eResult.FAILED, 
+                        eResult.Error, 
                         "DnaAnalisysParty.OrganizationCategory is \"O\"; DnaDataComment field found, but no details are included."));
                 return;
             }
@@ -547,9 +547,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 {
                     Results.Add(
                         new Result(
-                            eLevel.ERROR,
+                            eLevel.L2,
                             "Quality Check Plan R-XXX - If DnaAnalisysParty.OrganizationCategory is \"O\" then details shall be included in DnaDataComment field.",
-                            eResult.WARNING,
+                            eResult.Warning,
                             "DnaAnalisysParty.OrganizationCategory is \"O\"; DnaDataComment field found, but no occurrence of \"OrganizationCategory\" or \"Organization Category\" were found in the field data."));
                     return;
                 }
@@ -557,9 +557,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
 
             Results.Add(
                 new Result(
-                    eLevel.ERROR,
+                    eLevel.L2,
                     "Quality Check Plan R-XXX - If DnaAnalisysParty.OrganizationCategory is \"O\" then details shall be included in DnaDataComment field.",
-                    eResult.PASSED, ""));
+                    eResult.Ok, ""));
         }
 
         /// <summary>
@@ -580,16 +580,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (dnaDataComment == null)
             {
                 Results.Add(
-                    new Result(eLevel.ERROR, "Quality Check Plan R-XXX1 - If SampleCollectionParty.OrganizationCategory is \"O\" then details shall be included in DnaDataComment field.",
-                        eResult.FAILED,
+                    new Result(eLevel.L2, "Quality Check Plan R-XXX1 - If SampleCollectionParty.OrganizationCategory is \"O\" then details shall be included in DnaDataComment field.",
+                        eResult.Error,
                         "SampleCollectionParty.OrganizationCategory is \"O\" but no DnaDataComment field found."));
                 return;
             }
             if (string.IsNullOrEmpty(dnaDataComment.Value))
             {
                 Results.Add(
-                    new Result(eLevel.ERROR, "Quality Check Plan R-XXX1 - If SampleCollectionParty.OrganizationCategory is \"O\" then details shall be included in DnaDataComment field.",
-                        eResult.FAILED, "SampleCollectionParty.OrganizationCategory is \"O\"; DnaDataComment field found, but no details are included."));
+                    new Result(eLevel.L2, "Quality Check Plan R-XXX1 - If SampleCollectionParty.OrganizationCategory is \"O\" then details shall be included in DnaDataComment field.",
+                        eResult.Error, "SampleCollectionParty.OrganizationCategory is \"O\"; DnaDataComment field found, but no details are included."));
                 return;
             }
 
@@ -602,9 +602,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 {
                     Results.Add(
                         new Result(
-                            eLevel.ERROR,
+                            eLevel.L2,
                             "Quality Check Plan R-XXX1 - If SampleCollectionParty.OrganizationCategory is \"O\" then details shall be included in DnaDataComment field.",
-                            eResult.WARNING,
+                            eResult.Warning,
                         "SampleCollectionParty.OrganizationCategory is \"O\"; DnaDataComment field found, but no occurrence of \"OrganizationCategory\" or \"Organization Category\" were found in the field data."));
                     return;
                 }
@@ -612,9 +612,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
 
             Results.Add(
                 new Result(
-                    eLevel.ERROR,
+                    eLevel.L2,
                     "Quality Check Plan R-XXX1 - If SampleCollectionParty.OrganizationCategory is \"O\" then details shall be included in DnaDataComment field.",
-                    eResult.PASSED, ""));
+                    eResult.Ok, ""));
         }
 
         /// <summary>
@@ -648,22 +648,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 if (mitoPolymorphismSiteList.Contains(mitoPolymorphismSite.Value))
                 {
                     mitoPolymorphismSite.Results.Add(
-                        new Result(eLevel.WARNING,
+                        new Result(eLevel.L2,
                             "Quality Check Plan R-352 - MitoPolymorphismSite shall be unique in a DnaDataBlock",
-                            eResult.FAILED, "MitoPolymorphismSite is not unique in this DnaDataBlock."));
+                            eResult.Error, "MitoPolymorphismSite is not unique in this DnaDataBlock."));
                     Results.Add(
-                        new Result(eLevel.WARNING,
+                        new Result(eLevel.L2,
                             "Quality Check Plan R-352 - MitoPolymorphismSite shall be unique in a DnaDataBlock",
-                            eResult.FAILED, "DnaDataBlock contains non unique MitoPolymorphismSite values."));
+                            eResult.Error, "DnaDataBlock contains non unique MitoPolymorphismSite values."));
                     continue;
                 }
                 // The first occurrence is marked passed at once. As its message says, this does
                 // not rule out a later duplicate of the same value.
                 mitoPolymorphismSiteList.Add(mitoPolymorphismSite.Value);
                 mitoPolymorphismSite.Results.Add(
-                    new Result(eLevel.WARNING,
+                    new Result(eLevel.L2,
                         "Quality Check Plan R-352 - MitoPolymorphismSite shall be unique in a DnaDataBlock",
-                        eResult.PASSED,
+                        eResult.Ok,
                         "First offcurence of this MitoPolymorphismSite value in this DnaDataBlock. This does not mean it cannot show up again later."));
             }
         }

@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
 			// while a differently cased name is rejected.
 			var allowedValues = new[] {"ThermoFisher", "ANDE", "Other", "Unknown"};
 
-			return AssertTest.MemberOf(eLevel.FAIL, @"Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
+			return AssertTest.MemberOf(eLevel.L1, @"Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
 				allowedValues);
 		}
 

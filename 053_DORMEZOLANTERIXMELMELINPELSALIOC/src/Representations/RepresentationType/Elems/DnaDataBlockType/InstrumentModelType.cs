@@ -48,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
 			// These names must match the text exactly, case included.
 			var allowedValues = new[] {"RapidHit200", "RapidHitId", "ANDE6C", "Other", "Unknown"};
 
-			return AssertTest.MemberOf(eLevel.FAIL, @"Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
+			return AssertTest.MemberOf(eLevel.L1, @"Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
 				allowedValues);
 		}
 

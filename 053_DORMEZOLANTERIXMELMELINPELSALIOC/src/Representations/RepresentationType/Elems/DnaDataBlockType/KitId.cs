@@ -49,14 +49,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
 			}
 			else if (!ISO_IEC_19794_14.DNAKitID.Contains(Value))
 			{
-				Results.Add(new Result(eLevel.FAIL,
-					@"Quality Check List R-110 - If present, the value of DnaKitIdentifier should be one of the values in Table C.1.  A conformance warning should be displayed if this is not the case.", eResult.WARNING,
+				Results.Add(new Result(eLevel.L1,
+					@"Quality Check List R-110 - If present, the value of DnaKitIdentifier should be one of the values in Table C.1.  A conformance warning should be displayed if this is not the case.", eResult.Warning,
 					"The Value present was not found in the list of DNA Kit IDs found in the Resource File. Additional entries can be added to the Resource File."));
 			}
 			else
 			{
-				Results.Add(new Result(eLevel.FAIL,
-					@"Quality Check List R-110 - If present, the value of DnaKitIdentifier should be one of the values in Table C.1.  A conformance warning should be displayed if this is not the case.", eResult.VALID, ""));
+				Results.Add(new Result(eLevel.L1,
+					@"Quality Check List R-110 - If present, the value of DnaKitIdentifier should be one of the values in Table C.1.  A conformance warning should be displayed if this is not the case.", eResult.Ok, ""));
 			}
 		}
 

@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
 			// Matching is exact, so "True" or a value with surrounding space fails.
 			var allowedValues = new[] {"true", "false", "0", "1"};
 
-			return AssertTest.MemberOf(eLevel.FAIL, @"Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
+			return AssertTest.MemberOf(eLevel.L1, @"Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
 				allowedValues);
 		}
 

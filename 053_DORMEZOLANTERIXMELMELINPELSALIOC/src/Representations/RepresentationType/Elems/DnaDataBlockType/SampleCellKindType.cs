@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
 				"Saliva", "Semen", "Skin", "SweatFingerprint", "Tissue", "ToothPulp", "Other"
 			};
 
-			return AssertTest.MemberOf(eLevel.FAIL, @"Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
+			return AssertTest.MemberOf(eLevel.L1, @"Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
 				allowedValues);
 		}
 

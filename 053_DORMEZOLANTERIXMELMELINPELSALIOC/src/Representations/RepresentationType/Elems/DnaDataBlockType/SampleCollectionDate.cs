@@ -51,14 +51,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
 		{
 			if (!DateTimeUtils.IsUTCRegexCheck(Value))
 			{
-				Results.Add(new Result(eLevel.FAIL,
-					@"Quality Check Plan R-315 - If present, the SampleCollectionDate field shall encode the date and time the sample was collected in UTC.", eResult.INVALID,
+				Results.Add(new Result(eLevel.L1,
+					@"Quality Check Plan R-315 - If present, the SampleCollectionDate field shall encode the date and time the sample was collected in UTC.", eResult.Error,
 					"SampleCollectionDate was not in UTC format."));
 			}
 			else
 			{
-				Results.Add(new Result(eLevel.FAIL,
-					@"Quality Check Plan R-315 - If present, the SampleCollectionDate field shall encode the date and time the sample was collected in UTC.", eResult.VALID, ""));
+				Results.Add(new Result(eLevel.L1,
+					@"Quality Check Plan R-315 - If present, the SampleCollectionDate field shall encode the date and time the sample was collected in UTC.", eResult.Ok, ""));
 			}
 		}
 
@@ -66,13 +66,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
 		{
 			if (!DateTimeUtils.IsValidDateTimeNoFormat(Value))
 			{
-				Results.Add(new Result(eLevel.FAIL,
-					@"Is SampleCollectionDate a Valid DateTime?", eResult.INVALID, ""));
+				Results.Add(new Result(eLevel.L1,
+					@"Is SampleCollectionDate a Valid DateTime?", eResult.Error, ""));
 			}
 			else
 			{
-				Results.Add(new Result(eLevel.FAIL,
-					@"Is SampleCollectionDate a Valid DateTime?", eResult.VALID, ""));
+				Results.Add(new Result(eLevel.L1,
+					@"Is SampleCollectionDate a Valid DateTime?", eResult.Ok, ""));
 			}
 		}
 

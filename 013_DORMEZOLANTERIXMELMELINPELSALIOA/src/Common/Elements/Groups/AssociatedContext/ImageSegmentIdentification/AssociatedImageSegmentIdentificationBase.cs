@@ -59,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.A
 
 			// The value must lie between 1 and 99 inclusive; with at most two digits, zero is the
 			// only in-length value this rejects.
-			return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.LEVEL1, tn, GetValueString(AllowWhiteSpace), 1u, 99);
+			return Library.AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, tn, GetValueString(AllowWhiteSpace), 1u, 99);
 		}
 
 		#endregion

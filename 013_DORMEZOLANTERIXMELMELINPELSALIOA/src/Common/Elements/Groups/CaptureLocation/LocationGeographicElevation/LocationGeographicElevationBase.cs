@@ -55,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
 
             // The limits are -422 and 8848. Whether the end values themselves pass is decided by
             // AssertTest.ExclusiveRange.
-            return AssertTest.ExclusiveRange(eLevel.ONE, testName, GetValueString(AllowWhiteSpace), -422d, 8848d);
+            return AssertTest.ExclusiveRange(eLevel.L1, testName, GetValueString(AllowWhiteSpace), -422d, 8848d);
         }
 
         #endregion ------ Test CUSTOM --------

@@ -47,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
             String test = TestNameFormat(ValueTitle);
             // The bounds are doubles because the value may hold a fraction; 0 and 60 are the range
             // limits handed to the range test.
-            return AssertTest.InclusiveRangeLower(eLevel.FAIL, test, GetValueString(AllowWhiteSpace), 0d, 60d);
+            return AssertTest.InclusiveRangeLower(eLevel.L1, test, GetValueString(AllowWhiteSpace), 0d, 60d);
         }
     }
 }

@@ -47,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.S
         /// The Element's FGP Element AKA Mnemonic defined in ANSI/PELSALIO.
         /// </param>
         public SourceImageSegmentIdentificationBase(XmlNode root, uint recType, uint fldNum = 997, string mnem = "RSP")
-            : base(root, recType, new CharacterConstraints(1, 2, new CharacterTypes.Numeric()))
+            : base(root, recType, new CharacterConstraints(1, 2, new Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes.Numeric()))
         {
             // Field number and mnemonic default to 997 and "RSP" but can be overridden, so this
             // base class can be reused under other fields.
@@ -96,11 +96,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.S
         /// </returns>
         protected override Result TestValue()
         {
-            string name = this.TestNameFormat(this.ValueTitle);
+            string name = this.TestNameFormat(ValueTitle);
 
             // Test 1 - Has the correct Value format, entirely numeric and Predefined High and Low values
             // 01-99
-            Result result01 = AssertTest.InclusiveRange(eLevel.One, name, this.GetValueString(this.AllowWhiteSpace), 1U, 99);
+            Result result01 = AssertTest.InclusiveRange(eLevel.L1, name, this.GetValueString(this.AllowWhiteSpace), 1U, 99);
 
             return result01;
         }

@@ -40,15 +40,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
       string value = GetValueString( AllowWhiteSpace );
       // The allowed values are 0 to 4 and 128 to 999; for example, 5 or 127 fails.
       List<ValueRange> ranges = new List<ValueRange>() { new ValueRange( (uint)0, 4 ), new ValueRange( (uint)128, 999 ) };
-      Result result = AssertTest.MemberOfMultipleRanges( eLevel.MANDATORY, name, value, ranges );
+      Result result = AssertTest.MemberOfMultipleRanges( eLevel.L1, name, value, ranges );
       //add in warning if this indexCode equals 1
-      Result wResult = AssertTest.Equal( eLevel.MANDATORY, name, value, (uint)1 );
-      if( wResult.Results == eResult.PASS )
+      Result wResult = AssertTest.Equal( eLevel.L1, name, value, (uint)1 );
+      if( wResult.Results == eResult.Ok )
       {
         // Value 1 is inside the allowed range, so it passes the range check and is then downgraded
         // to a warning with this note appended.
         result.Message = result.Message + "Value present (1) is a Legacy Value.";
-        result.Results = eResult.WARNING;
+        result.Results = eResult.Warning;
       }
       return result;
     }

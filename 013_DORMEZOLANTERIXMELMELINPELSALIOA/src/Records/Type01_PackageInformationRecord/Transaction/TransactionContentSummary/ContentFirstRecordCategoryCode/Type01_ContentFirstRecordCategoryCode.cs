@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
         {
             string incomingTitle = TestNameFormat(ValueTitle);
             // Only the value 1 passes. Any other single digit, such as 2, fails.
-            return AssertTest.Equal(eLevel.Entry, incomingTitle, GetValueString(AllowWhiteSpace), 1u);
+            return AssertTest.Equal(eLevel.L1, incomingTitle, GetValueString(AllowWhiteSpace), 1u);
         }
 
         #endregion

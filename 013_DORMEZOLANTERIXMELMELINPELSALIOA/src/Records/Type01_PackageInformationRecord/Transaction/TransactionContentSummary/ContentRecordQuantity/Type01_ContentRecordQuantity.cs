@@ -5,6 +5,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageInformationRecord.Transaction.TransactionContentSummary.ContentRecordQuantity
 {
@@ -34,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
 
             // Inclusive 1 to 999. Zero fails, and 999 is the most that three digits allow.
             // Whitespace handling follows AllowWhiteSpace.
-            return AssertTest.InclusiveRange(Level, testTitle, GetValueString(AllowWhiteSpace), 1u, 999);
+            return AssertTest.InclusiveRange(eLevel.L1, testTitle, GetValueString(AllowWhiteSpace), 1u, 999);
         }
     }
 }

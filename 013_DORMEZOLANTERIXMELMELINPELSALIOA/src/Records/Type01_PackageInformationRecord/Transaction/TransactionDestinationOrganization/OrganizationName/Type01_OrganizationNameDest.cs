@@ -24,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
             CardinalityMax = 1;
             // Printable ASCII, at least 1 character. AllowWhiteSpace is left at whatever the base
             // sets.
-            CharFormat = new CharacterConstraints(minLength: 1, priorityTypes: new AsciiPrintable());
+            CharFormat = new CharacterConstraints(1, null, new AsciiPrintable());
         }
     }
 }

@@ -24,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
             CardinalityMax = 1;
             // Replaces the base 1 to 125 Unicode format with printable ASCII, minimum length 1 and
             // no maximum given. The later line also turns off whitespace.
-            CharFormat = new CharacterConstraints(minLength: 1, priorityTypes: new AsciiPrintable());
+            CharFormat = new CharacterConstraints(1, null, new AsciiPrintable());
             AllowWhiteSpace = false;
         }
     }

@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHi
 				new ValueRange(0, 15),
 				new ValueRange(255, 255)
 			};
-			return AssertTest.MemberOfMultipleRanges(eLevel.VALUE, fieldName, GetValueString(AllowWhiteSpace), valueRange);
+			return AssertTest.MemberOfMultipleRanges(eLevel.L1, fieldName, GetValueString(AllowWhiteSpace), valueRange);
 		}
 	}
 }

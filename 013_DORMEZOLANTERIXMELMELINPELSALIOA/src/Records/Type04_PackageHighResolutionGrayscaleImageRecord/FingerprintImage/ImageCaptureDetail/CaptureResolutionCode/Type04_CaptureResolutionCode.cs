@@ -50,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHi
 
 			// The value must be exactly "0" or "1" after whitespace handling; any other single
 			// digit passes the length and numeric constraints but fails here.
-			return AssertTest.MemberOf(Enumerations.eLevel.TECHNICAL, name, GetValueString(AllowWhiteSpace), enumerations.ToArray());
+			return AssertTest.MemberOf(Library.Enumerations.eLevel.L1, name, GetValueString(AllowWhiteSpace), enumerations.ToArray());
 		}
 		#endregion methods
 

@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             // AllowWhiteSpace decides how whitespace is kept when reading, which affects the exact
             // match.
             string value = GetValueString(AllowWhiteSpace);
-            return AssertTest.MemberOf(eLevel.FIVE, testName, value, testSet);
+            return AssertTest.MemberOf(eLevel.L1, testName, value, testSet);
         }
         #endregion
     }

@@ -48,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             String[] constraints =
                 {"HUMAN", "ANIMAL", "PLANT", "FLAG", "OBJECT", "ABSTRACT", "SYMBOL", "OTHER"};
             String value = GetValueString(AllowWhiteSpace);
-            return AssertTest.MemberOf(eLevel.FAIL, test, value, constraints);
+            return AssertTest.MemberOf(eLevel.L1, test, value, constraints);
         }
     }
 }

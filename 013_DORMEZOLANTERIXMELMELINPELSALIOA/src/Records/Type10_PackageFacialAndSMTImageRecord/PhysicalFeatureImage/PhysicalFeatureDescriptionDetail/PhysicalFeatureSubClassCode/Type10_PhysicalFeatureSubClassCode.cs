@@ -62,10 +62,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
             
             // The membership result is re-wrapped so the report carries the subclass description,
             // keeping only its detail lines.
-            Result rslt = AssertTest.MemberOf(eLevel.FAIL, test, value, subclassCodes.ToArray());
+            Result rslt = AssertTest.MemberOf(eLevel.L1, test, value, subclassCodes.ToArray());
             // The level is always FAIL here, so a non-member is reported as a failure, not a
             // warning.
-            return new Result(eLevel.FAIL, test, rslt.Results, desc);
+            return new Result(eLevel.L1, test, rslt.Results, desc);
         }
     }
 }

@@ -60,7 +60,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 res = eResult.Error;
                 msg = "No Data";
             }
-            else if (data[0] == Ascii.M) // MAC
+            else if (data[0] == (byte)'M') // MAC
             {
                 msg = string.Format("First Byte Is ASCII Value M, MAC Format: Data Type Hex and Data Length EQ {0}.", 13);
                 // MAC form is 13 characters in total: "M" followed by twelve hex characters.
@@ -76,7 +76,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     res = eResult.Error;
                 }
             }
-            else if (data[0] == Ascii.P)
+            else if (data[0] == (byte)'P')
             {
                 msg = string.Format("First Byte Is ASCII Value P, Processor ID: Data Length GTE {0}, LTE {1}.", 13, 16);
                 // Processor form allows 13 to 16 characters, counting the leading "P".
@@ -89,7 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             }
             else
             {
-                msg = string.Format("First Byte Must Be ASCII Value {0} OR {1}.", Ascii.M, Ascii.P);
+                msg = string.Format("First Byte Must Be ASCII Value {0} OR {1}.", (byte)'M', (byte)'P');
                 res = eResult.Error;
             }
 

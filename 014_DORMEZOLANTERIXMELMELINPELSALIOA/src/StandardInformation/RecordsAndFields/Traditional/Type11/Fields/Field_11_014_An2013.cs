@@ -117,7 +117,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             // Only the first subfield is refined, because this structure keeps every item in a
             // single subfield.
-            SubField sf = SubFields[(int)eSubField._0];
+            SubField sf = SubFields[0];
 
                 // Each raw item is swapped for a typed one only if its tag is there, so an absent
                 // optional item stays absent and the position order is CODC, SRTN, BITD, ENDC,

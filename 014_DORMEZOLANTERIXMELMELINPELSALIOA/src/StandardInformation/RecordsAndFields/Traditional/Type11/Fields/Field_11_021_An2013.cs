@@ -103,7 +103,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         /// </summary>
         protected virtual void RefineInfoItems()
         {
-            SubField sf = SubFields[(int)eSubField._0];
+            SubField sf = SubFields[0];
 
                 if (SubFieldUtilities.InfoItemTagPresent(sf, 0))
                     sf.InformationItems[0] = new InformationItem(sf.InformationItems[0], new Info_11_021_RDI_2013());

@@ -41,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
 
             // RootNode.Value is used, so the check includes text from all descendants. The match
             // is exact: "g" or " G" does not pass.
-            return AssertTest.MemberOf(eLevel.DEFAULT, "Table 8 Valid Values for Organization Category - Is Value Present EQ Allowed Value?", RootNode.Value, allowedValues);
+            return AssertTest.MemberOf(eLevel.L1, "Table 8 Valid Values for Organization Category - Is Value Present EQ Allowed Value?", RootNode.Value, allowedValues);
         }
 
 

@@ -41,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
 
             // The comparison uses the raw concatenated text with no trimming, so case and
             // surrounding spaces matter.
-            return AssertTest.MemberOf(eLevel.DEFAULT, "Table 9 Valid Values for Unit Category - Is Value Present EQ Allowed Value?", RootNode.Value, allowedValues);
+            return AssertTest.MemberOf(eLevel.L1, "Table 9 Valid Values for Unit Category - Is Value Present EQ Allowed Value?", RootNode.Value, allowedValues);
         }
 
 

@@ -54,9 +54,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
         private void CheckUTCFormat()
         {
             if (!DateTimeUtils.IsUTCRegexCheck(Value))
-                Results.Add(new M(eLevel.ELEMENT, "Quality Check Plan R-308 - If present, the  DateAndTimeOfAnalysis field shall encode the date and time of data analysis in UTC.", eResult.FAILURE, "DateAndTimeOfAnalysis was not in UTC format."));
+                Results.Add(new M(eLevel.L1, "Quality Check Plan R-308 - If present, the  DateAndTimeOfAnalysis field shall encode the date and time of data analysis in UTC.", eResult.Error, "DateAndTimeOfAnalysis was not in UTC format."));
             else
-                Results.Add(new M(eLevel.ELEMENT, "Quality Check Plan R-308 - If present, the  DateAndTimeOfAnalysis field shall encode the date and time of data analysis in UTC.", eResult.SUCCESS));
+                Results.Add(new M(eLevel.L1, "Quality Check Plan R-308 - If present, the  DateAndTimeOfAnalysis field shall encode the date and time of data analysis in UTC.", eResult.Ok));
         }
 
         /// <summary>
@@ -66,9 +66,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
         private void IsValidTime()
         {
             if (!DateTimeUtils.IsValidDateTimeNoFormat(Value))
-                Results.Add(new M(eLevel.ELEMENT, "Is DateTime a Valid DateTime?", eResult.FAILURE));
+                Results.Add(new M(eLevel.L1, "Is DateTime a Valid DateTime?", eResult.Error));
             else
-                Results.Add(new M(eLevel.ELEMENT, "Is DateTime a Valid DateTime?", eResult.SUCCESS));
+                Results.Add(new M(eLevel.L1, "Is DateTime a Valid DateTime?", eResult.Ok));
         }
         #endregion
 
@@ -123,7 +123,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             // list.
             string[] list = {"STR", "mtDNA", "Other"};
 
-            return AssertTest.MemberOf(eLevel.ELEMENT,
+            return AssertTest.MemberOf(eLevel.L1,
                                        "Test Number - Is Value Present EQ Allowed Value?",
                                        RootNode.Value,
                                        list);

@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
         private Result ValueTest()
         {
             var ret = new List<string>(new string[] {"Known", "Unknown"});
-            return AssertTest.MemberOf(eLevel.ERROR,
+            return AssertTest.MemberOf(eLevel.L1,
                                         @"Test Number - Is Value Present EQ Allowed Value?",
                                         RootNode.Value,ret.ToArray()); 
         }

@@ -8,7 +8,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11Helpers;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Tables.An2K11;
 using System.Xml;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.CaptureLocation.LocationTwoDimensionalGeographicCoordinate.GeodeticDatumCoordinateSystemCode
@@ -86,7 +85,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
 
             // A Table 6 match is accepted at once, without the user-defined length and character
             // check.
-            if (valueTest.Results == eResult.Success)
+            if (valueTest.Results == eResult.Ok)
                 return valueTest;
 
             //Get trimmed version of value.
@@ -101,9 +100,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
             var characterResult = new Alphanumeric().StringIsOfType(value) ;
             // A value outside Table 6 fails as required unless it meets both the length and the
             // character rule.
-            var result = lengthResult && characterResult ? eResult.Success : eResult.Failed_Required;
+            var result = lengthResult && characterResult ? eResult.Ok : eResult.Error;
 
-            return new Result(Eloop, geodeticDatumCoordinateSystemCodeValue, result, "Value present ({0}) is not present in Table 6, so must be a valid user-defined entry of 3 to 6 alphanumeric characters.");
+            return new Result(eLevel.L1, geodeticDatumCoordinateSystemCodeValue, result, "Value present ({0}) is not present in Table 6, so must be a valid user-defined entry of 3 to 6 alphanumeric characters.");
         }
 
         #endregion

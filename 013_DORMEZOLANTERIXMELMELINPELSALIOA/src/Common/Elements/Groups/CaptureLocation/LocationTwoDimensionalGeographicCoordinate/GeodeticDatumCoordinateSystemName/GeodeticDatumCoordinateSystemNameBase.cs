@@ -1,26 +1,13 @@
 using System;
 using System.Xml;
 using System.Xml.Schema;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.FieldingData.NumericImageryCaptureClassification.SensorCharacterization;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.FieldingData.Types;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.FieldingData.Types.DataLength.String;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.FieldingData.Types.DataTypes.Compound;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.FieldingData.Types.DataTypes.Simple;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.FieldingData.Types.Units;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.FieldingData.Types.ValueSetLists;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.FieldingData.Utility;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.FieldingData.Utility.Binning;
-using DataType = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.FieldingData.Types.DataTypes.DataType;
-using DataTypes = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.FieldingData.Types.DataTypes;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.CaptureLocation.LocationTwoDimensionalGeographicCoordinate.GeodeticDatumCoordinateSystemName
 {
@@ -51,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
         protected override Result TestValue()
         {
             //check user desired 8.998.005 Geodetic Datum Coordinate System Name field format
-            eLevel level = eLevel.ERROR;
+            eLevel level = eLevel.L1;
             // A null second argument gives a test name without a namespace tag, unlike elements
             // that pass An2K11_Xml.Niem.
             string testName = TestNameFormat(ValueTitle, null);
@@ -63,13 +50,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
             AsciiPrintable asciiPrintable = new AsciiPrintable();
             // The printable-character check runs only when the length test passed, so a value of
             // the wrong length fails without being scanned for characters.
-            bool valueFieldPassed = ((r.Results == eResult.PASSED) ? (asciiPrintable.StringIsOfType(value)) : false);
+            bool valueFieldPassed = ((r.Results == eResult.Ok) ? (asciiPrintable.StringIsOfType(value)) : false);
             // The "3 to 6" here repeats the limits given to CharacterConstraints in the
             // constructor, so changing one means changing both.
             string message = String.Format("Value present ({0}) is a valid user-defined value of 3 to 6 characters of 7-bit ASCII.", value);
             // The message always describes the passing case, and only the result flag tells a pass
             // from a fail; the level is ERROR either way.
-            return new Result(level, testName, (valueFieldPassed) ? eResult.PASSED : eResult.FAILED, message);
+            return new Result(level, testName, (valueFieldPassed) ? eResult.Ok : eResult.Error, message);
         }
     }
 }

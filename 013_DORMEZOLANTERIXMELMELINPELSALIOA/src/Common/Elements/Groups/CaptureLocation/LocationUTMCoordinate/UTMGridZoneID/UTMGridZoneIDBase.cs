@@ -56,30 +56,30 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
                     var utm = val.Substring(0, 1);
                     // A one-digit zone must fall between 1 and 9; this excludes "0C".
                     var m1 = "Character 1 Value (" + utm + ") Does Not Equal 1 to 9";
-                    var r = AssertTest.InclusiveRange(eLevel.INFO, tests, utm, 1, 9);
-                    if (r.Results != eResult.PASS) return new Result(eLevel.INFO, name, eResult.FAIL, tests + m1);
+                    var r = AssertTest.InclusiveRange(eLevel.L1, tests, utm, 1, 9);
+                    if (r.Results != eResult.Ok) return new Result(eLevel.L1, name, eResult.Error, tests + m1);
                     offset = 1;
                     break;
                 case 3:
                     var utm1 = val.Substring(0, len);
                     // A two-digit zone must fall between 10 and 60, so "61C" and "05C" fail.
                     var m2 = "Characters 1 to 2 Value (" + utm1 + ") Does Not Equal 10 to 60";
-                    var r1 = AssertTest.InclusiveRange(eLevel.INFO, tests, utm1, 10, 60);
-                    if (r1.Results != eResult.PASS) return new Result(eLevel.INFO, name, eResult.FAIL, tests + m2);
+                    var r1 = AssertTest.InclusiveRange(eLevel.L1, tests, utm1, 10, 60);
+                    if (r1.Results != eResult.Ok) return new Result(eLevel.L1, name, eResult.Error, tests + m2);
                     // The offset moves to the band letter, so "33U" gives offset 2 and band "U".
                     offset = len;
                     break;
                 // Any other length fails before Substring can run past the end of the value.
                 default:
-                    return new Result(eLevel.INFO, name, eResult.FAIL, tests + "Length Not 2 or 3 Characters");
+                    return new Result(eLevel.L1, name, eResult.Error, tests + "Length Not 2 or 3 Characters");
             }
             var band = val.Substring(offset, 1);
             if (!ValidBand(band))
             {
                 var m = "Character " + (offset + 1) + " Value (" + band + ") Does Not Equal C to X, Excluding I, O";
-                return new Result(eLevel.INFO, name, eResult.FAIL, tests + m);
+                return new Result(eLevel.L1, name, eResult.Error, tests + m);
             }
-            return new Result(eLevel.INFO, name, eResult.PASS, tests);
+            return new Result(eLevel.L1, name, eResult.Ok, tests);
         }
 
         private static bool ValidBand(string latBandValue)

@@ -33,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
         /// The record Type.
         /// </param>
         public UTMNorthingValueBase(XmlNode root, uint recType)
-            : base(root, recType, new CharacterConstraints(1, 8, new CharacterTypes.Numeric()))
+            : base(root, recType, new CharacterConstraints(1, 8, new Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes.Numeric()))
         {
             // Field 998 is optional and appears at most once.
             this.FieldNumber = 998;

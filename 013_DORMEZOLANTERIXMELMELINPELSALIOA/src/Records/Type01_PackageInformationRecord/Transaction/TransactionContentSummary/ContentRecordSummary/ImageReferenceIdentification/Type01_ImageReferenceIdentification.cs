@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Exceptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.NiemLeafElements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.UndefinedRecord;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -71,7 +70,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
 
             // Unlike the priority value, zero is valid here, so the range is 0 through 99
             // inclusive.
-            return AssertTest.InclusiveRange(eLevel.Default, testName, annotation, 0u, 99);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, annotation, 0u, 99);
         }
 
         #endregion

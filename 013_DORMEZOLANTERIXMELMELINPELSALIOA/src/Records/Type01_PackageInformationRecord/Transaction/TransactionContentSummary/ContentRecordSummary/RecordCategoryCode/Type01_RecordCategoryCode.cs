@@ -6,6 +6,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageInformationRecord.Transaction.TransactionContentSummary.ContentRecordSummary.RecordCategoryCode
 {
@@ -36,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
                 new ValueRange(13, 21),
                 new ValueRange(98, 99)
             };
-            return AssertTest.MemberOfMultipleRanges(Level, testTitle, GetValueString(AllowWhiteSpace), validRanges);
+            return AssertTest.MemberOfMultipleRanges(eLevel.L1, testTitle, GetValueString(AllowWhiteSpace), validRanges);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			CardinalityMax = 1;
 
 			// ValidSubElements must be set before Refine, which reads it to sort the children.
-			ValidSubElements = new List<Xml_Information>() { DateTime.Info };
+			ValidSubElements = new List<Xml_Information>() { Common.LeafElements.DateTime.Info };
 
 			Refine();
 		}
@@ -56,7 +56,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			{
 				if (ValidSubElements.Any(vn => vn.FullyQualifiedElementName == node.FullyQualifiedName()))
 				{
-					Elements.Add(new DateTime(node, RecordType));
+					Elements.Add(new Common.LeafElements.DateTime(node, RecordType));
 				}
                 else if (node.FullyQualifiedName() != SharedConstants.CommentId)
 				{

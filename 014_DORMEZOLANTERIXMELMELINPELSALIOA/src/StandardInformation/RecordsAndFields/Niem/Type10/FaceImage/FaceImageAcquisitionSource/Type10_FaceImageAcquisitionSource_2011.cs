@@ -190,9 +190,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
                CondElementPresent mySourcesPresent = new CondElementPresent(mxInfo, mySourcesEl, false);
                // The comparison is with the exact string "VENDOR". The meaning of the last
-               // argument, false, depends on the CondElementValueStringEquals constructor, so it
+               // argument, false, depends on the CondElementValueCompareString constructor, so it
                // is left as written.
-               CondElementValueStringEquals myCodeIsVendor = new CondElementValueStringEquals(xmlInfo, mxElement, "VENDOR", false);
+               CondElementValueCompareString myCodeIsVendor = new CondElementValueCompareString(xmlInfo, mxElement, "VENDOR", false);
                // The description's presence is the "if" condition and the VENDOR code is the
                // "then" condition. Swapping the two arguments would require a description whenever
                // the code is VENDOR, which is a different rule.

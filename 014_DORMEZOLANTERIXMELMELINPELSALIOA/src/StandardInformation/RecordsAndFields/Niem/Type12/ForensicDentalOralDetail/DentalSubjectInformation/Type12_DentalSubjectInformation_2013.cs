@@ -140,9 +140,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			var element2_Values = GetElementsByNameAndType<Classes.Niem.ElementTypes.ValueElement>(element2, false);
 
 			// The status value is compared with the literal "D". The comparison is made by
-			// CondElementValueStringEquals, so exact case and whitespace handling depend on that
+			// CondElementValueCompareString, so exact case and whitespace handling depend on that
 			// class.
-			var conElement1 = new Conds.Niem.CondElementValueStringEquals(element1, element1_Value, "D");
+			var conElement1 = new Conds.Niem.CondElementValueCompareString(element1, element1_Value, "D");
 			var conElement2 = new Conds.Niem.CondElementPresent(element2, element2_Values);
 
 			// The argument order matters. Presence of the death date is passed before the

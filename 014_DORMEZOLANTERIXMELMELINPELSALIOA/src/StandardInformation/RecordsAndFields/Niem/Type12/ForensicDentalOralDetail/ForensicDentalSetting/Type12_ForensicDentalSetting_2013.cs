@@ -1,3 +1,4 @@
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System.Collections.Generic;
 using System.Xml.Linq;
@@ -31,7 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
       /// The element name is matched against each child's fully qualified name in the parent's
       /// Refine, so changing it changes which XML nodes become this field.
       /// </summary>
-      public new static readonly Xml_Information Info = new Xml_Information("ForensicDentalSetting");
+      public new static readonly Xml_Information Info = new Xml_Information("ForensicDentalSetting", Xml_Namespace.Biom);
       /// <summary>
       /// Incremented once for every country code child of any of the six forms (ISO 3166 alpha-2,
       /// alpha-3 and numeric, and GENC alpha-2, alpha-3 and numeric). For example, one ISO alpha-2

@@ -1,3 +1,4 @@
+using TraditionalCts = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using System.Collections.Generic;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
@@ -62,9 +63,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             // The count checks add their results even when the shape is wrong, so a malformed
             // field still reports why.
-            this.Results.Add(this.SubFieldCountRange(1, 999));
+            this.Results.Add(TraditionalCts.FieldLevelTester.SubFieldCountRange(this, 1, 999));
 
-            this.InfoItemCountMandatoryAndOptionalAllSubfields(3, new List<uint> { 3 });
+            TraditionalCts.SubFieldLevelTester.InfoItemCountMandatoryAndOptionalAllSubfields(this, 3, new List<uint> { 3 });
 
             // Item tests run only when every subfield has exactly three items, so position 0..2
             // always maps to DOX, DOY and DOL.

@@ -1,3 +1,4 @@
+using TraditionalCts = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
@@ -59,11 +60,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             base.Test();
 
-            this.Results.Add(this.SubFieldCountRange(1, 999));
+            this.Results.Add(TraditionalCts.FieldLevelTester.SubFieldCountRange(this, 1, 999));
 
             // All four items are mandatory, so there is no optional count here, unlike the DOT
             // field.
-            this.InfoItemCountMandatoryAllSubfields(4);
+            TraditionalCts.SubFieldLevelTester.InfoItemCountMandatoryAllSubfields(this, 4);
 
             // Item tests are skipped unless every subfield has exactly four items, so the
             // positional definitions below always line up with the values.

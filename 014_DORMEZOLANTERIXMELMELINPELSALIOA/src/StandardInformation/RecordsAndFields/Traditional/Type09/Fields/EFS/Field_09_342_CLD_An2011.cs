@@ -1,3 +1,4 @@
+using TraditionalCts = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
@@ -62,10 +63,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             // These count results are added before the shape guard, so a malformed field still
             // reports its count errors.
-            this.Results.Add(this.SubFieldCountRange(1, 999));
+            this.Results.Add(TraditionalCts.FieldLevelTester.SubFieldCountRange(this, 1, 999));
 
             // All five items are mandatory in every subfield.
-            this.InfoItemCountMandatoryAllSubfields(5);
+            TraditionalCts.SubFieldLevelTester.InfoItemCountMandatoryAllSubfields(this, 5);
 
             // This guard keeps item tests off subfields whose positions would not match the
             // definitions attached below.

@@ -1,3 +1,4 @@
+using TraditionalCts = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
@@ -54,11 +55,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             base.Test();
 
             // The count results are recorded even when the shape check below stops item testing.
-            this.Results.Add(this.SubFieldCountRange(1, 999));
+            this.Results.Add(TraditionalCts.FieldLevelTester.SubFieldCountRange(this, 1, 999));
 
             // All three items are mandatory. The DOT field also takes three items but uses a
             // mandatory-and-optional count check.
-            this.InfoItemCountMandatoryAllSubfields(3);
+            TraditionalCts.SubFieldLevelTester.InfoItemCountMandatoryAllSubfields(this, 3);
 
             // Item tests run only on a fully three-item field, so positions 0..2 match CLX, CLY
             // and CLT.

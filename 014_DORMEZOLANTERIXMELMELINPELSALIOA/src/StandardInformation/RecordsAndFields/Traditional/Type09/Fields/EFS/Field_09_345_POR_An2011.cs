@@ -1,3 +1,4 @@
+using TraditionalCts = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type09;
@@ -55,9 +56,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             // This range must stay equal to the bound in ProperShape, or counts could pass here
             // while item tests are skipped.
-            this.Results.Add(this.SubFieldCountRange(1, 9999));
+            this.Results.Add(TraditionalCts.FieldLevelTester.SubFieldCountRange(this, 1, 9999));
 
-            this.InfoItemCountMandatoryAllSubfields(2);
+            TraditionalCts.SubFieldLevelTester.InfoItemCountMandatoryAllSubfields(this, 2);
 
             // Item tests are skipped unless every subfield has exactly two items.
             if (!ProperShape)

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using System;
 using System.Linq;
 using System.Xml.Serialization;

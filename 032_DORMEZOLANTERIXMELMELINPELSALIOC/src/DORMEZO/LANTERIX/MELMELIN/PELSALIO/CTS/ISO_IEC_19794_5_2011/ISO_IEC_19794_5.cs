@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -27,6 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011
             GeneralHeader = new ISO_IEC_19794_5_Header();
             Representations = new List<Representation>();
             Results = new List<Result>();
+            ValidHeader = new byte[] { 0x46, 0x41, 0x43, 0x00, 0x30, 0x33, 0x30, 0x00 };
         }
 
         #endregion
@@ -51,6 +53,32 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011
         public static string GetFormattedAssertion(int assertionNumber)
         {
             return string.Format("ISO/IEC 19794-5:2011 FDAM 1 (Table A.2 T-{0})", assertionNumber);
+        }
+
+        public static string GetFormattedAssertion(eAssertion assertion)
+        {
+            return GetFormattedAssertion((int)assertion);
+        }
+
+        /// <summary>
+        /// Assertions of ISO/IEC 19794-5:2011 AMD 1 (ISO/IEC 39773 Table A.2) checked at representation level;
+        /// the value is the assertion number.
+        /// </summary>
+        public enum eAssertion
+        {
+            AMD1_39773_A_12 = 12,
+            AMD1_39773_A_25 = 25,
+            AMD1_39773_A_33 = 33,
+            AMD1_39773_A_39 = 39,
+            AMD1_39773_A_59 = 59,
+            AMD1_39773_A_64 = 64
+        }
+
+        public override System.Xml.Linq.XDocument ToXDocument()
+        {
+            var doc = new System.Xml.Linq.XDocument();
+
+            return doc;
         }
 
         public override void Reset()
@@ -258,9 +286,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011
         {
             var assertion = string.Format("{0}: Minimum Record Length", GetFormattedAssertion(5));
 
-            // Records shorter than 68 bytes are flagged as a best-practice issue, not a SHALL
-            // failure.
-            return AssertTest.GreaterThanEqual(eLevel.BEST_PRACTICE, assertion, Length, 68u);
+            return AssertTest.GreaterThanEqual(eLevel.Parse, assertion, Length, 68u);
         }
 
         private Result NumberOfRepresentations()
@@ -272,7 +298,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011
 
             // Compares the declared count with the number actually parsed, which can be lower when
             // the data ended early.
-            return AssertTest.Equal(eLevel.BEST_PRACTICE, assertion, reps, Representations.Count, false);
+            return AssertTest.Equal(eLevel.L2, assertion, reps, Representations.Count, false);
         }
 
         /// <summary>
@@ -285,7 +311,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011
                                           "Representations", GetFormattedAssertion(61));
 
             // Get Number of Representations From Header
-            var numReps = GeneralHeader.GetFirstFieldBySpecial(eSpecial.GREATERTHAN);
+            var numReps = GeneralHeader.GetFirstFieldBySpecial(eSpecial.NumberOfRepresentations);
 
             foreach (var rep in Representations)
             {
@@ -294,7 +320,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011
 
                 // The result goes on the cross-reference field itself, not on the record's result
                 // list.
-                idx.Results.Add(AssertTest.LessThanEqual(eLevel.BEST_PRACTICE, assertion, idx.NumericValue,
+                idx.Results.Add(AssertTest.LessThanEqual(eLevel.L2, assertion, idx.NumericValue,
                     numReps.NumericValue));
             }
         }

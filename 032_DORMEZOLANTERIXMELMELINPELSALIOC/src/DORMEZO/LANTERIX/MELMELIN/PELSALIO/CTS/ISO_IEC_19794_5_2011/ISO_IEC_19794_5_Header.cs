@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using System.Xml;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -10,8 +10,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.NISTtoolXML.Common;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes.Template;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011
 {
@@ -75,7 +73,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011
         /// </summary>
         /// <param name="doc">The input XmlDoc.</param>
         /// <param name="root">The parent ag that should encase this data.</param>
-        public override void AddXmlElements(XmlDocument doc, XmlElement root)
+        public override void AddXmlElements(XDocument doc, XElement root)
         {
             // The header writes no XML of its own here.
             return;

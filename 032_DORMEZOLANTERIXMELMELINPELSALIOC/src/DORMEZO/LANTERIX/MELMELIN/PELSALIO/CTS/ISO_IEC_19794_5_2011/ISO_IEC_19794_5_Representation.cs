@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Xml;
+using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Interfaces;
@@ -105,8 +105,8 @@ public class ISO_IEC_19794_5_Representation : Representation
        {
            eImageFormat imageDataFormat = this.GetRepresentationFormat();
 
-           IField field = this.GetFirstFieldBySpecial(eSpecial.FormattedImage);
-           field.Results.Add(AssertTest.Equal(eLevel.ERROR, "Image CGA Matches General Header CGA", this.ImageFormat, imageDataFormat));
+           IField field = this.GetFirstFieldBySpecial(eSpecial.Image);
+           field.Results.Add(AssertTest.Equal(eLevel.L3, "Image CGA Matches General Header CGA", this.ImageFormat, imageDataFormat));
        }
 
        // Overwrites the declared compression byte so it agrees with the image's actual format.
@@ -121,15 +121,17 @@ public class ISO_IEC_19794_5_Representation : Representation
            // is rewritten as JPEG_LS_LOSSLESS.
            switch (this.FormattedImage.Format)
            {
-               case eImageFormat.EFTS_ISO19794_5_011_RAW:
+               // Raw pixel data is held by the None image class.
+               case eImageFormat.None:
+               case eImageFormat.Raw:
                    compressionType = (byte)ImageDataType.eCompressionAlgorithm.NOT_COMPRESSED;
                    break;
 
-               case eImageFormat.EFTS_ISO19794_5_011_JPEGLS:
+               case eImageFormat.JPEG2000:
                    compressionType = (byte)ImageDataType.eCompressionAlgorithm.JPEG_LS_LOSSLESS;
                    break;
 
-               case eImageFormat.EFTS_ISO19794_5_011_PNG:
+               case eImageFormat.PNG:
                    compressionType = (byte)ImageDataType.eCompressionAlgorithm.PNG;
                    break;
 
@@ -149,23 +151,23 @@ public class ISO_IEC_19794_5_Representation : Representation
            switch (imageDataFormat.NumericValue)
            {
                case (int)ImageDataType.eCompressionAlgorithm.NOT_COMPRESSED:
-                   return eImageFormat.EFTS_ISO19794_5_011_RAW;
+                   return eImageFormat.Raw;
 
                case (int)ImageDataType.eCompressionAlgorithm.JPEG_LS_LOSSLESS:
                case (int)ImageDataType.eCompressionAlgorithm.JPEG_2000_LOSSLESS:
-                   return eImageFormat.EFTS_ISO19794_5_011_JPEGLS;
+                   return eImageFormat.JPEG2000;
 
                case (int)ImageDataType.eCompressionAlgorithm.PNG:
-                   return eImageFormat.EFTS_ISO19794_5_011_PNG;
+                   return eImageFormat.PNG;
 
                default:
-                   return eImageFormat.UNDEFINED;
+                   return eImageFormat.Unknown;
            }
        }
        // Records with no formatted image field are skipped here instead of failing.
        private void ImageFormatTests()
        {
-           IField field = this.GetFirstFieldBySpecial(eSpecial.FormattedImage);
+           IField field = this.GetFirstFieldBySpecial(eSpecial.Image);
 
            if (field == null)
                return;
@@ -178,7 +180,7 @@ public class ISO_IEC_19794_5_Representation : Representation
        // skipping or adding a field shifts where every later field is read.
        public override void Parse(byte[] data, ulong index)
        {
-           IField ff1 = new RepresentationLength(data, index + this.Length);
+           RepresentationLength ff1 = new RepresentationLength(data, index + this.Length);
            Fields.Add(ff1);
 
            Fields.Add(new CaptureDateAndTime(data, index + this.Length));
@@ -246,7 +248,7 @@ public class ISO_IEC_19794_5_Representation : Representation
            }
        }
 
-       public override void AddXmlElements(XmlDocument doc, XmlElement root)
+       public override void AddXmlElements(XDocument doc, XElement root)
        {
        }
 
@@ -269,10 +271,10 @@ public class ISO_IEC_19794_5_Representation : Representation
 
            if (!flag)
            {
-               this.Results.Add(new Result(eLevel.ERROR, "Number of Landmark Fields doesn't match", eResult.FAILED));
+               this.Results.Add(new Result(eLevel.L2, "Number of Landmark Fields doesn't match", eResult.Error));
            }
 
-           temp.Results.Add(AssertTest.Equal(eLevel.ERROR, label, temp.NumericValue, landmarkFieldTypes.Count));
+           temp.Results.Add(AssertTest.Equal(eLevel.L2, label, temp.NumericValue, landmarkFieldTypes.Count));
        }
 
        // The declared image data length must equal the byte length of the formatted image field.
@@ -281,9 +283,9 @@ public class ISO_IEC_19794_5_Representation : Representation
            string label = string.Format("{0}: Length of Image Data Field vs. Length of Image", ISO_IEC_19794_5.GetFormattedAssertion(ISO_IEC_19794_5.eAssertion.AMD1_39773_A_64));
 
            IField imageDataLengthField = GetFirstFieldByType(typeof(LengthOfImageDataBlock));
-           IField imageData = GetFirstFieldBySpecial(eSpecial.FormattedImage);
+           IField imageData = GetFirstFieldBySpecial(eSpecial.Image);
 
-           imageDataLengthField.Results.Add(AssertTest.Equal(eLevel.ERROR, label, imageDataLengthField.NumericValue, imageData.Length, true));
+           imageDataLengthField.Results.Add(AssertTest.Equal(eLevel.L2, label, imageDataLengthField.NumericValue, imageData.Length, true));
        }
 
        // Clamped at zero because the subtraction is unsigned. A declared length shorter than what
@@ -311,7 +313,7 @@ public class ISO_IEC_19794_5_Representation : Representation
 
            if (capturedDeviceVendor.NumericValue == 0x0000)
            {
-               capturedDeviceType.Results.Add(AssertTest.Equal(eLevel.ERROR, label, capturedDeviceType.Data, (uint)0x0000, true));
+               capturedDeviceType.Results.Add(AssertTest.Equal(eLevel.L2, label, capturedDeviceType.Data, (uint)0x0000, true));
            }
        }
 
@@ -340,7 +342,7 @@ public class ISO_IEC_19794_5_Representation : Representation
 
            if (faceImageType.NumericValue == (uint)FaceImageType.eType.THREE_QUARTERS_ROTATED)
            {
-               postImageProcessing.Results.Add(AssertTest.InclusiveRange(eLevel.ERROR, label, postImageProcessing.NumericValue, 0x0010, 0x07FF, true));
+               postImageProcessing.Results.Add(AssertTest.InclusiveRange(eLevel.L2, label, postImageProcessing.NumericValue, 0x0010, 0x07FF, true));
            }
        }
 
@@ -359,13 +361,13 @@ public class ISO_IEC_19794_5_Representation : Representation
                {
                    // The same Result instance is added to both fields, so a change to one shows on
                    // both.
-                   Result r1 = new Result(eLevel.ERROR, label, eResult.FAILED, string.Format("Face Image Type cannot be {0} or {1} when Property Mask Position 5 is set to 1", (int)FaceImageType.eType.BASIC, (int)FaceImageType.eType.FULL_FRONTAL));
+                   Result r1 = new Result(eLevel.L2, label, eResult.Error, string.Format("Face Image Type cannot be {0} or {1} when Property Mask Position 5 is set to 1", (int)FaceImageType.eType.BASIC, (int)FaceImageType.eType.FULL_FRONTAL));
                    temp.Results.Add(r1);
                    faceImageType.Results.Add(r1);
                }
                else
                {
-                   Result r2 = new Result(eLevel.ERROR, label, eResult.PASSED, "");
+                   Result r2 = new Result(eLevel.L2, label, eResult.Ok, "");
                    temp.Results.Add(r2);
                    faceImageType.Results.Add(r2);
                }

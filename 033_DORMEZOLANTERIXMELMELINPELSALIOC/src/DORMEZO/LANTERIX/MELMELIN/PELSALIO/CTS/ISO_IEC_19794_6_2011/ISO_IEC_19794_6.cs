@@ -101,7 +101,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011 {
     /// <summary>
     /// A record shorter than 69 bytes cannot hold the header plus one representation's fixed part.
     /// </summary>
-    private Result MinSize() => AssertTest.GreaterThanEqual(eLevel.Test,
+    private Result MinSize() => AssertTest.GreaterThanEqual(eLevel.Parse,
         "Minimum Record Length", Length, 69u);
 
     private void NumberOfEyesRepresented() {
@@ -120,16 +120,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011 {
       case 0:
         foreach (var eye in eye_labels) {
           if (eye.NumericValue == 0) {
-            eye.Results.Add(new Result(eLevel.Test,
-                $"Number of Eyes Represented", eResult.PASS));
+            eye.Results.Add(new Result(eLevel.L2,
+                $"Number of Eyes Represented", eResult.Ok));
           } else {
-            eye.Results.Add(new Result(eLevel.Test, $"Number of Eyes Represented",
-                eResult.FAIL, "Eye Label Inconsistent with Number of Eyes Represented"));
+            eye.Results.Add(new Result(eLevel.L2, $"Number of Eyes Represented",
+                eResult.Error, "Eye Label Inconsistent with Number of Eyes Represented"));
             any_error = true;
           }
         }
         if (any_error)
-          num_eyes_rep.Results.Add(new Result(eLevel.Test, "Number of Eyes Represented", eResult.FAIL, $"Number of Eyes Represented Value of 0 indicates that all Eye Labels should be 0."));
+          num_eyes_rep.Results.Add(new Result(eLevel.L2, "Number of Eyes Represented", eResult.Error, $"Number of Eyes Represented Value of 0 indicates that all Eye Labels should be 0."));
         break;
       // With one eye, all labels must share the first label's value. With no labels, nothing can
       // differ, so it passes.
@@ -139,10 +139,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011 {
         if (eye_labels.Where(eye => eye.NumericValue != eye_value).Any())
           any_error = true;
         if (any_error) {
-          num_eyes_rep.Results.Add(new Result(eLevel.Test, "Number of Eyes Represented", eResult.FAIL, $"Number of Eyes Represented Value of 1 indicates that Eye Labels are either all 1 or all 2."));
+          num_eyes_rep.Results.Add(new Result(eLevel.L2, "Number of Eyes Represented", eResult.Error, $"Number of Eyes Represented Value of 1 indicates that Eye Labels are either all 1 or all 2."));
           foreach (var eye_label in eye_labels)
-            eye_label.Results.Add(new Result(eLevel.Test,
-                "Number of Eyes Represented", eResult.FAIL,
+            eye_label.Results.Add(new Result(eLevel.L2,
+                "Number of Eyes Represented", eResult.Error,
                 "Inconsistent with Number of Eyes Represented Value."));
         }
         break;
@@ -167,32 +167,32 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011 {
         }
         foreach (var eye in eye_labels) {
           if (eye.NumericValue == 0) {
-            eye.Results.Add(new Result(eLevel.Test, $"Number of Eyes Represented",
-                eResult.FAIL, $"Eye Label must not be 0."));
+            eye.Results.Add(new Result(eLevel.L2, $"Number of Eyes Represented",
+                eResult.Error, $"Eye Label must not be 0."));
             any_error = true;
           } else {
-            eye.Results.Add(new Result(eLevel.Test,
-                "Number of Eyes Represented", eResult.PASS));
+            eye.Results.Add(new Result(eLevel.L2,
+                "Number of Eyes Represented", eResult.Ok));
           }
         }
         // Missing-eye and undefined-label failures go on the record's results, not on any field.
         if (right == 0) {
-          Results.Add(new Result(eLevel.Test, "Number of Eyes Represented",
-              eResult.FAIL, $"No Right Eyes were found."));
+          Results.Add(new Result(eLevel.L2, "Number of Eyes Represented",
+              eResult.Error, $"No Right Eyes were found."));
           any_error = true;
         }
         if (left == 0) {
-          Results.Add(new Result(eLevel.Test, "Number of Eyes Represented",
-              eResult.FAIL, $"No Left Eyes were found."));
+          Results.Add(new Result(eLevel.L2, "Number of Eyes Represented",
+              eResult.Error, $"No Left Eyes were found."));
           any_error = true;
         }
         if (undefined > 0) {
-          Results.Add(new Result(eLevel.Test, "Number of Eyes Represented",
-              eResult.FAIL, $"{undefined} Undefined Eyes were counted."));
+          Results.Add(new Result(eLevel.L2, "Number of Eyes Represented",
+              eResult.Error, $"{undefined} Undefined Eyes were counted."));
           any_error = true;
         }
         if (any_error) {
-          num_eyes_rep.Results.Add(new Result(eLevel.Test, "Number of Eyes Represented", eResult.FAIL, $"Number of Eyes Represented Value of 2 indicates that at least 1 Eye Label of 1, and 2 are present, and 0 Eye Label values of 0."));
+          num_eyes_rep.Results.Add(new Result(eLevel.L2, "Number of Eyes Represented", eResult.Error, $"Number of Eyes Represented Value of 2 indicates that at least 1 Eye Label of 1, and 2 are present, and 0 Eye Label values of 0."));
         }
         break;
       }
@@ -200,7 +200,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011 {
 
     private Result NumberOfRepresentations() {
       var nor = GeneralHeader.NumberOfRepresentations.NumericValue;
-      return AssertTest.Equal(eLevel.Test,
+      return AssertTest.Equal(eLevel.L2,
           "Number of Representations Specified vs. Number of Representations Counted",
           nor, Representations.Count);
     }
@@ -244,13 +244,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011 {
             rep.GetFirstFieldByType(typeof(rfmt.QualityBlockCount));
         expected += quality_block_count.NumericValue * 5;
         var data_block_length =
-            rep.GetFirstFieldBySpecial(eSpecial.DataBlockLength);
+            rep.GetFirstFieldBySpecial(eSpecial.Image);
         expected += ((IByteRange)data_block_length).Length;
       }
       if (expected == fld.NumericValue)
-        return new Result(eLevel.Test, "Record Length Expected", eResult.PASS,
+        return new Result(eLevel.L2, "Record Length Expected", eResult.Ok,
             $"Specified Value {fld.NumericValue} == Expected Value {expected}");
-      return new Result(eLevel.Test, "Record Length Expected", eResult.FAIL,
+      return new Result(eLevel.L2, "Record Length Expected", eResult.Error,
           $"Specified Value {fld.NumericValue} != Expected Value {expected}");
     }
 
@@ -259,7 +259,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011 {
                    rep.Fields.Where(f => f.GetType() == typeof(rfmt.RepresentationNumber)))) {
         var rep_num = fld.NumericValue;
         // Each representation number must not exceed the representation count.
-        fld.Results.Add(AssertTest.LessThanEqual(eLevel.Test,
+        fld.Results.Add(AssertTest.LessThanEqual(eLevel.L2,
             "Representation Number", rep_num,
             (uint)Representations.Count, true));
       }
@@ -273,10 +273,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011 {
       var i = 1;
       foreach (var rep in Representations) {
         if (rep.RepresentationNumber != i) {
-          rep.Results.Add(new Result(eLevel.Test, "Representation Number In Order", eResult.FAIL, $"Representation Number {rep.RepresentationNumber} != Expected {i}"));
-          rep.GetFirstFieldByType(typeof(rfmt.RepresentationNumber)).Results.Add(new Result(eLevel.Test, "Representation Number In Order", eResult.FAIL, $"Value should be {i}"));
+          rep.Results.Add(new Result(eLevel.L2, "Representation Number In Order", eResult.Error, $"Representation Number {rep.RepresentationNumber} != Expected {i}"));
+          rep.GetFirstFieldByType(typeof(rfmt.RepresentationNumber)).Results.Add(new Result(eLevel.L2, "Representation Number In Order", eResult.Error, $"Value should be {i}"));
         } else {
-          rep.Results.Add(new Result(eLevel.Test, "Representation Number In Order", eResult.PASS, $"Representation Number matches expected."));
+          rep.Results.Add(new Result(eLevel.L2, "Representation Number In Order", eResult.Ok, $"Representation Number matches expected."));
         }
 
         i++;

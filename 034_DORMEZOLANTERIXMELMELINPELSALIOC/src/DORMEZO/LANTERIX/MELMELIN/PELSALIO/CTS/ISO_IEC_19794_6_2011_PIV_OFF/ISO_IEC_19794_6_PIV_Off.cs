@@ -24,14 +24,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF
             BiometricFormatOwner = new byte[] { 0x01, 0x01 };
             BiometricFormatType = new byte[] { 0x00, 0x09 };
             BiometricType = new byte[] { 0x00, 0x00, 0x10 };
-            BiometricDataTypeMin = 0x40u;
-            BiometricDataTypeMax = 0x5Fu;
+            BiometricDataTypeMin = 0x40;
+            BiometricDataTypeMax = 0x5F;
             BiometricQualityOverride = true;
             BiometricQualityOverrideValue = 50;
             ValidHeader = new byte[] { 0x49, 0x49, 0x52, 0x00, 0x30, 0x32, 0x30, 0x00 };
         }
 
-        public override eBIRType BIRType => eBIRType.off;
+        public override eBIRType BIRType => eBIRType.CBEFFHeaderPatronFormatPIV;
 
         public override string Name => "PIV Profile of ISO/IEC 19794-6: 2011 Off-Card";
 
@@ -148,7 +148,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF
         private Result MinSize()
         {
             // A record shorter than 69 bytes fails this assertion.
-            return AssertTest.GreaterThanEqual(eLevel.ASSERTION, "Minimum Record Length", Length, 69u);
+            return AssertTest.GreaterThanEqual(eLevel.Parse, "Minimum Record Length", Length, 69u);
         }
 
         private void NumberOfEyesRepresented()
@@ -167,18 +167,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF
                     {
                         if (label.NumericValue == 0)
                         {
-                            label.Results.Add(new Result(eLevel.ASSERTION, "Number of Eyes Represented", eResult.PASS, "Eye label is correctly set to 0 (undefined)"));
+                            label.Results.Add(new Result(eLevel.L2, "Number of Eyes Represented", eResult.Ok, "Eye label is correctly set to 0 (undefined)"));
                         }
                         else
                         {
-                            label.Results.Add(new Result(eLevel.ASSERTION, "Number of Eyes Represented", eResult.FAIL, $"Eye label ({label.NumericValue}) is inconsistent with Number of Eyes Represented (0) - should be 0"));
+                            label.Results.Add(new Result(eLevel.L2, "Number of Eyes Represented", eResult.Error, $"Eye label ({label.NumericValue}) is inconsistent with Number of Eyes Represented (0) - should be 0"));
                             error = true;
                         }
                     }
 
                     if (error)
                     {
-                        numEyesFld.Results.Add(new Result(eLevel.ASSERTION, "Number of Eyes Represented", eResult.FAIL, "Number of Eyes Represented Value of 0 indicates that all Eye Labels should be 0."));
+                        numEyesFld.Results.Add(new Result(eLevel.L2, "Number of Eyes Represented", eResult.Error, "Number of Eyes Represented Value of 0 indicates that all Eye Labels should be 0."));
                     }
 
                     break;
@@ -195,10 +195,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF
 
                     if (error)
                     {
-                        numEyesFld.Results.Add(new Result(eLevel.ASSERTION, "Number of Eyes Represented", eResult.FAIL, "Number of Eyes Represented Value of 1 indicates that Eye Labels are either all 1 or all 2."));
+                        numEyesFld.Results.Add(new Result(eLevel.L2, "Number of Eyes Represented", eResult.Error, "Number of Eyes Represented Value of 1 indicates that Eye Labels are either all 1 or all 2."));
                         foreach (var label in eyeLabels)
                         {
-                            label.Results.Add(new Result(eLevel.ASSERTION, "Number of Eyes Represented", eResult.FAIL, "Inconsistent with Number of Eyes Represented Value."));
+                            label.Results.Add(new Result(eLevel.L2, "Number of Eyes Represented", eResult.Error, "Inconsistent with Number of Eyes Represented Value."));
                         }
                     }
 
@@ -229,12 +229,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF
                     {
                         if (label.NumericValue == 0)
                         {
-                            label.Results.Add(new Result(eLevel.ASSERTION, "Number of Eyes Represented", eResult.FAIL, "Eye label must not be 0 when two eyes are represented"));
+                            label.Results.Add(new Result(eLevel.L2, "Number of Eyes Represented", eResult.Error, "Eye label must not be 0 when two eyes are represented"));
                             error = true;
                         }
                         else
                         {
-                            label.Results.Add(new Result(eLevel.ASSERTION, "Number of Eyes Represented", eResult.PASS, $"Eye label ({label.NumericValue}) is valid for two eyes represented"));
+                            label.Results.Add(new Result(eLevel.L2, "Number of Eyes Represented", eResult.Ok, $"Eye label ({label.NumericValue}) is valid for two eyes represented"));
                         }
                     }
 
@@ -242,25 +242,25 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF
                     // not on a single field, because no one label is at fault.
                     if (rightEyeCount == 0)
                     {
-                        base.Results.Add(new Result(eLevel.ASSERTION, "Number of Eyes Represented", eResult.FAIL, "No right eyes were found - at least one required"));
+                        base.Results.Add(new Result(eLevel.L2, "Number of Eyes Represented", eResult.Error, "No right eyes were found - at least one required"));
                         error = true;
                     }
 
                     if (leftEyeCount == 0)
                     {
-                        base.Results.Add(new Result(eLevel.ASSERTION, "Number of Eyes Represented", eResult.FAIL, "No left eyes were found - at least one required"));
+                        base.Results.Add(new Result(eLevel.L2, "Number of Eyes Represented", eResult.Error, "No left eyes were found - at least one required"));
                         error = true;
                     }
 
                     if (undefinedEyecount > 0)
                     {
-                        base.Results.Add(new Result(eLevel.ASSERTION, "Number of Eyes Represented", eResult.FAIL, $"{undefinedEyecount} Undefined Eyes were counted"));
+                        base.Results.Add(new Result(eLevel.L2, "Number of Eyes Represented", eResult.Error, $"{undefinedEyecount} Undefined Eyes were counted"));
                         error = true;
                     }
 
                     if (error)
                     {
-                        numEyesFld.Results.Add(new Result(eLevel.ASSERTION, "Number of Eyes Represented", eResult.FAIL, "Number of Eyes Represented Value of 2 indicates that at least 1 Eye Label of 1, and 2 are present, and 0 Eye Label values of 0"));
+                        numEyesFld.Results.Add(new Result(eLevel.L2, "Number of Eyes Represented", eResult.Error, "Number of Eyes Represented Value of 2 indicates that at least 1 Eye Label of 1, and 2 are present, and 0 Eye Label values of 0"));
                     }
 
                     break;
@@ -270,7 +270,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF
         private Result NumberOfRepresentations()
         {
             uint numRepFld = base.GeneralHeader.NumberOfRepresentations.NumericValue;
-            return AssertTest.Equal(eLevel.ASSERTION, "Number of Representations Specified vs. Number of Representations Counted", numRepFld, Representations.Count);
+            return AssertTest.Equal(eLevel.L2, "Number of Representations Specified vs. Number of Representations Counted", numRepFld, Representations.Count);
         }
 
         private ulong ParseHeader(byte[] data, ulong index)
@@ -323,16 +323,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF
                 // blocks cost only their fixed 52 bytes plus data.
                 expected += qbcFld.NumericValue * 5u; // Quality Blocks are 5 bytes each
 
-                var pdbFld = rep.GetFirstFieldBySpecial(eSpecial.PIV_PDB);
+                var pdbFld = rep.GetFirstFieldBySpecial(eSpecial.Image);
                 expected += ((IByteRange)pdbFld).Length;
             }
 
             if (expected == recLenFld.NumericValue)
             {
-                return new Result(eLevel.ASSERTION, "Record Length Expected", eResult.PASS, $"Record length matches expected value ({expected} bytes)");
+                return new Result(eLevel.L2, "Record Length Expected", eResult.Ok, $"Record length matches expected value ({expected} bytes)");
             }
 
-            return new Result(eLevel.ASSERTION, "Record Length Expected", eResult.FAIL, $"Specified Value {recLenFld.NumericValue} != Expected Value {expected}");
+            return new Result(eLevel.L2, "Record Length Expected", eResult.Error, $"Specified Value {recLenFld.NumericValue} != Expected Value {expected}");
         }
 
         private void RepresentationInbound()
@@ -344,7 +344,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF
             {
                 uint repNum = fld.NumericValue;
                 // A representation number may not exceed the number of representations parsed.
-                fld.Results.Add(AssertTest.LessThanEqual(eLevel.ASSERTION, "Representation Number", repNum, (uint)Representations.Count, true));
+                fld.Results.Add(AssertTest.LessThanEqual(eLevel.L2, "Representation Number", repNum, (uint)Representations.Count, true));
             }
         }
 
@@ -357,12 +357,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF
             {
                 if (rep.RepresentationNumber != index)
                 {
-                    rep.Results.Add(new Result(eLevel.ASSERTION, "Representation Number In Order", eResult.FAIL, $"Representation Number {rep.RepresentationNumber} != Expected {index}"));
-                    rep.GetFirstFieldByType(typeof(RepresentationNumber)).Results.Add(new Result(eLevel.ASSERTION, "Representation Number In Order", eResult.FAIL, $"Value should be {index}"));
+                    rep.Results.Add(new Result(eLevel.L2, "Representation Number In Order", eResult.Error, $"Representation Number {rep.RepresentationNumber} != Expected {index}"));
+                    rep.GetFirstFieldByType(typeof(RepresentationNumber)).Results.Add(new Result(eLevel.L2, "Representation Number In Order", eResult.Error, $"Value should be {index}"));
                 }
                 else
                 {
-                    rep.Results.Add(new Result(eLevel.ASSERTION, "Representation Number In Order", eResult.PASS, $"Representation number is in correct order ({index})"));
+                    rep.Results.Add(new Result(eLevel.L2, "Representation Number In Order", eResult.Ok, $"Representation number is in correct order ({index})"));
                 }
 
                 index++;

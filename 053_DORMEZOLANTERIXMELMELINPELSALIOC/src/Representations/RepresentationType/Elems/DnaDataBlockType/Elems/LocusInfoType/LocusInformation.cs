@@ -7,7 +7,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Represen
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType.Elems.AlleleCallType;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -124,16 +123,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             // here.
             if (values.Count > 2 || values.Count == 0)
             {
-                Results.Add(new Result(eLevel.DEBUG,
+                Results.Add(new Result(eLevel.L2,
                     $"Quality Check Plan Test R-101 - LocusMarker Amelogenin AlleleValue consistency. The only valid allele value combinations of LocusMarker Amelogenin are \"X\" and \"X\", \"Y\".  Any other combinations are incorrect.  E.g. a single \"Y\" allele value in a LocusInformation is incorrect.",
-                    eResult.FAIL,
+                    eResult.Error,
                     $"AllelMarker is Amelogenin, there should be exactly 1 or 2 AlleleValues."));
             }
             else if (!values[0].Value.Equals("X"))
             {
-                Results.Add(new Result(eLevel.DEBUG,
+                Results.Add(new Result(eLevel.L2,
                     $"Quality Check Plan Test R-101 - LocusMarker Amelogenin AlleleValue consistency. The only valid allele value combinations of LocusMarker Amelogenin are \"X\" and \"X\", \"Y\".  Any other combinations are incorrect.  E.g. a single \"Y\" allele value in a LocusInformation is incorrect.",
-                    eResult.FAIL,
+                    eResult.Error,
                     $"AllelMarker is Amelogenin, the first AlleleValue should be 'X'."));
             }
             else if (values.Count == 2)
@@ -141,24 +140,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 // With two values, X, X fails and only X, Y passes.
                 if (!values[1].Value.Equals("Y"))
                 {
-                    Results.Add(new Result(eLevel.DEBUG,
+                    Results.Add(new Result(eLevel.L2,
                         $"Quality Check Plan Test R-101 - LocusMarker Amelogenin AlleleValue consistency. The only valid allele value combinations of LocusMarker Amelogenin are \"X\" and \"X\", \"Y\".  Any other combinations are incorrect.  E.g. a single \"Y\" allele value in a LocusInformation is incorrect.",
-                        eResult.FAIL,
+                        eResult.Error,
                         $"AlleleMarker is Amelogenin, there are 2 AllelleValue elements present, the second AlleleValue should be 'Y'."));
                 } else
                 {
-                    Results.Add(new Result(eLevel.DEBUG,
+                    Results.Add(new Result(eLevel.L2,
                         $"Quality Check Plan Test R-101 - LocusMarker Amelogenin AlleleValue consistency. The only valid allele value combinations of LocusMarker Amelogenin are \"X\" and \"X\", \"Y\".  Any other combinations are incorrect.  E.g. a single \"Y\" allele value in a LocusInformation is incorrect.",
-                        eResult.PASS,
+                        eResult.Ok,
                         ""));
                 }
             }
             else
             {
                 // A single X reaches this branch and passes.
-                Results.Add(new Result(eLevel.DEBUG,
+                Results.Add(new Result(eLevel.L2,
                     $"Quality Check Plan Test R-101 - LocusMarker Amelogenin AlleleValue consistency. The only valid allele value combinations of LocusMarker Amelogenin are \"X\" and \"X\", \"Y\".  Any other combinations are incorrect.  E.g. a single \"Y\" allele value in a LocusInformation is incorrect.",
-                    eResult.PASS,
+                    eResult.Ok,
                     ""));
             }
         }
@@ -204,11 +203,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 {
                     // Each value gets its own PASS or FAIL, so one locus can carry several R-107
                     // results.
-                    value.Results.Add(new Result(eLevel.DEBUG, $"Quality Check Plan Test R-107 - Wildcard \"*\" allele value is not valid for LocusStatus \"Normal\".", eResult.FAIL, ""));
+                    value.Results.Add(new Result(eLevel.L2, $"Quality Check Plan Test R-107 - Wildcard \"*\" allele value is not valid for LocusStatus \"Normal\".", eResult.Error, ""));
                 }
                 else
                 {
-                    value.Results.Add(new Result(eLevel.DEBUG, $"Quality Check Plan Test R-107 - Wildcard \"*\" allele value is not valid for LocusStatus \"Normal\".", eResult.PASS, ""));
+                    value.Results.Add(new Result(eLevel.L2, $"Quality Check Plan Test R-107 - Wildcard \"*\" allele value is not valid for LocusStatus \"Normal\".", eResult.Ok, ""));
                 }
             }
         }

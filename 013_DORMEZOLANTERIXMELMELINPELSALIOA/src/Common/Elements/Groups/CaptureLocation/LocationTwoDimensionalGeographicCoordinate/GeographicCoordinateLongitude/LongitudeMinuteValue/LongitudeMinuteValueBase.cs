@@ -4,7 +4,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
     using Classes.Elements;
     using Library;
     using Library.Classes;
-    using Library.Elements;
     using Library.Enumerations;
     using Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
     using Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
@@ -44,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
         protected override Result TestValue()
         {
             string name = TestNameFormat(ValueTitle);
-            return AssertTest.InclusiveRangeLower(eLevel.FATAL, name, GetValueString(AllowWhiteSpace), 0.0, 60.0);
+            return AssertTest.InclusiveRangeLower(eLevel.L1, name, GetValueString(AllowWhiteSpace), 0.0, 60.0);
         }
     }
 }

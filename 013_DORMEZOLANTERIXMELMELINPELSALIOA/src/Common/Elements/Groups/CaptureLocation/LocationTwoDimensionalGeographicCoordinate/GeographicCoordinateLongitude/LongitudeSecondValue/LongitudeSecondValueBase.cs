@@ -5,7 +5,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11DataConstraints.CharacterConstraints.CharacterTypes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Utilities;
 using System.Xml;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.CaptureLocation.LocationTwoDimensionalGeographicCoordinate.GeographicCoordinateLongitude.LongitudeSecondValue
@@ -34,7 +33,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
         {
             string valueTitle = TestNameFormat(ValueTitle, null);
             // Uses an exclusive range, so 60 itself fails while 59.999 passes.
-            return AssertTest.ExclusiveRange(eLevel.ONE, valueTitle, GetValueString(AllowWhiteSpace), 0d, 60d);
+            return AssertTest.ExclusiveRange(eLevel.L1, valueTitle, GetValueString(AllowWhiteSpace), 0d, 60d);
         }
         public static readonly Xml_Information Info = new Xml_Information("LongitudeSecondValue", Xml_Namespace.Nc);
     }

@@ -1,3 +1,4 @@
+using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System.Collections.Generic;
 using System.Xml.Linq;
@@ -16,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
       /// Element name matched by MouthDataDetail.Refine, where this list is also listed as
       /// mandatory.
       /// </summary>
-      public new static readonly Xml_Information Info = new Xml_Information("MouthDataADAReferenceCodeList");
+      public new static readonly Xml_Information Info = new Xml_Information("MouthDataADAReferenceCodeList", Xml_Namespace.Biom);
 
       public Type12_MouthDataADAReferenceCodeList_2013()
       {

@@ -44,7 +44,8 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
 
     static ISO_IEC_19794_14_ed3()
     {
-        var root = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+        // CodeBase is where the module was loaded from, also when the host runs a shadow copy of it.
+        var root = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
         DNAKitID = FileIO.ReadTextFileAsLines(Path.Combine(root, "Resources", "DNAKitID.txt"));
         AutosomalSTRLocus = FileIO.ReadTextFileAsLines(Path.Combine(root, "Resources", "AutosomalSTRLocus.txt"));
         X_STRLocus = FileIO.ReadTextFileAsLines(Path.Combine(root, "Resources", "X_STRLocus.txt"));
@@ -712,20 +713,14 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
         var pedigreeList = pedigrees.GetElementsByType<PedigreeType.Pedigree>(false);
         if (pedigreeList == null) return;
 
-        var submittingDateAndTime = DateTime.Parse(dateAndTimeOfSubmitting.Value);
+        if (!DateTime.TryParse(dateAndTimeOfSubmitting.Value, out var submittingDateAndTime)) return;
         foreach (var pedigree in pedigreeList)
         {
             var dateMissingPersonDisappeared = pedigree.GetElementByType<PedigreeType.Elems.DateMissingPersonDisappeared>();
-            if (dateMissingPersonDisappeared == null)
+            if (dateMissingPersonDisappeared == null) { pedigree.Results.Add(new Result(eLevel.L3, "Quality Check Plan R-353 x", eResult.Error, "")); continue; }
+
             {
-                pedigree.Results.Add(new Result(eLevel.L3,
-                    "Quality Check Plan R-353 - If present, the value of DateMissingPersonDisappeared should " +
-                    "predate DateAndTimeOfDataSubmitting.", eResult.Error,
-                    "DateMissingPersonDisappeared field not found."));
-            }
-            else
-            {
-                var missingPersonDisappeared = DateTime.Parse(dateMissingPersonDisappeared.Value);
+                if (!DateTime.TryParse(dateMissingPersonDisappeared.Value, out var missingPersonDisappeared)) continue;
                 var timeComparison = DateTime.Compare(missingPersonDisappeared, submittingDateAndTime);
 
                 var comment = timeComparison == -1
@@ -779,19 +774,13 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
         foreach (var pedigree in pedigreeList)
         {
             var dateMissingPersonDisappeared = pedigree.GetElementByType<PedigreeType.Elems.DateMissingPersonDisappeared>();
-            if (dateMissingPersonDisappeared == null)
+            if (dateMissingPersonDisappeared == null) { pedigree.Results.Add(new Result(eLevel.L3, "Quality Check Plan R-353 x", eResult.Error, "")); continue; }
+
             {
-                pedigree.Results.Add(new Result(eLevel.L3,
-                    "Quality Check Plan R-354 - If present, the value of DateMissingPersonDisappeared should " +
-                    "predate the DNA profile's DateAndTimeOfAnalysis.", eResult.Error,
-                    "DateMissingPersonDisappeared field not found."));
-            }
-            else
-            {
-                var dateMissingPersonDisappearedTime = DateTime.Parse(dateMissingPersonDisappeared.Value);
+                if (!DateTime.TryParse(dateMissingPersonDisappeared.Value, out var dateMissingPersonDisappearedTime)) continue;
                 foreach (var dateAndTimeOfAnalysis in dnaDataBlockDateAndTimeOfAnalysisList)
                 {
-                    var dateAndTimeOfAnalysisTime = DateTime.Parse(dateAndTimeOfAnalysis.Value);
+                    if (!DateTime.TryParse(dateAndTimeOfAnalysis.Value, out var dateAndTimeOfAnalysisTime)) continue;
                     if (DateTime.Compare(dateMissingPersonDisappearedTime, dateAndTimeOfAnalysisTime) == -1)
                     {
                         dateMissingPersonDisappeared.Results.Add(new Result(eLevel.L3,
@@ -850,19 +839,13 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
         foreach (var pedigree in pedigreeList)
         {
             var dateMissingPersonDisappeared = pedigree.GetElementByType<PedigreeType.Elems.DateMissingPersonDisappeared>();
-            if (dateMissingPersonDisappeared == null)
+            if (dateMissingPersonDisappeared == null) { pedigree.Results.Add(new Result(eLevel.L3, "Quality Check Plan R-353 x", eResult.Error, "")); continue; }
+
             {
-                pedigree.Results.Add(new Result(eLevel.L3,
-                    "Quality Check Plan R-355 - If present, the value of DateMissingPersonDisappeared should " +
-                    "predate SampleCollectionDate.", eResult.Error,
-                    "DateMissingPersonDisappeared field not found."));
-            }
-            else
-            {
-                var dateMissingPersonDisappearedTime = DateTime.Parse(dateMissingPersonDisappeared.Value);
+                if (!DateTime.TryParse(dateMissingPersonDisappeared.Value, out var dateMissingPersonDisappearedTime)) continue;
                 foreach (var sampleCollectionDate in sampleCollectionDateList)
                 {
-                    var sampleCollectionDateTime = DateTime.Parse(sampleCollectionDate.Value);
+                    if (!DateTime.TryParse(sampleCollectionDate.Value, out var sampleCollectionDateTime)) continue;
                     var predates = dateMissingPersonDisappearedTime < sampleCollectionDateTime;
                     var comparison = predates
                         ? $"DateMissingPersonDisappeared ({dateMissingPersonDisappeared.Value}) does predate SampleCollectionDate ({sampleCollectionDate.Value})."

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Xml;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -24,14 +26,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4
     /// Parses and tests one finger image record: schema validity, well-formedness, each child
     /// element, then the distinct-position cross-check.
     /// </summary>
-    public class ISO_IEC_19794_4 : Element, IXmlDataFormat, ITestable
+    public class ISO_IEC_19794_4 : RootElement, IXmlDataFormat
     {
         public static readonly string SchemaFileName = "19794-4.xsd";
         public static Xml_Information Info = new Xml_Information("FingerImage", Xml_Namespace.FingerImageRecord);
-
-        private Xml_Searcher _xmlSearcher;
-        private string _xmlSpecificPrefix;
-        private Xml_Validator _xmlValidator;
 
         public ISO_IEC_19794_4()
         {
@@ -54,8 +52,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4
 
             var schemaPath = Path.Combine(xsdPath, SchemaFileName);
 
-            _xmlValidator = new Xml_Validator(schemaPath, xmlPath);
-            _xmlSearcher = new Xml_Searcher(xmlPath);
+            xmlFilePath = xmlPath;
+            xsdFilePath = schemaPath;
+            _xmlValidator = new Xml_Validator(schemaPath, xmlPath, false);
+            _xmlSearcher = new Xml_Searcher(xmlPath, false, true, false);
 
             Parse();
             Test();
@@ -94,9 +94,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4
             {
                 Results.Add(
                     new Result(
-                            eLevel.Requirement,
+                            eLevel.L2,
                             "Proposed Test Number X8 - NumberOfDistinctPositions vs. Count of Distinct Positions Across all Representations",
-                            eResult.FATAL_ERROR,
+                            eResult.Critical,
                             "Missing NumberOfDistinctPositions Element."
                         )
                     ); 
@@ -130,7 +130,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4
 
             Results.Add(
                 LanterixAssertT.Equal(
-                    eLevel.Requirement,
+                    eLevel.L2,
                     "Proposed Test Number X8 - NumberOfDistinctPositions vs. Count of Distinct Positions Across all Representations",
                     expectedCount,
                     actualCount
@@ -141,41 +141,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4
         [XmlIgnore]
         public string Name => Title;
 
-        public Report MakeReport(string logFilePath)
+        public override Dictionary<string, Func<XElement, string, Element>> ElementRefiners { get; } = new()
         {
-            var passes = 0;
-            var notApplicables = 0;
-            var warnings = 0;
-            var errors = 0;
-            var fatalErrors = 0;
-
-            // With no root the counts stay zero, though the report still carries the overall
-            // results.
-            if (RootNode != null)
-            {
-                passes += TotalResults(eResult.PASS);
-                notApplicables += TotalResults(eResult.NOT_APPLICABLE);
-                warnings += TotalResults(eResult.WARNING);
-                errors += TotalResults(eResult.ERROR);
-                fatalErrors += TotalResults(eResult.FATAL_ERROR);
-            }
-
-            return new Report(logFilePath, OverallResults, passes, notApplicables, warnings, errors, fatalErrors);
-        }
-
-        private bool CanProcess()
-        {
-            return _xmlSearcher != null && _xmlValidator != null;
-        }
-
-        public void Reset()
-        {
-            Results.Clear();
-            Elements.Clear();
-
-            _xmlValidator = null;
-            _xmlSearcher = null;
-        }
+            { Version.Version.Info.Name, (child, prefix) => new Elements.Version.Version(child) },
+            { NumberOfDistinctPositions.Info.Name, (child, prefix) => new NumberOfDistinctPositions(child) },
+            // The prefix is passed on because nested names are matched with the same prefix as
+            // the root.
+            { RepresentationList.RepresentationList.Info.Name, (child, prefix) => new RepresentationList.RepresentationList(child, prefix) }
+        };
 
         protected override void Parse()
         {
@@ -189,9 +162,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4
             {
                 Results.Add(
                     new Result(
-                            eLevel.FatalError,
+                            eLevel.Parse,
                             "Does Root Element Exist?",
-                            eResult.FATAL_ERROR,
+                            eResult.Critical,
                             "The Root Element Cannot Be Found"
                         )
                     );
@@ -200,98 +173,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_4
             }
 
             // The prefix must be worked out before Refine, since every child name is matched with
-            // it.
+            // it. Unknown children are kept with their node so they appear in printed results.
             DeterminePrefix(RootNode);
+            Namespace = _specifiedNamespace;
 
-            foreach (var child in RootNode.ChildNodes.Cast<XmlNode>().Where(child => child.Name != CommentId))
+            foreach (var child in RootNode.Elements())
             {
                 Refine(child);
             }
         }
 
-        private void DeterminePrefix(XmlNode root)
-        {
-            // Reset first so a prefix from an earlier file never carries over to an unprefixed
-            // one.
-            _xmlSpecificPrefix = string.Empty;
+        #region Interface Implementations
 
-            if (root.Prefix != string.Empty)
-            {
-                // The colon is kept with the prefix, so "fi" gives "fi:" and an unprefixed root
-                // gives names with nothing added.
-                _xmlSpecificPrefix = $"{root.Prefix}:";
-            }
-        }
+        List<Element> IXmlDataFormat.GetAllElements() => base.GetAllElements();
 
-        private void Refine(XmlNode child)
-        {
-            if (child.Name == CombinePrefixAndName(_xmlSpecificPrefix, Version.Version.Info.Name))
-            {
-                Elements.Add(new Elements.Version.Version(child));
-            }
-            else if (child.Name == CombinePrefixAndName(_xmlSpecificPrefix, NumberOfDistinctPositions.Info.Name))
-            {
-                Elements.Add(new NumberOfDistinctPositions(child));
-            }
-            else if (child.Name == CombinePrefixAndName(_xmlSpecificPrefix, RepresentationList.RepresentationList.Info.Name))
-            {
-                // The prefix is passed on because nested names are matched with the same prefix as
-                // the root.
-                Elements.Add(new RepresentationList.RepresentationList(child, _xmlSpecificPrefix));
-            }
-            else
-            {
-                // Unknown children are kept with their node so they appear in printed results.
-                Elements.Add(new UndefinedElement(child));
-            }
-        }
+        string IXmlDataFormat.GetTestSummary() => base.GetTestSummary();
 
-        public static string CombinePrefixAndName(string prefix, string name)
-        {
-            return $"{prefix}{name}";
-        }
+        Task<string> IXmlDataFormat.GetTestSummaryAsync(CancellationToken cancellationToken) => base.GetTestSummaryAsync(cancellationToken);
 
-        public override string ToString()
-        {
-            if (!CanProcess()) return string.Empty;
+        Report IXmlDataFormat.MakeReport(string fileUnderTestPath, string logFilePath) => base.MakeReport(fileUnderTestPath, logFilePath);
 
-            var builder = new StringBuilder();
+        Task<string> IXmlDataFormat.ToStringAsync(IProgress<int>? progress, CancellationToken cancellationToken) => base.ToStringAsync(progress, cancellationToken);
 
-            builder.AppendLine(Title);
-            builder.AppendLine();
-            builder.AppendLine(StringMarkup.SectionBreak);
-            builder.AppendLine($"Start of {DataFormatNodeName}");
-            builder.AppendLine(StringMarkup.SectionBreak);
-            builder.AppendLine();
-
-            builder.AppendLine(Heirarchy);
-            builder.AppendLine();
-            builder.AppendLine(PrintResults());
-
-            foreach (var element in Elements)
-            {
-                builder.AppendLine(element.ToString());
-            }
-
-            builder.AppendLine(StringMarkup.SectionBreak);
-            builder.AppendLine($"End of {DataFormatNodeName}");
-            builder.AppendLine(StringMarkup.SectionBreak);
-
-            return builder.ToString();
-        }
-
-        private Result IsWellFormed()
-        {
-            // A file that is not well formed gives ERROR here even though the check is reported at
-            // FatalError level.
-            var result = _xmlValidator.IsWellFormed() ? eResult.PASS : eResult.ERROR;
-
-            return new Result(
-                eLevel.FatalError,
-                "Is XML File Well Formed?",
-                result,
-                ""
-            );
-        }
+        #endregion
     }
 }

@@ -67,7 +67,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
 
             // Reads RootNode.Value, which is all of the element's text, so nested markup would be
             // concatenated into the compared string.
-            return AssertTest.MemberOf(eLevel.ELEMENT,
+            return AssertTest.MemberOf(eLevel.L1,
                                        "Test Number - Is Value Present EQ Allowed Value?",
                                        RootNode.Value,
                                        list);

@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Pedi
         {
             // Matching is exact and case-sensitive, so "known" or an empty value fails.
             string[] allowedTypes = { "Known", "Unknown", "Target" };
-            return AssertTest.MemberOf(eLevel.ERROR, "Test Number - Is Value Present EQ Allowed Value?", this.RootNode.Value, allowedTypes);
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", this.RootNode.Value, allowedTypes);
         }
 
         public static new Xml_Information Info = new("PedigreeMemberStatusType", Xml_Namespace.DNADataRecord);

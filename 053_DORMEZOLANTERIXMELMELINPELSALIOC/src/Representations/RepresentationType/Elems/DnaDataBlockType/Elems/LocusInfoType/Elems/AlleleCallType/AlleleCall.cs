@@ -83,17 +83,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (!op.Value.Equals("Equal"))
                             Results.Add(
                             new Result(
-                                eLevel.WARNING,
+                                eLevel.L2,
                                 "Quality Check Plan R-108 - Wildcard \"*\" allele value is only valid for Operator value \"Equal\"; it is not valid for Operator values \"BelowLowerLimit\" and \"AboveUpperLimit\".",
-                                eResult.ERROR,
+                                eResult.Error,
                                 ""
                             )
                         );
                     else Results.Add(
                             new Result(
-                                eLevel.WARNING,
+                                eLevel.L2,
                                 "Quality Check Plan R-108 - Wildcard \"*\" allele value is only valid for Operator value \"Equal\"; it is not valid for Operator values \"BelowLowerLimit\" and \"AboveUpperLimit\".",
-                                eResult.SUCCESS,
+                                eResult.Ok,
                                 ""
                             )
                         );

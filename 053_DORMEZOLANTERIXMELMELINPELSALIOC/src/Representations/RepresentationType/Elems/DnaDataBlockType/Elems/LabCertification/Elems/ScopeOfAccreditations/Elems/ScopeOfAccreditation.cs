@@ -60,7 +60,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 "Unknown"
             };
 
-            return AssertTest.MemberOf(eLevel.ELEMENT,
+            return AssertTest.MemberOf(eLevel.L1,
                                        "Test Number - Is Value Present EQ Allowed Value?",
                                        RootNode.Value,
                                        list);

@@ -50,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 Results.Add(new Result(eLevel.L1, "Quality Check Plan R-118 - " + "AlleleValue " +
                                                   "cannot " +
                                                   "be null or zero-length string, and must contain alphabets, digits, " +
-                                                  "period (.), or asterisk (*).", eResult.FAIL,
+                                                  "period (.), or asterisk (*).", eResult.Error,
                     "AlleleValue was null " + "or empty."));
             }
             else
@@ -58,7 +58,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 Results.Add(new Result(eLevel.L1, "Quality Check Plan R-118 - " + "AlleleValue " +
                                                   "cannot " +
                                                   "be null or zero-length string, and must contain alphabets, digits, " +
-                                                  "period (.), or asterisk (*).", eResult.PASS, ""));
+                                                  "period (.), or asterisk (*).", eResult.Ok, ""));
             }
 
             // In this non-verbatim literal, each "\\\\" pair becomes one backslash in the regex.
@@ -74,7 +74,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 Results.Add(new Result(eLevel.L1, "Quality Check Plan R-118 - " + "AlleleValue " +
                                                   "cannot " +
                                                   "be null or zero-length string, and must contain alphabets, digits, " +
-                                                  "period (.), or asterisk (*).", eResult.FAIL,
+                                                  "period (.), or asterisk (*).", eResult.Error,
                     $"AlleleValue does not contain alphabet, digits, period (.) or asterisk (*) " +
                     $"based on the regular expression: {pattern}"));
             }
@@ -83,7 +83,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 Results.Add(new Result(eLevel.L1, "Quality Check Plan R-118 - " + "AlleleValue " +
                                                   "cannot " +
                                                   "be null or zero-length string, and must contain alphabets, digits, " +
-                                                  "period (.), or asterisk (*).", eResult.PASS,
+                                                  "period (.), or asterisk (*).", eResult.Ok,
                     $"AlleleValue does contain alphabet, digits, period (.) or asterisk (*) " +
                     $"based on the regular expression: {pattern}"));
             }

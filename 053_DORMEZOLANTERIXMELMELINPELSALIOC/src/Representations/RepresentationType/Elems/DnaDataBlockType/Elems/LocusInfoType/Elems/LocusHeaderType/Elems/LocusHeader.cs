@@ -61,17 +61,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
 
             if (!ISO_IEC_19794_14.DNAKitID.Contains(Value))
                 Results.Add(new Result(
-                            eLevel.TAG,
+                            eLevel.L1,
                             "Table F.1 R-311 If present, the DnaKitIdentifier field shall encode an identifier for the DNA analysis kit used.",
-                            eResult.UNKNOWN,
+                            eResult.Message,
                             "The Value present was not found in the list of DNA Kit IDs found in the Resource File. Additional entries can be added to the Resource File."
                         )
                 );
             else
                 Results.Add(
-                        new Result(eLevel.TAG,
+                        new Result(eLevel.L1,
                             "Table F.1 R-311 If present, the DnaKitIdentifier field shall encode an identifier for the DNA analysis kit used.",
-                            eResult.SUCCESS, ""
+                            eResult.Ok, ""
                         )
                     );
         }
@@ -141,13 +141,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             // Both null and "" fail R-117; a value of only whitespace is not null or empty and
             // passes here.
             if (String.IsNullOrEmpty(Value))
-                Results.Add(new Result(eLevel.FATAL,
+                Results.Add(new Result(eLevel.L1,
                     "Quality Check Plan R-117 - AnalyzedBy cannot be null or zero-length string, and must contain text.",
-                    eResult.ERROR, ""));
+                    eResult.Error, ""));
             else
-                Results.Add(new Result(eLevel.FATAL,
+                Results.Add(new Result(eLevel.L1,
                     "Quality Check Plan R-117 - AnalyzedBy cannot be null or zero-length string, and must contain text.",
-                    eResult.SUCCESS, ""));
+                    eResult.Ok, ""));
         }
     }
 
@@ -188,7 +188,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             // R-104 in LocusHeader compares against these same literals, so renaming one here also
             // needs a change there.
             string[] allowedValues = {"Autosomal", "X-STR", "Y-STR", "Other"};
-            return AssertTest.MemberOf(eLevel.FATAL, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
                 allowedValues);
         }
     }
@@ -223,7 +223,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
         private Result ValueTest()
         {
             string[] allowedValues = {"Normal", "SilentAllele", "NotDefinitive", "Partial"};
-            return AssertTest.MemberOf(eLevel.FATAL, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
+            return AssertTest.MemberOf(eLevel.L1, "Test Number - Is Value Present EQ Allowed Value?", RootNode.Value,
                 allowedValues);
         }
     }
@@ -265,13 +265,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             R116_LocusMarker_NotEmpty() //LocusMarker cannot be null or zero-length string, and shall contain text
         {
             if (String.IsNullOrEmpty(Value))
-                Results.Add(new Result(eLevel.FATAL,
+                Results.Add(new Result(eLevel.L1,
                     "Quality Check Plan R-116 - LocusMarker cannot be null or zero-length string, and must contain text.",
-                    eResult.ERROR, ""));
+                    eResult.Error, ""));
             else
-                Results.Add(new Result(eLevel.FATAL,
+                Results.Add(new Result(eLevel.L1,
                     "Quality Check Plan R-116 - LocusMarker cannot be null or zero-length string, and must contain text.",
-                    eResult.SUCCESS, ""));
+                    eResult.Ok, ""));
         }
 
         /// <summary>
@@ -282,17 +282,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
         {
             if (!ISO_IEC_19794_14.Table_D1.Contains(Value))
                 Results.Add(new Result(
-                            eLevel.WARNING,
+                            eLevel.L1,
                             "Quality Check Plan R-103 - The value of LocusMarker should be one of the values in Table D.1.  A conformance warning should be displayed if this is not the case.",
-                            eResult.UNKNOWN,
+                            eResult.Message,
                             "Value was not found in current lists of values that make up Table D.1. New values can be added to the resource files."
                         )
                 );
             else
                 Results.Add(
-                        new Result(eLevel.WARNING,
+                        new Result(eLevel.L1,
                             "Quality Check Plan R-103 - The value of LocusMarker should be one of the values in Table D.1.  A conformance warning should be displayed if this is not the case.",
-                            eResult.SUCCESS, ""
+                            eResult.Ok, ""
                         )
                     );
         }
@@ -403,24 +403,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 if (!ISO_IEC_19794_14.AutosomalSTRLocus.Contains(lm.Value))
                     lm.Results.Add(
                         new Result(
-                            eLevel.WARNING,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.UNKNOWN,
+                            eResult.Message,
                             "The Value present was not found in the list of Autosomal Locus Markers found in the Resource File. Additional entries can be added to the Resource File."
                         )
                     );
                 else if (ISO_IEC_19794_14.X_STRLocus.Contains(lm.Value) ||
                          ISO_IEC_19794_14.Y_STRLocus.Contains(lm.Value))
                         lm.Results.Add(new Result(
-                            eLevel.WARNING,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.ERROR,
+                            eResult.Error,
                             "LocusCategory is Autosomal; LocusMarker value found In X-STR or Y-STR."));
                 else
                         lm.Results.Add(new Result(
-                            eLevel.WARNING,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.SUCCESS,
+                            eResult.Ok,
                             ""));
             }
             else if (lc.Value.Equals("X-STR"))
@@ -429,24 +429,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 if (ISO_IEC_19794_14.X_STRLocus is null || ISO_IEC_19794_14.X_STRLocus.Count == 0) return;
                 if (!ISO_IEC_19794_14.X_STRLocus.Contains(lm.Value))
                         lm.Results.Add(new Result(
-                            eLevel.WARNING,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.UNKNOWN,
+                            eResult.Message,
                             "The Value present was not found in the list of X-STR Locus Markers found in the Resource File. Additional entries can be added to the Resource File."
                         )
                     );
                 else if (ISO_IEC_19794_14.AutosomalSTRLocus.Contains(lm.Value) ||
                          ISO_IEC_19794_14.Y_STRLocus.Contains(lm.Value))
                         lm.Results.Add(new Result(
-                            eLevel.WARNING,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.ERROR,
+                            eResult.Error,
                             "LocusCategory is X-STR; LocusMarker value found In Autosomal or Y-STR."));
                 else
                         lm.Results.Add(new Result(
-                            eLevel.WARNING,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.SUCCESS,
+                            eResult.Ok,
                             ""));
             }
             else if (lc.Value.Equals("Y-STR"))
@@ -455,24 +455,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 if (ISO_IEC_19794_14.Y_STRLocus is null || ISO_IEC_19794_14.Y_STRLocus.Count == 0) return;
                 if (!ISO_IEC_19794_14.Y_STRLocus.Contains(lm.Value))
                         lm.Results.Add(new Result(
-                            eLevel.WARNING,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.UNKNOWN,
+                            eResult.Message,
                             "The Value present was not found in the list of Y-STR Locus Markers found in the Resource File. Additional entries can be added to the Resource File."
                         )
                     );
                 else if (ISO_IEC_19794_14.X_STRLocus.Contains(lm.Value) ||
                          ISO_IEC_19794_14.AutosomalSTRLocus.Contains(lm.Value))
                         lm.Results.Add(new Result(
-                            eLevel.WARNING,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.ERROR,
+                            eResult.Error,
                             "LocusCategory is Y-STR; LocusMarker value found In X-STR or Autosomal."));
                 else
                         lm.Results.Add(new Result(
-                            eLevel.WARNING,
+                            eLevel.L2,
                             "Quality Check Plan R-104 - The values of LocusCategory and LocusMarker shall be consistent.  That is, if LocusCategory is 'Autosomal', then LocusMarker cannot be any value on the X-STR locus or Y-STR locus list in Table D.1; etc.",
-                            eResult.SUCCESS,
+                            eResult.Ok,
                             ""));
             }
         }

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace AN2K11GUI
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,8 +1,0 @@
-using System.Windows;
-
-namespace BioCTS_ISO_IEC
-{
-    public partial class App : Application
-    {
-    }
-}

@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Exceptions;
+using Xunit;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
+{
+    /// <summary>013 An2K11_Xml as 004's XML batch drives it: the schema 013 ships, then Parse, Test and the report.</summary>
+    public class AN2K11XmlTests : IDisposable
+    {
+        private static readonly string Schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema", "exchange", "melmelin.xsd");
+        private static readonly string Data = Path.GetFullPath(Path.Combine("data", "an2k11xml"));
+        private readonly string _variant = Path.Combine(Path.GetTempPath(), "an2k11xml_" + Guid.NewGuid().ToString("N") + ".xml");
+
+        public void Dispose()
+        {
+            if (File.Exists(_variant)) File.Delete(_variant);
+        }
+
+        private static An2K11_Xml Run(string file)
+        {
+            var xml = new An2K11_Xml(Schema, file);
+            xml.Parse();
+            xml.Test();
+            return xml;
+        }
+
+        /// <summary>The conformant transaction with the last occurrence of one text replaced.</summary>
+        private string Variant(string from, string to)
+        {
+            string text = File.ReadAllText(Path.Combine(Data, "conformant.xml"));
+            int at = text.LastIndexOf(from, StringComparison.Ordinal);
+            File.WriteAllText(_variant, text.Substring(0, at) + to + text.Substring(at + from.Length));
+            return _variant;
+        }
+
+        [Fact]
+        public void ConformantType1AndType14TransactionPasses()
+        {
+            var xml = Run(Path.Combine(Data, "conformant.xml"));
+            var report = xml.MakeReport("log.txt");
+
+            Assert.Equal(eOverallResult.Pass, xml.OverallResults);
+            Assert.Equal(2, xml.Transaction.RecordCount());
+            Assert.Equal(0, report.NumberOfErrorTests + report.NumberOfCriticalTests);
+            Assert.True(report.NumberOfPassingTests > 100);
+            Assert.Contains("Type-14 Record: <melmelin:PackageFingerprintImageRecord>", xml.ToString());
+        }
+
+        [Fact]
+        public void UnreadableSchemaThrowsInvalidSchemaException()
+        {
+            Assert.Throws<InvalidSchemaException>(() => new An2K11_Xml(Path.Combine(Data, "broken.xsd"), Path.Combine(Data, "conformant.xml")));
+        }
+
+        [Fact]
+        public void DocumentBreakingTheSchemaFails()
+        {
+            const string end = "</melmelin:PELSALIOBiometricInformationExchangePackage>";
+            var xml = Run(Variant(end, "<melmelin:PackageUnknownRecord/>" + end));
+
+            Assert.Equal(eResult.Error, xml.Results.Single().Results);
+            Assert.Equal(eOverallResult.Fail, xml.OverallResults);
+        }
+
+        [Theory]
+        [InlineData("<biom:ContentRecordQuantity>1<", "<biom:ContentRecordQuantity>2<", "Transaction-CRCEqualsRecordCount")]
+        [InlineData("<nc:IdentificationID>0<", "<nc:IdentificationID>1<", "NIEM-Transaction-CNT-IDC-Matches Records")]
+        public void WrongRecordCountOrIdcFailsItsTransactionTest(string from, string to, string test)
+        {
+            var xml = Run(Variant(from, to));
+
+            Assert.Equal(eResult.Error, xml.Transaction.Results.Single(r => r.Test == test).Results);
+            Assert.Equal(eOverallResult.Fail, xml.OverallResults);
+        }
+    }
+}

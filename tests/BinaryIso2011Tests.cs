@@ -1,0 +1,73 @@
+using System.IO;
+using System.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using Xunit;
+using Fmr2011 = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ISO_IEC_19794_2;
+using Iir2011 = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.ISO_IEC_19794_6;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
+{
+    /// <summary>The 2011 ISO/IEC 19794 modules (028, 033, 034, 048), as 006 drives them.</summary>
+    public class BinaryIso2011Tests
+    {
+        private static byte[] Data(string name) => File.ReadAllBytes(Path.Combine("data", "binary", name));
+
+        private static BIR Run(DataFormat bdb, byte[] bytes)
+        {
+            var bir = new BIR { FileUnderTestPath = "x", BDB = bdb };
+            bir.Parse(bytes);
+            bir.Test();
+            return bir;
+        }
+
+        private static byte[] Bytes(BIR bir) => bir.GetAllFields.SelectMany(f => f.Data).ToArray();
+
+        private static bool Has(BIR bir, string test, eResult result) =>
+            bir.GetAllFields.SelectMany(f => f.Results).Any(r => r.Test.Contains(test) && r.Results == result);
+
+        // 19794-2:2011: 15-byte header, one 39-byte view with one 5-byte minutia and no extended data.
+        [Fact]
+        public void Fmr2011PassesAndFailsOnFingerPosition()
+        {
+            var bytes = Data("fmr2011.bin");
+            var bir = Run(new Fmr2011(), bytes);
+            Assert.True(bir.BDB.Parsed);
+            Assert.Equal(eOverallResult.Pass, bir.OverallResult);
+            bytes[15 + 19] = 11; // finger position 2 -> 11, not in the finger position table
+            Assert.True(Has(Run(new Fmr2011(), bytes), "T-27", eResult.Error));
+        }
+
+        [Fact]
+        public void Fmr2011AutoFixRepairsRecordAndRepresentationLength()
+        {
+            var bytes = Data("fmr2011.bin");
+            bytes[11] = 0x40; // record length 54 -> 64
+            bytes[18] = 0x30; // representation length 39 -> 48
+            var bir = Run(new Fmr2011(), bytes);
+            Assert.True(Has(bir, "T-4", eResult.Error));
+            Assert.True(Has(bir, "T-9", eResult.Error));
+            bir.AutoFix();
+            Assert.Equal(Data("fmr2011.bin"), Bytes(bir));
+        }
+
+        // 19794-6:2011: 16-byte header, one 87-byte iris view holding a 35-byte JFIF skeleton 4x4 (image format 10).
+        [Fact]
+        public void Iir2011PassesFailsOnImageFormatAndAutoFixRepairsLengths()
+        {
+            var bytes = Data("iir2011.bin");
+            Assert.Equal(eOverallResult.Pass, Run(new Iir2011(), bytes).OverallResult);
+            bytes[16 + 23] = 0x0E; // image format 10 -> 14 while the image is JPEG
+            Assert.True(Has(Run(new Iir2011(), bytes), "Image CGA Matches General Header CGA", eResult.Error));
+
+            bytes = Data("iir2011.bin");
+            bytes[11] = 0x70; // record length 103 -> 112
+            bytes[19] = 0x60; // representation length 87 -> 96
+            var bir = Run(new Iir2011(), bytes);
+            Assert.True(Has(bir, "Representation Length", eResult.Error));
+            Assert.Contains(bir.BDB.Results, r => r.Test == "Record Length Expected" && r.Results == eResult.Error);
+            bir.AutoFix();
+            Assert.Equal(Data("iir2011.bin"), Bytes(bir));
+        }
+    }
+}
