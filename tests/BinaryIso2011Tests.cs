@@ -5,6 +5,10 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using Xunit;
 using Fmr2011 = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ISO_IEC_19794_2;
 using Iir2011 = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.ISO_IEC_19794_6;
+using IirOff = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.ISO_IEC_19794_6_PIV_Off;
+using IirOn = DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.ISO_IEC_19794_6_PIV_On;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Patron_Format_PIV;
+using Opaque = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Opaque.Opaque;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 {
@@ -13,9 +17,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
     {
         private static byte[] Data(string name) => File.ReadAllBytes(Path.Combine("data", "binary", name));
 
-        private static BIR Run(DataFormat bdb, byte[] bytes)
+        private static BIR Run(DataFormat bdb, byte[] bytes, bool piv = false)
         {
             var bir = new BIR { FileUnderTestPath = "x", BDB = bdb };
+            if (piv) { bir.SBH = new Patron_Format_PIV(); bir.SB = new Opaque(); }
             bir.Parse(bytes);
             bir.Test();
             return bir;
@@ -68,6 +73,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Contains(bir.BDB.Results, r => r.Test == "Record Length Expected" && r.Results == eResult.Error);
             bir.AutoFix();
             Assert.Equal(Data("iir2011.bin"), Bytes(bir));
+        }
+
+        // 88 bytes of 036 header, then the iris record, then 4 bytes of 035 block. Off-card: one
+        // 640x480 view holding a 44-byte JP2 skeleton (image format 14, type 2); on-card: one
+        // 320x240 view holding a 35-byte JFIF skeleton (image format 10, type 7).
+        [Theory]
+        [InlineData("piv_iir_off_sb.bin", "Table 11")]
+        [InlineData("piv_iir_on_sb.bin", "Table 9")]
+        public void PivIrisPassesWithThePivCrossChecksAndFailsOnImageType(string file, string table)
+        {
+            DataFormat Make() => file.Contains("off") ? new IirOff() : new IirOn();
+            var bytes = Data(file);
+            var bir = Run(Make(), bytes, true);
+            Assert.True(bir.SBH.Parsed && bir.BDB.Parsed && bir.SB.Parsed);
+            Assert.Equal(eOverallResult.Pass, bir.OverallResult);
+            Assert.True(Has(bir, "Biometric Type Matches BDB", eResult.Ok));
+            bytes[88 + 16 + 22] = 3; // image type -> 3 (cropped), which neither profile allows
+            Assert.True(Has(Run(Make(), bytes, true), table, eResult.Error));
         }
     }
 }

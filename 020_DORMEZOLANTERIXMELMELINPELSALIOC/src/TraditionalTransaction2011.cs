@@ -26,6 +26,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Standards.AnsiPelsalio.Versions;
 using System.Xml.Serialization;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 {
@@ -87,6 +88,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
         // Parsing is left to the base constructor, which can run before the field initializer for
         // TxTester has any effect on code in this class.
         public TraditionalTransaction2011(byte[] data) : base(data) { }
+
+        /// <summary>
+        /// The TOT is the value of field 1.004 in the first Type-1 record; false when there is none.
+        /// </summary>
+        public override bool GetTypeOfTransaction(out string tot)
+        {
+            tot = string.Empty;
+            var totField = GetAllRecordsOfType(1).FirstOrDefault()?.GetFirstOccurrenceByNumber<TaggedField>(4);
+            var totItem = totField?.SubFields.FirstOrDefault()?.InformationItems.FirstOrDefault();
+            if (totItem == null)
+            {
+                return false;
+            }
+            tot = totItem.GetValueString();
+            return !string.IsNullOrEmpty(tot);
+        }
 
         // Sealing StandardUnderTest and RecInfo keeps subclasses from pairing these tests with
         // another edition's standard.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type01;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type04;
@@ -72,20 +72,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 
             foreach (var field in taggedFields.ToList())
             {
-                if (field.Structure == eFieldStructure.Field)
+                if (field.Structure == eFieldStructure.SingleInformationItem)
                 {
                     var result = FieldLevelTester.CharTypeNotReserved(field).Results;
-                    if (result == eResult.FAIL) variableFieldsWithReservedChars.Add(field);
+                    if (result == eResult.Error) variableFieldsWithReservedChars.Add(field);
                 }
-                else if (field.Structure == eFieldStructure.Subfield)
+                else if (field.Structure == eFieldStructure.SubFieldsRepeatingValues)
                 {
                     foreach (SubField subfield in field.SubFields)
                     {
                         var result = SubFieldLevelTester.CharTypeNotReserved(subfield).Results;
-                        if (result == eResult.FAIL) subFieldsWithReservedChars.Add(subfield);
+                        if (result == eResult.Error) subFieldsWithReservedChars.Add(subfield);
                     }
                 }
-                else if (field.Structure == eFieldStructure.Field_Info || field.Structure == eFieldStructure.Subfield_Info)
+                else if (field.Structure == eFieldStructure.MutipleInformationItems || field.Structure == eFieldStructure.SubFieldsRepeatingSetsOfInformationItems)
                 {
                     foreach (var subfield in field.SubFields)
                     {
@@ -142,9 +142,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
             var totalCountInvalidCharFound = varFieldReservedCount + subFieldReservedCount + informationItemReservedCount;
             // Any reserved character in a field, subfield or information item fails the whole
             // transaction-level result.
-            var result2 = totalCountInvalidCharFound == 0 ? eResult.PASS : eResult.FAIL;
+            var result2 = totalCountInvalidCharFound == 0 ? eResult.Ok : eResult.Error;
 
-            tradTx.Results.Add(new Classes.Result(eLevel.INFORMATION_ITEM, "Transaction-Reserved Character Types", result2, message));
+            tradTx.Results.Add(new Classes.Result(eLevel.L1, "Transaction-Reserved Character Types", result2, message));
         }
         #endregion
 
@@ -233,8 +233,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                             // The count is for the fields of the current record only, not the
                             // whole transaction.
                             testMessage.Append(string.Format("{0} occurs {1} {2} in the {3}.", entityPath, fields.Count, fields.Count == 1 ? "time" : "times", txOrIdc));
-                            var result = fields.Count > 0 ? eResult.PASS : eResult.FAIL;
-                            return new Classes.Result(eLevel.TRANSACTION, testName, result, testMessage.ToString());
+                            var result = fields.Count > 0 ? eResult.Ok : eResult.Error;
+                            return new Classes.Result(eLevel.L2, testName, result, testMessage.ToString());
                         }
                         
                         //The subfield repeat number was not set, so check for the info item mnemonic in this field
@@ -242,7 +242,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                         if (sfTest.Status)
                         {
                             testMessage.Append(sfTest.ListResults[0]);
-                            return new Classes.Result(eLevel.TRANSACTION, testName, eResult.PASS, testMessage.ToString());
+                            return new Classes.Result(eLevel.L2, testName, eResult.Ok, testMessage.ToString());
                         }
                     }
                     else //Has a SubFieldRepeatNumber Value
@@ -256,7 +256,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                         {
                             if (subField2Check != null)
                             {
-                                return new Classes.Result(eLevel.TRANSACTION, testName, eResult.PASS, testMessage.ToString());
+                                return new Classes.Result(eLevel.L2, testName, eResult.Ok, testMessage.ToString());
                             }
                             // A missing subfield in this field does not fail yet; later fields or
                             // records may still hold it.
@@ -267,14 +267,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                         if (test.Status)
                         {
                             testMessage.Append(test.ListResults[0]);
-                            return new Classes.Result(eLevel.TRANSACTION, testName, eResult.PASS, testMessage.ToString());
+                            return new Classes.Result(eLevel.L2, testName, eResult.Ok, testMessage.ToString());
                         }
                     }
                 }
             }
             // Reached only when no record and field satisfied the request, including when no
             // matching field exists at all.
-            return new Classes.Result(eLevel.TRANSACTION, testName, eResult.FAIL, testMessage.ToString());
+            return new Classes.Result(eLevel.L2, testName, eResult.Error, testMessage.ToString());
         }
 
         /// <summary>
@@ -315,12 +315,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                     if (arrInfoItemEntries.Count() != 4) // needs to be 4
                     {
                         sbMessage.Append(string.Format("The value contains {0} comma-separated values, but 4 are expected. ", arrInfoItemEntries.Count()));
-                        iiIID.Results.Add(new Classes.Result(eLevel.INFORMATION_ITEM, strIIvalKey, eResult.FAIL, sbMessage.ToString()));
+                        iiIID.Results.Add(new Classes.Result(eLevel.L1, strIIvalKey, eResult.Error, sbMessage.ToString()));
                         continue;
                     }
 
                     // Set the Result Flag to PASS
-                    var resultFlgIdcFldNumSfRepeatNumInfoItemMnem = eResult.PASS;
+                    var resultFlgIdcFldNumSfRepeatNumInfoItemMnem = eResult.Ok;
 
                     // Test the value of the IDC
                     const string nonNegatives = "^([0-9]|[1-9][0-9])$"; // this means a value of 0-99
@@ -329,7 +329,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                     if (!System.Text.RegularExpressions.Regex.IsMatch(arrInfoItemEntries[0], nonNegatives))
                     {
                         sbMessage.Append(string.Format("The IDC value ({0}) is not a valid non-negative integer from 0-99. ", arrInfoItemEntries[0]));
-                        resultFlgIdcFldNumSfRepeatNumInfoItemMnem = eResult.FAIL;
+                        resultFlgIdcFldNumSfRepeatNumInfoItemMnem = eResult.Error;
                     }
 
                     // Test the Form Recor Type.Field Number
@@ -352,25 +352,25 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                     if (fldNumForm.Count() != 2 || !fld2ChkOk || !infoItemValOk)
                     {
                         sbMessage.Append(string.Format("The Field Number value ({0}) is not of the expected format of Record Type and Field Number separated by a period, with an optional preceding negative sign. ", arrInfoItemEntries[1]));
-                        resultFlgIdcFldNumSfRepeatNumInfoItemMnem = eResult.FAIL;
+                        resultFlgIdcFldNumSfRepeatNumInfoItemMnem = eResult.Error;
                     }
 
                     // Now check the Subfield Repeat Number and Information Item Mnemonic are Na or numeric
-                    bool subFldCntCondOk = new ValueTests.Equals("NA", false).ValidValue(string.Empty, arrInfoItemEntries[2], eValueType.Str_Ascii, "value").Results == eResult.PASS;
+                    bool subFldCntCondOk = new ValueTests.Equals("NA", false).ValidValue(string.Empty, arrInfoItemEntries[2], eValueType.String, "value").Results == eResult.Ok;
                     var isPrecedingNegativeInSubFldCnt = arrInfoItemEntries[2].Length > 0 && arrInfoItemEntries[2][0] == '-';
                     string strSubFldCntNaorNum = (isPrecedingNegativeInSubFldCnt && arrInfoItemEntries[2].Length > 1) ? arrInfoItemEntries[2].Substring(1) : arrInfoItemEntries[2];
                     // A numeric subfield count passes when it is 0 or greater after an optional
                     // leading '-' is stripped, e.g. "-3" is tested as "3".
-                    bool subFldCntCondNums = new ValueTests.GreaterThan("0", true).ValidValue(string.Empty, strSubFldCntNaorNum, eValueType.Double, "value").Results == eResult.PASS;
+                    bool subFldCntCondNums = new ValueTests.GreaterThan("0", true).ValidValue(string.Empty, strSubFldCntNaorNum, eValueType.Decimal, "value").Results == eResult.Ok;
 
                     if (!subFldCntCondOk && !subFldCntCondNums)
                     {
                         sbMessage.Append(string.Format("The Repeat Count of the Subfield value ({0}) is not equal to the string value (NA) nor is a valid number (with optional preceding negative sign). ", arrInfoItemEntries[2]));
-                        resultFlgIdcFldNumSfRepeatNumInfoItemMnem = eResult.FAIL;
+                        resultFlgIdcFldNumSfRepeatNumInfoItemMnem = eResult.Error;
                     }
 
                     // Check for Info Item Mnemonic
-                    bool infoItemMnemNaOk = new ValueTests.Equals("NA", false).ValidValue(string.Empty, arrInfoItemEntries[3], eValueType.Str_Ascii, "value").Results == eResult.PASS;
+                    bool infoItemMnemNaOk = new ValueTests.Equals("NA", false).ValidValue(string.Empty, arrInfoItemEntries[3], eValueType.String, "value").Results == eResult.Ok;
                     // Byte 45 is the '-' character, added to the allowed set so a negated mnemonic
                     // passes the character test.
                     bool infoItemMnemCondOk = new AlphanumericSpecial_An2K13(new byte[] { 45 }).StringIsOfType(arrInfoItemEntries[3]); // '-' allowed
@@ -383,13 +383,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                     if (!infoItemMnemNaOk && !(infoItemMnemCondOk && infoItemMnemLenCond))
                     {
                         sbMessage.Append(string.Format("The information item Mnemonic value ({0}) is not an alphanumeric value of 3 or 4 characters, or NA (with optional preceding negative sign). ", arrInfoItemEntries[3]));
-                        resultFlgIdcFldNumSfRepeatNumInfoItemMnem = eResult.FAIL;
+                        resultFlgIdcFldNumSfRepeatNumInfoItemMnem = eResult.Error;
                     }
 
-                    iiIID.Results.Add(new Classes.Result(eLevel.INFORMATION_ITEM, strIIvalKey, resultFlgIdcFldNumSfRepeatNumInfoItemMnem, sbMessage.ToString()));
+                    iiIID.Results.Add(new Classes.Result(eLevel.L1, strIIvalKey, resultFlgIdcFldNumSfRepeatNumInfoItemMnem, sbMessage.ToString()));
 
                     // Try to get the info item if the form is no longer suspect
-                    if (eResult.PASS != resultFlgIdcFldNumSfRepeatNumInfoItemMnem)
+                    if (eResult.Ok != resultFlgIdcFldNumSfRepeatNumInfoItemMnem)
                         continue;
 
                     // Test the Value-dependent Conditional: Deleted
@@ -409,10 +409,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 
                     // Negative entries and 'Deleted' must agree: negatives with 'Deleted' pass,
                     // negatives without it fail, no negatives with 'Deleted' fail, neither passes.
-                    var valueDependantTestResultFlag = valueDependantTestContainsNegValues ? conditionalTest.Status ? eResult.PASS : eResult.FAIL : conditionalTest.Status ? eResult.FAIL : eResult.PASS;
+                    var valueDependantTestResultFlag = valueDependantTestContainsNegValues ? conditionalTest.Status ? eResult.Ok : eResult.Error : conditionalTest.Status ? eResult.Error : eResult.Ok;
 
                     // Store the result
-                    iiIID.Results.Add(new Classes.Result(eLevel.TRANSACTION, valueDependantTestResultsName, valueDependantTestResultFlag, valueDependantTestMsg.ToString()));
+                    iiIID.Results.Add(new Classes.Result(eLevel.L2, valueDependantTestResultsName, valueDependantTestResultFlag, valueDependantTestMsg.ToString()));
 
                     const string conditionalEntityPresent = "Conditional-Entity Present";
                     var entityPresentTestResultsName = iiIID.TestNameFormat(conditionalEntityPresent);
@@ -426,7 +426,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                     {
                         entityPresentTestMsg.Append(string.Format(" {0} equals 'Deleted', so there is no requirement.", fldInfoItemBase.TestTitle()));
 
-                        iiIID.Results.Add(new Classes.Result(eLevel.TRANSACTION, entityPresentTestResultsName, eResult.PASS, entityPresentTestMsg.ToString()));
+                        iiIID.Results.Add(new Classes.Result(eLevel.L2, entityPresentTestResultsName, eResult.Ok, entityPresentTestMsg.ToString()));
                         continue;
                     }
 
@@ -480,7 +480,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                     // When the entity passes or fails but negative values appeared without
                     // 'Deleted', the recorded result is downgraded to WARNING regardless of the
                     // presence outcome.
-                    iiIID.Results.Add(new Classes.Result(eLevel.TRANSACTION, entityPresentTestResultsName, resultGivenNegValues ? eResult.WARNING : entityResTest.Results, entityPresentTestMsg.ToString()));
+                    iiIID.Results.Add(new Classes.Result(eLevel.L2, entityPresentTestResultsName, resultGivenNegValues ? eResult.Warning : entityResTest.Results, entityPresentTestMsg.ToString()));
                 }
             }
         }
@@ -518,7 +518,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
             // A failed conversion records a FAIL but does not stop; the conditional below still
             // runs and iiImpRes is then 0 in the message.
             if (!ByteUtilities.UnsignedValue(fImpRes1Val, out iiImpRes))
-                tradTx.Results.Add(new Classes.Result(eLevel.TRANSACTION, conditionalTestName, eResult.FAIL, string.Format("Field 4.005 Value Present ({0}) Is Not A Positive Integer.", Hex.NiceHexString(fImpRes1Val))));
+                tradTx.Results.Add(new Classes.Result(eLevel.L2, conditionalTestName, eResult.Error, string.Format("Field 4.005 Value Present ({0}) Is Not A Positive Integer.", Hex.NiceHexString(fImpRes1Val))));
 
             var fld11CondTest = new CondValueTest(
                 new ValueTests.InclusiveRange("19.49", "19.89", false, false), fld0w1W11Result, new Info_01_011_NSR_2011()); // field = imager resolution
@@ -539,7 +539,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
             var fld04Isi1CondTestName = String.Format(@"Field 1.011 Value {0} {1}, So Field 4.005 Value {2} Equals {3}",
                                                     fld11fValStrVal, fld11CondStr, iiImpRes, typeSubField);
 
-            tradTx.Results.Add(new Classes.Result(eLevel.TRANSACTION, conditionalTestName, fld04Isi1CondTest.Status ? eResult.PASS : eResult.FAIL, fld04Isi1CondTestName));
+            tradTx.Results.Add(new Classes.Result(eLevel.L2, conditionalTestName, fld04Isi1CondTest.Status ? eResult.Ok : eResult.Error, fld04Isi1CondTestName));
         }
 
         /// <summary>
@@ -588,7 +588,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
             // set.
             if (scanUpperWarning && fld0w1W11Alt.Status)
             {
-                result1.Results = eResult.WARNING;
+                result1.Results = eResult.Warning;
                 result1.Message += " The 38.58 maximum is a recommendation (and is therefore only a warning).";
             }
             
@@ -635,7 +635,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 
                 var fld1xW101xW1 = string.Format("If Field 10.039 Present, 2 Or More Type-10 Records Present");
 
-                fldType10.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-10.039-CondCode Dependent", occur10IsMoreThan1 ? eResult.PASS : eResult.FAIL, fld1xW101xW1));
+                fldType10.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-10.039-CondCode Dependent", occur10IsMoreThan1 ? eResult.Ok : eResult.Error, fld1xW101xW1));
             }
         }
 
@@ -666,17 +666,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 
                 var t10Fld997Val = t10.GetFirstOccurrenceByNumber<TraditionalField>(997);
 
-                var resultFlag = null != t10Fld997Val && exists_20 ? eResult.PASS : eResult.FAIL;
+                var resultFlag = null != t10Fld997Val && exists_20 ? eResult.Ok : eResult.Error;
                 var fldDesc = String.Format("If Field 10.23 Equals 'TYPE20', Field 10.997 Present And Type-20 Record Present");
 
-                t10Fld23Val.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-10.023-Conditional", resultFlag, fldDesc)); // Traditional.
+                t10Fld23Val.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-10.023-Conditional", resultFlag, fldDesc)); // Traditional.
             }
         }
 
         public Classes.Result Fld995ACNMatches21_021(TraditionalTransaction tradTx)
         {
             Classes.Result tstAsacFld21;
-            eResult result = eResult.PASS;
+            eResult result = eResult.Ok;
             // A record appears once per field 995 it contains, so duplicates are possible; each
             // then repeats the same first-occurrence field.
             var tstAsacFld95Rec10 =
@@ -710,31 +710,31 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                     // After a failed conversion asacNum is 0, so the lookup below still runs and
                     // may add a second result for the same subfield.
                     if (!ii1.GetValueUint(out asacNum))
-                        asacFld95.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-ASC-ACN-Match", eResult.FAIL, String.Format("Value Present ({0}) Is Not A Positive Integer.", ii1.GetValueString())));
+                        asacFld95.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-ASC-ACN-Match", eResult.Error, String.Format("Value Present ({0}) Is Not A Positive Integer.", ii1.GetValueString())));
 
 
                     if (tstAsacFld21Rec21Fld021Vals.Contains(asacNum))
                     {
-                        tstAsacFld21 = new Classes.Result(eLevel.TRANSACTION, @"Transaction-ASC-ACN-Match", eResult.PASS, string.Format("ACN Value: {0} Is Contained In Matching Field 21.021", asacNum));
+                        tstAsacFld21 = new Classes.Result(eLevel.L2, @"Transaction-ASC-ACN-Match", eResult.Ok, string.Format("ACN Value: {0} Is Contained In Matching Field 21.021", asacNum));
                         asacFld95.Results.Add(tstAsacFld21);
                     }
                     else
                     {
-                        tstAsacFld21 = new Classes.Result(eLevel.TRANSACTION, @"Transaction-ASC-ACN-Match", eResult.FAIL, string.Format("No Field 21.021 Contains Matching ACN Value: {0}", asacNum));
+                        tstAsacFld21 = new Classes.Result(eLevel.L2, @"Transaction-ASC-ACN-Match", eResult.Error, string.Format("No Field 21.021 Contains Matching ACN Value: {0}", asacNum));
                         asacFld95.Results.Add(tstAsacFld21);
-                        result = eResult.FAIL;
+                        result = eResult.Error;
                     }
                 }
             }
 
-            var finalResult = new Classes.Result(eLevel.TRANSACTION, @"Transaction-ASC-ACN-Match", result, "");
+            var finalResult = new Classes.Result(eLevel.L2, @"Transaction-ASC-ACN-Match", result, "");
 
             return finalResult;
         }
 
         public Classes.Result Fld995ASPMatches21_016(TraditionalTransaction tradTx)
         {
-            var result = eResult.PASS;
+            var result = eResult.Ok;
 
             var tstAspFld95Rec10 =
                 (from rec in tradTx.Records
@@ -773,7 +773,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                     {
                         // The message shows asacNum, which is 0 after a failed conversion, not the
                         // original text.
-                        aspFld95.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-ASC-ASP-Match", eResult.FAIL, String.Format("ACN Value Present ({0}) Is Not A Positive Integer.", asacNum)));
+                        aspFld95.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-ASC-ASP-Match", eResult.Error, String.Format("ACN Value Present ({0}) Is Not A Positive Integer.", asacNum)));
                         continue;
                     }
 
@@ -794,14 +794,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 
                     if (!ii2.GetValueUint(out aspNum))
                     {
-                        aspFld95.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-ASC-ASP-Match", eResult.FAIL, String.Format("ASP Value Present ({0}) Is Not A Positive Integer.", aspNum)));
+                        aspFld95.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-ASC-ASP-Match", eResult.Error, String.Format("ASP Value Present ({0}) Is Not A Positive Integer.", aspNum)));
                         continue;
                     }
 
                     if (null == tstAsacFld21)
                     {
-                        aspFld95.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-ASC-ASP-Match", eResult.FAIL, String.Format("No Record Type-21 with ACN Value: {0} Found To Compare ASP Value: {1}", asacNum, aspNum)));
-                        result = eResult.FAIL;
+                        aspFld95.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-ASC-ASP-Match", eResult.Error, String.Format("No Record Type-21 with ACN Value: {0} Found To Compare ASP Value: {1}", asacNum, aspNum)));
+                        result = eResult.Error;
                         continue;
                     }
 
@@ -823,22 +823,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                         }
 
                     if (containsMatchingAspValue)
-                        aspFld95.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-ASC-ASP-Match", eResult.PASS, String.Format("ASP Value: {0} Contained In Matching Field 21.016 In Record Type-21 with ACN Value: {1}", aspNum, asacNum)));
+                        aspFld95.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-ASC-ASP-Match", eResult.Ok, String.Format("ASP Value: {0} Contained In Matching Field 21.016 In Record Type-21 with ACN Value: {1}", aspNum, asacNum)));
                     else
                     {
-                        aspFld95.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-ASC-ASP-Match", eResult.FAIL, String.Format("No Field 21.016 Contains Matching ASP Value: {0} For Record Type-21 with ACN Value: {1}", aspNum, asacNum)));
-                        result = eResult.FAIL;
+                        aspFld95.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-ASC-ASP-Match", eResult.Error, String.Format("No Field 21.016 Contains Matching ASP Value: {0} For Record Type-21 with ACN Value: {1}", aspNum, asacNum)));
+                        result = eResult.Error;
                     }
                 }
             }
 
-            var resultFinal = new Classes.Result(eLevel.TRANSACTION, @"Transaction-ASC-ASP-Match", result, "");
+            var resultFinal = new Classes.Result(eLevel.L2, @"Transaction-ASC-ASP-Match", result, "");
             return resultFinal;
         }
 
         public Classes.Result Fld997RSPMatches20_016(TraditionalTransaction tradTx)
         {
-            var result = eResult.PASS;
+            var result = eResult.Ok;
 
             var tstRsFld97Rec10 =
                 (from rec in tradTx.Records
@@ -873,8 +873,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 
                     if (!ii1.GetValueUint(out srnNum))
                     {
-                        rsFld97.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-SOR-RSP-Match", eResult.FAIL, string.Format("SRN Value Present ({0}) Is Not A Positive Integer.", srnNum)));
-                        result = eResult.FAIL;
+                        rsFld97.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-SOR-RSP-Match", eResult.Error, string.Format("SRN Value Present ({0}) Is Not A Positive Integer.", srnNum)));
+                        result = eResult.Error;
                         continue;
                     }
 
@@ -892,15 +892,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 
                     if (!ii2.GetValueUint(out rspNum))
                     {
-                        rsFld97.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-SOR-RSP-Match", eResult.FAIL, String.Format("RSP Value Present ({0}) Is Not A Positive Integer.", rspNum)));
-                        result = eResult.FAIL;
+                        rsFld97.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-SOR-RSP-Match", eResult.Error, String.Format("RSP Value Present ({0}) Is Not A Positive Integer.", rspNum)));
+                        result = eResult.Error;
                         continue;
                     }
 
                     if (null == tstAsacFld21)
                     {
-                        rsFld97.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-SOR-RSP-Match", eResult.FAIL, String.Format("No Record Type-20 with SRN Value: {0} Found To Compare RSP Value: {1}", srnNum, rspNum)));
-                        result = eResult.FAIL;
+                        rsFld97.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-SOR-RSP-Match", eResult.Error, String.Format("No Record Type-20 with SRN Value: {0} Found To Compare RSP Value: {1}", srnNum, rspNum)));
+                        result = eResult.Error;
                         continue;
                     }
 
@@ -925,23 +925,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                     }
 
                     if (containsMatchingRspValue)
-                        rsFld97.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-SOR-RSP-Match", eResult.PASS, String.Format("RSP Value: {0} Contained In Matching Field 20.016 In Record Type-20 with SRN Value: {1}", rspNum, srnNum)));
+                        rsFld97.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-SOR-RSP-Match", eResult.Ok, String.Format("RSP Value: {0} Contained In Matching Field 20.016 In Record Type-20 with SRN Value: {1}", rspNum, srnNum)));
                     else
                     {
-                        rsFld97.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-SOR-RSP-Match", eResult.FAIL, String.Format("No Field 20.016 Contains Matching RSP Value: {0} For Record Type-20 with SRN Value: {1}", rspNum, srnNum)));
-                        result = eResult.FAIL;
+                        rsFld97.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-SOR-RSP-Match", eResult.Error, String.Format("No Field 20.016 Contains Matching RSP Value: {0} For Record Type-20 with SRN Value: {1}", rspNum, srnNum)));
+                        result = eResult.Error;
                     }
                 }
             }
 
-            var resultFinal = new Classes.Result(eLevel.TRANSACTION, @"Transaction-SOR-RSP-Match", result, "");
+            var resultFinal = new Classes.Result(eLevel.L2, @"Transaction-SOR-RSP-Match", result, "");
             return resultFinal;
         }
 
         public Classes.Result Fld997SRNMatches20_021(TraditionalTransaction tradTx)
         {
             Classes.Result tstAsacFld20;
-            var result = eResult.PASS;
+            var result = eResult.Ok;
 
             var tstAsacFld97Rec10 =
                 (from rec in tradTx.Records
@@ -978,23 +978,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                     // so a second result may follow.
                     if (!ii1.GetValueUint(out asacNum))
                     {
-                        asacFld97.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-SOR-SRN-Match", eResult.FAIL, String.Format("SRN Value Present ({0}) Is Not A Positive Integer.", ii1.GetValueString())));
+                        asacFld97.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-SOR-SRN-Match", eResult.Error, String.Format("SRN Value Present ({0}) Is Not A Positive Integer.", ii1.GetValueString())));
                     }
 
                     if (!tstAsacFld20Rec20Fld021Vals.Contains(asacNum))
                     {
-                        asacFld97.Results.Add(new Classes.Result(eLevel.TRANSACTION, @"Transaction-SOR-SRN-Match", eResult.FAIL, string.Format("No Field 20.021 Contains Matching SRN Value: {0}", asacNum)));
-                        result = eResult.FAIL;
+                        asacFld97.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-SOR-SRN-Match", eResult.Error, string.Format("No Field 20.021 Contains Matching SRN Value: {0}", asacNum)));
+                        result = eResult.Error;
                         continue;
                     }
 
 
-                    tstAsacFld20 = new Classes.Result(eLevel.TRANSACTION, @"Transaction-SOR-SRN-Match", eResult.PASS, string.Format("SRN Value: {0} Is Contained in Matching Field 20.021", asacNum));
+                    tstAsacFld20 = new Classes.Result(eLevel.L2, @"Transaction-SOR-SRN-Match", eResult.Ok, string.Format("SRN Value: {0} Is Contained in Matching Field 20.021", asacNum));
                     asacFld97.Results.Add(tstAsacFld20);
                 }
             }
 
-            var finalResult = new Classes.Result(eLevel.TRANSACTION, @"Transaction-SOR-SRN-Match", result, "");
+            var finalResult = new Classes.Result(eLevel.L2, @"Transaction-SOR-SRN-Match", result, "");
 
             return finalResult;
         }
@@ -1003,7 +1003,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
         {
             // Each field with repeating subfields of information items must have exactly one
             // subfield.
-            var field2Check = tradTx.Records.Where(rec => rec is TaggedRecord).SelectMany(rec => ((TaggedRecord)rec).TaggedFields, (rec, fld) => new { rec, fld }).Where(r => r.fld.Structure == eFieldStructure.Subfield_Info).Select(r => r.fld).ToList(); //All fields with multiple subfield then info items.
+            var field2Check = tradTx.Records.Where(rec => rec is TaggedRecord).SelectMany(rec => ((TaggedRecord)rec).TaggedFields, (rec, fld) => new { rec, fld }).Where(r => r.fld.Structure == eFieldStructure.SubFieldsRepeatingSetsOfInformationItems).Select(r => r.fld).ToList(); //All fields with multiple subfield then info items.
             foreach (var fld in field2Check.ToList())
             {
                 fld.Results.Add(FieldLevelTester.SubFieldCountEquals(fld, 1));
@@ -1017,7 +1017,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
         /// <param name="tradTx">The transaction being tested</param>
         private void InfoItemCountSubfieldRepeatingValues(TraditionalTransaction tradTx)
         {
-            var field2Check = tradTx.Records.Where(rec => rec is TaggedRecord).SelectMany(rec => ((TaggedRecord)rec).TaggedFields, (rec, fld) => new { rec, fld }).Where(r => r.fld.Structure == eFieldStructure.Subfield).Select(r => r.fld).ToList(); //All fields with subfields.
+            var field2Check = tradTx.Records.Where(rec => rec is TaggedRecord).SelectMany(rec => ((TaggedRecord)rec).TaggedFields, (rec, fld) => new { rec, fld }).Where(r => r.fld.Structure == eFieldStructure.SubFieldsRepeatingValues).Select(r => r.fld).ToList(); //All fields with subfields.
             foreach (var fld in field2Check.ToList())
             {
                 SubFieldLevelTester.InfoItemCountMandatoryAllSubfields(fld, 1);
@@ -1026,17 +1026,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 
         public Classes.Result NoType3(TraditionalTransaction tradTx)
         {
-            return tradTx.ParsingTester.RecordTypePresent(3) == eResult.PASS ? new Classes.Result(eLevel.TRANSACTION, @"Transaction-Type3-ZeroOccurrences", eResult.ERROR, string.Empty) : new Classes.Result(eLevel.TRANSACTION, @"Transaction-Type3-ZeroOccurrences", eResult.PASS, string.Empty);
+            return tradTx.ParsingTester.RecordTypePresent(3) == eResult.Ok ? new Classes.Result(eLevel.L2, @"Transaction-Type3-ZeroOccurrences", eResult.Error, string.Empty) : new Classes.Result(eLevel.L2, @"Transaction-Type3-ZeroOccurrences", eResult.Ok, string.Empty);
         }
 
         public Classes.Result NoType5(TraditionalTransaction tradTx)
         {
-            return tradTx.ParsingTester.RecordTypePresent(5) == eResult.PASS ? new Classes.Result(eLevel.TRANSACTION, @"Transaction-Type5-ZeroOccurrences", eResult.ERROR, string.Empty) : new Classes.Result(eLevel.TRANSACTION, @"Transaction-Type5-ZeroOccurrences", eResult.PASS, string.Empty);
+            return tradTx.ParsingTester.RecordTypePresent(5) == eResult.Ok ? new Classes.Result(eLevel.L2, @"Transaction-Type5-ZeroOccurrences", eResult.Error, string.Empty) : new Classes.Result(eLevel.L2, @"Transaction-Type5-ZeroOccurrences", eResult.Ok, string.Empty);
         }
 
         public Classes.Result NoType6(TraditionalTransaction tradTx)
         {
-            return tradTx.ParsingTester.RecordTypePresent(6) == eResult.PASS ? new Classes.Result(eLevel.TRANSACTION, @"Transaction-Type6-ZeroOccurrences", eResult.ERROR, string.Empty) : new Classes.Result(eLevel.TRANSACTION, @"Transaction-Type6-ZeroOccurrences", eResult.PASS, string.Empty);
+            return tradTx.ParsingTester.RecordTypePresent(6) == eResult.Ok ? new Classes.Result(eLevel.L2, @"Transaction-Type6-ZeroOccurrences", eResult.Error, string.Empty) : new Classes.Result(eLevel.L2, @"Transaction-Type6-ZeroOccurrences", eResult.Ok, string.Empty);
         }
 
         private void AddSequentialAcnValues(TraditionalTransaction tradTx)
@@ -1054,13 +1054,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 
         public Classes.Result Type10SameT10DiffIdc(TraditionalTransaction tradTx)
         {
-            var result = eResult.PASS;
+            var result = eResult.Ok;
             var t10ValsInTx = GetT10Values(tradTx); //Step 1: Get the T10 values
             // When every T10 value is unique there is nothing to compare and the check passes at
             // once.
             if (t10ValsInTx.Count == t10ValsInTx.Distinct().Count())
                 //Step 2: Check if the count of the non-distinct values is equal to the count of the distinct values
-                return new Classes.Result(eLevel.TRANSACTION, "Transaction-SameT10-DiffIDC", eResult.PASS, "No Matching T10 Values");
+                return new Classes.Result(eLevel.L2, "Transaction-SameT10-DiffIDC", eResult.Ok, "No Matching T10 Values");
 
 
             var tstAsacFld10Rec10Fld39 =
@@ -1110,17 +1110,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                     // IDC was already seen in the group.
                     if (idcVals.Count != 0 && idcVals.Contains(idcVal))
                     {
-                        t10Field.Results.Add(new Classes.Result(eLevel.TRANSACTION, "Transaction-SameT10-DiffIDC", eResult.FAIL, String.Format("Repeating IDC Value: {0} For Records With Equivalent T10 Value: {1}", idcVal, t10Val)));
-                        result = eResult.FAIL;
+                        t10Field.Results.Add(new Classes.Result(eLevel.L2, "Transaction-SameT10-DiffIDC", eResult.Error, String.Format("Repeating IDC Value: {0} For Records With Equivalent T10 Value: {1}", idcVal, t10Val)));
+                        result = eResult.Error;
                     }
                     else
-                        t10Field.Results.Add(new Classes.Result(eLevel.TRANSACTION, "Transaction-SameT10-DiffIDC", eResult.PASS, ""));
+                        t10Field.Results.Add(new Classes.Result(eLevel.L2, "Transaction-SameT10-DiffIDC", eResult.Ok, ""));
 
                     idcVals.Add(idcVal);
                 }
             }
 
-            var finalResult = new Classes.Result(eLevel.TRANSACTION, "Transaction-SameT10-DiffIDC", result, "");
+            var finalResult = new Classes.Result(eLevel.L2, "Transaction-SameT10-DiffIDC", result, "");
             return finalResult;
         }
 

@@ -131,8 +131,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
             // An empty list means the sanitizer found no reserved code point anywhere in the file.
             if (invalidCharacters.Count == 0)
             {
-                Results.Add(new Result(eLevel.COMPLIANCE, "NIEM-Reserved Character Types",
-                    eResult.SUCCESS, level3Error));
+                Results.Add(new Result(eLevel.L2, "NIEM-Reserved Character Types",
+                    eResult.Ok, level3Error));
                 return true;
             }
 
@@ -152,7 +152,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
             charlist = charlist.Remove(charlist.LastIndexOf(','));
             // The result is CONDITIONAL rather than a failure, because later tests run on the
             // cleaned text with these characters left out.
-            Results.Add(new Result(eLevel.COMPLIANCE, "NIEM-Reserved Character Types", eResult.CONDITIONAL, ($"{level3Error}" +
+            Results.Add(new Result(eLevel.L2, "NIEM-Reserved Character Types", eResult.Warning, ($"{level3Error}" +
                                                                                           " Invalid characters present: " + $"({charlist}). " + "All further tests will ignore these invalid characters.")));
             // False tells the caller that the cleaned output differs from the raw file.
             return false;

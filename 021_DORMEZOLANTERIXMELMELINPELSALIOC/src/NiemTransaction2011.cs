@@ -1,3 +1,4 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type01;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type02;
@@ -22,6 +23,8 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Standards.AnsiPelsalio.Versi
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
 using System.Xml.Linq;
+using ValueElement = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes.ValueElement;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type01.Transaction.TransactionCategory;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type19;
@@ -227,6 +230,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
         {
             // All pre-test work is handed to the 2011 tester created in the constructor.
             _txTester.Pretest();
+        }
+
+        /// <summary>
+        /// The TOT is the value of the first TransactionCategoryCode element in the Type-1 record;
+        /// false when there is none.
+        /// </summary>
+        public override bool GetTypeOfTransaction(out string tot)
+        {
+            var totElement = GetElementsFromRecords<ValueElement>(Type01_TransactionCategoryCode_2011.Info, 1, true).FirstOrDefault();
+            tot = totElement == null ? string.Empty : totElement.GetValueString();
+            return !string.IsNullOrEmpty(tot);
         }
         #endregion
     }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Complex;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type01;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type01.Transaction;
@@ -26,7 +25,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
-using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements.Xml_Information;
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using ValueElement = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes.ValueElement;
 using NiemRecordElement = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes.RecordElement;
 
@@ -38,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
     /// </summary>
     [XmlInclude(typeof(CondElementCountCompare))]
     [XmlInclude(typeof(CondElementPresent))]
-    [XmlInclude(typeof(CondElementValueStringEquals))]
+    [XmlInclude(typeof(CondElementValueCompareString))]
     [XmlInclude(typeof(CondElementValueInclusiveRange))]
     [XmlInclude(typeof(CondElementValueMemberOf))]
     [XmlInclude(typeof(CondElementValueCompare))]
@@ -135,12 +134,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
 
             // Both conditions are needed: a lone Type-1 record fails, and so do two Type-1 records
             // with other records present.
-            eResult result = countOfRecType1 == 1 && countOfRecNonType1 >= 1 ? eResult.PASSED : eResult.FAILED;
+            eResult result = countOfRecType1 == 1 && countOfRecNonType1 >= 1 ? eResult.Ok : eResult.Error;
             // The plural "s" is added for every count other than 1, including 0.
             string message = $"Is there only one Type-1 Record and at least one other Record Type present? " +
                              $"Found ({countOfRecType1}) Type-1 Record{(countOfRecType1 == 1 ? string.Empty : "s")}, and ({countOfRecNonType1}) other records.";
 
-            return new Result(eLevel.STRUCTURE, testName, result, message);
+            return new Result(eLevel.Parse, testName, result, message);
         }
 
         /// <summary>
@@ -154,7 +153,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
             int count = type1Records.Count();
             string message = $"The number of Type-1 Records present ({count}) shall be equal to the expected number ({1}).";
 
-            return new Result(eLevel.STRUCTURE, testName, count == 1 ? eResult.PASSED : eResult.FAILED, message);
+            return new Result(eLevel.Parse, testName, count == 1 ? eResult.Ok : eResult.Error, message);
         }
 
         public Result TestRecordsReserved()
@@ -174,7 +173,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
 
             // MemberOfMultipleRanges reports PASSED when the code lies inside one of the reserved
             // ranges, so a passing membership check marks the code as invalid here.
-            List<ValueElement> invalidCodes = recordCategoryCodes.Where(recCat => AssertTest.MemberOfMultipleRanges(eLevel.STRUCTURE, testName, recCat.GetValueString(), invalid).Results == eResult.PASSED).ToList();
+            List<ValueElement> invalidCodes = recordCategoryCodes.Where(recCat => AssertTest.MemberOfMultipleRanges(eLevel.Parse, testName, recCat.GetValueString(), invalid).Results == eResult.Ok).ToList();
             
             // Blank category values are removed after matching, so they are never listed as
             // reserved codes.
@@ -182,7 +181,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
             if (invalidCodes.Count == 0)
             {
                 message += " No record types in the transaction are reserved.";
-                return new Result(eLevel.STRUCTURE, testName, eResult.PASSED, message);
+                return new Result(eLevel.Parse, testName, eResult.Ok, message);
             }
             else
             {
@@ -196,7 +195,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
 
                 message += $" The following reserved category codes are present: ({failedRecordTypes}).";
 
-                return new Result(eLevel.STRUCTURE, testName, eResult.FAILED, message);
+                return new Result(eLevel.Parse, testName, eResult.Error, message);
             }
         }
 
@@ -239,7 +238,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
                 {
                     return new List<Result>
                     {
-                        new Result(eLevel.LEVEL2, testNameRec, eResult.FAILED, messageRec.Append(
+                        new Result(eLevel.L2, testNameRec, eResult.Error, messageRec.Append(
                             $"Element <{recCatInfo.FullyQualifiedElementName}> is missing in <{type1ContentSummary.FullyQualifiedElementName}> element {crsCount} of {contentRecordSummaries.Count}.").ToString())
                     };
                 }
@@ -253,7 +252,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
                 {
                      return new List<Result>
                     {
-                        new Result(eLevel.LEVEL2, testNameRec, eResult.FAILED, messageRec.Append(
+                        new Result(eLevel.L2, testNameRec, eResult.Error, messageRec.Append(
                             $"Element <{recCatInfo.FullyQualifiedElementName}> value ({strRecType}) is not a positive Integer for <{type1ContentSummary.FullyQualifiedElementName}> element {crsCount} of {contentRecordSummaries.Count}.").ToString())
                     };
 
@@ -281,7 +280,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
             {
                 return new List<Result>
                            {
-                               new Result(eLevel.LEVEL2,testNameRec, eResult.FAILED, messageRec.Append(
+                               new Result(eLevel.L2,testNameRec, eResult.Error, messageRec.Append(
                                    $"The number of <{recCatInfo.FullyQualifiedElementName}> elements ({recElementValues.Count}) does not equal the number of Type-2 through Type-99 records present ({recTypesPresent.Count})"
                                    ).ToString())
                            };
@@ -300,7 +299,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
                 {
                     return new List<Result>
                                {
-                                   new Result(eLevel.LEVEL2, testNameRec, eResult.FAILED,
+                                   new Result(eLevel.L2, testNameRec, eResult.Error,
                                               messageRec.Append(
                                                   $"Record Type {recTypesPresent[i]} was found at position {i + 1} in the transaction (not including Record Type-1), but Record Type {recElementValues[i]} is specified in the related <{recCatInfo.FullyQualifiedElementName}> element. The specified record types are [{specifiedRecs}] and the record types present are [{actualRecs}]. ").ToString())
                                };
@@ -331,13 +330,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
             // here means at least one summary lacked an IDC element.
             if (idcCount != recElementValues.Count)
             {
-                idcResult = new Result(eLevel.LEVEL2, testNameIdc, eResult.FAILED, messageIdc.Append(
+                idcResult = new Result(eLevel.L2, testNameIdc, eResult.Error, messageIdc.Append(
                     $"The number of <{idcInfo.FullyQualifiedElementName}> elements ({idcCount}) does not equal the number of <{recCatInfo.FullyQualifiedElementName}> elements ({recElementValues.Count})"
                     ).ToString());
             }
             else if (idcCount!= idcSpecifiedIdcVals.Count())
             {
-                idcResult = new Result(eLevel.LEVEL2, testNameIdc, eResult.FAILED, messageIdc.Append(
+                idcResult = new Result(eLevel.L2, testNameIdc, eResult.Error, messageIdc.Append(
                    $"The number of <{idcInfo.FullyQualifiedElementName}> elements ({idcCount}) does not equal the number of IDC values present ({idcSpecifiedIdcVals.Count()})"
                    ).ToString());
             }
@@ -351,7 +350,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
                     uint itemValue;
                     if(!idcErrorItems[i].GetValueUint(out itemValue))
                     {
-                        idcResult = new Result(eLevel.LEVEL2, testNameIdc, eResult.FAILED, messageIdc.Append(
+                        idcResult = new Result(eLevel.L2, testNameIdc, eResult.Error, messageIdc.Append(
                              $"Element <{idcInfo.FullyQualifiedElementName}> value ({idcErrorItems[i].GetValueString()}) is not a positive Integer for <{type1ContentSummary.FullyQualifiedElementName}> element {i} of {contentRecordSummaries.Count}.").ToString());
                     }
 
@@ -361,7 +360,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
                     {
                         return new List<Result>
                                    {
-                                       new Result(eLevel.LEVEL2, testNameIdc, eResult.FAILED,
+                                       new Result(eLevel.L2, testNameIdc, eResult.Error,
                                                   messageIdc.Append(
                                                       $"IDC value {idcSpecifiedIdcVals[i]} was found at position {i + 1} in the transaction (not including Record Type-1), but IDC value {itemValue} is specified in the related <{idcInfo.FullyQualifiedElementName}> element. The specified IDC values are [{idcSpecifiedValues}] and the IDC values present are [{idcPresentedValues}]. ")
                                                             .ToString())
@@ -376,10 +375,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
             {
                 return new List<Result>
                            {
-                               new Result(eLevel.LEVEL2, testNameRec, eResult.PASSED,
+                               new Result(eLevel.L2, testNameRec, eResult.Ok,
                                           messageRec.Append($"No records are specified and no records are present.")
                                                     .ToString()),
-                               new Result(eLevel.LEVEL2, testNameIdc, eResult.PASSED,
+                               new Result(eLevel.L2, testNameIdc, eResult.Ok,
                                           messageIdc.Append("No IDC values are specified and no records are present.")
                                                     .ToString())
                            };
@@ -388,7 +387,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
             // idcResult is still null only when no IDC check above recorded a failure.
             if (idcResult == null)
             {
-                idcResult = new Result(eLevel.LEVEL2, testNameIdc, eResult.PASSED,
+                idcResult = new Result(eLevel.L2, testNameIdc, eResult.Ok,
                                        messageIdc.Append(
                                            $"The ({idcCount}) specified IDC values [{idcSpecifiedValues}] match the ({idcSpecifiedIdcVals.Count}) IDC values that are present [{idcPresentedValues}].")
                                                  .ToString());
@@ -397,7 +396,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
             
             return new List<Result>
                         {
-                            new Result(eLevel.LEVEL2, testNameRec, eResult.PASSED,
+                            new Result(eLevel.L2, testNameRec, eResult.Ok,
                                        messageRec.Append(
                                            $"The ({countSpecifiedRec}) specified records [{specifiedRecs}] match the ({countActualRec}) records that are present [{actualRecs}].")
                                                  .ToString()),

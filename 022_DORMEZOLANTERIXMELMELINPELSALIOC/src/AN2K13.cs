@@ -20,7 +20,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Type13;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records.Invalid;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Standards.AnsiPelsalio.Versions;
@@ -87,6 +86,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13
 
         public override bool Process()
         {
+            SetTesters();
+            // The base class runs the actual processing with the testers set above, and its result
+            // is returned unchanged.
+            return base.Process();
+        }
+
+        /// <summary>
+        /// A caller that parses (ParseFileAsTransaction) and then tests meets the same 2013 testers
+        /// as Process.
+        /// </summary>
+        public override void Test()
+        {
+            SetTesters();
+            base.Test();
+        }
+
+        private void SetTesters()
+        {
             // Standard Information
             Library_AN.Cts.TraditionalCts.StandardInfo = TransactionUnderTest.StandardUnderTest;
             // setup testers for this standard...
@@ -98,9 +115,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13
             InformationItemLevelTester = new InformationItemLevelTests_An2013();
             GenericTester = new GenericTests_An2013();
             ValueContainerTester = new ValueContainerTests_An2013();
-            // The base class runs the actual processing with the testers set above, and its result
-            // is returned unchanged.
-            return base.Process();
         }
     }
 }

@@ -133,6 +133,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13
             TableOfContents = new TransactionContentTable(RecInfo, Data);
         }
 
+        /// <summary>
+        /// The TOT is the value of field 1.004 in the first Type-1 record; false when there is none.
+        /// </summary>
+        public override bool GetTypeOfTransaction(out string tot)
+        {
+            tot = string.Empty;
+            var totField = GetAllRecordsOfType(1).FirstOrDefault()?.GetFirstOccurrenceByNumber<TaggedField>(4);
+            var totItem = totField?.SubFields.FirstOrDefault()?.InformationItems.FirstOrDefault();
+            if (totItem == null)
+            {
+                return false;
+            }
+            tot = totItem.GetValueString();
+            return !string.IsNullOrEmpty(tot);
+        }
+
         public override void Test()
         {
             // The base transaction tests run first. The 2013 checks are then added on top of them.

@@ -89,7 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13
         {
             String testName = tradTx.TestNameFormat("ReservedCharacterTypes");
             // Always PASS; this result only points to the per-item character tests.
-            return new Result(eLevel.TRANSACTION, testName, eResult.PASS, "Character Type assertions are performed on all data. These assertions test for the presence of reserved characters. Refer to the individual tests on data to determine the results.");
+            return new Result(eLevel.L2, testName, eResult.Ok, "Character Type assertions are performed on all data. These assertions test for the presence of reserved characters. Refer to the individual tests on data to determine the results.");
         }
 
         protected void AddTest992EqualsType2Value(TraditionalTransaction tradTx)
@@ -117,17 +117,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13
                 {
                     strB.Append(String.Format("The value present ({0}) is not a member of the Type-2 IDC values present: [{1}].",
                         ii.GetValueString(), strLstIdcValues));
-                    fld.Results.Add(new Result(eLevel.INFORMATION_ITEM, fld.TestNameFormat("Value-Dependent"),
-                        eResult.FAIL, strB.ToString()));
+                    fld.Results.Add(new Result(eLevel.L1, fld.TestNameFormat("Value-Dependent"),
+                        eResult.Error, strB.ToString()));
                     continue;   // Move to next field
                 }
 
                 // Matching is numeric, so the comparison does not depend on how the digits are
                 // written.
-                eResult results = (listIdcValues.Contains(val) ? eResult.PASS : eResult.FAIL);
+                eResult results = (listIdcValues.Contains(val) ? eResult.Ok : eResult.Error);
                 strB.Append(String.Format("The value present ({0}) {1} a member of the Type-2 IDC values present: [{2}].", 
-                    val, (results == eResult.PASS ? "is" : "is not"), strLstIdcValues));
-                fld.Results.Add(new Result(eLevel.INFORMATION_ITEM, fld.TestNameFormat("Value-Dependent"),
+                    val, (results == eResult.Ok ? "is" : "is not"), strLstIdcValues));
+                fld.Results.Add(new Result(eLevel.L1, fld.TestNameFormat("Value-Dependent"),
                     results, strB.ToString()));
             }
         }
@@ -163,7 +163,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13
                     ii.GetValueString(), ii.ValueDescriptions.ValueConstraints.ValueType, "value");
                 strB.Append(reslt.Message);
 
-                ii.Results.Add(new Result(eLevel.INFORMATION_ITEM, ii.TestNameFormat("Value-Dependent"),
+                ii.Results.Add(new Result(eLevel.L1, ii.TestNameFormat("Value-Dependent"),
                                     reslt.Results, strB.ToString()));
             }
         }
@@ -219,7 +219,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13
             // and two Type-14 records must report 3.
             int actualRecords = tradTx.Records.Count(rec => rec.RecordType != 1);
 
-            subCRC.Results.Add(AssertTest.Equal(eLevel.INFORMATION_ITEM,
+            subCRC.Results.Add(AssertTest.Equal(eLevel.L1,
                 "1.003-CRC-Value-Dependent-RecordCount",
                 actualRecords, reportedRecCount));
         }

@@ -1,4 +1,7 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System.Xml.Linq;
+using ValueElement = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes.ValueElement;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type01.Transaction.TransactionCategory;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type01;
@@ -24,7 +27,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFi
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type99;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Tests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
@@ -213,6 +215,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
         protected override void Pretest()
         {
             _txTester.Pretest();
+        }
+
+        /// <summary>
+        /// The TOT is the value of the first TransactionCategoryCode element in the Type-1 record;
+        /// false when there is none.
+        /// </summary>
+        public override bool GetTypeOfTransaction(out string tot)
+        {
+            var totElement = GetElementsFromRecords<ValueElement>(Type01_TransactionCategoryCode_2013.Info, 1, true).FirstOrDefault();
+            tot = totElement == null ? string.Empty : totElement.GetValueString();
+            return !string.IsNullOrEmpty(tot);
         }
     }
 }

@@ -1,3 +1,4 @@
+using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -40,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
     [XmlInclude(typeof(CondElementValueInclusiveRange))]
     [XmlInclude(typeof(CondElementValueMemberOf))]
     [XmlInclude(typeof(CondElementPresent))]
-    [XmlInclude(typeof(CondElementValueStringEquals))]
+    [XmlInclude(typeof(CondElementValueCompareString))]
     [XmlInclude(typeof(Result))]
     [XmlInclude(typeof(NiemTransactionTester.IdcInfo))]
     [XmlInclude(typeof(CondElementCountCompare))]
@@ -108,13 +109,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
             int otherCount = Transaction.Elements.Count(rec => rec.RootNode.FullyQualifiedName() != Type01PackageInformationRecord_2011.Info.FullyQualifiedElementName);
 
             // This passes only with exactly one Type-1 record and at least one other record. For
-            // example, 2 Type-1 records and 3 others give Fail03.
-            eResult result = (packageContentCount == 1 && otherCount >= 1) ? eResult.Pass : eResult.Fail03;
+            // example, 2 Type-1 records and 3 others give Error.
+            eResult result = (packageContentCount == 1 && otherCount >= 1) ? eResult.Ok : eResult.Error;
 
             string message = String.Format("Is there only one Type-1 Record and at least one other Record Type present? Found ({0}) Type-1 Record{1}, and ({2}) other records.",
                     packageContentCount, packageContentCount == 1 ? String.Empty : "s", otherCount);
 
-            return new Result(eLevel.Level1, testName, result, message);
+            return new Result(eLevel.L1, testName, result, message);
         }
 
         protected Result TestRequiredType1Record()
@@ -124,10 +125,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
             int packageContentCount = Transaction.Elements.Count(rec => rec.RootNode.FullyQualifiedName() == Type01PackageInformationRecord_2011.Info.FullyQualifiedElementName);
             string message = String.Format("Transmissions to be exchanged are required to contain one and only one Type-1 record per transaction ({0} {1} present).",
                     packageContentCount, packageContentCount == 1 ? "instance is" : "instances are");
-            // Zero Type-1 records and several Type-1 records both give Fail04.
-            eResult result = packageContentCount == 1 ? eResult.Pass : eResult.Fail04;
+            // Zero Type-1 records and several Type-1 records both give Critical.
+            eResult result = packageContentCount == 1 ? eResult.Ok : eResult.Critical;
 
-            return new Result(eLevel.Level1, testName, result, message);
+            return new Result(eLevel.L1, testName, result, message);
         }
 
         protected Result TestRequiredAdditionalRecord()
@@ -140,9 +141,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
                     subjectRecordCount, subjectRecordCount == 1 ? "additional record is" : "additional records are");
             // This counts root nodes other than the package record, so a transaction holding only
             // the Type-1 record fails.
-            eResult result = subjectRecordCount >= 1 ? eResult.Pass : eResult.Fail04;
+            eResult result = subjectRecordCount >= 1 ? eResult.Ok : eResult.Critical;
 
-            return new Result(eLevel.Level1, testName, result, message);
+            return new Result(eLevel.L1, testName, result, message);
         }
 
         private Result TestRecordsReserved()
@@ -150,14 +151,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
             var testName = Transaction.TestNameFormat("Records-Reserved", SharedConstants.Niem);
             // This always passes. Reserved records have no element names, so they are left to
             // schema validation.
-            return new Result(eLevel.Level1, testName, eResult.Pass, "Element names are not defined for reserved records. Invalid records will fail schema validation.");
+            return new Result(eLevel.L1, testName, eResult.Ok, "Element names are not defined for reserved records. Invalid records will fail schema validation.");
         }
         public Result TestReservedCharTypes()
         {
             var testName = Transaction.TestNameFormat("ReservedCharacterTypes");
             // This always passes. It points the report to the per-element character checks, which
             // carry the real results.
-            return new Result(eLevel.Level1, testName, eResult.Pass, "Character Type assertions are performed on all data. These assertions test for the presence of reserved characters. Refer to the individual tests on data to determine the results.");
+            return new Result(eLevel.L1, testName, eResult.Ok, "Character Type assertions are performed on all data. These assertions test for the presence of reserved characters. Refer to the individual tests on data to determine the results.");
         }
 
         private void AddTestConditionalType4Resolution()
@@ -185,7 +186,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
             {                
                 // 38.58 ppmm is 1000 ppi less 2%: 1000 / 25.4 = 39.37 ppmm, and 39.37 × 0.98 =
                 // 38.58. The message below describes this check as the value being at least that
-                // figure. This Fail02 result is added only when Type-4 records are present. It
+                // figure. This Warning result is added only when Type-4 records are present. It
                 // sits beside the if-then-else result added further down, under the same test
                 // name.
                 CondElementValueCompare scanTest01 = new CondElementValueCompare(scanInfo, nativeScan, 1, 38.58, true, false);
@@ -193,7 +194,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
 
                 if (t4Present.Status && scanTest01.Status)
                 {
-                    nativeScan.Results.Add(new Result(eLevel.Level1, scanTestName01, eResult.Fail02, 
+                    nativeScan.Results.Add(new Result(eLevel.L1, scanTestName01, eResult.Warning, 
                         String.Format("Images with scanning resultion equal to or greater than the 1000 ppi class should not be transmitted using Record Type-4 unless they are scaled-down to produce a transmitting resultion of class 500 ppi. The value present ({0}) is greater than or equal to 38.58 ppmm, which is equivalent to 1000 ppi with 2% tolerance.",
                             nativeScan.GetValueString())));
                 }
@@ -254,11 +255,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
                 ValueElement e2 = cntRec.GetElementsByNameAndType<ValueElement>(idcInfo, true).FirstOrDefault();          // T2C_IDC
 
                 // A summary element that lacks a category code, or whose code is not an unsigned
-                // integer, ends the whole test with a single Fail03. Later elements are not
+                // integer, ends the whole test with a single Error. Later elements are not
                 // examined.
                 if (e1 == null)
                 {
-                    return new List<Result> { new Result(eLevel.Level2, testName, eResult.Fail03, message.Append(String.Format("Element <{0}> is missing in <{1}> element {2} of {3}.",
+                    return new List<Result> { new Result(eLevel.L2, testName, eResult.Error, message.Append(String.Format("Element <{0}> is missing in <{1}> element {2} of {3}.",
                             typeInfo.FullyQualifiedElementName, subjectInfo.FullyQualifiedElementName, l, subjectReferences.Count)).ToString()) };
                 }
 
@@ -266,7 +267,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
                 uint cntRecValue;
                 if (!e1.GetValueUint(out cntRecValue))
                 {
-                    return new List<Result> { new Result(eLevel.Level2, testName, eResult.Fail03, message.Append(String.Format("Element <{0}> value ({1}) is not a positive Integer for <{2}> element {3} of {4}.",
+                    return new List<Result> { new Result(eLevel.L2, testName, eResult.Error, message.Append(String.Format("Element <{0}> value ({1}) is not a positive Integer for <{2}> element {3} of {4}.",
                         typeInfo.FullyQualifiedElementName, cntRecString, subjectInfo.FullyQualifiedElementName, l, subjectReferences.Count)).ToString()) };
                 }
                 // if it exists add it to the list so we can output the value as recorded instead of calculated.
@@ -287,7 +288,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
             // fail condition: the list of expected CntRec records doesn't match the records present.
             if (cntRecTypes.Count != actualTypes.Count)
             {
-                return new List<Result> { new Result(eLevel.Level2, testName, eResult.Fail03, message.Append(String.Format("The number of <{0}> elements ({1}) does not equal the number of Type-2 through Type-99 records present ({2})",
+                return new List<Result> { new Result(eLevel.L2, testName, eResult.Error, message.Append(String.Format("The number of <{0}> elements ({1}) does not equal the number of Type-2 through Type-99 records present ({2})",
                     typeInfo.FullyQualifiedElementName, cntRecTypes.Count, actualTypes.Count)).ToString()) };
             }
 
@@ -303,7 +304,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
             {
                 if (cntRecTypes[i] != actualTypes[i])
                 {
-                    return new List<Result> { new Result(eLevel.Level2, testName, eResult.Fail03, message.Append(String.Format("Record Type {0} was found at position {1} in the transaction (not including Record Type-1), but Record Type {2} is specified in the related <{3}> element. " +
+                    return new List<Result> { new Result(eLevel.L2, testName, eResult.Error, message.Append(String.Format("Record Type {0} was found at position {1} in the transaction (not including Record Type-1), but Record Type {2} is specified in the related <{3}> element. " +
                         "The specified record types are [{4}] and the record types present are [{5}]. ", actualTypes[i], i + 1, cntRecTypes[i], typeInfo.FullyQualifiedElementName, cntRecCsv, actualTypesCsv)).ToString()) };
                 }
 
@@ -342,12 +343,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
             // verify that the number of cntRec type elements matches the number of IDC elements present in the record.
             if (idcType4Count != cntRecTypes.Count)
             {
-                r = new Result(eLevel.Level2, testName, eResult.Fail03, message.Append(String.Format("The number of <{0}> elements ({1}) does not equal the number of <{2}> elements ({3})", idcInfo.FullyQualifiedElementName, idcType4Count, typeInfo.FullyQualifiedElementName, cntRecTypes.Count)).ToString());
+                r = new Result(eLevel.L2, testName, eResult.Error, message.Append(String.Format("The number of <{0}> elements ({1}) does not equal the number of <{2}> elements ({3})", idcInfo.FullyQualifiedElementName, idcType4Count, typeInfo.FullyQualifiedElementName, cntRecTypes.Count)).ToString());
             }
             // Verify the IDC elements match the number of specified IDC values
             else if (idcType4Count != idcListSpecified.Count())
             {
-                r = new Result(eLevel.Level2, testName, eResult.Fail03, message.Append(String.Format("The number of <{0}> elements ({1}) does not equal the number of IDC values present ({2})", idcInfo.FullyQualifiedElementName, idcType4Count, idcListSpecified.Count())).ToString());
+                r = new Result(eLevel.L2, testName, eResult.Error, message.Append(String.Format("The number of <{0}> elements ({1}) does not equal the number of IDC values present ({2})", idcInfo.FullyQualifiedElementName, idcType4Count, idcListSpecified.Count())).ToString());
             }
             else
             {
@@ -357,7 +358,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
                     // if there is not an integer value return an error.
                     if (!idcElements[i].GetValueUint(out n))
                     {
-                        r = new Result(eLevel.Level2, testName, eResult.Fail03, message.Append(String.Format("Element <{0}> value ({1}) is not a positive Integer for <{2}> element {3} of {4}.",
+                        r = new Result(eLevel.L2, testName, eResult.Error, message.Append(String.Format("Element <{0}> value ({1}) is not a positive Integer for <{2}> element {3} of {4}.",
                                                     idcInfo.FullyQualifiedElementName, idcElements[i].GetValueString(idcElements[i].AllowWhiteSpace), subjectInfo.FullyQualifiedElementName, i, subjectReferences.Count)).ToString()
                                                     );
                     }
@@ -366,7 +367,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
                     // different order fail.
                     if (n != idcListSpecified[i])
                     {
-                        return new List<Result> { new Result(eLevel.Level2, testName, eResult.Fail03, message.Append(String.Format("IDC value {0} was found at position {1} in the transaction (not including Record Type-1), but IDC value {2} is specified in the related <{3}> element. " +
+                        return new List<Result> { new Result(eLevel.L2, testName, eResult.Error, message.Append(String.Format("IDC value {0} was found at position {1} in the transaction (not including Record Type-1), but IDC value {2} is specified in the related <{3}> element. " +
                         "The specified IDC values are [{4}] and the IDC values present are [{5}]. ", n, i + 1, idcListSpecified[i], idcInfo.FullyQualifiedElementName, idcSpecifiedCsv, idcPresentCsv)).ToString()) };
                     }
                 }
@@ -377,11 +378,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
             {
                 // The record counts are equal here, so this branch is reached only when there are
                 // no summary elements and no non-Type-1 records.
-                return new List<Result> { new Result(eLevel.Level2, testName, eResult.Pass, message.Append("No records or IDC values are specified, and no records are present.").ToString()) };
+                return new List<Result> { new Result(eLevel.L2, testName, eResult.Ok, message.Append("No records or IDC values are specified, and no records are present.").ToString()) };
             }
             else
             {
-                if (r == null) r = new Result(eLevel.Level2, testName, eResult.Pass, message.Append(String.Format("The ({4}) specified records [{5}] match the ({6}) records that are present [{7}]. The ({0}) specified IDC values [{1}] match the ({2}) IDC values that are present [{3}]. ", 
+                if (r == null) r = new Result(eLevel.L2, testName, eResult.Ok, message.Append(String.Format("The ({4}) specified records [{5}] match the ({6}) records that are present [{7}]. The ({0}) specified IDC values [{1}] match the ({2}) IDC values that are present [{3}]. ", 
                     cntRecCount, idcSpecifiedCsv, idcListSpecified.Count, idcPresentCsv, cntRecTypes.Count, cntRecCsv, actualTypes.Count, actualTypesCsv)).ToString());
                 // Every path through this method returns a list holding exactly one result.
                 return new List<Result> { r };
@@ -418,17 +419,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
                 uint number;
 
                 // A cross-reference value that is not an unsigned integer always fails with
-                // Fail03.
+                // Error.
                 if (!elem.GetValueUint(out number))
                 {
                     message.Append(String.Format("The value present ({0}) is not a member of the Type-2 IDC values present: [{1}].", elem.GetValueString(elem.AllowWhiteSpace), t2Csv));
-                    elem.Results.Add(new Result(eLevel.Level2, elem.TestNameFormat("Value-Dependent"), eResult.Fail03, message.ToString()));
+                    elem.Results.Add(new Result(eLevel.L2, elem.TestNameFormat("Value-Dependent"), eResult.Error, message.ToString()));
                 }
                 else
                 {
-                    eResult result = t2Values.Contains(number) ? eResult.Pass : eResult.Fail03;
-                    message.Append(String.Format("The value present ({0}) {1} a member of the Type-2 IDC values present: [{2}].", number, result == eResult.Pass ? "is" : "is not", t2Csv));
-                    elem.Results.Add(new Result(eLevel.Level2, elem.TestNameFormat("Value-Dependent"), result, message.ToString()));
+                    eResult result = t2Values.Contains(number) ? eResult.Ok : eResult.Error;
+                    message.Append(String.Format("The value present ({0}) {1} a member of the Type-2 IDC values present: [{2}].", number, result == eResult.Ok ? "is" : "is not", t2Csv));
+                    elem.Results.Add(new Result(eLevel.L2, elem.TestNameFormat("Value-Dependent"), result, message.ToString()));
                 }
             }
         }
@@ -445,7 +446,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
             ValueElement tgncsElement = t1Pi == null ? null : t1Pi.GetElementsByNameAndType<ValueElement>(Type01_TransactionGeographicNameSetCode.Info, true).FirstOrDefault();
             // This condition is built once and reused for every dental record. Its element is null
             // when the 2013 package record or its set-code element is absent.
-            CondElementValueStringEquals tgnsch = new CondElementValueStringEquals(Type01_TransactionGeographicNameSetCode.Info, tgncsElement, "GENC", false);
+            CondElementValueCompareString tgnsch = new CondElementValueCompareString(Type01_TransactionGeographicNameSetCode.Info, tgncsElement, "GENC", false);
 
 
             foreach (var record in t12_003recs.ToList())

@@ -231,8 +231,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011
 
         /// <summary>
         /// Rebuilds the expected record length from the parts and compares it with the header's
-        /// length field. Example with certification off: one representation with 2 quality blocks
-        /// and no extended data gives 16 + 41 + 10 = 67.
+        /// length field. Example with certification off: one representation with 2 quality blocks,
+        /// a 1000-byte image and no extended data gives 16 + 41 + 10 + 1000 = 1067.
         /// </summary>
         private Result RecordLengthExpected()
         {

@@ -145,7 +145,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005
       private eImageFormat GetRepresentationFormat()
       {
          IField field = GetFirstFieldByType(typeof(ImageDataType));
-         // A value of 0 maps to JPEG and 1 to JPEG2000. Any other value yields NULL, which the
+         // A value of 0 maps to JPEG and 1 to JPEG2000. Any other value yields Unknown, which the
          // compression algorithm test then compares against the header format.
          switch (field.NumericValue)
          {

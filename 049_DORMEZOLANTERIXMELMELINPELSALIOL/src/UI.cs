@@ -30,6 +30,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
             element.IsEnabled = false;
         }
 
+        public static void MakeVisible(System.Windows.UIElement element)
+        {
+            element.Visibility = System.Windows.Visibility.Visible;
+        }
+
+        public static void MakeInvisible(System.Windows.UIElement element)
+        {
+            element.Visibility = System.Windows.Visibility.Hidden;
+        }
+
         /// <summary>
         /// Called from an element's IsEnabledChanged handler: a disabled element is shown dimmed.
         /// </summary>

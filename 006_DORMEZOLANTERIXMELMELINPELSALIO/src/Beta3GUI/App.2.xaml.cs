@@ -5,7 +5,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Beta3GUI
     /// <summary>
     /// The constructor sets no StartupUri, resources or event handlers.
     /// </summary>
-    public class App : Application
+    public partial class App : Application
     {
         public App()
         {

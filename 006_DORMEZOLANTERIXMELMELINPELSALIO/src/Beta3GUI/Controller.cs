@@ -6,7 +6,7 @@ using System.Reflection;
 using System.IO;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Beta3GUI;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.DORMEZO.LANTERIX.MELMELIN.PELSALIO.Beta3GUI.Properties;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Beta3GUI.Properties;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Beta3GUI
 {
@@ -189,6 +189,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Beta3GUI
 
             foreach (Type type in types)
             {
+                // A core assembly among the modules (e.g. P.Binary) holds the abstract bases of the
+                // formats; only concrete formats can be created.
+                if (type.IsAbstract) continue;
 
                 // GetInterface matches by simple name in any namespace. A type implementing
                 // several of these interfaces gets a separate instance in each table, and each

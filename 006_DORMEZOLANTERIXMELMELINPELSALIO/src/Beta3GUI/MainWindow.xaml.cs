@@ -156,7 +156,7 @@
         {
         FolderBrowserDialog dlg = FileIO.OpenFolderDialog();
         DialogResult result = dlg.ShowDialog();
-        if(result != DialogResult.OK) return;
+        if(result != System.Windows.Forms.DialogResult.OK) return;
         if(Directory.Exists(dlg.SelectedPath)) txtOutputDirectory.Text = dlg.SelectedPath;
         }
         private void DirtyOptions(object sender, RoutedEventArgs e)
@@ -221,7 +221,7 @@
         {
         OpenFileDialog openBinaryDlg = FileIO.OpenFileDialog(true, DefaultExtension, FileTypes);
         DialogResult result = openBinaryDlg.ShowDialog();
-        if(result != DialogResult.OK) return;
+        if(result != System.Windows.Forms.DialogResult.OK) return;
         if(clear) BatchClear();
         // Only paths not already in the table are added. Adding an existing key would throw a
         // ConstraintException, so re-opening or re-adding the same file is silently skipped.
@@ -258,7 +258,7 @@
         // Open file directory if user enabled that.
         if(DisplayFolderAfterTest)
         {
-            FileIO.OpenOutputFolderIfPossible(Path.Combine(CombinedOutputDir, _currentTimeStamp));
+            FileIO.OpenOutputFolderIfPossible(Path.Combine(CombinedOutputDir, _currentTimeStamp), false);
         }
         }
         private bool BatchPreTest()
@@ -307,7 +307,7 @@
             byte[] data = FileIO.Read(path);
 
             // Create BIR
-            BIR bir = new BIR {FilePath = path};
+            BIR bir = new BIR {FileUnderTestPath = path};
 
             #region Controller
 
@@ -514,7 +514,7 @@
         if(field == null) return;
         OpenFileDialog dlg = FileIO.OpenFileDialog(false, DefaultExtension, FileTypes);
         DialogResult result = dlg.ShowDialog();
-        if(result != DialogResult.OK) return;
+        if(result != System.Windows.Forms.DialogResult.OK) return;
         string path = dlg.FileName;
         byte[] data = FileIO.Read(path);
         field.Data = data;
@@ -624,7 +624,7 @@
         private void ParseBIR(string path, byte[] data)
         {
         // Setup runs before Parse so the blocks chosen in Options are present to receive the data.
-        _loadedBIR = new BIR {FilePath = path};
+        _loadedBIR = new BIR {FileUnderTestPath = path};
         Controller.Setup(_loadedBIR);
         _loadedBIR.Parse(data);
         }
@@ -632,7 +632,7 @@
         {
         OpenFileDialog dlg = FileIO.OpenFileDialog(false, DefaultExtension, FileTypes);
         DialogResult result = dlg.ShowDialog();
-        if(result != DialogResult.OK) return;
+        if(result != System.Windows.Forms.DialogResult.OK) return;
         string path = dlg.FileName;
         byte[] data = FileIO.Read(path);
         ParseBIR(path, data);
@@ -659,7 +659,7 @@
         }
         private void Load()
         {
-        txtPath.Text = _loadedBIR.FilePath;
+        txtPath.Text = _loadedBIR.FileUnderTestPath;
         txtSize.Text = $@"{_loadedBIR.Size} bytes";
         // InvariantCulture keeps the count free of culture-specific digit grouping.
         txtFieldCount.Text = _loadedBIR.GetAllFields.Count.ToString(CultureInfo.InvariantCulture);
@@ -754,10 +754,10 @@
         // The path box now shows where the record was saved.
         txtPath.Text = dlg.FileName;
         }
-        private static void SetResultImageAndMakeVisible(Image image, eOverallResult overallResult)
+        private static void SetResultImageAndMakeVisible(System.Windows.Controls.Image image, eOverallResult overallResult)
         {
         // Any result other than Pass shows the fail icon.
-        string imageToUse = overallResult == eOverallResult.eOverallResult_Pass ? PassImage : FailImage;
+        string imageToUse = overallResult == eOverallResult.Pass ? PassImage : FailImage;
         image.Source = (ImageSource)new ImageSourceConverter().ConvertFromString(imageToUse);
         UI.MakeVisible(image);
         }
@@ -772,7 +772,7 @@
         lblEditorStatus.Content = $"Overall Results: {_loadedBIR.OverallResult}";
         lblEditorStatus.Foreground = new SolidColorBrush(Colors.White);
         // Any result other than Fail gets a green background.
-        lblEditorStatus.Background = _loadedBIR.OverallResult == eOverallResult.eOverallResult_Fail
+        lblEditorStatus.Background = _loadedBIR.OverallResult == eOverallResult.Fail
             ? new SolidColorBrush(Colors.Red)
             : new SolidColorBrush(Colors.Green);
         }

@@ -51,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             // it reads "0 to 9".
             if (idx >= curData.Length)
             {
-                var result = UIHelpers.UiOps.QueryUser("Append Data?", $"The field will be appended to the end of the record data, because the specified index exceeds the data index range of 0 to {Math.Max(0, curData.Length - 1)}. Do you wish to append the data?");
+                var result = Library.UI.QueryUser("Append Data?", $"The field will be appended to the end of the record data, because the specified index exceeds the data index range of 0 to {Math.Max(0, curData.Length - 1)}. Do you wish to append the data?");
                 if (result != MessageBoxResult.Yes)
                 {
                     return;
@@ -81,7 +81,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
 
             // Empty input skips the preview, but confirmation is still asked.
             if (inputData.Length != 0) { GenerateSample(newData.ToArray(), idx, (uint)inputData.Length, sampleLimit); }
-            var result2 = UIHelpers.UiOps.QueryUser("Add new Field?", "Add this field?");
+            var result2 = Library.UI.QueryUser("Add new Field?", "Add this field?");
             if (result2 != MessageBoxResult.Yes)
             {
                 return;

@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
 
                 if (selectedField == null)
                 {
-                    UiOps.AlertUser("No Field Selected",
+                    Library.UI.AlertUser("No Field Selected",
                                     "Please select a field to save.");
                     return;
                 }
@@ -51,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                 // written.
                 if (selectedField.Data == null || selectedField.Data.Length == 0)
                 {
-                    UiOps.AlertUser("No Data",
+                    Library.UI.AlertUser("No Data",
                                     "The selected field has no data to save.");
                     return;
                 }
@@ -86,7 +86,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                     // overwrite prompt is the only guard.
                     File.WriteAllBytes(saveFileDialog.FileName, selectedField.Data);
 
-                    UiOps.AlertUser("Save Successful",
+                    Library.UI.AlertUser("Save Successful",
                                     $"Field data saved successfully!\n\nFile: {saveFileDialog.FileName}\nSize: {selectedField.Data.Length} bytes");
                 }
             }
@@ -94,7 +94,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             {
                 // All failures, including I/O and permission errors, are reported as a warning
                 // instead of reaching the dispatcher.
-                UiOps.WarnUser("Save Error",
+                Library.UI.WarnUser("Save Error",
                                "Error saving field data:\n\n" + ex.Message);
             }
         }
@@ -111,7 +111,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             {
                 // The Stop button is disabled right away so that repeated clicks do not queue more
                 // cancels while the test winds down.
-                UiOps.DisableElement(Btn_Editor_Binary_Stop);
+                Library.UI.DisableElement(Btn_Editor_Binary_Stop);
             }
 
             // Update status to indicate cancellation in progress
@@ -411,8 +411,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             // skipped until a null image or a clear resets this field.
             _viewer_Binary_CurrentDisplayedImage = imageSource;
 
-            var width = imageSource.GetFeature(eImageFeature.COLUMNS);
-            var height = imageSource.GetFeature(eImageFeature.ROWS);
+            var width = imageSource.GetFeature(eImageFeature.Width);
+            var height = imageSource.GetFeature(eImageFeature.Height);
 
             // Create the image on a background thread
 
@@ -535,8 +535,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                                                            "XML Files (*.xml)|*.xml|All Files (*.*)|*.*",
                                                            ViewerFileOperations.DefaultReportFileName,
                                                            this,
-                                                           (title, message) => UiOps.AlertUser(title, message),
-                                                           (title, message) => UiOps.WarnUser(title, message));
+                                                           (title, message) => Library.UI.AlertUser(title, message),
+                                                           (title, message) => Library.UI.WarnUser(title, message));
         }
 
         private string Viewer_Binary_GetNodePath(BinaryNodeViewModel viewModel)
@@ -549,7 +549,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
         {
             // Any result other than success or "no issue" counts as an issue for navigation,
             // including results that are not failures.
-            return node.OverallResult != eOverallResult.OVERALL_TEST_SUCCESS && node.OverallResult != eOverallResult.OVERALL_ISSUE_NONE;
+            return node.OverallResult != eOverallResult.Pass && node.OverallResult != eOverallResult.None;
         }
 
         private void Viewer_Binary_InitializeSettings()

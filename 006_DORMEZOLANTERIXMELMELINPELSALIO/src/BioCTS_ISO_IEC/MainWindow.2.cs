@@ -73,9 +73,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                 // must match the tab order in the markup.
                 return Tab_Main_Control.SelectedIndex switch
                 {
-                    (int)eBioCtsTab.BatchRunnerBinary => TxtEd_BatchRunner_Binary_Output,
-                    (int)eBioCtsTab.BatchRunnerXml => TxtEd_BatchRunner_Xml_Output,
-                    (int)eBioCtsTab.ConverterXml => TxtEd_Converter_Xml_Output,
+                    (int)eBioCtsTab.BinaryBatch => TxtEd_BatchRunner_Binary_Output,
+                    (int)eBioCtsTab.XmlBatch => TxtEd_BatchRunner_Xml_Output,
+                    (int)eBioCtsTab.XmlFileConverter => TxtEd_Converter_Xml_Output,
                     _ => null,
                 };
             }

@@ -98,7 +98,7 @@ public partial class MainWindow : Window
             // Any failure while filling details, the image, scrolling or expanding is reported to
             // the user instead of escaping the async void handler, where it would crash the
             // application.
-            UiOps.WarnUser("Display Error", $"Error displaying element details: {ex.Message}");
+            Library.UI.WarnUser("Display Error", $"Error displaying element details: {ex.Message}");
         }
     }
     #endregion XML Methods - event handlers
@@ -202,7 +202,7 @@ public partial class MainWindow : Window
                 Txt_Explorer_Xml_OverallResult)
             .WithButtons(buttonConfig)
             .WithNavigation(vm => vm.Element, vm => vm.Parent, vm => vm.Children, element => element.GetRootName(),
-                element => element.OverallResultThisOnly != eOverallResult.Pass && element.OverallResultThisOnly != eOverallResult.NotTested)
+                element => element.OverallResultThisOnly != eOverallResult.Pass && element.OverallResultThisOnly != eOverallResult.None)
             .WithDataSource(new XmlDataSourceStrategy())
             .WithFileOperations(
                 async filePath => await Task.Run(() => Viewer_Xml_LoadFileAsNew(filePath)),

@@ -22,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             if (!FileExplorer.OpenFile(logFilePath))
             {
                 // File doesn't exist yet
-                UiOps.AlertUser(
+                Library.UI.AlertUser(
                     "Log File Not Found",
                     $"The log file does not exist yet:\n{logFilePath}\n\nLogs are created when errors occur."
                 );
@@ -37,9 +37,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
         {
             return Tab_Main_Control.SelectedIndex switch
             {
-                (int)eBioCtsTab.BatchRunnerBinary => true,
-                (int)eBioCtsTab.BatchRunnerXml => true,
-                (int)eBioCtsTab.ConverterXml => true,
+                (int)eBioCtsTab.BinaryBatch => true,
+                (int)eBioCtsTab.XmlBatch => true,
+                (int)eBioCtsTab.XmlFileConverter => true,
                 _ => false,
             };
         }

@@ -83,7 +83,7 @@ public partial class MainWindow
     {
         // Runs on every enabled change so the button's dimmed look matches its new state; the
         // sender is assumed to be a UIElement.
-        UiOps.DimElement((UIElement)sender);
+        Library.UI.DimElement((UIElement)sender);
     }
 
     /// <summary>

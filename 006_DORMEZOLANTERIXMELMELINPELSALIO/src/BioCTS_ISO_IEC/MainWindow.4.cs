@@ -167,7 +167,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
 
             // The folder offered to the user is the batch's timestamped subfolder under the
             // combined output directory.
-            UiOps.AlertUserPromptOpenFolder(this, summaryMessage, System.IO.Path.Combine(Options_CombinedOutputDir, _batch_Binary.TimeStamp), "Test Complete");
+            Library.UI.AlertUserPromptOpenFolder(this, summaryMessage, System.IO.Path.Combine(Options_CombinedOutputDir, _batch_Binary.TimeStamp), "Test Complete");
 
             // Reset progress indicator
             _batch_Binary_EventCoordinator.UpdateProgress(0);

@@ -149,7 +149,7 @@ public partial class MainWindow
         {
             // This method is async void, so this catch is the only place load errors reach the
             // user.
-            UiOps.WarnUser(@"Load Error", $"Failed to load file:\n{e.Message}");
+            Library.UI.WarnUser(@"Load Error", $"Failed to load file:\n{e.Message}");
         }
     }
 
@@ -165,7 +165,7 @@ public partial class MainWindow
         // the Options tab instead of a file dialog.
         if (!Main_AnyBinaryFormatSelected())
         {
-            UiOps.WarnUser(@"Unable to Parse", "There are no Testing Modules Selected. Please select one in the " +
+            Library.UI.WarnUser(@"Unable to Parse", "There are no Testing Modules Selected. Please select one in the " +
                                                @"Option window.");
             Main_ChangeTab(eBioCtsTab.Options);
             return;
@@ -414,7 +414,7 @@ public partial class MainWindow
         // lets a new test start.
         if (_viewer_Binary_Test_CancelToken?.IsCancellationRequested == false)
         {
-            UiOps.WarnUser(@"Test In Progress", @"A test is already running. Please wait for it to complete.");
+            Library.UI.WarnUser(@"Test In Progress", @"A test is already running. Please wait for it to complete.");
             return;
         }
 
@@ -521,8 +521,8 @@ public partial class MainWindow
         }
 
         // Check if node has issues
-        if (element.OverallResultThisOnly != eOverallResult.OverallResultPass &&
-            element.OverallResultThisOnly != eOverallResult.OverallResultSkipped)
+        if (element.OverallResultThisOnly != eOverallResult.Pass &&
+            element.OverallResultThisOnly != eOverallResult.None)
         {
             var lineNumber = element.GetLineNumber();
             // Elements with no line number, or a number of zero or less, are not marked.
@@ -531,9 +531,9 @@ public partial class MainWindow
                 // Store highest priority result
                 if (issueLines.TryGetValue(lineNumber.Value, out var existing))
                 {
-                    if (element.OverallResultThisOnly == eOverallResult.OverallResultFail)
+                    if (element.OverallResultThisOnly == eOverallResult.Fail)
                     {
-                        issueLines[lineNumber.Value] = eOverallResult.OverallResultFail;
+                        issueLines[lineNumber.Value] = eOverallResult.Fail;
                     }
                 }
                 else
@@ -685,7 +685,7 @@ public partial class MainWindow
     {
         if (Controller.Controller_Selected_XmlDataFormat == null)
         {
-            UiOps.WarnUser(@"Unable to Parse",
+            Library.UI.WarnUser(@"Unable to Parse",
                 "There is no XML Testing Module Selected. Please select one in the Options window.");
             Main_ChangeTab(eBioCtsTab.Options);
             return;

@@ -99,7 +99,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             catch (Exception ex)
             {
                 // Failures are shown as a warning and do not close the window.
-                UiOps.WarnUser("Element Count Error", $"Error updating element count: {ex.Message}");
+                Library.UI.WarnUser("Element Count Error", $"Error updating element count: {ex.Message}");
             }
         }
 

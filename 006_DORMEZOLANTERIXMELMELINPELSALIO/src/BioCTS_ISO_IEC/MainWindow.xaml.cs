@@ -111,10 +111,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             outputDirectory: Options_CombinedOutputDir
             )
             .WithColumnAccessors(
-            row => (int)BatchBinary_Columns.AssignedId,
-            row => (int)BatchBinary_Columns.TestResult,
-            row => (int)BatchBinary_Columns.FilePath,
-            row => (int)BatchBinary_Columns.TestSolution)
+            row => (int)eBioCtsBatchColumn.ResultIcon,
+            row => (int)eBioCtsBatchColumn.FileName,
+            row => (int)eBioCtsBatchColumn.Path,
+            row => (int)eBioCtsBatchColumn.Output)
             .WithFolding(_batch_Binary_FoldingManager, _batch_Binary_FoldingStrategy)
             .Build();
         }
@@ -153,7 +153,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                 return;
             }
 
-            var filePath = (string)_batch_Binary.FilesToTest.Rows[Dg_BatchRunner_Binary_Files.SelectedIndex][(int)BatchBinary_Columns.FilePath];
+            var filePath = (string)_batch_Binary.FilesToTest.Rows[Dg_BatchRunner_Binary_Files.SelectedIndex][(int)eBioCtsBatchColumn.Path];
 
             // A file added after the last run, or skipped by a cancelled run, has a row but no
             // result entry.
@@ -276,7 +276,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             // Check if a test is already running
             if (_batch_Binary_CancelToken != null && !_batch_Binary_CancelToken.IsCancellationRequested)
             {
-                UiOps.WarnUser("Test In Progress", "A batch test is already running. Please wait for it to complete or cancel it first.");
+                Library.UI.WarnUser("Test In Progress", "A batch test is already running. Please wait for it to complete or cancel it first.");
                 return;
             }
 
@@ -300,7 +300,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             }
             catch (Exception ex)
             {
-                UiOps.WarnUser("Test Error", "An error occurred during testing: " + ex.Message);
+                Library.UI.WarnUser("Test Error", "An error occurred during testing: " + ex.Message);
                 _batch_Binary_EventCoordinator.SetButtonsPostTest();
             }
             finally
@@ -342,10 +342,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             openInEditorAction: Viewer_Xml_LoadFile,
             outputDirectory: Options_CombinedOutputDir)
             .WithColumnAccessors(
-            row => (int)BatchXml_Columns.AssignedId,
-            row => (int)BatchXml_Columns.TestResult,
-            row => (int)BatchXml_Columns.FilePath,
-            row => (int)BatchXml_Columns.TestSolution)
+            row => (int)eBioCtsBatchColumn.ResultIcon,
+            row => (int)eBioCtsBatchColumn.FileName,
+            row => (int)eBioCtsBatchColumn.Path,
+            row => (int)eBioCtsBatchColumn.Output)
             .WithFolding(_batch_Xml_FoldingManager, _batch_Xml_FoldingStrategy)
             .Build();
         }
@@ -378,7 +378,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                 return;
             }
 
-            var filePath = (string)_batch_Xml.FilesToTest.Rows[Dg_BatchRunner_Xml_Files.SelectedIndex][(int)BatchXml_Columns.FilePath];
+            var filePath = (string)_batch_Xml.FilesToTest.Rows[Dg_BatchRunner_Xml_Files.SelectedIndex][(int)eBioCtsBatchColumn.Path];
 
             if (!_batch_Xml.Results.ContainsKey(filePath))
             {

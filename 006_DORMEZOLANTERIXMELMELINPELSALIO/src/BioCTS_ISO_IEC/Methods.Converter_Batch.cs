@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
 
             // The folder offered is the output directory joined with the batch timestamp, so each
             // run's output is kept in its own subfolder.
-            UiOps.AlertUserPromptOpenFolder(
+            Library.UI.AlertUserPromptOpenFolder(
                 this,
                 summary,
                 Path.Combine(Options_CombinedOutputDir, _batch_XmlFileConverter.TimeStamp),
@@ -88,7 +88,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                 $"Throughput: {metrics.FilesPerSecond:F2} files/sec\n" +
                 $"Avg Time/File: {metrics.AverageTimePerFile:F0} ms";
 
-            UiOps.AlertUserPromptOpenFolder(
+            Library.UI.AlertUserPromptOpenFolder(
                 this,
                 summary,
                 Path.Combine(Options_CombinedOutputDir, _batch_Xml.TimeStamp),

@@ -80,7 +80,7 @@ public partial class MainWindow
 		// reports cancellation, so a fresh run may start before the previous one has unwound.
 		if (_batch_Xml_CancelToken?.IsCancellationRequested == false)
 		{
-			UiOps.WarnUser("Test In Progress", "A batch test is already running. Please wait for it to complete or cancel it first.");
+			Library.UI.WarnUser("Test In Progress", "A batch test is already running. Please wait for it to complete or cancel it first.");
 			return;
 		}
 		try
@@ -101,7 +101,7 @@ public partial class MainWindow
 		}
 		catch (Exception ex)
 		{
-			UiOps.WarnUser("Test Error", "An error occurred during testing: " + ex.Message);
+			Library.UI.WarnUser("Test Error", "An error occurred during testing: " + ex.Message);
 			_batch_Xml_EventCoordinator.SetButtonsPostTest();
 		}
 		finally

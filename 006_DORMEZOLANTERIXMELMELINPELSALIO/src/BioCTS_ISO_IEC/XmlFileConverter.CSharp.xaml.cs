@@ -33,7 +33,7 @@ public partial class MainWindow
 		// blocks a new conversion.
 		if (_batch_XmlFileConverter_CancelToken?.IsCancellationRequested == false)
 		{
-			UiOps.WarnUser("Conversion In Progress", "A batch conversion is already running. Please wait for it to complete or cancel it first.");
+			Library.UI.WarnUser("Conversion In Progress", "A batch conversion is already running. Please wait for it to complete or cancel it first.");
 			return;
 		}
 		try
@@ -52,7 +52,7 @@ public partial class MainWindow
 		}
 		catch (Exception ex)
 		{
-			UiOps.WarnUser("Conversion Error", "An error occurred during conversion: " + ex.Message);
+			Library.UI.WarnUser("Conversion Error", "An error occurred during conversion: " + ex.Message);
 			_batch_XmlFileConverter_EventCoordinator.SetButtonsPostTest();
 		}
 		finally
@@ -106,11 +106,11 @@ public partial class MainWindow
 		string text = (string)_batch_XmlFileConverter.FilesToTest.Rows[Dg_Converter_Xml_Files.SelectedIndex][3];
 		if (string.IsNullOrEmpty(text))
 		{
-			UiOps.WarnUser("No Output File", "This file has not been converted yet, so there is no output file to open.");
+			Library.UI.WarnUser("No Output File", "This file has not been converted yet, so there is no output file to open.");
 		}
 		else if (!File.Exists(text))
 		{
-			UiOps.WarnUser("Output File Not Found", "The output file could not be found:\n" + text);
+			Library.UI.WarnUser("Output File Not Found", "The output file could not be found:\n" + text);
 		}
 		else
 		{

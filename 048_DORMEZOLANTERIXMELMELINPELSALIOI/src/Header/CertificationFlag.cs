@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         Result Value()
         {
             // Any nonzero flag fails this check.
-            return AssertTest.Equal(eLevel.Debug, "Value", Data, 0u);
+            return AssertTest.Equal(eLevel.L1, "Value", Data, 0u);
         }
 
         /// <summary>

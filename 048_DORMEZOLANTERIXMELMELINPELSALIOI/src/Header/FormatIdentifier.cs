@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             FieldName = "Format Identifier";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.Opaque;
+            SpecialType = eSpecial.None;
         }
 
         public FormatIdentifier(byte[] data, UInt64 index)
@@ -47,14 +47,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         {
             var noValue = new byte[] { 0x00, 0x52, 0x49, 0x49 };
             return
-                AssertTest.NotEqual(eLevel.Level1, "Little Endian Value", Data, noValue);
+                AssertTest.NotEqual(eLevel.L1, "Little Endian Value", Data, noValue);
         }
 
         private Result Value()
         {
             var value = new byte[] { 0x49, 0x49, 0x52, 0x00 };
             return
-                AssertTest.Equal(eLevel.Level1, "Value", Data, value);
+                AssertTest.Equal(eLevel.L1, "Value", Data, value);
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             FieldName = "Number of Eyes Represented";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.Opaque;
+            SpecialType = eSpecial.None;
         }
 
         public NumberOfEyesRepresented(byte[] data, UInt64 index)
@@ -43,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             string assertion = string.Format("{0}: Value",
                 ISO_IEC_19794_6_PIV_On.GetPIVFormattedAssertion(7));
             return
-                AssertTest.InclusiveRange(eLevel.Level1, assertion, Data, 0x01U, 0x02U);
+                AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0x01U, 0x02U);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             FieldName = "Number of Representations";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.SwappedInteger;
+            SpecialType = eSpecial.NumberOfRepresentations;
         }
 
         public NumberOfRepresentations(byte[] data, UInt64 index)
@@ -44,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             string assertion = string.Format("{0}: Value",
                 ISO_IEC_19794_6_PIV_On.GetPIVFormattedAssertion(5));
             return
-                AssertTest.InclusiveRange(eLevel.Level1, assertion, Data, 0x01U,
+                AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0x01U,
                     0x02U);
         }
     }

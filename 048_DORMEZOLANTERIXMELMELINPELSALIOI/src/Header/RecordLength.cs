@@ -43,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         Result Value()
         {
             // Any record shorter than 69 bytes fails.
-            return AssertTest.GreaterThanEqual(eLevel.Debug, "Value", Data, 69u);
+            return AssertTest.GreaterThanEqual(eLevel.L1, "Value", Data, 69u);
         }
     }
 }

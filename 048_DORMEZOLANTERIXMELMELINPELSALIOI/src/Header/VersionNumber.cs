@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         {
             // This is the expected value with its bytes in reverse order.
             byte[] littleEndian = {0x00, 0x30, 0x32, 0x30};
-            return AssertTest.NotEqual(eLevel.Debug, "Little Endian Value", Data, littleEndian);
+            return AssertTest.NotEqual(eLevel.L1, "Little Endian Value", Data, littleEndian);
         }
 
         Result Value()
@@ -48,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             // The local name does not match the check: these four bytes are exactly what AutoFix
             // writes.
             byte[] littleEndian = {0x30, 0x32, 0x30, 0x00};
-            return AssertTest.Equal(eLevel.Debug, "Value", Data, littleEndian);
+            return AssertTest.Equal(eLevel.L1, "Value", Data, littleEndian);
         }
 
         public override void AutoFix()

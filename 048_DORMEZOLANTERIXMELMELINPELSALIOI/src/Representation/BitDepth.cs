@@ -13,7 +13,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
 			this.FieldName = "Bit Depth";
 			this.MinLength = 1;
 			this.MaxLength = 1;
-			this.SpecialType = eSpecial.INTERNAL_1_BYTE_BIG;
+			this.SpecialType = eSpecial.ImageBitDepth;
 		}
 
 		public BitDepth(byte[] data, ulong index)
@@ -34,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
 		/// </summary>
 		private Result Value() {
 			// Bit depth must be exactly 8.
-			return AssertTest.Equal(eLevel.FIELD, "Value", this.Data, 8u, false);
+			return AssertTest.Equal(eLevel.L1, "Value", this.Data, 8u, false);
 		}
 	}
 }

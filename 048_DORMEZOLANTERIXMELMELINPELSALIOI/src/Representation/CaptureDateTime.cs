@@ -72,108 +72,108 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             // The year is the only part that carries a numbered PIV assertion header.
             var header = string.Format("{0}: Year Test", ISO_IEC_19794_6_PIV_On.GetPIVFormattedAssertion(9));
             return ByteUtilities.IsNullOrEmpty(year)
-                ? new Result(eLevel.Debug, header, eResult.BROKEN, "No Data Passed In")
-                : AssertTest.GreaterThanEqual(eLevel.Debug, header, year, 2011u);
+                ? new Result(eLevel.L1, header, eResult.Critical, "No Data Passed In")
+                : AssertTest.GreaterThanEqual(eLevel.L1, header, year, 2011u);
         }
 
         public static Result MonthTest(byte[] month)
         {
             if (ByteUtilities.IsNullOrEmpty(month))
             {
-                return new Result(eLevel.Debug, "Month Test", eResult.BROKEN, "No Data Passed In");
+                return new Result(eLevel.L1, "Month Test", eResult.Critical, "No Data Passed In");
             }
             // 255 in any single-byte part means unassigned and passes. This check must stay ahead
             // of the range check, because 255 is also above every upper limit.
             if (month[0] == 255)
             {
-                return new Result(eLevel.Debug, "Month Test", eResult.PASS, "Unassigned");
+                return new Result(eLevel.L1, "Month Test", eResult.Ok, "Unassigned");
             }
             if ((month[0] < 1) || (month[0] > 12))
             {
-                return new Result(eLevel.Debug, "Month Test", eResult.FAIL, "");
+                return new Result(eLevel.L1, "Month Test", eResult.Error, "");
             }
             // An in-range month is reported as ADVISORY rather than PASS.
-            return new Result(eLevel.Debug, "Month Test", eResult.ADVISORY, "");
+            return new Result(eLevel.L1, "Month Test", eResult.Message, "");
         }
 
         public static Result DayTest(byte[] day)
         {
             if (ByteUtilities.IsNullOrEmpty(day))
             {
-                return new Result(eLevel.Debug, "Day Test", eResult.BROKEN, "No Data Passed In");
+                return new Result(eLevel.L1, "Day Test", eResult.Critical, "No Data Passed In");
             }
             if (day[0] == 255)
             {
-                return new Result(eLevel.Debug, "Day Test", eResult.PASS, "Unassigned");
+                return new Result(eLevel.L1, "Day Test", eResult.Ok, "Unassigned");
             }
             // Day is checked only against 1 to 31, with no dependence on month, so 31 in February
             // does not fail here.
             if ((day[0] < 1) || (day[0] > 31))
             {
-                return new Result(eLevel.Debug, "Day Test", eResult.FAIL, "");
+                return new Result(eLevel.L1, "Day Test", eResult.Error, "");
             }
-            return new Result(eLevel.Debug, "Day Test", eResult.ADVISORY, "");
+            return new Result(eLevel.L1, "Day Test", eResult.Message, "");
         }
 
         public static Result HourTest(byte[] hour)
         {
             if (ByteUtilities.IsNullOrEmpty(hour))
             {
-                return new Result(eLevel.Debug, "Hour Test", eResult.BROKEN, "No Data Passed In");
+                return new Result(eLevel.L1, "Hour Test", eResult.Critical, "No Data Passed In");
             }
             if (hour[0] == 255)
             {
-                return new Result(eLevel.Debug, "Hour Test", eResult.PASS, "Unassigned");
+                return new Result(eLevel.L1, "Hour Test", eResult.Ok, "Unassigned");
             }
             // Zero is a valid hour, so only the upper limit is checked.
-            return hour[0] > 23 ? new Result(eLevel.Debug, "Hour Test", eResult.FAIL, "") : new Result(eLevel.Debug, "Hour Test", eResult.ADVISORY, "");
+            return hour[0] > 23 ? new Result(eLevel.L1, "Hour Test", eResult.Error, "") : new Result(eLevel.L1, "Hour Test", eResult.Message, "");
         }
 
         public static Result MinuteTest(byte[] minute)
         {
             if (ByteUtilities.IsNullOrEmpty(minute))
             {
-                return new Result(eLevel.Debug, "Minute Test", eResult.BROKEN, "No Data Passed In");
+                return new Result(eLevel.L1, "Minute Test", eResult.Critical, "No Data Passed In");
             }
             if (minute[0] == 255)
             {
-                return new Result(eLevel.Debug, "Minute Test", eResult.PASS, "Unassigned");
+                return new Result(eLevel.L1, "Minute Test", eResult.Ok, "Unassigned");
             }
-            return minute[0] > 59 ? new Result(eLevel.Debug, "Minute Test", eResult.FAIL, "") : new Result(eLevel.Debug, "Minute Test", eResult.ADVISORY, "");
+            return minute[0] > 59 ? new Result(eLevel.L1, "Minute Test", eResult.Error, "") : new Result(eLevel.L1, "Minute Test", eResult.Message, "");
         }
 
         public static Result SecondTest(byte[] second)
         {
             if (ByteUtilities.IsNullOrEmpty(second))
             {
-                return new Result(eLevel.Debug, "Seconds Test", eResult.BROKEN, "No Data Passed In");
+                return new Result(eLevel.L1, "Seconds Test", eResult.Critical, "No Data Passed In");
             }
             if (second[0] == 255)
             {
-                return new Result(eLevel.Debug, "Seconds Test", eResult.PASS, "Unassigned");
+                return new Result(eLevel.L1, "Seconds Test", eResult.Ok, "Unassigned");
             }
-            return second[0] > 59 ? new Result(eLevel.Debug, "Seconds Test", eResult.FAIL, "") : new Result(eLevel.Debug, "Seconds Test", eResult.ADVISORY, "");
+            return second[0] > 59 ? new Result(eLevel.L1, "Seconds Test", eResult.Error, "") : new Result(eLevel.L1, "Seconds Test", eResult.Message, "");
         }
 
         public static Result MillisecondTest(IList<byte> millisecond)
         {
             if (ByteUtilities.IsNullOrEmpty(millisecond))
             {
-                return new Result(eLevel.Debug, "Milliseconds Test", eResult.BROKEN, "No Data Passed In");
+                return new Result(eLevel.L1, "Milliseconds Test", eResult.Critical, "No Data Passed In");
             }
             // Only both bytes at 255 count as unassigned. A single 255 byte falls through and
             // fails.
             if ((millisecond[0] == 255) && (millisecond[1] == 255))
             {
-                return new Result(eLevel.Debug, "Milliseconds Test", eResult.PASS, "Unassigned");
+                return new Result(eLevel.L1, "Milliseconds Test", eResult.Ok, "Unassigned");
             }
             // Each byte is limited separately: the first to 3 and the second to 231. The test does
             // not read them as one combined number.
             if ((millisecond[0] > 3) || (millisecond[1] > 231))
             {
-                return new Result(eLevel.Debug, "Milliseconds Test", eResult.FAIL, "");
+                return new Result(eLevel.L1, "Milliseconds Test", eResult.Error, "");
             }
-            return new Result(eLevel.Debug, "Milliseconds Test", eResult.ADVISORY, "");
+            return new Result(eLevel.L1, "Milliseconds Test", eResult.Message, "");
         }
     }
 }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             FieldName = "Capture Device Technology Identifier";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.Opaque;
+            SpecialType = eSpecial.None;
         }
 
         public CaptureDeviceTechID(byte[] data, UInt64 index)
@@ -43,14 +43,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         private Result Value()
         {
             var technologyValue = new byte[] { 0x01 };
-            Result action = AssertTest.Unspecified(eLevel.Level1, "Value", Data, 0x00U);
-            if (action.Results != eResult.Success)
+            Result action = AssertTest.Unspecified(eLevel.L1, "Value", Data, 0x00U);
+            if (action.Results != eResult.Ok)
             {
                 return action;
             }
 
             return
-                AssertTest.Equal(eLevel.Level1, "Value", Data, technologyValue);
+                AssertTest.Equal(eLevel.L1, "Value", Data, technologyValue);
         }
     }
 }

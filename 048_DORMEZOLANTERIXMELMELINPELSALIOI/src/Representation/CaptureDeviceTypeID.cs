@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         Result Value()
         {
             // This only records the value at Debug level. Any two-octet value is accepted.
-            return AssertTest.Unspecified(eLevel.Debug, "Value", Data, 0u);
+            return AssertTest.Unspecified(eLevel.L1, "Value", Data, 0u);
         }
     }
 }

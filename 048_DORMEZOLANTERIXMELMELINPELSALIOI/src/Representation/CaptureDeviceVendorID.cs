@@ -48,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         {
             // No vendor value is rejected here. The result only records what was read, against the
             // reference value 0.
-            return AssertTest.Unspecified(eLevel.Debug, "Value", Data, 0u);
+            return AssertTest.Unspecified(eLevel.L1, "Value", Data, 0u);
         }
     }
 }

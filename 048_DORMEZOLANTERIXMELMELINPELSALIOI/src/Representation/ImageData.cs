@@ -22,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             MinLength = 1;
             // This upper bound is a fixed constant and is not derived from any other field.
             MaxLength = 4294967226;
-            SpecialType = eSpecial.ImageData;
+            SpecialType = eSpecial.Image;
         }
 
         /// <summary>

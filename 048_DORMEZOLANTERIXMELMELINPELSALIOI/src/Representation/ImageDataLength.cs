@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             FieldName = "Image Data Length";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.NonzeroInteger;
+            SpecialType = eSpecial.None;
         }
 
         public ImageDataLength(byte[] data, UInt64 index)
@@ -41,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         private Result Value()
         {
             return
-                AssertTest.InclusiveRange(eLevel.Level1, "Value", Data, 0x00000001U,
+                AssertTest.InclusiveRange(eLevel.L1, "Value", Data, 0x00000001U,
                     0xFFFFFFFA);
         }
     }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             FieldName = "Image Format";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.Opaque;
+            SpecialType = eSpecial.None;
         }
 
         public ImageFormat(byte[] data, UInt64 index)
@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             string assertion = string.Format("{0}: Value",
                 ISO_IEC_19794_6_PIV_On.GetPIVFormattedAssertion(17));
             return
-                AssertTest.Equal(eLevel.Level1, assertion, Data, 0x0AU);
+                AssertTest.Equal(eLevel.L1, assertion, Data, 0x0AU);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
 			this.FieldName = "Image Height";
 			this.MinLength = 2;
 			this.MaxLength = 2;
-			this.SpecialType = eSpecial.INTERNAL_2_BYTES_BIG;
+			this.SpecialType = eSpecial.ImageHeight;
 		}
 
 		public ImageHeight(byte[] data, ulong index)
@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
 
 			// Height must lie between 216 and 336 inclusive; the assertion text reports row 20 of
 			// Table 9.
-			return AssertTest.InclusiveRange(eLevel.FIELD, assertion, this.Data, 216u, 336u, false);
+			return AssertTest.InclusiveRange(eLevel.L1, assertion, this.Data, 216u, 336u, false);
 		}
 	}
 }

@@ -47,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             var header = string.Format("{0}: Value", ISO_IEC_19794_6_PIV_On.GetPIVFormattedAssertion(16));
             // Only type 7 passes. The trailing false is passed through to Equal; its effect is
             // defined there.
-            return AssertTest.Equal(eLevel.Debug, header, Data, 7u, false);
+            return AssertTest.Equal(eLevel.L1, header, Data, 7u, false);
         }
     }
 }

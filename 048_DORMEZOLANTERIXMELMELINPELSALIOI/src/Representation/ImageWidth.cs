@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             var header = string.Format("{0}: Value", ISO_IEC_19794_6_PIV_On.GetPIVFormattedAssertion(19));
             // Both limits pass: 288 and 448 are accepted, while 287 and 449 fail. The false flag
             // goes straight to InclusiveRange.
-            return AssertTest.InclusiveRange(eLevel.Debug, header, Data, 288u, 448u, false);
+            return AssertTest.InclusiveRange(eLevel.L1, header, Data, 288u, 448u, false);
         }
     }
 }

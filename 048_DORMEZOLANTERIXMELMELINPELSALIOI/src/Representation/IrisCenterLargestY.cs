@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             FieldName = "Iris Center Largest Y";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.Opaque;
+            SpecialType = eSpecial.None;
         }
 
         public IrisCenterLargestY(byte[] data, UInt64 index)
@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         private Result Value()
         {
             return
-                AssertTest.Opaque(eLevel.Level1, "Value", "");
+                AssertTest.Opaque(eLevel.L1, "Value", "");
         }
     }
 }

@@ -43,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         {
             // The coordinate is never compared. The result only notes that the value is not
             // checked, and Data is not passed in.
-            return AssertTest.Opaque(eLevel.Debug, "Value", "");
+            return AssertTest.Opaque(eLevel.L1, "Value", "");
         }
     }
 }

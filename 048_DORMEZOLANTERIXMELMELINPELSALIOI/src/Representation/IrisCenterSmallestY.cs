@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         Result Value()
         {
             // The Y coordinate is never range-checked, and the result does not carry Data.
-            return AssertTest.Opaque(eLevel.Debug, "Value", "");
+            return AssertTest.Opaque(eLevel.L1, "Value", "");
         }
     }
 }

@@ -44,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             // The header is tied to PIV assertion 30.
             var header = string.Format("{0}: Value", ISO_IEC_19794_6_PIV_On.GetPIVFormattedAssertion(30));
             // 280 itself passes, and there is no lower limit, so zero also passes.
-            return AssertTest.LessThanEqual(eLevel.Debug, header, Data, 280u);
+            return AssertTest.LessThanEqual(eLevel.L1, header, Data, 280u);
         }
     }
 }

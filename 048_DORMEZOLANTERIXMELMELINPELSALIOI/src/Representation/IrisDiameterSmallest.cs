@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             FieldName = "Iris Diameter Smallest";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.Opaque;
+            SpecialType = eSpecial.None;
         }
 
         public IrisDiameterSmallest(byte[] data, UInt64 index)
@@ -44,7 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             string assertion = string.Format("{0}: Value",
                 ISO_IEC_19794_6_PIV_On.GetPIVFormattedAssertion(29));
             return
-                AssertTest.GreaterThanEqual(eLevel.Level1, assertion, Data,
+                AssertTest.GreaterThanEqual(eLevel.L1, assertion, Data,
                     180U);
         }
     }

@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             FieldName = "Iris Image Property Bit";
             MinLength = 1;
             MaxLength = 1;
-            SpecialType = eSpecial.Opaque;
+            SpecialType = eSpecial.None;
         }
 
         public IrisImagePropertyBit(byte[] data, UInt64 index)
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             uint convertedValue = value & 0x03;
             var validValues = new[] { 1U, 2U };
             return
-                AssertTest.MemberOf(eLevel.Level1, assertion, convertedValue,
+                AssertTest.MemberOf(eLevel.L1, assertion, convertedValue,
                     validValues);
         }
 
@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             convertedValue >>= 2;
             var validValues = new[] { 1U, 2U };
             return
-                AssertTest.MemberOf(eLevel.Level1, assertion, convertedValue,
+                AssertTest.MemberOf(eLevel.L1, assertion, convertedValue,
                     validValues);
         }
 
@@ -82,7 +82,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             uint convertedValue = value & 0x30;
             convertedValue >>= 4;
             return
-                AssertTest.Equal(eLevel.Level1, assertion, convertedValue, 1);
+                AssertTest.Equal(eLevel.L1, assertion, convertedValue, 1);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             uint convertedValue = value & 0xC0;
             convertedValue >>= 6;
             return
-                AssertTest.Equal(eLevel.Level1, assertion, convertedValue, 1U);
+                AssertTest.Equal(eLevel.L1, assertion, convertedValue, 1U);
         }
     }
 }

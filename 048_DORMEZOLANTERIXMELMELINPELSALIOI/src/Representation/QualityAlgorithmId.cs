@@ -46,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         /// </summary>
         public Result Value()
         {
-            return AssertTest.Unspecified(eLevel.Debug, "Value", Data, 0u);
+            return AssertTest.Unspecified(eLevel.L1, "Value", Data, 0u);
         }
     }
 }

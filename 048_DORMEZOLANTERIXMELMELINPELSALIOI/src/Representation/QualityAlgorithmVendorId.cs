@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             FieldName = "Quality Algorithm Vendor ID";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.Opaque;
+            SpecialType = eSpecial.None;
         }
 
         public QualityAlgorithmVendorId(byte[] data, UInt64 index)
@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         public Result Value()
         {
             return
-                AssertTest.Unspecified(eLevel.Level1, "Value", Data, 0x00U);
+                AssertTest.Unspecified(eLevel.L1, "Value", Data, 0x00U);
         }
     }
 }

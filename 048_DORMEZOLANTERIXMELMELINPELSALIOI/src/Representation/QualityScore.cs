@@ -12,7 +12,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
 			this.FieldName = "Quality Score";
 			this.MinLength = 1;
 			this.MaxLength = 1;
-			this.SpecialType = eSpecial.INTERNAL_1_BYTE_BIG;
+			this.SpecialType = eSpecial.None;
 		}
 
 		public QualityScore(byte[] data, ulong index)
@@ -34,12 +34,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
 		public Result Value() {
 			// 255 is accepted first as the unspecified marker; only when that check does not pass
 			// is the value required to lie in 0 to 100, so 255 passes while 101 to 254 fail.
-			Result r = AssertTest.Unspecified(Library.Enumerations.eLevel.FIELD, "Quality Score", this.Data, 255u, true);
+			Result r = AssertTest.Unspecified(Library.Enumerations.eLevel.L1, "Quality Score", this.Data, 255u, true);
 
-			if (r.Results != Library.Enumerations.eResult.VALID) {
+			if (r.Results != Library.Enumerations.eResult.Ok) {
 				return r;
 			} else
-				return AssertTest.InclusiveRange(Library.Enumerations.eLevel.FIELD, "Quality Score", this.Data, 0u, 100u, true);
+				return AssertTest.InclusiveRange(Library.Enumerations.eLevel.L1, "Quality Score", this.Data, 0u, 100u, true);
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             FieldName = "Range";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.Opaque;
+            SpecialType = eSpecial.None;
         }
 
         public Range(byte[] data, UInt64 index)
@@ -41,15 +41,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         /// </summary>
         private Result Value()
         {
-            Result action = AssertTest.Unspecified(eLevel.Level1, "Value", Data, 0x00U);
-            if (action.Results != eResult.Success)
+            Result action = AssertTest.Unspecified(eLevel.L1, "Value", Data, 0x00U);
+            if (action.Results != eResult.Ok)
             {
                 return action;
             }
 
             // Once past that check, any value from 1 through 0xFFFE passes, which rejects 0xFFFF.
             return
-                AssertTest.InclusiveRange(eLevel.Level1, "Value", Data, 0x0001U,
+                AssertTest.InclusiveRange(eLevel.L1, "Value", Data, 0x0001U,
                     0xFFFEU);
         }
     }

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             FieldName = "Representation Length";
             MinLength = 4;
             MaxLength = 4;
-            SpecialType = eSpecial.Integer;
+            SpecialType = eSpecial.RepresentationLength;
         }
 
         public RepresentationLength(byte[] data, UInt64 index)
@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         private Result Value()
         {
             return
-                AssertTest.InclusiveRange(eLevel.Level1, "Value", Data, 0x00000035U,
+                AssertTest.InclusiveRange(eLevel.L1, "Value", Data, 0x00000035U,
                     0xFFFFFFEF);
         }
     }

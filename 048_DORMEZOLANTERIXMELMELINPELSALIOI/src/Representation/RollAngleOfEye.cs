@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             FieldName = "Roll Angle of Eye";
             MinLength = 2;
             MaxLength = 2;
-            SpecialType = eSpecial.Opaque;
+            SpecialType = eSpecial.None;
         }
 
         public RollAngleOfEye(byte[] data, UInt64 index)
@@ -43,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             string assertion = string.Format("{0}: Value",
                 ISO_IEC_19794_6_PIV_On.GetPIVFormattedAssertion(23));
             return
-                AssertTest.LessThanEqual(eLevel.Level1, assertion,
+                AssertTest.LessThanEqual(eLevel.L1, assertion,
                     Data, 20U);
         }
     }

@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
     [XmlInclude(typeof(Xml_Information))]
     [XmlInclude(typeof(RecordElement))]
     [XmlInclude(typeof(UndefinedRecord))]
-    public abstract class NiemTransaction : Element, IAnsiPelsalioTransaction
+    public abstract class NiemTransaction : Element, IAnsiPelsalioTransaction, ITestTransaction
     {
         [XmlIgnore]
         public bool ElementsSpecified = false;
@@ -221,7 +221,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
 
             // The verdict comes from OverallResult, not OverallResultTransactionLevel, so it is
             // not derived from the counts summed above.
-            return new Report(fileUnderTestPath, this.OverallResult, notTestedResults, passResults,
+            return new Report(fileUnderTestPath, this.OverallResult, passResults, notTestedResults,
                               warningResults, errorResults, fatalResults, logPath);
         }
 

@@ -29,7 +29,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
     ///     to the Tagged Standard. Any functionality that pertains specifically to the Traditional Standard AND
     ///     is relevant to all inheriting types should be implemented here.
     /// </summary>
-    public abstract class TraditionalTransaction : IAnsiPelsalioTransaction
+    public abstract class TraditionalTransaction : IAnsiPelsalioTransaction, ITestTransaction
     {
         /// <summary>
         ///     Any Parsing Nuances found by the Transaction will be displayed here. Additionally, this class

@@ -228,10 +228,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                     {
                         // Comparing the nullable uint with the uint is safe here, because the
                         // HasValue check above already ensured thps has a value.
-                        eResult r = thps == thpsRec ? eResult.Ok : eResult.Error;
+                        eResult rh = thps == thpsRec ? eResult.Ok : eResult.Error;
                         string msgH = $"{thpsRec} equals Image {eImageFeature.HorizontalDensityUnits} {thps}";
 
-                        return new Result(eLevel.L3, testName, r, msgH);
+                        return new Result(eLevel.L3, testName, rh, msgH);
                     }
 
                     // Get TVPS
@@ -501,10 +501,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                 {
                     if (slcVal == 1 || slcVal == 2)
                     {
-                        eResult r = tvps == tvpsRec ? eResult.Ok : eResult.Error;
+                        eResult rv = tvps == tvpsRec ? eResult.Ok : eResult.Error;
                         string msg = $"{tvpsRec} equals Image {eImageFeature.VerticalDensityUnits} {tvps}";
 
-                        return new Result(eLevel.L3, testName, r, msg);
+                        return new Result(eLevel.L3, testName, rv, msg);
                     }
 
                     // Get Horizontal Density Value

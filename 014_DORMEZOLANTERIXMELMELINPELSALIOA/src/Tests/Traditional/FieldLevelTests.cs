@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables;
 using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables.AnsiPelsalioTableListing;
 using System;
 using System.Collections.Generic;
@@ -673,7 +674,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             if (res.Results != eResult.Ok)
                 return res;
 
-            byte[] var = fld.GetData();
+            byte[] var = ((TaggedField)fld).GetData();
             var val = fld.GetValueString(true);
             string infoStr = string.Format("{0} Is Format XX.XX", val);
 
@@ -1380,7 +1381,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             // A binary CGA is a table index and is turned into its table member name before
             // mapping. An ASCII CGA is used as its text directly.
-            string cgaFieldValue = binary ? TableCompressionCodes.GetMemberByIndex(cgaByteVal) : cgaFld.GetValueString();
+            string cgaFieldValue = binary ? AnsiPelsalioTableListing.AnsiPelsalioTables2011.TableCompressionCodes.GetMemberByIndex(cgaByteVal) : cgaFld.GetValueString();
 
             eImageFormat cgaField = ImageTypes.StringToImageFormat(cgaFieldValue);
             Boolean trueFormatIsBog = (cgaField == eImageFormat.None);

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Standards.AnsiPelsalio.Versions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
@@ -682,7 +683,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
     {
       // Empty or null data passes. Any field, group, record or unit separator byte, or any STX or
       // ETX byte, fails.
-      eResult testResults = data.NullOrEmpty<byte>() ? eResult.Ok : data.ToList().Any(Ascii.IsFsGsRsUs) || data.ToList().Any(Ascii.IsStxEtx) ? eResult.Error : eResult.Ok;
+      eResult testResults = data.IsNullOrEmpty() ? eResult.Ok : data.ToList().Any(Ascii.IsFsGsRsUs) || data.ToList().Any(Ascii.IsStxEtx) ? eResult.Error : eResult.Ok;
 
       if (testResults == eResult.Error) { return new Result(eLevel.L1, testName, testResults, "Must Not Contain Reserved Bytes From Table 93"); }
 

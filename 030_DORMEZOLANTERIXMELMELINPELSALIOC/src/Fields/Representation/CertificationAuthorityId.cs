@@ -62,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
         }
 
         /// <summary>
-        /// Static and independent of the data: this always records an opaque warning, so any
+        /// Static and independent of the data: this always records an opaque (passing) result, so any
         /// identifier is accepted.
         /// </summary>
         public static Result Value()

@@ -74,7 +74,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
         }
 
         /// <summary>
-        /// Static and independent of the data: this always records an opaque warning under "all
+        /// Static and independent of the data: this always records an opaque (passing) result under "all
         /// values valid", so no value is ever rejected here.
         /// </summary>
         public static Result Value()

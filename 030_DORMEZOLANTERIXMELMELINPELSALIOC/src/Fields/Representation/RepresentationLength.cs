@@ -70,7 +70,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
 
         Result Value()
         {
-            // Reported as a warning named "Value". The trailing flag is passed through to the
+            // Reported under the name "Value". The trailing flag is passed through to the
             // range check as it stands.
             return AssertTest.InclusiveRange(eLevel.L1, "Value",
                 Data, 41U, 4294967279U, true);

@@ -69,7 +69,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.Fields.Rep
         }
 
         /// <summary>
-        /// Static and independent of the data: this always records an opaque warning, so the rate
+        /// Static and independent of the data: this always records an opaque (passing) result, so the rate
         /// is never range-checked.
         /// </summary>
         static Result Value()

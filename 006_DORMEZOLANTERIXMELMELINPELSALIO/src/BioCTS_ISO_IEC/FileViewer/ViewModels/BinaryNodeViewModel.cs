@@ -62,8 +62,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.FileViewer.ViewModel
 		/// True when any descendant at any depth reports WARNING or ERROR; this node's own result
 		/// is not counted.
 		/// </summary>
-		public bool HasInnerIssues => (Children != null && Children.Count > 0) && Children.Any(c => c.OverallResult == DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult.WARNING
-			|| c.OverallResult == DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult.ERROR || c.HasInnerIssues);
+		public bool HasInnerIssues => (Children != null && Children.Count > 0) && Children.Any(c => c.OverallResult == DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult.Warning
+			|| c.OverallResult == DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eOverallResult.Fail || c.HasInnerIssues);
 
 		public bool IsExpanded
 		{

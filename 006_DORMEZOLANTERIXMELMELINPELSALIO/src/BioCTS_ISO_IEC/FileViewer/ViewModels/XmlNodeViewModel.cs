@@ -62,8 +62,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.FileViewer.ViewModel
 		{
 			get
 			{
-				bool thisOnlyPasses = Element.OverallResultThisOnly == eOverallResult.Pass || Element.OverallResultThisOnly == eOverallResult.NotApplicable;
-				bool overallHasIssues = Element.OverallResult != eOverallResult.Pass && Element.OverallResult != eOverallResult.NotApplicable;
+				bool thisOnlyPasses = Element.OverallResultThisOnly == eOverallResult.Pass || Element.OverallResultThisOnly == eOverallResult.None;
+				bool overallHasIssues = Element.OverallResult != eOverallResult.Pass && Element.OverallResult != eOverallResult.None;
 				return thisOnlyPasses && overallHasIssues;
 			}
 		}
@@ -111,7 +111,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.FileViewer.ViewModel
 				// labelled "(Inner Errors)".
 				return GetInnerElementIssueType() switch
 				{
-					eOverallResult.Error => text + " (Inner Errors)",
+					eOverallResult.Fail => text + " (Inner Errors)",
 					eOverallResult.Warning => text + " (Inner Warnings)",
 					_ => text ?? "",
 				};
@@ -139,7 +139,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.FileViewer.ViewModel
 		public bool ExpandPathsWithIssues()
 		{
 			bool flag = false;
-			if (Element.OverallResultThisOnly != eOverallResult.Pass && Element.OverallResultThisOnly != eOverallResult.NotApplicable)
+			if (Element.OverallResultThisOnly != eOverallResult.Pass && Element.OverallResultThisOnly != eOverallResult.None)
 			{
 				flag = true;
 			}
@@ -278,9 +278,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.FileViewer.ViewModel
 			{
 				return eOverallResult.Pass;
 			}
-			if (HasDescendantWithResult(Element, eOverallResult.Error))
+			if (HasDescendantWithResult(Element, eOverallResult.Fail))
 			{
-				return eOverallResult.Error;
+				return eOverallResult.Fail;
 			}
 			if (HasDescendantWithResult(Element, eOverallResult.Warning))
 			{

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Up to five characters that are digits or character code 45, so a value such as "-9999"
         /// fits in exactly five.
         /// </summary>
-        public override CharacterConstraints CharFormat { get { return new CharacterConstraints(1, 5, new NumericSpecial(45)); } }
+        public override CharacterConstraints CharFormat { get { return new CharacterConstraints(1, 5, new NumericSpecial(new byte[] { 45 })); } }
 
         public override Library_AN.Enumerations.eCondition CondCode { get { return Library_AN.Enumerations.eCondition.Optional; } }
 

@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Digits plus character codes 44 and 45, between 11 and 1188 characters; anything shorter
         /// than 11 is rejected before the content is looked at.
         /// </summary>
-        public override CharacterConstraints CharFormat { get { return new CharacterConstraints(11, 1188, new NumericSpecial(44, 45)); } }
+        public override CharacterConstraints CharFormat { get { return new CharacterConstraints(11, 1188, new NumericSpecial(new byte[] { 44, 45 })); } }
 
         public override Library_AN.Enumerations.eCondition CondCode { get { return Library_AN.Enumerations.eCondition.Dependent; } }
 

@@ -26,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 return new CharacterConstraints(
                     1,
                     4,
-                    new NumericSpecial(45));
+                    new NumericSpecial(new byte[] { 45 }));
             }
         }
 

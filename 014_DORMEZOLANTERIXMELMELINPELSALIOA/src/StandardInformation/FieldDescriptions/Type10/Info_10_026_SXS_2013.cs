@@ -29,7 +29,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.Val
                 // Only the character rule differs from the 2011 base: 3 to 20 characters of the
                 // An2K13 alphabetic-special type, built with 0x20. The value tables, mnemonic,
                 // condition, field number and record type are all inherited unchanged.
-                return new CharacterConstraints(3, 20, new AlphabeticSpecial_An2K13(0x20));
+                return new CharacterConstraints(3, 20, new AlphabeticSpecial_An2K13(new byte[] { 0x20 }));
             }
         }
         #endregion

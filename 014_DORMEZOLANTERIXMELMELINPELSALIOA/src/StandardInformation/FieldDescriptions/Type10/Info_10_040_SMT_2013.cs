@@ -31,7 +31,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.Val
             {
                 // The 3 to 10 length bounds stay as in the 2011 base. Only the character type
                 // changes, to the An2K13 alphabetic-special variant built with 0x20.
-                return new CharacterConstraints(3, 10, new AlphabeticSpecial_An2K13(0x20));
+                return new CharacterConstraints(3, 10, new AlphabeticSpecial_An2K13(new byte[] { 0x20 }));
             }
         }
 

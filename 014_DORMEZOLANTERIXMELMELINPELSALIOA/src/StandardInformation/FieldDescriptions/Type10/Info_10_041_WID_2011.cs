@@ -25,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 return new CharacterConstraints(
                     1,
                     3,
-                    new NumericSpecial(45));
+                    new NumericSpecial(new byte[] { 45 }));
             }
         }
 

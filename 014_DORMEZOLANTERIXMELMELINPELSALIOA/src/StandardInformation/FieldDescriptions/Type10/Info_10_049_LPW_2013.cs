@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// The 19-character limit covers the whole list including separators, not each code on its
         /// own.
         /// </summary>
-        public override CharacterConstraints CharFormat { get { return new CharacterConstraints(1, 19, new AlphabeticSpecial_An2K13(60, 62, 124)); } }
+        public override CharacterConstraints CharFormat { get { return new CharacterConstraints(1, 19, new AlphabeticSpecial_An2K13(new byte[] { 60, 62, 124 })); } }
         /// <summary>
         /// The value is split on '|', and each piece must be a member of the cheiloscopic
         /// characterization table.

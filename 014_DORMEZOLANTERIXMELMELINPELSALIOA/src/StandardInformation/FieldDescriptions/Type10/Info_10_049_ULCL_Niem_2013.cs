@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     /// </summary>
     public class Info_10_049_ULCL_Niem_2013 : Info_10_049_ULCL_2013
     {
-        public override CharacterConstraints CharFormat { get { return new CharacterConstraints(1, 3, new AlphabeticSpecial_An2K13(60, 62)); } }
+        public override CharacterConstraints CharFormat { get { return new CharacterConstraints(1, 3, new AlphabeticSpecial_An2K13(new byte[] { 60, 62 })); } }
         public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new MemberOfTable<string>(AnsiPelsalioTables2013.TableCheiloscopicCharacterizationCodes)); } }
     }
 }

@@ -27,7 +27,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // The 124 passed to NumericSpecial matches the '|' separator given to the list
                 // range below, so digits and that separator are the only characters accepted. The
                 // 49994 limit covers the whole list, not one entry.
-                return new CharacterConstraints(1, 49994, new NumericSpecial(124));
+                return new CharacterConstraints(1, 49994, new NumericSpecial(new byte[] { 124 }));
             }
         }
         /// <summary>

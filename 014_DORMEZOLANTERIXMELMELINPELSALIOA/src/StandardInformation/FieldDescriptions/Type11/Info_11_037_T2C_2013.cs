@@ -26,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // The 124 matches the '|' list separator used below. The 293 limit applies to the
                 // whole list.
-                return new CharacterConstraints(1, 293, new NumericSpecial(124));
+                return new CharacterConstraints(1, 293, new NumericSpecial(new byte[] { 124 }));
             }
         }
         /// <summary>

@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // The 124 matches the '|' separator used in the list range below. The 4199999
                 // limit bounds the whole list rather than each identifier.
-                return new CharacterConstraints(1, 4199999, new NumericSpecial(124));
+                return new CharacterConstraints(1, 4199999, new NumericSpecial(new byte[] { 124 }));
             }
         }
         /// <summary>

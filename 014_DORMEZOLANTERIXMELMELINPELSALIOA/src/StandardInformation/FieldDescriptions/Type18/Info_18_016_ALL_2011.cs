@@ -76,8 +76,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			{
 				// The range bounds are given as strings and read as a PositiveInteger. Both 1 and
 				// 200 are themselves allowed.
-				return new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.
-                ValueConstraints(
+				return new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(
                     eValueType.PositiveInteger,
 						new InclusiveRange("1", "200", false, false)
 				);

@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // Only one count is passed here with the Base64 character type, rather than the
                 // minimum and maximum pair used by the text fields.
                 return new Library_AN.CharacterEncodings.CharacterConstraints.CharacterConstraints(
-                                2,
+                                2, null,
                                 new Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes.Base64());
             }
         }

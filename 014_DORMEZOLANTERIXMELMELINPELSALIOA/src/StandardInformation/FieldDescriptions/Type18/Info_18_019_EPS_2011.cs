@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Base64 only, using the single-count form of the constructor as in ELPD.
                 return new Library_AN.CharacterEncodings.CharacterConstraints.CharacterConstraints(
-                                2,
+                                2, null,
                                 new Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes.Base64());
             }
         }

@@ -42,15 +42,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // Typed as String with a Complex test, since the comma and period keep the text
                 // from being a single number. No rule in this class checks how the two parts of
                 // the pair are arranged.
-                return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(Enumerations.
-                                                                                                               eValueType
-                                                                                                               .
-                                                                                                               String,
-                                                                                                   new StandardInformation.
-                                                                                                           ValueDescriptions
-                                                                                                           .ValueConstraints
-                                                                                                           .ValueTests.
-                                                                                                           Complex());
+                return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(Library_AN.Values.eValueType.String,
+                                                                                                   new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Complex());
             }
         }
 

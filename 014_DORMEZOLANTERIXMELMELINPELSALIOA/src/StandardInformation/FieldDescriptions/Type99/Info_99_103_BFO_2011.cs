@@ -29,7 +29,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       get
       {
         // Kept as Hexadecimal so the value type agrees with the character rule above.
-        return new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Library_AN.Values.eValueType.Hexadecimal, (DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Interfaces.IValueTest) new Opaque());
+        return new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.Hexadecimal, new Opaque());
       }
     }
 

@@ -53,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.ExtendedDa
         /// <returns></returns>
         private Library.Classes.Result Value()
         {
-            // Only codes 1 and 2 pass; for example, 0 or 3 gives a SHALL failure.
+            // Only codes 1 and 2 pass; for example, 0 or 3 fails.
             var assertion = ISO_IEC_19794_4.GetFormattedAssertion("35") + ": " + Library.TestType.WithinRange;
 
             return Library.AssertTest.InclusiveRange

@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011.ExtendedDa
         /// <returns></returns>
         private Library.Classes.Result Value()
         {
-            // The count must be 1 to 4 inclusive; for example, 0 or 5 gives a SHALL failure.
+            // The count must be 1 to 4 inclusive; for example, 0 or 5 fails.
             var assertion = ISO_IEC_19794_4.GetFormattedAssertion("33") + ": " + Library.TestType.WithinRange;
 
             return Library.AssertTest.InclusiveRange

@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // Three to five characters from the AlphanumericSpecial set. A code shorter than three
             // characters fails here whatever the tables contain.
-            get { return new CharacterConstraints(3, 5, new AlphanumericSpecial(46)); }
+            get { return new CharacterConstraints(3, 5, new AlphanumericSpecial(new byte[] { 46 })); }
         }
 
         public override ValueConstraints ValueConstraints

@@ -209,7 +209,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
       // TestIfAndOnlyIf fails in both directions: information without a matching code, and a
       // matching code without the information.
-      Results.Add(ConditionalTests.TestIfAndOnlyIf(firstCondition, secondThirdCondition, testName));
+      Results.Add(ConditionalTests.TestIfAndOnlyIf(testName, firstCondition, secondThirdCondition));
     }
 
     /// <summary>
@@ -265,7 +265,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
       // TestIfThen checks one direction only. A capture date without a range does not fail this
       // test.
-      Results.Add(ConditionalTests.TestIfThen(firstCondition, secondCondition, testName));
+      Results.Add(ConditionalTests.TestIfThen(testName, firstCondition, secondCondition));
     }
 
 

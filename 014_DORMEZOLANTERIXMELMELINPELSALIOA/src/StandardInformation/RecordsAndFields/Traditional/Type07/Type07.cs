@@ -77,7 +77,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             // Only LEN and IDC are listed; the UDF field is not included in the occurrence check.
             List<uint> allFields = new List<uint>() { 1, 2 };
-            TraditionalCts.RecordLevelTester.FieldOccurrences(this, null, allFields);
+            TraditionalCts.RecordLevelTester.FieldOccurrences(this, null, allFields, null);
         }
 
         protected virtual void MandatoryFields()

@@ -54,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             //NOTE : cast to derived 
             ((RecordLevelTests_An2013)(TraditionalCts.RecordLevelTester)).FieldOccurrencesDetailed(
                 this,
-                mandatoryFields);
+                mandatoryFields, null);
         }
 
         /// <summary>

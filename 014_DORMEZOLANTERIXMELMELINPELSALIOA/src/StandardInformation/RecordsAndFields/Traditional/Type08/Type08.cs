@@ -161,7 +161,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             // The range covers fields 1 to 8 inclusive, which is every field Refine can produce.
             List<uint> rangeOfFields = ListUtilities.GetListFromRange(1, 8);
-            TraditionalCts.RecordLevelTester.FieldOccurrences(this, null, rangeOfFields);
+            TraditionalCts.RecordLevelTester.FieldOccurrences(this, null, rangeOfFields, null);
         }
 
         protected virtual void MandatoryFields()

@@ -99,51 +99,51 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // Numbers 14–15, 21–23, 25–29, 31–199, 901, 905–992 and 994 become Reserved. Numbers
             // 200–900 become user-defined. Anything outside 1–999, such as 0 or 1000, becomes an
             // UndefinedTaggedField wrapping the input.
-            if (field.FieldNumber == Info_XX_001_LEN_2011.STATIC_FIELD_NUMBER)
+            if (field.FieldNumber == 1)
                 output = new ValueTaggedField(field, new Info_XX_001_LEN_2011(RecordType));
-            else if (field.FieldNumber == Info_XX_002_IDC_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 2)
                 output = new ValueTaggedField(field, new Info_XX_002_IDC_2011(RecordType));
-            else if (field.FieldNumber == Info_19_003_IMP_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 3)
                 output = new ValueTaggedField(field, new Info_19_003_IMP_2011());
-            else if (field.FieldNumber == Info_XX_004_SRC_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 4)
                 output = new ValueTaggedField(field, new Info_XX_004_SRC_2011(RecordType));
-            else if (field.FieldNumber == Field_XX_005_An2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 5)
                 output = new Field_XX_005_An2011(field, "PCD", "Plantar Capture Date");
-            else if (field.FieldNumber == Info_XX_006_HLL_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 6)
                 output = new ValueTaggedField(field, new Info_XX_006_HLL_2011(RecordType));
-            else if (field.FieldNumber == Info_XX_007_VLL_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 7)
                 output = new ValueTaggedField(field, new Info_XX_007_VLL_2011(RecordType));
-            else if (field.FieldNumber == Info_XX_008_SLC_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 8)
                 output = new ValueTaggedField(field, new Info_XX_008_SLC_2011(RecordType));
-            else if (field.FieldNumber == Info_XX_009_THPS_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 9)
                 output = new ValueTaggedField(field, new Info_XX_009_THPS_2011(RecordType));
-            else if (field.FieldNumber == Info_XX_010_TVPS_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 10)
                 output = new ValueTaggedField(field, new Info_XX_010_TVPS_2011(RecordType));
-            else if (field.FieldNumber == Info_XX_011_CGA_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 11)
                 output = new ValueTaggedField(field, new Info_XX_011_CGA_2011(RecordType));
-            else if (field.FieldNumber == Info_XX_012_BPX_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 12)
                 output = new ValueTaggedField(field, new Info_XX_012_BPX_2011(RecordType));
-            else if (field.FieldNumber == Info_19_013_FGP_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 13)
                 output = new ValueTaggedField(field, new Info_19_013_FGP_2011());
             else if (field.FieldNumber >= 14 && field.FieldNumber <= 15)
                 output = new Reserved(field);
-            else if (field.FieldNumber == Info_XX_016_SHPS_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 16)
                 output = new ValueTaggedField(field, new Info_XX_016_SHPS_2011(RecordType));
-            else if (field.FieldNumber == Info_XX_017_SVPS_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 17)
                 output = new ValueTaggedField(field, new Info_XX_017_SVPS_2011(RecordType));
-            else if (field.FieldNumber == Field_19_018_An2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 18)
                 output = new Field_19_018_An2011(field);
-            else if (field.FieldNumber == Field_19_019_An2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 19)
                 output = new Field_19_019_An2011(field);
-            else if (field.FieldNumber == Info_XX_020_COM_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 20)
                 output = new ValueTaggedField(field, new Info_XX_020_COM_2011(RecordType));
             else if (field.FieldNumber >= 21 && field.FieldNumber <= 23)
                 output = new Reserved(field);
-            else if (field.FieldNumber == Field_19_024_An2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 24)
                 output = new Field_19_024_An2011(field);
             else if (field.FieldNumber >= 25 && field.FieldNumber <= 29)
                 output = new Reserved(field);
-            else if (field.FieldNumber == Info_XX_030_DMM_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 30)
                 output = new ValueTaggedField(field, new Info_XX_030_DMM_2011(RecordType));
             else if (field.FieldNumber >= 31 && field.FieldNumber <= 199)
                 output = new Reserved(field);
@@ -151,27 +151,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 output = new UserDefinedTaggedField(field);
             else if (field.FieldNumber == 901)
                 output = new Reserved(field);
-            else if (field.FieldNumber == Field_XX_902_ANN_An2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 902)
                 output = new Field_XX_902_ANN_An2011(field);
-            else if (field.FieldNumber == Field_XX_903_An2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 903)
                 output = new Field_XX_903_An2011(field);
-            else if (field.FieldNumber == Field_XX_904_An2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 904)
                 output = new Field_XX_904_An2011(field);
             else if (field.FieldNumber >= 905 && field.FieldNumber <= 992)
                 output = new Reserved(field);
-            else if (field.FieldNumber == Info_XX_993_SAN_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 993)
                 output = new ValueTaggedField(field, new Info_XX_993_SAN_2011(RecordType));
             else if (field.FieldNumber == 994)
                 output = new Reserved(field);
-            else if (field.FieldNumber == Field_XX_995_An2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 995)
                 output = new Field_XX_995_An2011(field);
-            else if (field.FieldNumber == Info_XX_996_HAS_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 996)
                 output = new ValueTaggedField(field, new Info_XX_996_HAS_2011(RecordType));
-            else if (field.FieldNumber == Field_XX_997_An2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 997)
                 output = new Field_XX_997_An2011(field);
-            else if (field.FieldNumber == Field_XX_998_An2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 998)
                 output = new Field_XX_998_An2011(field);
-            else if (field.FieldNumber == Info_XX_999_DATA_2011.STATIC_FIELD_NUMBER)
+            else if (field.FieldNumber == 999)
                 output = new ValueTaggedField(field, new Info_XX_999_DATA_2011(RecordType, ShortDesc));
             else
                 output = new UndefinedTaggedField(field);
@@ -238,7 +238,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             // ABIS and ABIS plus - Verify that Field 999 IHD is equal to the SHA-1 or SHA-256 of the data.
             TraditionalCts.RecordLevelTester.AddTestIsHashOfData(this,
-                new Info_XX_999_DATA_2011(ShortDesc, RecordType));
+                new Info_XX_999_DATA_2011(RecordType, ShortDesc));
 
             // Forum Rule 6.1.12.x
             TraditionalCts.RecordLevelTester.AddTest_Values_XX_021(this);
@@ -387,7 +387,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             // Field 018 (ABC) is checked against the image code carried with the data in field
             // 999, so this test depends on field 999 being present and readable.
-            TraditionalCts.RecordLevelTester.AddTestsImageCondCodeDependent(this, new Info_XX_999_DATA_2011(ShortDesc, RecordType), new Info_XX_018_ABC_2011(RecordType));
+            TraditionalCts.RecordLevelTester.AddTestsImageCondCodeDependent(this, new Info_XX_999_DATA_2011(RecordType, ShortDesc), new Info_XX_018_ABC_2011(RecordType));
         }
     }
 }

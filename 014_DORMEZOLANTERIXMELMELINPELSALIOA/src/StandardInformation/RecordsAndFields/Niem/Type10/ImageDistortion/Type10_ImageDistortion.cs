@@ -78,7 +78,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 					Elements.Add(new Type10_ImageDistortionMeasurementCode(node, RecordType));
 				else if (node.FullyQualifiedName() == Type10_ImageDistortionSeverityCode.Info.FullyQualifiedElementName)
 					Elements.Add(new Type10_ImageDistortionSeverityCode(node, RecordType));
-				else if (node.FullyQualifiedName() != PelsalioXmlConstants.Comment)
+				else if (node.FullyQualifiedName() != SharedConstants.CommentId)
 					Elements.Add(new UndefinedElement(node, Info, RecordType));
 			}
 		}

@@ -1,3 +1,4 @@
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
 using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using Xml_Namespace = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Namespace;
 using System.Collections.Generic;
@@ -72,7 +73,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 							.Info.FullyQualifiedElementName)
 					Elements.Add(new PatternedInjuryDescriptiveText_2013.PatternedInjuryDescriptiveText_2013(node,
 																		 RecordType));
-				else if (node.FullyQualifiedName() != PelsalioXmlConstants.Comment)
+				else if (node.FullyQualifiedName() != SharedConstants.CommentId)
 					Elements.Add(new UndefinedElement(node, Info, RecordType));
 			}
 		}
@@ -118,7 +119,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 				new CondElementPresent(paccInfo, lElemPacc, true);
 			CondElementPresent then_PADT =
 				new CondElementPresent(padtInfo, lElemPADT, false);
-			return sTestName.TestIfThen(if_Pacc, then_PADT);
+			return ConditionalTests.TestIfThen(sTestName, if_Pacc, then_PADT);
 		}
 		#endregion
 	}

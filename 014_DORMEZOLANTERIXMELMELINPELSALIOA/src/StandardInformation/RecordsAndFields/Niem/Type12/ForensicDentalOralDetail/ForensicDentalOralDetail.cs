@@ -50,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         }
         
         public Type12_ForensicDentalOralDetail (XElement root)
-            : base ( root, LogRecord.RecordType_12 )
+            : base ( root, 12 )
         {
             CardinalityMin = 1;
             // Exactly one ForensicDentalOralDetail node is expected in its parent, so the minimum

@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
         }
         public Type12_Type10CrossReferenceIdentification_2013 ( XElement root ) 
-            : base ( root, LogRecord.RecordType_12 )
+            : base ( root, 12 )
         {
             // IdentificationID is the only accepted sub-element. The list is filled before Refine,
             // which reads it.

@@ -1,5 +1,5 @@
 using System;
-using System.Xml;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON
             Fields.Add(new Fields.Header.NumberOfEyesRepresented(data, index + Length));
         }
 
-        public override void  AddXmlElements(XmlDocument doc, XmlElement root)
+        public override void  AddXmlElements(XDocument doc, XElement root)
         {
         }
 

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Xml;
+using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes.Assertions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.Header;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.Representation;
@@ -35,16 +34,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 			// itself with; the quality override forces a score of 50 where the base class applies
 			// it.
 			this.BiometricFormatType = new byte[] { 0, 9 };
-			this.BiometricType = new byte[] { 0, 0, 0, 2 };
+			this.BiometricType = new byte[] { 0, 0, 0x10 };
 			this.BiometricDataTypeMin = 64;
 			this.BiometricDataTypeMax = 95;
 			this.BiometricQualityOverride = true;
 			this.BiometricQualityOverrideValue = 50;
+			// "IIR\0" and "020\0": the record start that BIR looks for.
+			this.ValidHeader = new byte[] { 0x49, 0x49, 0x52, 0x00, 0x30, 0x32, 0x30, 0x00 };
 		}
 
 		public override eBIRType BIRType {
 			get {
-				return eBIRType.MULTIPLE_BIR;
+				return eBIRType.CBEFFHeaderPatronFormatPIV;
 			}
 		}
 
@@ -147,11 +148,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 			// 69 is the smallest record allowed: a 16-byte general header plus one 52-byte
 			// representation header gives 68, so at least one byte of image data must follow.
 			if(this.Length < 69){
-				return new Result(eLevel.RECORD, "Minimum Record Length", eResult.ERROR,
+				return new Result(eLevel.L2, "Minimum Record Length", eResult.Error,
 					string.Format("{0} Less than {1}", this.Length, 69));
 			}else{
 				// return a valid result
-				return new Result(eLevel.RECORD, "Minimum Record Length", eResult.VALID, "");
+				return new Result(eLevel.L2, "Minimum Record Length", eResult.Ok, "");
 			}
 		}
 
@@ -178,16 +179,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 					foreach (Field f in eyeTags) {
 						eL = f;
 						if (eL.NumericValue == 0) {
-							eL.Results.Add(new Result(Library.Enumerations.eLevel.RECORD, "Number of Eyes Represented",
-								Library.Enumerations.eResult.VALID, ""));
+							eL.Results.Add(new Result(Library.Enumerations.eLevel.L2, "Number of Eyes Represented",
+								Library.Enumerations.eResult.Ok, ""));
 						} else {
-							eL.Results.Add(new Result(Library.Enumerations.eLevel.RECORD, "Number of Eyes Represented",
-								Library.Enumerations.eResult.ERROR, "Eye Label Inconsistent with Number of Eyes Represented"));
+							eL.Results.Add(new Result(Library.Enumerations.eLevel.L2, "Number of Eyes Represented",
+								Library.Enumerations.eResult.Error, "Eye Label Inconsistent with Number of Eyes Represented"));
 							hasError = true;
 						}
 					}
 					if(hasError) {
-						nEye.Results.Add(new Result(Library.Enumerations.eLevel.RECORD, "Number of Eyes Represented", Library.Enumerations.eResult.ERROR, "Number of Eyes Represented Value of 0 indicates that all Eye Labels should be 0."));
+						nEye.Results.Add(new Result(Library.Enumerations.eLevel.L2, "Number of Eyes Represented", Library.Enumerations.eResult.Error, "Number of Eyes Represented Value of 0 indicates that all Eye Labels should be 0."));
 					}
 					break;
 
@@ -203,10 +204,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 						hasError = true;
 					}
 					if(hasError) {
-						nEye.Results.Add(new Result(Library.Enumerations.eLevel.RECORD, "Number of Eyes Represented", Library.Enumerations.eResult.ERROR, "Number of Eyes Represented Value of 1 indicates that Eye Labels are either all 1 or all 2."));
+						nEye.Results.Add(new Result(Library.Enumerations.eLevel.L2, "Number of Eyes Represented", Library.Enumerations.eResult.Error, "Number of Eyes Represented Value of 1 indicates that Eye Labels are either all 1 or all 2."));
 						foreach (Field f in eyeTags) {
 							eL = f;
-							eL.Results.Add(new Result(Library.Enumerations.eLevel.RECORD, "Number of Eyes Represented", Library.Enumerations.eResult.ERROR, "Inconsistent with Number of Eyes Represented Value."));
+							eL.Results.Add(new Result(Library.Enumerations.eLevel.L2, "Number of Eyes Represented", Library.Enumerations.eResult.Error, "Inconsistent with Number of Eyes Represented Value."));
 						}
 					}
 					break;
@@ -236,27 +237,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 					foreach(Field f in eyeTags) {
 						eL = f;
 						if(eL.NumericValue == 0) {
-							eL.Results.Add(new Result(Library.Enumerations.eLevel.RECORD, "Number of Eyes Represented", Library.Enumerations.eResult.ERROR, "Eye Label must not be 0."));
+							eL.Results.Add(new Result(Library.Enumerations.eLevel.L2, "Number of Eyes Represented", Library.Enumerations.eResult.Error, "Eye Label must not be 0."));
 							hasError = true;
 						} else {
-							eL.Results.Add(new Result(Library.Enumerations.eLevel.RECORD, "Number of Eyes Represented", Library.Enumerations.eResult.VALID, ""));
+							eL.Results.Add(new Result(Library.Enumerations.eLevel.L2, "Number of Eyes Represented", Library.Enumerations.eResult.Ok, ""));
 						}
 					}
 					if(rCount == 0) {
-						this.Results.Add(new Result(Library.Enumerations.eLevel.RECORD, "Number of Eyes Represented", Library.Enumerations.eResult.ERROR, "No Right Eyes were found."));
+						this.Results.Add(new Result(Library.Enumerations.eLevel.L2, "Number of Eyes Represented", Library.Enumerations.eResult.Error, "No Right Eyes were found."));
 						hasError = true;
 					}
 					if(lCount == 0) {
-						this.Results.Add(new Result(Library.Enumerations.eLevel.RECORD, "Number of Eyes Represented", Library.Enumerations.eResult.ERROR, "No Left Eyes were found."));
+						this.Results.Add(new Result(Library.Enumerations.eLevel.L2, "Number of Eyes Represented", Library.Enumerations.eResult.Error, "No Left Eyes were found."));
 						hasError = true;
 					}
 					if(undCount > 0) {
-						this.Results.Add(new Result(Library.Enumerations.eLevel.RECORD, "Number of Eyes Represented", Library.Enumerations.eResult.ERROR, string.Format("{0} Undefined Eyes were counted.", undCount)));
+						this.Results.Add(new Result(Library.Enumerations.eLevel.L2, "Number of Eyes Represented", Library.Enumerations.eResult.Error, string.Format("{0} Undefined Eyes were counted.", undCount)));
 						hasError = true;
 					}
 
 					if(hasError) {
-						nEye.Results.Add(new Result(Library.Enumerations.eLevel.RECORD, "Number of Eyes Represented", Library.Enumerations.eResult.ERROR, "Number of Eyes Represented Value of 2 indicates that at least 1 Eye Label of 1, and 2 are present, and 0 Eye Label values of 0."));
+						nEye.Results.Add(new Result(Library.Enumerations.eLevel.L2, "Number of Eyes Represented", Library.Enumerations.eResult.Error, "Number of Eyes Represented Value of 2 indicates that at least 1 Eye Label of 1, and 2 are present, and 0 Eye Label values of 0."));
 					}
 					break;
 
@@ -273,12 +274,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 			// parsing ran out of data.
 			IField numreps = this.GeneralHeader.NumberOfRepresentations;
 			if (numreps.NumericValue != this.Representations.Count) {
-				Result r = new Result(eLevel.RECORD, "Number of Representations", eResult.ERROR,
+				Result r = new Result(eLevel.L2, "Number of Representations", eResult.Error,
 					string.Format("Number of Representations {0} != Counted Representations {1}", numreps.NumericValue, this.Representations.Count));
 				numreps.Results.Add(r);
 				return r;
 			} else {
-				Result r = new Result(eLevel.RECORD, "Number of Representations", eResult.VALID, "");
+				Result r = new Result(eLevel.L2, "Number of Representations", eResult.Ok, "");
 				numreps.Results.Add(r);
 				return r;
 			}
@@ -341,16 +342,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 				qlity = rep.GetFirstFieldByType(typeof(Fields.Representation.QualityBlockCount));
 				total = total + (qlity.NumericValue * 5);  //multiple by size of block
 
-				extra = rep.GetFirstFieldBySpecial(eSpecial.INTERNAL_2_BYTES_LITTLE);
+				extra = rep.GetFirstFieldBySpecial(eSpecial.Image);
 				total= total + extra.Length;
 			}
 
 			//compare with actual
 			if (total != recordlen.NumericValue) {
-				return new Result(eLevel.RECORD, "Record Length Expected", eResult.ERROR, 
+				return new Result(eLevel.L2, "Record Length Expected", eResult.Error, 
 					string.Format("Specified Value {0} != Expected Value {1}", recordlen.NumericValue, total));
 			} else {
-				return new Result(eLevel.RECORD, "Record Length Expected", eResult.VALID, "");
+				return new Result(eLevel.L2, "Record Length Expected", eResult.Ok, "");
 			}
 		}
 
@@ -363,11 +364,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 			int rnum = 1; //this is a count of rep numbers so we start at one for this assertion
 			foreach (Representation rep in this.Representations) {
 				if (rep.RepresentationNumber != rnum) {
-					rep.Results.Add(new Result(eLevel.RECORD, "Representation Number In Order", eResult.ERROR, string.Format("Representation Number {0} != Expected {1}", rep.RepresentationNumber, rnum)));
+					rep.Results.Add(new Result(eLevel.L2, "Representation Number In Order", eResult.Error, string.Format("Representation Number {0} != Expected {1}", rep.RepresentationNumber, rnum)));
 					IField repNumberFld = rep.GetFirstFieldByType(typeof(Fields.Representation.RepresentationNumber));
-					repNumberFld.Results.Add(new Result(eLevel.RECORD, "Representation Number In Order", eResult.ERROR, string.Format("Value should be {0}", rnum)));
+					repNumberFld.Results.Add(new Result(eLevel.L2, "Representation Number In Order", eResult.Error, string.Format("Value should be {0}", rnum)));
 				} else {
-					rep.Results.Add(new Result(eLevel.RECORD, "Representation Number In Order", eResult.VALID, ""));
+					rep.Results.Add(new Result(eLevel.L2, "Representation Number In Order", eResult.Ok, ""));
 				}
 				++rnum;
 			}
@@ -380,7 +381,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 				value = f.NumericValue;
 				// Numbers greater than the count of parsed representations are out of range; the
 				// check reads the field values, so duplicates are not caught here.
-				f.Results.Add(AssertTest.LessThanEqual(eLevel.RECORD, "Representation Number", value, (uint)this.Representations.Count, true));
+				f.Results.Add(AssertTest.LessThanEqual(eLevel.L2, "Representation Number", value, (uint)this.Representations.Count, true));
 			}
 		}
 
@@ -391,8 +392,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 
 			// The warning is informational only; the header, representation and cross-record tests
 			// still run after it.
-			if (this.OverallResult == eOverallResult.ERROR) {
-				this.Results.Add(new Result(eLevel.RECORD, "Due to previous errors, unable to continue.", eResult.WARNING, ""));
+			if (this.OverallResult == eOverallResult.Fail) {
+				this.Results.Add(new Result(eLevel.Parse, "Due to previous errors, unable to continue.", eResult.Warning, ""));
 			}
 
 			// test each individual part
@@ -409,8 +410,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 		/// <summary>
 		/// Converts the structured PELSALIO Segment into an XML structure that can be exported to XML
 		/// </summary>
-		public override XmlDocument ToXmlDocument() {
-			XmlDocument doc = new XmlDocument();
+		public override XDocument ToXDocument() {
+			XDocument doc = new XDocument();
 			return doc;
 		}
 

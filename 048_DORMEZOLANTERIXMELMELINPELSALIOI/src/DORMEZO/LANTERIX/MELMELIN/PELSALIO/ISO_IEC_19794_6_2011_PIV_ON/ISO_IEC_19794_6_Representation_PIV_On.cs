@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Xml;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary;
@@ -69,8 +69,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON
         {
             eImageFormat representationFormat = GetRepresentationFormat();
 
-            IField field = GetFirstFieldBySpecial(eSpecial.FORMATTED_IMAGE);
-            field.Results.Add(AssertTest.Equal(eLevel.TEST, "Image CGA Matches General Header CGA", ImageFormat, representationFormat));
+            IField field = GetFirstFieldBySpecial(eSpecial.Image);
+            field.Results.Add(AssertTest.Equal(eLevel.L3, "Image CGA Matches General Header CGA", ImageFormat, representationFormat));
         }
 
         /// <summary>
@@ -85,13 +85,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON
             IField blockCount = GetFirstFieldByType(typeof(Fields.Representation.QualityBlockCount));
             expected = expected + blockCount.NumericValue * 5;
 
-            IField image = GetFirstFieldBySpecial(eSpecial.FORMATTED_IMAGE);
+            IField image = GetFirstFieldBySpecial(eSpecial.Image);
             expected = expected + image.Length;
 
             if (representationLength.NumericValue != expected)
-                return new Result(eLevel.TEST, "Representation Length Expected", eResult.FAILED, string.Format("Specified Value {0} != Expected Value {1}", representationLength.NumericValue, expected));
+                return new Result(eLevel.L2, "Representation Length Expected", eResult.Error, string.Format("Specified Value {0} != Expected Value {1}", representationLength.NumericValue, expected));
 
-            return new Result(eLevel.TEST, "Representation Length Expected", eResult.PASSED, "");
+            return new Result(eLevel.L2, "Representation Length Expected", eResult.Ok, "");
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON
                 return;
 
             IField bitDepthField = GetFirstFieldByType(typeof(Fields.Representation.BitDepth));
-            bitDepthField.Results.Add(AssertTest.Equal(eLevel.TEST, "Raw Image Has Pixel Depth of 8", bitDepthField.NumericValue, 8, true));
+            bitDepthField.Results.Add(AssertTest.Equal(eLevel.L2, "Raw Image Has Pixel Depth of 8", bitDepthField.NumericValue, 8, true));
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON
         /// </summary>
         private void ImageFormatTests()
         {
-            IField imageData = GetFirstFieldBySpecial(eSpecial.FORMATTED_IMAGE);
+            IField imageData = GetFirstFieldBySpecial(eSpecial.Image);
             if (imageData == null)
                 return;
 
@@ -124,14 +124,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON
         {
             IField imageWidth = GetFirstFieldByType(typeof(Fields.Representation.ImageWidth));
             IField irisCenterLargestX = GetFirstFieldByType(typeof(Fields.Representation.IrisCenterLargestX));
-            DimensionCompare(eLevel.TEST, "Largest X vs. Image Width", imageWidth, irisCenterLargestX);
+            DimensionCompare(eLevel.L2, "Largest X vs. Image Width", imageWidth, irisCenterLargestX);
         }
 
         private void Largest_Y()
         {
             IField imageHeight = GetFirstFieldByType(typeof(Fields.Representation.ImageHeight));
             IField irisCenterLargestY = GetFirstFieldByType(typeof(Fields.Representation.IrisCenterLargestY));
-            DimensionCompare(eLevel.TEST, "Largest Y vs. Image Height", imageHeight, irisCenterLargestY);
+            DimensionCompare(eLevel.L2, "Largest Y vs. Image Height", imageHeight, irisCenterLargestY);
         }
 
         /// <summary>
@@ -140,9 +140,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON
         private void ImageLength()
         {
             IField imageLength = GetFirstFieldByType(typeof(Fields.Representation.ImageDataLength));
-            IField imageData = GetFirstFieldBySpecial(eSpecial.FORMATTED_IMAGE);
+            IField imageData = GetFirstFieldBySpecial(eSpecial.Image);
 
-            imageLength.Results.Add(AssertTest.Equal(eLevel.TEST, "Image Length = Image.Length", imageLength.NumericValue, imageData.Length, true));
+            imageLength.Results.Add(AssertTest.Equal(eLevel.L2, "Image Length = Image.Length", imageLength.NumericValue, imageData.Length, true));
         }
 
         /// <summary>
@@ -196,10 +196,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON
 
             if (scores.Count != vendors.Count || vendors.Count != methods.Count)
             {
-                Results.Add(new Result(eLevel.TEST, "Quality Block Count vs. Counted Quality Blocks", eResult.FAILED, "Not all Quality Block Fields are present for every Quality Block."));
+                Results.Add(new Result(eLevel.L2, "Quality Block Count vs. Counted Quality Blocks", eResult.Error, "Not all Quality Block Fields are present for every Quality Block."));
             }
 
-            qualityBlockCount.Results.Add(AssertTest.Equal(eLevel.TEST, "Quality Block Count vs. Counted Quality Blocks", qualityBlockCount.NumericValue, scores.Count, false));
+            qualityBlockCount.Results.Add(AssertTest.Equal(eLevel.L2, "Quality Block Count vs. Counted Quality Blocks", qualityBlockCount.NumericValue, scores.Count, false));
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON
             Fields.Add(new ImageData(data, (index + this.Length), imageLengthField.NumericValue));
         }
 
-        public override void AddXmlElements(XmlDocument doc, XmlElement root)
+        public override void AddXmlElements(XDocument doc, XElement root)
         {
         }
 
@@ -276,14 +276,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON
         {
             IField imageWidth = GetFirstFieldByType(typeof(Fields.Representation.ImageWidth));
             IField irisCenterSmallestX = GetFirstFieldByType(typeof(Fields.Representation.IrisCenterSmallestX));
-            DimensionCompare(eLevel.TEST, "Smallest X vs. Image Width", imageWidth, irisCenterSmallestX);
+            DimensionCompare(eLevel.L2, "Smallest X vs. Image Width", imageWidth, irisCenterSmallestX);
         }
 
         private void Smallest_Y()
         {
             IField imageHeight = GetFirstFieldByType(typeof(Fields.Representation.ImageHeight));
             IField irisCenterSmallestY = GetFirstFieldByType(typeof(Fields.Representation.IrisCenterSmallestY));
-            DimensionCompare(eLevel.TEST, "Smallest Y vs. Image Height", imageHeight, irisCenterSmallestY);
+            DimensionCompare(eLevel.L2, "Smallest Y vs. Image Height", imageHeight, irisCenterSmallestY);
         }
 
         /// <summary>
@@ -301,7 +301,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON
                 case 14:
                     return eImageFormat.JPEG2000;
             }
-            return eImageFormat.UNDEF;
+            return eImageFormat.Unknown;
         }
 
         /// <summary>
@@ -317,8 +317,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON
             if (imageType.NumericValue != 2u)
                 return;
 
-            imageWidth.Results.Add(AssertTest.Equal(eLevel.TEST, "VGA Dimensions are 640x480", imageWidth.NumericValue, 640u, true));
-            imageHeight.Results.Add(AssertTest.Equal(eLevel.TEST, "VGA Dimensions are 640x480", imageHeight.NumericValue, 480u, true));
+            imageWidth.Results.Add(AssertTest.Equal(eLevel.L2, "VGA Dimensions are 640x480", imageWidth.NumericValue, 640u, true));
+            imageHeight.Results.Add(AssertTest.Equal(eLevel.L2, "VGA Dimensions are 640x480", imageHeight.NumericValue, 480u, true));
         }
 
         /// <summary>
@@ -333,7 +333,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON
             if (imageFormat.NumericValue != 2u)
                 return;
 
-            bitDepthField.Results.Add(AssertTest.Equal(eLevel.TEST, "Raw Image Has Bit Depth of 8", bitDepthField.NumericValue, 8u, true));
+            bitDepthField.Results.Add(AssertTest.Equal(eLevel.L2, "Raw Image Has Bit Depth of 8", bitDepthField.NumericValue, 8u, true));
         }
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 					Elements.Add(
 						new Type10_PatternedInjuryADAReferenceCodeText_2013(node,
 																		   RecordType));
-				else if (node.FullyQualifiedName() != PelsalioXmlConstants.Comment)
+				else if (node.FullyQualifiedName() != SharedConstants.CommentId)
 					Elements.Add(new UndefinedElement(node, Info, RecordType));
 			}
 		}

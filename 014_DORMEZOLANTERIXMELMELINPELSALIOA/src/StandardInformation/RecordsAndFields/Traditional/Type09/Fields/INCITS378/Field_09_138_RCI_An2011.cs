@@ -79,7 +79,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
           subFieldNMN, nmn,
           subFieldCMI, cmi,
           0);
-        subFieldNMN.Results.Add(ConditionalTests.TestConditional(testName: testName, cond: c));
+        subFieldNMN.Results.Add(ConditionalTests.TestConditional(testName: testName, conditional: c));
       }
     }
 

@@ -144,7 +144,7 @@ public class ISO_IEC_19794_5_Representation : Representation
            imageDataType.Data = new byte[] { compressionType };
        }
        // Maps the declared compression code to an image format. Both lossless codes map to the
-       // same format, and any unknown code gives UNDEFINED, which then fails the match test.
+       // same format, and any unknown code gives Unknown, which then fails the match test.
        private eImageFormat GetRepresentationFormat()
        {
            IField imageDataFormat = GetFirstFieldByType(typeof(ImageDataType));

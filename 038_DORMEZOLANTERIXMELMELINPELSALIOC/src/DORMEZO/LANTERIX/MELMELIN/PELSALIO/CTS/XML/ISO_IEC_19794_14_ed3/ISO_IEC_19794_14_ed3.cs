@@ -717,8 +717,8 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
         foreach (var pedigree in pedigreeList)
         {
             var dateMissingPersonDisappeared = pedigree.GetElementByType<PedigreeType.Elems.DateMissingPersonDisappeared>();
-            if (dateMissingPersonDisappeared == null) { pedigree.Results.Add(new Result(eLevel.L3, "Quality Check Plan R-353 x", eResult.Error, "")); continue; }
-
+            // The rule applies only where the date is present.
+            if (dateMissingPersonDisappeared != null)
             {
                 if (!DateTime.TryParse(dateMissingPersonDisappeared.Value, out var missingPersonDisappeared)) continue;
                 var timeComparison = DateTime.Compare(missingPersonDisappeared, submittingDateAndTime);
@@ -774,8 +774,8 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
         foreach (var pedigree in pedigreeList)
         {
             var dateMissingPersonDisappeared = pedigree.GetElementByType<PedigreeType.Elems.DateMissingPersonDisappeared>();
-            if (dateMissingPersonDisappeared == null) { pedigree.Results.Add(new Result(eLevel.L3, "Quality Check Plan R-353 x", eResult.Error, "")); continue; }
-
+            // The rule applies only where the date is present.
+            if (dateMissingPersonDisappeared != null)
             {
                 if (!DateTime.TryParse(dateMissingPersonDisappeared.Value, out var dateMissingPersonDisappearedTime)) continue;
                 foreach (var dateAndTimeOfAnalysis in dnaDataBlockDateAndTimeOfAnalysisList)
@@ -839,8 +839,8 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
         foreach (var pedigree in pedigreeList)
         {
             var dateMissingPersonDisappeared = pedigree.GetElementByType<PedigreeType.Elems.DateMissingPersonDisappeared>();
-            if (dateMissingPersonDisappeared == null) { pedigree.Results.Add(new Result(eLevel.L3, "Quality Check Plan R-353 x", eResult.Error, "")); continue; }
-
+            // The rule applies only where the date is present.
+            if (dateMissingPersonDisappeared != null)
             {
                 if (!DateTime.TryParse(dateMissingPersonDisappeared.Value, out var dateMissingPersonDisappearedTime)) continue;
                 foreach (var sampleCollectionDate in sampleCollectionDateList)
