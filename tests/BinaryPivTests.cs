@@ -114,7 +114,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var parsed = Run(Make(), Bytes(bir), true);
             Assert.Single(parsed.BDB.Representations);
             Assert.True(Has(parsed, "SBH Specified BDB Length = BDB.Length", eResult.Ok));
-            Assert.False(parsed.GetAllFields.SelectMany(f => f.Results).Any(r => r.Test.Contains("Length") && r.Results == eResult.Error));
+            Assert.DoesNotContain(parsed.GetAllFields.SelectMany(f => f.Results), r => r.Test.Contains("Length") && r.Results == eResult.Error);
         }
     }
 }

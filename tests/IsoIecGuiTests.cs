@@ -1,13 +1,14 @@
 using System.IO;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Beta3GUI;
+using IsoIec = DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.Controller;
 using Xunit;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 {
     /// <summary>
-    /// The non-UI logic of 006's programs. WPF itself does not load under Mono, so only classes that touch no
-    /// WPF type run here: the module loader of Beta3GUI.
+    /// The non-UI logic of 006's programs. Their assemblies load under Mono, but WPF itself (PresentationCore,
+    /// PresentationFramework) does not, so only classes that touch no WPF type run here: the module loaders.
     /// </summary>
     public class IsoIecGuiTests
     {
@@ -22,16 +23,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var source = Path.Combine(baseDir, "..", "..", "..", "..", "006_DORMEZOLANTERIXMELMELINPELSALIO", "src", program, "bin", config, "net48", "Modules");
             var target = Path.Combine(Path.GetDirectoryName(programType.Assembly.Location)!, "Modules");
             Directory.CreateDirectory(target);
-            foreach (var file in Directory.GetFiles(source))
-                File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
-            // A core assembly dropped among the modules matches the loader's P.*.dll pattern too.
-            File.Copy(typeof(Binary.Classes.BIR).Assembly.Location, Path.Combine(target, "DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.dll"), true);
+            foreach (var file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+            {
+                var copy = Path.Combine(target, file.Substring(source.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy)!);
+                File.Copy(file, copy, true);
+            }
         }
 
         [Fact]
         public void Beta3GuiControllerLoadsEveryBinaryModuleByNameAndSkipsCoreAssembly()
         {
             CopyProgramModules("Beta3GUI", typeof(Controller));
+            // A core assembly dropped among the modules matches the loader's P.*.dll pattern too.
+            File.Copy(typeof(Binary.Classes.BIR).Assembly.Location,
+                Path.Combine(Path.GetDirectoryName(typeof(Controller).Assembly.Location)!, "Modules", "DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.dll"), true);
             Controller.Instance();
 
             var data = Controller.ListDataFormats();
@@ -45,6 +51,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(10, data.Count - 1);
             Assert.Contains(new CTS.Patron_Format_PIV.Patron_Format_PIV().Name, Controller.ListPatronFormats());
             Assert.Contains(new CTS.Opaque.Opaque().Name, Controller.ListSecurityFormats());
+        }
+
+        [Fact]
+        public void IsoIecControllerFindsEveryBinaryModuleXmlTesterAndConverterByName()
+        {
+            CopyProgramModules("BioCTS_ISO_IEC", typeof(IsoIec));
+            IsoIec.Controller_GetInstance();
+
+            Assert.Equal(10, IsoIec.Controller_DataFormatsTable.Count);
+            Assert.True(IsoIec.Controller_DataFormatsTable.ContainsKey(new CTS.ISO_IEC_19794_2_2005.ISO_IEC_19794_2().Name));
+            Assert.Equal(new[] { new CTS.Patron_Format_PIV.Patron_Format_PIV().Name }, IsoIec.Controller_PatronFormatsTable.Keys);
+            Assert.Equal(new[] { new CTS.Opaque.Opaque().Name }, IsoIec.Controller_SecurityFormatsTable.Keys);
+            Assert.Equal(3, IsoIec.Controller_XmlDataFormatsTable.Count);
+            Assert.True(IsoIec.Controller_XmlDataFormatsTable.ContainsKey(new CTS.XML.ISO_IEC_19794_14_ed3.ISO_IEC_19794_14_ed3().Name));
+            Assert.Equal(3, IsoIec.Controller_XmlConverterTable.Count);
+            Assert.True(IsoIec.Controller_XmlConverterTable.ContainsKey(new CS.XML.ISO_IEC_19794_14_Ed2_to_Ed3.ISO_IEC_19794_14_Ed2_to_Ed3().Name));
+            Assert.True(File.Exists(Path.Combine(IsoIec.Controller_GetXsltFolder(), "ISO_IEC_19794_14_ed2_to_ed3.xslt")));
+            Assert.True(File.Exists(Path.Combine(IsoIec.Controller_GetSchemaFolder(), "19794-14_ed3.xsd")));
         }
     }
 }

@@ -150,12 +150,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
             // The space is cut first, so LastIndexOf(',') now finds the trailing comma. For
             // example, "A, B, " becomes "A, B, " then "A, B," then "A, B".
             charlist = charlist.Remove(charlist.LastIndexOf(','));
-            // The result is CONDITIONAL rather than a failure, because later tests run on the
+            // The result is a warning rather than a failure, because later tests run on the
             // cleaned text with these characters left out.
             Results.Add(new Result(eLevel.L2, "NIEM-Reserved Character Types", eResult.Warning, ($"{level3Error}" +
                                                                                           " Invalid characters present: " + $"({charlist}). " + "All further tests will ignore these invalid characters.")));
-            // False tells the caller that the cleaned output differs from the raw file.
-            return false;
+            // The cleaned text is still the document to search and validate, so true here as well:
+            // the flag tells the caller that cleanedFile holds text, not a path.
+            return true;
         }
         #endregion
     }

@@ -1,3 +1,4 @@
+using RecordElement = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records.RecordElement;
 using Xml_Information = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Xml_Information;
 using System;
 using System.Collections.Generic;

@@ -112,6 +112,12 @@ namespace ICSharpCode.AvalonEdit.Document
         public int EndOffset => Offset + Length;
     }
 
+    /// <summary>The stand-in keeps no edit history; clearing it is all callers do.</summary>
+    public class UndoStack
+    {
+        public void ClearAll() { }
+    }
+
     public class TextDocument
     {
         private string _text = string.Empty;
@@ -122,6 +128,8 @@ namespace ICSharpCode.AvalonEdit.Document
         public TextDocument(string text) { Text = text; }
 
         public event EventHandler TextChanged;
+
+        public UndoStack UndoStack { get; } = new UndoStack();
 
         public string Text
         {

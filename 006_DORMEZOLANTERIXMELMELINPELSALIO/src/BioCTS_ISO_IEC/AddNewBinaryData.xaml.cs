@@ -95,6 +95,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             {
                 listInfo.RemoveRange(0, 4);
                 listInfo.InsertRange(0, ByteUtilities.UintToByteArray((uint)FileData.Length, 4));
+                // The record's leading 4-byte length now counts the added bytes.
+                FileData = listInfo.ToArray();
             }
 
             Close();

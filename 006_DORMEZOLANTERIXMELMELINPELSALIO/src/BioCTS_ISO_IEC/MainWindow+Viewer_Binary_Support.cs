@@ -159,7 +159,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
 
             // Update path based on node type
 
-            ViewerSelectionNavigationUtility.UpdatePath(_viewer_Binary_Managers.DisplayAndStateContext, e.NewValue,
+            ViewerSelectionNavigationUtility.UpdatePath<BinaryNodeViewModel>(_viewer_Binary_Managers.DisplayAndStateContext, e.NewValue,
                                                         Viewer_Binary_GetNodePath);
 
             // Step 4: Display image based on node type
@@ -519,24 +519,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                                                                       n => n.NodeType is BinaryTreeNodeItem.eNodeType.BiometricDataBlock or BinaryTreeNodeItem.eNodeType.ExtendedData or BinaryTreeNodeItem.eNodeType.StandardBiometricHeader
                                                                      );
 
-                return repViewModel;
+                return repViewModel?.Node;
             }
 
             return null;
         }
 
         /// <summary>
-        /// This is async void because it is called fire-and-forget. The helper receives both alert
-        /// and warn callbacks, so failures are expected to be reported there and not thrown.
+        /// Writes the loaded record's report; the overload reports its own errors in the status bar.
         /// </summary>
-        private async void Viewer_Binary_GenerateReport()
+        private void Viewer_Binary_GenerateReport()
         {
-            await FileOperationsHelper.GenerateReportAsync(path => _viewer_Binary_LoadedBIR.GenerateESOReport(path),
-                                                           "XML Files (*.xml)|*.xml|All Files (*.*)|*.*",
-                                                           ViewerFileOperations.DefaultReportFileName,
-                                                           this,
-                                                           (title, message) => Library.UI.AlertUser(title, message),
-                                                           (title, message) => Library.UI.WarnUser(title, message));
+            // The ESO XML report this once wrote exists nowhere in the suite; the record's text report
+            // (Methods.Viewer_Binary.cs) is written instead.
+            Viewer_Binary_GenerateReport(_viewer_Binary_LoadedBIR?.FileUnderTestPath);
         }
 
         private string Viewer_Binary_GetNodePath(BinaryNodeViewModel viewModel)
@@ -643,7 +639,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                                      binaryStrategy.ClearCache();
                                  }
                              })
-                             .WithAdditionalSetup(Viewer_Binary_AdditionalSetup)
+                             .WithAdditionalSetup(Viewer_Binary_SetupEditorFeatures)
                              .Build();
 
 

@@ -211,16 +211,16 @@ public partial class MainWindow : Window
                 () => Txt_Explorer_Xml_Path.Text
             )
             .WithEventHandling(
-                filePath => Main_AnyXmlFormatSelected() && DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.FileIO.FileIsXml(filePath, throwExceptionOnFail: false),
+                filePath => Main_AnyXmlFormatSelected() && DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.FileIO.FileIsXml(filePath, throwException: false),
                 Viewer_Xml_LoadFile,
                 () => Main_ChangeTab(Enumerations.eBioCtsTab.Options)
             )
             .WithDataGridBehavior(
-                canExpandDetails: item =>
+                shouldShowRowDetails: item =>
                     item is ElementProperty prop && prop.IsContainer ||
                     DataGridHelpers.PropertyIsOneOf(item, "Value", "Data is too long to display."),
-                canSave: (item, newValue) => !string.IsNullOrWhiteSpace(newValue),
-                isValidationRow: item => item is ElementProperty prop && prop.Results?.Count > 0)
+                validateEdit: (item, newValue) => !string.IsNullOrWhiteSpace(newValue),
+                shouldPreventEdit: item => item is ElementProperty prop && prop.Results?.Count > 0)
             .WithClearCallback(() =>
             {
                 // Issue markers are cleared along with the text; clearing the undo stack stops
@@ -283,7 +283,7 @@ public partial class MainWindow : Window
                 // XML uses no additional settings
             },
             null,
-            () => Viewer_Xml_TestFileAsync(showDialog: false),
+            () => Viewer_Xml_TestFileAsync(),
             _viewer_Xml_Managers.StatusManager,
             Btn_Explorer_Xml_ExpandAll,
             Btn_Explorer_Xml_CollapseAll);
@@ -294,8 +294,7 @@ public partial class MainWindow : Window
             try
             {
                 // Check formatting of the XML file
-                var searcher = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML.Xml_Searcher(filePath, 
-                    transformToExecLine: false, createNewFileIfExists: true, deleteIncomingFile: false);
+                var searcher = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML.Xml_Searcher(filePath);
                 var analysis = searcher.AnalyzeXmlFormatting();
 
                 // When the file is not well formatted the editor shows the normalized string, so
@@ -408,7 +407,7 @@ public partial class MainWindow : Window
     /// <param name="targetElement">The element to navigate to.</param>
     private async Task Viewer_Xml_NavigateToElementWithMinimalExpansionAsync(Element targetElement)
     {
-        await TreeViewUtilities.NavigateToNodeWithMinimalExpansionAsync(
+        await TreeViewUtilities.NavigateToNodeWithMinimalExpansionAsync<XmlNodeViewModel, Element>(
             Tree_Explorer_Xml_Structure,
             targetElement,
             (rootViewModels, element) => TreeViewUtilities.FindViewModelForNode(
@@ -435,7 +434,7 @@ public partial class MainWindow : Window
         Tree_Explorer_Xml_Structure.ItemsSource = new System.Collections.ObjectModel.ObservableCollection<XmlNodeViewModel> { rootViewModel };
 
         // Update element count asynchronously after TreeView is populated
-        _ = Viewer_Xml_UpdateElementCountAsync();
+        Viewer_Xml_UpdateElementCountAsync();
     }
 
     /// <summary>

@@ -70,6 +70,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             // File change monitoring
             managers.FileChangeMonitor.FileChanged += managers.EventCoordinator.HandleFileChanged;
 
+            // The binary viewer shows a selected field's bytes in its hex editor.
+            managers.Config.HasHexEditorControls = Hex_Editor_Binary_RawData != null;
+
             // Stop button off
             if (Btn_Editor_Binary_Stop != null)
                 Btn_Editor_Binary_Stop.IsEnabled = false;

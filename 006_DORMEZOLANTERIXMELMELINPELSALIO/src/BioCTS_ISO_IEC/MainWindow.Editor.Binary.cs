@@ -32,7 +32,7 @@ public partial class MainWindow
         {
             await ViewerUtilities.LoadViewerFileAsync(
                 filePath: filePath,
-                clearStaleData: async () =>
+                clearTreeAndDataGrid: async () =>
                 {
                     await Dispatcher.InvokeAsync(() =>
                     {
@@ -63,7 +63,7 @@ public partial class MainWindow
                     });
                 },
 
-                clearStaleUIMetaData: () =>
+                clearMetadata: () =>
                 {
                     FileUtilities.ClearFileMetadataUI(
                         Txt_Editor_Binary_Path,
@@ -72,11 +72,11 @@ public partial class MainWindow
                         Txt_Editor_Binary_OverallResult);
                 },
 
-                statusControl: TxtEd_Editor_Binary_Summary,
-                filePathTextBox: Txt_Editor_Binary_Path,
-                fileSizeTextBox: Txt_Editor_Binary_Size,
+                summaryTextBox: TxtEd_Editor_Binary_Summary,
+                pathTextBox: Txt_Editor_Binary_Path,
+                sizeTextBox: Txt_Editor_Binary_Size,
 
-                parseDataAsync: async (path) =>
+                loadAndParseFile: async (path) =>
                 {
                     // Load file data
                     var fileData = await Task.Run(() => Library.FileIO.Read(path)).ConfigureAwait(true);
@@ -125,13 +125,13 @@ public partial class MainWindow
                 {
                     await Viewer_Binary_PopulateTreeViewAsync().ConfigureAwait(true);
                 },
-                updateFieldCount: () =>
+                updateAdditionalMetadata: () =>
                 {
                     // The field count is taken from the parsed record, so it reflects the fields
                     // found by parsing rather than the byte length.
                     Txt_Editor_Binary_FieldCount.Text = _viewer_Binary_LoadedBIR!.GetAllFields.Count.ToString(CultureInfo.InvariantCulture);
                 },
-                onPostLoad: () =>
+                postLoadSetup: () =>
                 {
                     _viewer_Binary_Managers!.ButtonStateCoordinator!.SetPostTest();
                 },
@@ -427,16 +427,16 @@ public partial class MainWindow
         _viewer_Binary_Test_CancelToken = new CancellationTokenSource();
 
         await ViewerUtilities.ExecuteTestAsync(
-            testOperation: async () =>
+            testAction: async () =>
             {
                 // The test runs on the Controller's record with the new token. reload is passed
                 // through unchanged.
-                await Controller.LoadedBIR!.Test(_viewer_Binary_Test_CancelToken!.Token, reload, true).ConfigureAwait(true);
+                await Task.Run(() => _viewer_Binary_LoadedBIR!.Test(), _viewer_Binary_Test_CancelToken!.Token).ConfigureAwait(true);
 
                 await Dispatcher.InvokeAsync(() =>
                 {
                     // Testing can change the fields, so the count is read again on the UI thread.
-                    Txt_Editor_Binary_FieldCount!.Text = Controller.LoadedBIR.GetAllFields.Count.ToString();
+                    Txt_Editor_Binary_FieldCount!.Text = _viewer_Binary_LoadedBIR.GetAllFields.Count.ToString();
 
                     // Rebuild data for hexedit
                     Viewer_Binary_RefreshHexEditor();
@@ -449,19 +449,19 @@ public partial class MainWindow
 
             populateTreeView: () => Viewer_Binary_PopulateTreeViewAsync(),
 
-            saveTreeState: async () => await _viewer_Binary_Managers.TreeStateManager!.SaveTreeStateAsync(),
+            generateSummary: () => Viewer_Binary_PopulateEditViewSummaryAndResultAsync(),
 
-            _viewer_Binary_Managers.TreeStateManager,
+            treeStateManager: _viewer_Binary_Managers.TreeStateManager,
 
-            getNodePath: node => Viewer_Binary_GetNodePath(node),
-            findNodeByPath: path => Viewer_Binary_FindNodeByPath(path),
-            getChildren: (vm) => vm.Children,
+            pathGenerator: node => Viewer_Binary_GetNodePath(node),
+            nodeFinder: path => Viewer_Binary_GetBIRNodeByPath(path),
+            childrenGetter: (vm) => vm.Children,
 
             statusManager: _viewer_Binary_Managers.StatusManager,
             buttonStateCoordinator: _viewer_Binary_Managers.ButtonStateCoordinator,
 
-            overallResultControl: Txt_Editor_Binary_OverallResult,
-            statusControl: TxtEd_Editor_Binary_Summary,
+            overallResultTextBox: Txt_Editor_Binary_OverallResult,
+            summaryTextBox: TxtEd_Editor_Binary_Summary,
 
             cancellationToken: _viewer_Binary_Test_CancelToken.Token).ConfigureAwait(true);
 
@@ -678,7 +678,7 @@ public partial class MainWindow
 
     private async void OnViewer_Xml_NextIssueClick(object sender, RoutedEventArgs e)
     {
-        await _viewer_Xml_Managers!.EventCoordinator!.HandleNextIssueAsync(() => ViewerState!.RootNodes, default).ConfigureAwait(true);
+        await _viewer_Xml_Managers!.EventCoordinator!.HandleNextIssueAsync(() => _viewer_Xml_Managers.NavigationService.GetAllNodesInOrder(), default).ConfigureAwait(true);
     }
 
     private void OnViewer_Xml_OpenClick(object sender, RoutedEventArgs e)
@@ -712,7 +712,7 @@ public partial class MainWindow
 
     private async void OnViewer_Xml_PreviousIssueClick(object sender, RoutedEventArgs e)
     {
-        await _viewer_Xml_Managers!.EventCoordinator!.HandlePreviousIssueAsync(() => ViewerState!.RootNodes, default).ConfigureAwait(true);
+        await _viewer_Xml_Managers!.EventCoordinator!.HandlePreviousIssueAsync(() => _viewer_Xml_Managers.NavigationService.GetAllNodesInOrder(), default).ConfigureAwait(true);
     }
 
 

@@ -10,6 +10,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
 {
     public partial class MainWindow
     {
+        private async Task CompleteConverterTestAsync()
+        {
+            var batchStrategy = _batch_XmlFileConverter.TestingStrategy as Batch.Strategies.XmlFileConverterBatchStrategy;
+            var updateCurrentFile = batchStrategy?.CreateOpenCurrentFileCallback();
+
+            // Cleared before the run so only logs from this run are kept.
+            _batch_XmlFileConverter.LogFiles.Clear();
+
+            var conversionLogs = await _batch_XmlFileConverter.CompleteTestAsync(
+            updateFile: updateCurrentFile
+            );
+
+            _batch_XmlFileConverter.LogFiles = [.. conversionLogs];
+            _batch_XmlFileConverter_EventCoordinator?.SetButtonsPostTest();
+        }
+
         // Only work to be done after the test batch is complete
         private async Task BatchConvert_OnTestBatchComplete()
         {

@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                     // image; the finally block still resets the cursor and focus.
                     if (e.NewValue is not BinaryNodeViewModel nodeViewModel)
                     {
-                        Dg_Editor_Binary_FieldDetails?.ItemsSource = null;
+                        if (Dg_Editor_Binary_FieldDetails != null) Dg_Editor_Binary_FieldDetails.ItemsSource = null;
                         await _viewer_Binary_Managers.ImageDisplayManager.ClearImageAsync(_viewer_Binary_SelectionChange_CancelToken.Token)
                             .ConfigureAwait(true);
                         return;
@@ -48,16 +48,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                     // Build properties grid off UI thread
                     var (itemsSource, capturedImageData) = await Task.Run(() =>
                     {
-                        IEnumerable items = CreatePropertiesGridData(selectedNode.DataObject);
+                        IEnumerable items = Viewer_Binary_PrepareDataSource(selectedNode).DataSource;
                         // The parent node's name is captured here and handed to the image display
                         // as its image data argument.
-                        string imageData = selectedNode.Parent?.Name ?? "";
+                        string imageData = selectedNode.Parent?.BaseDisplayName ?? "";
                         return (items, imageData);
                     }, _viewer_Binary_SelectionChange_CancelToken.Token).ConfigureAwait(true);
 
                     // The grid is assigned after the await resumes on the UI thread, which
                     // ConfigureAwait(true) ensures.
-                    Dg_Editor_Binary_FieldDetails?.ItemsSource = itemsSource;
+                    if (Dg_Editor_Binary_FieldDetails != null) Dg_Editor_Binary_FieldDetails.ItemsSource = itemsSource;
 
                     // Image display on UI thread (but with cancellation support built-in)
                     await Viewer_Binary_DisplayImageByTypeAsync(
@@ -73,7 +73,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                         {
                             // Highlight failures from disposal or cancellation are swallowed so
                             // they do not stop the field details from expanding.
-                            Viewer_Binary_UpdateHexEditorHighlight(byteRange.StartIdx, byteRange.Length);
+                            Viewer_Binary_UpdateHexEditorHighlight((long)byteRange.StartIdx, (long)byteRange.Length);
                         }
                         catch (ObjectDisposedException) { }
                         catch (OperationCanceledException) { }
@@ -145,7 +145,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                     .ConfigureAwait(true);
 
                 // Generate report
-                await _viewer_Binary_FileOps.GenerateTestReportAsync(strBIRInfo)
+                await _viewer_Binary_FileOps.GenerateTestReportAsync(strBIRInfo, false)
                     .ConfigureAwait(true);
             }
             catch (Exception ex)

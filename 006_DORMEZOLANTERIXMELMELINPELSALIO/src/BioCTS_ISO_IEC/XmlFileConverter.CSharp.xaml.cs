@@ -12,6 +12,7 @@ using System.Windows.Threading;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC;
 
 using UI;
+using Binary.Classes;
 using Binary.Interfaces;
 using BioCTSCore.UI.WPF.Helpers;
 using BioCTSCore.UI.WPF.UIHelpers;

@@ -11,13 +11,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Helpers
     /// </summary>
     public static class ReflectionHelpers
     {
-        public static IEnumerable<Field> GetFields(object obj)
+        public static IEnumerable<Field> GetFields(this object obj)
         {
             return GetPropertyValue<IEnumerable<Field>>(obj, "Fields")
                 ?? Array.Empty<Field>();
         }
 
-        public static string GetName(object obj)
+        public static string GetName(this object obj)
         {
             return GetPropertyValue<string>(obj, "Name") ?? string.Empty;
         }
@@ -26,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Helpers
         /// Returns null when obj is null, when the property is missing, or when its value is not a
         /// T. propertyName must not be null.
         /// </summary>
-        public static T? GetPropertyValue<T>(object obj, string propertyName) where T : class
+        public static T? GetPropertyValue<T>(this object obj, string propertyName) where T : class
         {
             if (propertyName == null) throw new ArgumentNullException(nameof(propertyName));
 
@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Helpers
             return propInfo?.GetValue(obj) as T;
         }
 
-        public static object? GetPropertyValueUntyped(object obj, string propertyName)
+        public static object? GetPropertyValueUntyped(this object obj, string propertyName)
         {
             if (propertyName == null) throw new ArgumentNullException(nameof(propertyName));
 

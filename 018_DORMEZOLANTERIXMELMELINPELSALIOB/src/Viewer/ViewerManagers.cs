@@ -154,6 +154,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer
         /// </summary>
         public ViewerButtonStateCoordinator ButtonStateCoordinator { get; internal set; } = null!;
 
+        /// <summary>What the viewer has: set by the program for controls the builder does not know of.</summary>
+        public ViewerConfig Config { get; } = new ViewerConfig();
+
+        /// <summary>Optional step that picks the detail view for the selected node's data; none by default.</summary>
+        public IDataEvaluationOrchestrator? DataEvaluationOrchestrator { get; set; }
+
+        /// <summary>The tree and details grid, and the path of the selected node.</summary>
+        public ViewerDisplayContext DisplayAndStateContext { get; internal set; } = new ViewerDisplayContext();
+
         /// <summary>
         /// Gets or sets the clear service for orchestrating comprehensive clear operations.
         /// Optional - may be null if clear callbacks aren't needed.

@@ -95,7 +95,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer
             ViewerButtonStateCoordinator buttonStateCoordinator,
             TextBox? overallResultTextBox,
             TextEditor? summaryTextBox,
-            CancellationToken cancellationToken)
+            CancellationToken cancellationToken = default)
             where TViewModel : class
         {
             // Update UI to testing state

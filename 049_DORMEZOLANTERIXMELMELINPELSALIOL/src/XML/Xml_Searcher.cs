@@ -72,6 +72,41 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML
         }
 
         /// <summary>
+        /// Whether the XML can be shown as it stands: false with the reason when it is not
+        /// well-formed, or when a document of several elements sits on one line.
+        /// </summary>
+        public (bool IsWellFormatted, string Reason) AnalyzeXmlFormatting()
+        {
+            if (Document == null)
+            {
+                return (false, "the XML is not well-formed");
+            }
+
+            var text = _xmlIsString ? _xml : File.ReadAllText(_xml);
+            if (Document.Descendants().Count() > 1 && text.Trim().IndexOf('\n') < 0)
+            {
+                return (false, "all elements are on one line");
+            }
+
+            return (true, string.Empty);
+        }
+
+        /// <summary>
+        /// The document indented one element per line (with its declaration); the original text
+        /// when it is not well-formed.
+        /// </summary>
+        public string GetNormalizedXmlString()
+        {
+            if (Document == null)
+            {
+                return _xmlIsString ? _xml : File.ReadAllText(_xml);
+            }
+
+            var body = Document.ToString(SaveOptions.None);
+            return Document.Declaration == null ? body : Document.Declaration + "\n" + body;
+        }
+
+        /// <summary>
         /// The first element (the root included) with this local name in this namespace, in
         /// document order; null when there is none. The prefix plays no part: namespaces match by
         /// URI.

@@ -286,6 +286,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer.Services
             // The clear service is set here, not by the factory, and must be in place before
             // AdditionalSetup and ValidateManagers run.
             managers.ClearService = clearService;
+            managers.DisplayAndStateContext = new ViewerDisplayContext
+            {
+                TreeView = _components.TreeView!,
+                DetailsDataGrid = _components.DetailsDataGrid
+            };
 
             // Step 7: Run additional setup if provided
             _components.AdditionalSetup?.Invoke(managers);

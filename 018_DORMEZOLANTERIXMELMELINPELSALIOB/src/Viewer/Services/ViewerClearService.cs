@@ -64,6 +64,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer.Services
         }
 
         /// <summary>
+        /// Clears the status line, which shows the issue last navigated to.
+        /// </summary>
+        public void ClearIssueIndicators()
+        {
+            _managers.StatusManager?.Reset();
+        }
+
+        /// <summary>
         /// Clears all viewer state and data.
         /// </summary>
         public void ClearAll()

@@ -93,6 +93,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.Batch.Strategies
 					results.Add(filePath, report);
 			}
 		}
+		/// <summary>
+		/// The file the run is on; the callback from CreateOpenCurrentFileCallback sets it as each file starts.
+		/// </summary>
+		public string CurrentFile { get; private set; }
+
+		/// <summary>
+		/// Callback the runner calls with each file before processing it.
+		/// </summary>
+		public Action<string> CreateOpenCurrentFileCallback()
+		{
+			return path => CurrentFile = path;
+		}
+
 
 		/// <inheritdoc/>
 		public bool ValidatePreTest()

@@ -176,7 +176,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.FileViewer.ViewModel
 			string[] imageNames = new string[5] { "BinaryBase64Object", "ImageBinaryObject", "Image", "Data", "BinaryObject" };
 			foreach (string imageName in imageNames)
 			{
-				XElement xElement = element.Elements().FirstOrDefault((XElement e) => e.Name.LocalName.Contains(imageName, StringComparison.OrdinalIgnoreCase));
+				XElement xElement = element.Elements().FirstOrDefault((XElement e) => e.Name.LocalName.IndexOf(imageName, StringComparison.OrdinalIgnoreCase) >= 0);
 				if (xElement != null && !string.IsNullOrWhiteSpace(xElement.Value))
 				{
 					string text2 = xElement.Value.Trim();
@@ -195,7 +195,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.FileViewer.ViewModel
 		private static int? FindImageMetadata(XElement element, string fieldName)
 		{
 			foreach (XElement item in from e in element.DescendantsAndSelf()
-				where e.Name.LocalName.Contains(fieldName, StringComparison.OrdinalIgnoreCase)
+				where e.Name.LocalName.IndexOf(fieldName, StringComparison.OrdinalIgnoreCase) >= 0
 				select e)
 			{
 				if (!string.IsNullOrWhiteSpace(item.Value) && int.TryParse(item.Value.Trim(), out var result))
@@ -256,7 +256,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.FileViewer.ViewModel
 				int? width = FindImageMetadata(Element.RootNode, "ImageHorizontalLineLengthPixelQuantity");
 				int? height = FindImageMetadata(Element.RootNode, "ImageVerticalLineLengthPixelQuantity");
 				int? bitsPerPixel = FindImageMetadata(Element.RootNode, "ImageBitsPerPixelQuantity");
-				eImageFormat imageFormat = Image.GetImageFormat(imageData, width, height, bitsPerPixel);
+				eImageFormat imageFormat = Image.GetImageFormat(imageData);
 				if (imageFormat != eImageFormat.Unknown)
 				{
 					// A missing width or height is passed as 0.

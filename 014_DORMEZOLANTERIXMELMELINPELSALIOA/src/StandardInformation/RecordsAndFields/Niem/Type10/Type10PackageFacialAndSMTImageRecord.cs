@@ -566,7 +566,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
         protected virtual void AddHpoVpoConstrainedValues()
         {
-            RecordTests.AddValuesHpoVpo(this);
+            RecordTests.AddValuesHpoVpo(this, 0);
         }
 
         protected virtual void AddImageMetaDataTests()

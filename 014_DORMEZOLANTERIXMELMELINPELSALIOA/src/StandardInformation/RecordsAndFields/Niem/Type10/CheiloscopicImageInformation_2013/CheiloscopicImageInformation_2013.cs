@@ -202,7 +202,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var lpctTextElements = GetElementsByNameAndType<ValueElement>(lpctText);
 
             // The code comparison is a string equality against "O".
-            var cond1 = new CondElementValueCompareString(lpct, ulclLlclValues, "O");
+            var cond1 = new CondElementValueCompareString(lpct, ulclLlclValues, "O", true);
             var cond2 = new CondElementPresent(lpctText, lpctTextElements);
 
             return ConditionalTests.TestIfThen(testName, cond1, cond2);

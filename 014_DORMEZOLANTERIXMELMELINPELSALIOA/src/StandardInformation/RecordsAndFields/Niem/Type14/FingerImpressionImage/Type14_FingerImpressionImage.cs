@@ -242,14 +242,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         /// </summary>
         private void AddTest_14_021_Dependent()
         {
-            const string name = SharedConstants.Niem + "-Type14-14.021-CondCode Dependent";
+            string name = SharedConstants.Niem + "-Type14-14.021-CondCode Dependent";
             Xml_Information rep = Type14_FingerprintImageSegmentPositionSquare.Info;
             Xml_Information posCode = FingerPositionCodeBase.Info;
             List<FieldTypeElement> rep1 = GetElementsByNameAndType<FieldTypeElement>(rep);
             ValueElement posCode1 = GetElementsByNameAndType<ValueElement>(posCode).FirstOrDefault();
             // The range bounds are inclusive, matching how the FGP ranges above are written.
-            List<ValueType> acceptable = ListUtilities.GetListFromRange(13, 15);
-            acceptable.AddRange(ListUtilities.GetListFromRange(40, 50));
+            List<ValueType> acceptable = ListUtilities.GetListFromRange(13, 15).Cast<ValueType>().ToList();
+            acceptable.AddRange(ListUtilities.GetListFromRange(40, 50).Cast<ValueType>());
 
             // If no square element is present, the condition does not apply and the then-branch is
             // not required.

@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             string attMbr = TestNameFormat("Value");
             // Codes come from the shared eye-colour table for type 17.
-            return (this.TestValueInTable(attMbr: attMbr, table: AnsiPelsalioTables2011.Table17EyeColorCodes));
+            return (ValueElementTests.TestValueInTable(this, attMbr, AnsiPelsalioTables2011.Table17EyeColorCodes));
         }
 
         #endregion

@@ -43,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string attMbr = TestNameFormat("Value");
             // Valid codes come from the 2011 table, not from a local list, so edit that table to
             // change them.
-            return (this.TestValueInTable(attMbr: attMbr, table: AnsiPelsalioTables2011.TableOcclusionOpacity));
+            return (ValueElementTests.TestValueInTable(this, attMbr, AnsiPelsalioTables2011.TableOcclusionOpacity));
         }
 
         #endregion

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 
-namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
 {
 	/// <summary>
 	/// A conditional whose status and statements are fixed when it is created.
