@@ -47,8 +47,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                          new CTS.ANSI_INCITS_378_2004.ANSI_INCITS_378(), new CTS.ISO_IEC_19794_2_2005.ISO_IEC_19794_2()
                      })
                 Assert.Contains(format.Name, data);
-            // One data format per data module: 024-033, ten modules.
-            Assert.Equal(10, data.Count - 1);
+            // One data format per data module: 024-034 and 048, twelve modules.
+            Assert.Equal(12, data.Count - 1);
             Assert.Contains(new CTS.Patron_Format_PIV.Patron_Format_PIV().Name, Controller.ListPatronFormats());
             Assert.Contains(new CTS.Opaque.Opaque().Name, Controller.ListSecurityFormats());
         }
@@ -59,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             CopyProgramModules("BioCTS_ISO_IEC", typeof(IsoIec));
             IsoIec.Controller_GetInstance();
 
-            Assert.Equal(10, IsoIec.Controller_DataFormatsTable.Count);
+            Assert.Equal(12, IsoIec.Controller_DataFormatsTable.Count);
             Assert.True(IsoIec.Controller_DataFormatsTable.ContainsKey(new CTS.ISO_IEC_19794_2_2005.ISO_IEC_19794_2().Name));
             Assert.Equal(new[] { new CTS.Patron_Format_PIV.Patron_Format_PIV().Name }, IsoIec.Controller_PatronFormatsTable.Keys);
             Assert.Equal(new[] { new CTS.Opaque.Opaque().Name }, IsoIec.Controller_SecurityFormatsTable.Keys);

@@ -199,9 +199,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN
         private static bool CgaIsSupportedByDotNet(eImageFormat cga)
         {
             return cga != eImageFormat.None &&
-                cga != eImageFormat.Wsq && 
-                cga != eImageFormat.Jp2 && 
-                cga != eImageFormat.PelsalioInternal;
+                cga != eImageFormat.WSQ && 
+                cga != eImageFormat.JPEG2000 && 
+                cga != eImageFormat.Unknown;
         }
 
         /// <summary>

@@ -73,7 +73,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN.Charts
             Records.Add(new StatisticArea(0, "Non Record Specific")
             {
                 NumberOfErrors = ResultListAnalysis
-                              .GetCountOfResultType(input.Results, eResult.__TOTAL__ErrorResult)
+                              .GetCountOfResultType(input.Results, eResult.Error)
             });
 
             /* Scan Record Errors */
@@ -122,11 +122,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN.Charts
             }
 
             /* Increment It (because we /know/ we now have one) */
-            if (result == eOverallResult.ERROR)
+            if (result == eOverallResult.Fail)
             {
                 record.NumberOfErrors++;
             }
-            else if (result == eOverallResult.PASS)
+            else if (result == eOverallResult.Pass)
             {
                 record.NumberOfPass++;
             }

@@ -10,6 +10,8 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
@@ -71,9 +73,38 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
             : this(data, 0, (uint)data.Count(), (uint)data.Count())
         { }
 
+        /// <summary>
+        /// Initializes a new instance of the <see cref="BinaryField"/> class described by
+        /// <c>valueDescriptions</c>, which names the field and is what <see cref="Test"/> checks
+        /// the bytes against.
+        /// </summary>
+        /// <param name="data">The data of this field.</param>
+        /// <param name="index">The index to look at <c>data</c>.</param>
+        /// <param name="length">The number of bytes taken from <c>index</c>.</param>
+        /// <param name="valueDescriptions">The description of the field's value.</param>
+        public BinaryField(IList<byte> data, uint index, uint length, ValueDescriptions valueDescriptions)
+            : this()
+        {
+            // Set before Data, whose setter copies the mnemonic and condition code into the item.
+            ValueDescriptions = valueDescriptions;
+            ContentDescription = valueDescriptions.ContentDescription;
+            CondCode = valueDescriptions.CondCode;
+            Mnemonic = valueDescriptions.Mnemonic;
+            FieldNumber = valueDescriptions.FieldNumber;
+            RecordType = valueDescriptions.RecordType;
+            Data = data.SubSection(index, length);
+            SetInfoItemExpectedBytes(length, length);
+        }
+
         #endregion CONSTRUCTORS
 
         #region PROPERTIES
+
+        /// <summary>
+        /// Gets or sets the description of the value; null when the field was not built from one,
+        /// and then <see cref="Test"/> adds no value results.
+        /// </summary>
+        public ValueDescriptions ValueDescriptions { get; set; }
 
         /// <summary>
         /// Gets or sets the data.
@@ -362,6 +393,30 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
             return Data.ToList();
         }
 
+        /// <summary>
+        /// Tests the byte count and the value against <see cref="ValueDescriptions"/>, when the
+        /// field has one. Complex value tests are left to the field's own class.
+        /// </summary>
+        public override void Test()
+        {
+            base.Test();
+            if (ValueDescriptions == null)
+            {
+                return;
+            }
+            var charFormat = ValueDescriptions.CharFormat;
+            var min = charFormat.CharCountMin.ToString(CultureInfo.InvariantCulture);
+            // No maximum: at least the minimum; equal bounds: exactly that count; else the range.
+            ValueTest countTest = charFormat.CharCountMax == null ? new GreaterThan(min, true)
+                : charFormat.CharCountMin == charFormat.CharCountMax ? new Equals(min)
+                : (ValueTest)new InclusiveRange(min, charFormat.CharCountMax.ToString());
+            Results.Add(countTest.ValidCharCount(TestNameFormat("ByteCount"), Length.ToString(CultureInfo.InvariantCulture), "byte length"));
+            if (!(ValueDescriptions.ValueConstraints.ValueTest is Complex))
+            {
+                Results.Add(ValueDescriptions.ValueConstraints.ValueTest.ValidValue(TestNameFormat("Value"), GetValueString(), ValueDescriptions.ValueConstraints.ValueType));
+            }
+        }
+
         #endregion METHODS
 
         #endregion INHERITANCE OVERRIDES
@@ -427,6 +482,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
                     // between bytes.
                     return Data.ByteArrayToHexString("");
             }
+        }
+
+        /// <summary>
+        /// Gets the value as a string of the value type its description gives; without a
+        /// description the bytes are read as a non-negative integer.
+        /// </summary>
+        /// <param name="allowWhiteSpace">Ignored; binary data carries no text padding.</param>
+        /// <returns>The value in string format.</returns>
+        public string GetValueString(bool allowWhiteSpace = true)
+        {
+            return GetValueString(ValueDescriptions == null ? eValueType.NonNegativeInteger : ValueDescriptions.ValueConstraints.ValueType);
         }
 
         /// <summary>

@@ -110,7 +110,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
         }
 
         public UserDefinedBinaryField(System.Collections.Generic.IList<byte> data, uint recType, uint fldNum)
-            : base(data, 0, 1, null)
+            : base(data, 0, 1, (uint?)null)
         {
             RecordType = recType;
             FieldNumber = fldNum;

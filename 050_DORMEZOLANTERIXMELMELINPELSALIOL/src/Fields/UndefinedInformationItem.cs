@@ -52,7 +52,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
         }
 
         public UndefinedBinaryField(System.Collections.Generic.IList<byte> data)
-            : base(data, 0, 1, null)
+            : base(data, 0, 1, (uint?)null)
         {
             // Record type and field number are not set by this overload, so they keep their
             // defaults.
@@ -62,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
         }
 
         public UndefinedBinaryField(System.Collections.Generic.IList<byte> data, uint recType, uint fldNum)
-            : base(data, 0, 1, null)
+            : base(data, 0, 1, (uint?)null)
         {
             RecordType = recType;
             FieldNumber = fldNum;

@@ -7,6 +7,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -29,7 +30,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 	///         ‘3’ = (defined in prior version of standard and may appear in older data)
 	/// </summary>
 	[XmlInclude(typeof(Info_04_008_CGA_2011))]
-	public class Field_04_008_An2011 : BinaryField
+	public class Field_04_008_An2011 : BinaryField, IHasValueDescription
 	{
 		/// <summary>
 		/// Field Length, Supporting Up To 255 Possible Compression Algorithms
