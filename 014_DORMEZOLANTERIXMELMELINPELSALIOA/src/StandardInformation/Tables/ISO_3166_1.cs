@@ -3,6 +3,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables;
 using static DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables.TableTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Standards;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.ISO3166Alpha2Type;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables
 {
@@ -20,27 +21,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.Tables
 
         /// <summary>
         /// Two-letter codes in no particular order, so lookups must test membership rather than
-        /// rely on position or binary search. The list is public and mutable, so a change made by
-        /// any caller is seen by every later check.
+        /// rely on position or binary search. It is the list of the XML library's ISO3166Alpha2Type,
+        /// shared rather than copied, so a change made by any caller is seen by every later check.
         /// </summary>
-        public static List<string> Alpha2Data = new List<string>
-            {
-                "ZM", "SE", "GD", "NE", "NZ", "ID", "ES", "BH", "LK", "HK", "GT", "ML", "DZ", "JP", "GY", "PN", "BW",
-                "IR", "LA", "TK", "GE", "SM", "SD", "MR", "US", "LY", "IE", "GG", "BE", "NG", "PT", "UM", "HM", "CK",
-                "MO", "AM", "NC", "JO", "SG", "TG", "LI", "LR", "PH", "DJ", "MK", "AR", "IS", "FO", "CL", "LC", "PS",
-                "BN", "MA", "AL", "CG", "AX", "SH", "ET", "EC", "UG", "SB", "MP", "CF", "NA", "SY", "GU", "BY", "TJ",
-                "BG", "FR", "AD", "LB", "DK", "NF", "PR", "NI", "TH", "GH", "IT", "EG", "AT", "DM", "VI", "GP", "SN",
-                "NL", "RE", "BR", "VC", "HR", "MQ", "LV", "AN", "TZ", "AS", "CN", "OM", "HT", "CH", "GW", "LS", "KP",
-                "BI", "BO", "CX", "TO", "ZW", "KG", "SL", "SC", "CY", "BD", "HU", "LU", "NR", "GA", "EE", "UA", "BV",
-                "BJ", "DO", "VG", "KE", "SK", "GF", "VE", "NU", "TN", "BB", "CM", "HN", "BM", "ER", "AO", "CI", "SJ",
-                "GB", "VA", "AW", "IN", "MC", "PA", "GN", "MU", "KM", "BT", "AG", "QA", "ZA", "VN", "MM", "TT", "LT",
-                "PL", "SO", "TR", "AZ", "TF", "GM", "MW", "VU", "NP", "RO", "IM", "KN", "KW", "GQ", "PM", "CU", "JM",
-                "BA", "SR", "NO", "RU", "EH", "UZ", "MD", "JE", "MV", "SI", "PE", "KR", "AU", "MN", "CV", "BS", "CO",
-                "TD", "MX", "YE", "SA", "FI", "WS", "SV", "GI", "MY", "DE", "MH", "BF", "ME", "GS", "FM", "UY", "PG",
-                "RS", "BZ", "MG", "IQ", "MT", "IL", "KH", "TL", "CD", "MZ", "AI", "TW", "SZ", "CZ", "PF", "IO", "FK",
-                "KY", "TM", "TC", "CR", "AE", "PW", "KI", "CA", "AQ", "WF", "CC", "RW", "ST", "GL", "TV", "KZ", "YT",
-                "GR", "MS", "AF", "PY", "FJ", "PK"
-            };
+        public static List<string> Alpha2Data = ISO3166Alpha2Type.Alpha2Codes;
 
         /// <summary>
         /// Three-letter codes, again unordered. There is no positional pairing with the two-letter

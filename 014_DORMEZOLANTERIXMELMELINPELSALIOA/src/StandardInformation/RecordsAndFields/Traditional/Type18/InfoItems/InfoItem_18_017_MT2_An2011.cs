@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // throw.
             foreach (var c in fldVal.ToList())
             {
-                if (table.ValueInTable(c.ToString()).Results
+                if (table.ValueInTable(c.ToString(), testName).Results
                     != Library.Enumerations.eResult.Ok)
                 {
                     sb.Append(String.Format("Character value {0} is not valid.", c));
