@@ -1,19 +1,24 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Interfaces;
 using Xunit;
 using NiemCts = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Cts.NiemCts;
+using TraditionalCts = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Cts.TraditionalCts;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 {
-    /// <summary>The AN suites 020-023 as 003 creates them (Activator.CreateInstance on the suite type), then Process or Parse and Test.</summary>
+    /// <summary>
+    /// The AN suites 020-023 as 003 creates them (Activator.CreateInstance on the suite type), then Process, or Parse and
+    /// Test. The suites keep their testers in statics, so these run apart from the other tests.
+    /// </summary>
+    [CollectionDefinition(nameof(AnSuitesTests), DisableParallelization = true)]
+    [Collection(nameof(AnSuitesTests))]
     public class AnSuitesTests : IDisposable
     {
         private static readonly string Data = Path.GetFullPath(Path.Combine("data", "suites"));
-        private static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         private readonly string _variant = Path.Combine(Path.GetTempPath(), "ansuite_" + Guid.NewGuid().ToString("N"));
 
         public void Dispose()
@@ -21,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             if (File.Exists(_variant)) File.Delete(_variant);
         }
 
-        /// <summary>The sample with one text replaced (same length for traditional files, so the record lengths stay right).</summary>
+        /// <summary>The sample with one text replaced (same length in traditional files, so record lengths stay right).</summary>
         private string Variant(string file, string from, string to)
         {
             string text = File.ReadAllText(Path.Combine(Data, file), Encoding.ASCII);
@@ -30,18 +35,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             return _variant;
         }
 
-        private static IConformanceTestSuite Traditional(Type suite, string path)
+        private static TraditionalCts Traditional(Type suite, string path, bool process = true)
         {
-            var cts = (Library_AN.Cts.TraditionalCts)Activator.CreateInstance(suite, File.ReadAllBytes(path));
+            var cts = (TraditionalCts)Activator.CreateInstance(suite, File.ReadAllBytes(path));
             cts.FileUnderTestPath = path;
-            cts.Process();
+            if (process) cts.Process();
+            else
+            {
+                cts.ParseFileAsTransaction();
+                cts.Test();
+            }
             return cts;
         }
 
-        /// <summary>Parse then Test, the order a host that only knows IConformanceTestSuite uses.</summary>
-        private static IConformanceTestSuite Niem(Type suite, string schema, string path)
+        /// <summary>Parse then Test, as a host that holds the suite as IConformanceTestSuite does; the schema the suite ships.</summary>
+        private static NiemCts Niem(Type suite, string path)
         {
-            var cts = (NiemCts)Activator.CreateInstance(suite, Path.Combine(Bin, "Schema", schema, "melmelin.xsd"), path);
+            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema", suite.Namespace.Split('.').Last(), "melmelin.xsd");
+            var cts = (NiemCts)Activator.CreateInstance(suite, schema, path);
             Assert.True(cts.ParseFileAsTransaction());
             cts.Test();
             return cts;
@@ -50,62 +61,83 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         [Theory]
         [InlineData(typeof(CTS.AN2K11.AN2K11), "an2k11_good.an2", "MELMELIN 1-2011 Traditional")]
         [InlineData(typeof(CTS.AN2K13.AN2K13), "an2k13_good.an2", "Update: 2013 Traditional")]
-        public void TraditionalConformantTransactionPasses(Type suite, string file, string standard)
+        public void TraditionalConformantTransactionPasses(Type suite, string file, string name)
         {
             var cts = Traditional(suite, Path.Combine(Data, file));
             Assert.Equal(eOverallResult.Pass, cts.OverallResult);
-            Assert.Contains(standard, cts.CtsName);
+            Assert.Contains(name, cts.CtsName);
             string report = cts.PrintResultsReport(false);
             Assert.Contains("Type of Transaction: CAR", report);
             Assert.Contains(cts.FileUnderTest_SHA2_512_Hash, report);
             Assert.Equal(cts.FileUnderTest_SHA2_512_Hash, cts.DataUnderTest_SHA2_512_Hash);
-            Report made = cts.MakeReport(file);
-            Assert.Equal(0, made.NumberOfErrorTests);
-        }
-
-        [Fact]
-        public void An2k11WrongCntFails()
-        {
-            // 1.003 says the Type-1 record is followed by two records; only the Type-2 record is there.
-            var cts = Traditional(typeof(CTS.AN2K11.AN2K11), Variant("an2k11_good.an2", "1.003:1\u001f1", "1.003:1\u001f2"));
-            Assert.Equal(eOverallResult.Fail, cts.OverallResult);
-            Assert.Contains("Content", cts.PrintResultsReport(true));
-        }
-
-        [Fact]
-        public void An2k13InvalidVersionCodeFails()
-        {
-            // 1.002 must read 0501 in a 2013 transaction; 0500 is the 2011 code.
-            var cts = Traditional(typeof(CTS.AN2K13.AN2K13), Variant("an2k13_good.an2", "1.002:0501", "1.002:0500"));
-            Assert.Equal(eOverallResult.Fail, cts.OverallResult);
-            Assert.Contains("1.002", cts.PrintResultsReport(true));
+            Assert.Equal(0, cts.MakeReport(file).NumberOfErrorTests);
         }
 
         [Theory]
-        [InlineData(typeof(CTS.AN2K11_XML.AN2K11_Xml), "AN2K11_XML", "an2k11xml_good.xml")]
-        [InlineData(typeof(CTS.AN2K13_XML.AN2K13_Xml), "AN2K13_XML", "an2k13xml_good.xml")]
-        public void NiemConformantTransactionPassesAndMissingRecordFails(Type suite, string schema, string file)
+        // 1.003 lists two records after the Type-1 record; only the Type-2 record is there.
+        [InlineData(typeof(CTS.AN2K11.AN2K11), "an2k11_good.an2", "1.003:1\u001f1", "1.003:1\u001f2", "1.003-CRC-Matches Subfields")]
+        // 0500 is the 2011 version code; a 2013 transaction must say 0501.
+        [InlineData(typeof(CTS.AN2K13.AN2K13), "an2k13_good.an2", "1.002:0501", "1.002:0500", "1.002-VER-Value")]
+        public void TraditionalNonConformantTransactionFails(Type suite, string file, string from, string to, string test)
         {
-            var good = Niem(suite, schema, Path.Combine(Data, file));
+            var cts = Traditional(suite, Variant(file, from, to));
+            Assert.Equal(eOverallResult.Fail, cts.OverallResult);
+            Assert.Contains(test, cts.PrintResultsReport(true));
+            Assert.True(cts.MakeReport(file).NumberOfErrorTests > 0);
+        }
+
+        [Fact]
+        public void ParseThenTestUsesTheSuitesOwnEditionTesters()
+        {
+            // The 2011 suite leaves its testers in the shared statics; the 2013 suite must use its own when only Test is called.
+            Traditional(typeof(CTS.AN2K11.AN2K11), Path.Combine(Data, "an2k11_good.an2"));
+            var cts = Traditional(typeof(CTS.AN2K13.AN2K13), Path.Combine(Data, "an2k13_good.an2"), false);
+            Assert.Equal(eOverallResult.Pass, cts.OverallResult);
+            Assert.Contains("1.001-LEN-Value-Dependent", cts.PrintResultsReport(false));
+        }
+
+        [Theory]
+        [InlineData(typeof(CTS.AN2K11_XML.AN2K11_Xml), "an2k11xml_good.xml", "NIEM-Transaction-Required Records", eResult.Error)]
+        [InlineData(typeof(CTS.AN2K13_XML.AN2K13_Xml), "an2k13xml_good.xml", "Required-Additional-Record", eResult.Critical)]
+        public void NiemConformantTransactionPassesAndALoneType1Fails(Type suite, string file, string test, eResult expected)
+        {
+            IConformanceTestSuite good = Niem(suite, Path.Combine(Data, file));
             Assert.Equal(eOverallResult.Pass, good.OverallResult);
             Assert.Contains("Type of Transaction: CAR", good.PrintResultsReport(false));
 
-            // Only the Type-1 record: the required additional record is missing, and the content summary names a record that is absent.
             string text = File.ReadAllText(Path.Combine(Data, file));
             int from = text.IndexOf("  <melmelin:PackageDescriptiveTextRecord>", StringComparison.Ordinal);
             int to = text.IndexOf("</melmelin:PELSALIOBiometricInformationExchangePackage>", StringComparison.Ordinal);
             File.WriteAllText(_variant, text.Remove(from, to - from));
-            var bad = Niem(suite, schema, _variant);
+            var bad = Niem(suite, _variant);
             Assert.Equal(eOverallResult.Fail, bad.OverallResult);
-            Assert.Contains("Required", bad.PrintResultsReport(true));
+            Assert.Contains(bad.TransactionUnderTest.Results, r => r.Test.EndsWith(test) && r.Results == expected);
         }
 
         [Fact]
         public void NiemSchemaRejectsAnUndeclaredRecord()
         {
-            var cts = Niem(typeof(CTS.AN2K13_XML.AN2K13_Xml), "AN2K13_XML",
+            var cts = Niem(typeof(CTS.AN2K13_XML.AN2K13_Xml),
                 Variant("an2k13xml_good.xml", "melmelin:PackageDescriptiveTextRecord>", "melmelin:PackageTextRecord>"));
-            Assert.Contains(cts.Results, r => r.Test.Contains("Schema Validation") && r.Results == eResult.Error);
+            Assert.Contains(cts.Results, r => r.Test == "NIEM-Schema Validation" && r.Results == eResult.Error);
+            Assert.Equal(eOverallResult.Fail, cts.OverallResult);
+        }
+
+        [Fact]
+        public void ReservedCharactersAreReportedAndLeftOut()
+        {
+            // U+001D (GS) is reserved; the suite reports it and tests the document without it.
+            var cts = Niem(typeof(CTS.AN2K11_XML.AN2K11_Xml), Variant("an2k11xml_good.xml", "<nc:Date>", "<nc:Date>\u001d"));
+            Assert.Contains(cts.Results, r => r.Test == "NIEM-Reserved Character Types" && r.Results == eResult.Warning);
+            Assert.Equal(eOverallResult.Warning, cts.OverallResult);
+        }
+
+        [Fact]
+        public void DocumentThatIsNotWellFormedIsCritical()
+        {
+            var cts = (NiemCts)Activator.CreateInstance(typeof(CTS.AN2K13_XML.AN2K13_Xml), null, Variant("an2k13xml_good.xml", "</nc:Date>", "</nc:Dat>"));
+            Assert.False(cts.ParseFileAsTransaction());
+            Assert.Contains(cts.Results, r => r.Test == "NIEM-Well Formed" && r.Results == eResult.Critical);
         }
     }
 }

@@ -577,9 +577,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
             var fld0w1W11Alt = new CondValueTest(
                 new ValueTests.GreaterThan("38.58", true), fld0w1W11, new Info_01_011_NSR_2011()); // field = vert res
 
-            // With no Type-4 record, field 1.011 is expected to equal 0.00; with one it must lie
+            // With no Type-4 record, field 1.011 is expected to equal 00.00; with one it must lie
             // in 19.30 to 38.58.
-            var fld0w1W12Test = new CondValueTest(new ValueTests.Equals("0.00", false), fld0w1W11, new Info_01_011_NSR_2011()); // field = vert res
+            var fld0w1W12Test = new CondValueTest(new ValueTests.Equals("00.00", false), fld0w1W11, new Info_01_011_NSR_2011()); // field = vert res
 
             var result1 =
                 ConditionalTests.TestIfThenElse(scanVarTestName, condTestCount, fld0w1W11Test, fld0w1W12Test);
@@ -599,8 +599,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
             var fld0w1W12Test2 = new CondValueTest(
                 new ValueTests.InclusiveRange("19.30", "20.08", false, false), fld0w1W12, new Info_01_012_NTR_2011()); // field = horiz res
             // Field 1.012 must lie in 19.30 to 20.08 when a Type-4 record is present, and equal
-            // 0.00 otherwise.
-            var fld0w1W11Test2 = new CondValueTest(new ValueTests.Equals("0.00", false), fld0w1W12, new Info_01_012_NTR_2011()); // field = horiz res
+            // 00.00 otherwise.
+            var fld0w1W11Test2 = new CondValueTest(new ValueTests.Equals("00.00", false), fld0w1W12, new Info_01_012_NTR_2011()); // field = horiz res
 
             var result2 =
                 ConditionalTests.TestIfThenElse(fingerVarTestName, condTestCount, fld0w1W12Test2, fld0w1W11Test2);
@@ -1001,9 +1001,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 
         private void SubFieldCountMultipleInfoItems(TraditionalTransaction tradTx)
         {
-            // Each field with repeating subfields of information items must have exactly one
+            // Each field of several information items in one subfield must have exactly one
             // subfield.
-            var field2Check = tradTx.Records.Where(rec => rec is TaggedRecord).SelectMany(rec => ((TaggedRecord)rec).TaggedFields, (rec, fld) => new { rec, fld }).Where(r => r.fld.Structure == eFieldStructure.SubFieldsRepeatingSetsOfInformationItems).Select(r => r.fld).ToList(); //All fields with multiple subfield then info items.
+            var field2Check = tradTx.Records.Where(rec => rec is TaggedRecord).SelectMany(rec => ((TaggedRecord)rec).TaggedFields, (rec, fld) => new { rec, fld }).Where(r => r.fld.Structure == eFieldStructure.MutipleInformationItems).Select(r => r.fld).ToList(); //All fields with one subfield of several info items.
             foreach (var fld in field2Check.ToList())
             {
                 fld.Results.Add(FieldLevelTester.SubFieldCountEquals(fld, 1));

@@ -101,8 +101,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
             // With no Type-1 record, type1 is null and both resolution elements are passed on as
             // null.
             RecordElement type1 = Transaction.GetRecordsByName(Type01PackageInformationRecord_2011.Info).FirstOrDefault();
-            ValueElement resVal_Native = type1?.GetElementsByNameAndType<ValueElement>(resX).FirstOrDefault();
-            ValueElement resVal_Nominal = type1?.GetElementsByNameAndType<ValueElement>(resY).FirstOrDefault();
+            ValueElement resVal_Native = type1?.GetElementsByNameAndType<ValueElement>(resX, true).FirstOrDefault();
+            ValueElement resVal_Nominal = type1?.GetElementsByNameAndType<ValueElement>(resY, true).FirstOrDefault();
             List<RecordElement> record4_List = Transaction.GetRecordsByName(type4Info).ToList();
 
             CondElementPresent type4Present = new CondElementPresent(type4Info, record4_List, false);
@@ -169,7 +169,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
                                            };
 
             List<ValueElement> recordCategoryCodes =
-                Transaction.GetElementsByNameAndType<ValueElement>(RecordCategoryCodeBase.Info).ToList();
+                Transaction.GetElementsByNameAndType<ValueElement>(RecordCategoryCodeBase.Info, true).ToList();
 
             // MemberOfMultipleRanges reports PASSED when the code lies inside one of the reserved
             // ranges, so a passing membership check marks the code as invalid here.
@@ -220,7 +220,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
                 new StringBuilder(
                     $"All records in the transaction (other than Type-1) must contain the IDC value specified by the <{idcInfo.FullyQualifiedElementName}> element in the <{type1ContentSummary.FullyQualifiedElementName}> elements of record <{type1Package.FullyQualifiedElementName}>. ");
 
-            List<Element> contentRecordSummaries = Transaction.GetElementsByName(type1ContentSummary).ToList();
+            List<Element> contentRecordSummaries = Transaction.GetElementsByName(type1ContentSummary, true).ToList();
 
             List<ValueElement> idcElementValues = new List<ValueElement>();
             List<uint> recElementValues = new List<uint>();

@@ -79,6 +79,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Cts
                 Results.Add(new Result(eLevel.Parse, "NIEM-Schema Present", eResult.Error, "The XML schema cannot be read: " + e.Message));
                 _xmlValidator = null;
             }
+            // Xml_Searcher keeps a document that is not well-formed as a null Document instead of
+            // throwing.
+            if (_xmlSearcher != null && _xmlSearcher.Document == null)
+            {
+                Results.Add(new Result(eLevel.Parse, "NIEM-Well Formed", eResult.Critical, "The XML document is not well-formed."));
+            }
             return GetRoot() != null;
         }
 
@@ -99,7 +105,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Cts
         /// </summary>
         public XElement GetRoot()
         {
-            return _xmlSearcher == null ? null : _xmlSearcher.Document.Root;
+            return _xmlSearcher?.Document?.Root;
         }
 
         [XmlIgnore]

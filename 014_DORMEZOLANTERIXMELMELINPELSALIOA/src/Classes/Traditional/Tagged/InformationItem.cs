@@ -30,7 +30,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged
         public InformationItem(IInformationItem item, ValueDescriptions valueDescriptions)
             : base(item)
         {
-            ValueDescriptions = valueDescriptions;
+            SetValueDescriptions(valueDescriptions);
         }
 
         /// <summary>
@@ -40,6 +40,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged
         public void SetValueDescriptions(ValueDescriptions valueDescriptions)
         {
             ValueDescriptions = valueDescriptions;
+            // As ValueTaggedField: an absent optional or dependent item then reports only that it is not present.
+            CondCode = valueDescriptions.CondCode;
         }
 
         public override string TestTitle

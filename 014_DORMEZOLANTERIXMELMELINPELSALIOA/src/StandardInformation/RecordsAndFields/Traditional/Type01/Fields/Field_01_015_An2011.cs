@@ -140,9 +140,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     break;
             }
 
-            string resultMessage = csiVal > 4 ? $"1.015-CSI Value({csiVal}) Is User-defined or Reserved, So No Testing Can Be Performed." : $"1.015-CSN Value ({csnVal}) Corresponds To 1.015-CSI Value ({csiVal}) in Table 4.";
-            // A mismatch is reported as NotTested and never as Fail. The message is still the one
-            // that claims the values correspond.
+            string resultMessage = csiVal > 4 ? $"1.015-CSI Value({csiVal}) Is User-defined or Reserved, So No Testing Can Be Performed." : $"1.015-CSN Value ({csnVal}) {(bConditional ? "Corresponds" : "Does Not Correspond")} To 1.015-CSI Value ({csiVal}) in Table 4.";
             eResult res = bConditional ? eResult.Ok : eResult.Error; 
             Result result = new Result(eLevel.L1, testName, res, resultMessage);
             return result;

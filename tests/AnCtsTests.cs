@@ -1,0 +1,140 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Xml.Linq;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements;
+using Xunit;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional;
+using T = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.TraditionalCts;
+
+namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
+{
+    /// <summary>The testers are statics shared with the suites' runs, so these tests run apart from every other collection.</summary>
+    [CollectionDefinition("AN suite statics", DisableParallelization = true)]
+    public class AnSuiteStatics
+    {
+    }
+
+    /// <summary>014's record, field and NIEM rules, run the way the suites run them: the edition's testers set, the transaction parsed and tested.</summary>
+    [Collection("AN suite statics")]
+    public class AnCtsTests
+    {
+        private static readonly string Data = Path.GetFullPath(Path.Combine("data", "ancts"));
+
+        private static List<Result> Traditional(bool an2013, string file, params string[] swap)
+        {
+            string text = File.ReadAllText(Path.Combine(Data, file), Encoding.ASCII);
+            for (int i = 0; i < swap.Length; i += 2)
+            {
+                Assert.Contains(swap[i], text);
+                text = text.Replace(swap[i], swap[i + 1]);
+            }
+            TraditionalTransaction tx = an2013
+                ? new CTS.AN2K13.TraditionalTransaction2013(Encoding.ASCII.GetBytes(text))
+                : (TraditionalTransaction)new CTS.AN2K11.TraditionalTransaction2011(Encoding.ASCII.GetBytes(text));
+            // What the suites' SetTesters do: the shared static testers of the edition under test.
+            Library_AN.Cts.TraditionalCts.StandardInfo = tx.StandardUnderTest;
+            T.RecordLevelTester = an2013 ? new RecordLevelTests_An2013() : new RecordLevelTests();
+            T.FieldLevelTester = an2013 ? new FieldLevelTests_An2013() : new FieldLevelTests();
+            T.SubFieldLevelTester = an2013 ? new SubFieldLevelTests_An2013() : new SubFieldLevelTests();
+            T.InformationItemLevelTester = an2013 ? new InformationItemLevelTests_An2013() : new InformationItemLevelTests();
+            T.GenericTester = an2013 ? new GenericTests_An2013() : new GenericTests();
+            T.ValueContainerTester = an2013 ? new ValueContainerTests_An2013() : new ValueContainerTests();
+            tx.Process();
+            var all = new List<Result>(tx.Results);
+            foreach (var rec in tx.Records)
+            {
+                all.AddRange(rec.Results);
+                if (!(rec is TaggedRecord tr)) continue;
+                foreach (var f in tr.TaggedFields)
+                {
+                    all.AddRange(f.Results);
+                    foreach (var sf in f.SubFields)
+                    {
+                        all.AddRange(sf.Results);
+                        foreach (var ii in sf.InformationItems) all.AddRange(ii.Results);
+                    }
+                }
+            }
+            return all;
+        }
+
+        private static List<Result> Niem(params string[] swap)
+        {
+            string text = File.ReadAllText(Path.Combine(Data, "n11.xml"));
+            for (int i = 0; i < swap.Length; i += 2)
+            {
+                Assert.Contains(swap[i], text);
+                text = text.Replace(swap[i], swap[i + 1]);
+            }
+            // As the suite's ParseFileAsTransaction: a fresh value-container tester for the element tests.
+            AN_CTS.Classes.Niem.NiemCts.ValueContainerTester = new ValueContainerTests();
+            var tx = new CTS.AN2K11_XML.NiemTransaction2011(XElement.Parse(text));
+            Assert.True(tx.Parse());
+            tx.Test();
+            var all = new List<Result>();
+            void Walk(Element e) { all.AddRange(e.Results); e.Elements.ForEach(Walk); }
+            Walk(tx);
+            return all;
+        }
+
+        private static void Fails(List<Result> results, string test)
+        {
+            Assert.Contains(results, r => r.Test == test && r.Results == eResult.Error);
+        }
+
+        [Theory]
+        [InlineData(false, "t11.an2", "1.003-CRC-Matches Subfields")]
+        [InlineData(true, "t13.an2", "1.003-CRC-Value-Dependent-SubfieldCount")]
+        public void RecordRulesType1OnceCntAndIdc(bool an2013, string file, string crcTest)
+        {
+            Assert.DoesNotContain(Traditional(an2013, file), r => r.Results == eResult.Error || r.Results == eResult.Critical);
+            // 1.003 lists the first Type-2 record as a second Type-1 record; then it names a Type-2 record first.
+            Fails(Traditional(an2013, file, "\u001e2\u001f0", "\u001e1\u001f0"), "Transaction-Type1-Occur-Once");
+            Fails(Traditional(an2013, file, "1.003:1\u001f", "1.003:2\u001f"), "Transaction-Type1-First");
+            // CNT: the count subfield says one record follows, two are listed and present.
+            Fails(Traditional(an2013, file, "1.003:1\u001f2", "1.003:1\u001f1"), crcTest);
+            // IDC: 0 then 2 skips 1; a letter is not an IDC.
+            Fails(Traditional(an2013, file, "2\u001f1\u001d", "2\u001f2\u001d", "2.002:1", "2.002:2"), "xx.002-IDCSeqValues");
+            Fails(Traditional(an2013, file, "2.002:1", "2.002:A"), "2.002-IDC-CharType");
+        }
+
+        [Theory]
+        [InlineData(false, "t11.an2", "Type1MandatoryCondCode")]
+        [InlineData(true, "t13.an2", "Type1-1.009-Occurrences")]
+        public void FieldPresenceValueDescriptionsAndCodeTables(bool an2013, string file, string tcnPresence)
+        {
+            // The mandatory 1.009 TCN becomes the optional 1.010 TCR.
+            Fails(Traditional(an2013, file, "1.009:", "1.010:"), tcnPresence);
+            // Table 4: CSI 2 is UTF-16, not the UTF-8 named in CSN; CSI 5 is reserved.
+            Fails(Traditional(an2013, file, "1.015:3", "1.015:2"), an2013 ? "1.015-CSN-Value-Dependent" : "1.015-CSN-Dependent");
+            Fails(Traditional(an2013, file, "1.015:3", "1.015:5"), "1.015-CSI-Value");
+            if (an2013)
+                Fails(Traditional(true, file, "1.018:ISO", "1.018:ISX"), "1.018-GNS-Value");
+            else
+            {
+                // Table 7 (friction ridge impression types): 1 is listed, 9 is not.
+                Assert.Contains(Traditional(false, "t11_14.an2"), r => r.Test == "14.003-IMP-Value" && r.Results == eResult.Ok);
+                Fails(Traditional(false, "t11_14.an2", "14.003:1", "14.003:9"), "14.003-IMP-Value");
+            }
+        }
+
+        [Fact]
+        public void NiemTransactionRulesAndElementValues()
+        {
+            Assert.DoesNotContain(Niem(), r => r.Results == eResult.Error || r.Results == eResult.Critical);
+            Fails(Niem("<biom:ContentRecordQuantity>2<", "<biom:ContentRecordQuantity>3<"), "Transaction-CRCEqualsRecordCount");
+            // The second content summary names IDC 2; the second record carries IDC 1.
+            Fails(Niem("1</nc:IdentificationID></biom:ImageReferenceIdentification>\n          <biom", "2</nc:IdentificationID></biom:ImageReferenceIdentification>\n          <biom"),
+                "NIEM-Transaction-CNT-IDC-Matches Records");
+            Fails(Niem("</melmelin:PackageInformationRecord>", "</melmelin:PackageInformationRecord><melmelin:PackageInformationRecord><biom:RecordCategoryCode>1</biom:RecordCategoryCode></melmelin:PackageInformationRecord>"),
+                "NIEM-Transaction-Type1-OccursOnce");
+            Fails(Niem("<nc:Date>2013-03-15<", "<nc:Date>2013-02-30<"), "NIEM-1.005-DAT-Value");
+        }
+    }
+}
