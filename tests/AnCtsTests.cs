@@ -14,7 +14,10 @@ using T = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Traditio
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 {
-    /// <summary>The testers are statics shared with the suites' runs, so these tests run apart from every other collection.</summary>
+    /// <summary>
+    /// 014's testers are statics shared by the suites 020-023 and 003's Controller, so AnCtsTests, AnSuitesTests and
+    /// BioCtsAnTests run in this one collection, apart from every other.
+    /// </summary>
     [CollectionDefinition("AN suite statics", DisableParallelization = true)]
     public class AnSuiteStatics
     {

@@ -14,8 +14,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
     /// The AN suites 020-023 as 003 creates them (Activator.CreateInstance on the suite type), then Process, or Parse and
     /// Test. The suites keep their testers in statics, so these run apart from the other tests.
     /// </summary>
-    [CollectionDefinition(nameof(AnSuitesTests), DisableParallelization = true)]
-    [Collection(nameof(AnSuitesTests))]
+    [Collection("AN suite statics")]
     public class AnSuitesTests : IDisposable
     {
         private static readonly string Data = Path.GetFullPath(Path.Combine("data", "suites"));

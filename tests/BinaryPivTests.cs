@@ -62,17 +62,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(Piv378, Bytes(bir));
         }
 
-        [Fact]
-        public void PivTemplateOf378ParsesAndPasses()
-        {
-            var bir = new BIR { SBH = new Patron_Format_PIV(), BDB = new ANSI_INCITS_378() };
-            bir.GetTemplate();
-            bir.AutoFix();
-            var parsed = Run(new ANSI_INCITS_378(), Bytes(bir), true);
-            Assert.Equal(2, parsed.BDB.Representations.Count);
-            Assert.Equal(eOverallResult.Pass, parsed.OverallResult);
-        }
-
         // 381: one view holding a 28-byte WSQ marker skeleton (SOI, SOF 4x4, SOB, EOI), CGA 2 (WSQ).
         [Fact]
         public void Record381PassesAndFailsOnCompressionAndBlockLength()
@@ -103,16 +92,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         }
 
         [Theory]
-        [InlineData("381")]
-        [InlineData("385")]
-        public void PivTemplatesParseWithConsistentLengths(string format)
+        [InlineData("378", 2, eOverallResult.Pass)]
+        [InlineData("381", 1, eOverallResult.Fail)]
+        [InlineData("385", 1, eOverallResult.Fail)]
+        public void PivTemplatesParseWithConsistentLengths(string format, int views, eOverallResult result)
         {
-            DataFormat Make() => format == "381" ? new ANSI_INCITS_381() : new ANSI_INCITS_385();
+            DataFormat Make() => format == "378" ? new ANSI_INCITS_378() : format == "381" ? new ANSI_INCITS_381() : new ANSI_INCITS_385();
             var bir = new BIR { SBH = new Patron_Format_PIV(), BDB = Make() };
             bir.GetTemplate();
             bir.AutoFix();
             var parsed = Run(Make(), Bytes(bir), true);
-            Assert.Single(parsed.BDB.Representations);
+            Assert.Equal(views, parsed.BDB.Representations.Count);
+            Assert.Equal(result, parsed.OverallResult);
             Assert.True(Has(parsed, "SBH Specified BDB Length = BDB.Length", eResult.Ok));
             Assert.DoesNotContain(parsed.GetAllFields.SelectMany(f => f.Results), r => r.Test.Contains("Length") && r.Results == eResult.Error);
         }

@@ -12,8 +12,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
     /// 020-023 beside its executable; the test host may run the assembly from another folder, so they are copied there.
     /// The suites keep their testers in statics, so these run apart from the other tests.
     /// </summary>
-    [CollectionDefinition(nameof(BioCtsAnTests), DisableParallelization = true)]
-    [Collection(nameof(BioCtsAnTests))]
+    [Collection("AN suite statics")]
     public class BioCtsAnTests
     {
         [Fact]

@@ -10,18 +10,26 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
     /// The non-UI logic of 006's programs. Their assemblies load under Mono, but WPF itself (PresentationCore,
     /// PresentationFramework) does not, so only classes that touch no WPF type run here: the module loaders.
     /// </summary>
-    public class IsoIecGuiTests
+    public class IsoIecGuiTests : System.IDisposable
     {
+        private string _target;
+
+        /// <summary>The Modules folder the test copied is removed after it.</summary>
+        public void Dispose()
+        {
+            if (_target != null && Directory.Exists(_target)) Directory.Delete(_target, true);
+        }
+
         /// <summary>
         /// The program's build copies the modules into its own Modules folder; the loader looks for Modules
         /// beside its assembly (wherever the test host has put it), so that folder is copied there.
         /// </summary>
-        private static void CopyProgramModules(string program, System.Type programType)
+        private void CopyProgramModules(string program, System.Type programType)
         {
             var baseDir = System.AppDomain.CurrentDomain.BaseDirectory;
             var config = new DirectoryInfo(baseDir).Parent!.Name;
             var source = Path.Combine(baseDir, "..", "..", "..", "..", "006_DORMEZOLANTERIXMELMELINPELSALIO", "src", program, "bin", config, "net48", "Modules");
-            var target = Path.Combine(Path.GetDirectoryName(programType.Assembly.Location)!, "Modules");
+            var target = _target = Path.Combine(Path.GetDirectoryName(programType.Assembly.Location)!, "Modules");
             Directory.CreateDirectory(target);
             foreach (var file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
             {

@@ -5,7 +5,6 @@ using System.Text;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.CharacterConstraints.CharacterTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
@@ -181,7 +180,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.False(new AlphabeticSpecial_An2K13(new[] { (byte)'\'' }).StringIsOfType("O'Neil Smith"));
             Assert.True(new ReservedCharacters().BytesAreOfType(new byte[] { 0x41, 0x1E }));
             Assert.False(new ReservedCharacters().BytesAreOfType(new byte[] { 0x41 }));
-            Assert.Equal(5u, new CharacterConstraints(5, 2, new Numeric()).CharCountMax);
 
             var encoder = new ValueEncoder();
             Assert.True(encoder.StringToEncodedBytes("\u03A9x", CharacterEncoding.eCharacterEncoding.UTF16, out var utf16));

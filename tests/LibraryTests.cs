@@ -101,18 +101,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Throws<Library.Exceptions.InvalidSchemaException>(() => new Xml_Validator(Data("items.xml"), "<a/>", true));
         }
 
-        private class Cond : Library.Interfaces.IConditional
-        {
-            public Cond(bool status) { Status = status; }
-            public List<string> ListResults => new List<string> { Status.ToString() };
-            public string PassDescription => "c";
-            public bool Status { get; }
-        }
-
         [Fact]
         public void ConditionGroupsCombineTheirConditions()
         {
-            bool G(bool and, bool nand, bool xor, params bool[] s) => new ConditionGroup(s.Select(b => (Library.Interfaces.IConditional)new Cond(b)).ToList(), and, nand, xor).Status;
+            // Members are groups themselves: an empty and-group holds, an empty or-group does not.
+            bool G(bool and, bool nand, bool xor, params bool[] s) => new ConditionGroup(s.Select(b => (Library.Interfaces.IConditional)new ConditionGroup(new List<Library.Interfaces.IConditional>(), b)).ToList(), and, nand, xor).Status;
             Assert.True(G(false, false, false, true, false));
             Assert.False(G(true, false, false, true, false));
             Assert.False(G(true, true, false, true, true));

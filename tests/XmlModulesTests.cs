@@ -15,10 +15,16 @@ using Ed2ToEd3 = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CS.XML.ISO_IEC_19794_14_Ed2_
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 {
-    public class XmlModulesTests
+    public class XmlModulesTests : IDisposable
     {
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         static readonly string Data = Path.Combine(Bin, "data", "xmlmodules");
+        readonly string _out = Path.Combine(Path.GetTempPath(), "xmlmodules_" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            if (Directory.Exists(_out)) Directory.Delete(_out, true);
+        }
 
         // The way 006 runs a module: Process with the Schemas folder beside the modules.
         static IXmlDataFormat Test(Type module, string xmlPath)
@@ -47,18 +53,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             string[] failed = FailedTests(bad);
             Assert.All(rules, rule => Assert.Contains(failed, t => t.Contains(rule)));
 
-            string outDir = Path.Combine(Path.GetTempPath(), "xmlmodules_" + Guid.NewGuid().ToString("N"));
-            string log = FileIO.TextOutput(file, outDir, "t", bad.ToStringCompactAsync().Result);
+            string log = FileIO.TextOutput(file, _out, "t", bad.ToStringCompactAsync().Result);
             var report = bad.MakeReport(file, log);
             Assert.Equal(eOverallResult.Fail, report.OverallResult);
             Assert.True(report.NumberOfErrorTests + report.NumberOfCriticalTests >= rules.Length);
             Assert.Contains(rules[1], File.ReadAllText(log));
 
-            string html = Path.Combine(outDir, "report.html");
+            string html = Path.Combine(_out, "report.html");
             File.WriteAllText(html, bad.ToHtml());
             Assert.Contains(rules[2], File.ReadAllText(html));
             Assert.Contains(rules[0], bad.ToStringAsync().Result + bad.GetTestSummary());
-            Directory.Delete(outDir, true);
         }
 
         [Fact]
@@ -82,10 +86,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             converter.Convert(Path.Combine(Bin, "XSLTs"), Path.Combine(Data, input));
             Assert.Equal(eOverallResult.Pass, converter.OverallResult);
 
-            string converted = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            string converted = Path.Combine(Directory.CreateDirectory(_out).FullName, "converted.xml");
             File.WriteAllText(converted, converter.ToString());
             var tester = Test(target, converted);
-            File.Delete(converted);
             Assert.Equal(eOverallResult.Pass, tester.OverallResult);
             Assert.Empty(FailedTests(tester));
             Assert.DoesNotContain(tester.GetAllElements(), e => e.GetType().Name == "UndefinedElement");
@@ -96,6 +99,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                 Assert.Matches(@"<TransactionId>\d{18}</TransactionId>", converter.ToString());
                 Assert.Contains("Converted from cmf.xml", converter.ToString());
                 Assert.Contains("<LocusMarker>FGA</LocusMarker>", converter.ToString());
+            }
+            else
+            {
+                // 009 keeps non-ASCII text under a utf-8 declaration; a folder without its stylesheet fails and drops the output.
+                Assert.Contains("<OrganizationCode>LÄB1</OrganizationCode>", converter.ToString());
+                Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>", converter.ToString());
+                Assert.ThrowsAny<IOException>(() => converter.Convert(Data, Path.Combine(Data, input)));
+                Assert.Equal(eOverallResult.Fail, converter.OverallResult);
+                Assert.Equal(string.Empty, converter.ToString());
             }
         }
     }

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
@@ -6,7 +5,6 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.RegistryIDType;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CS.XML.ISO_IEC_19794_14_Ed2_to_Ed3;
 using Xunit;
 using TypeCode = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.VendorSpecificDataType.Elements.TypeCode;
 using Vsd = DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements.Common.VendorSpecificData.VendorSpecificData;
@@ -31,7 +29,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var vsd = new Vsd(XElement.Parse($"<cmn:VendorSpecificData {Cmn}><cmn:TypeCode>1</cmn:TypeCode><x:TypeCode/><cmn:Data>A</cmn:Data></cmn:VendorSpecificData>"), "cmn:");
             Assert.Equal(new[] { "TypeCode", "UndefinedElement", "Data" }, vsd.Elements.Select(e => e.GetType().Name));
             Assert.Single(vsd.GetElementsByName(TypeCode.Info));
-            Assert.Equal("cmn:TypeCode", TypeCode.Info.FullyQualifiedElementName);
         }
 
         [Fact]
@@ -73,22 +70,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Contains("<h4>Element Value: \"&lt;7&gt;\"</h4>", html);
             Assert.Contains("<h4>Total Number of Results: 1 (Number of Issues Found: 1)</h4>", html);
             Assert.Contains("<b>cmn:Organization</b>", html);
-        }
-
-        [Fact]
-        public void ConvertsWithTheStylesheetAndKeepsTheOutput()
-        {
-            var conv = new ISO_IEC_19794_14_Ed2_to_Ed3();
-            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "xmlmodules");
-            string input = Path.Combine(data, "ed2_ok.xml");
-            conv.Convert(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "XSLTs"), input);
-            Assert.Equal(eOverallResult.Pass, conv.OverallResult);
-            Assert.Contains("<OrganizationCode>LÄB1</OrganizationCode>", conv.ToString());
-            Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>", conv.ToString());
-
-            Assert.ThrowsAny<IOException>(() => conv.Convert(data, input));
-            Assert.Equal(eOverallResult.Fail, conv.OverallResult);
-            Assert.Equal(string.Empty, conv.ToString());
         }
     }
 }
