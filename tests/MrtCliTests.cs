@@ -91,6 +91,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         }
 
         [Fact]
+        public void NiemTransactionTypeIsFoundNestedAndItsRecordSetChecked()
+        {
+            // good.xml with a second Type-2 record; TOT CAR allows one.
+            string good = File.ReadAllText(Path.Combine(Cli, "good.xml")), two = Path.Combine(_out, "two.xml");
+            int start = good.IndexOf("  <itl:PackageDescriptiveTextRecord>"), end = good.IndexOf("</itl:PELSALIO");
+            Directory.CreateDirectory(_out);
+            File.WriteAllText(two, good.Insert(end, good.Substring(start, end - start)));
+            Run("", "mrtcli/configurations.xml", "-tconfig", "NIEM", "-tpath", two);
+
+            string text = Text("two.xml.txt");
+            Assert.Contains("Type of Transaction: CAR", text);
+            Assert.Contains("(?)| Test Name      | Record[2]-TOTRecord-Record_Max", text);
+        }
+
+        [Fact]
         public void OutputFlagsAndLevel2ExclusionShapeTheRun()
         {
             Run("", "mrtcli/configurations.xml", "-tconfig", "DEP", "-nolevel2", "-noxml", "-norsum", "-tpath", Path.Combine(Cli, "dep.an2"));

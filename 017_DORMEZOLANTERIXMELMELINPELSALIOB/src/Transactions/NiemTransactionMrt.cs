@@ -238,12 +238,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions
                 return false;
 
             // This takes the first record whose type equals the record type in the TOT field's ID,
-            // then the first field in it with the same field ID.
+            // then the first field at any depth in it with the same field ID.
             var type1Rec = Records.FirstOrDefault(r => r.RecordType == totFldDef.Ele_FieldID.ValueRecordType);
             if (type1Rec == null)
                 return false;
 
-            var typeFld = type1Rec.GetElementsByType<ElementMrt>()
+            var typeFld = type1Rec.GetElementsByType<ElementMrt>(recursive: true)
                 .FirstOrDefault(e => e.FieldDef != null && e.FieldDef.Ele_FieldID != null &&
                                      e.FieldDef.Ele_FieldID.Value == totFldDef.Ele_FieldID.Value);
             if (typeFld == null)

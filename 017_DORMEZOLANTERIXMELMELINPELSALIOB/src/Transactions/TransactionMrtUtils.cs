@@ -14,8 +14,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions
 		{
 			fldDef = null;
 
-			// Looks only in the traditional ("T") definitions, whatever kind of transaction is
-			// passed.
+			// Looks in the traditional ("T") definitions, or the XML ("X") ones for a NIEM
+			// transaction.
 			if (tx.FldDefinitionsProcessor == null ||
 				tx.FldDefinitionsProcessor.AllFieldDefsByTradXml == null)
 			{
@@ -23,7 +23,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Transactions
 			}
 
 			List<FieldDef> tFields;
-			tx.FldDefinitionsProcessor.AllFieldDefsByTradXml.TryGetValue("T", out tFields);
+			tx.FldDefinitionsProcessor.AllFieldDefsByTradXml.TryGetValue(tx is NiemTransactionMrt ? "X" : "T", out tFields);
 
 			if (tFields == null)
 			{
