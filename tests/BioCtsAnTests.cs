@@ -13,8 +13,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
     /// The suites keep their testers in statics, so these run apart from the other tests.
     /// </summary>
     [Collection("AN suite statics")]
-    public class BioCtsAnTests
+    public class BioCtsAnTests : System.IDisposable
     {
+        private readonly System.Collections.Generic.List<string> _copies = new System.Collections.Generic.List<string>();
+
+        /// <summary>The suites the test copied (where none stood before) are removed after it.</summary>
+        public void Dispose()
+        {
+            _copies.ForEach(File.Delete);
+        }
+
         [Fact]
         public void ControllerListsTheTraditionalAndXmlSuitesOfItsFolder()
         {
@@ -22,7 +30,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var built = Path.Combine(baseDir, "..", "..", "..", "..", "003_DORMEZOLANTERIXMELMELINPELSALIOB", "bin",
                 new DirectoryInfo(baseDir).Parent!.Name, "net48");
             foreach (var dll in Directory.GetFiles(built, "DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.*.dll"))
-                File.Copy(dll, Path.Combine(Path.GetDirectoryName(typeof(Controller).Assembly.Location)!, Path.GetFileName(dll)), true);
+            {
+                var copy = Path.Combine(Path.GetDirectoryName(typeof(Controller).Assembly.Location)!, Path.GetFileName(dll));
+                if (!File.Exists(copy)) _copies.Add(copy);
+                File.Copy(dll, copy, true);
+            }
             Controller.Instance();
 
             Assert.Equal(new[] { "(None)", "ANSI/PELSALIO-MELMELIN 1-2011 Traditional Encoding", "ANSI/PELSALIO-MELMELIN 1-2011 Update: 2013 Traditional Encoding" },

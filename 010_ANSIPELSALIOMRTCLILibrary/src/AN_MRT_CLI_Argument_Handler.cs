@@ -293,25 +293,8 @@ namespace ANSI_PELSALIO_MRT_CLI_Library
         {
           AnsiPelsalioReaderSummaryOptions = new SummaryReportOptions();
         }
-        // The mode chooses what the summary holds: "overview" leaves out the configuration
-        // contents, "contents" includes them, and "history" adds every configuration's update
-        // history to them.
-        switch (modeOptions.ToLower())
-        {
-          case "overview":
-            AnsiPelsalioReaderSummaryOptions.ReportConfigContents = false;
-            break;
-          case "contents":
-            AnsiPelsalioReaderSummaryOptions.ReportConfigContents = true;
-            break;
-          case "history":
-            AnsiPelsalioReaderSummaryOptions.ReportConfigContents = true;
-            AnsiPelsalioReaderSummaryOptions.ReportUpdateHistoryAllConfigs = true;
-            break;
-          default:
-            ArgumentExceptions.ThrowInvalidParameterException(modeOptions, idx + 1);
-            break;
-        }
+        // The mode string is passed in the configuration slot with no document list.
+        AnsiPelsalioReaderSummaryOptions.SpecifyConfigAndDocumentOptions(modeOptions, null);
       }
     }
 

@@ -99,15 +99,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
         }
 
         /// <summary>
-        /// The decimal digits of number as ASCII bytes (2 gives 0x32), as tagged fields write their
-        /// record type.
-        /// </summary>
-        public static byte[] DigitsInNumberToHex(uint number)
-        {
-            return Ascii.DigitsInNumberToAsciiBytes(number);
-        }
-
-        /// <summary>
         /// A code point in Unicode notation, e.g. 11 gives U+000B.
         /// </summary>
         public static string IntToUnicodePointString(int codePoint)

@@ -778,11 +778,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
         /// <returns>The value type.</returns>
         protected virtual eValueType ConvertValueType(eValueDataType valueType)
         {
-            // Binary and any unlisted types are treated as numeric.
+            // Each MRT data type maps to the value type of the same name; an unlisted type is
+            // treated as a non-negative integer.
             switch (valueType)
             {
                 case eValueDataType.NonnegativeInteger:
                     return eValueType.NonNegativeInteger;
+                case eValueDataType.Integer:
+                    return eValueType.Integer;
+                case eValueDataType.Decimal:
+                    return eValueType.Decimal;
                 case eValueDataType.String:
                     return eValueType.String;
                 default:
