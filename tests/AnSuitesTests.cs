@@ -86,6 +86,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         }
 
         [Fact]
+        public void ValueRangesFieldPresenceContentIdcsAndFingerPositions()
+        {
+            // Type-1, Type-2, a Type-14 (FGP 1, THPS 1, raw 10x10 image) and a Type-10 (POS F, no 10.021, a 10.200 UDF).
+            string Errors(Type suite, string file, string from, string to) => Traditional(suite, Variant(file, from, to)).PrintResultsReport(true);
+            var an2k11 = typeof(CTS.AN2K11.AN2K11);
+            string good = Traditional(an2k11, Path.Combine(Data, "an2k11_images.an2")).PrintResultsReport(true);
+            Assert.DoesNotContain("14.013-FGP-Value", good);
+            Assert.DoesNotContain("10.020-CondCode Dependent-POA", good);
+            // POS F: 10.021 must be absent.
+            Assert.Contains("10.020-CondCode Dependent-POA", Errors(an2k11, "an2k11_images.an2", "10.200:", "10.021:"));
+            Assert.Contains("14.009-THPS-Value", Errors(an2k11, "an2k11_images.an2", "14.009:1", "14.009:0"));
+            // 1.003 lists IDCs the records do not hold.
+            Assert.Contains("Transaction-Content-Matches-Records", Errors(an2k11, "an2k11_images.an2", "14\u001f1", "14\u001f2"));
+            Assert.Contains("Transaction-Content-Matches-Records", Errors(typeof(CTS.AN2K13.AN2K13), "an2k13_good.an2", "2\u001f0", "2\u001f1"));
+        }
+
+        [Fact]
         public void ParseThenTestUsesTheSuitesOwnEditionTesters()
         {
             // The 2011 suite leaves its testers in the shared statics; the 2013 suite must use its own when only Test is called.

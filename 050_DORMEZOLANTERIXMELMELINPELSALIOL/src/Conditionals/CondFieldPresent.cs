@@ -6,7 +6,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
 {
     /// <summary>
-    /// Passes when the record holds at least one field with the given number; with present false,
+    /// Passes when the record holds at least one field with the given number; with negate set,
     /// passes when it holds none.
     /// </summary>
     public class CondFieldPresent : IConditional
@@ -17,9 +17,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
         private readonly string _fldTitle;
         private readonly bool _present;
 
-        public CondFieldPresent(IRecord record, uint recordNumber, uint fieldNumber, bool present = true)
+        public CondFieldPresent(IRecord record, uint recordNumber, uint fieldNumber, bool negate = false)
         {
-            _present = present;
+            _present = !negate;
             _theRecord = record;
             _recNum = recordNumber;
             _fldNum = fieldNumber;

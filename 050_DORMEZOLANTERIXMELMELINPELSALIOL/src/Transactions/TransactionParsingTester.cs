@@ -109,19 +109,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
         }
 
         /// <summary>
-        /// The record types listed in field 1.003 shall be the records present, in the same order.
+        /// The record types and IDCs listed in field 1.003 shall be those of the records present, in the same order.
         /// </summary>
         public Result TestTransactionContentMatchesRecords()
         {
             var listed = _transaction.TableOfContents == null || _transaction.TableOfContents.Contents == null
-                ? new uint[0]
-                : _transaction.TableOfContents.Contents.Select(item => item.RecordType).ToArray();
-            var present = _transaction.Records == null ? new uint[0] : _transaction.Records.Select(rec => rec.RecordType).ToArray();
+                ? new string[0]
+                : _transaction.TableOfContents.Contents.Select(item => item.RecordType == 1 ? "1" : item.RecordType + " IDC " + item.IdcOrCrc).ToArray();
+            var present = _transaction.Records == null ? new string[0] : _transaction.Records.Select(rec => rec.RecordType == 1 ? "1" : rec.RecordType + " IDC " + rec.Idc).ToArray();
 
             return listed.SequenceEqual(present)
                 ? new Result(eLevel.L2, _transaction.TestNameFormat("Content Matches Records"), eResult.Ok, string.Empty)
                 : new Result(eLevel.L2, _transaction.TestNameFormat("Content Matches Records"), eResult.Error,
-                    string.Format("Record types in field 1.003 ({0}) do not match the records present ({1}).", string.Join(", ", listed), string.Join(", ", present)));
+                    string.Format("Record types and IDCs in field 1.003 ({0}) do not match the records present ({1}).", string.Join(", ", listed), string.Join(", ", present)));
         }
     }
 }

@@ -32,6 +32,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// </summary>
         public override CharacterConstraints CharFormat => new CharacterConstraints(4, 8, new Numeric());
 
-        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.String, new InclusiveRange("1000", "99999999"));
+        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.PositiveInteger, new InclusiveRange("1000", "99999999"));
     }
 }

@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// <summary>
         /// Zero is excluded, because the range starts at 1.
         /// </summary>
-        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.String, new InclusiveRange("1", "99999"));
+        public override ValueConstraints ValueConstraints => new ValueConstraints(eValueType.PositiveInteger, new InclusiveRange("1", "99999"));
 
         [XmlIgnore]private uint RecType { set; get; }
     }

@@ -66,7 +66,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     {
       // The value is read as a number from 0.0 to 60.0. The two flags further adjust how the ends
       // of the range are checked.
-      get { return new ValueConstraints(eValueType.String, new InclusiveRange("0.0", "60.0", false, true)); }
+      get { return new ValueConstraints(eValueType.Decimal, new InclusiveRange("0.0", "60.0", false, true)); }
     }  // end ValueConstraints
   }  // end class Info_XX_998_LGM_2011
 }  // end namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common

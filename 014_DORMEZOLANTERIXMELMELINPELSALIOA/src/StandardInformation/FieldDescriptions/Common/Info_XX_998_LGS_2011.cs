@@ -66,7 +66,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     {
       // The number must lie from 0.0 to 60.0. The flags after the bounds set how each end is
       // treated.
-      get { return new ValueConstraints(eValueType.String, new InclusiveRange("0.0", "60.0", false, true)); }
+      get { return new ValueConstraints(eValueType.Decimal, new InclusiveRange("0.0", "60.0", false, true)); }
     }  // end ValueConstraints
   }  // end class Info_XX_998_LGS_2011
 }  // end namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common

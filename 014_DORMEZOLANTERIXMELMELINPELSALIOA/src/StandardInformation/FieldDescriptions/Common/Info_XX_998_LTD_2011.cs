@@ -66,7 +66,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     {
       // Both ends of the range from -90.0 to 90.0 are handled with the same flags, unlike the
       // minute and second items.
-      get { return new ValueConstraints(eValueType.String, new InclusiveRange("-90.0", "90.0", false, false)); }
+      get { return new ValueConstraints(eValueType.Decimal, new InclusiveRange("-90.0", "90.0", false, false)); }
     }  // end ValueConstraints
   }  // end class Info_XX_998_LTD_2011
 }  // end namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common

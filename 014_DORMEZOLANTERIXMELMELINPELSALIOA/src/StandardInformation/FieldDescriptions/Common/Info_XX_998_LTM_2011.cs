@@ -65,7 +65,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     {
       // The numeric range runs from 0.0 to 60.0. The trailing flags control how the bounds are
       // checked.
-      get { return new ValueConstraints(eValueType.String, new InclusiveRange("0.0", "60.0", false, true)); }
+      get { return new ValueConstraints(eValueType.Decimal, new InclusiveRange("0.0", "60.0", false, true)); }
     }  // end ValueConstraints
   }  // end class Info_XX_998_LTM_2011
 }  // end namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common

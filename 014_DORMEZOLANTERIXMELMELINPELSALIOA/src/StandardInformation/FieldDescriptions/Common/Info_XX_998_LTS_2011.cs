@@ -64,7 +64,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     {
       // The value must lie from 0.0 to 60.0, checked with the same flags as the other minute and
       // second items.
-      get { return new ValueConstraints(eValueType.String, new InclusiveRange("0.0", "60.0", false, true)); }
+      get { return new ValueConstraints(eValueType.Decimal, new InclusiveRange("0.0", "60.0", false, true)); }
     }  // end ValueConstraints
   }  // end class Info_XX_998_LTS_2011
 }  // end namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Common

@@ -60,7 +60,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get {
                 // The value is compared numerically against 27. The false flag is passed to Equals
                 // unchanged.
-                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.String, new Equals("27", false));
+                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.PositiveInteger, new Equals("27", false));
             }
         }
     }

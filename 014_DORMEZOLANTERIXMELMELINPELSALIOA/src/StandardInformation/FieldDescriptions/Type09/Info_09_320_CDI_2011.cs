@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // MUST be within range - 0-359
-                return new ValueConstraints(eValueType.String, new InclusiveRange("0", "359"));
+                return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "359"));
             }
         }
     }

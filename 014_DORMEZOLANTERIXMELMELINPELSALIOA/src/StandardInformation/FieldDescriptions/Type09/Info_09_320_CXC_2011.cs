@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 // MUST be between 0 and 99999
-                return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999"));
+                return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "99999"));
             }
         }
     }

@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// 359 is the largest accepted value, so 360 fails. Its three digits match the format's
 			// maximum length of 3.
-			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "359", false, false)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "359", false, false)); }
 		}
 
 		#endregion
@@ -145,7 +145,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// 99999 has five digits, the format's maximum. MYC, ACX, ACY, BCX and BCY use the same
 			// bounds.
-			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999", false, false)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "99999", false, false)); }
 		}
 
 		#endregion
@@ -187,7 +187,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999", false, false)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "99999", false, false)); }
 		}
 
 		#endregion
@@ -459,7 +459,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// MRS is checked against an explicit list rather than a range, so only "0" and "1"
 			// pass. A "2" meets the one-digit format but still fails here.
-			get { return new ValueConstraints(eValueType.String, new MemberOf(new List<string> { "0", "1" }, false)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new MemberOf(new List<string> { "0", "1" }, false)); }
 		}
 		#endregion
 	}
@@ -550,7 +550,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999", false, false)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "99999", false, false)); }
 		}
 		#endregion
 	}
@@ -591,7 +591,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999", false, false)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "99999", false, false)); }
 		}
 		#endregion
 	}
@@ -632,7 +632,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999", false, false)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "99999", false, false)); }
 		}
 
 		#endregion
@@ -674,7 +674,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999", false, false)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "99999", false, false)); }
 		}
 
 		#endregion
@@ -718,7 +718,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// The range 0 to 99 fits the two-digit format, and unlike the ridge count of field
 			// 333, 0 is accepted.
-			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99", false, false)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "99", false, false)); }
 		}
 
 		#endregion

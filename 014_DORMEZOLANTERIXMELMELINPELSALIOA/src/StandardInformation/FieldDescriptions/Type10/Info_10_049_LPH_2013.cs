@@ -48,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// Inclusive range from 1 to 9999, so zero fails; the two false flags are passed on to
 			// InclusiveRange unchanged.
-			get { return new ValueConstraints(eValueType.String, new InclusiveRange("1", "9999", false, false)); }
+			get { return new ValueConstraints(eValueType.PositiveInteger, new InclusiveRange("1", "9999", false, false)); }
 		}
 	}
 }

@@ -54,7 +54,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// 999999. If the separator or range changes, change both classes together so fields 36 and
         /// 37 accept the same lists.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "999999", false, false, '|')); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NonNegativeInteger, new ListInclusiveRange("0", "999999", false, false, '|')); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 36
@@ -420,7 +420,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Inclusive range 0 to 5, so "5" passes and "6" fails; the one-digit CharFormat already
         /// excludes anything longer such as "05".
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "5", false, false)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "5", false, false)); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -510,7 +510,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Inclusive range 0 to 5 with a single digit, the same rule as FDC, so "6" through "9"
         /// pass the character check but fail here.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "5", false, false)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "5", false, false)); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -555,7 +555,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Inclusive range 0 to 9. With a one-digit CharFormat every digit passes, so the range
         /// check adds nothing beyond the character check unless either bound is narrowed.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "9", false, false)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "9", false, false)); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -600,7 +600,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Inclusive range 0 to 9 over a single digit, the same as INT; narrowing the range here is
         /// the only thing that would reject a lone digit.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "9", false, false)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "9", false, false)); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -645,7 +645,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// Only "0", "1" or "2" pass. Together with the one-digit CharFormat, "3" or "00" is
         /// rejected.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new MemberOf(new List<String>() {"0","1","2",}, false)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NonNegativeInteger, new MemberOf(new List<String>() {"0","1","2",}, false)); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37
@@ -738,7 +738,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// separator here must stay the same character that CharFormat allows as its only
         /// non-digit, byte 124.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "999999", false, false, '|')); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.NonNegativeInteger, new ListInclusiveRange("0", "999999", false, false, '|')); } }
         #endregion  ValueConstraints {get;}
     }
     #endregion RecordType: 11 FieldNumber: 37

@@ -50,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // The range 1 to 99999999999999 is the largest 14-digit number, so length and range
             // agree. "0" fits the format but fails the lower bound of 1.
-            get { return new ValueConstraints(eValueType.String, new InclusiveRange("1", "99999999999999", false, false)); }
+            get { return new ValueConstraints(eValueType.PositiveInteger, new InclusiveRange("1", "99999999999999", false, false)); }
         }
     }
 }

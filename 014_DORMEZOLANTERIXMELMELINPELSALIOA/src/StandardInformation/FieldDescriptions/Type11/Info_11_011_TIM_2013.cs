@@ -50,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // The upper bound is 99999999999, the largest 11-digit value, matching the 11-digit
             // limit. "0" passes the format but fails the range.
-            get { return new ValueConstraints(eValueType.String, new InclusiveRange("1", "99999999999", false, false)); }
+            get { return new ValueConstraints(eValueType.PositiveInteger, new InclusiveRange("1", "99999999999", false, false)); }
         }
     }
 }

@@ -51,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // The accepted values run from 1 to 99999999999999, which is 14 nines. A count of zero
             // is rejected even though "0" is numeric.
-            get { return new ValueConstraints(eValueType.String, new InclusiveRange("1", "99999999999999", false, false)); }
+            get { return new ValueConstraints(eValueType.PositiveInteger, new InclusiveRange("1", "99999999999999", false, false)); }
         }
     }
 }

@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// Each item, split on '|', must lie between 1 and 9999, so "1|2|17" passes and "0|3"
 			// fails on its first item.
-			get { return new ValueConstraints(eValueType.String, new ListInclusiveRange("1", "9999", false, false, '|')); }
+			get { return new ValueConstraints(eValueType.PositiveInteger, new ListInclusiveRange("1", "9999", false, false, '|')); }
 		}
     }
 }

@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// Zero and 1024 both pass the range, so "0" and "1024" are accepted while "1025"
 			// fails.
-			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "1024", false, false)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "1024", false, false)); }
 		}
     }
 }

@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// Only the strings "0" and "1" are accepted, so "2" fails even though it is a single
 			// digit.
-			get { return new ValueConstraints(eValueType.String, new MemberOf(new List<string> { "0", "1" }, false)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new MemberOf(new List<string> { "0", "1" }, false)); }
 		}
     }
 }

@@ -63,7 +63,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			{
 				// A new constraint object is built on every read, so a caller that changes one
 				// does not affect later reads.
-				return new ValueConstraints(eValueType.String, new InclusiveRange("1", "600000", false, false));
+				return new ValueConstraints(eValueType.PositiveInteger, new InclusiveRange("1", "600000", false, false));
 			}
 		}
 	}

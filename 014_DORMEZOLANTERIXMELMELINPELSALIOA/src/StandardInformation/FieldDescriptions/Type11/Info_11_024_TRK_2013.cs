@@ -62,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			{
 				// Each pipe-separated entry must lie between 0 and 9999, so the character set
 				// allows only digits and the pipe.
-				return new ValueConstraints(eValueType.String, new ListInclusiveRange(
+				return new ValueConstraints(eValueType.NonNegativeInteger, new ListInclusiveRange(
 					"0",
 					"9999", false, false, '|'));
 			}

@@ -61,7 +61,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			get
 			{
-				return new ValueConstraints(eValueType.String, new MemberOf(new List<string> { "0", "1" }, false));
+				return new ValueConstraints(eValueType.NonNegativeInteger, new MemberOf(new List<string> { "0", "1" }, false));
 			}
 		}
 	}

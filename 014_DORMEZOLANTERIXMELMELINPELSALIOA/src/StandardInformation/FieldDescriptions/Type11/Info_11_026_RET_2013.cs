@@ -61,7 +61,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			{
 				// The numeric value is compared by GreaterThan with 2. The bound is given as a
 				// string like the other constraints.
-				return new ValueConstraints(eValueType.String, new GreaterThan("2", true));
+				return new ValueConstraints(eValueType.PositiveInteger, new GreaterThan("2", true));
 			}
 		}
 	}

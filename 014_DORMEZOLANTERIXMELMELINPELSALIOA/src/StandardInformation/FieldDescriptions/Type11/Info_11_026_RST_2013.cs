@@ -60,7 +60,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			get
 			{
-				return new ValueConstraints(eValueType.String, new InclusiveRange("1", "99999999999", false, false));
+				return new ValueConstraints(eValueType.PositiveInteger, new InclusiveRange("1", "99999999999", false, false));
 			}
 		}
 	}

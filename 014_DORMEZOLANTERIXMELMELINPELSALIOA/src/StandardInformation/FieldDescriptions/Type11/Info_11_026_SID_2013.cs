@@ -61,7 +61,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			get
 			{
-				return new ValueConstraints(eValueType.String, new InclusiveRange("1", "600000", false, false));
+				return new ValueConstraints(eValueType.PositiveInteger, new InclusiveRange("1", "600000", false, false));
 			}
 		}
 	}

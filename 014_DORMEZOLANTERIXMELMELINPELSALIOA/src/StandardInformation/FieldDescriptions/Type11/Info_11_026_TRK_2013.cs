@@ -43,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
           // Each '|'-separated item must lie from 0 to 9999, for example "0|12|9999". The
           // separator given here must match the one allowed in CharFormat, or lists would fail one
           // check or the other.
-          return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "9999", false, false, '|'));
+          return new ValueConstraints(eValueType.NonNegativeInteger, new ListInclusiveRange("0", "9999", false, false, '|'));
       }
     }
   }

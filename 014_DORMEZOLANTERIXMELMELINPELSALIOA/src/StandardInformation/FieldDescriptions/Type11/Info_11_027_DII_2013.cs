@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
       {
           // The only allowed values are "0" and "1"; any other single digit passes the character
           // check but fails here.
-          return new ValueConstraints(eValueType.String, new MemberOf(new List<String>() { "0", "1" }, false));
+          return new ValueConstraints(eValueType.NonNegativeInteger, new MemberOf(new List<String>() { "0", "1" }, false));
       }
     }
   }

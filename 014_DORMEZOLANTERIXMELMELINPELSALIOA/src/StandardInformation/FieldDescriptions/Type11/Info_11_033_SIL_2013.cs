@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         }
         public override ValueConstraints ValueConstraints
         {
-            get { return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "999999", false, false, '|')); }
+            get { return new ValueConstraints(eValueType.NonNegativeInteger, new ListInclusiveRange("0", "999999", false, false, '|')); }
         }
 
         #endregion

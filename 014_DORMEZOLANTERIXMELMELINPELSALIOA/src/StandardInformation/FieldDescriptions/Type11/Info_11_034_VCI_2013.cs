@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // Bounds are passed as strings, as in the other range tests. A value of seven digits
             // already fails the character limit.
-            get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "999999", false, false)); }
+            get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "999999", false, false)); }
         }
 
         #endregion

@@ -48,7 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // The lower bound of 1 means a priority of 0 fails here, even though it passes the
             // digit check.
-            get { return new ValueConstraints(eValueType.String, new ListInclusiveRange("1", "9", false, false, '|')); }
+            get { return new ValueConstraints(eValueType.PositiveInteger, new ListInclusiveRange("1", "9", false, false, '|')); }
         }
 
         #endregion

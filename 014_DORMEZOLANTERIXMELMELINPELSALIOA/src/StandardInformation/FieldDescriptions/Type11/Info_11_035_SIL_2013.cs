@@ -50,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             // Every '|'-separated identifier must lie in 0 to 999999, so one item is at most six
             // digits.
-            get { return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "999999", false, false, '|')); }
+            get { return new ValueConstraints(eValueType.NonNegativeInteger, new ListInclusiveRange("0", "999999", false, false, '|')); }
         }
 
         #endregion

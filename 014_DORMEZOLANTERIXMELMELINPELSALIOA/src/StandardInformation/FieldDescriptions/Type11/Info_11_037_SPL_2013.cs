@@ -95,7 +95,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // three entries of at most four digits each. Changing the separator here without
                 // changing the NumericSpecial character above makes every multi-entry list fail
                 // the character check.
-                return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "9999", false, false, '|'));
+                return new ValueConstraints(eValueType.NonNegativeInteger, new ListInclusiveRange("0", "9999", false, false, '|'));
             }
         }
     }

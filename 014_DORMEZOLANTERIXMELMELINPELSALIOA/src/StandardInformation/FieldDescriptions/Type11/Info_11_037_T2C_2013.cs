@@ -91,7 +91,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // Each '|' separated reference must lie in 0 to 99. For example, "1|2|99" passes,
                 // while "100" fails because it is out of range even though it meets the character
                 // rule.
-                return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "99", false, false, '|'));
+                return new ValueConstraints(eValueType.NonNegativeInteger, new ListInclusiveRange("0", "99", false, false, '|'));
             }
         }
     }

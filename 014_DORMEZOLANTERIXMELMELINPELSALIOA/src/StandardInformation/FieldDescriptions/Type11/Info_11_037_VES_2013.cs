@@ -92,7 +92,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Inclusive range 0 to 5, so a single digit of 6-9 passes the character check and
                 // fails here. Widening the range past 9 would also need a longer character limit.
-                return new ValueConstraints(eValueType.String, new InclusiveRange("0", "5", false, false));
+                return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "5", false, false));
             }
         }
     }

@@ -91,7 +91,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Inclusive range 0 to 99999. The five-digit character limit and this bound must
                 // change together, or one check will reject what the other allows.
-                return new ValueConstraints(eValueType.String, new InclusiveRange("0", "99999", false, false));
+                return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "99999", false, false));
             }
         }
     }

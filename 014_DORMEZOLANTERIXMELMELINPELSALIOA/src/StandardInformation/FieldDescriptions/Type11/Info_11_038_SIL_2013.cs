@@ -94,7 +94,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Each '|' separated identifier must lie in 0 to 999999. For example, "5|123456"
                 // is two entries, and "1000000" fails on range.
-                return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "999999", false, false, '|'));
+                return new ValueConstraints(eValueType.NonNegativeInteger, new ListInclusiveRange("0", "999999", false, false, '|'));
             }
         }
     }

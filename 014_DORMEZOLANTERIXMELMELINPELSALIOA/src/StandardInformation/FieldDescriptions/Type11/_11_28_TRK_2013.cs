@@ -50,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override ValueConstraints ValueConstraints
         {
             // Each '|'-separated item must lie within 0 to 9999. The bounds are passed as strings.
-            get { return new ValueConstraints(eValueType.String, new ListInclusiveRange("0", "9999", false, false, '|')); }
+            get { return new ValueConstraints(eValueType.NonNegativeInteger, new ListInclusiveRange("0", "9999", false, false, '|')); }
         }
 
         #endregion

@@ -13,8 +13,8 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type14
 {
 	/// <summary>
-	/// Type 14 FGP. Its value list is the same as in the Type 15 2011 class, but this class sets
-	/// field number 13 itself. The Type 14 2013 class derives from it.
+	/// Type 14 FGP (finger positions 0-19, 33, 36 and 40-50); this class sets field number 13
+	/// itself. The Type 14 2013 class derives from it.
 	/// </summary>
 	public class Info_14_013_FGP_2011 : Info_XX_013_FGP_2011
    	{
@@ -22,9 +22,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			get
 			{
-				// The list is two ranges, starting at 20 and at 81, with nothing between them.
-				List<string> values = ListUtilities.GetStringListFromRange (20, 38); 
-				values.AddRange (ListUtilities.GetStringListFromRange (81, 84));
+				List<string> values = ListUtilities.GetStringListFromRange (0, 19); 
+				values.Add ("33");
+				values.Add ("36");
+				values.AddRange (ListUtilities.GetStringListFromRange (40, 50));
 				return new ValueConstraints (eValueType.NonNegativeInteger, new MemberOf (values));
 			}//get
 		}

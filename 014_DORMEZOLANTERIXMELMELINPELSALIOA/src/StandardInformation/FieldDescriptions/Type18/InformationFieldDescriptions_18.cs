@@ -146,7 +146,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(eValueType.String,
+                return new ValueConstraints(eValueType.NonNegativeInteger,
                     new MemberOf(new List<string> {"0", "1"}));
             }
         }
@@ -201,9 +201,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                // DRA accepts only "0", "1" or "2". Because the string comparison is on one
-                // character, "02" is already rejected by the length limit.
-                return new ValueConstraints(eValueType.String,
+                // DRA accepts only "0", "1" or "2". "02" reads as 2, but the one-character length
+                // limit already rejects it.
+                return new ValueConstraints(eValueType.NonNegativeInteger,
                     new MemberOf(new List<string> {"0", "1", "2"}));
             }
         }
@@ -232,7 +232,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // DSD and SDS use the same three-value list and the same one-digit format. Keep
                 // them in step if one changes.
-                return new ValueConstraints(eValueType.String,
+                return new ValueConstraints(eValueType.NonNegativeInteger,
                     new MemberOf(new List<string> {"0", "1", "2"}));
             }
         }
@@ -335,7 +335,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                return new ValueConstraints(eValueType.String,
+                return new ValueConstraints(eValueType.NonNegativeInteger,
                     new MemberOf(new List<string> {"0", "1", "2"}));
             }
         }
@@ -366,7 +366,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // The bounds are strings, and the field is one digit, so only "1" to "7" pass.
                 // "0", "8" and "9" meet the character format but fail the range.
-                return new ValueConstraints(eValueType.String,
+                return new ValueConstraints(eValueType.PositiveInteger,
                     new InclusiveRange("1", "7"));
             }
         }
@@ -396,7 +396,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // VRS goes one value further than COPR, to "8". Only "0" and "9" fail among single
                 // digits.
-                return new ValueConstraints(eValueType.String,
+                return new ValueConstraints(eValueType.PositiveInteger,
                     new InclusiveRange("1", "8"));
             }
         }

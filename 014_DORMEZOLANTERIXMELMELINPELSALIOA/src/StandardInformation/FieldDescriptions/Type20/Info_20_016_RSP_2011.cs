@@ -87,7 +87,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             get
             {
                 return new ValueConstraints
-                    (Library_AN.Values.eValueType.String, new InclusiveRange("1", "99", false, false));
+                    (Library_AN.Values.eValueType.PositiveInteger, new InclusiveRange("1", "99", false, false));
             }
         }
     }
