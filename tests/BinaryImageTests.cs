@@ -16,7 +16,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
     /// The image record modules 029 (19794-4:2005), 030 (19794-4:2011), 031 (19794-5:2005) and 032 (19794-5:2011),
     /// driven through a BIR as 006 does. Each record holds one 4 x 2 image (8 raw pixels; a JPEG skeleton with the
     /// same size in 031, whose standard allows JPEG and JPEG 2000 only) and its width, height and length fields agree.
+    /// The iris modules' (033, 034, 048) image format codes are checked here too.
     /// </summary>
+    [Collection("006 Modules")]
     public class BinaryImageTests
     {
         private static DataFormat Module(string name) => name switch
@@ -84,6 +86,31 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var fixedBytes = bir.GetAllFields.SelectMany(f => f.Data).ToArray();
             Assert.Equal(Data(name), fixedBytes);
             Assert.Equal(eOverallResult.Pass, Run(name, fixedBytes).OverallResult);
+        }
+
+        /// <summary>
+        /// The iris modules read image format 2 as raw, 10 as JPEG 2000 and 14 as PNG, as their ImageFormat fields name
+        /// them: iir2011.bin holds a raw and a JP2 eye (033), the PIV files a PNG off-card (034) and a JP2 on-card (048)
+        /// image. A raw image, which has no signature, gets a Message; a code that names another format is an Error.
+        /// </summary>
+        [Fact]
+        public void IrisImageFormatCodesMatchTheImagesTheyName()
+        {
+            eResult[] Cga(string module, string file, byte code = 0)
+            {
+                var bytes = Data(file);
+                var bir = file.StartsWith("piv") ? IsoIecGuiTests.Setup(module, "CBEFF Header Patron Format PIV", "Opaque Security Block") : IsoIecGuiTests.Setup(module);
+                if (code != 0) bytes[88 + 16 + 23] = code;
+                bir.Parse(bytes);
+                bir.Test();
+                return bir.GetAllFields.SelectMany(f => f.Results).Where(r => r.Test == "Image CGA Matches General Header CGA").Select(r => r.Results).ToArray();
+            }
+            const string onCard = "PIV Profile of ISO/IEC 19794-6: 2011 On-Card";
+
+            Assert.Equal(new[] { eResult.Message, eResult.Ok }, Cga("ISO/IEC 19794-6: 2011", "iir2011.bin"));
+            Assert.Equal(new[] { eResult.Ok }, Cga("PIV Profile of ISO/IEC 19794-6: 2011 Off-Card", "piv_iir_off_sb.bin"));
+            Assert.Equal(new[] { eResult.Ok }, Cga(onCard, "piv_iir_on_sb.bin"));
+            Assert.Equal(new[] { eResult.Error }, Cga(onCard, "piv_iir_on_sb.bin", 14)); // the JP2 image declared as PNG
         }
 
         [Fact]

@@ -56,18 +56,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(Data("fmr2011.bin"), Bytes(bir));
         }
 
-        // 19794-6:2011: 16-byte header, one 87-byte iris view holding a 35-byte JFIF skeleton 4x4 (image format 10).
+        // 19794-6:2011: 16-byte header, two 4x4 iris views: 16 raw bytes (image format 2) and a 44-byte JP2 skeleton (10).
         [Fact]
         public void Iir2011PassesFailsOnImageFormatAndAutoFixRepairsLengths()
         {
             var bytes = Data("iir2011.bin");
             Assert.Equal(eOverallResult.Pass, Run(new Iir2011(), bytes).OverallResult);
-            bytes[16 + 23] = 0x0E; // image format 10 -> 14 while the image is JPEG
+            bytes[16 + 23] = 0x0E; // image format 2 -> 14 (PNG) while the image is raw
             Assert.True(Has(Run(new Iir2011(), bytes), "Image CGA Matches General Header CGA", eResult.Error));
 
             bytes = Data("iir2011.bin");
-            bytes[11] = 0x70; // record length 103 -> 112
-            bytes[19] = 0x60; // representation length 87 -> 96
+            bytes[11] = 0xC0; // record length 180 -> 192
+            bytes[19] = 0x50; // first representation length 68 -> 80
             var bir = Run(new Iir2011(), bytes);
             Assert.True(Has(bir, "Representation Length", eResult.Error));
             Assert.Contains(bir.BDB.Results, r => r.Test == "Record Length Expected" && r.Results == eResult.Error);
@@ -76,8 +76,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         }
 
         // 88 bytes of 036 header, then the iris record, then 4 bytes of 035 block. Off-card: one
-        // 640x480 view holding a 44-byte JP2 skeleton (image format 14, type 2); on-card: one
-        // 320x240 view holding a 35-byte JFIF skeleton (image format 10, type 7).
+        // 640x480 view holding a 57-byte PNG skeleton (image format 14, type 2); on-card: one
+        // 320x240 view holding a 44-byte JP2 skeleton (image format 10, type 7).
         [Theory]
         [InlineData("piv_iir_off_sb.bin", "Table 11")]
         [InlineData("piv_iir_on_sb.bin", "Table 9")]

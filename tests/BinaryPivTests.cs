@@ -12,6 +12,7 @@ using Opaque = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Opaque.Opaque;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 {
     /// <summary>The PIV profile modules 024 (378), 025 (381) and 026 (385), as 006 drives them.</summary>
+    [Collection("006 Modules")]
     public class BinaryPivTests
     {
         private static byte[] Data(string name) => File.ReadAllBytes(Path.Combine("data", "binary", name));
@@ -91,11 +92,36 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(eOverallResult.Fail, bir.OverallResult);
         }
 
+        // 88 bytes of 036 header, 148 of 385 data (two face blocks of fac.bin's), 4 of 035 block.
+        [Fact]
+        public void Record385WithTwoFacesPassesInAPivRecordAndAutoFixKeepsIt()
+        {
+            BIR Run385(byte[] bytes, bool piv)
+            {
+                var bir = piv ? IsoIecGuiTests.Setup(new ANSI_INCITS_385().Name, new Patron_Format_PIV().Name, new Opaque().Name) : IsoIecGuiTests.Setup(new ANSI_INCITS_385().Name);
+                bir.Parse(bytes);
+                bir.Test();
+                return bir;
+            }
+            var bytes = Data("piv_fac2_sb.bin");
+            var piv = Run385(bytes, true);
+            foreach (var bir in new[] { Run385(bytes.Skip(88).Take(148).ToArray(), false), piv })
+            {
+                Assert.Equal(2, bir.BDB.Representations.Count);
+                Assert.Equal(eOverallResult.Pass, bir.OverallResult);
+                Assert.Contains(bir.BDB.Results, r => r.Test.Contains("Number Representations vs. Counted") && r.Results == eResult.Ok);
+            }
+            Assert.True(Has(piv, "SBH Specified SB Length = SB.Length", eResult.Ok));
+            piv.AutoFix();
+            Assert.Equal(bytes, Bytes(piv));
+        }
+
+        /// <summary>The 381 and 385 templates hold an empty image, which matches no compression they specify.</summary>
         [Theory]
-        [InlineData("378", 2, eOverallResult.Pass)]
-        [InlineData("381", 1, eOverallResult.Fail)]
-        [InlineData("385", 1, eOverallResult.Fail)]
-        public void PivTemplatesParseWithConsistentLengths(string format, int views, eOverallResult result)
+        [InlineData("378", 2, null)]
+        [InlineData("381", 1, "Specified CGA vs. Image CGA")]
+        [InlineData("385", 1, "Specified CGA vs. Image CGA")]
+        public void PivTemplatesParseWithConsistentLengths(string format, int views, string failing)
         {
             DataFormat Make() => format == "378" ? new ANSI_INCITS_378() : format == "381" ? new ANSI_INCITS_381() : new ANSI_INCITS_385();
             var bir = new BIR { SBH = new Patron_Format_PIV(), BDB = Make() };
@@ -103,7 +129,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             bir.AutoFix();
             var parsed = Run(Make(), Bytes(bir), true);
             Assert.Equal(views, parsed.BDB.Representations.Count);
-            Assert.Equal(result, parsed.OverallResult);
+            Assert.Equal(failing == null ? eOverallResult.Pass : eOverallResult.Fail, parsed.OverallResult);
+            Assert.True(failing == null || Has(parsed, failing, eResult.Error));
             Assert.True(Has(parsed, "SBH Specified BDB Length = BDB.Length", eResult.Ok));
             Assert.DoesNotContain(parsed.GetAllFields.SelectMany(f => f.Results), r => r.Test.Contains("Length") && r.Results == eResult.Error);
         }

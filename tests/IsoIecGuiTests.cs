@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Beta3GUI;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using IsoIec = DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.Controller;
 using Xunit;
 
@@ -10,6 +11,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
     /// The non-UI logic of 006's programs. Their assemblies load under Mono, but WPF itself (PresentationCore,
     /// PresentationFramework) does not, so only classes that touch no WPF type run here: the module loaders.
     /// </summary>
+    [Collection("006 Modules")]
     public class IsoIecGuiTests : System.IDisposable
     {
         private string _target;
@@ -24,12 +26,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         /// The program's build copies the modules into its own Modules folder; the loader looks for Modules
         /// beside its assembly (wherever the test host has put it), so that folder is copied there.
         /// </summary>
-        private void CopyProgramModules(string program, System.Type programType)
+        private static string CopyProgramModules(string program, System.Type programType)
         {
             var baseDir = System.AppDomain.CurrentDomain.BaseDirectory;
             var config = new DirectoryInfo(baseDir).Parent!.Name;
             var source = Path.Combine(baseDir, "..", "..", "..", "..", "006_DORMEZOLANTERIXMELMELINPELSALIO", "src", program, "bin", config, "net48", "Modules");
-            var target = _target = Path.Combine(Path.GetDirectoryName(programType.Assembly.Location)!, "Modules");
+            var target = Path.Combine(Path.GetDirectoryName(programType.Assembly.Location)!, "Modules");
             Directory.CreateDirectory(target);
             foreach (var file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
             {
@@ -37,12 +39,35 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(copy)!);
                 File.Copy(file, copy, true);
             }
+            return target;
+        }
+
+        /// <summary>
+        /// A record set up as BioCTS_ISO_IEC's Controller_Setup does, with a fresh instance of each named format its
+        /// Controller loaded from the program's Modules folder (the names are given here, not read from the settings).
+        /// </summary>
+        internal static BIR Setup(string data, string patron = null, string security = null)
+        {
+            if (IsoIec.Controller_DataFormatsTable.Count == 0)
+            {
+                var modules = CopyProgramModules("BioCTS_ISO_IEC", typeof(IsoIec));
+                IsoIec.Controller_GetInstance();
+                Directory.Delete(modules, true);
+            }
+            T Make<T>(object loaded) where T : class => loaded == null ? null : (T)System.Activator.CreateInstance(loaded.GetType());
+            return new BIR
+            {
+                FileUnderTestPath = "x",
+                BDB = Make<DataFormat>(IsoIec.Controller_DataFormatsTable[data]),
+                SBH = Make<PatronFormat>(patron == null ? null : IsoIec.Controller_PatronFormatsTable[patron]),
+                SB = Make<SecurityFormat>(security == null ? null : IsoIec.Controller_SecurityFormatsTable[security]),
+            };
         }
 
         [Fact]
         public void Beta3GuiControllerLoadsEveryBinaryModuleByNameAndSkipsCoreAssembly()
         {
-            CopyProgramModules("Beta3GUI", typeof(Controller));
+            _target = CopyProgramModules("Beta3GUI", typeof(Controller));
             // A core assembly dropped among the modules matches the loader's P.*.dll pattern too.
             File.Copy(typeof(Binary.Classes.BIR).Assembly.Location,
                 Path.Combine(Path.GetDirectoryName(typeof(Controller).Assembly.Location)!, "Modules", "DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.dll"), true);
@@ -64,7 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         [Fact]
         public void IsoIecControllerFindsEveryBinaryModuleXmlTesterAndConverterByName()
         {
-            CopyProgramModules("BioCTS_ISO_IEC", typeof(IsoIec));
+            _target = CopyProgramModules("BioCTS_ISO_IEC", typeof(IsoIec));
             IsoIec.Controller_GetInstance();
 
             Assert.Equal(12, IsoIec.Controller_DataFormatsTable.Count);

@@ -60,7 +60,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004
             Fields.Add(new SourceType(data, index + Length));
             Fields.Add(new DeviceType(data, index + Length));
             Fields.Add(new Quality(data, index + Length));
-            Fields.Add(new Image(data, index + Length));
+            // The image ends where the face image block length says.
+            Fields.Add(new Image(data, index + Length, Fields[0].NumericValue - Length));
         }
 
         public override void SetupAvailableFields()

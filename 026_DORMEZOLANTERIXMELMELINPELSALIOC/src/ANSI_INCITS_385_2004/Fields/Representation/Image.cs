@@ -34,7 +34,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
         /// </summary>
         /// <param name="data"></param>
         /// <param name="index"></param>
-        public Image(byte[] data, ulong index = 0) : this() { Data = Parse(data, index); }
+        /// <param name="length">The image length, the face image block length less the fields before it.</param>
+        public Image(byte[] data, ulong index, ulong length) : this() { Data = Parse(data, index, length); }
         #endregion
 
         #region Tests

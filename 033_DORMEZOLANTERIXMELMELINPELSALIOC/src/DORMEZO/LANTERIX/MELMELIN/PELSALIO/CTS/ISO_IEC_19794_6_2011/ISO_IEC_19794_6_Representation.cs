@@ -230,8 +230,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011
         }
 
         /// <summary>
-        /// Only the stored values 10 and 14 map to a compression format. Any other value gives
-        /// UNDEF, so the image/header match test in CompressionAlgorithm_MatchesImage reports a
+        /// The stored values 2, 10 and 14 map to raw, JPEG 2000 and PNG. Any other value gives
+        /// Unknown, so the image/header match test in CompressionAlgorithm_MatchesImage reports a
         /// mismatch for it.
         /// </summary>
         private eImageFormat GetRepresentationFormat()
@@ -239,10 +239,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011
             IField imageFormat = GetFirstFieldByType(typeof(Fields.Representation.ImageFormat));
             switch (imageFormat.NumericValue)
             {
+                case 2:
+                    return eImageFormat.Raw;
                 case 10:
-                    return eImageFormat.JPEG;
-                case 14:
                     return eImageFormat.JPEG2000;
+                case 14:
+                    return eImageFormat.PNG;
             }
             return eImageFormat.Unknown;
         }

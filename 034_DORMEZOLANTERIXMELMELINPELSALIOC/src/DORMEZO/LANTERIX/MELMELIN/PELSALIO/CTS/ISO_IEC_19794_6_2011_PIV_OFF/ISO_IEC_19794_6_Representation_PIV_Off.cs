@@ -151,17 +151,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF
         }
 
         /// <summary>
-        /// Only codes 10 and 14 map to a JPEG 2000 format. Every other code, code 2 included, maps
-        /// to Unknown.
+        /// Codes 2, 10 and 14 map to raw, JPEG 2000 and PNG. Every other code maps to Unknown.
         /// </summary>
         private eImageFormat GetRepresentationFormat()
         {
             IField format = GetFirstFieldByType(typeof(ImageFormat));
             switch (format.NumericValue)
             {
+                case 2u:
+                    return eImageFormat.Raw;
                 case 10u:
-                case 14u:
                     return eImageFormat.JPEG2000;
+                case 14u:
+                    return eImageFormat.PNG;
 
                 default:
                     return eImageFormat.Unknown;
