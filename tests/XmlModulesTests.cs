@@ -76,6 +76,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Contains(FailedTests(bad), t => t.Contains("R-083"));
         }
 
+        // cmf.xml holds a convicted-offender and a forensic specimen; ed2_ok.xml a SingleSourceStain
+        // profile, a RepresentationSource value that ed3 names otherwise.
         [Theory]
         [InlineData(typeof(CmfToEd2), "cmf.xml", typeof(Ed2))]
         [InlineData(typeof(CmfToEd3), "cmf.xml", typeof(Ed3))]
@@ -109,6 +111,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                 Assert.Equal(eOverallResult.Fail, converter.OverallResult);
                 Assert.Equal(string.Empty, converter.ToString());
             }
+        }
+
+        [Fact]
+        public void ConversionWhoseOutputIsNoXmlDocumentFails()
+        {
+            // The CMF stylesheet matches no ed2 root, so its built-in rules write only the text.
+            var converter = (IXmlFormatConverter)Activator.CreateInstance(typeof(CmfToEd2));
+            converter.Convert(Path.Combine(Bin, "XSLTs"), Path.Combine(Data, "ed2_ok.xml"));
+            Assert.Equal(eOverallResult.Fail, converter.OverallResult);
+        }
+
+        [Theory]
+        [InlineData(typeof(Ed2), "ed-2")]
+        [InlineData(typeof(Ed3), "ed-3")]
+        public void OnlyDataBlocksHoldingLociOrMitoFragmentsCountForR097AndR098(Type module, string edition)
+        {
+            string file = Path.Combine(Directory.CreateDirectory(_out).FullName, "blocks.xml");
+            File.WriteAllText(file, File.ReadAllText(Path.Combine(Data, "blocks.xml")).Replace("ed-2", edition));
+            var representations = Test(module, file).GetAllElements().Where(e => e.GetType().Name == "Representation")
+                .Select(e => e.Results.Where(r => Regex.IsMatch(r.Test, "R-09[78]")).Select(r => r.Results).ToArray()).ToArray();
+            Assert.Equal(new[] { eResult.Ok, eResult.Ok }, representations[0]);
+            Assert.Equal(new[] { eResult.Error, eResult.Ok }, representations[1]);
         }
     }
 }

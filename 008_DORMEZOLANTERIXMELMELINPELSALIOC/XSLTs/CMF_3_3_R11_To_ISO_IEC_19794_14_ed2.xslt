@@ -42,7 +42,7 @@
       </DnaProfileIdBlock>
       <RepresentationSource>
         <xsl:choose>
-          <xsl:when test="$forensic">MixedOrSingleSourceEvidence</xsl:when>
+          <xsl:when test="$forensic">MixedOrSingleSourceStain</xsl:when>
           <xsl:otherwise>Person</xsl:otherwise>
         </xsl:choose>
       </RepresentationSource>

@@ -130,9 +130,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 		}
 
 		/// <summary>
-		/// R-097 counts the DnaDataBlocks in which the LociInformation lookup returns a list that
-		/// is not null. Blocks are counted, not individual LociInformation elements, and the count
-		/// runs across the whole Representation.
+		/// R-097 counts the DnaDataBlocks that hold at least one LociInformation. Blocks are
+		/// counted, not individual LociInformation elements, and the count runs across the whole
+		/// Representation.
 		/// </summary>
 		private void R097_Each_Representation_Shall_Only_Have_At_Most_One_LociiInformation_Field()
 		{
@@ -143,7 +143,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 
 			var fieldsFoundCount = 0;
 			foreach (var dnaBlock in dnaBlockLst)
-				if (dnaBlock.GetElementsByType<DnaDataBlockType.Elems.LociInformation>() != null)
+				if (dnaBlock.GetElementsByType<DnaDataBlockType.Elems.LociInformation>().Count > 0)
 					fieldsFoundCount++;
 
 			// Two or more counted blocks give one Error that reports the count; zero or one gives
@@ -156,7 +156,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 
 		/// <summary>
 		/// R-098 follows the same counting scheme as R-097, but for MitoFragments. It counts blocks
-		/// whose lookup result is not null.
+		/// that hold at least one MitoFragments.
 		/// </summary>
 		private void R098_Each_Representation_Shall_Only_Have_At_Most_One_MitoFragments_Field()
 		{
@@ -166,7 +166,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 
 			var fieldsFoundCount = 0;
 			foreach (var dnaBlock in dnaBlockLst)
-				if (dnaBlock.GetElementsByType<DnaDataBlockType.Elems.MitoFragments>() != null)
+				if (dnaBlock.GetElementsByType<DnaDataBlockType.Elems.MitoFragments>().Count > 0)
 					fieldsFoundCount++;
 
 			if (fieldsFoundCount > 1)

@@ -35,7 +35,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XMLFormatConverter.Classes
 
         /// <summary>
         /// Runs the stylesheet over the file and keeps the UTF-8 output. A failed conversion leaves
-        /// the result Fail and the output empty, and the exception goes to the caller.
+        /// the result Fail and the output empty, and the exception goes to the caller; output that is
+        /// not a well-formed XML document with a root element is kept, and the result stays Fail.
         /// </summary>
         public void Convert(string xsltFolder, string xmlPath)
         {
@@ -56,7 +57,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XMLFormatConverter.Classes
                 }
                 _convertedXml = settings.Encoding.GetString(output.ToArray());
             }
-            OverallResult = eOverallResult.Pass;
+            try
+            {
+                new XmlDocument().LoadXml(_convertedXml);
+                OverallResult = eOverallResult.Pass;
+            }
+            catch (XmlException)
+            {
+            }
         }
 
         /// <summary>

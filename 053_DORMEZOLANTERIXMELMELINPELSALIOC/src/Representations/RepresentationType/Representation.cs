@@ -139,13 +139,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 return;
             }
 
-            // This counts DnaDataBlocks for which the lookup returned a list, not individual
-            // LociInformation elements.
+            // This counts DnaDataBlocks that hold LociInformation, not individual LociInformation
+            // elements.
             int found = 0;
             foreach (DnaDataBlock block in blocks)
             {
                 List<LociInformation> lociInformations = block.GetElementsByType<LociInformation>();
-                if (lociInformations is not null)
+                if (lociInformations.Count > 0)
                 {
                     found++;
                 }
@@ -177,7 +177,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             foreach (DnaDataBlock block in blocks)
             {
                 List<MitoFragments> mitoFragmentses = block.GetElementsByType<MitoFragments>();
-                if (mitoFragmentses is not null)
+                if (mitoFragmentses.Count > 0)
                 {
                     found++;
                 }
