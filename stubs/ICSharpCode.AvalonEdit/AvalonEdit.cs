@@ -1,9 +1,11 @@
 // Stand-in for ICSharpCode.AvalonEdit (the NuGet package is not served here). It holds only the types and
 // members that 006 (BioCTS_ISO_IEC) and 018 (BioCTSCore.UI.WPF) call: a text editor control over a plain text
-// document with line lookup, background renderers, margins and folding bookkeeping. It draws no text.
+// document with line lookup, background renderers, margins and folding calls (it folds nothing). Its template
+// shows the text in a read-only text box.
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Markup;
 using System.Windows.Media;
 using ICSharpCode.AvalonEdit.Document;
@@ -17,10 +19,18 @@ namespace ICSharpCode.AvalonEdit
 {
     public class TextEditor : Control
     {
+        private static readonly DependencyProperty ShownTextProperty = DependencyProperty.Register("ShownText", typeof(string), typeof(TextEditor));
+
         public TextEditor()
         {
             TextArea = new TextArea();
             TextArea.Document = new TextDocument();
+            var box = new FrameworkElementFactory(typeof(TextBox));
+            box.SetValue(TextBoxBase.IsReadOnlyProperty, true);
+            box.SetValue(TextBoxBase.HorizontalScrollBarVisibilityProperty, ScrollBarVisibility.Auto);
+            box.SetValue(TextBoxBase.VerticalScrollBarVisibilityProperty, ScrollBarVisibility.Auto);
+            box.SetValue(TextBox.TextProperty, new TemplateBindingExtension(ShownTextProperty));
+            Template = new ControlTemplate(typeof(TextEditor)) { VisualTree = box };
         }
 
         public TextArea TextArea { get; }
@@ -39,18 +49,11 @@ namespace ICSharpCode.AvalonEdit
                 if (Document == null) Document = new TextDocument();
                 Document.Text = value ?? string.Empty;
                 CaretOffset = 0;
+                SetValue(ShownTextProperty, Document.Text);
             }
         }
 
-        public int LineCount => Document?.LineCount ?? 0;
-
         public IHighlightingDefinition SyntaxHighlighting { get; set; }
-
-        public bool IsReadOnly { get; set; }
-
-        public bool ShowLineNumbers { get; set; }
-
-        public bool WordWrap { get; set; }
 
         public int CaretOffset
         {
@@ -73,10 +76,6 @@ namespace ICSharpCode.AvalonEdit
         public void ScrollToLine(int line) => TextArea.TextView.FirstVisibleLine = line;
 
         public void ScrollToHome() => TextArea.TextView.FirstVisibleLine = 1;
-
-        public void Clear() => Text = string.Empty;
-
-        public void AppendText(string text) => Document.Text += text;
     }
 }
 
@@ -123,12 +122,6 @@ namespace ICSharpCode.AvalonEdit.Document
         private string _text = string.Empty;
         private List<DocumentLine> _lines;
 
-        public TextDocument() { }
-
-        public TextDocument(string text) { Text = text; }
-
-        public event EventHandler TextChanged;
-
         public UndoStack UndoStack { get; } = new UndoStack();
 
         public string Text
@@ -138,11 +131,8 @@ namespace ICSharpCode.AvalonEdit.Document
             {
                 _text = value ?? string.Empty;
                 _lines = null;
-                TextChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-
-        public int TextLength => _text.Length;
 
         public int LineCount => Lines.Count;
 
@@ -340,8 +330,6 @@ namespace ICSharpCode.AvalonEdit.Folding
 {
     public class NewFolding
     {
-        public NewFolding() { }
-
         public NewFolding(int start, int end)
         {
             StartOffset = start;
@@ -354,58 +342,17 @@ namespace ICSharpCode.AvalonEdit.Folding
         public bool DefaultClosed { get; set; }
     }
 
+    /// <summary>The stand-in's text box shows no folds, so folding calls change nothing.</summary>
     public class FoldingManager
     {
-        private FoldingManager(TextArea area) { TextArea = area; }
+        public static FoldingManager Install(TextArea textArea) => new FoldingManager();
 
-        public TextArea TextArea { get; }
-
-        public IReadOnlyList<NewFolding> AllFoldings { get; private set; } = new List<NewFolding>();
-
-        public static FoldingManager Install(TextArea textArea) => new FoldingManager(textArea);
-
-        public static void Uninstall(FoldingManager manager) { }
-
-        public void UpdateFoldings(IEnumerable<NewFolding> newFoldings, int firstErrorOffset)
-        {
-            AllFoldings = newFoldings.ToList();
-        }
-
-        public void Clear() => AllFoldings = new List<NewFolding>();
+        public void UpdateFoldings(IEnumerable<NewFolding> newFoldings, int firstErrorOffset) { }
     }
 
-    /// <summary>Folds each XML element that spans more than one line.</summary>
     public class XmlFoldingStrategy
     {
-        public void UpdateFoldings(FoldingManager manager, TextDocument document)
-        {
-            var foldings = new List<NewFolding>();
-            var open = new Stack<int>();
-            var text = document.Text;
-            for (int i = 0; i < text.Length; i++)
-            {
-                if (text[i] != '<' || i + 1 >= text.Length) continue;
-                char next = text[i + 1];
-                int close = text.IndexOf('>', i);
-                if (close < 0) break;
-                if (next == '/')
-                {
-                    if (open.Count > 0)
-                    {
-                        int start = open.Pop();
-                        if (document.GetLineByOffset(start).LineNumber != document.GetLineByOffset(close).LineNumber)
-                            foldings.Add(new NewFolding(start, close + 1));
-                    }
-                }
-                else if (next != '?' && next != '!' && text[close - 1] != '/')
-                {
-                    open.Push(i);
-                }
-                i = close;
-            }
-            foldings.Sort((a, b) => a.StartOffset.CompareTo(b.StartOffset));
-            manager.UpdateFoldings(foldings, -1);
-        }
+        public void UpdateFoldings(FoldingManager manager, TextDocument document) { }
     }
 }
 

@@ -233,10 +233,7 @@ public partial class MainWindow : Window
                     TxtEd_Explorer_Xml_Contents.Document?.UndoStack?.ClearAll();
                 }
             })
-            .WithAdditionalSetup(managers =>
-            {
-                // No additional XML-specific setup after builder initialization
-            })
+            .WithAdditionalSetup(Viewer_Xml_SetupEditorFeatures)
             .Build();
 
         // Extract the components we need

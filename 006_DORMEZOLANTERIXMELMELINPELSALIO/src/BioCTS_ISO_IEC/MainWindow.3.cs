@@ -341,10 +341,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             if (!Main_CanSearch())
                 return;
 
-            // One search window at a time. OnClosed resets it to null.
+            // One search window at a time. Its Closed event resets it to null.
             if (_main_Search == null)
             {
                 _main_Search = new Search(Main_DetermineCurrentTextToSearch) { Owner = this };
+                _main_Search.Closed += (s, e) => _main_Search = null;
                 _main_Search.ShowIfPossible();
             }
             else

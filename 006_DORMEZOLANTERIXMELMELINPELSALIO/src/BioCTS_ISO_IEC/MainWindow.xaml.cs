@@ -137,9 +137,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             // The returned logs are copied into a new list rather than kept as the sequence the
             // runner returned.
             _batch_Binary.LogFiles = [.. comparisonLogs];
-            // Null-conditional because the coordinator is only assigned by
-            // BatchRunner_Binary_InitializeSettings.
-            _batch_Binary_EventCoordinator?.SetButtonsPostTest();
+            await BatchRunner_Binary_ShowTestSummaryAsync();
         }
 
         private async Task DisplayBinaryReportAsync()
@@ -363,7 +361,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             );
 
             _batch_Xml.LogFiles = [.. comparisonLogs];
-            _batch_Xml_EventCoordinator?.SetButtonsPostTest();
+            await BatchTest_OnTestBatchComplete();
         }
 
         private async Task DisplayXmlReportAsync()

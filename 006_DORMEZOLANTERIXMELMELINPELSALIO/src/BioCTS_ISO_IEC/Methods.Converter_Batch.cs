@@ -23,7 +23,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             );
 
             _batch_XmlFileConverter.LogFiles = [.. conversionLogs];
-            _batch_XmlFileConverter_EventCoordinator?.SetButtonsPostTest();
+            await BatchConvert_OnTestBatchComplete();
         }
 
         // Only work to be done after the test batch is complete
