@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using Xunit;
@@ -115,6 +116,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 
             Assert.Contains("Single File Syntax", output);
             Assert.False(Directory.Exists(_out));
+        }
+
+        [Fact]
+        public void BatchReportPointsAtTheLogItWrote()
+        {
+            // As 004's batch test joins 012: process, write the text log, report on it.
+            string path = Path.Combine(Data, "run", "good.an2");
+            var an2k = new Transaction(FileIO.Read(path), path);
+            an2k.Process();
+            string log = FileIO.TextOutput(path, _out, "stamp", an2k.ToString());
+            var report = an2k.MakeReport(log);
+
+            Assert.Equal(log, report.FilePath);
+            Assert.Contains("Overall Transaction Results: Pass", File.ReadAllText(report.FilePath));
+            var cnt = an2k.Records[0].GetFirstOccurrenceByNumber(3);
+            Assert.Equal(cnt.SubFields.SelectMany(sf => sf.InformationItems), cnt.InformationItems);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Exceptions;
 using Xunit;
@@ -14,10 +15,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         private static readonly string Schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema", "exchange", "melmelin.xsd");
         private static readonly string Data = Path.GetFullPath(Path.Combine("data", "an2k11xml"));
         private readonly string _variant = Path.Combine(Path.GetTempPath(), "an2k11xml_" + Guid.NewGuid().ToString("N") + ".xml");
+        private readonly string _out = Path.Combine(Path.GetTempPath(), "an2k11xml_" + Guid.NewGuid().ToString("N"));
 
         public void Dispose()
         {
             if (File.Exists(_variant)) File.Delete(_variant);
+            if (Directory.Exists(_out)) Directory.Delete(_out, true);
         }
 
         private static An2K11_Xml Run(string file)
@@ -40,9 +43,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         [Fact]
         public void ConformantType1AndType14TransactionPasses()
         {
-            var xml = Run(Path.Combine(Data, "conformant.xml"));
-            var report = xml.MakeReport("log.txt");
+            string path = Path.Combine(Data, "conformant.xml");
+            var xml = Run(path);
+            string log = FileIO.TextOutput(path, _out, "stamp", xml.ToString());
+            var report = xml.MakeReport(log);
 
+            Assert.Equal(log, report.FilePath);
+            Assert.Contains("Overall Result: Pass", File.ReadAllText(report.FilePath));
             Assert.Equal(eOverallResult.Pass, xml.OverallResults);
             Assert.Equal(2, xml.Transaction.RecordCount());
             Assert.Equal(0, report.NumberOfErrorTests + report.NumberOfCriticalTests);

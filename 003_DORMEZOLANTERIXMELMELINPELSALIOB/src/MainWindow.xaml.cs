@@ -12,6 +12,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
 using Chart = System.Windows.Forms.DataVisualization.Charting.Chart;
 using SeriesChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType;
+using Forms = System.Windows.Forms;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN
 {
@@ -146,10 +147,26 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN
             stats.PrepData();
             var chart = new Chart { Dock = System.Windows.Forms.DockStyle.Fill };
             var rec = LstRecords.SelectedItem as TraditionalRecord;
-            new ChartOptions(chart, stats).UpdateChart((DataLookupType)CmbChart.SelectedItem, SeriesChartType.Column, true,
+            var lookup = (DataLookupType)CmbChart.SelectedItem;
+            var options = new ChartOptions(chart, stats);
+            // The chart window picks the chart type and the detailed or summary view, and saves the chart.
+            var type = new Forms.ComboBox { DropDownStyle = Forms.ComboBoxStyle.DropDownList };
+            // Only types drawn from one value a point; Stock, Range and the like need more.
+            type.Items.AddRange(new object[] { SeriesChartType.Column, SeriesChartType.Bar, SeriesChartType.Line, SeriesChartType.Pie });
+            type.SelectedItem = SeriesChartType.Column;
+            var detailed = new Forms.CheckBox { Text = "Detailed", Checked = true };
+            var save = new Forms.Button { Text = "Save" };
+            EventHandler update = (s, a) => options.UpdateChart(lookup, (SeriesChartType)type.SelectedItem, detailed.Checked,
                 rec == null ? (int?)null : (int)rec.RecordType);
+            type.SelectedIndexChanged += update;
+            detailed.CheckedChanged += update;
+            save.Click += (s, a) => options.SaveChart((SeriesChartType)type.SelectedItem);
+            update(null, EventArgs.Empty);
+            var bar = new Forms.FlowLayoutPanel { Dock = Forms.DockStyle.Top, AutoSize = true };
+            bar.Controls.AddRange(new Forms.Control[] { type, detailed, save });
             var form = new System.Windows.Forms.Form { Text = "Chart", Width = 800, Height = 600 };
             form.Controls.Add(chart);
+            form.Controls.Add(bar);
             form.Show();
         }
     }

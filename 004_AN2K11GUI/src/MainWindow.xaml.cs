@@ -270,9 +270,9 @@ namespace AN2K11GUI
 
         private bool CanSearch()
         {
-            // Search opens only on the traditional batch tab (0) or on tab 3; tab 3 falls to the
-            // XML log through CurrentTextToSearch.
-            return TabControl.SelectedIndex == 0 || TabControl.SelectedIndex == 3;
+            // Search opens only on the traditional batch tab (0) or the XML batch tab (2), whose
+            // log CurrentTextToSearch gives.
+            return TabControl.SelectedIndex == 0 || TabControl.SelectedIndex == 2;
         }
 
         private void Dlg_TextFound(object sender, EventArgs e)

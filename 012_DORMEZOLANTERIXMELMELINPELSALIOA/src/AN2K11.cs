@@ -2292,7 +2292,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     }
                 }
             }
-            return new Report(FilePath, OverallResult,
+            return new Report(logPath, OverallResult,
                               all.Count(r => r.Results == eResult.Ok),
                               all.Count(r => r.Results == eResult.Message),
                               all.Count(r => r.Results == eResult.Warning),

@@ -97,7 +97,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML
         public Report MakeReport(string logFilePath)
         {
             int Count(eResult type) => ResultListAnalysis.GetCountOfResultType(Results, type) + (Transaction?.TotalResults(type) ?? 0);
-            return new Report(FilePath, OverallResults, Count(eResult.Ok), Count(eResult.Message), Count(eResult.Warning),
+            return new Report(logFilePath, OverallResults, Count(eResult.Ok), Count(eResult.Message), Count(eResult.Warning),
                               Count(eResult.Error), Count(eResult.Critical), logFilePath);
         }
     }

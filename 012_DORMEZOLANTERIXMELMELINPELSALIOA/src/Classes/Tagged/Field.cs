@@ -121,6 +121,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
         public List<Result> Results { get; set; }
         public List<SubField> SubFields { get; set; }
 
+        [XmlIgnore]
+        public IEnumerable<InformationItem> InformationItems
+        {
+            // The items of each subfield in turn, for the editor's item rows.
+            get { return SubFields.SelectMany(subField => subField.InformationItems); }
+        }
+
         public string Title
         {
             // RecordType 2, FieldNumber 5, Name "Base Field" and Abbreviation "UNK" give "2.005:
