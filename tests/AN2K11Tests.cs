@@ -131,7 +131,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(log, report.FilePath);
             Assert.Contains("Overall Transaction Results: Pass", File.ReadAllText(report.FilePath));
             var cnt = an2k.Records[0].GetFirstOccurrenceByNumber(3);
-            Assert.Equal(cnt.SubFields.SelectMany(sf => sf.InformationItems), cnt.InformationItems);
+            Assert.Equal(new[] { "1", "1", "2", "00" }, cnt.InformationItems.Select(item => item.DataString));
         }
 
         [Fact]
