@@ -475,9 +475,8 @@ namespace AN2K11CL
             string outDir = Path.Combine(outputDir, sortedFolderName);
             Directory.CreateDirectory(outDir);
             string filePath = Path.Combine(outDir, FileIO.GetFileNameFromPath(file));
-            // Copy without overwrite throws IOException if the target name already exists. Main's
-            // general handler then ends the run.
-            File.Copy(file, filePath);
+            // An existing target of the same name is replaced, as the log files are.
+            File.Copy(file, filePath, true);
         }
 
         #endregion
