@@ -97,8 +97,8 @@ namespace AN_Extractor
             var timeStamp = FileIO.TimeStamp;
             // Only the first number found in each index box is used. An empty box means start 0
             // and no end limit.
-            int startIndex = string.IsNullOrEmpty(txtStartIndex) ? 0 : GetIntListFromString(txtStartIndex).ToList()[0];
-            int? endIndex = string.IsNullOrEmpty(txtEndIndex) ? (int?)null : GetIntListFromString(txtEndIndex).ToList()[0];
+            int startIndex = string.IsNullOrEmpty(txtStartIndex) ? 0 : GetIntListFromString(txtStartIndex).DefaultIfEmpty(0).First();
+            int? endIndex = string.IsNullOrEmpty(txtEndIndex) ? (int?)null : GetIntListFromString(txtEndIndex).Select(i => (int?)i).FirstOrDefault();
 
             // Record types take precedence, and the positions box is only read when the record
             // types box is empty.
@@ -209,9 +209,9 @@ namespace AN_Extractor
                 return;
             }
 
-            // The file name carries no counter, so two positions holding the same record type
-            // write to the same name in the same folder.
-            var fileName = string.Format("Extracted Record Type {0}.bin", Records[position].Record.RecordType);
+            // The file name carries the position, so two positions holding the same record type
+            // write to different names in the same folder.
+            var fileName = string.Format("Extracted Record Type {0}_{1}.bin", Records[position].Record.RecordType, position);
             OutputData(timeStamp, fileName, Records[position].Record.Data);
         }
 
