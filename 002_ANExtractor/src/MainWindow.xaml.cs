@@ -59,10 +59,13 @@ namespace AN_Extractor
 
         private void BtnExtractByOffset_OnClick(object sender, RoutedEventArgs e)
         {
-            // The raw text of all four offset boxes is passed even when its radio button is off,
-            // so disabled boxes must be left empty or they still reach the extractor.
-            _extractor.ExtractByOffset(TxtExtractByOffsetRecordTypes.Text, TxtExtractByOffsetByPosition.Text,
-                TxtOffsetStart.Text, TxtExtractByOffsetLength.Text);
+            // The text of a box whose radio button is off is replaced by an empty string, so a
+            // deselected position, record type or length never reaches the extractor.
+            _extractor.ExtractByOffset(
+                DetermineRadioButtonState(RdioExtractByOffsetByRecordType) ? TxtExtractByOffsetRecordTypes.Text : string.Empty,
+                DetermineRadioButtonState(RdioExtractByOffsetByPosition) ? TxtExtractByOffsetByPosition.Text : string.Empty,
+                TxtOffsetStart.Text,
+                DetermineRadioButtonState(RdioExtractByOffsetLength) ? TxtExtractByOffsetLength.Text : string.Empty);
 
 
 
@@ -103,9 +106,11 @@ namespace AN_Extractor
             SetImageViewToDefault();
 
             // A fresh extractor is created per file so records from the previous transaction never
-            // mix with the new one. The output path set by Browse lives on the old instance and is
-            // not carried over.
+            // mix with the new one. The output path set by Browse is carried over to the new
+            // instance.
+            var outputPath = _extractor.OutputPath;
             _extractor = new Extractor();
+            _extractor.OutputPath = outputPath;
 
             _extractor.Parse(ofd.FileName);
             TxtCurrentTransactionPath.Text = ofd.FileName;
