@@ -164,9 +164,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN
             Bitmap bmp;
             try
             {
-                // The Bitmap wraps paddedData without copying it, so the array must stay alive and
-                // in place for as long as bmp is used.
-                bmp = new Bitmap(width, height, stride, PixelFormat.Format8bppIndexed, Marshal.UnsafeAddrOfPinnedArrayElement(paddedData, 0));
+                // The Bitmap owns its pixel memory and paddedData is copied into it, so the array
+                // need not outlive this method.
+                bmp = new Bitmap(width, height, PixelFormat.Format8bppIndexed);
+
+                var bits = bmp.LockBits(new System.Drawing.Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format8bppIndexed);
+
+                Marshal.Copy(paddedData, 0, bits.Scan0, paddedData.Length);
+
+                bmp.UnlockBits(bits);
 
                 var palette = bmp.Palette;
 
