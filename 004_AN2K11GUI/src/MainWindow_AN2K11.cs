@@ -50,6 +50,11 @@ namespace AN2K11GUI
         /// </summary>
         private static string _currentLog;
 
+        /// <summary>
+        /// A log path requested while the log loader was busy; it is loaded when the loader completes.
+        /// </summary>
+        private string _pendingLogPath;
+
         private DateTime _finish;
         private DateTime _start;
         
@@ -80,9 +85,8 @@ namespace AN2K11GUI
 
         private bool BatchIndexOutOfBounds()
         {
-            // Rows.Count itself is let through, so an index equal to the count would reach
-            // Rows[index] and throw.
-            return DgBatchFiles.SelectedIndex < 0 || DgBatchFiles.SelectedIndex > _filesToTest.Rows.Count;
+            // Rows.Count itself is out of bounds; it is the grid's blank new-item row.
+            return DgBatchFiles.SelectedIndex < 0 || DgBatchFiles.SelectedIndex >= _filesToTest.Rows.Count;
         }
 
         private void BatchOpenDialog(bool clear)
@@ -127,6 +131,11 @@ namespace AN2K11GUI
             else
             {
                 TxtBatchOutput.Text = LoadingLogMessage;
+                if (_bgwLogLoader.IsBusy)
+                {
+                    _pendingLogPath = output;
+                    return;
+                }
                 _bgwLogLoader.RunWorkerAsync(output);
             }
         }
@@ -259,9 +268,9 @@ namespace AN2K11GUI
 
         private void BatchStopTest()
         {
-            // The buttons switch back at once; the worker stops only once the current file is
-            // done.
-            Batch_Buttons_Loaded_PostTest();
+            // The buttons switch back when the worker completes; it stops only once the current
+            // file is done.
+            UI.DisableElement(BtnBatchStop);
             _bgwBatchProcesser.CancelAsync();
         }
 
@@ -279,6 +288,16 @@ namespace AN2K11GUI
 
         private void BgwBatchProcesserRunCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                Batch_Buttons_Loaded_PostTest();
+                UpdateBatchFileStats();
+                BatchProgressBars(0);
+                UI.WarnUser(e.Error != null ? "Test Failed" : "Test Stopped",
+                            e.Error != null ? e.Error.Message : "The test was stopped before all files were tested.");
+                return;
+            }
+
             BatchPostTest();
         }
 
@@ -290,6 +309,14 @@ namespace AN2K11GUI
 
         private void BgwLogLoader_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (_pendingLogPath != null)
+            {
+                var pendingPath = _pendingLogPath;
+                _pendingLogPath = null;
+                _bgwLogLoader.RunWorkerAsync(pendingPath);
+                return;
+            }
+
             TxtBatchOutput.Text = _currentLog;
         }
 
@@ -401,9 +428,9 @@ namespace AN2K11GUI
 
             if (BatchIndexOutOfBounds()) return;
             
-            // Reads the row by the grid's selected index, which matches the table only while the
-            // view is unsorted.
-            var filePath = (string)_filesToTest.Rows[DgBatchFiles.SelectedIndex][1];
+            // Reads the row from the grid's selected item, so the view's sort order does not
+            // matter.
+            var filePath = (string)((DataRowView)DgBatchFiles.SelectedItem).Row[1];
             var fileBytes = FileIO.Read(filePath);
 
             _loadedFile = new Library.AN2K11(fileBytes, filePath);
@@ -417,7 +444,7 @@ namespace AN2K11GUI
         {
             if (BatchIndexOutOfBounds()) return;
             
-            var tmpRow = _filesToTest.Rows[DgBatchFiles.SelectedIndex];
+            var tmpRow = ((DataRowView)DgBatchFiles.SelectedItem).Row;
             var report = (Report)Results[tmpRow[1]];
 
             if (report == null)
