@@ -43,6 +43,8 @@ namespace AN2K11GUI
         /// </summary>
         private static string _currentXmlBatchLog;
 
+        private string _pendingXmlBatchLogPath;
+
         private static System.Xml.Serialization.XmlSerializer Xml_XmlSerializer { get; set; }
         
         private DateTime _xmlFinish;
@@ -79,12 +81,11 @@ namespace AN2K11GUI
         }
 
         /// <summary>
-        /// Rows.Count itself is let through, so a selected index equal to the count would reach
-        /// Rows[index] and throw.
+        /// Rows.Count itself is out of bounds, so a selected index equal to the count is refused.
         /// </summary>
         private bool BatchXmlIndexOutOfBounds()
         {
-            return DgBatchXmlFiles.SelectedIndex < 0 || DgBatchXmlFiles.SelectedIndex > _xmlFilesToTest.Rows.Count;
+            return DgBatchXmlFiles.SelectedIndex < 0 || DgBatchXmlFiles.SelectedIndex >= _xmlFilesToTest.Rows.Count;
         }
 
         /// <summary>
@@ -104,8 +105,13 @@ namespace AN2K11GUI
             else
             {
                 TxtBatchXmlOutput.Text = LoadingLogMessage;
-                // RunWorkerAsync throws if the loader is still busy, so two quick selections can
-                // both try to start it.
+                // A selection made while the loader is busy is queued and loaded once it finishes.
+                if (_bgwLogBatchXmlLoader.IsBusy)
+                {
+                    _pendingXmlBatchLogPath = output;
+                    return;
+                }
+
                 _bgwLogBatchXmlLoader.RunWorkerAsync(output);
             }
         }
@@ -176,8 +182,8 @@ namespace AN2K11GUI
         }
 
         /// <summary>
-        /// Runs on the worker thread; the result column is set from here while the grid is bound to
-        /// the table.
+        /// Runs on the worker thread; the result column is set through the dispatcher since the
+        /// grid is bound to the table.
         /// </summary>
         private void BatchXmlProcessFile(BackgroundWorker worker, CancelEventArgs doWorkEventArgs)
         {
@@ -215,7 +221,7 @@ namespace AN2K11GUI
                     file.Parse();
                     file.Test();
 
-                    row[0] = file.OverallResults;
+                    Dispatcher.Invoke(new Action(() => { row[0] = file.OverallResults; }));
 
                     var outputFilePath = FileIO.TextOutput(filePath, CombinedOutputDir, _timeStamp, file.ToString());
                     Report report = file.MakeReport(outputFilePath);
@@ -297,6 +303,15 @@ namespace AN2K11GUI
 
         private void BgwBatchXmlProcesserRunCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Xml_Batch_Buttons_Loaded_PostTest();
+                UpdateXmlFileStats();
+                BatchXmlProgressBars(0);
+                UI.WarnUser("Test Stopped", e.Error.Message);
+                return;
+            }
+
             BatchXmlPostTest();
         }
 
@@ -308,6 +323,14 @@ namespace AN2K11GUI
 
         private void BgwLogBatchXmlLoader_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (_pendingXmlBatchLogPath != null)
+            {
+                var nextPath = _pendingXmlBatchLogPath;
+                _pendingXmlBatchLogPath = null;
+                _bgwLogBatchXmlLoader.RunWorkerAsync(nextPath);
+                return;
+            }
+
             TxtBatchXmlOutput.Text = _currentXmlBatchLog;
         }
 
@@ -401,7 +424,7 @@ namespace AN2K11GUI
         {
             if (BatchXmlIndexOutOfBounds()) return;
 
-            var tmpRow = _xmlFilesToTest.Rows[DgBatchXmlFiles.SelectedIndex];
+            var tmpRow = ((DataRowView)DgBatchXmlFiles.SelectedItem).Row;
             var report = (Report)XmlResults[tmpRow[1]];
 
             if (report == null)
