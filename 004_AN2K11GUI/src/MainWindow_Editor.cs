@@ -29,6 +29,14 @@ namespace AN2K11GUI
 
         private void bgwEditorProcesser_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                UI.AlertUser("Testing Failed", e.Error.Message);
+                UI.EnableElement(BtnEditorTest);
+                UI.EnableElement(BtnEditorSave);
+                return;
+            }
+
             // The transaction panel stays hidden until the first test has finished.
             ExpTransaction.Visibility = Visibility.Visible;
             EditorRefresh();
@@ -83,12 +91,18 @@ namespace AN2K11GUI
             
             _bgwEditorProcesser.RunWorkerAsync();
 
-            UI.EnableElement(BtnEditorTest);
-            UI.EnableElement(BtnEditorSave);
+            UI.DisableElement(BtnEditorTest);
+            UI.DisableElement(BtnEditorSave);
         }
 
         private void EditorOpenDialog()
         {
+            if (_bgwEditorProcesser.IsBusy)
+            {
+                UI.AlertUser("Testing In Progress", "Please wait for the current test to finish.");
+                return;
+            }
+
             var openFileDialog = FileIO.OpenFileDialog(false, DefaultAn2, FileTypesAn2All);
             var showDialog = openFileDialog.ShowDialog();
 
