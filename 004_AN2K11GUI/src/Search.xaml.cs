@@ -111,7 +111,7 @@ namespace AN2K11GUI
 
 			// Searching from LastIndex rather than the caret makes each Find Next move forward
 			// through the text.
-			int index =	this.BoxToSearch.Text.IndexOf(query, this.LastIndex, scOption);
+			int index =	this.BoxToSearch.Text.IndexOf(query, Math.Min(this.LastIndex, this.BoxToSearch.Text.Length), scOption);
 
 			if (index == -1)
 			{
