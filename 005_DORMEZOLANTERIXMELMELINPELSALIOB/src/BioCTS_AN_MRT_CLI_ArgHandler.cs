@@ -481,6 +481,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.CLI
                 {
                     ConsoleProgress = true;
 
+                    TestLevel2 = true;
+
                     ConformanceReportOptions.OpenConformanceDir = true;
                     ConformanceReportOptions.OutputReportText = true;
                     ConformanceReportOptions.OutputReportXml = true;
