@@ -32,9 +32,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.CLI
         }
 
         /// <summary>
-        /// Created once and shared by every round of the test loop.
+        /// Created anew at the start of every round of the test loop.
         /// </summary>
-        private static readonly ConformanceTestingOptions TestingOptions = new ConformanceTestingOptions();
+        private static ConformanceTestingOptions TestingOptions = new ConformanceTestingOptions();
 
         static void Main(string[] args)
         {
@@ -148,6 +148,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.CLI
                         {
                             ConsoleOutput.DisplayMessageNoWait("Loading Conformance Test Suite...");
                         }
+
+                        TestingOptions = new ConformanceTestingOptions();
 
                         if(!_commandLineArgumentHandler.TestLevel2)
                         {
