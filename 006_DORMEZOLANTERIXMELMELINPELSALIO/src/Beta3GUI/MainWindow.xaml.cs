@@ -396,8 +396,9 @@
         private void BgwBatchProcesserRunCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
         // The completion steps (timing message, button reset, opening the folder) run only when
-        // the run was not cancelled.
+        // the run was not cancelled. A cancelled run only re-enables the Test button.
         if(!e.Cancelled) BatchPostTest();
+        else UI.EnableElement(btnBatchTest);
         }
         private void BtnBatchAdd_Click(object sender, RoutedEventArgs e)
         {
@@ -524,6 +525,7 @@
         {
         // AutoFix changes field data in place, and a retest follows so the results match the fixed
         // data.
+        if(_bgwEditorProcesser.IsBusy) return;
         _loadedBIR.AutoFix();
         icBiometricDataBlock.Items.Refresh();
         _bgwEditorProcesser.RunWorkerAsync();
@@ -559,6 +561,7 @@
         }
         private void BtnEditorTest_Click(object sender, RoutedEventArgs e)
         {
+        if(_bgwEditorProcesser.IsBusy) return;
         _bgwEditorProcesser.RunWorkerAsync();
         }
         private void BtnEditSaveFieldData_Click(object sender, RoutedEventArgs e)
