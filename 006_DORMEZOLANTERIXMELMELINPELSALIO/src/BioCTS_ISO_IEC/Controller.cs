@@ -275,10 +275,9 @@ public sealed class Controller
         loadedBIR.BDB = null;
         loadedBIR.SB = null;
 
-        if (Controller_PatronSelected)
+        if (Controller_PatronSelected && Controller_Selected_PatronFormat != null)
         {
-            // Assumes the selected name is still in the table; a setting naming a module that was
-            // not loaded makes Controller_Selected_PatronFormat null and this line throws.
+            // A setting naming a module that was not loaded leaves the block unset.
             var patronType = Controller_Selected_PatronFormat.GetType();
             // The cast requires the plug-in type to derive from PatronFormat, not just implement
             // IPatronFormat; the same holds for DataFormat and SecurityFormat below.
@@ -286,7 +285,7 @@ public sealed class Controller
             loadedBIR.SBH.Parsed = false;
         }
 
-        if (Controller_DataFormatSelected)
+        if (Controller_DataFormatSelected && Controller_Selected_DataFormat != null)
         {
             var dataType = Controller_Selected_DataFormat.GetType();
             loadedBIR.BDB = (DataFormat)Activator.CreateInstance(dataType);
@@ -453,14 +452,13 @@ public sealed class Controller
         // Matches the interface by its simple name only, so a type implementing any interface
         // called e.g. IDataFormat qualifies; the "is not TImplementation" check below then drops
         // any type whose interface is not the one loaded here.
-        if (type.GetInterface(typeof(TInterface).Name) == null)
+        if (type.IsAbstract || type.GetInterface(typeof(TInterface).Name) == null)
         {
             return;
         }
 
-        // Every matching type is constructed here, so a type with no public parameterless
-        // constructor throws and stops the whole module load; an abstract class implementing the
-        // interface throws too.
+        // Every matching concrete type is constructed here, so a type with no public parameterless
+        // constructor throws and stops the whole module load.
         if (Activator.CreateInstance(type) is not TImplementation instance)
         {
             return;
