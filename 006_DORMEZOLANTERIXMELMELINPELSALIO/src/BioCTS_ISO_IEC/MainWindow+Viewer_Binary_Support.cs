@@ -34,6 +34,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
 {
     public partial class MainWindow: Window
     {
+        private CancellationTokenSource _viewer_Binary_SelectionCts;
+
         private void OnViewer_Binary_SaveFieldDataClick(object sender, RoutedEventArgs e)
         {
             try
@@ -131,6 +133,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
         /// </summary>
         private async void OnViewer_Binary_TreeViewSelectionChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
+            if (_viewer_Binary_SelectionCts != null)
+            {
+                _viewer_Binary_SelectionCts.Cancel();
+                _viewer_Binary_CurrentDisplayedImage = null;
+            }
+
+            var selectionCts = new CancellationTokenSource();
+            _viewer_Binary_SelectionCts = selectionCts;
             // Step 1: Clear all controls using fail-fast utility (automatically uses TreeView.ItemsSource from DisplayAndStateContext)
 
             if (!ViewerSelectionNavigationUtility.ClearControlsIfTreeValid(_viewer_Binary_Managers))
@@ -176,11 +186,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             {
                 // Image errors only set the status message. The grid, tab state and hex editor
                 // below are still updated for the selected node.
-                await Viewer_Binary_DisplayImageByTypeAsync(selectedNode, selectedNode.DataObject, imageType);
+                await Viewer_Binary_DisplayImageByTypeAsync(selectedNode, selectedNode.DataObject, imageType, selectionCts.Token);
+            }
+            catch (OperationCanceledException) when (selectionCts.IsCancellationRequested)
+            {
+                return;
             }
             catch (Exception ex)
             {
                 _viewer_Binary_Managers.StatusManager?.SetError($"Error loading image: {ex.Message}");
+            }
+            finally
+            {
+                if (_viewer_Binary_SelectionCts == selectionCts)
+                {
+                    _viewer_Binary_SelectionCts = null;
+                }
             }
 
             // Step 5: Update DataGrid fields using helper method
@@ -427,6 +448,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                 // LoadImage.
                 return ImageConverterToDotNetCompat.LoadImage(imageSource.Data, imageSource.Format, (int)(width ?? 0), (int)(height ?? 0));
             }, cancellationToken).ConfigureAwait(true);
+
+            cancellationToken.ThrowIfCancellationRequested();
 
             await _viewer_Binary_Managers.ImageDisplayManager.DisplayImageAsync(          image, cancellationToken).ConfigureAwait(true);
 
