@@ -449,13 +449,13 @@ public partial class MainWindow : Window
         try
         {
             // The schema path is set in the same places as the tester, so it is expected to be
-            // present here. Processing errors are swallowed, so the caller cannot tell a failed
-            // test from a passing one.
+            // present here. Processing errors are passed on to the caller.
             _viewer_Xml_CtsTester.Process(_viewer_Xml_SchemaPath!, _viewer_Xml_FileUnderTestPath);
         }
         catch
         {
-            // Processing errors are ignored
+            // Processing errors are passed on so a failed test is not shown as a result
+            throw;
         }
     }
 
