@@ -29,7 +29,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                 return;
 
             // Clear validation cache before starting
-            _viewer_Binary_Managers.IssueCacheManager.ClearCache();
+            _viewer_Xml_Managers.IssueCacheManager.ClearCache();
 
             // The first delegate does the loading or processing, then the tree is populated, then
             // the summary delegate runs. The state manager and path delegates let the tree's
