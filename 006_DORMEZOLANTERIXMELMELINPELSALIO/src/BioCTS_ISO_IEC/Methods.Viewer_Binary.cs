@@ -25,6 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
             // live token source in the field.
             _viewer_Binary_SelectionChange_CancelToken?.Dispose();
             _viewer_Binary_SelectionChange_CancelToken = new CancellationTokenSource();
+            var token = _viewer_Binary_SelectionChange_CancelToken.Token;
 
             Mouse.OverrideCursor = Cursors.Wait;
 
@@ -53,7 +54,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                         // as its image data argument.
                         string imageData = selectedNode.Parent?.BaseDisplayName ?? "";
                         return (items, imageData);
-                    }, _viewer_Binary_SelectionChange_CancelToken.Token).ConfigureAwait(true);
+                    }, token).ConfigureAwait(true);
+                    token.ThrowIfCancellationRequested();
 
                     // The grid is assigned after the await resumes on the UI thread, which
                     // ConfigureAwait(true) ensures.
@@ -64,7 +66,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                         selectedNode,
                         selectedDataObject,
                         capturedImageData,
-                        _viewer_Binary_SelectionChange_CancelToken.Token).ConfigureAwait(true);
+                        token).ConfigureAwait(true);
+                    token.ThrowIfCancellationRequested();
 
                     // Hex highlight
                     if (selectedDataObject is IByteRange byteRange)
@@ -85,7 +88,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
                             // The short delay lets the grid generate row containers for the new
                             // items before the first row is looked up; without it
                             // ContainerFromItem can return null.
-                            await Task.Delay(50);
+                            await Task.Delay(50, token);
                             await Dispatcher.InvokeAsync(() =>
                             {
                                 Dg_Editor_Binary_FieldDetails.UpdateLayout();
