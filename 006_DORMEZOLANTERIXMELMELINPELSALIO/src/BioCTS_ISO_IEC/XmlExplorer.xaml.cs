@@ -76,9 +76,9 @@ public partial class MainWindow
 
 	private async void OnBatchRunner_Xml_TestClick(object sender, RoutedEventArgs e)
 	{
-		// A new run is refused only while a live, uncancelled source exists; after Stop the token
-		// reports cancellation, so a fresh run may start before the previous one has unwound.
-		if (_batch_Xml_CancelToken?.IsCancellationRequested == false)
+		// Any existing source blocks a new run, including one that is cancelled but still
+		// unwinding.
+		if (_batch_Xml_CancelToken != null)
 		{
 			Library.UI.WarnUser("Test In Progress", "A batch test is already running. Please wait for it to complete or cancel it first.");
 			return;
