@@ -30,9 +30,9 @@ public partial class MainWindow
 
 	private async void OnBatchRunner_XmlFileConverter_ConvertClick(object sender, RoutedEventArgs e)
 	{
-		// Same single-run rule as the XML test: only a source that exists and is not yet cancelled
-		// blocks a new conversion.
-		if (_batch_XmlFileConverter_CancelToken?.IsCancellationRequested == false)
+		// Any existing source blocks a new conversion, including one that is cancelled but still
+		// unwinding.
+		if (_batch_XmlFileConverter_CancelToken != null)
 		{
 			Library.UI.WarnUser("Conversion In Progress", "A batch conversion is already running. Please wait for it to complete or cancel it first.");
 			return;
