@@ -37,9 +37,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Patron_Format_PIV.Fields
             if (OverrideData != null)
                 return;
 
-            // Return early on missing data. The indexing below reads bytes 0 to 7 and assumes all
-            // eight are present.
-            if (ByteUtilities.IsNullOrEmpty(Data))
+            // Return early on missing or short data. The indexing below reads bytes 0 to 7 and
+            // assumes all eight are present.
+            if (ByteUtilities.IsNullOrEmpty(Data) || Data.Length < 8)
                 return;
 
             byte[] data = Data;
