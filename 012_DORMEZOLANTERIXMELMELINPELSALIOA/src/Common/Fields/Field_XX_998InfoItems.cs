@@ -486,8 +486,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields
                 base.Test();
                 Results.Add(InformationItemLevelTests.CharType(this, eCharType.Numeric, SpecialDot));
                 Results.Add(InformationItemLevelTests.CharCountRange(this, 1, 8));
-                // Both ends are excluded, so 0 fails for seconds even though 0 passes for minutes.
-                Results.Add(InformationItemLevelTests.ValueRangeExclusive(this, 0d, 60d));
+                // Same range rule as minutes: 0 is included, 60 is not.
+                Results.Add(InformationItemLevelTests.ValueRangeInclusiveLower(this, 0d, 60d));
             }
         }
 
@@ -593,8 +593,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Fields
                 base.Test();
                 Results.Add(InformationItemLevelTests.CharType(this, eCharType.Numeric, SpecialDot));
                 Results.Add(InformationItemLevelTests.CharCountRange(this, 1, 8));
-                // Same range rule as LGS: 0 and 60 both fail.
-                Results.Add(InformationItemLevelTests.ValueRangeExclusive(this, 0d, 60d));
+                // Same range rule as LGS: 0 is included, 60 is not.
+                Results.Add(InformationItemLevelTests.ValueRangeInclusiveLower(this, 0d, 60d));
             }
         }
         /// <summary>
