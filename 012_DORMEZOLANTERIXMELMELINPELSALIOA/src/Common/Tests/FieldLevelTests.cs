@@ -287,14 +287,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             var testName = TestNameFormat(new List<Field> { fld1, fld2 }, "Value");
             eResult result;
             string message;
-            var fldvalue1 = fld1.GetData();
-            var fldvalue2 = fld2.GetData();
+            var fldvalue1 = (fld1 == null) ? null : fld1.GetData();
+            var fldvalue2 = (fld2 == null) ? null : fld2.GetData();
             bool len1 = !ByteUtilities.IsNullOrEmpty(fldvalue1);
             bool len2 = !ByteUtilities.IsNullOrEmpty(fldvalue2);
             // binary only changes how values appear in the message, hex or ASCII. The comparison
             // is always byte-wise.
-            string value1 = binary ? Hex.NiceHexString(fldvalue1) : Ascii.ToString(fldvalue1);
-            string value2 = binary ? Hex.NiceHexString(fldvalue2) : Ascii.ToString(fldvalue2);
+            string value1 = !len1 ? String.Empty : binary ? Hex.NiceHexString(fldvalue1) : Ascii.ToString(fldvalue1);
+            string value2 = !len2 ? String.Empty : binary ? Hex.NiceHexString(fldvalue2) : Ascii.ToString(fldvalue2);
             if ((fld1 == null) || (fld2 == null))
             {
                 message = "Cannot Test Empty Fields";
@@ -589,7 +589,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             // The range applies to the full SubFields list, while the check above counts present
             // subfields. Every subfield must carry exactly one present tag.
             var testSubfieldRange = (field.SubFields.Count >= minSubFieldCount) && (field.SubFields.Count <= maxSubFieldCount);
-            var testSingleSlcPerSubfield = field.SubFields.All(sf => sf.CountInfoItemTagsPresent() == 1);
+            var testSingleSlcPerSubfield = field.SubFields.All(sf => (sf != null) && (sf.CountInfoItemTagsPresent() == 1));
             return (testSubfieldRange && testSingleSlcPerSubfield);
         }
 
@@ -888,6 +888,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 			// An empty feature field adds no result and returns before the image is touched.
 			if (ByteUtilities.IsNullOrEmpty(fldVal))
 				return; // Test is irrelevant w/o value
+			if (imgRes == null)
+				return;
 
 			// FIRST - Check if this image type even has the feature in question.  
 			var feats = imgRes.GetAvailableFeatures();
