@@ -23,7 +23,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             bool isNotNullEmptySpecial = !ByteUtilities.IsNullOrEmpty(special);
 
             // A non-empty special set changes the description used in the test name.
-            string testName = TestNameFormat(ii, GenericTests.GetCharTypeDescription(charType, isNotNullEmptySpecial));
+            string testName = ii == null
+                ? GenericTests.GetCharTypeDescription(charType, isNotNullEmptySpecial)
+                : TestNameFormat(ii, GenericTests.GetCharTypeDescription(charType, isNotNullEmptySpecial));
 
             if (ii != null && !ByteUtilities.IsNullOrEmpty(ii.Data))
             {
@@ -32,7 +34,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
 
             // On empty data the name is replaced, so the failure reads as "cannot test" rather
             // than as the character-type rule.
-            testName = TestNameFormat(ii, "CharType: Cannot Test Character Type (Empty Data)");
+            testName = ii == null
+                ? "CharType: Cannot Test Character Type (Empty Data)"
+                : TestNameFormat(ii, "CharType: Cannot Test Character Type (Empty Data)");
 
             return new Result(eLevel.L2, testName, eResult.Error, "");
         }
