@@ -75,7 +75,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14.Fields
             base.Test();
             // The count checks run before the shape guard, so a malformed field still reports why
             // it is malformed.
-            FieldLevelTests.SubFieldCountRange(this, 1, 5);
+            Results.Add(FieldLevelTests.SubFieldCountRange(this, 1, 5));
             SubFieldLevelTests.InfoItemCountMandatoryAllSubfields(this, 5);
             // Item-level tests index all five positions, so they run only on a proper shape.
             if (!ProperShape) { return; }
