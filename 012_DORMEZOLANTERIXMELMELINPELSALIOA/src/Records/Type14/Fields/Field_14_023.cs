@@ -120,7 +120,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14.Fields
                 // digits cover every member.
                 var validValues = ListUtilities.GetListFromRange(1, 10);
                 validValues.AddRange(new uint[] { 16, 17 });
-                InformationItemLevelTests.ValueMemberOf(this, validValues.ToArray());
+                Results.Add(InformationItemLevelTests.ValueMemberOf(this, validValues.ToArray()));
             }
 
             #endregion
