@@ -32,7 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
             Results.Add(FieldLevelTests.CharCountEquals(this, 2));
             // The accepted values are 20, 30 and 40.
             uint[] tables = { 20, 30, 40 };
-            FieldLevelTests.ValueMemberOf(this, tables, false);
+            Results.Add(FieldLevelTests.ValueMemberOf(this, tables, false));
         }
     }
 }
