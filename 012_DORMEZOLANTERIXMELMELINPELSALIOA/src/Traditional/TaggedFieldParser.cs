@@ -96,6 +96,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Traditional
 
             field.RecordType = Ascii.ToNumber(recordTypeRawValue.ToArray());
             Index++;
+            if (ByteUtilities.HasBytes(Data, Index) == false)
+            {
+                var badResult = new InvalidFormat(new Byte[0]);
+                badResult.InvalidTypes.Add(eInvalidType.FieldNumberInvalid);
+                if (recordTypeIssue)
+                {
+                    badResult.InvalidTypes.Add(eInvalidType.RecordTypeInvalid);
+                }
+                else
+                {
+                    badResult.RecordType = field.RecordType;
+                }
+                return badResult;
+            }
             theByte = Data[Index];
 
 
@@ -145,6 +159,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Traditional
             field.FieldNumberRaw = fieldNumberRawValue;
             field.FieldNumber = Ascii.ToNumber(fieldNumberRawValue.ToArray());
             Index++;
+            if (ByteUtilities.HasBytes(Data, Index) == false)
+            {
+                var badResult = new InvalidFormat(field);
+                if (recordTypeIssue)
+                {
+                    badResult.InvalidTypes.Add(eInvalidType.RecordTypeInvalid);
+                }
+                if (fieldNumberIssue)
+                {
+                    badResult.InvalidTypes.Add(eInvalidType.FieldNumberInvalid);
+                }
+                badResult.InvalidTypes.Add(eInvalidType.MissingFinalFs);
+                return badResult;
+            }
             theByte = Data[Index];
 
             var subfields = new List<SubField>();
