@@ -15,6 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
     /// or name.
     /// </summary>
     [XmlInclude(typeof(GeodeticDatumCoordinateSystemCodeBase))]
+    [XmlInclude(typeof(GeodeticDatumCoordinateSystemNameBase))]
     [XmlInclude(typeof(UndefinedElement))]
     [XmlInclude(typeof(GeographicCoordinateLatitudeBase))]
     [XmlInclude(typeof(GeographicCoordinateLongitudeBase))]
