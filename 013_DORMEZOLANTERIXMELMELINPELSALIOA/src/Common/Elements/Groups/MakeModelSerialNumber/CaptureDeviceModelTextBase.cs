@@ -32,13 +32,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.M
 		}
 
 		/// <summary>
-		/// The fldNum argument is never used; the field number is always 904 whichever constructor
-		/// runs.
+		/// The field number is taken from the fldNum argument.
 		/// </summary>
 		public CaptureDeviceModelTextBase(XmlNode root, uint recType, uint fldNum)
 			: base(root, recType, new CharacterConstraints(1u, 50u, new Unicode()))
 		{
-			FieldNumber = 904u;
+			FieldNumber = fldNum;
 			Mnemonic = "MOD";
 			CardinalityMin = 0u;
 			CardinalityMax = 1u;
