@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type02_PackageDe
 		{
 			foreach (XmlNode item in RootNode.ChildNodes.Cast<XmlNode>().Where((XmlNode child) => child.Name != An2K11_Xml.CommentId))
 			{
-				Elements.Add(new Type02_UserDefinedDomainOrOtherDetail(item, FieldNumber, RecordType));
+				Elements.Add(new Type02_UserDefinedDomainOrOtherDetail(item, RecordType, FieldNumber));
 			}
 		}
 	}
