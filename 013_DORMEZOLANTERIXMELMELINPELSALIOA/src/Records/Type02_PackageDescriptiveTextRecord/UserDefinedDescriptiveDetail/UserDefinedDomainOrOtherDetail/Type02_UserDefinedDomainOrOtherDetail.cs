@@ -41,6 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type02_PackageDe
             FieldNumber = fldNum;
             // User-defined content has no standard mnemonic, so the shared placeholder is used.
             Mnemonic = An2K11_Xml.NoMnemonic;
+            Parse();
         }
 
         //===============================================================================================
