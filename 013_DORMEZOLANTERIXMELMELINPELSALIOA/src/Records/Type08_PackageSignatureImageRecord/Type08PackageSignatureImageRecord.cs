@@ -14,6 +14,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type08_PackageSi
     [System.Xml.Serialization.XmlInclude(typeof(UnsupportedElement))]
     [System.Xml.Serialization.XmlInclude(typeof(RecordCategoryCodeBase))]
     [System.Xml.Serialization.XmlInclude(typeof(ImageReferenceIdentificationBase))]
+    [System.Xml.Serialization.XmlInclude(typeof(Type08_ImageHorizontalLineLengthPixelQuantity))]
+    [System.Xml.Serialization.XmlInclude(typeof(Type08_ImageVerticalLineLengthPixelQuantity))]
     public class Type08PackageSignatureImageRecord : UnsupportedRecord.UnsupportedRecord
     {
         #region Constructors and Parsing
