@@ -33,8 +33,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
 {
     // Every element type that Parse can add to Elements is listed so the XmlSerializer can handle
     // the derived types held in the element list. A new branch in Parse needs a matching
-    // XmlInclude here, or serializing that element will fail. The feature-point tier numeric,
-    // image transformation code and undefined element types are parsed but not listed.
+    // XmlInclude here, or serializing that element will fail. The undefined element type is
+    // parsed but not listed.
     [XmlInclude(typeof(Type10_FaceImageEyeColorAttributeCode))]
     [XmlInclude(typeof(Type10_FaceImage3DPoseAngle))]
     [XmlInclude(typeof(Type10_FaceImageAttribute))]
@@ -66,6 +66,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
     [XmlInclude(typeof(ImageVerticalLineLengthPixelQuantityBase))]
     [XmlInclude(typeof(ImageVerticalPixelDensityValueBase))]
     [XmlInclude(typeof(Type10_ImageDistortion))]
+    [XmlInclude(typeof(Type10_FaceImageFeaturePointTierNumeric))]
+    [XmlInclude(typeof(Type10_ImageTransformationCode))]
     public class Type10_FaceImage : DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes.Elements.ContainerElement
     {
         // Name and namespace used both to recognise this node and to tag undefined children found
