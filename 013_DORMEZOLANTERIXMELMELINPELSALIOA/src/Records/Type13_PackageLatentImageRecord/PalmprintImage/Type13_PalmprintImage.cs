@@ -32,6 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type13_PackageLa
     [XmlInclude(typeof(ImageVerticalPixelDensityValueBase))]
     [XmlInclude(typeof(BinaryBase64ObjectBase))]
     [XmlInclude(typeof(Type13_ImageCaptureDetail))]
+    [XmlInclude(typeof(Type13_FingerprintImageImpressionCaptureCategoryCode))]
     public class Type13_PalmprintImage : ContainerElement
     {
         #region Fields
