@@ -405,7 +405,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
             Xml_Information tvcInfo = SegmentTopVerticalCoordinateValueBase.Info;
             Xml_Information bvcInfo = SegmentBottomVerticalCoordinateValueBase.Info;
             Xml_Information hllInfo = ImageHorizontalLineLengthPixelQuantityBase.Info;
-            Xml_Information vllInfo = ImageHorizontalLineLengthPixelQuantityBase.Info;
+            Xml_Information vllInfo = ImageVerticalLineLengthPixelQuantityBase.Info;
             var lhss = GetElementsByNameAndType<ValueElement>(hllInfo, true);
             var vss = GetElementsByNameAndType<ValueElement>(vllInfo, true);
             var lhcs = GetElementsByNameAndType<ValueElement>(lhcInfo, true);
@@ -440,7 +440,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                     el2.Results.Add(ConditionalTests.TestConditional(string.Format(testName, "RHC"), conditionGroup));
                 }
             }
-            if (!pecVss.Status)
+            if (pecVss.Status)
             {
                 foreach (var tvc in tvcs)
                 {
