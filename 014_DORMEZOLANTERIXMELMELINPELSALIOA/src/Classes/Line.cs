@@ -89,9 +89,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes
         {
             if (Point1.Equals(Point2))
                 return Point1.Equals(ln.Point1) && Point2.Equals(ln.Point2);
-            // Compares the infinite lines, not the segments: (0,0)-(1,1) equals (5,5)-(9,9). Two
-            // nulls compare equal, so vertical lines match on InterceptX alone.
-            return (Slope == ln.Slope && InterceptY == ln.InterceptY && InterceptX == ln.InterceptX);
+            // Compares the infinite lines, not the segments: (0,0)-(1,1) equals (5,5)-(9,9). Both
+            // points of ln must lie exactly on this line, which also covers vertical lines.
+            return (!ln.Point1.Equals(ln.Point2) && Cross(Point1, Point2, ln.Point1) == 0 &&
+                    Cross(Point1, Point2, ln.Point2) == 0);
+        }
+
+        private static decimal Cross(Point a, Point b, Point c)
+        {
+            return ((decimal)b.X - a.X)*((decimal)c.Y - a.Y) - ((decimal)b.Y - a.Y)*((decimal)c.X - a.X);
         }
 
         public bool Parallel(Line ln)
