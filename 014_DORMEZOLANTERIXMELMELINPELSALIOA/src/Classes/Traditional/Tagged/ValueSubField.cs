@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged {
 		}
 
 		public bool HasLeadingOrTrailingWhiteSpace {
-			get { return GetValueString() == GetValueString().Trim(); }
+			get { return GetValueString() != GetValueString().Trim(); }
 		}
 
 		public bool HasValue {
