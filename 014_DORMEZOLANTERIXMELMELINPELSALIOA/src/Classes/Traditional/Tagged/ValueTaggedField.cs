@@ -63,7 +63,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Traditional.Tagged {
 		}
 
 		public bool HasLeadingOrTrailingWhiteSpace {
-			get { return GetValueString(true) == GetValueString(true).Trim(); }
+			get { return GetValueString(true) != GetValueString(true).Trim(); }
 		}
 
 		public bool HasValue {
