@@ -137,6 +137,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals
                     bRv = _passIfAnyValid ?
                         _vcList.ToList().Any(e => _valueTest.ValidValue(_defaultTestTitle, e.GetValueString(false), e.ValueDescriptions.ValueConstraints.ValueType, "value").Results == eResult.Pass) :
                         _vcList.All(e => _valueTest.ValidValue(_defaultTestTitle, e.GetValueString(false), e.ValueDescriptions.ValueConstraints.ValueType, "value").Results == eResult.Pass);
+                    bRv ^= _testNegated;
                 }
                 else
                 {
