@@ -93,24 +93,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional
 				{
 					// The int count is compared with the uint constraint after both are widened to
 					// long, so a zero count against a large constraint does not wrap around.
-					retVal = _negate ? _numPresent != _countConstraint : _numPresent == _countConstraint;
+					retVal = _numPresent == _countConstraint;
 				}
 				// An exact match that already passed ends the check, so equality is OR'ed with the
 				// strict comparison below.
-				if (retVal) return retVal;
+				if (retVal) return !_negate;
 
 				// When compareType is 0 the result comes only from the equality test above, so
-				// equalToPasses false with compareType 0 always fails.
+				// equalToPasses false with compareType 0 always fails unless negated.
 				if(_compareType != 0)
 				{
-					// Negated, each strict test flips to its complement, for example "not greater
-					// than 3" passes on 3 or fewer. Together with a negated equality test, a count
-					// of 4 against 3 passes because 4 is not equal to 3.
-					retVal = _compareType > 0 ? _negate ? _numPresent <= _countConstraint
-				                                         : _numPresent > _countConstraint
-						: _negate ? _numPresent >= _countConstraint : _numPresent < _countConstraint;
+					// Negation applies to the combined result, for example "not greater than or
+					// equal to 3" passes only on fewer than 3.
+					retVal = _compareType > 0 ? _numPresent > _countConstraint : _numPresent < _countConstraint;
 				}
-				return retVal;
+				return _negate ? !retVal : retVal;
 			}
 		}
 	}
