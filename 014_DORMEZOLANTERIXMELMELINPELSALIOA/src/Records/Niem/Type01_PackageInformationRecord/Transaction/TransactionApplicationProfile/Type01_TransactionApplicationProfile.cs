@@ -19,6 +19,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type01_PackageI
     [XmlInclude(typeof(UndefinedElement))]
     [XmlInclude(typeof(ApplicationProfileOrganizationName.Type01_ApplicationProfileOrganizationName))]
     [XmlInclude(typeof(ApplicationProfileName.Type01_ApplicationProfileName))]
+    [XmlInclude(typeof(ApplicationProfileVersionIdentification.Type01_ApplicationProfileVersionIdentification))]
     public class Type01_TransactionApplicationProfile : FieldTypeElement
     {
         public static readonly Xml_Information Info = new Xml_Information("TransactionApplicationProfile", Xml_Namespace.Biom);
