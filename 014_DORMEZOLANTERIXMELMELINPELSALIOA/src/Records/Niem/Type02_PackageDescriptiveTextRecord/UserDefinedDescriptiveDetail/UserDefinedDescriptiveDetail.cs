@@ -22,8 +22,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type02_PackageD
         }
 
         /// <summary>
-        /// The field number comes from a static counter shared by every instance in the process and
-        /// never reset. The first detail gets 3, the next gets 4, and so on.
+        /// The field number comes from a static value shared by every instance in the process.
+        /// Every detail gets 3.
         /// </summary>
         public UserDefinedDescriptiveDetail(XmlNode root, uint recType)
             : base(root, recType)
@@ -32,7 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type02_PackageD
             RecordType = Type02PackageDescriptiveTextRecord.RecType;
 
             // Only one field type element in this record (Type 2)
-            FieldNumber = _fldNum++;
+            FieldNumber = _fldNum;
 
             // No mnemonic
             Mnemonic = SharedConstants.NoMnemonic;
