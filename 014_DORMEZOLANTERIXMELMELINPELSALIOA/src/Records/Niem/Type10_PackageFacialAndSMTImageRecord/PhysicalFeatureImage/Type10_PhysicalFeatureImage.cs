@@ -31,6 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type10_PackageF
     [XmlInclude(typeof(Type10_ImageTransformationCode))]
     [XmlInclude(typeof(Type10_ImageCaptureDetail))]
     [XmlInclude(typeof(ImageColorSpaceCodeBase))]
+    [XmlInclude(typeof(ImageCommentTextBase))]
     [XmlInclude(typeof(Type10_ImageCompressionAlgorithmText_2011))]
     [XmlInclude(typeof(ImageCompressionAlgorithmTextBase))]
     [XmlInclude(typeof(ImageHorizontalLineLengthPixelQuantityBase))]
