@@ -35,6 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type13_PackageL
     [XmlInclude(typeof(ImageVerticalLineLengthPixelQuantityBase))]
     [XmlInclude(typeof(ImageVerticalPixelDensityValueBase))]
     [XmlInclude(typeof(Type13_PalmPositionCode))]
+    [XmlInclude(typeof(Type13_FingerprintImageImpressionCaptureCategoryCode))]
     public class Type13_PalmprintImage : ContainerElement
 	{
         public static readonly Xml_Information Info = new Xml_Information("PalmprintImage", Xml_Namespace.Biom);
