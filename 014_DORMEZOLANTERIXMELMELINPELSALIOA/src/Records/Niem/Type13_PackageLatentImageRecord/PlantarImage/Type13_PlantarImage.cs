@@ -35,6 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type13_PackageL
     [XmlIncludeAttribute(typeof(ImageVerticalLineLengthPixelQuantityBase))]
     [XmlIncludeAttribute(typeof(ImageVerticalPixelDensityValueBase))]
     [XmlIncludeAttribute(typeof(Type13_PlantarPositionCode))]
+    [XmlIncludeAttribute(typeof(Type13_FingerprintImageImpressionCaptureCategoryCode))]
     [XmlIncludeAttribute(typeof(Type13_FingerprintImageMajorCasePrint))]
     [XmlIncludeAttribute(typeof(UndefinedElement))]
     public class Type13_PlantarImage : ContainerElement
