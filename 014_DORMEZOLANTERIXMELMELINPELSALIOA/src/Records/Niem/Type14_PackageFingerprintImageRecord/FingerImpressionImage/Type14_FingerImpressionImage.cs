@@ -45,6 +45,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type14_PackageF
 	[XmlInclude(typeof(ImageCommentTextBase))]
 	[XmlInclude(typeof(BinaryBase64ObjectBase))]
 	[XmlInclude(typeof(ImageCaptureDetail.Type14_ImageCaptureDetail))]
+	[XmlInclude(typeof(Type14_FingerprintImageSegmentPositionSquare))]
+	[XmlInclude(typeof(Type14_FingerprintImageSegmentPositionPolygon))]
+	[XmlInclude(typeof(Type14_FingerprintImageSegmentationQuality))]
+	[XmlInclude(typeof(Type14_FingerprintImageImpressionCaptureCategoryCode))]
 	public class Type14_FingerImpressionImage : ContainerElement
 	{
 		public static readonly Xml_Information Info = new Xml_Information("FingerImpressionImage", Xml_Namespace.Biom);
