@@ -327,7 +327,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type14_PackageF
             var tvcInfo = SegmentTopVerticalCoordinateValueBase.Info;
             var bvcInfo = SegmentBottomVerticalCoordinateValueBase.Info;
             var hllInfo = ImageHorizontalLineLengthPixelQuantityBase.Info;
-            var vllInfo = ImageHorizontalLineLengthPixelQuantityBase.Info;
+            var vllInfo = ImageVerticalLineLengthPixelQuantityBase.Info;
 
             var hllElements = GetElementsByNameAndType<ValueElement>(hllInfo);
             var vllElements = GetElementsByNameAndType<ValueElement>(vllInfo);
@@ -372,7 +372,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type14_PackageF
                 }
             }
 
-            if (vllExist.Status == false)
+            if (vllExist.Status)
             {
                 foreach (var tvc in tvcElements)
                 {
