@@ -126,6 +126,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type14_PackageF
                         imageIdFound = prevFound;
                         continue;
                     }
+                    if (childNode.Name == Type14_FingerImpressionImage.Info.FullyQualifiedElementName)
+                    {
+                        Elements.Add(new Type14_FingerImpressionImage(childNode, RecordType));
+                        continue;
+                    }
                     if (childNode.Name == ProcessAnnotationBase_2011.Info.FullyQualifiedElementName)
                     {
                         Elements.Add(new ProcessAnnotationBase_2011(childNode, RecordType));
@@ -341,7 +346,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type14_PackageF
             Xml_Information tvcInfo = SegmentTopVerticalCoordinateValueBase.Info;
             Xml_Information bvcInfo = SegmentBottomVerticalCoordinateValueBase.Info;
             Xml_Information biInfo = ImageHorizontalLineLengthPixelQuantityBase.Info;
-            Xml_Information biInfo2 = ImageHorizontalLineLengthPixelQuantityBase.Info;
+            Xml_Information biInfo2 = ImageVerticalLineLengthPixelQuantityBase.Info;
 
             List<ValueElement> baseImageList = GetElementsByNameAndType<ValueElement>(biInfo, true);
             List<ValueElement> baseImageList2 = GetElementsByNameAndType<ValueElement>(biInfo2, true);
@@ -379,7 +384,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type14_PackageF
                 }
             }
 
-            if (baseEleReqCond2.Status == false)
+            if (baseEleReqCond2.Status == true)
             {
 
                 foreach (ValueElement tvcElem in tvcList)
