@@ -115,6 +115,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type15_PackageP
                     continue;
                 }
 
+                if (subNode.Name == Type15_PalmprintImage.Info.FullyQualifiedElementName)
+                {
+                    Elements.Add(new Type15_PalmprintImage(subNode, RecordType));
+                    continue;
+                }
+
                 if (subNode.Name == SourceRepresentationBase.Info.FullyQualifiedElementName)
                 {
                     Elements.Add(new SourceRepresentationBase(subNode, RecordType));
