@@ -127,6 +127,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type17_PackageI
                         new SourceRepresentationBase(node, RecordType)
                         );
                 }
+                else if (node.Name == Type17_IrisImage.Info.FullyQualifiedElementName)
+                {
+                    Elements.Add(
+                        new Type17_IrisImage(node, RecordType)
+                        );
+                }
                 else
                 {
                     if (node.Name != SharedConstants.CommentId)
