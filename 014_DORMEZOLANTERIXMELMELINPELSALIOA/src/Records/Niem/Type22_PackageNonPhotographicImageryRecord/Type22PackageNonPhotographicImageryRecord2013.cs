@@ -43,6 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type22_PackageN
     [XmlInclude(typeof(Type22_SourceExternalAnalogFileReferenceText))]
     [XmlInclude(typeof(Type22_SourceExternalDigitalFileReferenceText))]
     [XmlInclude(typeof(UndefinedElement))]
+    [XmlInclude(typeof(UnsupportedElement))]
     public class Type22PackageNonPhotographicImageryRecord2013 : RecordElement
     {
         public static Xml_Information Info = new Xml_Information("PackageNonPhotographicImageryRecord", Xml_Namespace.Melmelin);
