@@ -65,7 +65,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type01.F
         protected virtual void RefineInfoItems() 
         {
             // The header items are wrapped only when their tag is present. Every later subfield is
-            // wrapped unconditionally, so each must already hold at least two items.
+            // wrapped when it holds at least two items.
+            if (SubFields.Count == 0)
+            {
+                return;
+            }
             SubField subField = SubFields[0];
             if (SubFieldUtilities.InfoItemTagPresent(subField, 0))
             {
@@ -81,6 +85,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type01.F
 
             for (int i = 1; i < SubFields.Count; i++)
             {
+                if (SubFields[i].InformationItems.Count < 2)
+                {
+                    continue;
+                }
                 SubFields[i].InformationItems[0] = new InformationItem(SubFields[i].InformationItems[0],
                  new Info_01_003_REC_2011());
                 SubFields[i].InformationItems[1] = new InformationItem(SubFields[i].InformationItems[1],
