@@ -158,7 +158,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type04
 
         protected virtual void MandatoryFields()
         {
-            List<uint> mandatoryFields = new List<uint> { 1, 2, 3, 4, 5, 7, 8, 9 };
+            List<uint> mandatoryFields = new List<uint> { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
             TraditionalCts.RecordLevelTester.MandatoryFieldsPresent(this, mandatoryFields);
         }
 
