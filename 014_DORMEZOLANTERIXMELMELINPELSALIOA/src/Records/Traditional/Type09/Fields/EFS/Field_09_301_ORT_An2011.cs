@@ -56,7 +56,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09.F
         {
             base.Test();
             // The item count is checked before the shape gate, so a wrong count is still reported.
-            TraditionalCts.SubFieldLevelTester.InfoItemCountMandatoryAndOptionalAllSubfields(this, 2, new List<uint> {1}, 0);
+            TraditionalCts.SubFieldLevelTester.InfoItemCountMandatoryAndOptionalAllSubfields(this, 2, new List<uint> {2}, 0);
 
             // Item tests stop here on a bad shape. The count results above already record the
             // problem.
