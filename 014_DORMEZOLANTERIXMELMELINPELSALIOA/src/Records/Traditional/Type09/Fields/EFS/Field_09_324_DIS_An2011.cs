@@ -108,8 +108,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09.F
       Results.Add (FieldLevelTester.SubFieldCountRange (this, 1, 99));
 
       // ***** SubField Testing *****
-      SubFieldLevelTester.InfoItemCountMandatoryAndOptionalAllSubfields (this, 4, new List<uint> () { 2, 3 });
-      // The count test above is given 4 items with 2 and 3 as optional. Item tests still run only
+      SubFieldLevelTester.InfoItemCountMandatoryAndOptionalAllSubfields (this, 3, new List<uint> () { 2, 3 });
+      // The count test above is given 3 items with 2 and 3 as optional. Item tests still run only
       // when every subfield has exactly 3 items.
       if (!ProperShape)
         return;
