@@ -76,7 +76,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09.F
                 if (sub.InfoItemTagPresent(3))
                     sub.InformationItems[3] = new InformationItem(sub.InformationItems[3], new Info_09_353_AAF_2011());
                 if (sub.InfoItemTagPresent(4))
-                    sub.InformationItems[4] = new InfoItem_09_353_AMT_An2011();
+                    sub.InformationItems[4] = new InfoItem_09_353_AMT_An2011(sub.InformationItems[4]);
                 if (sub.InfoItemTagPresent(5))
                     sub.InformationItems[5] = new InformationItem(sub.InformationItems[5], new Info_09_353_ACM_2011());
                 if (sub.InfoItemTagPresent(6))
