@@ -34,7 +34,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09.F
             RegExTests rt = new RegExTests();
             // Either encoding passes. Because of short-circuiting, the base-64 test runs only when
             // the uncompressed form is rejected.
-            eResult result = rt.MinutiaRidgeFlowAnglesUncompressed(value) || rt.Base64(value, new List<char>(42))
+            eResult result = rt.MinutiaRidgeFlowAnglesUncompressed(value) || rt.Base64(value, new List<char> { '*' })
                                  ? eResult.Pass
                                  : eResult.Fail;
             // Uncompressed hex 00 through B3 covers 0 to 179, with XX marking unknown. The message
