@@ -1268,8 +1268,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09
                     var cpw = SubFieldUtilities.GetInformationItemAt(subField, 2);
                     var ewiTests = ecd.TestNameFormat("Value-Dependent");
                     var ehiTests = cpw.TestNameFormat("Value-Dependent");
-                    string ehoVal = infItemEHO.GetValueString(false);
-                    string evoVal = infItemEVO.GetValueString(false);
+                    string ehoVal = (infItemEHO != null) ? infItemEHO.GetValueString(false) : string.Empty;
+                    string evoVal = (infItemEVO != null) ? infItemEVO.GetValueString(false) : string.Empty;
                     // The constraint is the negated offset, built as a string. For example, EHO
                     // "25" gives "-25", so the item must be greater than -25. An empty EHO gives
                     // "0".
