@@ -232,7 +232,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09
             else if (field.FieldNumber == 141)
                 Result = new Field_09_141_ADA_An2011(field);
             else if (field.FieldNumber >= 142 && field.FieldNumber <= 150)
-                return new Field_09_142_150(field);
+                Result = new Field_09_142_150(field);
             else if (field.FieldNumber >= 151 && field.FieldNumber <= 175)
                 Result = new Field_09_151_175(field);
             else if (field.FieldNumber == 176)
@@ -453,7 +453,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09
             OthF_Fields_All.AddRange(OthF_Fields_N);
             if (TraditionalCts.RecordLevelTester.AnyFieldPresent(this, OthF_Fields_All))
                 ((RecordLevelTests_An2013)TraditionalCts.RecordLevelTester).FieldOccurrencesDetailed(
-                    this, OthF_Fields_All, OthF_Fields_N, null, null, null, null, "Other Feature Sets Block");
+                    this, OthF_Fields, OthF_Fields_N, null, null, null, null, "Other Feature Sets Block");
 
             // Fields 300 and 302 go in the first list slot. The remaining defined EFS numbers
             // follow in the second list.
@@ -482,7 +482,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09
             EFS_Fields_All.AddRange(EFS_Fields_Z);
             if (TraditionalCts.RecordLevelTester.AnyFieldPresent(this, EFS_Fields_All))
                 ((RecordLevelTests_An2013)TraditionalCts.RecordLevelTester).FieldOccurrencesDetailed(
-                    this, EFS_Fields, EFS_Fields_N, ZeroOccurance1Fields, null, null, null, "EFS Block");
+                    this, EFS_Fields, EFS_Fields_N, EFS_Fields_Z, null, null, null, "EFS Block");
         }
 
         protected override void FieldsNotPresent()
