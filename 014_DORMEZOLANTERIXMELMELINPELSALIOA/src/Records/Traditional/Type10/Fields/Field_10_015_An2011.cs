@@ -13,7 +13,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type10.F
     /// </summary>
     [XmlInclude(typeof(Info_XX_YYY_BYC_2011)),
     XmlInclude(typeof(Info_XX_YYY_HPO_2011)),
-    XmlInclude(typeof(Info_XX_YYY_BYC_2011)),
+    XmlInclude(typeof(Info_XX_YYY_NOP_2011)),
     XmlInclude(typeof(Info_XX_YYY_VPO_2011))]
     public class Field_10_015_An2011 : TaggedField
     {
