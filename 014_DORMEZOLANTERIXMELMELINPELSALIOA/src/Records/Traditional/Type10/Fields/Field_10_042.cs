@@ -43,8 +43,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type10.F
         }
 
         /// <summary>
-        /// The field has between 1 and 9 subfields, and every one must hold exactly 4 information
-        /// items. For example, 2 subfields with item counts 4 and 3 are not properly shaped. All of
+        /// The field has between 1 and 9 subfields, and every one must hold 1 to 4 information
+        /// items. For example, 2 subfields with item counts 4 and 5 are not properly shaped. All of
         /// the item-specific typing and cross-item tests depend on this shape.
         /// </summary>
         public override bool ProperShape
@@ -55,7 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type10.F
                 // copy has filled SubFields.
                 if (SubFields.Count < 1 || SubFields.Count > 9)
                     return false;
-                return SubFields.Select(sf => sf.InformationItems.Count).All(iiCount => iiCount == 4);
+                return SubFields.Select(sf => sf.InformationItems.Count).All(iiCount => iiCount >= 1 && iiCount <= 4);
             }
         }
 
@@ -66,8 +66,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type10.F
         /// </summary>
         private void RefineInfoItems()
         {
-            // The indexes 0 to 3 below are only in bounds because ProperShape guarantees exactly 4
-            // items per subfield.
+            // Index 0 below is in bounds because ProperShape guarantees at least 1 item per
+            // subfield.
             if (!ProperShape)
                 return;
             foreach (SubField subField in SubFields)
@@ -96,7 +96,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type10.F
             // those still get reported.
             Results.Add(FieldLevelTests.SubFieldCountRange(this, 1U, 9U));
             InfoItemCountDependent();
-            // The later tests read items by position and assume 4 per subfield, so they stop here
+            // The later tests read items by position and assume 1 to 4 per subfield, so they stop here
             // on any other shape.
             if (!ProperShape)
                 return;
