@@ -46,9 +46,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type10.F
 			{
 				if (SubFields.Count < 1 || SubFields.Count > 9)
 					return false;
-				// Shape needs all four items in every subfield. A subfield with only SMI therefore
+				// Shape needs one to four items in every subfield. A subfield outside that range
 				// stops the conditional, value and item tests for the whole field.
-				return SubFields.Select(sf => sf.InformationItems.Count).All(iiCount => iiCount == 4);
+				return SubFields.Select(sf => sf.InformationItems.Count).All(iiCount => iiCount >= 1 && iiCount <= 4);
 			}
 		}
 
