@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type10.I
         public InfoItem_10_049_LPSL_An2013() { }
 
         public InfoItem_10_049_LPSL_An2013(InformationItem baseInfoItem)
-            : base(baseInfoItem, new Info_10_049_LPPL_2013())
+            : base(baseInfoItem, new Info_10_049_LPSL_2013())
         {
         }
         #endregion
@@ -73,12 +73,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type10.I
             string r = string.Format(reason, csv == string.Empty ? "No values present" : csv);
 
             // Each token is compared with "1" twice, once with the Equals flag false and once with
-            // it true. The result is InValid only when both passes find a match.
+            // it true. The result is InValid only when both passes find a match and other values
+            // are also present.
             bool containsStrict = tokens.Any(val => new Equals(val, false)
                 .ValidValue("", "1", eValueType.PositiveInteger, "").Results == eResult.RESULT_PASS);
             bool containsLenient = tokens.Any(val => new Equals(val, true)
                 .ValidValue("", "1", eValueType.PositiveInteger, "").Results == eResult.RESULT_PASS);
-            eResult result = containsStrict && containsLenient ? eResult.InValid : eResult.RESULT_PASS;
+            eResult result = containsStrict && containsLenient && tokens.Count > 1 ? eResult.InValid : eResult.RESULT_PASS;
             return new Result(eLevel.Field, testName, result, r);
         }
 
