@@ -391,16 +391,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type10
 			this.Results.Add(ConditionalTests.TestIfThen(nameFormat2, condVICD, condPresent));
 		}
 
-		// Compares header fields 6 to 11 with the matching properties read from the image data in
-		// field 999.
+		// Compares header fields 6, 7 and 9 to 12 with the matching properties read from the image
+		// data in field 999.
 		protected override void AddImageMetaDataTests()
 		{
 			TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HORIZONTAL_LINE_LENGTH, 6, 999);
 			TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VERTICAL_LINE_LENGTH, 7, 999);
-			TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.COMPRESSION_ALGORITHM, 8, 999);
+			TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.COMPRESSION_ALGORITHM, 11, 999);
 			TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.TOTAL_HORIZONTAL_RESOLUTION, 9, 999);
 			TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.TOTAL_VERTICAL_RESOLUTION, 10, 999);
-			TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.COLOUR_SPACE, 11, 999);
+			TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.COLOUR_SPACE, 12, 999);
 		}
 
 		public override void AddTestConditionalValueCga()
