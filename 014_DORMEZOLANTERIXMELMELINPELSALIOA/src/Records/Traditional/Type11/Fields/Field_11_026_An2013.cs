@@ -33,6 +33,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type11.F
     [System.Xml.Serialization.XmlInclude(typeof (Info_11_026_RST))]
     [System.Xml.Serialization.XmlInclude(typeof (Info_11_026_RET))]
     [System.Xml.Serialization.XmlInclude(typeof(Info_11_026_COM))]
+    [System.Xml.Serialization.XmlInclude(typeof (Info_11_026_TMD))]
+    [System.Xml.Serialization.XmlInclude(typeof (Info_11_026_TCOM))]
     public class Field_11_026_An2013 : TaggedField
     {
         #region Constructor, Destructor
