@@ -157,7 +157,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type12.F
                 maxInfoItems: 12, minInfoItems: 6, neededInfoItem: "DSC"
                 );
 
-            Conditionals.Traditional.CondInfoItemPresentByIdx cipbi = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional.CondInfoItemPresentByIdx(this, 0, 1, "DEDD");
+            Conditionals.Traditional.CondInfoItemPresentByIdx cipbi = new DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional.CondInfoItemPresentByIdx(this, 0, 8, "DEDD");
 
             Results.Add(ConditionalTests.TestIfThen(testName, cipbi, cvTest));
         }
