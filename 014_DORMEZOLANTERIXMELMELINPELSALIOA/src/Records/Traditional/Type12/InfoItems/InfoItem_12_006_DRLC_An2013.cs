@@ -24,7 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type12.I
         /// <summary>
         /// Copy Constructor
         /// </summary>
-        public InfoItem_12_006_DRLC_An2013(InformationItem baseInfoItem) : base(baseInfoItem, new Info_12_006_DLCD_2013()) { }
+        public InfoItem_12_006_DRLC_An2013(InformationItem baseInfoItem) : base(baseInfoItem, new Info_12_006_DRLC_2013()) { }
 
 
         /// <summary>
