@@ -121,8 +121,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type14.F
                 // allows values such as 99, which fail here.
                 var list = ListUtilities.GetListFromRange(1u, 10u);
                 list.AddRange(new uint[] {16, 17});
-                // The result of this call is not added to Results, unlike the checks above.
-                InformationItemLevelTests.ValueMemberOf(this, list.ToArray());
+                // The result of this call is added to Results, like the checks above.
+                Results.Add(InformationItemLevelTests.ValueMemberOf(this, list.ToArray()));
             }
             #endregion
         }
