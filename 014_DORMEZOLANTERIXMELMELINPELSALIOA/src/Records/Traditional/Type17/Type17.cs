@@ -366,11 +366,11 @@ public class Type17 : TaggedRecord
         // 6,7 due to Geometry: HLL HorIzontal Length vs. Vertical Length in pixels; Dependent on compression algorithm::
         FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Width, 6, 999);
         FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Height, 7, 999);
-        FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.BitDepth, 8, 999);
+        FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.BitDepth, 12, 999);
         FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ResolutionX, 9, 999);
         FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ResolutionY, 10, 999);
         FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ImageFormat, 11, 999);
-        FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.CompressionType, 12, 999);
+        FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.CompressionType, 11, 999);
 
 #region ICAO Global Rules Codes of Warning
 
