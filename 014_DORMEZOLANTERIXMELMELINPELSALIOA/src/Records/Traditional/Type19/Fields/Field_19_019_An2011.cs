@@ -96,9 +96,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type19.F
             if (!ProperShape)
                 return;
 
-            //Verify NOP greater than or equal to 3. Indicator = descriptive (no LIH or RIH).
-            SubFieldLevelTester.TestNopVerticesUnique(this, 1, false, false);
-
             TestVertices();
             TestInfoItems();
         }
