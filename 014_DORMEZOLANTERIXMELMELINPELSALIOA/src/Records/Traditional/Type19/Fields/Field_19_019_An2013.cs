@@ -44,8 +44,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type19.F
             if (!ProperShape)
                 return;
 
-            SubFieldLevelTester.TestNopVerticesUnique(this, 1, false, false);
-
             TestVertices();
             TestInfoItems();
         }
