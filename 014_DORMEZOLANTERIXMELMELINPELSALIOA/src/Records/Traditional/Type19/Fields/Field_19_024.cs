@@ -82,7 +82,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type19.F
 
             // Repeats the 1 to 9 bound as a reported result, because the shape check alone only
             // skips retyping silently.
-            FieldLevelTests.SubFieldCountRange(this, 1, 9);
+            Results.Add(FieldLevelTests.SubFieldCountRange(this, 1, 9));
             TestInfoItems();
         }
     }
