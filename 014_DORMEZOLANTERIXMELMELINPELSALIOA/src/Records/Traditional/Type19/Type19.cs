@@ -384,8 +384,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type19
         // 999.
         protected virtual void AddImageMetaDataTests()
         {
-            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Height, 6, 999, false, "Matches Image Metadata");
-            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Width, 7, 999, false, "Matches Image Metadata");
+            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Width, 6, 999, false, "Matches Image Metadata");
+            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Height, 7, 999, false, "Matches Image Metadata");
             FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.BitDepth, 8, 999, false, "Matches Image Metadata");
             FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorizontalPixelScale, 9, 999, false, "Matches Image Metadata");
             FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VerticalPixelScale, 10, 999, false, "Matches Image Metadata");
