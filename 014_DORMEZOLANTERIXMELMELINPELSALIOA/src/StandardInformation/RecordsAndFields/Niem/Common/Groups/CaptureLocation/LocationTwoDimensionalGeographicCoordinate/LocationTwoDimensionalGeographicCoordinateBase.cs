@@ -18,6 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 	[XmlInclude(typeof(GeographicCoordinateLatitudeBase))]
 	[XmlInclude(typeof(GeographicCoordinateLongitudeBase))]
 	[XmlInclude(typeof(GeodeticDatumCoordinateSystemCodeBase))]
+	[XmlInclude(typeof(GeodeticDatumCoordinateSystemNameBase))]
 	[XmlInclude(typeof(UndefinedElement))]
 	public class LocationTwoDimensionalGeographicCoordinateBase : ContainerElement
 	{
