@@ -385,6 +385,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
       CardinalityMax = 1;
       // Already set by UTCDateBase; setting it again here does not change the value.
       AllowLeadingZeros = true;
+      Refine();
     }
 
     /// <summary>
