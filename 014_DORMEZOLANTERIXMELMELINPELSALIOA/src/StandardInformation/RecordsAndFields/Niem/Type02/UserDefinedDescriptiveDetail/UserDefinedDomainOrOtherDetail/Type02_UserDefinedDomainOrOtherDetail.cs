@@ -29,14 +29,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			FieldNumber = fldNum;
 
 			Mnemonic = SharedConstants.NoMnemonic;
+			Refine();
 		}
 		#endregion
 
 		#region Methods
 
 		/// <summary>
-		/// This is not called from the constructor, unlike the parent detail, so children appear
-		/// only when Refine is invoked.
+		/// This is called from the constructor, like the parent detail, so children appear
+		/// at every nesting level.
 		/// </summary>
 		public override void Refine()
 		{
