@@ -14,10 +14,12 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type08
 {
     /// <summary>
-    /// The pixel quantity checkers are not declared here, so they are not part of these serializer
+    /// The pixel quantity checkers are declared here as well, so they are part of these serializer
     /// hints.
     /// </summary>
     [XmlInclude(typeof(UnsupportedElement))]
+    [XmlInclude(typeof(Type08_ImageHorizontalLineLengthPixelQuantity))]
+    [XmlInclude(typeof(Type08_ImageVerticalLineLengthPixelQuantity))]
     [XmlInclude(typeof(RecordCategoryCodeBase))]
     [XmlInclude(typeof(ImageReferenceIdentificationBase))]
     public class Type08PackageSignatureImageRecord : UnsupportedRecord.UnsupportedRecord
