@@ -272,8 +272,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             return ConditionalTests.TestIfThen(testName, cond1, cond2);
         }
 
-        // This is a value-dependent rule. Among the pathology codes, each value from 8 through 12
-        // is checked separately for repeats.
+        // This is a value-dependent rule. Among the pathology codes, at most one occurrence of any
+        // value from 8 through 12 is allowed.
         private Result TestLpplValueDependent()
         {
             String testName = TestNameFormat("LPPL-Value-Dependent", SharedConstants.Niem);
@@ -308,14 +308,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 return (new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Equals(
                     val).ValidValue(testName, i.ToString(System.Globalization.CultureInfo.InvariantCulture), eValueType.Decimal, testDesc).Results == eResult.Ok);
             };
-            // The loop visits i = 8, 9, 10, 11, 12 and stops at the first value that occurs more
-            // than once.
+            // The loop visits i = 8, 9, 10, 11, 12 and stops once more than one value from that
+            // range has been found in total.
+            int matchCount = 0;
             for (; i <= 12; i++)
             {
-                // The rule fails only when a single value from 8 to 12 appears two or more times.
+                // The rule fails when values from 8 to 12 appear two or more times in total.
                 // Example: codes 8, 3, 8 give a count of 2 at i = 8, so the result is FAIL. Codes
-                // 8, 9, 3 give a count of 1 for each value, so the result is PASS.
-                if (lpplValues.FindAll(findPrintAmbiguityLevel).Count > 1)
+                // 8, 9, 3 give a count of 2 at i = 9, so the result is also FAIL.
+                matchCount += lpplValues.FindAll(findPrintAmbiguityLevel).Count;
+                if (matchCount > 1)
                 {
                     result = eResult.Error;
                     break;
