@@ -71,6 +71,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     [XmlInclude(typeof(Type10_FaceImageBoundingSquare_2013))]
     [XmlInclude(typeof(Type10_FaceImageLightingArtifactsCode))]
     [XmlInclude(typeof(Type10_FaceImageFeaturePointTierCode))]
+    [XmlInclude(typeof(Type10_FaceImageFeaturePointTierNumeric))]
     [XmlInclude(typeof(Type10_FaceImage3DFeaturePoint_2013))]
     [XmlInclude(typeof(Type10_FaceImageContour))]
     [XmlInclude(typeof(Type10_FaceImageOcclusion))]
@@ -220,7 +221,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 }
                 else if (element.FullyQualifiedName() == Type10_FaceImageSubjectPoseCode_2013.Info.FullyQualifiedElementName)
                 {
-                    Elements.Add(new Type10_FaceImageSubjectPoseCode(element, RecordType));
+                    Elements.Add(new Type10_FaceImageSubjectPoseCode_2013(element, RecordType));
                 }
                 else if (element.FullyQualifiedName() == Type10_FaceImageAcquisitionSource_2013.Info.FullyQualifiedElementName)
                 {
