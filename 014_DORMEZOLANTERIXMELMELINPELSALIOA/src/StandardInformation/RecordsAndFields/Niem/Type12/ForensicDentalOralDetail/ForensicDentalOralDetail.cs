@@ -163,10 +163,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
         }
         /// <summary>
-        /// This constructor passes 22 to the base in place of a record type constant. The analog
+        /// This constructor passes 12 to the base in place of a record type constant. The analog
         /// subclass inherits the same value through its own constructor.
         /// </summary>
-        public Type12_SourceExternalDigitalFileReferenceText_2013(XElement root) : base(root, 22)
+        public Type12_SourceExternalDigitalFileReferenceText_2013(XElement root) : base(root, 12)
         {
         }
         /// <summary>
