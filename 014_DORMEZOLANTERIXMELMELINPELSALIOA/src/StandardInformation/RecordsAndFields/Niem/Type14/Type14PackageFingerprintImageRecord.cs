@@ -309,7 +309,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var stvc = SegmentTopVerticalCoordinateValueBase.Info;
             var sbvc = SegmentBottomVerticalCoordinateValueBase.Info;
             var ihll = ImageHorizontalLineLengthPixelQuantityBase.Info;
-            var ivll = ImageHorizontalLineLengthPixelQuantityBase.Info;
+            var ivll = ImageVerticalLineLengthPixelQuantityBase.Info;
 
             var hllElements = GetElementsByNameAndType<ValueElement>(ihll);
             var vllElements = GetElementsByNameAndType<ValueElement>(ivll);
@@ -354,7 +354,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 }
             }
             
-            if (!vllComp.Status)
+            if (vllComp.Status)
             {
                 foreach (var tvcElement in tvcElements.ToList())
                 {
