@@ -63,7 +63,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             RecordType = RecType;
 
             // These are the elements a record must contain. The finger impression image is
-            // required even though Refine itself never adds it.
+            // required and is added by Refine when found.
             MandatoryElements = new List<Xml_Information>
                                     {
                                         RecordCategoryCodeBase.Info,
@@ -117,6 +117,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 { this.Elements.Add(new ImageHashValueBase(xc, RecordType)); }
                 else if (xc.FullyQualifiedName() == SourceRepresentationBase.Info.FullyQualifiedElementName)
                 { this.Elements.Add(new SourceRepresentationBase(xc, RecordType)); }
+                else if (xc.FullyQualifiedName() == Type14_FingerImpressionImage.Info.FullyQualifiedElementName)
+                { this.Elements.Add(new Type14_FingerImpressionImage(xc, RecordType)); }
                 else if (xc.FullyQualifiedName() == SharedConstants.CommentId)
                 { continue; }
                 else
@@ -325,7 +327,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             var segBottomVertInfo = SegmentBottomVerticalCoordinateValueBase.Info;
 
             var imgHorzLenInfo = ImageHorizontalLineLengthPixelQuantityBase.Info;
-            var imgVertLenInfo = ImageHorizontalLineLengthPixelQuantityBase.Info;
+            var imgVertLenInfo = ImageVerticalLineLengthPixelQuantityBase.Info;
 
             var imgHorzLenElem = GetElementsByNameAndType<ValueElement>(imgHorzLenInfo);
             var imgVertLenElem = GetElementsByNameAndType<ValueElement>(imgVertLenInfo);
@@ -363,7 +365,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 }
             }
 
-            if (!conditionImgVertValPresent.Status)
+            if (conditionImgVertValPresent.Status)
             {
                 foreach (var segtCoord in topVertElem.ToList())
                 {
