@@ -131,6 +131,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                     Elements.Add(new SourceRepresentationBase(element, RecordType));
                 }
 
+                else if (element.FullyQualifiedName() == Type15_PalmprintImage.Info.FullyQualifiedElementName)
+                {
+                    Elements.Add(new Type15_PalmprintImage(element, RecordType));
+                }
+
                 else if (element.FullyQualifiedName() != SharedConstants.CommentId)
                 {
                     // After this decrement, count is the recognized elements and comments that
@@ -168,7 +173,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         /// </summary>
         public ValueElement GetIdcCompElement()
         {
-            // Looks for the palm image by its info. Refine here does not create a
+            // Looks for the palm image by its info. Refine here creates it as a
             // Type15_PalmprintImage.
             Type15_PalmprintImage elem = GetElementsByNameAndType<Type15_PalmprintImage>(Type15_PalmprintImage.Info,
                 false).FirstOrDefault();
