@@ -107,6 +107,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
           Elements.Add(new ImageHashValueBase(e, RecordType));
         else if (e.FullyQualifiedName() == SourceRepresentationBase.Info.FullyQualifiedElementName)
           Elements.Add(new SourceRepresentationBase(e, RecordType));
+        else if (e.FullyQualifiedName() == Type17_IrisImage.Info.FullyQualifiedElementName)
+          Elements.Add(new Type17_IrisImage(e, RecordType));
         else if (e.FullyQualifiedName() != SharedConstants.CommentId)
         {
           // This undoes the increment for an unrecognized child, so k counts only the recognized
