@@ -80,8 +80,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         }
 
         /// <summary>
-        /// Index 1 and up is refined without a tag check, so each of those subfields must hold at
-        /// least two items.
+        /// Index 1 and up is refined without a tag check; the second item of those subfields is
+        /// refined only when the subfield holds it.
         /// </summary>
         protected virtual void RefineInfoItems()
         {
@@ -98,7 +98,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             {
                 this.SubFields[index].InformationItems[0] = new InformationItem(this.SubFields[index].InformationItems[0],
                         new Info_01_003_REC_2011()); // REC
-                this.SubFields[index].InformationItems[1] = new InformationItem(this.SubFields[index].InformationItems[1],
+                if (this.SubFields[index].InformationItems.Count > 1)
+                    this.SubFields[index].InformationItems[1] = new InformationItem(this.SubFields[index].InformationItems[1],
                         new Info_01_003_IDC_2011()); // IDC 1
             }
         }
