@@ -51,13 +51,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         public Type08(byte[] input) : this() { Data = input; }
 
         /// <summary>
-        /// FieldOccurrences and MandatoryFields are defined but not called here, so only header
-        /// length, common fields and image size are reported for this type.
+        /// Reports header length, field occurrences, mandatory fields, common fields and image
+        /// size for this type.
         /// </summary>
         public override void Test()
         {
             base.Test();
             Results.Add(TraditionalCts.RecordLevelTester.BinaryRecordHeaderEqLength(this));
+            FieldOccurrences();
+            MandatoryFields();
             CommonFieldsNotPresent();
             AddTestImageUncompressedLength();
         }
