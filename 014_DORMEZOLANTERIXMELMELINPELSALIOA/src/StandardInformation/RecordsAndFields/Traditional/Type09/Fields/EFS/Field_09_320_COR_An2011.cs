@@ -50,9 +50,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             base.Test();
             // Only a lower bound of one subfield is tested, matching ProperShape.
             Results.Add(FieldLevelTester.SubFieldCountGreaterThanEqual(this, 1, null));
-            // Five items, of which 2, 3 and 4 are optional; ProperShape still needs all five, so a
+            // Five items, of which 3, 4 and 5 are optional; ProperShape still needs all five, so a
             // subfield with only x and y passes the count test but skips item tests.
-            SubFieldLevelTester.InfoItemCountMandatoryAndOptionalAllSubfields(this, 5, new System.Collections.Generic.List<uint>() { 2, 3, 4 });
+            SubFieldLevelTester.InfoItemCountMandatoryAndOptionalAllSubfields(this, 5, new System.Collections.Generic.List<uint>() { 3, 4, 5 });
             if (ProperShape)
                 base.TestInfoItems();
         }
