@@ -1246,13 +1246,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 string testName2 = frdii1.TestNameFormat("Value-Dependent");
                 string testName3 = frdii2.TestNameFormat("Value-Dependent");
 
-                string frdii1String = f300s0i2.GetValueString();
-                string frdii2String = f300s0i3.GetValueString();
+                string frdii1String = f300s0i2?.GetValueString() ?? string.Empty;
+                string frdii2String = f300s0i3?.GetValueString() ?? string.Empty;
                 // The comparison bound is the negated offset. For example, an offset of 120 gives
                 // the constraint "-120", so values must be greater than -120. An empty offset
                 // gives a bound of 0.
-                string valueConstraint2 = frdii1String == string.Empty ? "0" : $"-{f300s0i2.GetValueString()}";
-                string valueConstraint3 = frdii2String == string.Empty ? "0" : $"-{f300s0i3.GetValueString()}";
+                string valueConstraint2 = frdii1String == string.Empty ? "0" : $"-{frdii1String}";
+                string valueConstraint3 = frdii2String == string.Empty ? "0" : $"-{frdii2String}";
 
                 // Unless equalPasses is true, equality with the bound fails. Callers of the
                 // Adjustable variant can loosen this.
