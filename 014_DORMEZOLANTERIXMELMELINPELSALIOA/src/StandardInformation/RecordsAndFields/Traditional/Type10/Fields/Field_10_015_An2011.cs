@@ -8,7 +8,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 {
     [System.Xml.Serialization.XmlInclude(typeof (Info_XX_YYY_BYC_2011))]
     [System.Xml.Serialization.XmlInclude(typeof (Info_XX_YYY_HPO_2011))]
-    [System.Xml.Serialization.XmlInclude(typeof (Info_XX_YYY_BYC_2011))]
+    [System.Xml.Serialization.XmlInclude(typeof (Info_XX_YYY_NOP_2011))]
     [System.Xml.Serialization.XmlInclude(typeof (Info_XX_YYY_VPO_2011))]
     public class Field_10_015_An2011 : TaggedField
     {
