@@ -57,10 +57,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 {
                     return false;
                 }
-                // Shape needs all four items in every subfield, even though InfoItemCountDependent
-                // allows one item for SCAR or MARK and three for tattoo types; such subfields get
-                // their count results but skip the item-level tests.
-                return SubFields.Select(sf => sf.InformationItems.Count).All(iiCount => iiCount == 4);
+                // Shape accepts the item counts InfoItemCountDependent allows: one for SCAR or MARK
+                // and three or four for tattoo types; a count that does not suit the SMI is reported
+                // by that test.
+                return SubFields.Select(sf => sf.InformationItems.Count).All(iiCount => iiCount == 1 || iiCount == 3 || iiCount == 4);
             }
         }
 
@@ -85,8 +85,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             //// Field Level Test.
             ConditionalTacTscTds();
-            // The subclass check runs only once shape is proper, so every subfield has its TAC and
-            // TSC at indices 1 and 2.
+            // The subclass check runs only once shape is proper; a subfield without TAC or TSC is
+            // skipped by it.
             ValueConditionalTsc();
             //// Perform after the field level tests as field level tests
             //// can modify field level test results/state.
