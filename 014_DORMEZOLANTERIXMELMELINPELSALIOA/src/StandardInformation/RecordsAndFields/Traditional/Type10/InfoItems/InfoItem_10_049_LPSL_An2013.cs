@@ -26,7 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		}
 
 		public InfoItem_10_049_LPSL_An2013( IInformationItem baseInfoItem )
-			: base( baseInfoItem, new Info_10_049_LPPL_2013() )
+			: base( baseInfoItem, new Info_10_049_LPSL_2013() )
 		{
 		}
 
