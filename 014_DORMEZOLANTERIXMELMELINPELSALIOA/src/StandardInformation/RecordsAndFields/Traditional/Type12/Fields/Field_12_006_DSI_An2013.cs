@@ -109,7 +109,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		}
 
         /// <summary>
-        /// Adds an if/then result. When the item at subfield 0, index 1 is present, the item at
+        /// Adds an if/then result. When the item at subfield 0, index 8 is present, the item at
         /// subfield 0, index 0 must equal "D". The false flag makes an item that cannot be found
         /// evaluate as not satisfied.
         /// </summary>
@@ -125,7 +125,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // RefineInfoItems types as DSC.
             var cThen = new CondValueTest(new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Equals("D", false), SubFieldUtilities.GetInformationItemAt<InformationItem>(this, 0, 0), cFieldNumber, cInformationItemNumber, cThenCIE, cBValCondIfNotFound);
 
-            var cdt = new CondInfoItemPresentByIdx(this, 0, 1, cCIE, cBValCondIfNotFound);
+            var cdt = new CondInfoItemPresentByIdx(this, 0, 8, cCIE, cBValCondIfNotFound);
             var a = ConditionalTests.TestIfThen(TestNameFormat(cName), cdt, cThen);
 
             // The result is added whether it passes or fails, so it always appears in the report.
