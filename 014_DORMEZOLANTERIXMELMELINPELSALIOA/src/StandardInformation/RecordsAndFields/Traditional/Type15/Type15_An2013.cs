@@ -62,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // Conditional test pairing field 21 with field 13. Only the finger/palm position codes
             // in 20–23, 37–38 and 83–84 are passed as the ranges the shared XX_021_013 test checks
             // against. To cover another position code, widen or add a range here.
-            TraditionalCts.RecordLevelTester.AddTest_Conditional_XX_021_013(this, new Info_15_013_FGP_2011(),
+            TraditionalCts.RecordLevelTester.AddTest_Conditional_XX_021_013(this, new Info_15_013_FGP_2013(),
                 new List<ValueRange>
                     {
                         new ValueRange(20, 23),
