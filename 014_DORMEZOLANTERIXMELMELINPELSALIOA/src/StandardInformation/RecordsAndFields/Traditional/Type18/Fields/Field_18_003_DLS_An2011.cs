@@ -54,10 +54,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         {
             get
             {
-                // Exactly one subfield, and it must carry all seven items; Test skips the item and
+                // At least one subfield, and each must carry all seven items; Test skips the item and
                 // cross-item checks for any other shape, so item indexes 0 to 6 are only read on a
                 // proper shape.
-                return (SubFields.Count == 1) &&
+                return (SubFields.Count >= 1) &&
                        // only 1 types of subfield
                        SubFields.ToList().All(sf => sf.InformationItems.Count == 7);
             }
