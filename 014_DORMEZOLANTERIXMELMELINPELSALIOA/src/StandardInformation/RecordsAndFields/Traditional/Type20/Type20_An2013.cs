@@ -173,11 +173,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // Fields 1 to 4, 14, 15 and 21 must appear exactly once; for example field 3 found
             // twice is an occurrence error.
             List<uint> recordOnceOnly = ListUtilities.GetListFromRange(1, 4); recordOnceOnly.Add(14); recordOnceOnly.Add(15); recordOnceOnly.Add(21);
-            // Reserved numbers may not appear: 22 to 99, 901, 905 to 992 and 997, matching the
+            // Reserved numbers may not appear: 23 to 99, 901, 905 to 992 and 997, matching the
             // ranges Refine turns into Reserved.
-            List<uint> recordNone = ListUtilities.GetListFromRange(22, 99); recordNone.Add(901); recordNone.AddRange(ListUtilities.GetListFromRange(905, 992)); recordNone.Add(997);
-            // Field 22 is also in the optional list while 22 to 99 are in the not-allowed list, so
-            // the tester's handling of a number in two lists decides how field 22 is judged.
+            List<uint> recordNone = ListUtilities.GetListFromRange(23, 99); recordNone.Add(901); recordNone.AddRange(ListUtilities.GetListFromRange(905, 992)); recordNone.Add(997);
+            // Field 22 is in the optional list only, outside the not-allowed range.
             List<uint> recordOptional = ListUtilities.GetListFromRange(5, 13); recordOptional.Add(22); recordOptional.AddRange(ListUtilities.GetListFromRange(16, 20)); recordOptional.AddRange(ListUtilities.GetListFromRange(902, 904)); recordOptional.AddRange(ListUtilities.GetListFromRange(993, 996)); recordOptional.Add(998); recordOptional.Add(999);
             ((RecordLevelTests_An2013)(object)TraditionalCts.RecordLevelTester).FieldOccurrencesDetailed(this, recordOnceOnly, recordOptional, recordNone, null, null, null, "");
         }
