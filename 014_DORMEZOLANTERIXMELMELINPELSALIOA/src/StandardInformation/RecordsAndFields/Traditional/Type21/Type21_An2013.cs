@@ -149,16 +149,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // 1 LEN, 2 IDC, 4 SRC, 15 SCT, 21 ACN
             List<uint> oneCopy = new List<uint>() { 1, 2, 4, 15, 21 };
 
-            // 3, 6-14, 17-18, 22-99, 901, 903-992, 995, 997
+            // 3, 7-14, 17-18, 23-45, 48-99, 901, 903-992, 995, 997
             List<uint> zeroAllowed = new List<uint>() { 3 };
-            // Fields 6-14 and 17-18 are added here, together with 3. Note that 6 is also listed in
-            // zeroOrMore, so 6 is in both lists.
-            zeroAllowed.AddRange(ListUtilities.GetListFromRange(6, 14));
+            // Fields 7-14 and 17-18 are added here, together with 3. Field 6 is listed only in
+            // zeroOrMore.
+            zeroAllowed.AddRange(ListUtilities.GetListFromRange(7, 14));
             zeroAllowed.Add(17);
             zeroAllowed.Add(18);
-            // The range 22-99 includes 22, 46 and 47, which zeroOrMore also lists. The tester
-            // receives overlapping lists for those numbers.
-            zeroAllowed.AddRange(ListUtilities.GetListFromRange(22, 99));
+            // The ranges 23-45 and 48-99 leave out 22, 46 and 47, which zeroOrMore lists. The tester
+            // receives no overlapping lists for those numbers.
+            zeroAllowed.AddRange(ListUtilities.GetListFromRange(23, 45));
+            zeroAllowed.AddRange(ListUtilities.GetListFromRange(48, 99));
             zeroAllowed.Add(901);
             // Field 902 sits between 901 and 903-992 and is deliberately left out of this list.
             // Field 902 is only counted under zeroOrMore.
