@@ -27,6 +27,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 	[XmlInclude(typeof(Info_22_999_DATA_2013))]
 	[XmlInclude(typeof(Field_XX_903_An2011))]
 	[XmlInclude(typeof(Info_XX_001_LEN_2011))]
+	[XmlInclude(typeof(Info_XX_001_LEN_2013))]
 	[XmlInclude(typeof(Info_XX_002_IDC_2011))]
 	[XmlInclude(typeof(Field_22_003_ICD_An2013))]
 	[XmlInclude(typeof(Info_XX_004_SRC_2011))]
@@ -44,6 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 	[XmlInclude(typeof(Info_XX_992_T2C_2013))]
 	[XmlInclude(typeof(Info_XX_993_SAN_2011))]
 	[XmlInclude(typeof(Info_XX_994_EFR_2013))]
+	[XmlInclude(typeof(Field_XX_995_An2011))]
 	[XmlInclude(typeof(Info_XX_996_HAS_2011))]
 	[XmlInclude(typeof(Field_XX_997_An2011))]
 	[XmlInclude(typeof(Reserved))]
@@ -179,8 +181,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 						this.RecordTypeNumber));
 			}
 			else if (field.FieldNumber == 995) {
-				// Field_XX_995_An2011 is not in the XmlInclude list above, so XmlSerializer will
-				// not recognise it as a derived type.
+				// Field_XX_995_An2011 is in the XmlInclude list above, so XmlSerializer
+				// recognises it as a derived type.
 				tf = new Field_XX_995_An2011(field);
 			}
 			else if (field.FieldNumber == 996) {
