@@ -49,14 +49,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
                 //get the code point values of the characters
                 List<int> codePointValues = Ascii.CodePointValueFromStrings(strings);
 
-                // Each code point is narrowed to a byte, so only 0 to 127 is kept. The first code
-                // point outside that range ends the method with false, and the rest of the string
-                // is not examined.
+                // Each code point is narrowed to a byte, so only 0 to 127 is kept. Code points
+                // outside that range are skipped, and the rest of the string is still examined.
                 foreach (int i in codePointValues)
                 {
                     // these can't be in the letters and numbers
                     if (i < 0 || i > 127)
-                        return false;
+                        continue;
 
                     bytes.Add((byte)i);
                 }
@@ -83,13 +82,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
                 //get the code point values of the characters
                 List<int> codePointValues = Ascii.CodePointValueFromStrings(strings);
 
-                // The first code point outside 0 to 127 returns the bytes gathered so far as they
-                // stand, without the control-character filter applied below.
+                // Code points outside 0 to 127 are skipped; the rest go through the
+                // control-character filter applied below.
                 foreach (int i in codePointValues)
                 {
                     // these can't be in the letters and numbers
                     if (i < 0 || i > 127)
-                        return bytes;
+                        continue;
 
                     bytes.Add((byte)i);
                 }
