@@ -23,16 +23,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
         }
 
         /// <summary>
-        /// Answers true only when every byte is a control character, not when just one is. An empty
-        /// array therefore gives true.
+        /// Answers true when at least one byte is a control character. An empty
+        /// array therefore gives false.
         /// </summary>
         public bool BytesContainCtrlChars(byte[] bytes)
         {
-            return bytes.All(Ascii.IsCtrl);
+            return bytes.Any(Ascii.IsCtrl);
         }
 
         /// <summary>
-        /// Null and empty strings reach the byte test with an empty array, so they answer true.
+        /// Null and empty strings reach the byte test with an empty array, so they answer false.
         /// </summary>
         public bool StringContainsCtrlChars(string str)
         {
@@ -51,11 +51,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
 
             foreach (int value in codePointValues)
             {
-                // Any code point outside 0 to 127 ends the check with false at once, before the
-                // remaining characters are looked at.
+                // Any code point outside 0 to 127 is skipped, and the remaining characters are
+                // still looked at.
                 if ((value < 0) || (value > 127))
                 {
-                    return false;
+                    continue;
                 }
 
                 // The range check above guarantees the value fits in a byte, so this cast never
