@@ -26,15 +26,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
         /// </summary>
         [XmlIgnore]
         private uint RecType { get; set; }
-		public override CharacterConstraints CharFormat
+		public override CharacterConstraints.CharacterConstraints CharFormat
 		{
 			// Up to five digits, matching the 99999 ceiling. "0" fits the length but fails the
 			// range, which starts at 1.
-			get { return new CharacterConstraints(1, 5, new Numeric()); }
+			get { return new CharacterConstraints.CharacterConstraints(1, 5, new Numeric()); }
 		}
-		public override ValueConstraints ValueConstraints
+		public override ValueConstraints.ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.PositiveInteger, new InclusiveRange("1", "99999")); }
+			get { return new ValueConstraints.ValueConstraints(eValueType.PositiveInteger, new InclusiveRange("1", "99999")); }
 		}
 		public override string Mnemonic
 		{
