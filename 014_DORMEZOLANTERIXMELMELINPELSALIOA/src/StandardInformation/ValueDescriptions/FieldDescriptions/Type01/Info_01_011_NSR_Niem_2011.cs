@@ -11,6 +11,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
 		/// <summary>
 		/// Allows 4 to 5 characters: digits plus the one extra byte given to NumericSpecial.
 		/// </summary>
-		public override CharacterConstraints CharFormat { get { return new CharacterConstraints(4, 5, new NumericSpecial(new byte[] { 0x2E })); } }
+		public override CharacterConstraints.CharacterConstraints CharFormat { get { return new CharacterConstraints.CharacterConstraints(4, 5, new NumericSpecial(new byte[] { 0x2E })); } }
 	}
 }
