@@ -11,6 +11,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
 		/// <summary>
 		/// Uses the same 4 to 5 character format as the NSR variant.
 		/// </summary>
-		public override CharacterConstraints CharFormat { get { return new CharacterConstraints(4, 5, new NumericSpecial(new byte[] { 0x2E })); } }
+		public override CharacterConstraints.CharacterConstraints CharFormat { get { return new CharacterConstraints.CharacterConstraints(4, 5, new NumericSpecial(new byte[] { 0x2E })); } }
 	}
 }
