@@ -16,8 +16,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
 		/// The length must be exactly 15, since minimum and maximum are both 15. The byte passed to
 		/// NumericSpecial is allowed in addition to the numeric set.
 		/// </summary>
-		public override CharacterConstraints CharFormat { get { return new CharacterConstraints(15, 15, new NumericSpecial(new byte[] { 0x5A })); } }
-		public override ValueConstraints ValueConstraints { get { return new ValueConstraints(eValueType.String, new Complex()); } }
+		public override CharacterConstraints.CharacterConstraints CharFormat { get { return new CharacterConstraints.CharacterConstraints(15, 15, new NumericSpecial(new byte[] { 0x5A })); } }
+		public override ValueConstraints.ValueConstraints ValueConstraints { get { return new ValueConstraints.ValueConstraints(eValueType.String, new Complex()); } }
 
 		public override string Mnemonic { get { return "GMT"; } }
 		public override eCondition CondCode { get { return eCondition.Optional; } }
