@@ -280,11 +280,11 @@ namespace AN2K11GUI
         }
 
         /// <summary>
-        /// The buttons switch back at once, before the worker has seen the cancel request.
+        /// The buttons switch back when the worker completes, once it has seen the cancel request.
         /// </summary>
         private void BatchXmlStopTest()
         {
-            Xml_Batch_Buttons_Loaded_PostTest();
+            UI.DisableElement(BtnBatchXmlStop);
             _bgwBatchXmlProcesser.CancelAsync();
         }
 
