@@ -220,7 +220,7 @@ namespace AN2K11GUI
                 var file = new Library.AN2K11(fileBytes, filePath);
                 file.Process();
 
-                row[0] = file.OverallResult;
+                Dispatcher.Invoke(new Action(() => { row[0] = file.OverallResult; }));
                 
                 var outputFilePath = FileIO.TextOutput(filePath, CombinedOutputDir, _timeStamp, file.ToString());
                 Report report = file.MakeReport(outputFilePath);
