@@ -426,6 +426,12 @@ namespace AN2K11GUI
 
             if (!BatchPreTest()) return;
 
+            if (_bgwEditorProcesser.IsBusy)
+            {
+                UI.AlertUser("Testing In Progress", "Please wait for the current test to finish.");
+                return;
+            }
+
             if (BatchIndexOutOfBounds()) return;
             
             // Reads the row from the grid's selected item, so the view's sort order does not
