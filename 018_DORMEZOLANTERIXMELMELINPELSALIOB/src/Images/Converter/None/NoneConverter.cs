@@ -28,8 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Images.Converter.
                 if (rawBitmap == null)
                     return null;
 
-                // Copies into a GDI+-owned bitmap, because the raw bitmap only points at the
-                // padded array and has no copy of its own.
+                // Copies into a new GDI+ bitmap.
                 var copyOfBitmap = new Bitmap(rawBitmap);
 
                 var bitmapImage = new BitmapImage();
@@ -68,14 +67,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Images.Converter.
             Bitmap? bitmap;
             try
             {
-                // Wraps the padded array by address and does not copy it, so the pixels stay
-                // readable only while that array is alive and in place.
-                bitmap = new Bitmap(
-                    width,
-                    height,
-                    newStride,
-                    PixelFormat.Format8bppIndexed,
-                    Marshal.UnsafeAddrOfPinnedArrayElement(padded, 0));
+                // The bitmap owns its pixel memory and the padded array is copied into it, so the
+                // array need not outlive this method.
+                bitmap = new Bitmap(width, height, PixelFormat.Format8bppIndexed);
+                var bits = bitmap.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format8bppIndexed);
+                Marshal.Copy(padded, 0, bits.Scan0, padded.Length);
+                bitmap.UnlockBits(bits);
 
                 ColorPalette palette = bitmap.Palette;
                 var entries = palette.Entries;
