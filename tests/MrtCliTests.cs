@@ -124,6 +124,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(2, output.Split(new[] { "To exit, enter \"exit\"" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("Overall Result: Fail", Text("_BatchResultsSummary.txt"));
             Assert.StartsWith(Path.Combine(_out, "round"), Files("_BatchResultsSummary.txt").Single());
+
+            // A round without level 2, then a round with it: the second tests level 2 again.
+            string rounds = round.Replace("round", "round1").Replace("-qr", "-qr -nolevel2").Replace("\nexit\n", "\n") + round.Replace("round", "round2");
+            Run(rounds, "mrtcli/configurations.xml", "-tprompt");
+            Assert.Contains("Overall Result: Pass", File.ReadAllText(Files("_BatchResultsSummary.txt").Single(f => f.StartsWith(Path.Combine(_out, "round1")))));
+            Assert.Contains("Overall Result: Fail", File.ReadAllText(Files("_BatchResultsSummary.txt").Single(f => f.StartsWith(Path.Combine(_out, "round2")))));
         }
 
         [Fact]

@@ -64,8 +64,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Open().ExtractByPosition("2, 9");
 
             var file = Assert.Single(Extracted());
-            Assert.Equal("Extracted Record Type 4.bin", file.Name);
+            Assert.Equal("Extracted Record Type 4_2.bin", file.Name);
             Assert.Equal(Slice(171, 24), file.Bytes);
+
+            // Positions 1 and 3 both hold a Type-2 record: each is written to its own file.
+            Directory.Delete(_out, true);
+            Open().ExtractByPosition("1, 3");
+            Assert.Equal(new[] { Slice(141, 30), Slice(195, 30) }, Extracted().Select(f => f.Bytes));
         }
 
         [Fact]
@@ -107,6 +112,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var file = Assert.Single(Extracted());
             Assert.Equal("Extracted Data From Record Type 4 (18 to 6)_0.bin", file.Name);
             Assert.Equal(Slice(171 + 18, 6), file.Bytes);
+
+            // A length box holding no number means no end limit.
+            Directory.Delete(_out, true);
+            Open().ExtractByOffset("4", "", "18", " ");
+            Assert.Equal(Slice(171 + 18, 6), Assert.Single(Extracted()).Bytes);
         }
 
         [Fact]
