@@ -271,8 +271,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
 
         private async void OnBatchRunner_Binary_TestClick(object sender, RoutedEventArgs e)
         {
-            // Check if a test is already running
-            if (_batch_Binary_CancelToken != null && !_batch_Binary_CancelToken.IsCancellationRequested)
+            // Check if a test is already running, including a cancelled one still unwinding
+            if (_batch_Binary_CancelToken != null)
             {
                 Library.UI.WarnUser("Test In Progress", "A batch test is already running. Please wait for it to complete or cancel it first.");
                 return;
