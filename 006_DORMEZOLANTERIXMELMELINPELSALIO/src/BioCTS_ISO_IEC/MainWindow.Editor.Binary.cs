@@ -410,9 +410,9 @@ public partial class MainWindow
 
     private async void Viewer_Binary_TestFile(bool reload = false)
     {
-        // A token that exists and is not cancelled marks a running test. A cancelled or null token
-        // lets a new test start.
-        if (_viewer_Binary_Test_CancelToken?.IsCancellationRequested == false)
+        // A token that exists marks a running test, including a cancelled one still unwinding. A
+        // null token lets a new test start.
+        if (_viewer_Binary_Test_CancelToken != null)
         {
             Library.UI.WarnUser(@"Test In Progress", @"A test is already running. Please wait for it to complete.");
             return;
