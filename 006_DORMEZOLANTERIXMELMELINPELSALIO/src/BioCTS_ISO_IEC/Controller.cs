@@ -293,7 +293,7 @@ public sealed class Controller
         }
 
         // Ending early here is the same as skipping the block, since this is the last step.
-        if (!Controller_SecurityBlockSelected)
+        if (!Controller_SecurityBlockSelected || Controller_Selected_SecurityFormat == null)
         {
             return;
         }
