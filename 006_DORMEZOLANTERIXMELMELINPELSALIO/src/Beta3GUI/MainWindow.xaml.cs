@@ -312,17 +312,17 @@
             #region Controller
 
             // Set Local Fields based on user options
-            if(Controller.PatronSelected)
+            if(Controller.PatronSelected && Controller.Selected_PatronFormat != null)
             {
                 bir.SBH = Controller.Selected_PatronFormat;
                 types.Add(bir.SBH.GetType());
             }
-            if(Controller.DataFormatSelected)
+            if(Controller.DataFormatSelected && Controller.Selected_DataFormat != null)
             {
                 bir.BDB = Controller.Selected_DataFormat;
                 types.Add(bir.BDB.GetType());
             }
-            if(Controller.SecurityBlockSelected)
+            if(Controller.SecurityBlockSelected && Controller.Selected_SecurityFormat != null)
             {
                 bir.SB = Controller.Selected_SecurityFormat;
                 types.Add(bir.SB.GetType());
