@@ -67,17 +67,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.Batch.Strategies
 
 			// Test the XML file
 			IXmlDataFormat xmlTesterInterface = (IXmlDataFormat)xmlTester;
-			// Even after a failed Process, the icon, report and log steps below still run, so each
-			// file gets a row result and a log.
-			try
-			{
-				xmlTesterInterface.Process(schemaFolder, filePath);
-			}
-			catch (Exception)
-			{
-				// NOTE: Deliberately swallowing exceptions - individual XML parsing failures
-				// should not stop the batch processing.
-			}
+			// A failed Process is passed on to the runner, which marks the file as failed and goes on
+			// with the next one.
+			xmlTesterInterface.Process(schemaFolder, filePath);
 
 			// Update icon on UI thread
 			await Application.Current.Dispatcher.InvokeAsync(() => row[(int)Enumerations.eBioCtsBatchColumn.ResultIcon] = ((ITestable)xmlTesterInterface).OverallResult);
