@@ -103,5 +103,33 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.True(File.Exists(Path.Combine(IsoIec.Controller_GetXsltFolder(), "ISO_IEC_19794_14_ed2_to_ed3.xslt")));
             Assert.True(File.Exists(Path.Combine(IsoIec.Controller_GetSchemaFolder(), "19794-14_ed3.xsd")));
         }
+
+        [Fact]
+        public void IsoIecControllerSetupLeavesOutABlockWhoseSavedModuleIsGone()
+        {
+            _target = CopyProgramModules("BioCTS_ISO_IEC", typeof(IsoIec));
+            IsoIec.Controller_GetInstance();
+            var saved = (IsoIec.Controller_PatronFormat, IsoIec.Controller_DataFormat, IsoIec.Controller_SecurityFormat);
+            try
+            {
+                var data = new CTS.ISO_IEC_19794_2_2005.ISO_IEC_19794_2();
+                IsoIec.Controller_PatronFormat = "Removed patron module";
+                IsoIec.Controller_DataFormat = data.Name;
+                IsoIec.Controller_SecurityFormat = "Removed security module";
+                var bir = new BIR();
+                IsoIec.Controller_Setup(bir);
+                Assert.IsType(data.GetType(), bir.BDB);
+                Assert.Null(bir.SBH);
+                Assert.Null(bir.SB);
+
+                IsoIec.Controller_DataFormat = "Removed data module";
+                IsoIec.Controller_Setup(bir);
+                Assert.Null(bir.BDB);
+            }
+            finally
+            {
+                (IsoIec.Controller_PatronFormat, IsoIec.Controller_DataFormat, IsoIec.Controller_SecurityFormat) = saved;
+            }
+        }
     }
 }
