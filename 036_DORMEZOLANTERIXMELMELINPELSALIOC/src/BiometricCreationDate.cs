@@ -256,9 +256,9 @@ public class BiometricCreationDate : Field
         if (OverrideData is not null)
             return;
 
-        // Skips the per-part checks when there is no data, because the sub-section getters would
-        // index into nothing.
-        if (ByteUtilities.IsNullOrEmpty(Data))
+        // Skips the per-part checks when there is no data or fewer than eight bytes, because the
+        // sub-section getters would index into nothing.
+        if (ByteUtilities.IsNullOrEmpty(Data) || Data.Length < 8)
             return;
 
         // Every part is checked even after an earlier one fails, so all problems are reported
