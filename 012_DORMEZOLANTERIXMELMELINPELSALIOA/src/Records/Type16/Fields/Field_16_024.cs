@@ -81,7 +81,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type16.Fields
 			base.Test();
 
 			//  SUBFIELD LEVEL TESTS
-			FieldLevelTests.SubFieldCountRange( this, 1, 9 );
+			Results.Add( FieldLevelTests.SubFieldCountRange( this, 1, 9 ) );
 
 			//  INFORMATIONITEM LEVEL TESTS
 			TestInfoItems();
