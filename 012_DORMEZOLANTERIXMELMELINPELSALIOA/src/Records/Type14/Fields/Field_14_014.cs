@@ -77,7 +77,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14.Fields
             base.Test();
 
             // Check Counts
-            FieldLevelTests.InfoItemCountAllMandatory(this, 2);
+            Results.Add(FieldLevelTests.InfoItemCountAllMandatory(this, 2));
 
             if (!ProperShape)
                 return;
