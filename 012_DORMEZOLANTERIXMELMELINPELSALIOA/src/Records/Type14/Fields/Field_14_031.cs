@@ -46,7 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14.Fields
             Results.Add(FieldLevelTests.CharCountEquals(this, 2));
             // Allowed two-digit codes. "45" is a member, while "05" or "55" are not.
             uint[] b = new uint[] { 10, 20, 30, 40, 45, 50, 60 };
-            FieldLevelTests.ValueMemberOf(this, b);
+            Results.Add(FieldLevelTests.ValueMemberOf(this, b));
         }
     }
 }
