@@ -104,7 +104,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
 			RefineInfoItems();
 			base.Test();
 			
-			FieldLevelTests.SubFieldCountGreaterThanEqual(this, 1);
+			Results.Add(FieldLevelTests.SubFieldCountGreaterThanEqual(this, 1));
 
 			// Count results are added before the shape guard, so malformed fields still report
 			// them.
