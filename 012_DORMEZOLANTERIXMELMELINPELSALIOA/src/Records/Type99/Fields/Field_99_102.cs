@@ -70,7 +70,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type99.Fields
             // Runs before the base and item tests so they see the typed forms, not the raw items.
             RefineInfoItems();
             base.Test();
-            FieldLevelTests.SubFieldCountRange(this, 1, 9);
+            Results.Add(FieldLevelTests.SubFieldCountRange(this, 1, 9));
             TestInfoItems();
         } // method Test
 
