@@ -88,7 +88,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type19.Fields
             RefineInfoItems();
             base.Test();
 
-            FieldLevelTests.SubFieldCountRange(this, 1, 9);
+            Results.Add(FieldLevelTests.SubFieldCountRange(this, 1, 9));
             TestInfoItems();
 
         }
