@@ -142,6 +142,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Contains(an2k.Table.Results, r => r.Test.StartsWith("Size of File") && r.Results == eResult.Error);
             Assert.Empty(an2k.Records);
             Assert.Equal(eOverallResult.Fail, an2k.OverallResult);
+
+            // A file cut off right after the '.' or the ':' of the next tag fails instead of throwing.
+            foreach (int cut in new[] { "2.".Length, "2.001:".Length })
+                Assert.Equal(eOverallResult.Fail, Check(File_("run/good.an2").Take(131 + cut).ToArray()).OverallResult);
         }
 
         [Fact]
@@ -195,6 +199,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         public void FieldFailureRisesToRecordAndTransaction()
         {
             Assert.Equal(eOverallResult.Pass, Check(File_("run/good.an2")).OverallResult);
+            // A Type-20 record whose 20.998 places it at 38 53 0 N, 77 2 0 W: zero seconds are valid.
+            string geo = "20.001:52\u001d20.002:00\u001d20.998:\u001f38\u001f53\u001f0\u001f-77\u001f2\u001f0" + new string('\u001f', 8);
+            var type20 = Replace(Replace(Replace(File_("run/good.an2"), "2.001:30\u001d2.002:00\u001d2.003:HELLO", geo),
+                "\u001e2\u001f00", "\u001e20\u001f00"), "1.001:131", "1.001:132");
+            Assert.Equal(eOverallResult.Pass, Check(type20).OverallResult);
 
             var an2k = Check(Replace(File_("run/good.an2"), "1.002:0500", "1.002:0400"));
             var ver = an2k.Records[0].GetFirstOccurrenceByNumber(2);
