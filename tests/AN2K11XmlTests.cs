@@ -73,6 +73,32 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(eOverallResult.Fail, xml.OverallResults);
         }
 
+        [Fact]
+        public void XmlOutputWritesSignatureFaceAndPalmprintElements()
+        {
+            const string end = "</melmelin:PELSALIOBiometricInformationExchangePackage>";
+            const string records =
+                "<melmelin:PackageSignatureImageRecord><biom:RecordCategoryCode>8</biom:RecordCategoryCode>" +
+                "<biom:ImageHorizontalLineLengthPixelQuantity>10</biom:ImageHorizontalLineLengthPixelQuantity>" +
+                "<biom:ImageVerticalLineLengthPixelQuantity>10</biom:ImageVerticalLineLengthPixelQuantity></melmelin:PackageSignatureImageRecord>" +
+                "<melmelin:PackageFacialAndSMTImageRecord><biom:RecordCategoryCode>10</biom:RecordCategoryCode><biom:FaceImage>" +
+                "<biom:FaceImageFeaturePointTierNumeric>1</biom:FaceImageFeaturePointTierNumeric>" +
+                "<biom:ImageTransformationCode>1</biom:ImageTransformationCode></biom:FaceImage></melmelin:PackageFacialAndSMTImageRecord>" +
+                "<melmelin:PackageLatentImageRecord><biom:RecordCategoryCode>13</biom:RecordCategoryCode><biom:PalmprintImage>" +
+                "<biom:FingerprintImageImpressionCaptureCategoryCode>0</biom:FingerprintImageImpressionCaptureCategoryCode>" +
+                "<biom:ImageCaptureDetail><biom:CaptureLocation><biom:LocationTwoDimensionalGeographicCoordinate>" +
+                "<biom:GeodeticDatumCoordinateSystemName>WGS84</biom:GeodeticDatumCoordinateSystemName>" +
+                "</biom:LocationTwoDimensionalGeographicCoordinate></biom:CaptureLocation></biom:ImageCaptureDetail>" +
+                "</biom:PalmprintImage></melmelin:PackageLatentImageRecord>";
+            var xml = Run(Variant(end, records + end));
+
+            // 004's XML batch writes the XML log with this serializer.
+            string written = FileIO.XmlOutput(FileIO.SetupXmlSerializer(new An2K11_Xml()), _variant, _out, "stamp", xml);
+
+            Assert.NotEqual(string.Empty, written);
+            Assert.Contains("GeodeticDatumCoordinateSystemNameBase", File.ReadAllText(written));
+        }
+
         [Theory]
         [InlineData("<biom:ContentRecordQuantity>1<", "<biom:ContentRecordQuantity>2<", "Transaction-CRCEqualsRecordCount")]
         [InlineData("<nc:IdentificationID>0<", "<nc:IdentificationID>1<", "NIEM-Transaction-CNT-IDC-Matches Records")]
