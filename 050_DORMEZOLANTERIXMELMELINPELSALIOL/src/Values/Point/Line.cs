@@ -105,12 +105,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.Point
 					Point1.Equals(ln.Point1) &&
 					Point2.Equals(ln.Point2);
 
+			// Both points of ln must lie exactly on this line; rounded intercepts would make
+			// collinear lines with a non-integer slope look unequal.
 			bool result =
-				Slope            == ln.Slope &&
-				InterceptY       == ln.InterceptY &&
-				InterceptX       == ln.InterceptX;
+				!ln.Point1.Equals(ln.Point2) &&
+				Cross(Point1, Point2, ln.Point1) == 0 &&
+				Cross(Point1, Point2, ln.Point2) == 0;
 
 			return result;
+		}
+		private static decimal Cross(Point a, Point b, Point c)
+		{
+			return ((decimal)b.X - a.X) * ((decimal)c.Y - a.Y) - ((decimal)b.Y - a.Y) * ((decimal)c.X - a.X);
 		}
 		public bool Intersects(Line ln)
 		{
