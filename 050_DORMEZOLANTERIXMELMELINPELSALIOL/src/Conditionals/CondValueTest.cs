@@ -129,7 +129,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                     _vcList.ToList()
                         .All(e => _valueTest.ValidValue(_defaultTestTitle, e.GetValueString(), e.ValueDescriptions.ValueConstraints.ValueType, "value").Results == Library.Enumerations.eResult.Ok);
 
-                return retVal;
+                return retVal ^ _testNegated;
 
 
             }
