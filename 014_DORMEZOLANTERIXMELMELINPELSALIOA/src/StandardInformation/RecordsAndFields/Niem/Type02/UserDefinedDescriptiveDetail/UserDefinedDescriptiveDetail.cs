@@ -17,8 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		public static readonly Xml_Information Info = new Xml_Information("UserDefinedDescriptiveDetail", Xml_Namespace.Melmelin);
 
 		/// <summary>
-		/// Static and shared by all instances. Each detail built in this process takes the next
-		/// field number, starting at 3, and the count is never reset.
+		/// Static and shared by all instances. Every detail takes field number 3.
 		/// </summary>
 		private static uint _fldNum = 3;
 		#endregion
@@ -32,8 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			: base(root, recType)
 		{
 			RecordType = Type02PackageDescriptiveTextRecord.RecType;
-			// The post-increment means the first instance gets 3 and the second gets 4.
-			FieldNumber = _fldNum++;
+			FieldNumber = _fldNum;
 			Mnemonic = SharedConstants.NoMnemonic;
 			// Children are refined at construction time. The sealed override stops subclasses from
 			// changing this while the constructor is running.
