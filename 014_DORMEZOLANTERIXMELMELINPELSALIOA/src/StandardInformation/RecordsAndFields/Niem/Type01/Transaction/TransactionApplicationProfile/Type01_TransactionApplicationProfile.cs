@@ -18,6 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     [XmlInclude(typeof(UndefinedElement))]
     [XmlInclude(typeof(Type01_ApplicationProfileOrganizationName))]
     [XmlInclude(typeof(Type01_ApplicationProfileName))]
+    [XmlInclude(typeof(Type01_ApplicationProfileVersionIdentification))]
     public class Type01_TransactionApplicationProfile : FieldTypeElement
     {
         public static new readonly Xml_Information Info = new Xml_Information("TransactionApplicationProfile", Xml_Namespace.Biom);
