@@ -26,6 +26,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     [XmlInclude(typeof (BinaryBase64ObjectBase))]
     [XmlInclude(typeof (Type10_ImageCaptureDetail))]
     [XmlInclude(typeof (ImageColorSpaceCodeBase))]
+    [XmlInclude(typeof (ImageCommentTextBase))]
     [XmlInclude(typeof (Type10_ImageCompressionAlgorithmText_2011))]
     [XmlInclude(typeof (ImageCompressionAlgorithmTextBase))]
     [XmlInclude(typeof (ImageHorizontalLineLengthPixelQuantityBase))]
