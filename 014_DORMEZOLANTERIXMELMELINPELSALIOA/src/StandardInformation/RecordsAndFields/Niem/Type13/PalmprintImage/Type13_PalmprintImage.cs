@@ -32,6 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     [XmlInclude(typeof(Type13_PalmprintImageQuality))]
     [XmlInclude(typeof(ImageVerticalLineLengthPixelQuantityBase))]
     [XmlInclude(typeof(Type13_PalmPositionCode))]
+    [XmlInclude(typeof(Type13_FingerprintImageImpressionCaptureCategoryCode))]
     [XmlInclude(typeof(Type13_FingerprintImageMajorCasePrint))]
     [XmlInclude(typeof(UndefinedElement))]
     public class Type13_PalmprintImage : ContainerElement
