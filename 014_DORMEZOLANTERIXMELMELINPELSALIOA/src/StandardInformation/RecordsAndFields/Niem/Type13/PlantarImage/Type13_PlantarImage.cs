@@ -27,6 +27,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
     [XmlInclude(typeof(ImageVerticalLineLengthPixelQuantityBase))]
     [XmlInclude(typeof(ImageVerticalPixelDensityValueBase))]
     [XmlInclude(typeof(Type13_PlantarPositionCode))]
+    [XmlInclude(typeof(Type13_FingerprintImageImpressionCaptureCategoryCode))]
     [XmlInclude(typeof(Type13_FingerprintImageMajorCasePrint))]
     [XmlInclude(typeof(Type13_PlantarImageQuality))]
     [XmlInclude(typeof(UndefinedElement))]
