@@ -16,6 +16,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type01_PackageIn
         [XmlInclude(typeof(Type01_ApplicationProfileOrganizationName))]
         [XmlInclude(typeof(UndefinedElement))]
         [XmlInclude(typeof(Type01_ApplicationProfileName))]
+        [XmlInclude(typeof(Type01_ApplicationProfileVersionIdentification))]
         public class Type01_TransactionApplicationProfile : FieldTypeElement
         {
             /// <summary>
