@@ -21,6 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type13_PackageLa
     [XmlInclude(typeof(ImageCaptureDetail.Type13_ImageCaptureDetail))]
     [XmlInclude(typeof(ImageCompressionAlgorithmText.Type13_ImageCompressionAlgorithmText))]
     [XmlInclude(typeof(FingerprintImageMajorCasePrint.Type13_FingerprintImageMajorCasePrint))]
+    [XmlInclude(typeof(FingerprintImageImpressionCaptureCategoryCode.Type13_FingerprintImageImpressionCaptureCategoryCode))]
 
     //aggregation with simple data types
     [XmlInclude(typeof(BinaryBase64ObjectBase))]
