@@ -46,6 +46,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
     [XmlInclude(typeof(Type14_FingerprintImageQuality))]
     [XmlInclude(typeof(Type14_FingerprintImageAcquisitionProfileCode))]
     [XmlInclude(typeof(Type14_FingerprintImageStitchedIndicator))]
+    [XmlInclude(typeof(Type14_FingerprintImageSegmentPositionSquare))]
+    [XmlInclude(typeof(Type14_FingerprintImageSegmentPositionPolygon))]
+    [XmlInclude(typeof(Type14_FingerprintImageSegmentationQuality))]
+    [XmlInclude(typeof(Type14_FingerprintImageImpressionCaptureCategoryCode))]
     public class Type14_FingerImpressionImage : ContainerElement
     {
         /// <summary>
