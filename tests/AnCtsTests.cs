@@ -138,6 +138,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Fails(Niem("</melmelin:PackageInformationRecord>", "</melmelin:PackageInformationRecord><melmelin:PackageInformationRecord><biom:RecordCategoryCode>1</biom:RecordCategoryCode></melmelin:PackageInformationRecord>"),
                 "NIEM-Transaction-Type1-OccursOnce");
             Fails(Niem("<nc:Date>2013-03-15<", "<nc:Date>2013-02-30<"), "NIEM-1.005-DAT-Value");
+            // Both Type-2 records carry a user-defined detail: each is field 2.003.
+            var udd = Niem("</biom:ImageReferenceIdentification>\n  </melmelin:PackageDescriptiveTextRecord>",
+                "</biom:ImageReferenceIdentification><melmelin:UserDefinedDescriptiveDetail><nc:Note>x</nc:Note></melmelin:UserDefinedDescriptiveDetail>\n  </melmelin:PackageDescriptiveTextRecord>");
+            Assert.Equal(2, udd.FindAll(r => r.Test == "2.003-User-Defined").Count);
         }
     }
 }
