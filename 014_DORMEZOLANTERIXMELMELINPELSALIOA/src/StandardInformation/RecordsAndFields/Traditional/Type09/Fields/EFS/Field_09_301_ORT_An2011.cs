@@ -80,7 +80,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             // Sub Field Count is correct
             SubFieldLevelTester.InfoItemCountMandatoryAndOptionalAllSubfields
-                (this, 2, new List<uint> { 1 });
+                (this, 2, new List<uint> { 2 });
 
             // Item tests index slots 0 and 1 directly, so they run only when both exist.
             if (!ProperShape) return;
