@@ -37,8 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         }
 
         /// <summary>
-        /// Requires exactly 3 items per sub-field, even though the count test also accepts 2. A
-        /// sub-field with 2 items passes that count check but skips the item tests.
+        /// Requires exactly 3 items per sub-field, as the count test does.
         /// </summary>
         public override bool ProperShape
         {
@@ -50,8 +49,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             RefineInfoItems();
             base.Test();
             Results.Add(FieldLevelTester.SubFieldCountRange(this, 1, 99));
-            // The argument lists 2 and 3 as accepted item counts per sub-field.
-            SubFieldLevelTester.InfoItemCountMandatoryAndOptionalAllSubfields(this, 4, new List<uint> { 2, 3 });
+            // Three items per sub-field, of which items 2 and 3 are optional.
+            SubFieldLevelTester.InfoItemCountMandatoryAndOptionalAllSubfields(this, 3, new List<uint> { 2, 3 });
             if (!ProperShape) return;
             TestInfoItems();
         }
