@@ -172,7 +172,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
 				if (SubFieldUtilities.InfoItemTagPresent(ss, 0))
 				{
-					ss.InformationItems[0] = new InfoItem_09_350_FIE_An2011();
+					ss.InformationItems[0] = new InfoItem_09_350_FIE_An2011(ss.InformationItems[0]);
 				}
 
 				//2      FME   Not repeatable    An..3   MAN/AUTO      Y²
@@ -247,7 +247,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
 				if (SubFieldUtilities.InfoItemTagPresent(ss, 7))
 				{
-					ss.InformationItems[7] = new InfoItem_09_350_EMT_An2011();
+					ss.InformationItems[7] = new InfoItem_09_350_EMT_An2011(ss.InformationItems[7]);
 				}
 
 				//9      NTS   Non-repeatable    An..500 ANSI/PELSALIO-MELMELIN-1-2000     N        O
@@ -471,7 +471,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
 				if (SubFieldUtilities.InfoItemTagPresent(ss, 4))
 				{
-					ss.InformationItems[4] = new InfoItem_09_353_AMT_An2011();
+					ss.InformationItems[4] = new InfoItem_09_353_AMT_An2011(ss.InformationItems[4]);
 				}
 
 				//6      ACM  Not repeatable    an..999 ANSI/PELSALIO-MELMELIN-1-2000 N        O
