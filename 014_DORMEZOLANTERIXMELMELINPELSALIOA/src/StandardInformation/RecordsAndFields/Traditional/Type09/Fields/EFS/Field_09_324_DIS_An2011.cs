@@ -65,11 +65,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 if (SubFieldUtilities.InfoItemTagPresent(subField, 0))
                     subField.InformationItems[0] = new InformationItem(subField.InformationItems[0], new Info_09_324_DIT_2011());
 
-                // Unlike the other slots, this one is replaced by a new item rather than wrapped
-                // around the existing one, so the item it replaces is not passed to the new
-                // object.
                 if (SubFieldUtilities.InfoItemTagPresent(subField, 1))
-                    subField.InformationItems[1] = new InfoItem_09_324_DFP_An2011();
+                    subField.InformationItems[1] = new InfoItem_09_324_DFP_An2011(subField.InformationItems[1]);
 
                 if (SubFieldUtilities.InfoItemTagPresent(subField, 2))
                     subField.InformationItems[2] = new InformationItem(subField.InformationItems[2], new Info_09_324_DFC_2011());
