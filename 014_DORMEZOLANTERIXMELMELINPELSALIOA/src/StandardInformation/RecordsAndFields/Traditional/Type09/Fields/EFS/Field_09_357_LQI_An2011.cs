@@ -89,8 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         private void RefineInfoItems()
         {
             // LQT and LQC are wrapped with value descriptions that keep the parsed item. LQP is
-            // replaced by a fresh InfoItem_09_357_LQP_An2011 that is not built from the existing
-            // item.
+            // wrapped by InfoItem_09_357_LQP_An2011, built from the existing item.
             foreach (SubField sf in this.SubFields.ToList())
             {
                 if (SubFieldUtilities.InfoItemTagPresent(sf, (int)InfoItem_09_357_LQI_2011.LQT) == true)
@@ -99,7 +98,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                         new Info_09_357_LQT_2011());
 
                 if (SubFieldUtilities.InfoItemTagPresent(sf, (int)InfoItem_09_357_LQI_2011.LQP) == true)
-                    sf.InformationItems[(int)InfoItem_09_357_LQI_2011.LQP] = new InfoItem_09_357_LQP_An2011();
+                    sf.InformationItems[(int)InfoItem_09_357_LQI_2011.LQP] = new InfoItem_09_357_LQP_An2011(sf.InformationItems[(int)InfoItem_09_357_LQI_2011.LQP]);
 
                 if (SubFieldUtilities.InfoItemTagPresent(sf, (int)InfoItem_09_357_LQI_2011.LQC) == true)
                     sf.InformationItems[(int)InfoItem_09_357_LQI_2011.LQC] = new InformationItem(
