@@ -88,9 +88,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
         private void RefineInfoItems()
         {
-            // CIR and CAC keep their parsed item under a new value description. AOP is replaced
-            // outright with a new InfoItem_09_360_AOP_An2011 that is not built from the existing
-            // item.
+            // CIR and CAC keep their parsed item under a new value description. AOP is wrapped
+            // by InfoItem_09_360_AOP_An2011, built from the existing item.
             foreach (SubField sf in this.SubFields.ToList())
             {
                 if (SubFieldUtilities.InfoItemTagPresent(sf, (int)InfoItem_09_360_AOC_2011.CIR) == true)
@@ -99,7 +98,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                         new Info_09_360_CIR_2011());
 
                 if (SubFieldUtilities.InfoItemTagPresent(sf, (int)InfoItem_09_360_AOC_2011.AOP) == true)
-                    sf.InformationItems[(int)InfoItem_09_360_AOC_2011.AOP] = new InfoItem_09_360_AOP_An2011();
+                    sf.InformationItems[(int)InfoItem_09_360_AOC_2011.AOP] = new InfoItem_09_360_AOP_An2011(sf.InformationItems[(int)InfoItem_09_360_AOC_2011.AOP]);
 
                 if (SubFieldUtilities.InfoItemTagPresent(sf, (int)InfoItem_09_360_AOC_2011.CAC) == true)
                     sf.InformationItems[(int)InfoItem_09_360_AOC_2011.CAC] = new InformationItem(
