@@ -86,9 +86,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 if (SubFieldUtilities.InfoItemTagPresent(item, 3)) { item.InformationItems[3] = new Classes.Traditional.Tagged.InformationItem(item.InformationItems[3], new Info_09_362_ELN_2011()); }
                 if (SubFieldUtilities.InfoItemTagPresent(item, 4)) { item.InformationItems[4] = new Classes.Traditional.Tagged.InformationItem(item.InformationItems[4], new Info_09_362_EFN_2011()); }
                 if (SubFieldUtilities.InfoItemTagPresent(item, 5)) { item.InformationItems[5] = new Classes.Traditional.Tagged.InformationItem(item.InformationItems[5], new Info_09_362_EAF_2011()); }
-                // Unlike the other positions, this builds a new DTG item without passing in the
-                // existing item, so nothing from the parsed item is carried into it.
-                if (SubFieldUtilities.InfoItemTagPresent(item, 6)) { item.InformationItems[6] = new InfoItem_09_362_DTG_An2011(); } 
+                if (SubFieldUtilities.InfoItemTagPresent(item, 6)) { item.InformationItems[6] = new InfoItem_09_362_DTG_An2011(item.InformationItems[6]); } 
                 if (SubFieldUtilities.InfoItemTagPresent(item, 7)) { item.InformationItems[7] = new Classes.Traditional.Tagged.InformationItem(item.InformationItems[7], new Info_09_362_CZZ_2011()); }
                 if (SubFieldUtilities.InfoItemTagPresent(item, 8)) { item.InformationItems[8] = new Classes.Traditional.Tagged.InformationItem(item.InformationItems[8], new Info_09_362_CCF_2011()); }
             }
