@@ -73,8 +73,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09.F
 
     #region Refine Field Structure
     /// <summary>
-    /// Positions 0 and 2 wrap the existing item. Position 1 is replaced by a new
-    /// InfoItem_09_324_DFP_An2011 built without the existing item.
+    /// Positions 0 and 2 wrap the existing item. Position 1 is wrapped by an
+    /// InfoItem_09_324_DFP_An2011 built from the existing item.
     /// </summary>
     private void RefineInfoItems ()
     {
@@ -86,7 +86,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09.F
 
         // Refine DFP
         if (SubFieldUtilities.InfoItemTagPresent (subfield, 1))
-          subfield.InformationItems[1] = new InfoItem_09_324_DFP_An2011 ();
+          subfield.InformationItems[1] = new InfoItem_09_324_DFP_An2011 (subfield.InformationItems[1]);
 
         // Refine DFC
         if (SubFieldUtilities.InfoItemTagPresent (subfield, 2))
@@ -99,8 +99,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09.F
     #region Test
     public override void Test ()
     {
-      // Refinement runs a second time before the base tests. Positions 0 and 2 then wrap the items
-      // refined in the constructor, and position 1 gets a fresh DFP item on every call.
+      // Refinement runs a second time before the base tests. The positions then wrap the items
+      // refined in the constructor.
       RefineInfoItems ();
       base.Test ();
 
