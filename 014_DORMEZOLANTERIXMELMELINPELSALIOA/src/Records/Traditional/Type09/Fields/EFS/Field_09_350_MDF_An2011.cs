@@ -83,7 +83,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09.F
             foreach (SubField sub in SubFields)
             {
                 if (sub.InfoItemTagPresent(0))
-                    sub.InformationItems[0] = new InfoItem_09_350_FIE_An2011();
+                    sub.InformationItems[0] = new InfoItem_09_350_FIE_An2011(sub.InformationItems[0]);
                 if (sub.InfoItemTagPresent(1))
                     sub.InformationItems[1] = new InformationItem(sub.InformationItems[1], new Info_09_350_FME_2011());
                 if (sub.InfoItemTagPresent(2))
@@ -97,7 +97,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09.F
                 if (sub.InfoItemTagPresent(6))
                     sub.InformationItems[6] = new InformationItem(sub.InformationItems[6], new Info_09_350_EAF_2011());
                 if (sub.InfoItemTagPresent(7))
-                    sub.InformationItems[7] = new InfoItem_09_350_EMT_An2011();
+                    sub.InformationItems[7] = new InfoItem_09_350_EMT_An2011(sub.InformationItems[7]);
                 if (sub.InfoItemTagPresent(8))
                     sub.InformationItems[8] = new InformationItem(sub.InformationItems[8], new Info_09_350_NTS_2011());
             }
