@@ -69,7 +69,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09.F
                 }
                 if (SubFieldUtilities.InfoItemTagPresent(sf, 1))
                 {
-                    sf.InformationItems[1] = new InfoItem_09_357_LQP_An2011();
+                    sf.InformationItems[1] = new InfoItem_09_357_LQP_An2011(sf.InformationItems[1]);
                 }
                 if (SubFieldUtilities.InfoItemTagPresent(sf, 2))
                 {
