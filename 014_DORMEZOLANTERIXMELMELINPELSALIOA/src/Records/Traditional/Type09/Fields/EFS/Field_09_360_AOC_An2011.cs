@@ -68,7 +68,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09.F
                 }
                 if (SubFieldUtilities.InfoItemTagPresent(sf, 1))
                 {
-                    sf.InformationItems[1] = new InfoItem_09_360_AOP_An2011();
+                    sf.InformationItems[1] = new InfoItem_09_360_AOP_An2011(sf.InformationItems[1]);
                 }
                 if (SubFieldUtilities.InfoItemTagPresent(sf, 2))
                 {
