@@ -97,9 +97,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type09.F
                 }
                 if (SubFieldUtilities.InfoItemTagPresent(sf, 6))
                 {
-                    // This slot gets its own item class and is not built from the parsed item like
-                    // its neighbours.
-                    sf.InformationItems[6] = new InfoItem_09_362_DTG_An2011();
+                    // This slot gets its own item class, built from the parsed item like its
+                    // neighbours.
+                    sf.InformationItems[6] = new InfoItem_09_362_DTG_An2011(sf.InformationItems[6]);
                 }
                 if (SubFieldUtilities.InfoItemTagPresent(sf, 7))
                 {
