@@ -106,9 +106,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             string testName = this.TestNameFormat("Value");
             string valueStr = this.GetValueString(false);
             RegExDataFormatTests tests = new RegExDataFormatTests();
-            // Either form is accepted. The list handed to the base-64 check is created empty, with
-            // a capacity of 42 and no characters in it.
-            eResult result = (tests.MinutiaRidgeFlowAnglesUncompressed(valueStr) || tests.Base64(valueStr, new List<char>(42))) ? eResult.Ok : eResult.Error;
+            // Either form is accepted. The base-64 check also takes '*' for an unknown angle.
+            eResult result = (tests.MinutiaRidgeFlowAnglesUncompressed(valueStr) || tests.Base64(valueStr, new List<char> { '*' })) ? eResult.Ok : eResult.Error;
             // In the uncompressed form each angle is two hex digits from 00 to B3, or XX when the
             // angle is unknown.
             string description = string.Format("The value present ({0}) must represent a series of angles for ridge flows. This can be uncompressed (represented by a series of hexadecimal values 00 through B3 or XX for unknown) or as base-64 containing asterisks for unknown values.",
