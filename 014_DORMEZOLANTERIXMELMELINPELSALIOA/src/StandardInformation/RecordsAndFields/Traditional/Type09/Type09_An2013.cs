@@ -593,13 +593,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			System.Collections.Generic.List<uint> ExpectedContentsOOFSOptionalSingleFields = new System.Collections.Generic.List<uint>() { 176, 177, 179 };
 			System.Collections.Generic.List<uint> ExpectedContentsOOFSOptionalFields = new System.Collections.Generic.List<uint>() { 178 };
 			// The trigger list is 180..225 plus 176..179, so any of these fields starts the block
-			// check; the same combined list is then passed in the at-least-one position.
+			// check; 176, 177 and 179 must then occur once and 178 at most once.
 			System.Collections.Generic.List<uint> ExpectedContentsOOFSForbiddenFields = ListUtilities.GetListFromRange(180, 225);
 			ExpectedContentsOOFSForbiddenFields.AddRange(ExpectedContentsOOFSOptionalSingleFields);
 			ExpectedContentsOOFSForbiddenFields.AddRange(ExpectedContentsOOFSOptionalFields);
 			if (TraditionalCts.RecordLevelTester.AnyFieldPresent(this, ExpectedContentsOOFSForbiddenFields))
 			{
-				((RecordLevelTests_An2013)TraditionalCts.RecordLevelTester).FieldOccurrencesDetailed(this, ExpectedContentsOOFSForbiddenFields,
+				((RecordLevelTests_An2013)TraditionalCts.RecordLevelTester).FieldOccurrencesDetailed(this, ExpectedContentsOOFSOptionalSingleFields,
 					ExpectedContentsOOFSOptionalFields, null, null, null, null, "Other Feature Sets Block");
 			}// end if
 
@@ -615,8 +615,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			ExpectedContentsEFSOptionalSingleFields.AddRange(new System.Collections.Generic.List<uint>() { 
 				372, 373, 380, 381 });
 
-			// Reserved gaps inside 300..399 make up the forbidden list; they are counted only to
-			// detect that the EFS block is present.
+			// Reserved gaps inside 300..399 make up the forbidden list; they start the EFS block
+			// check and are reported as reserved fields of the block.
 			System.Collections.Generic.List<uint> ExpectedContentsEFSForbiddenFields = new System.Collections.Generic.List<uint>()
 				{ 304, 305, 306 };
 			ExpectedContentsEFSForbiddenFields.AddRange(new System.Collections.Generic.List<uint>()
@@ -640,7 +640,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 			if (TraditionalCts.RecordLevelTester.AnyFieldPresent(this, anyFieldsInEFS))
 			{
 				((RecordLevelTests_An2013)TraditionalCts.RecordLevelTester).FieldOccurrencesDetailed(this, ExpectedContentsEFSMandatoryAtLeastOneFields,
-					ExpectedContentsEFSOptionalSingleFields, ExpectedContentsOptionalSingleFields, null, null, null, "EFS Block");
+					ExpectedContentsEFSOptionalSingleFields, ExpectedContentsEFSForbiddenFields, null, null, null, "EFS Block");
 			}// end if
 
 		}// end FieldOccurrencesAndMandatoryFields
