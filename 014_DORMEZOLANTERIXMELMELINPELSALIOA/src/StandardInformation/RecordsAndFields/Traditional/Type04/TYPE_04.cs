@@ -207,7 +207,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		/// </summary>
 		protected virtual void MandatoryFields()
 		{
-			List<uint> fields = new List<uint> { 1, 2, 3, 4, 5, 7, 8, 9 };
+			List<uint> fields = new List<uint> { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
 
 			RecordLevelTester.MandatoryFieldsPresent(this, fields);
 		}
