@@ -73,9 +73,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // The vertex and item tests index by position, so they are skipped when the counts are
             // wrong rather than run on a misaligned layout.
             if (!ProperShape) return;
-            // This uniqueness check also runs inside TestVertices, so for this edition it happens
-            // twice.
-            SubFieldLevelTester.TestNopVerticesUnique(this, 1, false, false);
             TestVertices();
             TestInfoItems();
         }
@@ -147,7 +144,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             Results.Add(FieldLevelTester.SubFieldCountRange(this, 1, 5));
             SubFieldLevelTester.TestNopInfoItemCount(this, 1, 3, false);
             if (!ProperShape) return;
-            SubFieldLevelTester.TestNopVerticesUnique(this, 1, false, false);
             TestVertices();
             TestInfoItems();
         }
