@@ -40,9 +40,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
         }
 
         /// <summary>
-        /// The field is well shaped only with 1 to 9 subfields that each hold exactly 4 items. A
-        /// single subfield with 1 or 3 items makes the whole field fail this, and Test then skips
-        /// every check after the item count check.
+        /// The field is well shaped only with 1 to 9 subfields that each hold 1 to 4 items. A
+        /// subfield with more items makes the whole field fail this, and Test then skips every
+        /// check after the item count check.
         /// </summary>
         public override bool ProperShape
         {
@@ -51,8 +51,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
                 // field must have 1 up to 9 subfields
                 if (SubFields.Count < 1 || SubFields.Count > 9) return false;
 
-                // all subfields contain 4 info items
-                return SubFields.Select(sf => sf.InformationItems.Count).All(iiCount => iiCount == 4);
+                // all subfields contain 1 to 4 info items
+                return SubFields.Select(sf => sf.InformationItems.Count).All(iiCount => iiCount >= 1 && iiCount <= 4);
             }
         }
 
@@ -89,15 +89,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
             // 10.042:12: number of subfields must be [1,9]
             Results.Add(FieldLevelTests.SubFieldCountRange(this, 1, 9));
 
-            // Runs before the shape gate because it reports the 1-item and 3-item counts that
-            // ProperShape rejects.
+            // Runs before the shape gate because it reports the counts that ProperShape
+            // rejects.
             InfoItemCountDependent();       // 10.042:5 through 10.042:7
 
             // if field does not have proper shape, there's no more to do
             if (!ProperShape) return;
 
-            // Everything from here on reads items 1 to 3 by index, and ProperShape guarantees all
-            // four positions exist.
+            // Everything from here on reads items 1 to 3 through GetInformationItemAt, which
+            // gives null for a position the subfield lacks.
             ConditionalTacTscTds();         // 10.042:8 and 10.042:9 and 10.042:10
 
             ValueConditionalTsc();          // 10.042:13 and 10.042:14 and 10.042:15 and 10.042:16 and 10.042:17
@@ -159,7 +159,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
                         AssertTest.Equal(eLevel.L1, "10.042-InfoItemCount", (uint)subField.InformationItems.Count, 1)
                             .Results;
                     // SCAR, MARK, PIERCING and any unknown or differently cased code land here.
-                    // They pass only with exactly 1 item, a count that ProperShape never accepts.
+                    // They pass only with exactly 1 item.
                     string observation = string.Format("TATTOO Types Not Specified, So 1 Information Item Allowed. {0} Equals 1.",
                         n);
 
