@@ -146,7 +146,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type04
 
         private void MandatoryFields()
         {
-            List<uint> mandatories = new List<uint> { 1, 2, 3, 4, 5, 7, 8, 9 };
+            List<uint> mandatories = new List<uint> { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
             RecordLevelTests.MandatoryFieldsPresent( this, mandatories );
         }
 
