@@ -110,6 +110,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 {
                     Elements.Add(new SourceRepresentationBase(element, RecordType));
                 }
+                else if (element.FullyQualifiedName() == Type13_FingerImpressionImage.Info.FullyQualifiedElementName)
+                {
+                    Elements.Add(new Type13_FingerImpressionImage(element, RecordType));
+                }
+                else if (element.FullyQualifiedName() == Type13_PalmprintImage.Info.FullyQualifiedElementName)
+                {
+                    Elements.Add(new Type13_PalmprintImage(element, RecordType));
+                }
+                else if (element.FullyQualifiedName() == Type13_PlantarImage.Info.FullyQualifiedElementName)
+                {
+                    Elements.Add(new Type13_PlantarImage(element, RecordType));
+                }
+                else if (element.FullyQualifiedName() == Type13_FrictionRidgeImage.Info.FullyQualifiedElementName)
+                {
+                    Elements.Add(new Type13_FrictionRidgeImage(element, RecordType));
+                }
                 else if (element.FullyQualifiedName() != SharedConstants.CommentId)
                 {
                     // Undoes the increment from the top of the loop, so newPos counts only the
