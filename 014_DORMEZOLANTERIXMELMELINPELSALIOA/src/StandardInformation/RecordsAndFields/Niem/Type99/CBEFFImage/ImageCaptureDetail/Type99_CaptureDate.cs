@@ -36,6 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
       // leaves the base values.
       FieldNumber = 5;
       Mnemonic = "BCD";
+      Refine();
     }
 
     #region Refine
