@@ -131,6 +131,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         }
 
         [Fact]
+        public void NiemRecordImagesAreTested()
+        {
+            // A 2013 Type-14 whose finger image holds FGP 25 (not a finger position).
+            string records = "<melmelin:PackageFingerprintImageRecord><biom:RecordCategoryCode>14</biom:RecordCategoryCode><biom:ImageReferenceIdentification><nc:IdentificationID>1</nc:IdentificationID></biom:ImageReferenceIdentification>" +
+                "<biom:FingerImpressionImage><biom:FingerPositionCode>25</biom:FingerPositionCode></biom:FingerImpressionImage></melmelin:PackageFingerprintImageRecord>";
+            string end = "</melmelin:PELSALIOBiometricInformationExchangePackage>";
+            string errors = Niem(typeof(CTS.AN2K13_XML.AN2K13_Xml), Variant("an2k13xml_good.xml", end, records + end)).PrintResultsReport(true);
+            Assert.Contains("14.013-FGP-Value", errors);
+        }
+
+        [Fact]
         public void NiemSchemaRejectsAnUndeclaredRecord()
         {
             var cts = Niem(typeof(CTS.AN2K13_XML.AN2K13_Xml),
