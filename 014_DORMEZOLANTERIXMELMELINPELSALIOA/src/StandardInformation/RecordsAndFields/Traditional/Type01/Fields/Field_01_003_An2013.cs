@@ -46,7 +46,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             {
                 this.SubFields[index].InformationItems[0] = new InformationItem(this.SubFields[index].InformationItems[0],
                         new Info_01_003_REC_2013()); // REC
-                this.SubFields[index].InformationItems[1] = new InformationItem(this
+                if (this.SubFields[index].InformationItems.Count > 1)
+                    this.SubFields[index].InformationItems[1] = new InformationItem(this
                     .SubFields[index].InformationItems[1],
                         new Info_01_003_IDC_2011()); // IDC 1
             }
