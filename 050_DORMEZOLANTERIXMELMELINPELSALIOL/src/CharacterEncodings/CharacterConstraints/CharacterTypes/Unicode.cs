@@ -61,11 +61,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.Chara
 
             foreach (int charValue in valueList.ToList())
             {
-                // A code point above 127 abandons the whole scan and reports no control
-                // characters, even ones seen earlier.
+                // A code point above 127 is skipped; the rest of the string is still scanned.
                 if ((charValue < 0) || (charValue > 127))
                 {
-                    return new List<byte>();
+                    continue;
                 }
                 bytes.Add((byte)charValue);
             }
@@ -192,11 +191,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.Chara
 
             foreach (int charValue in valueList.ToList())
             {
-                // As in GetCtrlChars, any non-ASCII code point makes the result false regardless
-                // of earlier control characters.
+                // As in GetCtrlChars, a non-ASCII code point is skipped.
                 if ((charValue < 0) || (charValue > 127))
                 {
-                    return false;
+                    continue;
                 }
                 bytes.Add((byte)charValue);
             }
