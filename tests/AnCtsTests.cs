@@ -102,6 +102,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Fails(Traditional(an2013, file, "1.003:1\u001f", "1.003:2\u001f"), "Transaction-Type1-First");
             // CNT: the count subfield says one record follows, two are listed and present.
             Fails(Traditional(an2013, file, "1.003:1\u001f2", "1.003:1\u001f1"), crcTest);
+            // A listed record without its IDC (1.009 one longer, so the record length holds) is reported, not a crash.
+            Fails(Traditional(an2013, file, "\u001e2\u001f1\u001d", "\u001e2\u001d", "TCN0001", "TCN00001"), "SubField-1.003-InfoItemCount");
             // IDC: 0 then 2 skips 1; a letter is not an IDC.
             Fails(Traditional(an2013, file, "2\u001f1\u001d", "2\u001f2\u001d", "2.002:1", "2.002:2"), "xx.002-IDCSeqValues");
             Fails(Traditional(an2013, file, "2.002:1", "2.002:A"), "2.002-IDC-CharType");
@@ -124,6 +126,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                 // Table 7 (friction ridge impression types): 1 is listed, 9 is not.
                 Assert.Contains(Traditional(false, "t11_14.an2"), r => r.Test == "14.003-IMP-Value" && r.Results == eResult.Ok);
                 Fails(Traditional(false, "t11_14.an2", "14.003:1", "14.003:9"), "14.003-IMP-Value");
+                // A Type-9 record with 9.320 COR and 9.323 CPR but no 9.300 ROI: the missing ROI is reported, not a crash, and a
+                // core that leaves its optional CDI, RPU and DUY empty is complete.
+                var efs = Traditional(false, file, "1.001:149", "1.001:153", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e9\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
+                    "WORLD\u001c", "WORLD\u001c9.001:67\u001d9.002:2\u001d9.003:0\u001d9.004:S\u001d9.320:100\u001f100\u001f\u001f\u001f\u001d9.323:1\u001f100\u001f100\u001f\u001c");
+                Fails(efs, "Type9-EFS Block-MandatoryCondCode");
+                Assert.Contains(efs, r => r.Test == "SubField-9.320-InfoItemCount" && r.Results == eResult.Ok);
             }
         }
 

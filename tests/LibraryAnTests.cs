@@ -180,6 +180,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.False(new AlphabeticSpecial_An2K13(new[] { (byte)'\'' }).StringIsOfType("O'Neil Smith"));
             Assert.True(new ReservedCharacters().BytesAreOfType(new byte[] { 0x41, 0x1E }));
             Assert.False(new ReservedCharacters().BytesAreOfType(new byte[] { 0x41 }));
+            // A tab after a non-ASCII letter is still found in Unicode text.
+            Assert.Equal(new byte[] { 0x09 }, new Unicode().GetCtrlChars("\u00E9\tx"));
 
             var encoder = new ValueEncoder();
             Assert.True(encoder.StringToEncodedBytes("\u03A9x", CharacterEncoding.eCharacterEncoding.UTF16, out var utf16));
