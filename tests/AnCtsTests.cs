@@ -102,6 +102,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Fails(Traditional(an2013, file, "1.003:1\u001f", "1.003:2\u001f"), "Transaction-Type1-First");
             // CNT: the count subfield says one record follows, two are listed and present.
             Fails(Traditional(an2013, file, "1.003:1\u001f2", "1.003:1\u001f1"), crcTest);
+            // A listed record without its IDC (1.009 one longer, so the record length holds) is reported, not a crash.
+            Fails(Traditional(an2013, file, "\u001e2\u001f1\u001d", "\u001e2\u001d", "TCN0001", "TCN00001"), "SubField-1.003-InfoItemCount");
             // IDC: 0 then 2 skips 1; a letter is not an IDC.
             Fails(Traditional(an2013, file, "2\u001f1\u001d", "2\u001f2\u001d", "2.002:1", "2.002:2"), "xx.002-IDCSeqValues");
             Fails(Traditional(an2013, file, "2.002:1", "2.002:A"), "2.002-IDC-CharType");
@@ -124,7 +126,28 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                 // Table 7 (friction ridge impression types): 1 is listed, 9 is not.
                 Assert.Contains(Traditional(false, "t11_14.an2"), r => r.Test == "14.003-IMP-Value" && r.Results == eResult.Ok);
                 Fails(Traditional(false, "t11_14.an2", "14.003:1", "14.003:9"), "14.003-IMP-Value");
+                // A Type-9 record with 9.320 COR and 9.323 CPR but no 9.300 ROI: the missing ROI is reported, not a crash, and a
+                // core that leaves its optional CDI, RPU and DUY empty is complete.
+                var efs = Traditional(false, file, "1.001:149", "1.001:153", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e9\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
+                    "WORLD\u001c", "WORLD\u001c9.001:67\u001d9.002:2\u001d9.003:0\u001d9.004:S\u001d9.320:100\u001f100\u001f\u001f\u001f\u001d9.323:1\u001f100\u001f100\u001f\u001c");
+                Fails(efs, "Type9-EFS Block-MandatoryCondCode");
+                Assert.Contains(efs, r => r.Test == "SubField-9.320-InfoItemCount" && r.Results == eResult.Ok);
             }
+        }
+
+        [Fact]
+        public void Type9EfsAndOtherFeatureSetsOnValidFields()
+        {
+            // A Type-9 record joins t13: 176, 177 and 179 of the other feature sets, ORT with its optional EUC empty,
+            // a base-64 ridge flow map with '*' for an unknown angle, and a DIS subfield of type, polygon and comment.
+            string rec = "9.001:000\u001d9.002:2\u001d9.003:0\u001d9.004:U\u001d9.176:OWNER\u001d9.177:AB\u001d9.179:CONTACT\u001d" +
+                "9.300:100\u001f100\u001f0\u001f0\u001d9.301:90\u001f\u001d9.310:AB*D\u001d9.324:SCAR\u001f10,10-20,20-30,30\u001fNOTE\u001c";
+            rec = rec.Replace("9.001:000", "9.001:" + rec.Length);
+            var results = Traditional(true, "t13.an2", "1.001:159", "1.001:163", "1.003:1\u001f2", "1.003:1\u001f3",
+                "2\u001f1\u001d", "2\u001f1\u001e9\u001f2\u001d", "WORLD\u001c", "WORLD\u001c" + rec);
+            foreach (string test in new[] { "SubField-9.301-InfoItemCount", "SubField-9.324-InfoItemCount", "9.324-DFP-Value", "9.310-RFM-Value" })
+                Assert.Contains(results, r => r.Test == test && r.Results == eResult.Ok);
+            Assert.DoesNotContain(results, r => r.Test.StartsWith("Type9-Other Feature Sets Block-") && r.Results == eResult.Error);
         }
 
         [Fact]
@@ -138,6 +161,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Fails(Niem("</melmelin:PackageInformationRecord>", "</melmelin:PackageInformationRecord><melmelin:PackageInformationRecord><biom:RecordCategoryCode>1</biom:RecordCategoryCode></melmelin:PackageInformationRecord>"),
                 "NIEM-Transaction-Type1-OccursOnce");
             Fails(Niem("<nc:Date>2013-03-15<", "<nc:Date>2013-02-30<"), "NIEM-1.005-DAT-Value");
+            // Both Type-2 records carry a user-defined detail: each is field 2.003.
+            var udd = Niem("</biom:ImageReferenceIdentification>\n  </melmelin:PackageDescriptiveTextRecord>",
+                "</biom:ImageReferenceIdentification><melmelin:UserDefinedDescriptiveDetail><nc:Note>x</nc:Note></melmelin:UserDefinedDescriptiveDetail>\n  </melmelin:PackageDescriptiveTextRecord>");
+            Assert.Equal(2, udd.FindAll(r => r.Test == "2.003-User-Defined").Count);
         }
     }
 }

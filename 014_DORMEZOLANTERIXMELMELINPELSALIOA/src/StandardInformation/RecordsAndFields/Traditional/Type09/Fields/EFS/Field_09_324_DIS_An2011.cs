@@ -37,8 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
         }
 
         /// <summary>
-        /// Requires exactly 3 items per sub-field, even though the count test also accepts 2. A
-        /// sub-field with 2 items passes that count check but skips the item tests.
+        /// Requires exactly 3 items per sub-field, as the count test does.
         /// </summary>
         public override bool ProperShape
         {
@@ -50,8 +49,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             RefineInfoItems();
             base.Test();
             Results.Add(FieldLevelTester.SubFieldCountRange(this, 1, 99));
-            // The argument lists 2 and 3 as accepted item counts per sub-field.
-            SubFieldLevelTester.InfoItemCountMandatoryAndOptionalAllSubfields(this, 4, new List<uint> { 2, 3 });
+            // Three items per sub-field, of which items 2 and 3 are optional.
+            SubFieldLevelTester.InfoItemCountMandatoryAndOptionalAllSubfields(this, 3, new List<uint> { 2, 3 });
             if (!ProperShape) return;
             TestInfoItems();
         }
@@ -66,11 +65,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
                 if (SubFieldUtilities.InfoItemTagPresent(subField, 0))
                     subField.InformationItems[0] = new InformationItem(subField.InformationItems[0], new Info_09_324_DIT_2011());
 
-                // Unlike the other slots, this one is replaced by a new item rather than wrapped
-                // around the existing one, so the item it replaces is not passed to the new
-                // object.
                 if (SubFieldUtilities.InfoItemTagPresent(subField, 1))
-                    subField.InformationItems[1] = new InfoItem_09_324_DFP_An2011();
+                    subField.InformationItems[1] = new InfoItem_09_324_DFP_An2011(subField.InformationItems[1]);
 
                 if (SubFieldUtilities.InfoItemTagPresent(subField, 2))
                     subField.InformationItems[2] = new InformationItem(subField.InformationItems[2], new Info_09_324_DFC_2011());
