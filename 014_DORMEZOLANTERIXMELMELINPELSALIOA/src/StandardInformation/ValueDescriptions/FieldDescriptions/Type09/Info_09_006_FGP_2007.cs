@@ -17,16 +17,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
     /// </summary>
     public class Info_09_006_FGP_2007 : ValueDescriptions
     {
-        public override CharacterConstraints CharFormat
+        public override CharacterConstraints.CharacterConstraints CharFormat
         {
             get
             {
                 // Numeric here, unlike the Binary format used for FGP in record type 4.
-                return new CharacterConstraints(1, (uint)2, new Numeric());
+                return new CharacterConstraints.CharacterConstraints(1, (uint)2, new Numeric());
             }
         }
 
-        public override ValueConstraints ValueConstraints
+        public override ValueConstraints.ValueConstraints ValueConstraints
         {
             get
             {
@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
                 List<Table<uint>> tables = new List<Table<uint>> { AnsiPelsalioTables2007.Table12, AnsiPelsalioTables2007.Table35 };
                 // The flag passed here is true, whereas the MemberOf lists in the 2011 fields pass
                 // false.
-                return new ValueConstraints(eValueType.NonNegativeInteger, new MemberOfTables<uint>(tables, true)); ;
+                return new ValueConstraints.ValueConstraints(eValueType.NonNegativeInteger, new MemberOfTables<uint>(tables, true)); ;
             }
         }        
         
