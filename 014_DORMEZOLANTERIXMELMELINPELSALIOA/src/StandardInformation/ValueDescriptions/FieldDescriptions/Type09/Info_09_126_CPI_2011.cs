@@ -12,17 +12,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
     /// </summary>
     public class Info_09_126_CPI_2011 : ValueDescriptions
     {
-        public override CharacterConstraints CharFormat
+        public override CharacterConstraints.CharacterConstraints CharFormat
         {
             // The value must be exactly 8 hexadecimal characters, so "00A1B2C3" fits and a 7- or
             // 9-character value fails on length alone.
-            get { return new CharacterConstraints(8, 8, new Hexadecimal()); }
+            get { return new CharacterConstraints.CharacterConstraints(8, 8, new Hexadecimal()); }
         }
-        public override ValueConstraints ValueConstraints
+        public override ValueConstraints.ValueConstraints ValueConstraints
         {
             // Opaque is the only value test attached, so the 8-hex-digit format above is the rule
             // that shapes this field.
-            get { return new ValueConstraints(eValueType.String, new Opaque()); }
+            get { return new global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.String, new Opaque()); }
         }
         public override string Mnemonic
         {
