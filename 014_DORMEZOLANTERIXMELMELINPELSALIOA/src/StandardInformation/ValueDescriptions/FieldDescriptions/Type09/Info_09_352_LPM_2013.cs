@@ -10,6 +10,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.DataObjects.ANSINISTRecords.Ansi
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Type09
 {
+    using ValueConstraints = DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueConstraints;
     /// <summary>
     /// Everything but the code table is inherited from the 2011 description. The value must be a
     /// member of the 2013 latent processing methods table.
