@@ -8,7 +8,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDescriptions.Type10
 {
-    public class Info_10_014_TVC_2011 : Info_XX_YYY_RHC_2011
+    public class Info_10_014_TVC_2011 : Info_XX_YYY_TVC_2011
     {
         /// <summary>
         /// The 10 and 14 given to the base match the record type and field number of the other
