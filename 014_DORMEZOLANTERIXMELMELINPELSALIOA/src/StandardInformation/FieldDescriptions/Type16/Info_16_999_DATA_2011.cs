@@ -27,7 +27,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
         public override uint RecordType
         {
-            get { return 999; }
+            get { return 16; }
         }
     }
 }
