@@ -32,8 +32,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
                 // A fresh list is built on each read, so no instance is shared between calls.
                 List<string>                testValues = new List<string>();
 
-                testValues.Add("1");
-                testValues.Add("200");
+                for (int i = 1; i <= 200; i++)
+                {
+                    testValues.Add(i.ToString());
+                }
 
                 // PositiveInteger excludes zero, and a value must also appear in the member list
                 // to pass.
