@@ -12,6 +12,8 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Type21
 {
+    using CharacterConstraints = global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.CharacterConstraints.CharacterConstraints;
+    using ValueConstraints = global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.ValueConstraints.ValueConstraints;
     /// <summary>
     /// Describes field 21.016 in its IPT form. It is mandatory and shares record type 21 and field
     /// number 16 with the NOP and RSP descriptions, which differ by mnemonic.
