@@ -22,9 +22,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
         public override string ContentDescription => "Body Image Code";
         public override uint RecordType => 22;
         /// <summary>
-        /// The class is named for field 6 but reports field number 3; results are filed under what
+        /// The class is named for field 6 and reports field number 6; results are filed under what
         /// this returns.
         /// </summary>
-        public override uint FieldNumber => 3;
+        public override uint FieldNumber => 6;
     }
 }
