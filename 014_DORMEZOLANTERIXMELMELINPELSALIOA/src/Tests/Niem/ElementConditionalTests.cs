@@ -17,7 +17,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             List<Element> dependUponInfoItemsPresent = ele.GetElementsByName(dependUponInfo.FullyQualifiedElementName);
 
             List<Element> conditionalElements
-                = ele.GetElementsByName(dependUponInfo.FullyQualifiedElementName);
+                = ele.GetElementsByName(dependentInfo.FullyQualifiedElementName);
 
             var conditionalIfs = new CondElementPresent(dependUponInfo,
                 dependUponInfoItemsPresent);
