@@ -134,13 +134,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
             rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.00{1}-CondCode Dependent", type, 9), null),
                                                              valPresent, hpoPresent));
 
-            rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.00{1}-CondCode Dependent", type, 10), null),
+            rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.0{1}-CondCode Dependent", type, 10), null),
                                                              valPresent, vpoPresent));
 
-            rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.00{1}-CondCode Dependent", type, 11), null),
+            rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.0{1}-CondCode Dependent", type, 11), null),
                                                              valPresent, caPresent));
 
-            rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.00{1}-CondCode Dependent", type, 12), null),
+            rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.0{1}-CondCode Dependent", type, 12), null),
                                                              valPresent, bppPresent));
             // The color space check runs only when the caller asks for it, because not every
             // record type carries that field.
@@ -149,7 +149,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Niem
                 // For record type 10 the color space check is numbered 12; every other record type
                 // numbers it 13.
                 Int32 testNo = type == 10 ? 12 : 13;
-                rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.00{1}-CondCode Dependent", type, testNo), null),
+                rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.0{1}-CondCode Dependent", type, testNo), null),
                                                              valPresent, cspPresent));
                 }
             } // end ImagePresentConditional
