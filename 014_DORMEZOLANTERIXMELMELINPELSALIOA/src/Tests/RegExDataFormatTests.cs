@@ -122,7 +122,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
             // The value is M/D/YYYY h:mm:ss AM|PM, then " - " and free text. Leading zeros on
             // month, day and hour are optional.
             const string pattern
-                = @"^(((0{0,1}[1-9])|1[012])/(([012]{0,1}[1-9])|3[01])/[0-9]{4} ((0{0,1}[1-9])|1[012]):(0[0-9]|[1-5][0-9]):(0[0-9]|[1-5][0-9]) (AM|PM) - .*)$";
+                = @"^(((0{0,1}[1-9])|1[012])/(([012]{0,1}[1-9])|[12]0|3[01])/[0-9]{4} ((0{0,1}[1-9])|1[012]):(0[0-9]|[1-5][0-9]):(0[0-9]|[1-5][0-9]) (AM|PM) - .*)$";
 
             return value != null && Regex.IsMatch(value, pattern);
         }
@@ -192,7 +192,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
 
         public string regex_13_019_KSL
         {
-            get { return @"^((0\.[1-9][0-9]?|0\.[0-9][1-9]|[1-9][0-9]?[0-8]?(\.[0-9]{0,2}))|999(\.0)?0?|[1-9][0-9]?[0-9]?)$"; }
+            get { return @"^((0\.[1-9][0-9]?|0\.[0-9][1-9]|([1-9][0-9]?[0-8]?|[1-9][0-8]9|[1-8]99)(\.[0-9]{0,2}))|999(\.0)?0?|[1-9][0-9]?[0-9]?)$"; }
         }
 
         public string regex_20_019_TIE
