@@ -135,7 +135,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
         {
             // "M/D/YYYY h:mm:ss AM - text": month, day and hour may have a leading zero, and any
             // text may follow " - ".
-            return value != null && Regex.IsMatch(value, @"^(((0{0,1}[1-9])|1[012])/(([012]{0,1}[1-9])|3[01])/[0-9]{4} ((0{0,1}[1-9])|1[012]):(0[0-9]|[1-5][0-9]):(0[0-9]|[1-5][0-9]) (AM|PM) - .*)$");
+            return value != null && Regex.IsMatch(value, @"^(((0{0,1}[1-9])|1[012])/(([012]{0,1}[1-9])|[12]0|3[01])/[0-9]{4} ((0{0,1}[1-9])|1[012]):(0[0-9]|[1-5][0-9]):(0[0-9]|[1-5][0-9]) (AM|PM) - .*)$");
         }
 
         public virtual bool Type18_003_ACC_Value(string value)
@@ -174,7 +174,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
         {
             get
             {
-                return @"^((0\.[1-9][0-9]?|0\.[0-9][1-9]|[1-9][0-9]?[0-8]?(\.[0-9]{0,2}))|999(\.0)?0?|[1-9][0-9]?[0-9]?)$";
+                return @"^((0\.[1-9][0-9]?|0\.[0-9][1-9]|([1-9][0-9]?|[1-8][0-9]{2}|9[0-8][0-9]|99[0-8])(\.[0-9]{0,2}))|999(\.0)?0?|[1-9][0-9]?[0-9]?)$";
             }
         }
 
