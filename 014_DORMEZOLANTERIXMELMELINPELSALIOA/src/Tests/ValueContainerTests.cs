@@ -266,8 +266,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests {
 
 			// tests..
 			string value = vc.GetValueString();
-			// A null value would throw here, because Length is read before any check.
-			int length = value.Length;
+			// A null value counts as length 0, so it fails the length check below.
+			int length = value == null ? 0 : value.Length;
 
             // validate value length is 8
             if (length != 8)
