@@ -88,7 +88,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
             var negMsg = $"No ASCII control characters should be used in Unicode fields. There is, however, no " +
                          $"prohibition on their use. . The following ASCII control characters were found in" +
                          $" this value: {charFoundCsv}";
-            vc.Results.Add(new Result(eLevel.AllStandards, testName, eResult.Fail, negMsg));
+            vc.Results.Add(new Result(eLevel.AllStandards, testName, eResult.Warning, negMsg));
 
         }
 
