@@ -83,7 +83,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Utilities.TraditionalUtils {
 			field.RecordType = temp;
 			// skip over '.'
 			Index++;
-			dataElement = Data[Index];
+			dataElement = Data.HasBytes(Index, 1) ? Data[Index] : FILE_SEPARATOR;
 
 			var fieldZero = new List<byte>();
 			while(dataElement != COLON) {
@@ -124,7 +124,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Utilities.TraditionalUtils {
 
 			// skip over ':'
 			Index++;
-			dataElement = Data[Index];
+			missingFinalFs = !Data.HasBytes(Index, 1);
+			dataElement = missingFinalFs ? FILE_SEPARATOR : Data[Index];
 
 			var subFields = new List<SubField>();
 			var sfData = new List<byte>();
