@@ -58,7 +58,7 @@
       /// </summary>
       public override void GetTemplate()
       {
-        Data = new byte[] { 0x00, 0x01 };
+        Data = new byte[] { 0x01 };
       }
     }
   }
