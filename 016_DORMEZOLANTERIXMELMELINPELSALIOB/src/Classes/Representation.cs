@@ -532,8 +532,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
 				return;
 
 			var fieldHeight = GetFirstFieldBySpecial(eSpecial.ImageHeight);
-			// imageData can be null here even when a height field exists; the Results.Add below
-			// assumes an Image field is present.
+			// imageData can be null here even when a height field exists; the result is added to
+			// it only when an Image field is present.
 			var imageData = GetFirstFieldBySpecial(eSpecial.Image);
 
 			if (FormattedImage.GetAvailableFeatures().Contains(eImageFeature.Height) == false)
@@ -547,7 +547,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
 			Result r = AssertTest.Equal(eLevel.L2, "Representation Specified Image Height vs. Internal Image Height", fieldHeight.NumericValue, height.Value);
 
 			fieldHeight.Results.Add(r);
-			imageData.Results.Add(r);
+			imageData?.Results.Add(r);
 
 		}
 
@@ -576,7 +576,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes
 			Result r = AssertTest.Equal(eLevel.L2, "Representation Specified Image Width vs. Internal Image Width", fieldWidth.NumericValue, width.Value);
 
 			fieldWidth.Results.Add(r);
-			imageData.Results.Add(r);
+			imageData?.Results.Add(r);
 		}
 
 		/// <summary>
