@@ -137,8 +137,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
 
                 // Each side is grouped by field definition type so its occurrences are listed per
                 // type.
-                IEnumerable<IGrouping<FieldDef.eFieldDefType, IHasFieldDefAndValue>> primaryGrp = this.PrimaryFound.GroupBy(f => f.FieldDef.FieldDefType);
-                IEnumerable<IGrouping<FieldDef.eFieldDefType, IHasFieldDefAndValue>> ifoGrp = this.IfoFound.GroupBy(f => f.FieldDef.FieldDefType);
+                IEnumerable<IGrouping<FieldDef.eFieldDefType, IHasFieldDefAndValue>> primaryGrp = (this.PrimaryFound ?? new List<IHasFieldDefAndValue>()).GroupBy(f => f.FieldDef.FieldDefType);
+                IEnumerable<IGrouping<FieldDef.eFieldDefType, IHasFieldDefAndValue>> ifoGrp = (this.IfoFound ?? new List<IHasFieldDefAndValue>()).GroupBy(f => f.FieldDef.FieldDefType);
 
                 List<string> primaryOccur = this.CondUtils.GetOccurrenceList(this.PrimaryParent, primaryGrp);
                 List<string> ifoOccur = this.CondUtils.GetOccurrenceList(this.IfoParent, ifoGrp);
