@@ -216,7 +216,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
             break;
         }
         return string.Format(MessageEntity,
-                             ((IHasFieldDef)PrimaryEntity).FieldDef.Ele_FieldRef.Values.Value,
+                             PrimaryEntity == null
+                               ? (object)"The primary entity"
+                               : ((IHasFieldDef)PrimaryEntity).FieldDef.Ele_FieldRef.Values.Value,
                              IfvTest.RawCondition, strScope); 
       }
     }
