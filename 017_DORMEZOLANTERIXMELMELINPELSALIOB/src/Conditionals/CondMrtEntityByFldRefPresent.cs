@@ -102,7 +102,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
 
                 // Found is grouped by field definition type so the utility can report occurrences
                 // for each type.
-                IEnumerable<IGrouping<FieldDef.eFieldDefType, IHasFieldDefAndValue>> grp = this.Found.GroupBy(f => f.FieldDef.FieldDefType);
+                IEnumerable<IGrouping<FieldDef.eFieldDefType, IHasFieldDefAndValue>> grp = (this.Found ?? new List<IHasFieldDefAndValue>()).GroupBy(f => f.FieldDef.FieldDefType);
 
                 if (this.ReportOccurrence)
                 {
