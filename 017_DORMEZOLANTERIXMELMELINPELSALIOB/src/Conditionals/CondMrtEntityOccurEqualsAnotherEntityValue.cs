@@ -215,17 +215,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
                 }
 
                 var ret = new List<string>();
-                // PrimaryFound is only assigned once both format checks pass, so both checks must
-                // stay ahead of this line.
-                var grpByIfc = this.PrimaryFound.GroupBy(f => f.FieldDef.FieldDefType);
-                var strList = this.CondUtils.GetOccurrenceList(this.ParentOfPrimary, grpByIfc);
-
-                if (!strList.Any())
+                if (this.PrimaryFound == null)
                 {
                     ret.Add(string.Format("{0} is not present", this.PrimaryFieldRef));
                 }
+                else
+                {
+                    // PrimaryFound is only assigned once both format checks pass, so both checks must
+                    // stay ahead of this line.
+                    var grpByIfc = this.PrimaryFound.GroupBy(f => f.FieldDef.FieldDefType);
+                    var strList = this.CondUtils.GetOccurrenceList(this.ParentOfPrimary, grpByIfc);
 
-                ret.AddRange(strList);
+                    if (!strList.Any())
+                    {
+                        ret.Add(string.Format("{0} is not present", this.PrimaryFieldRef));
+                    }
+
+                    ret.AddRange(strList);
+                }
 
                 if (this.IfcFoundList == null || !this.IfcFoundList.Any())
                 {
@@ -256,9 +263,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
                     return ret;
                 }
 
-                // Positions count from 1. After the loop, occur is one past the number of results,
-                // so occur - 1 is the total; for example, three results leave occur at 4.
-                var occur = 1u;
+                // Positions count from 1 and start at the position of the first tested occurrence;
+                // the total is the number of occurrences found.
+                var occur = this.Scope == eConditionalScope.Last ? (uint)this.IfcFoundList.Count : (this.Scope == eConditionalScope.Index && this.Index.HasValue ? (uint)(this.Index.Value + 1) : 1u);
                 var validOccur = new List<uint>();
 
                 foreach (var result in this.EqTestResults)
@@ -272,7 +279,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
                 }
 
                 var csv = Library.StringFormats.CsvFormat.GetCsvFromList(validOccur, true);
-                var str = validOccur.Any() ? string.Format("The following occurrences of {0} (out of {1} instances) passed the condition test: {2}", this.IfcFieldRef, occur - 1, csv) : string.Format("No occurrences of {0} (out of {1} instances) passed the condition test.", this.IfcFieldRef, occur - 1);
+                var str = validOccur.Any() ? string.Format("The following occurrences of {0} (out of {1} instances) passed the condition test: {2}", this.IfcFieldRef, this.IfcFoundList.Count, csv) : string.Format("No occurrences of {0} (out of {1} instances) passed the condition test.", this.IfcFieldRef, this.IfcFoundList.Count);
                 ret.Add(str);
                 return ret;
             }
