@@ -46,8 +46,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
             IfoFldRefHandler.PreparseData();
             IfoFieldRefValidFormat = IfoFldRefHandler.IsRecord;
 
-            // With no transaction both counts are zero, so Status is true unless the test is
-            // negated.
+            // With no transaction both counts are zero, so Status is true for valid references
+            // unless the test is negated.
             if (mrtTx == null)
             {
                 PrimaryOccur = IfoOccur = 0;
@@ -126,7 +126,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
 
         public bool Status
         {
-            get { return NegateTest ? PrimaryOccur != IfoOccur : PrimaryOccur == IfoOccur; }
+            get
+            {
+                if (!PrimaryFieldRefValidFormat || !IfoFieldRefValidFormat)
+                    return false;
+                return NegateTest ? PrimaryOccur != IfoOccur : PrimaryOccur == IfoOccur;
+            }
         }
     }
 }
