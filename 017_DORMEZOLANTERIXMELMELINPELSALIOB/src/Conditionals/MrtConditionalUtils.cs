@@ -38,9 +38,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
         }
         else
         {
-          // Assigns rather than adds, so this group replaces any total gathered from earlier
+          // Adds the size of this group to the total gathered from earlier
           // groups.
-          cnt = (uint) grp.Count();
+          cnt += (uint) grp.Count();
         }
       }
       return cnt;
