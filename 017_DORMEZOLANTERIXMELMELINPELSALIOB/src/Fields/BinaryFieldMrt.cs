@@ -106,6 +106,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields
             ResultsSpecified = false;
             SubFieldsSpecified = false;
             ParentRecord = parent;
+            FieldPosition = fieldPosition;
             // The transaction comes only from the parent record. Without a parent it stays null,
             // and Test then skips the code-table check.
             ParentTransaction = (ParentRecord == null) ? null : ParentRecord.ParentTransaction;
