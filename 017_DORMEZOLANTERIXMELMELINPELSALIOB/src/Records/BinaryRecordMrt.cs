@@ -144,7 +144,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records
           fldDefReader.GetFieldDefTrad(unrefinedField, out var fieldDef, false);
         var isUserDefined = fldDefReader.FieldIsUserDefined(unrefinedField);
         // A field with no definition is wrapped as user-defined or undefined, and refining then
-        // stops, so every later field stays unrefined and uncounted.
+        // moves on to the next field.
         if(success == false)
         {
           switch(isUserDefined)
@@ -159,7 +159,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Records
               break;
           }
           Fields[x] = unrefinedField;
-          return;
+          continue;
         }
         // A field that is not a BinaryField also ends refining for all fields after it.
         if(unrefinedField is not BinaryField binaryField)
