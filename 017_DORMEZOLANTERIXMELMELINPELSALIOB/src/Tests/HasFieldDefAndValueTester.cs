@@ -572,7 +572,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             // ignored. An empty value list throws on the index below.
             List<string> expectedValues = valueTestInfo.GetValuesNoOperators(valueTests[0].RawTest, eValueTestType.EqualTo);
             DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Equals vt =
-                new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Equals(expectedValues[0], true) { TestHexAsString = TestHexAsString(fdv) };
+                new DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests.Equals(expectedValues[0], false) { TestHexAsString = TestHexAsString(fdv) };
 
             Result res = vt.ValidValue(testName, valueToTest, "value");
 
