@@ -175,6 +175,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
             }
             catch
             {
+                throw;
             }
         }
 
@@ -256,8 +257,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
                     },
                     cancellationToken).ConfigureAwait(true);
 
-                // This calls the (path, content, isHtml, token) overload, which swallows write
-                // errors, so the success message shows even when the file was not written.
+                // This calls the (path, content, isHtml, token) overload; a write error propagates
+                // to the catch blocks below, so the success message shows only when the file was written.
                 await GenerateReportAsync(outputPath, content, isHtml, cancellationToken)
                     .ConfigureAwait(true);
                 // The status and dialog calls run after a ConfigureAwait(true) await, so they
