@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Diagnostics;
+using Microsoft.CSharp.RuntimeBinder;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.TreeViewElements;
@@ -55,7 +56,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer
                 return count;
             }
 
-            // Any failure to enumerate or bind a member stops the count there and returns the
+            // A missing Elements member falls back to Children. Any other failure to enumerate or
+            // bind a member stops the count there and returns the
             // partial total instead of throwing. The result can therefore be lower than the real
             // number of elements.
             try
@@ -65,9 +67,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Viewer
                     count++;
 
                     // Process children if available
-                    if (element.Elements != null)
+                    dynamic? children = null;
+                    try
                     {
-                        count += CountElementsRecursive(element.Elements);
+                        children = element.Elements;
+                    }
+                    catch (RuntimeBinderException)
+                    {
+                        // No Elements member; Children is read below
+                    }
+
+                    if (children != null)
+                    {
+                        count += CountElementsRecursive(children);
                     }
                     else if (element.Children != null)
                     {
