@@ -344,7 +344,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                     string strInfoItemVal = (fldNumForm.Count() == 2) ? fldNumForm[1] : null;
 
                     // Entries for the first two values 
-                    const string nonNegativesFldNumVal = "^[1-9]|[1-9][0-9]$"; // this means a value of 1-99
+                    const string nonNegativesFldNumVal = "^([1-9]|[1-9][0-9])$"; // this means a value of 1-99
                     const string nonNegativesStr = "^[0-9]*$"; // this means a value of 0-Anything
                     bool fld2ChkOk = null != fldNum2Chk && System.Text.RegularExpressions.Regex.IsMatch(fldNum2Chk, nonNegativesFldNumVal);
                     bool infoItemValOk = null != strInfoItemVal && System.Text.RegularExpressions.Regex.IsMatch(strInfoItemVal, nonNegativesStr);
@@ -1097,6 +1097,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                     // A missing field 39 stops processing the whole group, not just this record.
                     if (null == t10Field)
                         break;
+
+                    if (null == idcField)
+                        continue;
 
                     uint idcVal;
                     uint t10Val;
