@@ -394,6 +394,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
         protected void AddTest992EqualsType2Value()
         {
             StringBuilder message = new StringBuilder("The value of T2C must match the IDC value of a Type-2 Record. ");
+            int baseLength = message.Length;
 
             List<ValueElement> t2Recs = this.Transaction.GetElementsFromRecords<ValueElement>(ImageReferenceIdentificationBase.Info, 2, false);
             
@@ -417,6 +418,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
             List<ValueElement> t2ReferenceValues = this.Transaction.GetElementsFromRecords<ValueElement>(Type2CrossReferenceIdentificationBase_2013.Info, 0, false);
             foreach (var elem in t2ReferenceValues.ToList())
             {
+                message.Length = baseLength;
                 uint number;
 
                 // A cross-reference value that is not an unsigned integer always fails with
@@ -453,9 +455,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
             foreach (var record in t12_003recs.ToList())
             {
                 FieldTypeElement detail = record.GetElementsByNameAndType<FieldTypeElement>(DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsAndFields.Niem.Type12.ForensicDentalOralDetail.ForensicDentalSetting.Type12_ForensicDentalSetting_2013.Info, true).FirstOrDefault();
-                // A dental record with no setting element ends the loop, so any dental records
-                // after it get no country-code result.
-                if (detail == null) break;
+                // A dental record with no setting element is skipped and gets no country-code
+                // result; later dental records are still checked.
+                if (detail == null) continue;
 
                 Xml_Information country2 = Type12_ForensicSourceCountryISO3166Alpha2Code_2013.Info;
                 Xml_Information country3 = Type12_ForensicSourceCountryISO3166Alpha3Code_2013.Info;
