@@ -40,8 +40,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385.Fields.Represen
         public Result Value()
         {
             String assertion = ANSI_INCITS_385.GetBaseFormatAssertion("5.5.4 and Table 4");
-            // The order is irrelevant to membership. Any value not listed, for example 4, fails.
-            UInt32[] valid = { 0, 1, 2, 3, 18, 34, 16, 32, 255 };
+            // The order is irrelevant to membership. Any value not listed, for example 16, fails.
+            UInt32[] valid = { 0, 1, 2, 3, 4, 5, 6, 7, 255 };
             return AssertTest.MemberOf(eLevel.Standard, assertion, Data, valid, bReverseArray: true);
         }
     }
