@@ -74,7 +74,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385.Fields.Represen
         private Result Value()
         {
             String assertion = ANSI_INCITS_385.GetBaseFormatAssertion("5.5.6");
-            return AssertTest.LessThanEqual(eLevel.Standard, assertion, Data, 0x00000FFFu, false);
+            return AssertTest.LessThanEqual(eLevel.Standard, assertion, Data, 0x00000FFFu, true);
         }
 
         /// <summary>
