@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             // Each entry is three one-byte fields, so the bytes left after the header are divided
             // by 3. For example, 9 remaining bytes give 3 entries, and 10 also give 3, leaving the
             // trailing byte unread.
-            ulong rcadlen = (rcadl.NumericValue - Length) / 3;
+            ulong rcadlen = rcadl.NumericValue > Length ? (rcadl.NumericValue - Length) / 3 : 0;
             for (ulong i = 0; i < rcadlen; i++)
             {
                 Fields.Add(new RidgeCountData_Index_1(data, index + Length));
