@@ -67,11 +67,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
             // Minutia
             for (var i = 0; i < (int)numberOfMinutiae.NumericValue; i++)
             {
-                // Stops reading minutiae once the consumed length reaches the buffer size. A
+                // Stops reading minutiae once the read position reaches the buffer size. A
                 // declared count larger than the data can hold then ends the loop early instead of
                 // reading past the end. Because of this, the number of minutia fields can be
                 // smaller than NumberOfMinutiae.
-                if (this.Length >= (ulong)data.Length) break;
+                if (index + this.Length >= (ulong)data.Length) break;
 
                 // Minutia Type / Minutia X
                 this.Fields.Add(new Fields.Representation.MinutiaType_Minutia_X(data, index + this.Length));
@@ -148,6 +148,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
             // Method 0 still gets a group size here, but below every entry is range-checked on its
             // own instead of being compared with its group starter.
             var zeroValue = extractionMethod == 1 ? 4 : 8;
+            if (ridgeIndex1.Count == 0) return;
             // Expects at least one index 1 field. Element 0 is always a group starter and must lie
             // in 1..numberOfMinutia.
             var allowedZeroMemberValue = ridgeIndex1[0];
@@ -223,8 +224,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
             // The pairing is only done when both lists have the same length, so that index i
             // refers to the same ridge count entry in each list. Otherwise no result is added.
             if (ridgeIndex2.Count != ridgeCounts.Count) return;
-            // The zero index rule is only checked for extraction method 0.
-            if (extractionMethod != 0) return;
+            // The zero index rule is only checked for the grouped extraction methods.
+            if (extractionMethod == 0) return;
 
             var count = ridgeIndex2.Count - 1;
             for (var i = 0; i <= count; i++)
@@ -360,6 +361,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005
         /// <param name="ridgeIndex1">The ridge index 1 count.</param>
         private void RidgeIndex1UniqueGroup(uint extractionMethod, IEnumerable<Field> ridgeIndex1)
         {
+            // Method 0 has no groups, so there are no group starters to compare.
+            if (extractionMethod == 0) return;
             // The group size must match RidgeIndex1 so that the same positions are treated as
             // group starters.
             var neighbors = extractionMethod == 1 ? 4 : 8;
