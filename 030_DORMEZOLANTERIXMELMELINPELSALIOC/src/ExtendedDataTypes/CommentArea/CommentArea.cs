@@ -33,8 +33,8 @@ public class CommentArea : Binary.Classes.ExtendedData
         LengthOfData lengthOfData = new(data, index + Length);
         Fields.Add(lengthOfData);
 
-        // The comment is read with the length claimed in the block, so that length sets how many
-        // bytes are taken.
-        Fields.Add(new Fields.Comment(data, index + Length, lengthOfData.NumericValue));
+        // The claimed block length includes the 2-byte type code and 2-byte length field, so the
+        // comment takes that length less those 4 bytes.
+        Fields.Add(new Fields.Comment(data, index + Length, Math.Max(lengthOfData.NumericValue, 4u) - 4));
     }
 }
