@@ -329,9 +329,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             ByteUtilities.UnsignedValue(Second, out ss);
             ByteUtilities.UnsignedValue(Millisecond, out uu);
 
-            // Two-digit formatting is only a minimum width: 2003-07-28 09:16:57 with 5 ms gives
-            // "2003-07-28T09:16:57.05", and 123 ms gives ".123".
-            return string.Format("{0:00}-{1:00}-{2:00}T{3:00}:{4:00}:{5:00}.{6:00}", yy, MM, dd, hh, mm, ss, uu);
+            // Zero-padded formatting is only a minimum width: 2003-07-28 09:16:57 with 5 ms gives
+            // "2003-07-28T09:16:57.005", and 123 ms gives ".123".
+            return string.Format("{0:00}-{1:00}-{2:00}T{3:00}:{4:00}:{5:00}.{6:000}", yy, MM, dd, hh, mm, ss, uu);
         }
     }
 }
