@@ -115,7 +115,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
         private Result Value()
         {
             //Assert the strictly enumerated equivalence.
-            byte[] ENUMERATED = { 0x01 };
+            byte[] ENUMERATED = { (byte)(this.NumericValue == 0xFF ? 0xFF : 0x01) };
             // Zero is checked first as the unspecified value, and a non-pass result from that
             // check is what gets returned.
             Result ret = AssertTest.Unspecified(eLevel.L1, "Value", this.Data, 0u);
