@@ -252,7 +252,7 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
                // children are cast to ScopeOfAccreditation. Every child of that container must
                // therefore be of that type for the cast to succeed.
                foreach (Element labCertification in labCertifications.Elements)
-                    foreach (ScopeOfAccreditation? ScopeOfAccred in labCertification.GetElementByType<ScopeOfAccreditations>().Elements.Cast<ScopeOfAccreditation>())
+                    foreach (ScopeOfAccreditation? ScopeOfAccred in labCertification.GetElementByType<ScopeOfAccreditations>()?.Elements.Cast<ScopeOfAccreditation>() ?? Enumerable.Empty<ScopeOfAccreditation>())
                          if (ScopeOfAccred != null)
                               scopeOfAccreditations.Add(ScopeOfAccred);
 
@@ -459,11 +459,10 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
 
                foreach (MitoFragment mitoFragment in mitoFragmentList)
                {
-                    // Only a single MitoPolymorphism per fragment, and a single site within it, is
-                    // read here. Any further polymorphisms or sites in the same fragment never
-                    // enter the uniqueness check.
-                    MitoPolymorphism? mitoPolymorphism = mitoFragment.GetElementByType<MitoPolymorphism>();
-                    if (mitoPolymorphism != null)
+                    // Every MitoPolymorphism of the fragment is read here, and the site of each
+                    // one enters the uniqueness check.
+                    List<MitoPolymorphism>? mitoPolymorphisms = mitoFragment.GetElementsByType<MitoPolymorphism>(false);
+                    foreach (MitoPolymorphism mitoPolymorphism in mitoPolymorphisms ?? new List<MitoPolymorphism>())
                     {
                          MitoPolymorphismSite? mitoPolymorphismSite = mitoPolymorphism.GetElementByType<MitoPolymorphismSite>();
                          if (mitoPolymorphismSite != null)
