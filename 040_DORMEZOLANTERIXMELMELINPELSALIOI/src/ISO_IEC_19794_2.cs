@@ -108,7 +108,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_2_2005
         }
 
         /// <summary>
-        /// The returned position is the header length, so the first view is parsed from the offset
+        /// The returned position is the start index plus the header length, so the first view is parsed from the offset
         /// just after the header.
         /// </summary>
         private UInt64 ParseHeader(Byte[] data, UInt64 index)
@@ -117,7 +117,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_2_2005
             header.Parse(data, index);
             GeneralHeader = header;
 
-            return GeneralHeader.Length;
+            return index + GeneralHeader.Length;
         }
 
         private UInt64 ParseRepresentation(Byte[] data, UInt64 index)
