@@ -61,7 +61,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_2_2011.Fields.Represe
             }
         }
 
-        private readonly List<CertificationInfo> _certificationInfoList;
+        private readonly List<CertificationInfo> _certificationInfoList = new List<CertificationInfo>();
 
         public CertificationBlock()
         {
