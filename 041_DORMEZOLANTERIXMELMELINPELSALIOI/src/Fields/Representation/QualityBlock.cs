@@ -73,7 +73,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_2_2011.Fields.Represe
             }
         }
 
-        private readonly List<QualityInfo> _qualityInfoList;
+        private readonly List<QualityInfo> _qualityInfoList = new List<QualityInfo>();
 
         public QualityBlock()
         {
