@@ -63,7 +63,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_4_2011.Fields.Represe
             }
         }
 
-        private readonly List<CertificationInfo>    _certificationInfoList;
+        private readonly List<CertificationInfo>    _certificationInfoList = new List<CertificationInfo>();
 
         public CertificationBlock()
         {
@@ -82,8 +82,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_4_2011.Fields.Represe
             uint   index) : this()
         {
             Data                                        = Parse(data, index);
-            // The list is built only after Parse, and this constructor is the only place it is
-            // created, so the parameterless constructor leaves it null.
+            // The list is built again only after Parse, so it starts out empty.
             _certificationInfoList                      = new List<CertificationInfo>();
         }
 
