@@ -76,7 +76,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_4_2011.Fields.Represe
             }
         }
 
-        private readonly List<QualityInfo>      _qualityInfoList;
+        private readonly List<QualityInfo>      _qualityInfoList = new List<QualityInfo>();
 
         public QualityBlock()
         {
@@ -95,8 +95,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_4_2011.Fields.Represe
             uint   index) : this()
         {
             Data                                        = Parse(data, index);
-            // The list is built only after Parse, and this constructor is the only place it is
-            // created, so the parameterless constructor leaves it null.
+            // The list is built again after Parse; the field initializer also creates it for the
+            // parameterless constructor.
             _qualityInfoList                            = new List<QualityInfo>();
         }
 
