@@ -386,7 +386,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_4_2011
             AppendChildXmlElementByFieldType(doc, rep, typeof(VerticalLineLength));
             // Every AppendChildXmlElementByFieldType call needs a field of that type to exist in
             // Fields.
-            AppendChildXmlElementByFieldType(doc, rep, typeof(Image));
+            AppendChildXmlElementByFieldType(doc, rep, typeof(ImageData));
             root.AppendChild(rep);
         }
 
