@@ -22,6 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011.Fields.Represe
             this.MinLength = 1;
             this.MaxLength = 1276;
             this.SpecialType = eSpecial.RecordDependent;
+            this.QualityInfoList = new List<QualityInfo>();
         }
 
         private readonly List<QualityInfo> QualityInfoList;
@@ -30,8 +31,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011.Fields.Represe
         #region Constructors
 
         /// <summary>
-        /// Data is parsed before QualityInfoList is assigned, so the list exists only after Parse
-        /// returns; Parse must not touch the list.
+        /// Data is parsed and QualityInfoList is then given a fresh list; Parse must not touch the
+        /// list.
         /// </summary>
         public QualityBlock(byte[] data, uint index)
             : this()
