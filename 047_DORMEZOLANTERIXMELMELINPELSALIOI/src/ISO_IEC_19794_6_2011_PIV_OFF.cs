@@ -170,9 +170,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_OFF
                     }
                     break;
                 case 1:
-                    // First() throws when there are no representations, so a record declaring one
-                    // eye with no parsed representations raises an exception here.
-                    UInt32 first = eyes.First().NumericValue;
+                    // With no representations there is no label to compare, so the check passes
+                    // vacuously.
+                    UInt32 first = eyes.Count > 0 ? eyes.First().NumericValue : 0;
                     // Every label is compared with the first one; any difference marks all labels
                     // as failing, not only the ones that differ.
                     foreach (Field eye in from eye in eyes
