@@ -114,9 +114,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 		/// </summary>
 		private void FixRecordLength() {
 			IField f = this.GeneralHeader.GetFirstFieldByType(typeof(Fields.Header.RecordLength));
-			// A second argument of 0 means no fixed width, so any result that is not exactly 4
+			// Writes the record length as a 4-byte value; any result that is not exactly 4
 			// bytes leaves the field unchanged rather than resizing it.
-			byte[] corrected = Library.ByteUtilities.UintToByteArray(this.Length, 0);
+			byte[] corrected = Library.ByteUtilities.UintToByteArray(this.Length, 4);
 			if (corrected.Length != 4) {
 				return;
 			}
@@ -194,9 +194,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 
 
 				case 1:	// one eye. ERROR if EyeLabels are not all the same
-					// First() throws if there are no representations, so a record declaring one
-					// eye but holding no images fails here.
-					uint first = eyeTags.First().NumericValue;
+					// With no representations there is no label to compare, so a record declaring
+					// one eye but holding no images is flagged as an error.
+					uint first = eyeTags.Count > 0 ? eyeTags.First().NumericValue : 0;
+					hasError = eyeTags.Count == 0;
 					// Only detects a mismatch; the per-label errors are added afterwards so that
 					// every label is flagged, not just the ones differing from the first.
 					foreach(Field f in eyeTags.Where(eye => eye.NumericValue != first)) {
