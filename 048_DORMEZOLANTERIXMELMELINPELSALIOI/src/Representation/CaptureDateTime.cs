@@ -167,9 +167,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             {
                 return new Result(eLevel.L1, "Milliseconds Test", eResult.Ok, "Unassigned");
             }
-            // Each byte is limited separately: the first to 3 and the second to 231. The test does
-            // not read them as one combined number.
-            if ((millisecond[0] > 3) || (millisecond[1] > 231))
+            // The two bytes are read together as one big-endian number, limited to 999.
+            if (((millisecond[0] << 8) | millisecond[1]) > 999)
             {
                 return new Result(eLevel.L1, "Milliseconds Test", eResult.Error, "");
             }
