@@ -411,9 +411,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
 
         public static bool IsBase64 ( byte b, bool allowNewLines = false, bool allowWhiteSpace = false )
         {
-            // IsAlphaNumeric is called with its default, so a space passes even when
-            // allowWhiteSpace is false.
-            if ( !IsAlphaNumeric ( b ) && b != AsciiForwardSlash && b != AsciiPlus && b != AsciiEquals && ( !allowNewLines || !IsLineBreak ( b ) ) && ( !allowWhiteSpace || !IsWhiteSpaceNoLineBreaks ( b ) ) )
+            // IsAlphaNumeric is called with spaces disallowed, so a space passes only when
+            // allowWhiteSpace is true.
+            if ( !IsAlphaNumeric ( b, false ) && b != AsciiForwardSlash && b != AsciiPlus && b != AsciiEquals && ( !allowNewLines || !IsLineBreak ( b ) ) && ( !allowWhiteSpace || !IsWhiteSpaceNoLineBreaks ( b ) ) )
             {
                 return false;
             }
