@@ -16,8 +16,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
         /// <returns>byte[]</returns>
         public static byte[] GetCurrentTimeAsEightByteArray()
         {
-            // Uses local time, not UTC, even though the eight-byte layout ends in a 'Z' marker.
-            return TimeAsEightByteArray(DateTime.Now);
+            // Uses UTC, matching the 'Z' marker at the end of the eight-byte layout.
+            return TimeAsEightByteArray(DateTime.UtcNow);
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
         public static byte[] GetValidityPeriodOfOneYear()
         {
             // Reads the clock once so both ends of the period come from the same instant.
-            var now = DateTime.Now;
+            var now = DateTime.UtcNow;
             // AddYears keeps month and day where it can; from Feb 29 it moves to Feb 28 of the
             // next year.
             var then = now.AddYears(1);
