@@ -5,8 +5,8 @@ using System.Collections.Generic;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
 {
     /// <summary>
-    /// Parses a JPEG byte array once at construction and keeps the results; Test and GetFeature
-    /// only read those cached values.
+    /// Parses a JPEG byte array at construction, or on first use when Data is set afterwards, and
+    /// keeps the results; Test and GetFeature read those cached values.
     /// </summary>
     public class JPEG : ImageClass
     {
@@ -40,6 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
         /// </summary>
         private static readonly byte[] SoF = new byte[] { 0xFF, 0xC0 };
         private static readonly byte[] Soi = { 0xff, 0xd8, 0xff };
+        private byte[] processedData;
         #endregion
 
         #region Public Properties
@@ -69,6 +70,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
         #region Public Methods
         public override List<eImageFeature> GetAvailableFeatures()
         {
+            EnsureProcessed();
             if (IsJfifFormat == false)
             {
                 return new List<eImageFeature>
@@ -94,6 +96,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
 
         public override uint? GetFeature(eImageFeature feat)
         {
+            EnsureProcessed();
             // Without a start-of-frame marker the offsets used for dimensions point at unrelated
             // bytes, so every feature is withheld.
             if (HasSoF == false)
@@ -127,6 +130,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
 
         public override List<Result> Test(bool strict = true)
         {
+            EnsureProcessed();
             var results = new List<Result>
             {
                 Header_Test(),
@@ -152,6 +156,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
         #endregion
 
         #region Private Methods
+
+        private void EnsureProcessed()
+        {
+            if (Data != null && !ReferenceEquals(Data, processedData))
+            {
+                ProcessImage();
+            }
+        }
 
         private uint? FindBitDepth()
         {
@@ -278,6 +290,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
         {
             // The JFIF flag must be set before the density and units lookups, which return null
             // unless it is true.
+            processedData = Data;
             IsJfifFormat = FindJfifFormat();
             Width = FindWidth();
             Widths = FindWidths();
