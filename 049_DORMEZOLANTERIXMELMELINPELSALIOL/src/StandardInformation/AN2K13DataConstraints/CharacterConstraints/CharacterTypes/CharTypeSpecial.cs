@@ -10,7 +10,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.AN2K13D
     {
         // These are the ASCII values for all special characters from AN2K13 Part 2 Section 2.3.6
         private byte[] _specialByteList;
-        public CharTypeSpecial() { }
+        public CharTypeSpecial() { SpecialByteList = new byte[0]; }
         /// <summary>
         /// A null argument becomes an empty array, so derived checks then allow no extra
         /// characters.
