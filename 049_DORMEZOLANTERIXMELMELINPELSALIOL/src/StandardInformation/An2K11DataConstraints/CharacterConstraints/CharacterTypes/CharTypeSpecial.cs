@@ -53,6 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11D
         /// </summary>
         public CharTypeSpecial()
         {
+            this.SpecialByteList = new byte[0];
         }
 
         /// <summary>
