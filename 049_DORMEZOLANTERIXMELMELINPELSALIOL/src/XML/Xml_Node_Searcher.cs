@@ -46,9 +46,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.XML
 
         public List<XmlNode> GetAllChildNodes(XmlNode parent, string elementName, string prefix, string xmlns)
         {
-            // The manager reuses the searcher document's name table, so that searcher must be set
-            // or this throws.
-            XmlNamespaceManager nsmgr = new XmlNamespaceManager(_xmlSearcher.Xml_Document.NameTable);
+            // The manager reuses the searcher document's name table when a searcher is set,
+            // and uses a new name table otherwise.
+            XmlNamespaceManager nsmgr = new XmlNamespaceManager(_xmlSearcher != null ? _xmlSearcher.Xml_Document.NameTable : new NameTable());
             nsmgr.AddNamespace(prefix, xmlns);
 
             List<XmlNode> resultNodes = new List<XmlNode>();
