@@ -50,6 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.Chara
 
         protected CharTypeSpecial()
         {
+            SpecialByteList = new byte[] { };
         }
 
         protected CharTypeSpecial(byte[] specialAsciiBytes)
