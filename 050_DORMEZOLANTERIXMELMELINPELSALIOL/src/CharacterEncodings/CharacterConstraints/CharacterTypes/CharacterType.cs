@@ -23,6 +23,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.Chara
         /// </summary>
         public virtual Boolean StringIsOfType(String str)
         {
+			if (!String.IsNullOrEmpty(str) && str.Any(c => c > 127))
+			{
+				return false;
+			}
+
 			List<byte> bytes = GetByteListFromString(str);
 
             return BytesAreOfType(bytes.ToArray());
@@ -48,7 +53,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.Chara
 				foreach (int charValue in valueList.ToList())
 				{
 					// On the first code point outside 0 to 127 the bytes gathered so far are
-					// returned, so only the prefix before it is checked by the caller.
+					// returned, so the list holds only the prefix before it.
 					if ((charValue < 0) || (charValue > 127))
 					{
 						return returnVals;
