@@ -15,8 +15,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
       /// </summary>
       public BinaryInformationItem()
       {
-        // Runs before Data is set. The base Results setter reads Data.Length, so it throws if
-        // CondCode is already Optional or Dependent here.
         Results = new System.Collections.Generic.List<Library.Classes.Result>();
         SpecifiedCharacterEncoding = CharacterEncoding.eCharacterEncoding.Binary;
       }

@@ -261,9 +261,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
         {
             get
             {
-                // Reading Data.Length throws when Data is null and the condition code is Optional
-                // or Dependent.
-                if (!(CondCode == eCondition.Optional || CondCode == eCondition.Dependent) || Data.Length != 0)
+                // Null data counts as empty, so an absent Optional or Dependent item gets the
+                // "not present" Pass result.
+                if (!(CondCode == eCondition.Optional || CondCode == eCondition.Dependent) || Length != 0)
                 {
                     return ResultsList;
                 }
@@ -281,7 +281,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
             {
                 // For an absent Optional or Dependent item, the stored list is replaced with the
                 // "not present" Pass result before the new values are appended.
-                if ((CondCode == eCondition.Optional || CondCode == eCondition.Dependent) && Data.Length == 0)
+                if ((CondCode == eCondition.Optional || CondCode == eCondition.Dependent) && Length == 0)
                 {
                     ResultsList = new List<Result>
                     {
