@@ -244,7 +244,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
         public static uint LengthNoSeparatorChars(this TaggedField field) {
             if (field == null) return 0;
 
-            return field.SubFields.SelectMany(subfield => subfield.InformationItems).Aggregate<InformationItem, uint>(0, (current, infoItem) => current + (uint) infoItem.Data.Length);
+            return field.SubFields.Where(subfield => subfield != null && subfield.InformationItems != null).SelectMany(subfield => subfield.InformationItems).Where(infoItem => infoItem != null).Aggregate<InformationItem, uint>(0, (current, infoItem) => current + (uint) (infoItem.Data?.Length ?? 0));
         }
 
         /// <summary>
@@ -255,8 +255,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
             uint len = 0;
             if (field == null) return len;
 
-            foreach (InformationItem infoItem in field.SubFields.SelectMany(subfield => subfield.InformationItems)) {
-                len += (uint) infoItem.Data.Length;
+            foreach (InformationItem infoItem in field.SubFields.Where(subfield => subfield != null && subfield.InformationItems != null).SelectMany(subfield => subfield.InformationItems).Where(infoItem => infoItem != null)) {
+                len += (uint) (infoItem.Data?.Length ?? 0);
                 len++;
             }
 
