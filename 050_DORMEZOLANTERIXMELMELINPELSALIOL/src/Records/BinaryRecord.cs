@@ -157,6 +157,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
 							//to be parsed. Other options exist... Some make no sense to me... If it does
 							//not parse correctly still get the rest of the data and move on...
 							var undFld = byteFldParser.GetFieldRemaining();
+							if (undFld == null) return;
 							undFld.FieldNumber = parseInfor.FieldNumber;
 							undFld.RecordType = _parseTemplate.RecordType;
 							this.Fields.Add(undFld);
