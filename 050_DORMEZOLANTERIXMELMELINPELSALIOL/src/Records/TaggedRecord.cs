@@ -103,6 +103,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
 					// The generated length field goes first, and Data is rebuilt so Length counts
 					// it.
 					this.Fields.Insert(0, recLenFld);
+					field1 = recLenFld;
 					this.Data = Write().ToArray();
 				}
 			}
