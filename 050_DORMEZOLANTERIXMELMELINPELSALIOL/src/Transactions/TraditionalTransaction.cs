@@ -122,6 +122,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
         /// <param name="udfpath">The User-Defined Field override data.</param>
         public virtual void CreateInstance(byte[] data, string udfpath)
         {
+            if (udfpath != UdfOverrideFilePath)
+            {
+                UdfOverrideList = null;
+            }
             UdfOverrideFilePath = udfpath;
             GenerateUserDefinedFieldDataOverrideList();
             Reset();
@@ -592,9 +596,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
 
             // Test names from the table are prefixed with "Transaction-" before being copied, so
             // they can be told apart from record-level names.
-            TableOfContents.Results.ForEach(res => res.Test = TestNameFormat(res.Test));
+            if (TableOfContents != null)
+            {
+                TableOfContents.Results.ForEach(res => res.Test = TestNameFormat(res.Test));
 
-            Results.AddRange(TableOfContents.Results);
+                Results.AddRange(TableOfContents.Results);
+            }
             Results.Add(HasData());
             Results.Add(DataWasParsed());
             Results.Add(ParsingTester.TestMaxRecordCount());
