@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -17,9 +18,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
 		public bool GetValueDouble(IHasValue hasValue, out double doubleValue, bool preserveWhiteSpace = false)
 		{
 			string sValue = GetValueString(hasValue, preserveWhiteSpace);
-			// TryParse uses the current culture, so the decimal separator accepted here follows
-			// the thread culture.
-			bool result = Double.TryParse(sValue, out doubleValue);
+			// TryParse uses the invariant culture, so the decimal separator accepted here is the
+			// dot regardless of the thread culture.
+			bool result = Double.TryParse(sValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out doubleValue);
 
 			return result;
 		}
@@ -60,7 +61,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
 		{
 			// Compares the decoded text with its trimmed form, so any leading or trailing white
 			// space makes the two differ.
-			bool has = GetValueString(hasValue) != GetValueString(hasValue).Trim();
+			string value = GetValueString(hasValue);
+			bool has = value != null && value != value.Trim();
 			return has;
 		}
 
