@@ -18,7 +18,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
 
 			// With no extra characters, an empty string is inserted into the character class.
 			if (extraChars == null || (extraChars.ToList().Any() == false))
-				patternFormat = string.Format("^([0-Z]|[a-z]|[/,+,={0}])+$", string.Empty);
+				patternFormat = string.Format("^([0-9]|[A-Z]|[a-z]|[/+={0}])+$", string.Empty);
 			else
 			{
 				// These characters are escaped so that they match literally when spliced into the
@@ -37,11 +37,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
 					if (escapeChars.Contains(extrasWithEscapeChar[i]))
 						extrasWithEscapeChar[i] = string.Format("\\{0}", extrasWithEscapeChar[i]);
 
-				// The leading comma matches the comma separators already in the class, so the
-				// separators from the list add no new characters.
+				// The extra characters are appended to the class with no separators between them,
+				// so only the listed characters are added.
 				patternFormat = string.Format(
-					"^([0-Z]|[a-z]|[/,+,={0}])+$",
-					string.Format(",{0}", CsvFormat.GetCsvFromList(extrasWithEscapeChar, true)));
+					"^([0-9]|[A-Z]|[a-z]|[/+={0}])+$",
+					string.Join(string.Empty, extrasWithEscapeChar));
 			}
 
 			// A null value never matches, while an empty string also fails because the pattern
