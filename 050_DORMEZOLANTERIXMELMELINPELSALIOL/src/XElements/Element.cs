@@ -130,13 +130,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.XElements
                 else
                 {
                     // With no namespace the info is built without one; otherwise the prefix and
-                    // the node's BaseUri are used as the namespace.
+                    // the node's namespace name are used as the namespace.
                     if (String.IsNullOrEmpty(this.RootNode.Name.Namespace.ToString()))
                     {
                         return new Xml_Information(this.RootNode.Name.LocalName, (Xml_Namespace)null);
                     }
                     string prefix = this.RootNode.Prefix();
-                    string url = this.RootNode.BaseUri;
+                    string url = this.RootNode.Name.NamespaceName;
                     return new Xml_Information(this.RootNode.Name.LocalName, new Xml_Namespace(prefix, url));
                 }
             }
