@@ -36,6 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 
                 // The file is written before the warning because WarnOfErrors reads the file's
                 // size.
+                errorPath = FileIO.GetFilePathNoDuplicateIndexed(errorPath);
                 WriteToFile(errorPath, mrtErrorReporter.Report(reportIfNoErrors), openFileAfterWrite);
                 if (warnOfErrors)
                     ConsoleOutput.WarnOfErrors(errorPath,
@@ -135,8 +136,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                         schemaValidationError = MrtExceptionUtils.ContainsSchemaValidationError(doc.ErrorLogger.MrtExceptionLog.ErrorList);
                 }
 
-                // If no document has errors, an empty file is still written and the warning is
-                // still shown.
+                // If no document has errors, nothing is written and no warning is shown.
+                if (sb.Length == 0)
+                    return;
                 WriteToFile(errorPath, sb, openFileAfterWrite);
                 ConsoleOutput.WarnOfErrors(errorPath, schemaValidationError);
             }
