@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
+using System.Text.RegularExpressions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Configurations.SubElements;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MetaData
@@ -61,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         }
 
         /// <summary>
-        /// Replaces every duplicate prefix with its primary by plain text replacement. The result
+        /// Replaces every duplicate prefix, where it stands as a whole prefix before a colon, with its primary. The result
         /// depends on the order of sets and of duplicates within each set.
         /// </summary>
         public string RemoveDuplicatePrefixes(string path)
@@ -72,7 +73,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 {
                     if (path.Contains(duplicate))
                     {
-                        path = path.Replace(duplicate, dp.Primary);
+                        path = Regex.Replace(path, @"(?<![\w.\-])" + Regex.Escape(duplicate) + ":", m => dp.Primary + ":");
                     }
                 }
             }
