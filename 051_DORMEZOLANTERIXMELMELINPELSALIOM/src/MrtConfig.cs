@@ -529,6 +529,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             {
                 ProcessorFieldDefinitions = new FieldDefinitionsDocumentProcessor(Doc_FieldDefinitions, null);
                 MrtDocumentProcessors.Add(ProcessorFieldDefinitions);
+                ErrorReporter.AddKnownExceptions(ProcessorFieldDefinitions.ErrorList);
             }
 
             if (parentConfig.ProcessorLookupCodes != null)
@@ -541,6 +542,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             {
                 ProcessorLookupCodes = new LookupCodesDocumentProcessor(Doc_LookupCodes, null);
                 MrtDocumentProcessors.Add(ProcessorLookupCodes);
+                ErrorReporter.AddKnownExceptions(ProcessorLookupCodes.ErrorList);
             }
 
             if (parentConfig.ProcessorTOTRecords != null)
