@@ -346,6 +346,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 case eValueTestType.GreaterThanEqualTo:
                 case eValueTestType.LessThan:
                 case eValueTestType.LessThanEqualTo:
+                default:
                     string replaced = value;
                     foreach (KeyValuePair<string, eValueTestType> kvp in CompareValueStrings)
                     {
