@@ -33,10 +33,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 
             string[] stopWords = { "or", "endif", "if", "in", "then", "else", "elseif" };
             string replaceSubStep = String.Empty;
-            // The match is greedy. It removes everything from the first opening brace to the last
-            // closing brace on a line, and the bracket pattern below does the same.
-            replaceSubStep = Regex.Replace(pathWithConditionals, "{.*}", replaceSubStep);
-            replaceSubStep = Regex.Replace(replaceSubStep, @"\[.*\]", String.Empty);
+            // The match is lazy. It removes each braced section on a line from its opening brace
+            // to the nearest closing brace, and the bracket pattern below does the same.
+            replaceSubStep = Regex.Replace(pathWithConditionals, "{.*?}", replaceSubStep);
+            replaceSubStep = Regex.Replace(replaceSubStep, @"\[.*?\]", String.Empty);
 
             // Word boundaries leave keywords inside longer words untouched, such as "if" in
             // "elseif". Matching ignores case.
