@@ -59,13 +59,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 
 		#region Refine Sub Elements
 		/// <summary>
-		/// Every child element is refined as a Config, whatever its name.
+		/// Only child elements named as a Config are refined as a Config.
 		/// </summary>
 		protected override bool RefineSubElement(XElement ele, out MrtElement_Abs refinedEle)
 		{
 			refinedEle = null;
 
-			if (ele == null)
+			if (ele == null || ele.Name.LocalName != Config.ElementName)
 				return false;
 
 			// Constructed with default arguments, so a config's own problems are logged rather
