@@ -56,9 +56,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 
         public bool IsBase
         {
-            // A parent with no Definitions counts as absent, so its VirtualDefinitions are not
-            // inherited either.
-            get { return ParentProcessor == null || ParentProcessor.DefinitionsLinked == null || ParentProcessor.DefinitionsLinked.Count == 0; }
+            // A parent with no Definitions and no VirtualDefinitions counts as absent.
+            get
+            {
+                return ParentProcessor == null ||
+                    ((ParentProcessor.DefinitionsLinked == null || ParentProcessor.DefinitionsLinked.Count == 0) &&
+                     (ParentProcessor.VirtualDefinitionsLinked == null || ParentProcessor.VirtualDefinitionsLinked.Count == 0));
+            }
         }
 
         /// <summary>
