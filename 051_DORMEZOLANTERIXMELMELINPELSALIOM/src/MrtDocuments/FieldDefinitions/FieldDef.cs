@@ -620,19 +620,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                  case eFieldDefType.FieldMutlipleInfoItemSets_VaryBySet:
                     sb.AppendLine("Set Type: Field containing values with different formats that repeat as a sets, where the type of value depends upon the occurrence (InfoItemType = SET)");
                     break;
-                // The error text shows InfoItem's value type rather than the field type, and it
-                // dereferences Ele_InfoItem without a null check. A field with no InfoItem that
-                // lands here throws a NullReferenceException.
+                // The error text shows the field type.
                 case eFieldDefType.Undetermined:
                 case eFieldDefType.FieldUdfSubfields:
                     sb.AppendLine(String.Format("Error: Unexpected FieldDef Type {0}",
-                        fieldDef.Ele_InfoItem.ValueType));
+                        fldDefType));
                     break;
                 // The default case also covers UdfContainer, UdfSingle and MultipleFieldDefs,
                 // which have no description of their own.
                 default:
                     sb.AppendLine(String.Format("Error: Unexpected FieldDef Type {0}",
-                        fieldDef.Ele_InfoItem.ValueType));
+                        fldDefType));
                     break;
             }
             return sb.ToString();
