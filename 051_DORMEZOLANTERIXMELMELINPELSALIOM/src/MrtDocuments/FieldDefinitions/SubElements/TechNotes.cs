@@ -508,14 +508,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                                              .ToList();
             }
 
-            public List<XmlPathAppliesTo> GetAppliesToRepeatingInformationItems()
+            public List<XmlPathAppliesToRepeatingInformationItem> GetAppliesToRepeatingInformationItems()
             {
-                return
-                    XmlDuplicateAppliesToList.Where(
-                                                    a =>
-                                                    a.AppliesToType
-                                                    == XmlPathAppliesTo.eXmlPathAppliesToType.InformationItem)
-                                             .ToList();
+                return XmlDuplicateAppliesToRepeatingInformationItemList.ToList();
             }
 
             /// <summary>
