@@ -74,8 +74,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 		public override void PreparseData()
 		{
 			uint uintValue;
-			GetValidValue(out uintValue);
-			this.Value = uintValue;
+			this.Value = GetValidValue(out uintValue) ? uintValue : 0;
 		}
 
 		/// <summary>
