@@ -431,6 +431,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                     // overrides any list given before and is not merged with it.
                     ConfigsAndDocumentsToReport[configName] = null;
                 }
+                else if (ConfigsAndDocumentsToReport[configName] == null)
+                {
+                    ConfigsAndDocumentsToReport[configName] = documents;
+                }
                 else
                 {
                     // A config already holding a list gets the new names appended and
