@@ -72,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 		{
 			var result = new StringBuilder();
 			result.AppendLine("<div class=\"element\">");
-			result.AppendLine($"<h3>{Title}</h3>");
+			result.AppendLine($"<h3>{WebUtility.HtmlEncode(Title)}</h3>");
 			result.AppendLine(HtmlHierarchy);
 			// The value is HTML-encoded so element text cannot break the report markup. Unlike the
 			// text form, it is never shortened by length.
