@@ -312,8 +312,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 return;
             foreach (var labCert in labCerts.Elements)
             {
-                foreach (ScopeOfAccreditation scopeOfAccred in labCert.GetElementByType<ScopeOfAccreditations>().Elements)
+                ScopeOfAccreditations scopes = labCert.GetElementByType<ScopeOfAccreditations>();
+                if (scopes == null)
+                    continue;
+                foreach (var scopeElement in scopes.Elements)
                 {
+                    ScopeOfAccreditation scopeOfAccred = scopeElement as ScopeOfAccreditation;
                     if (scopeOfAccred == null)
                         continue;
                     scopeOfAccreds.Add(scopeOfAccred);
