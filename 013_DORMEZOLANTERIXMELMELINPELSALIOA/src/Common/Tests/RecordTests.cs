@@ -412,15 +412,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             CondElementPresent condCaiPre = new CondElementPresent(caInfo, compAlgEles, false);
             CondElementPresent condBppPre = new CondElementPresent(bppInfo, bppEles, false);
 
-            // The "00{1}" format pads only one-digit numbers, so 6 gives "006", but 10 through 12
-            // give "0010" through "0012".
             rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.00{1}-CondCode Dependent", recType, 6), null), conImgPre, conHllPre));
             rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.00{1}-CondCode Dependent", recType, 7), null), conImgPre, conVllPre));
             rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.00{1}-CondCode Dependent", recType, 8), null), conImgPre, conSuiPre));
             rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.00{1}-CondCode Dependent", recType, 9), null), conImgPre, condHdpPre));
-            rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.00{1}-CondCode Dependent", recType, 10), null), conImgPre, condVdpPre));
-            rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.00{1}-CondCode Dependent", recType, 11), null), conImgPre, condCaiPre));
-            rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.00{1}-CondCode Dependent", recType, 12), null), conImgPre, condBppPre));
+            rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.0{1}-CondCode Dependent", recType, 10), null), conImgPre, condVdpPre));
+            rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.0{1}-CondCode Dependent", recType, 11), null), conImgPre, condCaiPre));
+            rec.Results.Add(ConditionalTests.TestIfAndOnlyIf(rec.TestNameFormat(String.Format("{0}.0{1}-CondCode Dependent", recType, 12), null), conImgPre, condBppPre));
         }
 
         /// <summary>
