@@ -246,7 +246,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
 
             // Only an 8-character YYYYMMDD string is split; any other length returns a Warning
             // before Substring could throw.
-            var length = valueString.Length;
+            var length = valueString == null ? 0 : valueString.Length;
             if (length != 8)
             {
                 const string message = "The value is a valid local date format (YYYYMMDD) with zeros entered for " +
