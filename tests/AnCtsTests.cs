@@ -142,13 +142,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         public void Type9EfsAndOtherFeatureSetsOnValidFields()
         {
             // A Type-9 record joins t13: 176, 177 and 179 of the other feature sets, ORT with its optional EUC empty,
-            // a base-64 ridge flow map with '*' for an unknown angle, and a DIS subfield of type, polygon and comment.
+            // a base-64 ridge flow map with '*' for an unknown angle, a DIS subfield of type, polygon and comment, and a ULA dated the 10th.
             string rec = "9.001:000\u001d9.002:2\u001d9.003:0\u001d9.004:U\u001d9.176:OWNER\u001d9.177:AB\u001d9.179:CONTACT\u001d" +
-                "9.300:100\u001f100\u001f0\u001f0\u001d9.301:90\u001f\u001d9.310:AB*D\u001d9.324:SCAR\u001f10,10-20,20-30,30\u001fNOTE\u001c";
+                "9.300:100\u001f100\u001f0\u001f0\u001d9.301:90\u001f\u001d9.310:AB*D\u001d9.324:SCAR\u001f10,10-20,20-30,30\u001fNOTE\u001d9.901:1/10/2013 1:05:00 PM - NOTE\u001c";
             rec = rec.Replace("9.001:000", "9.001:" + rec.Length);
             var results = Traditional(true, "t13.an2", "1.001:159", "1.001:163", "1.003:1\u001f2", "1.003:1\u001f3",
                 "2\u001f1\u001d", "2\u001f1\u001e9\u001f2\u001d", "WORLD\u001c", "WORLD\u001c" + rec);
-            foreach (string test in new[] { "SubField-9.301-InfoItemCount", "SubField-9.324-InfoItemCount", "9.324-DFP-Value", "9.310-RFM-Value" })
+            foreach (string test in new[] { "SubField-9.301-InfoItemCount", "SubField-9.324-InfoItemCount", "9.324-DFP-Value", "9.310-RFM-Value", "9.901-ULA-Value" })
                 Assert.Contains(results, r => r.Test == test && r.Results == eResult.Ok);
             Assert.DoesNotContain(results, r => r.Test.StartsWith("Type9-Other Feature Sets Block-") && r.Results == eResult.Error);
         }
