@@ -165,9 +165,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
           return msg;
         }
 
-        // Counts run over the comparison results, not the found list, so null entities skipped
-        // earlier are not numbered.
-        uint cnt = 1;
+        // Positions count from 1 and start at the position of the first tested occurrence; the
+        // total is the number of occurrences found.
+        uint cnt = Scope == eConditionalScope.Last ? (uint)IfvFoundList.Count : (Scope == eConditionalScope.Index && Index.HasValue ? (uint)(Index.Value + 1) : 1u);
         List<uint> indexesTrue= new List<uint>();
         foreach (var res in ValueTestResults)
         {
@@ -179,9 +179,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
         string s = indexesTrue.Any()
                      ? string.Format(
                          "The following occurrences of {0} (out of {1} instances) passed the condition test: {2}",
-                         IfvFieldRef, cnt - 1, strCnts)
+                         IfvFieldRef, IfvFoundList.Count, strCnts)
                      : string.Format("No occurrences of {0} (out of {1} instances) passed the condition test.",
-                                     IfvFieldRef, cnt - 1);
+                                     IfvFieldRef, IfvFoundList.Count);
         msg.Add(s);
         return msg;
       }

@@ -125,10 +125,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
                     return results;
                 }
 
-                // Positions are 1-based over ValueTestResults, not over every match. For first,
-                // last and idx there is at most one result. After the loop, i-1 is the number of
-                // results.
-                uint i = 1;
+                // Positions count from 1 and start at the position of the first tested match; the
+                // total is the number of matches found.
+                uint i = Scope == eConditionalScope.Last ? (uint)VtFoundList.Count : (Scope == eConditionalScope.Index && Index.HasValue ? (uint)(Index.Value + 1) : 1u);
                 var problems = new List<uint>();
                 foreach (var r in ValueTestResults)
                 {
@@ -140,8 +139,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
                 }
                 var listProblems = problems.GetCsvFromList();
                 var conclusion = problems.Any()
-                    ? $"The following occurrences of {VtFieldRef} (out of {i-1} instances) passed the condition test: {listProblems}"
-                    : $"No occurrences of {VtFieldRef} (out of {i-1} instances) passed the condition test.";
+                    ? $"The following occurrences of {VtFieldRef} (out of {VtFoundList.Count} instances) passed the condition test: {listProblems}"
+                    : $"No occurrences of {VtFieldRef} (out of {VtFoundList.Count} instances) passed the condition test.";
                 results.Add(conclusion);
 
                 return results;
