@@ -461,7 +461,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes
         {
             StringBuilder returnMessage = new StringBuilder();
             returnMessage.AppendLine("<div class=\"element\">");
-            returnMessage.AppendLine($"<h3>{Title}</h3>");
+            returnMessage.AppendLine($"<h3>{System.Net.WebUtility.HtmlEncode(Title)}</h3>");
             returnMessage.AppendLine(HtmlHierarchy);
             returnMessage.AppendLine(PrintHtmlResults());
             foreach (Element tn in Elements)
