@@ -66,7 +66,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 
             Assert.Contains("<h4>Total Number of File Level Results: 2 (Number of Issues Found: 1)</h4>", html);
             Assert.True(html.IndexOf("Count") < html.IndexOf("All \"Ok\" Results") && html.IndexOf("All \"Ok\" Results") < html.IndexOf("Well formed"));
-            Assert.Contains("<h3>Container: <cmn:RegistryIDType></h3>", html);
+            Assert.Contains("<h3>Container: &lt;cmn:RegistryIDType&gt;</h3>", html);
             Assert.Contains("<h4>Element Value: \"&lt;7&gt;\"</h4>", html);
             Assert.Contains("<h4>Total Number of Results: 1 (Number of Issues Found: 1)</h4>", html);
             Assert.Contains("<b>cmn:Organization</b>", html);
