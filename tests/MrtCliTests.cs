@@ -166,8 +166,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Contains("[2.002][2/IDC]-MinOccur", noIdc);
             Assert.Contains("[2.002][2/IDC]-CondCode", noIdc);
 
-            // 2.003 requires 2.004 in DEP.
-            Assert.Contains("[2.003][2/NAM]-DependPresenceReq-2/DOB", Test("DEP", "dep.an2"));
+            // 2.003 requires 2.004 in DEP; its absence rule names a Type-1 field no record holds, and its value rule holds.
+            string dep = Test("DEP", "dep.an2");
+            Assert.Contains("[2.003][2/NAM]-DependPresenceReq-2/DOB", dep);
+            Assert.DoesNotContain("DependValueOpt", dep);
 
             // Version outside 0500..0600 and a TOT missing from the TOT code table.
             string bad = Test("TRAD", "bad.an2");
