@@ -7,8 +7,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Representation
 {
     /// <summary>
-    /// A 1-byte code that must be one of the listed values. The list is not contiguous, so a plain
-    /// range check would accept gaps such as 0x04.
+    /// A 1-byte code that must be one of the listed values.
     /// </summary>
     public class EyeColor : Field
     {
@@ -44,7 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_385_2004.Fields.Rep
             // The comment gives the names in the same order as the codes.
             uint[] acceptedValues =
             {
-                0x00, 0x01, 0x02, 0x03, 0x12, 0x22, 0x10, 0x20, 0xFF // Unspecified, Black, Blue, Brown, Gray, Green, Multi-Color, Pink, Other
+                0x00, 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0xFF // Unspecified, Black, Blue, Brown, Gray, Green, Multi-Color, Pink, Other
             };
 
             return AssertTest.MemberOf(eLevel.L1, assertion, Data, acceptedValues);
