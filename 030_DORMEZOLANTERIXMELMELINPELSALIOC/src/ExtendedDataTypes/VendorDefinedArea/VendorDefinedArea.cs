@@ -32,8 +32,8 @@ public class VendorDefinedArea : Binary.Classes.ExtendedData
         // Kept in a local because its value sizes the next field.
         LengthOfData lengthOfData = new(data, index + Length);
         Fields.Add(lengthOfData);
-        // The vendor payload is read with the length claimed in the block, so a wrong length
-        // shifts or truncates what is taken as vendor data.
-        Fields.Add(new Fields.VendorDefined(data, index + Length, lengthOfData.NumericValue));
+        // The claimed block length includes the 2-byte type code and 2-byte length field, so the
+        // vendor payload takes that length less those 4 bytes.
+        Fields.Add(new Fields.VendorDefined(data, index + Length, Math.Max(lengthOfData.NumericValue, 4u) - 4));
     }
 }

@@ -22,16 +22,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_4_2011.ExtendedDataTy
         }
 
         /// <summary>
-        /// Order matters: the length field must be parsed before Comment, which uses its value as
-        /// the comment size. Each field is read at index + Length, so Length is expected to grow as
-        /// fields are added.
+        /// Order matters: the length field must be parsed before Comment, which takes its value less
+        /// the 4 bytes of type code and length field as the comment size. Each field is read at
+        /// index + Length, so Length is expected to grow as fields are added.
         /// </summary>
         public sealed override void Parse(byte[] data, ulong index)
         {
             Fields.Add(new TypeIdentificationCode(data, index + Length));
             var length = new LengthOfData(data, index + Length);
             Fields.Add(length);
-            Fields.Add(new Comment(data, index + Length, (ulong)length.NumericValue));
+            Fields.Add(new Comment(data, index + Length, (ulong)System.Math.Max(length.NumericValue, 4u) - 4));
         }
     }
 }

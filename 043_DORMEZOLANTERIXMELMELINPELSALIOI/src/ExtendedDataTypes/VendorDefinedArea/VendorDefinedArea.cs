@@ -32,8 +32,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_4_2011.ExtendedDataTy
             Fields.Add(new TypeIdentificationCode(data, index + Length));
             LengthOfData lengthOfData = new LengthOfData(data, index + Length);
             Fields.Add(lengthOfData);
-            // The parsed length decides how many vendor bytes this field takes.
-            Fields.Add(new VendorDefined(data, index + Length, (ulong) lengthOfData.NumericValue));
+            // The parsed length, less the 4 bytes of type code and length field, is the vendor
+            // data size.
+            Fields.Add(new VendorDefined(data, index + Length, (ulong) System.Math.Max(lengthOfData.NumericValue, 4u) - 4));
         }
     }
 }
