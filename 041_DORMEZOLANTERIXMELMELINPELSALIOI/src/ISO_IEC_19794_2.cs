@@ -129,13 +129,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_2_2011 {
 		}
 
 		/// <summary>
-		/// Returns the header length, which becomes the start of the first representation.
+		/// Returns the start index plus the header length, which becomes the start of the first
+		/// representation.
 		/// </summary>
 		private ulong ParseHeader( byte[] data, ulong index ) {
 			var header = new ISO_IEC_19794_2_Header();
 			header.Parse( data, index );
 			GeneralHeader = header;
-			return GeneralHeader.Length;
+			return index + GeneralHeader.Length;
 		}
 
 		/// <summary>
