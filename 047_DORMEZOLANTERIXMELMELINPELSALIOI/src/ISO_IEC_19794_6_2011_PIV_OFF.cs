@@ -86,7 +86,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_OFF
             IField fld = GeneralHeader.GetFirstFieldByNumber(3);
             // The record length is written into field 3 as 4 bytes; if the conversion does not
             // yield exactly 4 bytes the field is left unchanged.
-            Byte[] value = ByteUtilities.UintToByteArray(Length, 0);
+            Byte[] value = ByteUtilities.UintToByteArray(Length, 4);
             if (value.Length != 0x04) return;
             fld.Data = value;
         }

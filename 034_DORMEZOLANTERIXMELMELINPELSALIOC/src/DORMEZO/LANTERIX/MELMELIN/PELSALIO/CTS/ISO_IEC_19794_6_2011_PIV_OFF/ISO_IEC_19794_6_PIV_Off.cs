@@ -135,10 +135,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF
         private void FixRecordLength()
         {
             var fld = base.GeneralHeader.GetFirstFieldByType(typeof(HeaderFields.RecordLength));
-            // The width argument of zero leaves the size to the conversion, and the field is
-            // written only when the result is exactly four bytes, so other sizes leave the old
-            // value in place.
-            byte[] data = ByteUtilities.UintToByteArray(Length, 0);
+            // The length is written as a 4-byte value; the field is written only when the result
+            // is exactly four bytes, so other sizes leave the old value in place.
+            byte[] data = ByteUtilities.UintToByteArray(Length, 4);
             if (data.Length == 4)
             {
                 fld.Data = data;
