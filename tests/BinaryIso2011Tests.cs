@@ -62,6 +62,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         {
             var bytes = Data("iir2011.bin");
             Assert.Equal(eOverallResult.Pass, Run(new Iir2011(), bytes).OverallResult);
+            bytes[16 + 13] = 0xFF; // capture device technology CMOS/CCD -> vendor-defined
+            Assert.Equal(eOverallResult.Pass, Run(new Iir2011(), bytes).OverallResult);
             bytes[16 + 23] = 0x0E; // image format 2 -> 14 (PNG) while the image is raw
             Assert.True(Has(Run(new Iir2011(), bytes), "Image CGA Matches General Header CGA", eResult.Error));
 
@@ -89,6 +91,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.True(bir.SBH.Parsed && bir.BDB.Parsed && bir.SB.Parsed);
             Assert.Equal(eOverallResult.Pass, bir.OverallResult);
             Assert.True(Has(bir, "Biometric Type Matches BDB", eResult.Ok));
+            bytes[88 + 16 + 11] = 0x01; bytes[88 + 16 + 12] = 0xF4; // capture time 90 ms -> 500 ms
+            Assert.Equal(eOverallResult.Pass, Run(Make(), bytes, true).OverallResult);
             bytes[88 + 16 + 22] = 3; // image type -> 3 (cropped), which neither profile allows
             Assert.True(Has(Run(Make(), bytes, true), table, eResult.Error));
         }

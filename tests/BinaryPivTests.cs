@@ -86,6 +86,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         {
             var bytes = Data("fac.bin");
             Assert.Equal(eOverallResult.Pass, Run(new ANSI_INCITS_385(), bytes).OverallResult);
+            bytes[21] = 4; // eye colour blue -> gray
+            Assert.Equal(eOverallResult.Pass, Run(new ANSI_INCITS_385(), bytes).OverallResult);
             bytes[35] = 1; // image data type JPEG -> JPEG 2000 while the image is JPEG
             var bir = Run(new ANSI_INCITS_385(), bytes);
             Assert.True(Has(bir, "Specified CGA vs. Image CGA", eResult.Error));

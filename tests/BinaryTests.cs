@@ -4,6 +4,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Patron_Format_PIV;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using Xunit;
 using Opaque = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Opaque.Opaque;
@@ -64,6 +65,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var bir = Run(badMonth, true, true);
             Assert.True(Failed(bir, "Month Test"));
             Assert.Equal(eOverallResult.Fail, bir.OverallResult);
+        }
+
+        // One view of two minutiae with a ridge count area: extraction method 0 (ungrouped) whose
+        // index 1 repeats at entries 0 and 8, or an area holding no ridge counts.
+        [Theory]
+        [InlineData("0001 0020 00 010203 020103 010203 020103 010203 020103 010203 020103 010203")]
+        [InlineData("0001 0005 01")]
+        public void RecordWithRidgeCountAreaPasses(string area)
+        {
+            var ext = area.HexStringToByteArray();
+            var bytes = Data("fmr.bin").Take(24).Concat("01005002 40640064203C 40C800C8203C".HexStringToByteArray())
+                .Concat(new byte[] { 0, (byte)ext.Length }).Concat(ext).ToArray();
+            bytes[11] = (byte)bytes.Length;
+            Assert.Equal(eOverallResult.Pass, Run(bytes, false, false).OverallResult);
         }
 
         [Fact]
