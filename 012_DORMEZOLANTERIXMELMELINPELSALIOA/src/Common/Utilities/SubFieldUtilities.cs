@@ -117,9 +117,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Utilities
             {
                 return count;
             }
-            foreach (var sf in field.SubFields)
+            foreach (var sf in field.SubFields.Where(sf => sf?.InformationItems != null))
             {
-                foreach (var infoItem in sf.InformationItems)
+                foreach (var infoItem in sf.InformationItems.Where(ii => ii != null))
                 {
                     count += (uint)(infoItem.Data == null ? 0 : infoItem.Data.Length);
                 }
