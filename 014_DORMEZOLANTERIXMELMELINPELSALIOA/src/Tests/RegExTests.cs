@@ -47,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
             string regexPattern;
             if (extraChars == null || !extraChars.Any())
             {
-                regexPattern = string.Format(@"^([0-Z]|[a-z]|[/,+,={0}])+$", string.Empty);
+                regexPattern = string.Format(@"^([0-9]|[A-Z]|[a-z]|[/+={0}])+$", string.Empty);
             }
             else
             {
@@ -62,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
                         extraString[i] = string.Format(@"\{0}", extraString[i]);
                     }
                 }
-                regexPattern = string.Format(@"^([0-Z]|[a-z]|[/,+,={0}])+$", string.Format(@",{0}", CsvFormat.GetCsvFromList(extraString, true)));
+                regexPattern = string.Format(@"^([0-9]|[A-Z]|[a-z]|[/+={0}])+$", string.Join(string.Empty, extraString));
             }
 
             return value != null && Regex.IsMatch(value, regexPattern);
