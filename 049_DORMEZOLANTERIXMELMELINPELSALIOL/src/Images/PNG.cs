@@ -5,8 +5,8 @@ using System.Collections.Generic;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
 {
     /// <summary>
-    /// Parses a PNG byte array once at construction and caches chunk presence and header values for
-    /// Test and GetFeature.
+    /// Parses a PNG byte array at construction, or on first use when Data is set afterwards, and
+    /// caches chunk presence and header values for Test and GetFeature.
     /// </summary>
     public class PNG : ImageClass
     {
@@ -32,6 +32,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
         private static readonly byte[] Iend = { 0x49, 0x45, 0x4E, 0x44, 0xAE, 0x42, 0x60, 0x82 };
         private static readonly byte[] IhdrValue = new byte[] { 0x49, 0x48, 0x44, 0x52 };
         private static readonly byte[] PhysChunk = { 0x70, 0x48, 0x59, 0x73 };
+        private byte[] processedData;
         #endregion
         #region Public Properties
         public override eImageFormat Format
@@ -70,6 +71,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
 
         public override uint? GetFeature(eImageFeature feat)
         {
+            EnsureProcessed();
             // Header fields are read at offsets after the header chunk type, so without that chunk
             // every feature is null.
             if (this.HasIHDR == false)
@@ -106,6 +108,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
 
         public override List<Result> Test(bool strict = true)
         {
+            EnsureProcessed();
             var results = new List<Result>
             {
                 Header_Test(),
@@ -120,6 +123,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
         #endregion
 
         #region Private Methods
+        private void EnsureProcessed()
+        {
+            if (Data != null && !ReferenceEquals(Data, processedData))
+            {
+                ProcessImage();
+            }
+        }
+
         private uint? FindBitDepth()
         {
             // After the chunk type come width at offsets 4 to 7 and height at 8 to 11, then bit
@@ -241,6 +252,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
 
         private void ProcessImage()
         {
+            processedData = Data;
             Height = FindHeight();
             Width = FindWidth();
             BitDepth = FindBitDepth();

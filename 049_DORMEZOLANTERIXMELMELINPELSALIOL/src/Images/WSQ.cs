@@ -6,8 +6,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
 {
     /// <summary>
     /// Checks WSQ data for its header, footer, SoB and SoF markers and reads height and width from
-    /// the SoF segment. All markers are found once, when the object is built from bytes, and the
-    /// results are kept.
+    /// the SoF segment. All markers are found when the object is built from bytes, or on first use
+    /// when Data is set afterwards, and the results are kept.
     /// </summary>
     public class WSQ : ImageClass
     {
@@ -18,8 +18,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
         #region Constructors
 
         /// <summary>
-        /// Every flag and dimension is worked out here, so later changes to Data are not seen by
-        /// the tests.
+        /// Every flag and dimension is worked out here; a new Data array is processed again on
+        /// first use.
         /// </summary>
         public WSQ(byte[] data)
         {
@@ -28,8 +28,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
         }
 
         /// <summary>
-        /// Nothing is read here, so every marker flag stays false and Height and Width stay null
-        /// until data is processed.
+        /// Nothing is read here; Data set afterwards (as XmlSerializer does) is processed on first
+        /// use.
         /// </summary>
         public WSQ()
         {
@@ -51,6 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
 
         public override uint? GetFeature(eImageFeature feat)
         {
+            EnsureProcessed();
             // Size is only trusted when an SoF marker was found, so this returns null otherwise,
             // whatever FindHeight and FindWidth produced.
             if (HasSoF == false)
@@ -72,6 +73,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
         /// </summary>
         public override List<Result> Test(bool strict = true)
         {
+            EnsureProcessed();
             List<Result> tempResultsList = new List<Result>
             {
                 Header_Test(),
@@ -92,6 +94,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
         private bool HasSoF { get; set; }
         private uint? Height { get; set; }
         private uint? Width { get; set; }
+        private byte[] processedData;
+
+        private void EnsureProcessed()
+        {
+            if (Data != null && !ReferenceEquals(Data, processedData))
+            {
+                ProcessImage();
+            }
+        }
 
         private bool FindFooter()
         {
@@ -152,6 +163,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Images
         /// </summary>
         private void ProcessImage()
         {
+            processedData = Data;
             HasFooter = FindFooter();
             HasHeader = FindHeader();
             HasSoB = FindSoB();
