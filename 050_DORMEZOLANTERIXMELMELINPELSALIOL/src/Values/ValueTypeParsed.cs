@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values {
@@ -24,7 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values {
 				case eValueType.NonNegativeInteger:
 				case eValueType.Decimal:
 					double temp;
-					if (double.TryParse(StringValue, out temp)) {
+					if (double.TryParse(StringValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out temp)) {
 						NumericValueToCompare = temp;
 					} else NumericValueToCompare = null;
 					break;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 
@@ -171,13 +172,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
             testValueParsed = true;
             for (var i = 0; i < valueSet.Count; i++)
             {
-                if (!double.TryParse(valueSet[i], out testValuesDouble[i]))
+                if (!double.TryParse(valueSet[i], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out testValuesDouble[i]))
                 {
                     testValueParsed = false;
                 }
             }
             double constraintValueDouble;
-            constraintValueParsed = double.TryParse(ConstraintValue(valueType), out constraintValueDouble);
+            constraintValueParsed = double.TryParse(ConstraintValue(valueType), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out constraintValueDouble);
             result = OrEqual ? testValuesDouble.ToList().All(x => x <= constraintValueDouble) ? eResult.Ok : eResult.Error : testValuesDouble.ToList().All(x => x < constraintValueDouble) ? eResult.Ok : eResult.Error;
         }
     }

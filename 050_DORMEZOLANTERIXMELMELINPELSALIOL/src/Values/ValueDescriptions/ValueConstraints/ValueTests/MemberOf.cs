@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 
@@ -140,11 +141,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
         void ParseAsDecimal(string testValue, out bool testValueParsed, out bool constraintValueParsed, out eResult result)
         {
             var constraintListDouble = new double[ConstraintList.Count];
-            testValueParsed = double.TryParse(testValue, out double testValueDouble);
+            testValueParsed = double.TryParse(testValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double testValueDouble);
             constraintValueParsed = true;
             for (var i = 0; i < ConstraintList.Count; i++)
             {
-                if (!double.TryParse(ConstraintList[i], out constraintListDouble[i]))
+                if (!double.TryParse(ConstraintList[i], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out constraintListDouble[i]))
                 {
                     constraintValueParsed = false;
                 }

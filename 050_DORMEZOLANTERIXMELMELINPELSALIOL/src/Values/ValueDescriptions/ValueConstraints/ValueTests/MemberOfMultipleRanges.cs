@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -144,7 +145,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
         private void ParseAsDecimal(string testValue, out bool testValueParsed, out eResult result)
         {
             double testDouble;
-            testValueParsed = double.TryParse(testValue, out testDouble);
+            testValueParsed = double.TryParse(testValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out testDouble);
             result = ConstraintList.ToList().Any
                 (range => ValueTypeOperators.GreaterThanEqualTo(testDouble, range.Start) && ValueTypeOperators.LessThanEqualTo(testDouble, range.End))
                              ? eResult.Ok

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
@@ -177,11 +178,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
             var cstrComps = ConstraintList.ToStringList(0);
             double[] cwComps = new double[cstrComps.Count];
             Double wTestVal;
-            testValueParsed = double.TryParse(testValue, out wTestVal);
+            testValueParsed = double.TryParse(testValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out wTestVal);
             constraintValueParsed = true;
             for (int i = 0; i < cstrComps.Count; i++)
             {
-                if (!double.TryParse(cstrComps[i], out cwComps[i]))
+                if (!double.TryParse(cstrComps[i], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out cwComps[i]))
                     constraintValueParsed = false;
             }
             // Exact double equality: "2.50" matches an entry of "2.5", because both parse to the

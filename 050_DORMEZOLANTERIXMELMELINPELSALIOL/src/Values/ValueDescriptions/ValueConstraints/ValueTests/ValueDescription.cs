@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests
@@ -204,13 +205,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 			System.Collections.Generic.List<string> valueSet)
 		{
 			double constraintDouble;
-			constraintValueParsed = double.TryParse(ConstraintValue(valueType), out constraintDouble);
+			constraintValueParsed = double.TryParse(ConstraintValue(valueType), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out constraintDouble);
 
 			double[] testDoubleSet = (new double[valueSet.Count]);
 			testValueParsed = true;
 			for (var i = 0; i < valueSet.Count; i++)
 			{
-				if (!double.TryParse(valueSet[i], out testDoubleSet[i]))
+				if (!double.TryParse(valueSet[i], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out testDoubleSet[i]))
 				{
 					testValueParsed = false;
 				}
@@ -359,10 +360,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 		private void ParseAsDecimal(string testValue, eValueType valueType, out bool testValueParsed, out bool constraintValueParsed, out Library.Enumerations.eResult result)
 		{
 			Double testDouble;
-			testValueParsed = double.TryParse(testValue, out testDouble);
+			testValueParsed = double.TryParse(testValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out testDouble);
 
 			Double constraintDouble;
-			constraintValueParsed = double.TryParse(ConstraintValue(valueType), out constraintDouble);
+			constraintValueParsed = double.TryParse(ConstraintValue(valueType), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out constraintDouble);
 
 			// Double.Equals treats NaN as equal to NaN, unlike the == operator.
 			result = (testDouble.Equals(constraintDouble) ^ Negate)
@@ -508,10 +509,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 		private void ParseAsDecimal(string testValue, eValueType valueType, out bool testValueParsed, out bool constraintValueParsed, out Library.Enumerations.eResult result)
 		{
 			Double testDouble;
-			testValueParsed = double.TryParse(testValue, out testDouble);
+			testValueParsed = double.TryParse(testValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out testDouble);
 
 			Double constraintDouble;
-			constraintValueParsed = double.TryParse(ConstraintValue(valueType), out constraintDouble);
+			constraintValueParsed = double.TryParse(ConstraintValue(valueType), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out constraintDouble);
 
 			// NaN compares false with >, but Equals makes NaN equal to NaN when OrEqual is set.
 			result = (OrEqual ? (testDouble.Equals(constraintDouble) || testDouble > constraintDouble) : testDouble > constraintDouble)
@@ -762,13 +763,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 		{
 			bool minConstraintValueParsed;
 			Double testDouble;
-			testValueParsed = double.TryParse(testValue, out testDouble);
+			testValueParsed = double.TryParse(testValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out testDouble);
 
 			Double minConstraintDouble;
-			minConstraintValueParsed = double.TryParse(MinConstraintValue, out minConstraintDouble);
+			minConstraintValueParsed = double.TryParse(MinConstraintValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out minConstraintDouble);
 
 			Double maxConstraintDouble;
-			maxConstraintValueParsed = double.TryParse(MaxConstraintValue, out maxConstraintDouble);
+			maxConstraintValueParsed = double.TryParse(MaxConstraintValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out maxConstraintDouble);
 
 			result =
 				(((_excludeUpper ? (testDouble < maxConstraintDouble) : (testDouble <= maxConstraintDouble)) && (_excludeLower ? (testDouble > minConstraintDouble) : (testDouble >= minConstraintDouble)))
@@ -906,9 +907,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 		private void ParseAsDecimal(string testValue, eValueType valueType, out bool testValueParsed, out bool constraintValueParsed, out Library.Enumerations.eResult result)
 		{
 			Double testDouble;
-			testValueParsed = double.TryParse(testValue, out testDouble);
+			testValueParsed = double.TryParse(testValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out testDouble);
 			Double constraintDouble;
-			constraintValueParsed = double.TryParse(ConstraintValue(valueType), out constraintDouble);
+			constraintValueParsed = double.TryParse(ConstraintValue(valueType), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out constraintDouble);
 
 			// Equals makes NaN equal to NaN under OrEqual, while < alone is false for NaN.
 			result =

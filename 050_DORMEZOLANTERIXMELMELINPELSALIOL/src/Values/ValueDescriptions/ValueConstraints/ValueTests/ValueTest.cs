@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -70,7 +71,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 					parse = s => ulong.TryParse(s, out var u) ? (object)u : null;
 					break;
 				case eValueType.Decimal:
-					parse = s => double.TryParse(s, out var d) ? (object)d : null;
+					parse = s => double.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var d) ? (object)d : null;
 					break;
 				case eValueType.Hexadecimal:
 					parse = s => Library.Ascii.AsciiEncodedHexStringToUint(s, out uint h) ? (object)h : null;
