@@ -178,6 +178,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.False(new NumericSpecial("-").StringIsOfType("1.5"));
             Assert.True(new AlphabeticSpecial(new[] { (byte)'\'' }).StringIsOfType("O'Neil Smith"));
             Assert.False(new AlphabeticSpecial_An2K13(new[] { (byte)'\'' }).StringIsOfType("O'Neil Smith"));
+            Assert.False(new Alphabetic().StringIsOfType("M\u00FCller"));
             Assert.True(new ReservedCharacters().BytesAreOfType(new byte[] { 0x41, 0x1E }));
             Assert.False(new ReservedCharacters().BytesAreOfType(new byte[] { 0x41 }));
             // A tab after a non-ASCII letter is still found in Unicode text.
