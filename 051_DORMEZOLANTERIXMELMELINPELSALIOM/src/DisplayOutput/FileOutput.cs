@@ -73,6 +73,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 if (configErrorReporter.MrtExceptionLog.TotalMrtExceptions == 0)
                     return;
 
+                errorPath = FileIO.GetFilePathNoDuplicateIndexed(errorPath);
                 WriteToFile( 
                     errorPath, 
                     configErrorReporter.Report(false),
@@ -99,6 +100,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 if (mrtDoc.ErrorLogger.MrtExceptionLog.TotalMrtExceptions == 0)
                     return;
 
+                errorPath = FileIO.GetFilePathNoDuplicateIndexed(errorPath);
                 WriteToFile(errorPath, mrtDoc.ErrorLogger.Report(false), openFileAfterWrite);
                 ConsoleOutput.WarnOfErrors(errorPath,
                                            MrtExceptionUtils.ContainsSchemaValidationError(mrtDoc.ErrorLogger.MrtExceptionLog.ErrorList));
@@ -139,6 +141,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 // If no document has errors, nothing is written and no warning is shown.
                 if (sb.Length == 0)
                     return;
+                errorPath = FileIO.GetFilePathNoDuplicateIndexed(errorPath);
                 WriteToFile(errorPath, sb, openFileAfterWrite);
                 ConsoleOutput.WarnOfErrors(errorPath, schemaValidationError);
             }
