@@ -248,11 +248,10 @@ R352_MitoPolymorphismSite_Unique_in_DnaDataBlock();
                List<ScopeOfAccreditation> scopeOfAccreditations = new List<ScopeOfAccreditation>();
                LabCertifications? labCertifications = GetElementByType<LabCertifications>();
                if (labCertifications == null) { return; }
-               // Each certification's ScopeOfAccreditations container is read directly and its
-               // children are cast to ScopeOfAccreditation. Every child of that container must
-               // therefore be of that type for the cast to succeed.
+               // Each certification's ScopeOfAccreditations container is read directly and only
+               // its ScopeOfAccreditation children are taken; any other child is skipped.
                foreach (Element labCertification in labCertifications.Elements)
-                    foreach (ScopeOfAccreditation? ScopeOfAccred in labCertification.GetElementByType<ScopeOfAccreditations>()?.Elements.Cast<ScopeOfAccreditation>() ?? Enumerable.Empty<ScopeOfAccreditation>())
+                    foreach (ScopeOfAccreditation? ScopeOfAccred in labCertification.GetElementByType<ScopeOfAccreditations>()?.Elements.OfType<ScopeOfAccreditation>() ?? Enumerable.Empty<ScopeOfAccreditation>())
                          if (ScopeOfAccred != null)
                               scopeOfAccreditations.Add(ScopeOfAccred);
 
