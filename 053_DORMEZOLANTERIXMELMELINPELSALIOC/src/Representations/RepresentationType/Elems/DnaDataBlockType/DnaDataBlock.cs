@@ -636,13 +636,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             // The list holds the site values seen so far, in document order, so only a later
             // repeat is flagged. The first occurrence is never revisited.
             List<string> mitoPolymorphismSiteList = new List<string>();
-            foreach (var mitoFragment in mitoFragmentList)
+            foreach (var mitoPolymorphism in mitoFragmentList.SelectMany(f => f.GetElementsByType<Elems.MitoFragmentType.Elems.MitoPolymorphismType.MitoPolymorphism>()))
             {
-                // A fragment without a polymorphism, or a polymorphism without a site, is skipped
-                // and takes no part in the uniqueness test.
-                var mitoPolymorphism = mitoFragment.GetElementByType<Elems.MitoFragmentType.Elems.MitoPolymorphismType.MitoPolymorphism>();
-                if (mitoPolymorphism == null)
-                    continue;
+                // Every polymorphism of every fragment is checked; a polymorphism without a site
+                // is skipped and takes no part in the uniqueness test.
                 var mitoPolymorphismSite = mitoPolymorphism.GetElementByType<Elems.MitoFragmentType.Elems.MitoPolymorphismType.Elems.MitoPolymorphismSite>();
                 if (mitoPolymorphismSite == null)
                     continue;
