@@ -62,6 +62,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Run("", "mrt/configurations.xml", "-tpath", Path.Combine(Cli, "good.an2"));
             Assert.Contains("AGENCY", Text("_SummaryLog_configurations.txt"));
             Assert.Empty(Files("_ErrorLog_configurations.txt"));
+
+            // A config chosen for the summary, then again with a document list: the list narrows it.
+            Run("", "mrt/configurations.xml", "-sconfig", "AGENCY", "-sconfigdocs", "AGENCY", "LookupCodes");
+            Assert.Contains("lookupcodes", Text("_SummaryLog_configurations_(1).txt"));
         }
 
         [Fact]
