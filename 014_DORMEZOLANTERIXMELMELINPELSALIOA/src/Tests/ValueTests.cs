@@ -88,7 +88,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
             var negMsg = $"No ASCII control characters should be used in Unicode fields. There is, however, no " +
                          $"prohibition on their use. . The following ASCII control characters were found in" +
                          $" this value: {charFoundCsv}";
-            vc.Results.Add(new Result(eLevel.AllStandards, testName, eResult.Fail, negMsg));
+            vc.Results.Add(new Result(eLevel.AllStandards, testName, eResult.Warning, negMsg));
 
         }
 
@@ -246,7 +246,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests
 
             // Only an 8-character YYYYMMDD string is split; any other length returns a Warning
             // before Substring could throw.
-            var length = valueString.Length;
+            var length = valueString == null ? 0 : valueString.Length;
             if (length != 8)
             {
                 const string message = "The value is a valid local date format (YYYYMMDD) with zeros entered for " +
