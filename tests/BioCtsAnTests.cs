@@ -27,7 +27,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         public void ControllerListsTheTraditionalAndXmlSuitesOfItsFolder()
         {
             var baseDir = System.AppDomain.CurrentDomain.BaseDirectory;
-            var built = Path.Combine(baseDir, "..", "..", "..", "..", "003_DORMEZOLANTERIXMELMELINPELSALIOB", "bin",
+            var built = Path.Combine(baseDir, "..", "..", "..", "..", "DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN", "bin",
                 new DirectoryInfo(baseDir).Parent!.Name, "net48");
             foreach (var dll in Directory.GetFiles(built, "DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.*.dll"))
             {

@@ -30,7 +30,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         {
             var baseDir = System.AppDomain.CurrentDomain.BaseDirectory;
             var config = new DirectoryInfo(baseDir).Parent!.Name;
-            var source = Path.Combine(baseDir, "..", "..", "..", "..", "006_DORMEZOLANTERIXMELMELINPELSALIO", "src", program, "bin", config, "net48", "Modules");
+            var source = Path.Combine(baseDir, "..", "..", "..", "..", "DORMEZO.LANTERIX.MELMELIN.PELSALIO." + program, "bin", config, "net48", "Modules");
             var target = Path.Combine(Path.GetDirectoryName(programType.Assembly.Location)!, "Modules");
             Directory.CreateDirectory(target);
             foreach (var file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
