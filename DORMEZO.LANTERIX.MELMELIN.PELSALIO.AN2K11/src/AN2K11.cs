@@ -510,7 +510,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             var type1 = type1s[0];
             var type11 = type1.GetFirstOccurrenceByNumber(11);
             var valueEleven = type11.GetData();
-            var strValueElve = Ascii.ToString(valueEleven);
+            var strValueEleven = Ascii.ToString(valueEleven);
             var type12 = type1.GetFirstOccurrenceByNumber(12);
             var valueTwelve = type12.GetData();
             var strValueTwelve = Ascii.ToString(valueTwelve);
@@ -532,7 +532,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     type11.Results.Add(new Result(eLevel.L2, "1.011-Conditional",
                                                   finalResult,
                                                   string.Format(
-                                                      "Type-4 Record Present. Value {0} Is In Inclusive Range 19.30 to 20.08", strValueElve)));
+                                                      "Type-4 Record Present. Value {0} Is In Inclusive Range 19.30 to 20.08", strValueEleven)));
                 }
                 if (isTwelvePresent)
                 {
@@ -556,7 +556,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     type11.Results.Add(new Result(eLevel.L2, "1.011-Conditional",
                                                   finalResult,
                                                   string.Format(
-                                                      "Type-4 Record Not Present. Value {0} Equals 00.00", strValueElve)));
+                                                      "Type-4 Record Not Present. Value {0} Equals 00.00", strValueEleven)));
                 }
                 if (isTwelvePresent)
                 {
@@ -691,12 +691,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 // A pass needs 10.997 in this record and any Type-20 record in the transaction.
                 // The SRN link to a particular Type-20 record is checked by
                 // Fld997SRNMatches20_021.
-                var resultIsuue = field997 != null && type20Present;
+                var passed = field997 != null && type20Present;
                 var comment = string.Format(
                     "If Field 10.23 Equals 'TYPE20', Field 10.997 Present And Type-20 Record Present");
 
                 field23.Results.Add(new Result(eLevel.L2, "10.023-Conditional",
-                                               resultIsuue ? eResult.Ok : eResult.Error, comment));
+                                               passed ? eResult.Ok : eResult.Error, comment));
             }
                 
         }
@@ -1696,8 +1696,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
 
                     // The record types of the grouped fields are compared. If they differ the
                     // result is a warning, never a failure.
-                    var anyNotSameLength = idcCompareList.All(group => group.IdcField.RecordType == typeVal);
-                    if (!anyNotSameLength)
+                    var allSameType = idcCompareList.All(group => group.IdcField.RecordType == typeVal);
+                    if (!allSameType)
                     {
                         foreach (var ii in idcCompareList)
                         {

@@ -89,32 +89,32 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.TableOfContents
             uint runningTotal = 0;
 
             if (Contents == null) return;
-            foreach(TableItem temp in Contents)
+            foreach(TableItem tableItem in Contents)
             {
                 // Deprecated and binary records hold their length as an unsigned binary value,
                 // while tagged and unlisted types hold it as ASCII digits.
-                if (RecordInfo.DepricatedTypes.Any(item => item == temp.RecordType))
+                if (RecordInfo.DepricatedTypes.Any(item => item == tableItem.RecordType))
                 {
                     Field field = bp.GetFieldAt(4, runningTotal);
                     uint value = ByteUtilities.UnsignedValue(SubFieldUtilities.GetData(field));
 
-                    temp.Length = value;
+                    tableItem.Length = value;
                     runningTotal += value;
                 }
-                else if (RecordInfo.BinaryTypes.Any(item => item == temp.RecordType))
+                else if (RecordInfo.BinaryTypes.Any(item => item == tableItem.RecordType))
                 {
                     Field field = bp.GetFieldAt(4, runningTotal);
                     uint value = ByteUtilities.UnsignedValue(SubFieldUtilities.GetData(field));
 
-                    temp.Length = value;
+                    tableItem.Length = value;
                     runningTotal += value;
                 }
-                else if (RecordInfo.TaggedTypes.Any(item => item == temp.RecordType))
+                else if (RecordInfo.TaggedTypes.Any(item => item == tableItem.RecordType))
                 {
                     Field field = tp.GetFieldAt(runningTotal);
                     uint value = Ascii.ToNumber(SubFieldUtilities.GetData(field));
 
-                    temp.Length = value;
+                    tableItem.Length = value;
                     runningTotal += value;
                 }
                 else
@@ -122,7 +122,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.TableOfContents
                     Field field = tp.GetFieldAt(runningTotal);
                     uint value = Ascii.ToNumber(SubFieldUtilities.GetData(field));
 
-                    temp.Length = value;
+                    tableItem.Length = value;
                     runningTotal += value;
                 }
             }

@@ -11,7 +11,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.InfoItems
 {
     public class FRMP : InformationItem
     {
-        List<uint> kx; //< Valid values
+        List<uint> validValues; //< Valid values
 
         public FRMP()
             :base()
@@ -36,8 +36,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.InfoItems
 
         public List<uint> Valid
         {
-            get { return kx; }
-            set { kx = value; }
+            get { return validValues; }
+            set { validValues = value; }
         }
 
         public override void Test()

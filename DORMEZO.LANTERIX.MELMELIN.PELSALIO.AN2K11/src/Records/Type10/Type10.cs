@@ -577,10 +577,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10
             byte[] type = SubFieldUtilities.GetData(field03);
             if (field03 == null || field == null) return;
 
-            bool temp = Ascii.ToString(type).Equals("FACE");
-            if (negative) temp = !temp;
+            bool passed = Ascii.ToString(type).Equals("FACE");
+            if (negative) passed = !passed;
             string s = string.Format("If Field 10.{0:000} Present, Field 10.003 {1} 'FACE'", dependFldNum, negative ? "Does Not Equal" : "Equals");
-            field.Results.Add(new Result(eLevel.L2, summary, temp ? eResult.Ok : eResult.Error, s));
+            field.Results.Add(new Result(eLevel.L2, summary, passed ? eResult.Ok : eResult.Error, s));
         }
 
         // 10.011

@@ -182,12 +182,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type13
                 recordTypeIs13)
                 return myField;
 
-            InvalidFormat tmp = new InvalidFormat(field);
+            InvalidFormat invalidFormat = new InvalidFormat(field);
             if (!recordTypeIs13)
-                tmp.InvalidTypes.Add(eInvalidType.RecordTypeUndefined);
+                invalidFormat.InvalidTypes.Add(eInvalidType.RecordTypeUndefined);
             if (myField == null)
-                tmp.InvalidTypes.Add(eInvalidType.FieldNumberUndefined);
-            return tmp;
+                invalidFormat.InvalidTypes.Add(eInvalidType.FieldNumberUndefined);
+            return invalidFormat;
         }
 
         /// <summary>

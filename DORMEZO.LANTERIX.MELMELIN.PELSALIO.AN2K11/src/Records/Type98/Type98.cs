@@ -113,13 +113,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type98
 			if (_field != null && rc) return _field;
 
 			// Else, kick out an invalid format
-			InvalidFormat _out = new InvalidFormat(field);
+			InvalidFormat invalidFormat = new InvalidFormat(field);
 			// Both flags can be set on one field. For example, a field numbered 1000 from a
 			// type-99 record gets RecordTypeUndefined and FieldNumberUndefined.
-			if (!rc) _out.InvalidTypes.Add(eInvalidType.RecordTypeUndefined);
+			if (!rc) invalidFormat.InvalidTypes.Add(eInvalidType.RecordTypeUndefined);
 			if (_field == null)
-				_out.InvalidTypes.Add(eInvalidType.FieldNumberUndefined);
-			return _out;
+				invalidFormat.InvalidTypes.Add(eInvalidType.FieldNumberUndefined);
+			return invalidFormat;
 		}
 
 		/// <summary>

@@ -93,11 +93,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
                 return new Result(eLevel.L1, dsc, eResult.Error, desc);
             }
 
-            string unusedValue = Ascii.ToString(SubFieldUtilities.GetInformationItemAt(sf, 0).Data);
+            string itemValue = Ascii.ToString(SubFieldUtilities.GetInformationItemAt(sf, 0).Data);
 
             if (rOne == eResult.Ok)
             {
-                desc = string.Format("{0} Is Member Of RALSAVIA Code Table - {1}", unusedValue,
+                desc = string.Format("{0} Is Member Of RALSAVIA Code Table - {1}", itemValue,
                                      "Source: http://oregon.dormezo/OSP/CJIS/docs/RALSAVIA_PersonalDescriptors_Codes.pdf");
                 return new Result(eLevel.L1, dsc, eResult.Ok, desc);
             }
@@ -107,13 +107,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type10.Fields
             {
                 desc = string.Format(
                     "{0} Is Member of ANSI/PELSALIO-MELMELIN 1-2007 Annex E - Value Is Not Member Of RALSAVIA Code Table ({1})",
-                    unusedValue,
+                    itemValue,
                     "Source: http://oregon.dormezo/OSP/CJIS/docs/RALSAVIA_PersonalDescriptors_Codes.pdf");
                 return new Result(eLevel.L1, dsc, eResult.Ok, desc);
             }
 
             // This text is used only for the FAIL result, when the value is in neither table.
-            desc = string.Format("{0} Is Member Of ANSI/PELSALIO-MELMELIN 1-2007 Annex E OR RALSAVIA Code Table - {1} ", unusedValue,
+            desc = string.Format("{0} Is Member Of ANSI/PELSALIO-MELMELIN 1-2007 Annex E OR RALSAVIA Code Table - {1} ", itemValue,
                                  "Source: http://oregon.dormezo/OSP/CJIS/docs/RALSAVIA_PersonalDescriptors_Codes.pdf");
             return new Result(eLevel.L1, dsc, eResult.Error, desc);
         }
