@@ -372,8 +372,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             // fields that this step fills in.
             foreach (var record in Records)
             {
-                var tagged = record;
-                tagged.Parse();
+                record.Parse();
             }
         }
 
@@ -413,8 +412,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             // results to fields and need the record results to be in place already.
             foreach (var record in Records)
             {
-                var tagged = record;
-                tagged.Test();
+                record.Test();
             }
 
             //
@@ -1462,8 +1460,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             // Item 0 of every subfield is read in record order, then subfield order. The sequence
             // check depends on that order.
             var numSet = allFieldNum.SelectMany(fld => fld.SubFields, (fld, sf) => sf.InformationItems[0].Data.ToNumber());
-            var matchCount = numSet.ToList<uint>();
-            return matchCount;
+            return numSet.ToList<uint>();
         }
 
         private List<uint> getSrnValues()
@@ -1472,8 +1469,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                                from fld in rec.Fields.Where(theFld => theFld.FieldNumber == 997)
                                select fld).ToList<Field>();
             var numSet = allFieldNum.SelectMany(fld => fld.SubFields, (fld, sf) => sf.InformationItems[0].Data.ToNumber());
-            var matchCount = numSet.ToList<uint>();
-            return matchCount;
+            return numSet.ToList<uint>();
         }
 
         private IEnumerable<uint> getT10Values()
@@ -2136,8 +2132,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 {
                     foreach (var subField in field.SubFields)
                     {
-                        var currSubField = subField;
-                        SubFieldLevelTests.CharTypeNotReserved(currSubField);
+                        SubFieldLevelTests.CharTypeNotReserved(subField);
                     }
                 }
                 else if (field.Structure == eFieldStructure.SubFieldsRepeatingSetsOfInformationItems
@@ -2145,8 +2140,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 {
                     foreach (var subField in field.SubFields)
                     {
-                        var currSubField = subField;
-                        InformationItemLevelTests.CharTypeNotReservedAllInfoItems(currSubField,
+                        InformationItemLevelTests.CharTypeNotReservedAllInfoItems(subField,
                             "Reserved Character Types");
                     }
                 }

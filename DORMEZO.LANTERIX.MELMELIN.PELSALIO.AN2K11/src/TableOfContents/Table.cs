@@ -279,8 +279,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.TableOfContents
             }
 
             output.AppendLine(StringMarkup.HardBreak);
-            String str = output.ToString();
-            return str;
+            return output.ToString();
         }
     }
 

@@ -137,8 +137,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Binary
             }
 
             str.AppendLine(StringMarkup.SoftBreak);
-            string retVal = str.ToString();
-            return retVal;
+            return str.ToString();
         }
 
         #endregion

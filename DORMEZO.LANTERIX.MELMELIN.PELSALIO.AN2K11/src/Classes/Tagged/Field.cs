@@ -208,8 +208,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
                 sb.AppendLine(string.Format("• {0}", result));
             }
             sb.AppendLine(StringMarkup.SoftBreak);
-            string s = sb.ToString();
-            return s;
+            return sb.ToString();
         }
 
         /// <summary>

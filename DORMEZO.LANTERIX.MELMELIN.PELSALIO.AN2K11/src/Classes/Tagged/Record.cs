@@ -391,8 +391,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
             }
             sb.AppendLine($"End of Record Type {RecordType}")
                 .AppendLine(StringMarkup.HardBreak);
-            string result = sb.ToString();
-            return result;
+            return sb.ToString();
         }
 
         /// <summary>

@@ -540,14 +540,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests {
                                                 testName, value,  Tables.TableTypeToString(theTable.tableType), 
                                                     theTable.tableNumber);
                 // The cast cannot yield null, because T was just checked to be string.
-                Result temp = Tables.ValueInTable(theTable as Table<string>, value, message, "");
-                return temp;
+                return Tables.ValueInTable(theTable as Table<string>, value, message, "");
             } else if (tableType == typeof(uint)) {
                 uint value = displayValuesAsBytes ? ByteUtilities.UnsignedValue(data) : Ascii.ToNumber(data);
                 string message = string.Format("{0}: {1} Member Of {2} {3}", testName, value,
                                         Tables.TableTypeToString(theTable.tableType), theTable.tableNumber);
-                Result temp = Tables.ValueInTable(theTable as Table<uint>, value, message, "");
-                return temp;
+                return Tables.ValueInTable(theTable as Table<uint>, value, message, "");
             } else {
                 return new Result(eLevel.L1, testName, eResult.Error, "");
             }

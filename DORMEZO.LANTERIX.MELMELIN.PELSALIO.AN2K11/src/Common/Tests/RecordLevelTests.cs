@@ -143,9 +143,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             List<uint> allZeroFields = new List<uint>();
             if (zeroList != null)
             {
-                foreach (uint tmp in zeroList)
+                foreach (uint fldNum in zeroList)
                 {
-                    uint fldNum = tmp;
                     result = RecordLevelTests.FieldOccurrenceEquals(rec, fldNum, 0).Results;
                     if (result != eResult.Ok)
                     {
@@ -158,9 +157,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             List<uint> allOneFields = new List<uint>();
             if (oneList != null)
             {
-                foreach (uint tmp in oneList)
+                foreach (uint fldNum in oneList)
                 {
-                    uint fldNum = tmp;
                     result = RecordLevelTests.FieldOccurrenceEquals(rec, fldNum, 1).Results;
                     if (result != eResult.Ok)
                     {
@@ -173,9 +171,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             List<uint> allOneOrFewerFields = new List<uint>();
             if (oneOrFewerList != null)
             {
-                foreach (uint tmp in oneOrFewerList)
+                foreach (uint fldNum in oneOrFewerList)
                 {
-                    uint fldNum = tmp;
                     result = RecordLevelTests.FieldOccurrenceLessThanEqual(rec, fldNum, 1).Results;
                     if (result != eResult.Ok)
                     {
@@ -194,9 +191,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             {
                 firstError = true;
                 mandatoryFieldsNotPresent.Append(allZeroFields.Count > 1 ? "Fields " : "Field ");
-                foreach (uint tmp in allZeroFields)
+                foreach (uint fn in allZeroFields)
                 {
-                    uint fn = tmp;
                     mandatoryFieldsNotPresent.Append(string.Format("{0}.{1:000},", rec.RecordType, fn));
                 }
                 mandatoryFieldsNotPresent.Remove(mandatoryFieldsNotPresent.Length - 1, 1);
@@ -211,9 +207,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                 }
                 firstError = true;
                 mandatoryFieldsNotPresent.Append(allOneFields.Count > 1 ? "Fields " : "Field ");
-                foreach (uint tmp in allOneFields)
+                foreach (uint fn in allOneFields)
                 {
-                    uint fn = tmp;
                     mandatoryFieldsNotPresent.Append(string.Format("{0}.{1:000},", rec.RecordType, fn));
                 }
                 mandatoryFieldsNotPresent.Remove(mandatoryFieldsNotPresent.Length - 1, 1);
@@ -227,9 +222,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
                     mandatoryFieldsNotPresent.Append(", ");
                 }
                 mandatoryFieldsNotPresent.Append(allOneOrFewerFields.Count > 1 ? "Fields " : "Field ");
-                foreach (uint tmp in allOneOrFewerFields)
+                foreach (uint fn in allOneOrFewerFields)
                 {
-                    uint fn = tmp;
                     mandatoryFieldsNotPresent.Append(string.Format("{0}.{1:000},", rec.RecordType, fn));
                 }
                 mandatoryFieldsNotPresent.Remove(mandatoryFieldsNotPresent.Length - 1, 1);
