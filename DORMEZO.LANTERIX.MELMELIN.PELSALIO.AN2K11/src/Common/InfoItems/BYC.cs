@@ -59,7 +59,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.InfoItems
             }
             else
             {
-                Results.Add(InformationItemLevelTests.ValueEquals((IInformationItem)this, Value));
+                Results.Add(InformationItemLevelTests.ValueEquals(this, Value));
             }
         }
     }

@@ -829,7 +829,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common.Tests
             // The test name is taken from the first occurrence.
             var testName = TestNameFormat(fldsFound[0], "Last");
             testName = String.Format("Traditional: {0}", testName);
-            var lastField = (Field)rec.Fields.Last();
+            var lastField = rec.Fields.Last();
             // Every occurrence of field 999 gets a result, and only one equal to the record's last
             // field can pass. With two occurrences at least one fails.
             foreach (var fld in fldsFound)
