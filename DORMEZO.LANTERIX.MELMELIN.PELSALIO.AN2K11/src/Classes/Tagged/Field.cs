@@ -223,26 +223,26 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
             bytes.AddRange(Ascii.DigitsInNumberToAsciiBytes(RecordType));
             bytes.Add(0x2E); // rt.
             bytes.AddRange(FieldNumberRaw); // rt.fd
-            bytes.Add(0x3A); // rt.fd:
+            bytes.Add(Constants.COLON); // rt.fd:
 
             foreach (SubField subField in SubFields)
             {
                 foreach (InformationItem informationItem in subField.InformationItems)
                 {
                     bytes.AddRange(informationItem.Data);
-                    bytes.Add(0x1F); // US
+                    bytes.Add(Constants.US); // US
                 }
                 // Swaps the US after the subfield's last item for an RS. This assumes every
                 // subfield holds at least one item, because otherwise the byte before it is
                 // removed.
                 bytes.RemoveAt(bytes.Count - 1);
-                bytes.Add(0x1E); // RS
+                bytes.Add(Constants.RS); // RS
             }
 
             // Swaps the final RS for GS. For one subfield with items "A" and "B" the tail is ":A"
             // US "B" GS.
             bytes.RemoveAt(bytes.Count - 1);
-            bytes.Add(0x1D); // GS
+            bytes.Add(Constants.GS); // GS
 
             return bytes;
         }

@@ -133,7 +133,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type16 {
             else if (field.FieldNumber == 999)
                 specialized = new Field_16_999(field);
             //if it's a valid specialized-type for this record, and this tag is for this record, then return the specialized type
-            bool recordMatchesRequired = field.RecordType == 16;
+            bool recordMatchesRequired = field.RecordType == RecordTypeNumber;
             // A known number on its own is not enough. The tag must also name record type 16.
             if (specialized != null) {
                 if (recordMatchesRequired)

@@ -254,7 +254,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type20
             }
 
             // Test Record Types
-            recType = field.RecordType == 20;
+            recType = field.RecordType == RecordTypeNumber;
 
             // if newField is null or not the proper record type, return invalid field format
             if (newField == null || !recType)

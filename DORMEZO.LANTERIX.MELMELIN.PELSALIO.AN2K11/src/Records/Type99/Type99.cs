@@ -144,7 +144,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type99
 
       // A field whose tag carries another record type is rejected even when its number maps to a
       // Type-99 class.
-      bool rtypeMatch = (field.RecordType == 99);
+      bool rtypeMatch = (field.RecordType == RecordTypeNumber);
 
       // are we good?
       if (result != null && rtypeMatch)
