@@ -302,16 +302,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Tests
             }
 
             List<ValueElement> slcEles = rec.GetElementsByNameAndType<ValueElement>(eleSlcInfo, true);
-            List<ValueElement> firsttEles = rec.GetElementsByNameAndType<ValueElement>(eleFirstDependentInfo, true);
+            List<ValueElement> firstEles = rec.GetElementsByNameAndType<ValueElement>(eleFirstDependentInfo, true);
             List<ValueElement> secondEles = rec.GetElementsByNameAndType<ValueElement>(eleSecondDependentInfo, true);
 
             // Only the first scale units element is checked against the 1..2 range.
             CondElementValueInclusiveRange condRange = new CondElementValueInclusiveRange(eleSlcInfo, slcEles.FirstOrDefault(), 1u, 2u, false);
-            CondElementPresent condFirstPresent = new CondElementPresent(eleFirstDependentInfo, firsttEles, false);
+            CondElementPresent condFirstPresent = new CondElementPresent(eleFirstDependentInfo, firstEles, false);
             CondElementPresent condSecondPresent = new CondElementPresent(eleSecondDependentInfo, secondEles, false);
             ConditionGroup condGroup1 = new ConditionGroup(new List<IConditional> { condFirstPresent, condSecondPresent }, true, false);
             // The match compares only the first element of each density list.
-            CondElementsValuesMatch condValuesMatchFs = new CondElementsValuesMatch(eleFirstDependentInfo, eleSecondDependentInfo, firsttEles.FirstOrDefault(), secondEles.FirstOrDefault(), false);
+            CondElementsValuesMatch condValuesMatchFs = new CondElementsValuesMatch(eleFirstDependentInfo, eleSecondDependentInfo, firstEles.FirstOrDefault(), secondEles.FirstOrDefault(), false);
 
             return ConditionalTests.TestIfAThenIfBThenC(testName, condRange, condGroup1, condValuesMatchFs);
         }

@@ -51,9 +51,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.UnsupportedRecor
 		/// </summary>
 		public override void Test()
 		{
-			string assert = TestNameFormat("RecordType-PartiallySupported");
+			string testName = TestNameFormat("RecordType-PartiallySupported");
 
-			Results.Add(new Result(Library.Enumerations.eLevel.L2, assert, Library.Enumerations.eResult.Warning,
+			Results.Add(new Result(Library.Enumerations.eLevel.L2, testName, Library.Enumerations.eResult.Warning,
 			                       string.Format("Record Type-{0} is only partially supported in this version of {1}.", RecordType, An2K11_Xml.ToolName)));
 
 			base.Test();

@@ -83,14 +83,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
         /// <returns>Result of value test.</returns>
         protected override Result TestValue()
         {
-            string captureHorizontalPixelDensityValue = TestNameFormat(ValueTitle);
+            string testName = TestNameFormat(ValueTitle);
 
             //Get trimmed version of value.
             string value = GetValueString(AllowWhiteSpace);
 
             // The range allows up to 999999, but the 5-digit limit from the base test caps the
             // value at 99999; zero fails the range check.
-            return AssertTest.InclusiveRange(eLevel.L1, captureHorizontalPixelDensityValue, value, 1u, 999999);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, value, 1u, 999999);
         }
 
         #endregion

@@ -36,9 +36,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
 
 		protected override Result TestValue()
 		{
-			string assert = TestNameFormat(ValueTitle);
+			string testName = TestNameFormat(ValueTitle);
 
-			return ValueElementTests.TestValueInTable(this, assert, Tables.Table15);
+			return ValueElementTests.TestValueInTable(this, testName, Tables.Table15);
 		}
 	}
 }

@@ -68,13 +68,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
         /// <returns>Result of value test.</returns>
         protected override Result TestValue()
         {
-            var imageScaleUnitsCodeValue = TestNameFormat(ValueTitle);
+            var testName = TestNameFormat(ValueTitle);
 
             //Get trimmed version of value.
             var value = GetValueString(AllowWhiteSpace);
 
             // Only 0, 1 and 2 are accepted; any other single digit fails the range check.
-            return AssertTest.InclusiveRange(eLevel.L1, imageScaleUnitsCodeValue, value, 0u, 2);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, value, 0u, 2);
         }
 
         #endregion

@@ -77,7 +77,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
         protected override Result TestValue()
         {
             // message test
-            string msg = this.TestNameFormat(ValueTitle, null);
+            string testName = this.TestNameFormat(ValueTitle, null);
 
             // get the value for value and length testing
             string value = GetValueString(this.AllowWhiteSpace);
@@ -85,7 +85,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
             // The range 0 to 99999 matches the five-digit limit. 99999 passes, and 100000 already
             // breaks the length rule. The unsigned lower bound fits the digits-only character set,
             // which admits no dash.
-            return AssertTest.InclusiveRange(eLevel.L1, msg, value, 0u, 99999);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, value, 0u, 99999);
         }
 
         #endregion

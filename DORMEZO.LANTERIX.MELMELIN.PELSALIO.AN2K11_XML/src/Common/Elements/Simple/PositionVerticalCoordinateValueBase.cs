@@ -39,13 +39,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
 
         protected override Result TestValue()
         {
-            var id = TestNameFormat(ValueTitle);
+            var testName = TestNameFormat(ValueTitle);
             var value = GetValueString(AllowWhiteSpace);
 
             // The value may have up to five digits, and its range is 0 to 99999 inclusive. So
             // "00042" passes the range check.
             return Library.AssertTest.InclusiveRange(
-                eLevel.L1, id,
+                eLevel.L1, testName,
                 value,
                 0u, 99999);
         }

@@ -72,7 +72,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
         /// <returns>Result of value test.</returns>
         protected override Result TestValue()
         {
-            string qualityValue = TestNameFormat(ValueTitle);
+            string testName = TestNameFormat(ValueTitle);
 
             // Accepted values are 0 to 100 or 254 to 255; for example 101 and 253 both fail, while
             // 255 passes.
@@ -85,7 +85,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple
             string value = GetValueString(AllowWhiteSpace);
 
             // The value passes if it falls inside any one of the ranges.
-            return AssertTest.MemberOfMultipleRanges(eLevel.L1, qualityValue, value, ranges);
+            return AssertTest.MemberOfMultipleRanges(eLevel.L1, testName, value, ranges);
         }
 
         #endregion

@@ -41,12 +41,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
 
         protected override Result TestValue()
         {
-            string testCollector = TestNameFormat(ValueTitle);
-            string valueSTringOne = GetValueString(AllowWhiteSpace);
+            string testName = TestNameFormat(ValueTitle);
+            string valueString = GetValueString(AllowWhiteSpace);
             // Inclusive range: 0, 1 and 2 pass, while 3 through 9 fit the one-digit constraint but
             // fail here.
             return AssertTest.InclusiveRange(eLevel.L1,
-            testCollector, valueSTringOne, 0u, 2);
+            testName, valueString, 0u, 2);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHi
 
         protected override Result TestValue()
         {
-            string lValue = TestNameFormat(ValueTitle, null);
+            string testName = TestNameFormat(ValueTitle, null);
             // Accepted codes are 0–3, 8 and 20–29; for example 5 and 10 fall outside every range.
             var lRanges = new List<ValueRange>
             {
@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHi
             };
             // Checked at INFO level, so a value outside the ranges is reported at that level.
             return AssertTest.MemberOfMultipleRanges(eLevel.L1, 
-                lValue, GetValueString(AllowWhiteSpace),
+                testName, GetValueString(AllowWhiteSpace),
                 lRanges);
         }
     }

@@ -36,17 +36,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHi
 
 		protected override Result TestValue()
 		{
-			string w = TestNameFormat(ValueTitle);
+			string testName = TestNameFormat(ValueTitle);
 			// Codes 0 and 1 are still accepted but give a warning; 2 and 3 pass outright.
 			var legacyAlgors = new List<string> { "0", "1" };
 			var allowedAlgors = new List<string> { "2", "3" };
 
 			var value = GetValueString(AllowWhiteSpace);
 			Result result = AssertTest.MemberOf(eLevel.L3,
-				w, value,
+				testName, value,
 				allowedAlgors.ToArray());
 			Result resultlegacy = AssertTest.MemberOf(eLevel.L3,
-				w, value,
+				testName, value,
 				legacyAlgors.ToArray());
 			// An allowed value returns its passing result. A value in neither list returns the
 			// failure from the allowed-code test, so the message lists 2 and 3.

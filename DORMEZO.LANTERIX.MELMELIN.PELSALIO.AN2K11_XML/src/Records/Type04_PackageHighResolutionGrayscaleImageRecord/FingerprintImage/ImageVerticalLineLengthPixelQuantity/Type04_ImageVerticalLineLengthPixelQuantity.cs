@@ -25,10 +25,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHi
 
 		protected override Result TestValue()
 		{
-			string f = TestNameFormat(ValueTitle);
+			string testName = TestNameFormat(ValueTitle);
 			// Vertical line length must lie in 10 to 65535 inclusive; 9 fails and 65535 passes.
 			return AssertTest.InclusiveRange(eLevel.L3,
-				f, GetValueString(AllowWhiteSpace), 10u, 65535);
+				testName, GetValueString(AllowWhiteSpace), 10u, 65535);
 		}
 	}
 }

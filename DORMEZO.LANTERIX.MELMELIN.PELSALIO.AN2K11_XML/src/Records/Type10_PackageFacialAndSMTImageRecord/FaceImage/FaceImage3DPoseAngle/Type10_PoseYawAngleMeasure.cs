@@ -78,14 +78,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
         protected override Result TestValue()
         {
             // message test
-            string msg = this.TestNameFormat(ValueTitle, null);
+            string testName = this.TestNameFormat(ValueTitle, null);
 
             // get the value for value and length testing
             string value = GetValueString(this.AllowWhiteSpace);
 
             // Both ends are inclusive: -180 and 180 pass, while -181 and 181 fail. The value
             // string is passed unparsed to InclusiveRange.
-            return AssertTest.InclusiveRange(eLevel.L1, msg, value, -180, 180);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, value, -180, 180);
         }
         #endregion
     }

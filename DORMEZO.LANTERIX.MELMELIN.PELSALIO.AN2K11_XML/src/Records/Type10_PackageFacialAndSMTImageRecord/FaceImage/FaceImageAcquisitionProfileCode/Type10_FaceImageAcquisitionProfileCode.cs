@@ -45,10 +45,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
         /// </summary>
         protected override Result TestValue()
         {
-            var id = TestNameFormat(ValueTitle);
+            var testName = TestNameFormat(ValueTitle);
             return ValueElementTests.TestValueInTable(
                 this,
-                id,
+                testName,
                 Tables.Table10);
         }
     }

@@ -36,11 +36,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
 
         protected override Result TestValue()
         {
-            string lValue = TestNameFormat(ValueTitle, null);
+            string testName = TestNameFormat(ValueTitle, null);
             string lStrValue = GetValueString(AllowWhiteSpace);
             // Valid codes are 0, 1 and 2 inclusive; for example 3 fails and is reported at INFO
             // level.
-            return AssertTest.InclusiveRange(eLevel.L1, lValue, lStrValue, 0u, 2);
+            return AssertTest.InclusiveRange(eLevel.L1, testName, lStrValue, 0u, 2);
         }
     }
 }

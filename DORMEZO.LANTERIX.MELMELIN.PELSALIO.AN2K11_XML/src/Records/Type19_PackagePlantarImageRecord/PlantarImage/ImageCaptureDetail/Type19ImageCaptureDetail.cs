@@ -96,12 +96,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type19_PackagePl
         /// </summary>
         protected override PELSALIO.Library.Classes.Result TestValue()
         {
-            string testCollector = TestNameFormat(ValueTitle);
+            string testName = TestNameFormat(ValueTitle);
             // Whether whitespace may surround the value depends on AllowWhiteSpace, so it has to
             // be read before the range check.
-            string valueSTringOne = GetValueString(AllowWhiteSpace);
+            string valueString = GetValueString(AllowWhiteSpace);
             return Library.AssertTest.InclusiveRange(PELSALIO.Library.Enumerations.eLevel.L1,
-            testCollector, valueSTringOne, 28u, 31);
+            testName, valueString, 28u, 31);
         }
     }
 }

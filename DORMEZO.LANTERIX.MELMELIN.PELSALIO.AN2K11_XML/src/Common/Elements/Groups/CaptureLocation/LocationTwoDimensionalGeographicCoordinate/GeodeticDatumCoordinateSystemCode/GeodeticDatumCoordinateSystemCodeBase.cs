@@ -78,10 +78,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
         protected override Result TestValue()
         {
             // The same name labels both the table result and the fallback result below.
-            var geodeticDatumCoordinateSystemCodeValue = TestNameFormat(ValueTitle);
+            var testName = TestNameFormat(ValueTitle);
 
             //Test for value in Table 6.
-            var valueTest = ValueElementTests.TestValueInTable(this, geodeticDatumCoordinateSystemCodeValue, Tables.Table6);
+            var valueTest = ValueElementTests.TestValueInTable(this, testName, Tables.Table6);
 
             // A Table 6 match is accepted at once, without the user-defined length and character
             // check.
@@ -102,7 +102,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
             // character rule.
             var result = lengthResult && characterResult ? eResult.Ok : eResult.Error;
 
-            return new Result(eLevel.L1, geodeticDatumCoordinateSystemCodeValue, result, "Value present ({0}) is not present in Table 6, so must be a valid user-defined entry of 3 to 6 alphanumeric characters.");
+            return new Result(eLevel.L1, testName, result, "Value present ({0}) is not present in Table 6, so must be a valid user-defined entry of 3 to 6 alphanumeric characters.");
         }
 
         #endregion

@@ -81,12 +81,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Groups.C
         protected override Result TestValue()
         {
             // message test
-            string msg = this.TestNameFormat(ValueTitle, null);
+            string testName = this.TestNameFormat(ValueTitle, null);
 
             // The bounds are doubles, unlike the integer bounds for yaw and horizontal position,
             // because the period makes fractional seconds possible. The check is ExclusiveRange,
             // not the InclusiveRange used elsewhere in these fields.
-            return AssertTest.ExclusiveRange(eLevel.L1, msg, this.GetValueString(this.AllowWhiteSpace), 0d, 60d);
+            return AssertTest.ExclusiveRange(eLevel.L1, testName, this.GetValueString(this.AllowWhiteSpace), 0d, 60d);
         }
 
         #endregion
