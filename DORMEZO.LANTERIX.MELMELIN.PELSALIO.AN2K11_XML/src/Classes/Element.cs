@@ -160,8 +160,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
             // Example: TestTitle "Type4" and testName "4.001-First" give "Type4-4.001-First"
             // without a prefix and "P-Type4-4.001-First" with prefix "P".
             string prefix = testPrefix == null ? string.Empty : string.Format("{0}-", testPrefix);
-            string name = string.Format("{0}{1}-{2}", prefix, TestTitle, testName);
-            return name;
+            return string.Format("{0}{1}-{2}", prefix, TestTitle, testName);
         }
 
         #endregion

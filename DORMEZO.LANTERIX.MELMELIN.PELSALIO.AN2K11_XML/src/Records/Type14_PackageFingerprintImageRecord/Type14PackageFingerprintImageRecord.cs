@@ -207,8 +207,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
         /// </summary>
         public ContainerElement GetImageContainer()
         {
-            Type14_FingerImpressionImage image = GetElementsByNameAndType<Type14_FingerImpressionImage>(Type14_FingerImpressionImage.Info, false).FirstOrDefault();
-            return image;
+            return GetElementsByNameAndType<Type14_FingerImpressionImage>(Type14_FingerImpressionImage.Info, false).FirstOrDefault();
         }
 
         /// <summary>
