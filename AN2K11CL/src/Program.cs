@@ -385,9 +385,9 @@ namespace AN2K11CL
         private static void ProcessFilesAndOutput(string source, string dest)
         {
             // Top-level files only. Depth is handled by RecursiveProcessFilesAndOutput.
-            string[] outFiles = Directory.GetFiles(source, FileExtension);
+            string[] inputFiles = Directory.GetFiles(source, FileExtension);
 
-            foreach (var file in outFiles)
+            foreach (var file in inputFiles)
             {
                 ProcessOneFile(file, dest);
             }
