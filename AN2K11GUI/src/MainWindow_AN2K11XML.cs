@@ -228,7 +228,7 @@ namespace AN2K11GUI
 
                     // Hashtable.Add throws on a duplicate key; the key is unique because paths are
                     // the table's primary key and results are cleared before every run.
-                    XmlResults.Add((string)filePath, report);
+                    XmlResults.Add(filePath, report);
 
                     if (XmlOutputOption)
                     {
