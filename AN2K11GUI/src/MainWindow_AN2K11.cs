@@ -153,9 +153,9 @@ namespace AN2K11GUI
             // the return then also skips the folder opening.
             if (_filesToTest.Rows.Count == 1)
             {
-                DataRow tmpRow = _filesToTest.Rows[0];
+                DataRow row = _filesToTest.Rows[0];
                 
-                Report report = (Report)Results[tmpRow[1]];
+                Report report = (Report)Results[row[1]];
                 if (report == null)
                 {
                     return;
@@ -450,8 +450,8 @@ namespace AN2K11GUI
         {
             if (BatchIndexOutOfBounds()) return;
             
-            var tmpRow = ((DataRowView)DgBatchFiles.SelectedItem).Row;
-            var report = (Report)Results[tmpRow[1]];
+            var row = ((DataRowView)DgBatchFiles.SelectedItem).Row;
+            var report = (Report)Results[row[1]];
 
             if (report == null)
             {

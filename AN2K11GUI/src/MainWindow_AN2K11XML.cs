@@ -137,9 +137,9 @@ namespace AN2K11GUI
             // row to click.
             if (_xmlFilesToTest.Rows.Count == 1)
             {
-                DataRow tmpRow = _xmlFilesToTest.Rows[0];
+                DataRow row = _xmlFilesToTest.Rows[0];
 
-                Report report = (Report)XmlResults[tmpRow[1]];
+                Report report = (Report)XmlResults[row[1]];
                 // A cancelled or failed run leaves no report, and the early return here also skips
                 // the folder-open step below.
                 if (report == null)
@@ -424,8 +424,8 @@ namespace AN2K11GUI
         {
             if (BatchXmlIndexOutOfBounds()) return;
 
-            var tmpRow = ((DataRowView)DgBatchXmlFiles.SelectedItem).Row;
-            var report = (Report)XmlResults[tmpRow[1]];
+            var row = ((DataRowView)DgBatchXmlFiles.SelectedItem).Row;
+            var report = (Report)XmlResults[row[1]];
 
             if (report == null)
             {
