@@ -775,8 +775,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 return;
             }
             var fld3 = rec.GetFirstOccurrenceByNumber(3);
-            var countList = new List<uint>();
-            var count2 = new List<uint>();
+            var listedTypes = new List<uint>();
+            var presentTypes = new List<uint>();
             for (var i = 1; i < fld3.SubFields.Count; i++)
             {
                 //subfield 0 is the LEN data
@@ -789,38 +789,38 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                                                 i)));
                     return;
                 }
-                countList.Add(ii.Data.ToNumber());
+                listedTypes.Add(ii.Data.ToNumber());
             }
 
             // The record types present after the Type-1 record are collected in transaction order.
             for (var i = 1; i < Records.Count; i++)
             {
-                count2.Add((uint)Records[i].RecordType);
+                presentTypes.Add((uint)Records[i].RecordType);
             }
 
             // Both counts are shown plus 1 so that the Type-1 record is included. For example,
             // three listed entries against two records present shows "(4) != (3)".
-            if (countList.Count != count2.Count)
+            if (listedTypes.Count != presentTypes.Count)
             {
                 fld3.Results.Add(new Result(eLevel.L2, "1.003-REC-Matches Records",
                                             eResult.Error,
                                             string.Format(
                                                 "Number of Records Specified in 1.003 ({0}) != Number of Records Present ({1})",
-                                                countList.Count + 1,
-                                                count2.Count + 1)));
+                                                listedTypes.Count + 1,
+                                                presentTypes.Count + 1)));
                 return;
             }
 
             // Only the first mismatch is reported. Position 1 is the record right after Type-1.
-            for (var i = 0; i < countList.Count; i++)
+            for (var i = 0; i < listedTypes.Count; i++)
             {
-                if (countList[i] != count2[i])
+                if (listedTypes[i] != presentTypes[i])
                 {
                     fld3.Results.Add(new Result(eLevel.L2, "1.003-REC-Matches Records",
                                                 eResult.Error,
                                                 string.Format(
                                                     "Record Type {0} Not Found At Position {1} In Transaction As Specified in Field 1.003",
-                                                    countList[i], i + 1)));
+                                                    listedTypes[i], i + 1)));
                     return;
                 }
             }
