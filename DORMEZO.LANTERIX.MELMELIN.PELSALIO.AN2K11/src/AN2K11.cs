@@ -1115,9 +1115,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 // Records[i].
                 var subFieldRecordType = fld3.GetInformationItemAt(i, 0);
                 var subFieldIDC = fld3.GetInformationItemAt(i, 1);
-                var subFieldLenEmpty = subFieldRecordType.InformationItemIsNullOrEmpty();
+                var subFieldRecordTypeEmpty = subFieldRecordType.InformationItemIsNullOrEmpty();
                 var subFieldIDCEmpty = subFieldIDC.InformationItemIsNullOrEmpty();
-                if (subFieldLenEmpty || subFieldIDCEmpty)
+                if (subFieldRecordTypeEmpty || subFieldIDCEmpty)
                 {
                     result = eResult.Error;
                     reason = string.Format("Missing Or Empty SubField Data At Zero-Based Position {0} In Field 1.003",
@@ -1125,17 +1125,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                     // Checking stops at the first problem, so only one reason is reported.
                     break;
                 }
-                var fld3RecordTypeString = subFieldRecordType.Data.ToNumber();
-                var fld3IdcString = subFieldIDC.Data.ToNumber();
-                // nonMatch is true when Records[i] has an IDC and both its type and IDC equal
+                var fld3RecordType = subFieldRecordType.Data.ToNumber();
+                var fld3Idc = subFieldIDC.Data.ToNumber();
+                // matches is true when Records[i] has an IDC and both its type and IDC equal
                 // subfield i. False fails the test.
-                var nonMatch = currentRecord.HasIDC && currentRecord.RecordType == fld3RecordTypeString &&
-                               currentRecord.IDC == fld3IdcString;
-                if (!nonMatch)
+                var matches = currentRecord.HasIDC && currentRecord.RecordType == fld3RecordType &&
+                               currentRecord.IDC == fld3Idc;
+                if (!matches)
                 {
                     result = eResult.Error;
                     reason = string.Format("Record Type {0} With IDC Value {1} Not Present At Position {2}",
-                                    fld3RecordTypeString, fld3IdcString, i);
+                                    fld3RecordType, fld3Idc, i);
                     break;
                 }
             }
@@ -1266,33 +1266,33 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             // The values come in record order, then subfield order. The first must be 1, and each
             // value may repeat or be at most one above the highest seen so far. For example, 1, 2,
             // 2, 3 passes and 1, 3 fails at 3.
-            var larger = getAcnValues();
-            if (larger.Count == 0)
+            var values = getAcnValues();
+            if (values.Count == 0)
             {
                 return new Result(eLevel.L2, "xx.995-ASC-ACN-SeqValues", eResult.Ok,
                                   "No ASC-ACN Values Found.");
             }
-            if (larger[0] != 1)
+            if (values[0] != 1)
             {
                 return new Result(eLevel.L2, "xx.995-ASC-ACN-SeqValues", eResult.Error,
-                                  string.Format("The First SRN Value Is {0}, But 1 Is Required.", larger[0]));
+                                  string.Format("The First SRN Value Is {0}, But 1 Is Required.", values[0]));
             }
-            var smaller = 1;
-            foreach (var uint1 in larger)
+            var highestSoFar = 1;
+            foreach (var value in values)
             {
-                if (uint1 > smaller + 1)
+                if (value > highestSoFar + 1)
                 {
                     return new Result(eLevel.L2, "xx.995-ASC-ACN-SeqValues", eResult.Error,
                             string.Format("{0} Is Not Sequential From Previous Largest IDC Value {1}.",
-                                          uint1, smaller));
+                                          value, highestSoFar));
                 }
 
-                if (uint1 <= smaller)
+                if (value <= highestSoFar)
                 {
                     continue;
                 }
 
-                smaller++;
+                highestSoFar++;
             }
             return new Result(eLevel.L2, "xx.995-ASC-ACN-SeqValues", eResult.Ok);
         }
@@ -1305,33 +1305,33 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
         {
             // This is the same rule as for ACN: start at 1 with no gaps. For example, 1, 2, 1
             // passes because a value at or below the highest is accepted.
-            var larger = getSrnValues();
-            if (larger.Count == 0)
+            var values = getSrnValues();
+            if (values.Count == 0)
             {
                 return new Result(eLevel.L2, "xx.997-SOR-SRN-SeqValues", eResult.Ok,
                                   "No SRN-SOR Values Found.");
             }
-            if (larger[0] != 1)
+            if (values[0] != 1)
             {
                 return new Result(eLevel.L2, "xx.997-SOR-SRN-SeqValues", eResult.Error,
-                                  string.Format("The First SRN Value Is {0}, But 1 Is Required.", larger[0]));
+                                  string.Format("The First SRN Value Is {0}, But 1 Is Required.", values[0]));
             }
-            var smaller = 1;
-            foreach (var uint1 in larger)
+            var highestSoFar = 1;
+            foreach (var value in values)
             {
-                if (uint1 > smaller + 1)
+                if (value > highestSoFar + 1)
                 {
                     return new Result(eLevel.L2, "xx.997-SOR-SRN-SeqValues", eResult.Error,
                             string.Format("{0} Is Not Sequential From Previous Largest IDC Value {1}.",
-                                          uint1, smaller));
+                                          value, highestSoFar));
                 }
 
-                if (uint1 <= smaller)
+                if (value <= highestSoFar)
                 {
                     continue;
                 }
 
-                smaller++;
+                highestSoFar++;
             }
             return new Result(eLevel.L2, "xx.997-SOR-SRN-SeqValues", eResult.Ok);
         }
@@ -1972,10 +1972,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
                 // The first record in the group is the reference. Field 6 is compared as width and
                 // field 7 as height. The reference is also checked against itself and always
                 // passes. For example, widths 500, 500 and 640 fail only the third.
-                var distinctRecType = idcKeyList.First().Key.GetFirstOccurrenceByNumber(6);
-                var distinctRecWidth = distinctRecType.NumericValue();
-                var distinctRecLd = idcKeyList.First().Key.GetFirstOccurrenceByNumber(7);
-                var distinctRecLength = distinctRecLd.NumericValue();
+                var distinctRecWidthField = idcKeyList.First().Key.GetFirstOccurrenceByNumber(6);
+                var distinctRecWidth = distinctRecWidthField.NumericValue();
+                var distinctRecLengthField = idcKeyList.First().Key.GetFirstOccurrenceByNumber(7);
+                var distinctRecLength = distinctRecLengthField.NumericValue();
                 foreach (var fldRecordsDic in idcKeyList)
                 {
                     var fieldWidth = fldRecordsDic.Key.GetFirstOccurrenceByNumber(6);
@@ -2216,33 +2216,33 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11
             // With no IDC fields at all the test fails. The first value must be 0, and each later
             // value may repeat or be at most one above the highest seen. For example, 0, 1, 1, 2
             // passes and 0, 2 fails.
-            var larger = getIdcValues();
-            if (larger.Count == 0)
+            var values = getIdcValues();
+            if (values.Count == 0)
             {
                 return new Result(eLevel.L2, "xx.002-IDCSeqValues", eResult.Error);
             }
-            if (larger[0] != 0)
+            if (values[0] != 0)
             {
                 return new Result(eLevel.L2, "xx.002-IDCSeqValues", eResult.Error,
-                                  string.Format("The First IDC Value Is {0}, But 0 Is Required.", larger[0]));
+                                  string.Format("The First IDC Value Is {0}, But 0 Is Required.", values[0]));
             }
-            var smaller = 0; // since IDC's always start at 0
-            foreach (var uint1 in larger)
+            var highestSoFar = 0; // since IDC's always start at 0
+            foreach (var value in values)
             {
-                if (uint1 > smaller + 1)
+                if (value > highestSoFar + 1)
                 {
                     return new Result(eLevel.L2, "xx.002-IDCSeqValues", eResult.Error,
                             string.Format("{0} Is Not Sequential From Previous Largest IDC Value {1}.",
-                                          uint1, smaller));
+                                          value, highestSoFar));
                 }
 
-                if (uint1 <= smaller)
+                if (value <= highestSoFar)
                 {
                     continue;
                 }
 
-                //Means uint1 is only 1 greater than smaller uint.
-                smaller++; // Next Value For Sequentiality
+                //Means value is only 1 greater than highestSoFar.
+                highestSoFar++; // Next Value For Sequentiality
             }
             //We found no errors, so it is okay in this sequences at Level2
             return new Result(eLevel.L2, "xx.002-IDCSeqValues", eResult.Ok);
