@@ -288,7 +288,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN
                 if (t.BaseType != null && t.BaseType.Name == "NiemCts")
                 {
                     var cts = (NiemCts)Activator.CreateInstance(t);
-                    string cn = ((Library_AN.Cts.NiemCts)cts).CtsName;
+                    string cn = cts.CtsName;
                     if (!XmlCtsTable.Contains(cn))
                     {
                         XmlCtsTable.Add(cn, cts);

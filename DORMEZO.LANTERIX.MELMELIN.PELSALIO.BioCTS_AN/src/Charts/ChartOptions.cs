@@ -181,9 +181,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN.Charts
                         // Aggregate is seeded with zero and the int sum is cast to uint; a
                         // negative total would wrap around. For example records with 3 and 5
                         // passes give 8.
-                        passed += (uint)Stats.Records.Aggregate(passed, (current, record) => current + (uint)record.NumberOfPass);
+                        passed += Stats.Records.Aggregate(passed, (current, record) => current + (uint)record.NumberOfPass);
                         uint failed = 0;
-                        failed += (uint)Stats.Records.Aggregate(failed, (current, record) => current + (uint)record.NumberOfErrors);
+                        failed += Stats.Records.Aggregate(failed, (current, record) => current + (uint)record.NumberOfErrors);
                         uint[] y = { passed, failed };
                         // The summary view is two bars or slices: total passes against total
                         // errors across all records.
