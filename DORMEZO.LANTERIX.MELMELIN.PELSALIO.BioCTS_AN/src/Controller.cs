@@ -172,10 +172,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN
         {
             // "(None)" is inserted before sorting, so its place in the list comes from the sort,
             // not from being added first.
-            var a = new List<string> { DefaultFormat };
-            a.AddRange(HashToList(TraditionalCtsTable));
-            a.Sort();
-            return a;
+            var names = new List<string> { DefaultFormat };
+            names.AddRange(HashToList(TraditionalCtsTable));
+            names.Sort();
+            return names;
         }
 
         /// <summary>
@@ -184,18 +184,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN
         /// <returns></returns>
         public static List<string> ListTraditionalProfileCts()
         {
-            var a = new List<string> { DefaultFormat };
-            a.AddRange(HashToList(TraditionalProfileCtsTable));
-            a.Sort();
-            return a;
+            var names = new List<string> { DefaultFormat };
+            names.AddRange(HashToList(TraditionalProfileCtsTable));
+            names.Sort();
+            return names;
         }
 
         public static List<string> ListXmlCts()
         {
-            var a = new List<string> { DefaultFormat };
-            a.AddRange(HashToList(XmlCtsTable));
-            a.Sort();
-            return a;
+            var names = new List<string> { DefaultFormat };
+            names.AddRange(HashToList(XmlCtsTable));
+            names.Sort();
+            return names;
         }
 
         /// <summary>
@@ -204,10 +204,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN
         /// <returns></returns>
         public static List<string> ListXmlProfileCts()
         {
-            var a = new List<string> { DefaultFormat };
-            a.AddRange(HashToList(XmlProfileCtsTable));
-            a.Sort();
-            return a;
+            var names = new List<string> { DefaultFormat };
+            names.AddRange(HashToList(XmlProfileCtsTable));
+            names.Sort();
+            return names;
         }
 
         /// <summary>
@@ -240,9 +240,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN
 
         private static IEnumerable<string> HashToList(IDictionary table)
         {
-            var a = new List<string>();
-            a.AddRange(from object key in table.Keys select key.ToString());
-            return a;
+            var keys = new List<string>();
+            keys.AddRange(from object key in table.Keys select key.ToString());
+            return keys;
         }
 
         /// <summary>

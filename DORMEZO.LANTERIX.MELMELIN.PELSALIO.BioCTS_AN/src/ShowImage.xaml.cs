@@ -22,7 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN
     /// </summary>
     public partial class ShowImage : Window
     {
-        IImage bi;
+        IImage _currentImageData;
         public ShowImage(IImage formattedImage)
         {
             InitializeComponent();
@@ -32,8 +32,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN
 
         IImage CurrentImageData
         {
-            get { return bi; }
-            set { bi = value; }
+            get { return _currentImageData; }
+            set { _currentImageData = value; }
         }
 
         private void LoadData()
