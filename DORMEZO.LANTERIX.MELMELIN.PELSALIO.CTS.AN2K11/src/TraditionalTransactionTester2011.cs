@@ -628,7 +628,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 
             foreach (var rec in recs.ToList())
             {
-                var fldType10 = (TraditionalField)rec.GetFirstOccurrenceByNumber<TraditionalField>(39);
+                var fldType10 = rec.GetFirstOccurrenceByNumber<TraditionalField>(39);
 
                 if (null == fldType10)
                     continue;
