@@ -498,20 +498,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
             if (rec1.Count == 0 || rec4.Count == 0)
                 return;
 
-            var fld0w1W11Result = rec1[0].GetFirstOccurrenceByNumber<IHasValueDescription>(11);
-            IHasValueDescription fld04IsiR4Result1 = rec4[0].GetFirstOccurrenceByNumber<IHasValueDescription>(5);
+            var fld01_011 = rec1[0].GetFirstOccurrenceByNumber<IHasValueDescription>(11);
+            IHasValueDescription fld04_005 = rec4[0].GetFirstOccurrenceByNumber<IHasValueDescription>(5);
 
-            if (fld0w1W11Result == null || fld04IsiR4Result1 == null)
+            if (fld01_011 == null || fld04_005 == null)
                 return;
 
-            var fld11ImpRes = SubFieldUtilities.GetData(fld0w1W11Result);
-            var fImpRes1Val = SubFieldUtilities.GetData(fld04IsiR4Result1);
+            var fld11ImpRes = SubFieldUtilities.GetData(fld01_011);
+            var fImpRes1Val = SubFieldUtilities.GetData(fld04_005);
 
             if (ByteUtilities.IsNullOrEmpty(fld11ImpRes) || ByteUtilities.IsNullOrEmpty(fImpRes1Val))
                 return;
 
             double fld11AdjVal;
-            var fld11Flag = fld0w1W11Result.GetValueDouble(out fld11AdjVal);
+            var fld11Flag = fld01_011.GetValueDouble(out fld11AdjVal);
 
             // find the Info Item Value: Label Type
             uint iiImpRes;
@@ -521,7 +521,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                 tradTx.Results.Add(new Classes.Result(eLevel.L2, conditionalTestName, eResult.Error, string.Format("Field 4.005 Value Present ({0}) Is Not A Positive Integer.", Hex.NiceHexString(fImpRes1Val))));
 
             var fld11CondTest = new CondValueTest(
-                new ValueTests.InclusiveRange("19.49", "19.89", false, false), fld0w1W11Result, new Info_01_011_NSR_2011()); // field = imager resolution
+                new ValueTests.InclusiveRange("19.49", "19.89", false, false), fld01_011, new Info_01_011_NSR_2011()); // field = imager resolution
 
             // A 1.011 value from 19.49 to 19.89 expects 4.005 to equal 0; any other value expects
             // 1.
@@ -533,7 +533,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
             var typeSubField = fld11CondTest.Status ? "0" : "1";
 
             // For comparison more detail is needed so create a value dependent conditional
-            var fld04Isi1CondTest = new CondValueTest(new ValueTests.Equals(typeSubField, false), fld04IsiR4Result1,
+            var fld04Isi1CondTest = new CondValueTest(new ValueTests.Equals(typeSubField, false), fld04_005,
                                                     new Info_04_005_ISR_2011()); // field = typical.value
 
             var fld04Isi1CondTestName = String.Format(@"Field 1.011 Value {0} {1}, So Field 4.005 Value {2} Equals {3}",
@@ -562,8 +562,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
             var fRec1 = rec1[0]; // this should be the only record anyway.
 
             // get the resolution test value in each record
-            var fld0w1W11 = fRec1.GetFirstOccurrenceByNumber<ValueTaggedField>(11);
-            var fld0w1W12 = fRec1.GetFirstOccurrenceByNumber<ValueTaggedField>(12);
+            var fld01_011 = fRec1.GetFirstOccurrenceByNumber<ValueTaggedField>(11);
+            var fld01_012 = fRec1.GetFirstOccurrenceByNumber<ValueTaggedField>(12);
 
             if (scanUpperWarning)
             {
@@ -571,42 +571,42 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                 fingerVarTestName = new Info_01_012_NTR_2011().TestNameFormat("Value-Dependent");
             }
 
-            var fld0w1W11Test = new CondValueTest(
-                new ValueTests.InclusiveRange("19.30", "38.58", false, true), fld0w1W11, new Info_01_011_NSR_2011()); // field = vert res
+            var fld01_011RangeTest = new CondValueTest(
+                new ValueTests.InclusiveRange("19.30", "38.58", false, true), fld01_011, new Info_01_011_NSR_2011()); // field = vert res
 
-            var fld0w1W11Alt = new CondValueTest(
-                new ValueTests.GreaterThan("38.58", true), fld0w1W11, new Info_01_011_NSR_2011()); // field = vert res
+            var fld01_011AboveMaxTest = new CondValueTest(
+                new ValueTests.GreaterThan("38.58", true), fld01_011, new Info_01_011_NSR_2011()); // field = vert res
 
             // With no Type-4 record, field 1.011 is expected to equal 00.00; with one it must lie
             // in 19.30 to 38.58.
-            var fld0w1W12Test = new CondValueTest(new ValueTests.Equals("00.00", false), fld0w1W11, new Info_01_011_NSR_2011()); // field = vert res
+            var fld01_011ZeroTest = new CondValueTest(new ValueTests.Equals("00.00", false), fld01_011, new Info_01_011_NSR_2011()); // field = vert res
 
             var result1 =
-                ConditionalTests.TestIfThenElse(scanVarTestName, condTestCount, fld0w1W11Test, fld0w1W12Test);
+                ConditionalTests.TestIfThenElse(scanVarTestName, condTestCount, fld01_011RangeTest, fld01_011ZeroTest);
 
             // A value above 38.58 turns the result into a warning only when scanUpperWarning is
             // set.
-            if (scanUpperWarning && fld0w1W11Alt.Status)
+            if (scanUpperWarning && fld01_011AboveMaxTest.Status)
             {
                 result1.Results = eResult.Warning;
                 result1.Message += " The 38.58 maximum is a recommendation (and is therefore only a warning).";
             }
             
             // A missing field means the result is computed but not stored anywhere.
-            if (fld0w1W11 != null)
-                fld0w1W11.Results.Add(result1);
+            if (fld01_011 != null)
+                fld01_011.Results.Add(result1);
 
-            var fld0w1W12Test2 = new CondValueTest(
-                new ValueTests.InclusiveRange("19.30", "20.08", false, false), fld0w1W12, new Info_01_012_NTR_2011()); // field = horiz res
+            var fld01_012RangeTest = new CondValueTest(
+                new ValueTests.InclusiveRange("19.30", "20.08", false, false), fld01_012, new Info_01_012_NTR_2011()); // field = horiz res
             // Field 1.012 must lie in 19.30 to 20.08 when a Type-4 record is present, and equal
             // 00.00 otherwise.
-            var fld0w1W11Test2 = new CondValueTest(new ValueTests.Equals("00.00", false), fld0w1W12, new Info_01_012_NTR_2011()); // field = horiz res
+            var fld01_012ZeroTest = new CondValueTest(new ValueTests.Equals("00.00", false), fld01_012, new Info_01_012_NTR_2011()); // field = horiz res
 
             var result2 =
-                ConditionalTests.TestIfThenElse(fingerVarTestName, condTestCount, fld0w1W12Test2, fld0w1W11Test2);
+                ConditionalTests.TestIfThenElse(fingerVarTestName, condTestCount, fld01_012RangeTest, fld01_012ZeroTest);
 
-            if (fld0w1W12 != null)
-                fld0w1W12.Results.Add(result2);
+            if (fld01_012 != null)
+                fld01_012.Results.Add(result2);
         }
 
         /// <summary>
