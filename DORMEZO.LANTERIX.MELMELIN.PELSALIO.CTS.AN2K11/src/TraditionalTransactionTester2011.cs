@@ -633,9 +633,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                 if (null == fldType10)
                     continue;
 
-                var fld1xW101xW1 = string.Format("If Field 10.039 Present, 2 Or More Type-10 Records Present");
+                var fldDesc = string.Format("If Field 10.039 Present, 2 Or More Type-10 Records Present");
 
-                fldType10.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-10.039-CondCode Dependent", occur10IsMoreThan1 ? eResult.Ok : eResult.Error, fld1xW101xW1));
+                fldType10.Results.Add(new Classes.Result(eLevel.L2, @"Transaction-10.039-CondCode Dependent", occur10IsMoreThan1 ? eResult.Ok : eResult.Error, fldDesc));
             }
         }
 
