@@ -727,9 +727,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                 }
             }
 
-            var finalResult = new Classes.Result(eLevel.L2, @"Transaction-ASC-ACN-Match", result, "");
-
-            return finalResult;
+            return new Classes.Result(eLevel.L2, @"Transaction-ASC-ACN-Match", result, "");
         }
 
         public Classes.Result Fld995ASPMatches21_016(TraditionalTransaction tradTx)
@@ -832,8 +830,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                 }
             }
 
-            var resultFinal = new Classes.Result(eLevel.L2, @"Transaction-ASC-ASP-Match", result, "");
-            return resultFinal;
+            return new Classes.Result(eLevel.L2, @"Transaction-ASC-ASP-Match", result, "");
         }
 
         public Classes.Result Fld997RSPMatches20_016(TraditionalTransaction tradTx)
@@ -934,8 +931,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                 }
             }
 
-            var resultFinal = new Classes.Result(eLevel.L2, @"Transaction-SOR-RSP-Match", result, "");
-            return resultFinal;
+            return new Classes.Result(eLevel.L2, @"Transaction-SOR-RSP-Match", result, "");
         }
 
         public Classes.Result Fld997SRNMatches20_021(TraditionalTransaction tradTx)
@@ -994,9 +990,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                 }
             }
 
-            var finalResult = new Classes.Result(eLevel.L2, @"Transaction-SOR-SRN-Match", result, "");
-
-            return finalResult;
+            return new Classes.Result(eLevel.L2, @"Transaction-SOR-SRN-Match", result, "");
         }
 
         private void SubFieldCountMultipleInfoItems(TraditionalTransaction tradTx)
@@ -1123,8 +1117,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                 }
             }
 
-            var finalResult = new Classes.Result(eLevel.L2, "Transaction-SameT10-DiffIDC", result, "");
-            return finalResult;
+            return new Classes.Result(eLevel.L2, "Transaction-SameT10-DiffIDC", result, "");
         }
 
         #region Common Functions
@@ -1144,12 +1137,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 
             // Only subfields whose first item converts to an unsigned integer contribute; the same
             // variable is reused per row, so each selected value is the one just parsed.
-            var test = (from fld in fieldsInTx
+            return (from fld in fieldsInTx
                         from sf in ((TraditionalField)fld).SubFields
                         where sf.InformationItems[0].GetValueUint(out tempVal)
                         select tempVal).ToList();
-
-            return test;
         }
 
         private List<uint> GetSrnValues(TraditionalTransaction tradTx)
@@ -1165,12 +1156,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 
             uint tempVal = 0;
 
-            var test = (from fld in fieldsInTx
+            return (from fld in fieldsInTx
                         from sf in ((TraditionalField)fld).SubFields
                         where sf.InformationItems[0].GetValueUint(out tempVal)
                         select tempVal).ToList();
-
-            return test;
         }
 
         /// <summary>
