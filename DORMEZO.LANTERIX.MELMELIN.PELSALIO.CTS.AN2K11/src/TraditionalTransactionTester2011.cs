@@ -1138,7 +1138,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
             // Only subfields whose first item converts to an unsigned integer contribute; the same
             // variable is reused per row, so each selected value is the one just parsed.
             return (from fld in fieldsInTx
-                        from sf in ((TraditionalField)fld).SubFields
+                        from sf in fld.SubFields
                         where sf.InformationItems[0].GetValueUint(out tempVal)
                         select tempVal).ToList();
         }
@@ -1157,7 +1157,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
             uint tempVal = 0;
 
             return (from fld in fieldsInTx
-                        from sf in ((TraditionalField)fld).SubFields
+                        from sf in fld.SubFields
                         where sf.InformationItems[0].GetValueUint(out tempVal)
                         select tempVal).ToList();
         }
