@@ -105,33 +105,33 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
             // With no IDC fields at all the test fails. The first value must be 0, and each later
             // value may repeat or be at most one above the highest seen. For example, 0, 1, 1, 2
             // passes and 0, 2 fails.
-            var larger = GetIdcValues();
-            if (larger.Count == 0)
+            var idcValues = GetIdcValues();
+            if (idcValues.Count == 0)
             {
                 return new Result(eLevel.L2, "xx.002-IDCSeqValues", eResult.Error);
             }
-            if (larger[0] != 0)
+            if (idcValues[0] != 0)
             {
                 return new Result(eLevel.L2, "xx.002-IDCSeqValues", eResult.Error,
-                                  string.Format("The First IDC Value Is {0}, But 0 Is Required.", larger[0]));
+                                  string.Format("The First IDC Value Is {0}, But 0 Is Required.", idcValues[0]));
             }
-            var smaller = 0; // since IDC's always start at 0
-            foreach (var uint1 in larger)
+            var largestIdc = 0; // since IDC's always start at 0
+            foreach (var idc in idcValues)
             {
-                if (uint1 > smaller + 1)
+                if (idc > largestIdc + 1)
                 {
                     return new Result(eLevel.L2, "xx.002-IDCSeqValues", eResult.Error,
                             string.Format("{0} Is Not Sequential From Previous Largest IDC Value {1}.",
-                                          uint1, smaller));
+                                          idc, largestIdc));
                 }
 
-                if (uint1 <= smaller)
+                if (idc <= largestIdc)
                 {
                     continue;
                 }
 
-                //Means uint1 is only 1 greater than smaller uint.
-                smaller++; // Next Value For Sequentiality
+                //Means idc is only 1 greater than largestIdc.
+                largestIdc++; // Next Value For Sequentiality
             }
             //We found no errors, so it is okay in this sequences at Level2
             return new Result(eLevel.L2, "xx.002-IDCSeqValues", eResult.Ok);
@@ -429,8 +429,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
 
                     // The record types of the grouped fields are compared. If they differ the
                     // result is a warning, never a failure.
-                    var anyNotSameLength = idcCompareList.All(group => group.IdcField.RecordType == typeVal);
-                    if (!anyNotSameLength)
+                    var allSameRecordType = idcCompareList.All(group => group.IdcField.RecordType == typeVal);
+                    if (!allSameRecordType)
                     {
                         foreach (var ii in idcCompareList)
                         {
@@ -710,8 +710,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
                 // The first record in the group is the reference. Field 6 is compared as width and
                 // field 7 as height. The reference is also checked against itself and always
                 // passes. For example, widths 500, 500 and 640 fail only the third.
-                var distinctRecType = idcKeyList.First().Key.GetFirstOccurrenceByNumber<TraditionalField>(6);
-                var distinctRecWidth = NumericValue(distinctRecType);
+                var distinctRecWidthField = idcKeyList.First().Key.GetFirstOccurrenceByNumber<TraditionalField>(6);
+                var distinctRecWidth = NumericValue(distinctRecWidthField);
                 var distinctRecLd = idcKeyList.First().Key.GetFirstOccurrenceByNumber<TraditionalField>(7);
                 var distinctRecLength = NumericValue(distinctRecLd);
                 foreach (var fldRecordsDic in idcKeyList)
