@@ -309,22 +309,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
             Result idcResult = null;
             // idcElementValues only ever receives non-null elements, so idcCount equals its
             // length.
-            List<ValueElement> idcErrorItems = idcElementValues.Where(idc => idc != null).ToList();
-            int idcCount = idcErrorItems.Count(idc => idc != null);
-            List<uint> idcSpecifiedIdcVals = GetIdcValues();
-            List<uint> idcPresented = new List<uint>();
+            List<ValueElement> idcElements = idcElementValues.Where(idc => idc != null).ToList();
+            int idcCount = idcElements.Count(idc => idc != null);
+            List<uint> idcPresentVals = GetIdcValues();
+            List<uint> idcSpecifiedVals = new List<uint>();
 
-            foreach (ValueElement idc in idcErrorItems.ToList())
+            foreach (ValueElement idc in idcElements.ToList())
             {
                 uint idcVal;
                 if (idc.GetValueUint(out idcVal))
                 {
-                    idcPresented.Add((idcVal));
+                    idcSpecifiedVals.Add((idcVal));
                 }
             }
 
-            string idcSpecifiedValues = CsvFormat.GetCsvFromList(idcPresented);
-            string idcPresentedValues = CsvFormat.GetCsvFromList(idcSpecifiedIdcVals);
+            string idcSpecifiedValues = CsvFormat.GetCsvFromList(idcSpecifiedVals);
+            string idcPresentedValues = CsvFormat.GetCsvFromList(idcPresentVals);
 
             // A content summary without an IDC is skipped when collecting, so a shorter IDC list
             // here means at least one summary lacked an IDC element.
@@ -334,35 +334,35 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
                     $"The number of <{idcInfo.FullyQualifiedElementName}> elements ({idcCount}) does not equal the number of <{recCatInfo.FullyQualifiedElementName}> elements ({recElementValues.Count})"
                     ).ToString());
             }
-            else if (idcCount!= idcSpecifiedIdcVals.Count())
+            else if (idcCount!= idcPresentVals.Count())
             {
                 idcResult = new Result(eLevel.L2, testNameIdc, eResult.Error, messageIdc.Append(
-                   $"The number of <{idcInfo.FullyQualifiedElementName}> elements ({idcCount}) does not equal the number of IDC values present ({idcSpecifiedIdcVals.Count()})"
+                   $"The number of <{idcInfo.FullyQualifiedElementName}> elements ({idcCount}) does not equal the number of IDC values present ({idcPresentVals.Count()})"
                    ).ToString());
             }
             else
             {
                 // This loop is reached only when idcCount, recElementValues.Count and
-                // idcSpecifiedIdcVals.Count are all equal, so every index is in range for all
+                // idcPresentVals.Count are all equal, so every index is in range for all
                 // three lists.
                 for (int i = 0; recElementValues.Count() != i; i++)
                 {
                     uint itemValue;
-                    if(!idcErrorItems[i].GetValueUint(out itemValue))
+                    if(!idcElements[i].GetValueUint(out itemValue))
                     {
                         idcResult = new Result(eLevel.L2, testNameIdc, eResult.Error, messageIdc.Append(
-                             $"Element <{idcInfo.FullyQualifiedElementName}> value ({idcErrorItems[i].GetValueString()}) is not a positive Integer for <{type1ContentSummary.FullyQualifiedElementName}> element {i} of {contentRecordSummaries.Count}.").ToString());
+                             $"Element <{idcInfo.FullyQualifiedElementName}> value ({idcElements[i].GetValueString()}) is not a positive Integer for <{type1ContentSummary.FullyQualifiedElementName}> element {i} of {contentRecordSummaries.Count}.").ToString());
                     }
 
                     // The first IDC mismatch returns only the IDC failure, and no record-order
                     // result is reported with it.
-                    if (itemValue != idcSpecifiedIdcVals[i])
+                    if (itemValue != idcPresentVals[i])
                     {
                         return new List<Result>
                                    {
                                        new Result(eLevel.L2, testNameIdc, eResult.Error,
                                                   messageIdc.Append(
-                                                      $"IDC value {idcSpecifiedIdcVals[i]} was found at position {i + 1} in the transaction (not including Record Type-1), but IDC value {itemValue} is specified in the related <{idcInfo.FullyQualifiedElementName}> element. The specified IDC values are [{idcSpecifiedValues}] and the IDC values present are [{idcPresentedValues}]. ")
+                                                      $"IDC value {idcPresentVals[i]} was found at position {i + 1} in the transaction (not including Record Type-1), but IDC value {itemValue} is specified in the related <{idcInfo.FullyQualifiedElementName}> element. The specified IDC values are [{idcSpecifiedValues}] and the IDC values present are [{idcPresentedValues}]. ")
                                                             .ToString())
                                    };
                     }
@@ -389,7 +389,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
             {
                 idcResult = new Result(eLevel.L2, testNameIdc, eResult.Ok,
                                        messageIdc.Append(
-                                           $"The ({idcCount}) specified IDC values [{idcSpecifiedValues}] match the ({idcSpecifiedIdcVals.Count}) IDC values that are present [{idcPresentedValues}].")
+                                           $"The ({idcCount}) specified IDC values [{idcSpecifiedValues}] match the ({idcPresentVals.Count}) IDC values that are present [{idcPresentedValues}].")
                                                  .ToString());
             }
 
