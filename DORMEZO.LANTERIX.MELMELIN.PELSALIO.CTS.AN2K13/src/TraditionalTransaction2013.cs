@@ -170,13 +170,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13
             // Field 999 of every record type except 11, 12 and 22 is forced to ASCII. For example,
             // field 999 of a Type-10 record becomes ASCII, while field 999 of a Type-11 record is
             // left untouched.
-            if (((TraditionalField)field).FieldNumber == 999 && !imageTypes.Contains(((TraditionalField) field).RecordType))
+            if (field.FieldNumber == 999 && !imageTypes.Contains(field.RecordType))
             {
-                ((TraditionalField) field).SpecifiedCharacterEncoding = CharacterEncoding.eCharacterEncoding.ASCII;
+                field.SpecifiedCharacterEncoding = CharacterEncoding.eCharacterEncoding.ASCII;
                 // The encoding is pushed down to each subfield and each of its information items
                 // as well as the field. Setting it on the field alone would leave the lower levels
                 // with whatever encoding they already held.
-                foreach (var subfield in ((TraditionalField)field).SubFields)
+                foreach (var subfield in field.SubFields)
                 {
                     subfield.SpecifiedCharacterEncoding = CharacterEncoding.eCharacterEncoding.ASCII;
                     foreach (var subfieldInformationItem in subfield.InformationItems)
