@@ -126,13 +126,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                 // means less than.
                 if (_compareType > 0)
                 {
-                    var temp22 = _passIfAnyValid ? _negate ? _theElements.Any(e => AssertTest.GreaterThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.Any(e => AssertTest.GreaterThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _negate ? _theElements.All(e => AssertTest.GreaterThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.All(e => AssertTest.GreaterThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok);
-                    returnBool = temp22;
+                    returnBool = _passIfAnyValid ? _negate ? _theElements.Any(e => AssertTest.GreaterThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.Any(e => AssertTest.GreaterThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _negate ? _theElements.All(e => AssertTest.GreaterThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.All(e => AssertTest.GreaterThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok);
                     return returnBool;
                 }
 
-                var temp2 = _passIfAnyValid ? _negate ? _theElements.Any(e => AssertTest.LessThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.Any(e => AssertTest.LessThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _negate ? _theElements.All(e => AssertTest.LessThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.All(e => AssertTest.LessThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok);
-                return temp2;
+                return _passIfAnyValid ? _negate ? _theElements.Any(e => AssertTest.LessThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.Any(e => AssertTest.LessThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _negate ? _theElements.All(e => AssertTest.LessThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.All(e => AssertTest.LessThan(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok);
             }
         }
     }

@@ -64,8 +64,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Traditional
 		{
 			get
 			{
-				var retVal = new List<string> { string.Format("{0} {1} present", _iiTitle, _numPresent > 0 ? "is" : "is not") };
-				return retVal;
+				return new List<string> { string.Format("{0} {1} present", _iiTitle, _numPresent > 0 ? "is" : "is not") };
 			}
 		}
 

@@ -1293,9 +1293,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             // Three-part rule: if the first field is 1 or 2, then the second and third fields must
             // be present, and then they are compared.
-            Result res = ConditionalTests.TestIfAThenIfBThenC(testNameStr, ifCond, thenCond, absCondEq);
-
-            return res;
+            return ConditionalTests.TestIfAThenIfBThenC(testNameStr, ifCond, thenCond, absCondEq);
         } // ConditionalSlc
 
         /// <summary>
@@ -1307,8 +1305,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
         {
             // A field counts as having subfields only if at least one is present. A null field is
             // left to CountSubFieldsPresent.
-            bool res = (SubFieldUtilities.CountSubFieldsPresent(fld) != 0);
-            return res;
+            return (SubFieldUtilities.CountSubFieldsPresent(fld) != 0);
         } // FldHasSubFields
 
         /// <summary>
@@ -2017,10 +2014,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
                 return String.Format("{0}", description);
 
             // Example: record 4, field 3, mnemonic IMP and "Value" give "4.003-IMP-Value".
-            String res = String.Format("{0}.{1:000}-{2}-{3}",
+            return String.Format("{0}.{1:000}-{2}-{3}",
                 field.RecordType, field.FieldNumber, field.Mnemonic, description);
-
-            return res;
         } // TestNameFormat
 
         /// <summary>
@@ -2037,10 +2032,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             if (vd.ValueDescriptions.RecordType == 0 && vd.ValueDescriptions.FieldNumber == 0)
                 return String.Format("{0}", description);
 
-            String res = String.Format("{0}.{1:000}-{2}-{3}",
+            return String.Format("{0}.{1:000}-{2}-{3}",
                 vd.ValueDescriptions.RecordType, vd.ValueDescriptions.FieldNumber, vd.ValueDescriptions.Mnemonic, description);
-
-            return res;
         } // TestNameFormat
 
         /// <summary>

@@ -346,8 +346,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes
 		/// <returns> a string representing the value of the element</returns>
 		public virtual string GetValueString(bool preserveWhiteSpace = false)
 		{
-			var s = XElementUtils.GetValue(RootNode, preserveWhiteSpace, ValidSubElements);
-			return s;
+			return XElementUtils.GetValue(RootNode, preserveWhiteSpace, ValidSubElements);
 		}
 
 		/// <summary>

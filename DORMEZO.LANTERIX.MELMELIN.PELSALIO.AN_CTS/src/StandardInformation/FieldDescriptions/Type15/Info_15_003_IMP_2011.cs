@@ -22,8 +22,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		        var vals = new List<string>{"10", "11", "28", "29"}; 
 				// Any value outside these four strings fails validation, even if it is
 				// well-formed.
-				var x = new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.String, new MemberOf(vals, false));
-				return x; 
+				return new Library_AN.Values.ValueDescriptions.ValueConstraints.ValueConstraints(eValueType.String, new MemberOf(vals, false)); 
 				} 
 			}
 		}

@@ -141,8 +141,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		/// </summary>
 		public ValueElement GetIdcCompElement()
 		{
-			ValueElement idcComp = GetElementsByNameAndType<ValueElement>(FingerPositionCodeBase.Info).FirstOrDefault();
-			return idcComp;
+			return GetElementsByNameAndType<ValueElement>(FingerPositionCodeBase.Info).FirstOrDefault();
 		}
 
 		#endregion

@@ -172,9 +172,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
 
 			Library.Enumerations.eResult ev = (result) ? Library.Enumerations.eResult.Ok : Library.Enumerations.eResult.Error;
-			Result r = new Result(Library.Enumerations.eLevel.L2, testName, ev, res.Append(message).ToString());
-
-			return r;
+			return new Result(Library.Enumerations.eLevel.L2, testName, ev, res.Append(message).ToString());
 		}
 	}
 

@@ -93,8 +93,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // A single failed result covers both conditions, and the expected text lists both, so
             // the report does not say which one failed.
             eResult results = r1 != eResult.Ok || !bMod ? eResult.Error : eResult.Ok;
-            Result r = new Result(eLevel.L1, testName, results, expected);
-            return r;
+            return new Result(eLevel.L1, testName, results, expected);
         }
 
         public static readonly Xml_Information Info = new Xml_Information("AcquisitionLightingSpectrumLowerMeasure", Xml_Namespace.Biom);
@@ -139,8 +138,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             bool bMod = value%10 == 0;
             string expected = string.Format("{0} Greater Than Equal To 510 And {0} Congruent 0 (Mod 10)", value);
             eResult results = r1 != eResult.Ok || !bMod ? eResult.Error : eResult.Ok;
-            Result r = new Result(eLevel.L1, testName, results, expected);
-            return r;
+            return new Result(eLevel.L1, testName, results, expected);
         }
 
         public static readonly Xml_Information Info = new Xml_Information("AcquisitionLightingSpectrumUpperMeasure", Xml_Namespace.Biom);
