@@ -89,7 +89,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
       foreach (var subfield in SubFields.ToList())
       {
         var minInfoItemMtype =
-          (InformationItem)subfield.GetInformationItemAt<InformationItem>(3);
+          subfield.GetInformationItemAt<InformationItem>(3);
 
         var conditionalMty =
           new CondValueTest(
