@@ -113,8 +113,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                 var returnBool = false;
                 if (_equalToPasses)
                 {
-                    var temp21 = _passIfAnyValid ? _negate ? _theElements.Any(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.Any(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _negate ? _theElements.All(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.All(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok);
-                    returnBool = temp21;
+                    returnBool = _passIfAnyValid ? _negate ? _theElements.Any(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.Any(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _negate ? _theElements.All(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.All(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok);
                 }
 
                 // A true equality result short-circuits. With _compareType 0 the equality result
