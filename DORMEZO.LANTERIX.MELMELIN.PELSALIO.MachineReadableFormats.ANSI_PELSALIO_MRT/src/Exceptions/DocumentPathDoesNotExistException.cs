@@ -11,7 +11,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
     public class DocumentPathDoesNotExistException : MrtException_Abs
     {
         // ReSharper disable once InconsistentNaming
-        private MrtDocument_Abs adr;
+        private MrtDocument_Abs document;
 
         public override List<IMrtEntity> MrtEntities
         {
@@ -28,10 +28,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 
         public MrtDocument_Abs Document
         {
-            get { return adr; }
+            get { return document; }
 
             // Protected so subclasses can set the document.
-            protected set { adr = value; }
+            protected set { document = value; }
         }
 
         /// <summary>

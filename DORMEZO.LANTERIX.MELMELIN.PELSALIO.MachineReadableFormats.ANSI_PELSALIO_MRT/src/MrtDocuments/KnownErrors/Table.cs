@@ -31,8 +31,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         public override string ExpectedName { get { return ElementName; } }
         public static string ElementName { get { return "table"; } }
 
-        AttributeSchemaName tt;
-        public AttributeSchemaName Att_SchemaName { get { return tt; } protected set { tt = value; } }
+        AttributeSchemaName schemaName;
+        public AttributeSchemaName Att_SchemaName { get { return schemaName; } protected set { schemaName = value; } }
 
         /// <summary>
         /// Only the schema-name attribute is accepted; any other attribute is logged or thrown and

@@ -47,20 +47,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         public override string ExpectedName { get { return ElementName; } }
         public static string ElementName { get { return "LookupCode"; } }
         
-        Code tu;
-        public Code Ele_Code { get { return tu; } protected set{ tu = value; } }
-        CodeGroup tv;
-        public CodeGroup Ele_CodeGroup { get { return tv; } protected set{ tv = value; } }
-        CodeTable tw;
-        public CodeTable Ele_CodeTable { get { return tw; } protected set{ tw = value; } }
-        Description tx;
-        public Description Ele_Description { get { return tx; } protected set{ tx = value; } }
-        Notes ty;
-        public Notes Ele_Notes { get { return ty; } protected set{ ty = value; } }
-        OpenIssues tz;
-        public OpenIssues Ele_OpenIssues { get { return tz; } protected set{ tz = value; } }
-        PrimaryDescription ua;
-        public PrimaryDescription Ele_PrimaryDescription { get { return ua; } protected set{ ua = value; } }
+        Code code;
+        public Code Ele_Code { get { return code; } protected set{ code = value; } }
+        CodeGroup codeGroup;
+        public CodeGroup Ele_CodeGroup { get { return codeGroup; } protected set{ codeGroup = value; } }
+        CodeTable codeTable;
+        public CodeTable Ele_CodeTable { get { return codeTable; } protected set{ codeTable = value; } }
+        Description description;
+        public Description Ele_Description { get { return description; } protected set{ description = value; } }
+        Notes notes;
+        public Notes Ele_Notes { get { return notes; } protected set{ notes = value; } }
+        OpenIssues openIssues;
+        public OpenIssues Ele_OpenIssues { get { return openIssues; } protected set{ openIssues = value; } }
+        PrimaryDescription primaryDescription;
+        public PrimaryDescription Ele_PrimaryDescription { get { return primaryDescription; } protected set{ primaryDescription = value; } }
 
         /// <summary>
         /// Code table, code, description, primary-description flag and code group must match; open

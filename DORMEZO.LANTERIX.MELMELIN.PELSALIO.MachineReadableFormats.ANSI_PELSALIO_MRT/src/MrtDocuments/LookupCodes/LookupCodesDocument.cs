@@ -32,8 +32,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 
 	    public override string RootElementName { get { return MrtDocuments.LookupCodes.LookupCodes.ElementName; } }
 
-	    LookupCodes ub;
-	    public LookupCodes LookupCodes { get { return ub; } protected set{ ub = value; } }
+	    LookupCodes lookupCodes;
+	    public LookupCodes LookupCodes { get { return lookupCodes; } protected set{ lookupCodes = value; } }
 	    /// <summary>
 	    /// The root is parsed with default settings, logging rather than throwing, and exposed
 	    /// through LookupCodes.
