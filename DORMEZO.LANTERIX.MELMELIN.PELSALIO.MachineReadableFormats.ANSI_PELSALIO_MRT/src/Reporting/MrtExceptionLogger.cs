@@ -21,12 +21,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         /// <summary>
         /// This is the internal list for tracking error messages.
         /// </summary>
-        private List<MrtException_Abs> _erl;
+        private List<MrtException_Abs> _errorList;
         /// <summary>
         /// This internal variable tracks the total number of error
         /// messages.
         /// </summary>
-        private uint _tme;
+        private uint _totalMrtExceptions;
 
         /// <summary>
         /// This is the default constructor for the MrtExceptionLogger
@@ -50,11 +50,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         /// </summary>
         public List<MrtException_Abs> ErrorList
         {
-            get { return _erl; }
+            get { return _errorList; }
             // The setter is protected so that only this class and classes derived from it can
             // replace the whole list; callers outside can still change its contents through the
             // getter.
-            protected set { _erl = value; }
+            protected set { _errorList = value; }
         }
 
         /// <summary>
@@ -63,11 +63,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         /// </summary>
         public uint TotalMrtExceptions
         {
-            get { return _tme; }
+            get { return _totalMrtExceptions; }
             // The setter is protected so that the counter can be changed only by this class or
             // classes derived from it, which are then responsible for keeping it consistent with
             // ErrorList.
-            protected set { _tme = value; }
+            protected set { _totalMrtExceptions = value; }
         }
 
         /// <summary>
