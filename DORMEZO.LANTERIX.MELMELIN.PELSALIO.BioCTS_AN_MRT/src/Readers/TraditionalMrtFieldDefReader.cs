@@ -59,9 +59,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Readers
             if (FieldDefReader == null || fld == null) return false;
             // The record type and field number are passed on in that order; GetFieldDefTrad takes
             // the record type first.
-            uint ft = fld.RecordType;
-            uint rt = fld.FieldNumber;
-            return FieldDefReader.GetFieldDefTrad(ft, rt, out fldDef, getAll);
+            uint rt = fld.RecordType;
+            uint fn = fld.FieldNumber;
+            return FieldDefReader.GetFieldDefTrad(rt, fn, out fldDef, getAll);
         }
 
         public override bool GetChildFieldInfo(FieldDef fldDef, out FieldDefChildInfo childFldDef)
