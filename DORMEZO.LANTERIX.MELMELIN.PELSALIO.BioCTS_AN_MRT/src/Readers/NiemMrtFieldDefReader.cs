@@ -265,19 +265,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Readers
             // field be found when it has no direct XML tag definition.
             if (tnFdsList.Any())
             {
-                List<Tuple<XmlPathAppliesToResolver, FieldDef>> X1 =
+                List<Tuple<XmlPathAppliesToResolver, FieldDef>> fieldResolvers =
                     tnFdsList.Select(md => new Tuple<XmlPathAppliesToResolver, FieldDef>(md.Value.Ele_TechNotes.GetXmlPathAppliesToResolver, md.Value))
                         .ToList();
-                var X2 =
-                    X1.SelectMany(mr => mr.Item1.GetAppliesToFields(), (mr, matching) => new {mr, matching});
+                var fieldCandidates =
+                    fieldResolvers.SelectMany(mr => mr.Item1.GetAppliesToFields(), (mr, matching) => new {mr, matching});
                 
-                var X3 =
-                        X2.Where(c => (c.matching.RecordType == recType) && (c.matching.FieldNum == fldNum));
-                var X4 =
-                        X3.Select(c => new {c, returnValue = new Tuple<XmlPathAppliesTo, FieldDef>(c.matching, c.mr.Item2)});
-                var X5 =
-                        X4.Select(c => c.returnValue);
-                var matchingXmlTags1 = X5.ToList();
+                var fieldMatches =
+                        fieldCandidates.Where(c => (c.matching.RecordType == recType) && (c.matching.FieldNum == fldNum));
+                var fieldMatchesWithTuple =
+                        fieldMatches.Select(c => new {c, returnValue = new Tuple<XmlPathAppliesTo, FieldDef>(c.matching, c.mr.Item2)});
+                var fieldMatchTuples =
+                        fieldMatchesWithTuple.Select(c => c.returnValue);
+                var matchingXmlTags1 = fieldMatchTuples.ToList();
                 
                 // Only the first match from each technical-note resolver query is kept. Each query
                 // therefore adds at most one candidate, even when several notes apply to
@@ -290,18 +290,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Readers
                     );
                 }
 
-                List<Tuple<XmlPathAppliesToResolver, FieldDef>> Y1 =
+                List<Tuple<XmlPathAppliesToResolver, FieldDef>> itemResolvers =
                     tnFdsList.Select(md => new Tuple<XmlPathAppliesToResolver, FieldDef>(md.Value.Ele_TechNotes.GetXmlPathAppliesToResolver, md.Value))
                         .ToList();
-                var Y2 =
-                    Y1.SelectMany(mr => mr.Item1.GetAppliesToInformationItems(), (mr, matching) => new {mr, matching});
-                var Y3 =
-                        Y2.Where(c => (c.matching.RecordType == recType) && (c.matching.FieldNum == fldNum));
-                var Y4 =
-                        Y3.Select(c => new {c, returnValue = new Tuple<XmlPathAppliesTo, FieldDef>(c.matching, c.mr.Item2)});
-                var Y5 =
-                        Y4.Select(c => c.returnValue);
-                var matchingXmlTags2 = Y5.ToList();
+                var itemCandidates =
+                    itemResolvers.SelectMany(mr => mr.Item1.GetAppliesToInformationItems(), (mr, matching) => new {mr, matching});
+                var itemMatches =
+                        itemCandidates.Where(c => (c.matching.RecordType == recType) && (c.matching.FieldNum == fldNum));
+                var itemMatchesWithTuple =
+                        itemMatches.Select(c => new {c, returnValue = new Tuple<XmlPathAppliesTo, FieldDef>(c.matching, c.mr.Item2)});
+                var itemMatchTuples =
+                        itemMatchesWithTuple.Select(c => c.returnValue);
+                var matchingXmlTags2 = itemMatchTuples.ToList();
                 
                 if (matchingXmlTags2.Any())
                 {
@@ -315,21 +315,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Readers
                     );
                 }
 
-                List<Tuple<XmlPathAppliesToResolver, FieldDef>> Z1 =
+                List<Tuple<XmlPathAppliesToResolver, FieldDef>> repeatingItemResolvers =
                     tnFdsList.Select(md => new Tuple<XmlPathAppliesToResolver, FieldDef>(md.Value.Ele_TechNotes.GetXmlPathAppliesToResolver, md.Value))
                         .ToList();
-                var Z2 =
-                    Z1.SelectMany
+                var repeatingItemCandidates =
+                    repeatingItemResolvers.SelectMany
                     (
                         mr => mr.Item1.GetAppliesToRepeatingInformationItems(), (mr, matching) => new {mr, matching}
                     );
-                var Z3 =
-                        Z2.Where(c => (c.matching.RecordType == recType) && (c.matching.FieldNum == fldNum));
-                var Z4 =
-                        Z3.Select(c => new {c, returnValue = new Tuple<XmlPathAppliesToRepeatingInformationItem, FieldDef>(c.matching, c.mr.Item2)});
-                var Z5 =
-                        Z4.Select(c => c.returnValue);
-                var matchingXmlTags3 = Z5.ToList();
+                var repeatingItemMatches =
+                        repeatingItemCandidates.Where(c => (c.matching.RecordType == recType) && (c.matching.FieldNum == fldNum));
+                var repeatingItemMatchesWithTuple =
+                        repeatingItemMatches.Select(c => new {c, returnValue = new Tuple<XmlPathAppliesToRepeatingInformationItem, FieldDef>(c.matching, c.mr.Item2)});
+                var repeatingItemMatchTuples =
+                        repeatingItemMatchesWithTuple.Select(c => c.returnValue);
+                var matchingXmlTags3 = repeatingItemMatchTuples.ToList();
                 
                 // Repeating-item matches are added to tnFdsAll2, after any information-item match.
                 if (matchingXmlTags3.Any())
