@@ -879,13 +879,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             if (recordParents.Any(r => r.RecordType != recType))
             {
                 uint index = 1;
-                List<string> zz = new List<string>();
+                List<string> recordStatuses = new List<string>();
                 foreach (IRecordMrt rec in recordParents)
                 {
-                    zz.Add($"Type-{rec.RecordType} ({(passIdx.Contains(index) ? "Pass" : "Fail")})");
+                    recordStatuses.Add($"Type-{rec.RecordType} ({(passIdx.Contains(index) ? "Pass" : "Fail")})");
                     ++index;
                 }
-                String ending = passIdx.Any() ? $"Results: {zz.GetCsvFromList(true)}" : $"None passed";
+                String ending = passIdx.Any() ? $"Results: {recordStatuses.GetCsvFromList(true)}" : $"None passed";
                 string note = $"Note: This inter-record test was performed for {recordParents.Count()} Records, with at least one passing instance required. {ending}.";
                 Result mrtRes;
                 // The reported result is the first passing sub-result if any, otherwise the first
@@ -919,9 +919,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             }
             else
             {
-                String zz = passIdx.Any() ?
+                String ending = passIdx.Any() ?
                     $"The following Record instances passed: {passIdx.GetCsvFromList(true)}" : $"None passed";
-                string note = $"Note: This inter-record test was performed for {recordParents.Count()} Record Type-{recType} instances, with at least one passing instance required. {zz}.";
+                string note = $"Note: This inter-record test was performed for {recordParents.Count()} Record Type-{recType} instances, with at least one passing instance required. {ending}.";
                 Result checkPass = listRes.FirstOrDefault(r => r.Results == eResult.Ok);
                 Result mrtRes;
                 if (checkPass != null)
