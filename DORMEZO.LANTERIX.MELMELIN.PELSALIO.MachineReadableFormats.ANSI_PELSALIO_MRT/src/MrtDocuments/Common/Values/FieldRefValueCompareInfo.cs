@@ -12,8 +12,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
     /// Alright, this allows data agencies who want to be lax to be lax and only have single values (^V[5]=4.0,^V[5]=5.5), and also
     /// supports the more complext comparison. Division between sets of eq checks are done via double vertical bars
     /// e.g. ^V[5]=4.0||^V[5]>10.0||^V[5]IN{{5,6,7},{10-20}}
-    /// 
-    /// Issue 231
     /// </summary>
     [System.Serializable]
     public class FieldRefValueCompareInfo : FieldRefValueTestInfo

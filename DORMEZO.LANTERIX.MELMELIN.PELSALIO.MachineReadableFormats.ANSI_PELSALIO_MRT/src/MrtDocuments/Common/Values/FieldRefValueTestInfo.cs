@@ -3,7 +3,8 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.Common.Values
 {
     /// <summary>
-    /// 5-7-16 Issue Fix 47
+    /// Value tests written against a bracketed field reference, such as [5]=4.0, [5]>10 or
+    /// [5]IN{1,2}; an entry with the number first has its operator mirrored.
     /// </summary>
     [System.Serializable]
     public class FieldRefValueTestInfo : ValueTestExpandedCompareInfo
