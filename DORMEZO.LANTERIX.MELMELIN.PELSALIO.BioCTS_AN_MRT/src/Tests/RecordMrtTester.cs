@@ -1283,7 +1283,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             }
             else
             {
-                fldCount = (uint)rec.CountFieldsByNumber(totFld.Ele_FieldNum.Value);
+                fldCount = rec.CountFieldsByNumber(totFld.Ele_FieldNum.Value);
             }
             uint expectedMax = 0;
             bool hasMaxInXmlNote = (rec is RecordElementMrt) &&
@@ -1330,7 +1330,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             }
             else
             {
-                fldCount = (uint)rec.CountFieldsByNumber(totFld.Ele_FieldNum.Value);
+                fldCount = rec.CountFieldsByNumber(totFld.Ele_FieldNum.Value);
             }
             uint expectedMin = 0;
             bool hasMinInXmlNote = (rec is RecordElementMrt) &&
