@@ -57,8 +57,7 @@ namespace ANSI_PELSALIO_MRT_CLI_Library
     {
       get
       {
-        string result = AnMrtNames.ConfigurationErrorLogName(DefaultConfigurationFileName, false);
-        return result;
+        return AnMrtNames.ConfigurationErrorLogName(DefaultConfigurationFileName, false);
       }
     }
 
@@ -73,8 +72,7 @@ namespace ANSI_PELSALIO_MRT_CLI_Library
     {
       get
       {
-        string result = AnMrtNames.ConfigurationOutputDirectoryName(CallingAssembly);
-        return result;
+        return AnMrtNames.ConfigurationOutputDirectoryName(CallingAssembly);
       }
     }
 
@@ -87,8 +85,7 @@ namespace ANSI_PELSALIO_MRT_CLI_Library
     {
       get
       {
-        string result = AnMrtNames.ConfigurationSummaryLogName(DefaultConfigurationFileName, false);
-        return result;
+        return AnMrtNames.ConfigurationSummaryLogName(DefaultConfigurationFileName, false);
       }
     }
 
