@@ -744,23 +744,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 }
                 foreach (var rt in Document.FieldDefinitions.FieldDefsDict)
                 {
-                    var at = rt.Key;
-                    if (FieldDefsLinked.ContainsKey(at))
+                    var recType = rt.Key;
+                    if (FieldDefsLinked.ContainsKey(recType))
                     {
                         foreach (var add in rt.Value)
                         {
                             string addKey = add.Key;
                             var addVal = add.Value;
-                            if (FieldDefsLinked[at].ContainsKey(addKey))
+                            if (FieldDefsLinked[recType].ContainsKey(addKey))
                             {
                                 // The replaced definition's update history is carried into the new
                                 // one before it takes its place, so reports show the full chain.
-                                addVal.UpdateInfo.UpdateHistoryWithPreviousInfo(FieldDefsLinked[at][addKey].UpdateInfo); //concat
-                                FieldDefsLinked[at][addKey] = addVal; //combine
+                                addVal.UpdateInfo.UpdateHistoryWithPreviousInfo(FieldDefsLinked[recType][addKey].UpdateInfo); //concat
+                                FieldDefsLinked[recType][addKey] = addVal; //combine
                             }
                             else
                             {
-                                FieldDefsLinked[at][addKey] = addVal;
+                                FieldDefsLinked[recType][addKey] = addVal;
                             }
                         }
                     }
@@ -768,7 +768,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                     {
                         // A record type the parent lacks takes this document's dictionary as is,
                         // without a copy.
-                        FieldDefsLinked[at] = rt.Value; //combine
+                        FieldDefsLinked[recType] = rt.Value; //combine
                     }
                 }
             }

@@ -131,8 +131,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 			{
 				// A remove row whose TOT the parent never had is skipped.
 				string key = remove.Ele_TOT.Value;
-				bool yes = TOTRecordsLinked.ContainsKey(key);
-				if (!yes)
+				bool parentHasTot = TOTRecordsLinked.ContainsKey(key);
+				if (!parentHasTot)
 					continue;
 
 				var listDeposits = TOTRecordsLinked[key];

@@ -274,14 +274,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                     };
             else
             {
-                var temp = (from totRec in TOTRecordList[tempTot.Value]
+                var duplicate = (from totRec in TOTRecordList[tempTot.Value]
                             where totRec.Duplicate(tempTotRec, true)
                             select totRec).FirstOrDefault();
 
-                if(temp != null)
+                if(duplicate != null)
                 {
-                    LogOrThrowMrtException(new Exceptions.ElementIsUnpermittedDuplicateException(tempTotRec, temp), false);
-                    Library.ListUtilities.Replace(TOTRecordList[tempTot.Value], temp, tempTotRec);
+                    LogOrThrowMrtException(new Exceptions.ElementIsUnpermittedDuplicateException(tempTotRec, duplicate), false);
+                    Library.ListUtilities.Replace(TOTRecordList[tempTot.Value], duplicate, tempTotRec);
                 }
                 else
                 {
