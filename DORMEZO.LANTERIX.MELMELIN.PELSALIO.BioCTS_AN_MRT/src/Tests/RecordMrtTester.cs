@@ -657,8 +657,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                             r => r.RecordType == ifvRecType).ToList();
                         foreach (IHasFieldDefAndValue primaryEntity in fldEntities)
                         {
-                            IHasFieldDefAndValue temp2 = primaryEntity;
-                            ResultMrt result = GetInterFieldValueInterRecordResult(temp2, interFieldValueTests, rec, ent);
+                            ResultMrt result = GetInterFieldValueInterRecordResult(primaryEntity, interFieldValueTests, rec, ent);
                             if (result != null)
                             {
                                 rec.Results.Add(result);
@@ -672,8 +671,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                                 (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value);
                         foreach (IHasFieldDefAndValue primaryEntity in fldEntities)
                         {
-                            IHasFieldDefAndValue temp2 = primaryEntity;
-                            ResultMrt result = GetInterFieldValueResult(temp2, interFieldValueTests, rec, rec);
+                            ResultMrt result = GetInterFieldValueResult(primaryEntity, interFieldValueTests, rec, rec);
                             if (result != null)
                             {
                                 rec.Results.Add(result);
@@ -698,8 +696,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                                 (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value);
                             foreach (IHasFieldDefAndValue primaryEntity in fldEntities)
                             {
-                                IHasFieldDefAndValue temp2 = primaryEntity;
-                                ResultMrt result = GetInterFieldValueResult(temp2, interFieldValueTests, el, el);
+                                ResultMrt result = GetInterFieldValueResult(primaryEntity, interFieldValueTests, el, el);
                                 if (result != null)
                                 {
                                     el.Results.Add(result);
@@ -720,8 +717,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                                     (toTestFd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value);
                                 foreach (IHasFieldDefAndValue primaryEntity in fldEntities)
                                 {
-                                    IHasFieldDefAndValue temp2 = primaryEntity;
-                                    ResultMrt result = GetInterFieldValueResult(temp2, interFieldValueTests, singleSf, singleSf);
+                                    ResultMrt result = GetInterFieldValueResult(primaryEntity, interFieldValueTests, singleSf, singleSf);
                                     if (result != null)
                                     {
                                         singleSf.Results.Add(result);
