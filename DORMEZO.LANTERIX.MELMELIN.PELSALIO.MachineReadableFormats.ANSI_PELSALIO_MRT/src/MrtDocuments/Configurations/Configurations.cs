@@ -74,19 +74,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 			// Set before the name check, so an unnamed config is still handed back even though the
 			// method returns false.
 			refinedEle = config;
-			var mete = config.Att_Name;
+			var nameAttribute = config.Att_Name;
 
 			// Verification
-			if (mete == null)
+			if (nameAttribute == null)
 				return false;
 
 			// Note: duplicates not permitted.
-			if (Configs.ContainsKey(mete.Value))
-				LogOrThrowMrtException(new DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.Exceptions.ElementIsUnpermittedDuplicateException(config, Configs[mete.Value]));
+			if (Configs.ContainsKey(nameAttribute.Value))
+				LogOrThrowMrtException(new DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.Exceptions.ElementIsUnpermittedDuplicateException(config, Configs[nameAttribute.Value]));
 
 			// The indexer replaces an existing entry. When duplicates are only logged, the last
 			// config with a given name wins; when they are thrown, this line is not reached.
-			Configs[mete.Value] = config;
+			Configs[nameAttribute.Value] = config;
 			return true;
 		}
 		#endregion

@@ -201,17 +201,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             List<string> postRemoval = new List<string>();
             foreach (string p in pieces)
             {
-                string p1 = p;
+                string stripped = p;
                 // Operators are stripped so that only the numbers are parsed; ">=" is removed
                 // before ">" can leave a stray "=".
                 foreach (KeyValuePair<string, eValueTestType> kvp in CompareValueStrings)
                 {
-                    if (p1.Contains(kvp.Key))
+                    if (stripped.Contains(kvp.Key))
                     {
-                        p1 = p1.Replace(kvp.Key, string.Empty);
+                        stripped = stripped.Replace(kvp.Key, string.Empty);
                     }
                 }
-                postRemoval.Add(p1);
+                postRemoval.Add(stripped);
             }
 
             ulong tempU;
