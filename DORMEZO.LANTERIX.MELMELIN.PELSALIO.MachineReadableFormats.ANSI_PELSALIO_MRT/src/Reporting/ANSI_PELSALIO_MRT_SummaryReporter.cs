@@ -309,8 +309,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 p.AppendLine(string.Format("{0}{1}", StringMarkup.SmallTab, config.GetName()));
             }
 
-            var t = p.ToString();
-            return t;
+            return p.ToString();
         }
 
         public string Summary()

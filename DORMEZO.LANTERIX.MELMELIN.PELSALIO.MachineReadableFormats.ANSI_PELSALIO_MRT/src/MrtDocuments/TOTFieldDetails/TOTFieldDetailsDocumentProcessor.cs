@@ -211,8 +211,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 }
                 else
                 {
-                    var l = new List<TOTFieldDetail> {totFldDetailWithUpdate};
-                    d[tot][recType] = l;
+                    d[tot][recType] = new List<TOTFieldDetail> {totFldDetailWithUpdate};
                 }
             }
             else
