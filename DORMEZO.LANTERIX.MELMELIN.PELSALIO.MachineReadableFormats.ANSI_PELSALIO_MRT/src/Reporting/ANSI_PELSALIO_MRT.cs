@@ -91,7 +91,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 		{
 			var sbIntro = new StringBuilder();
 
-			sbIntro.AppendLine(StringMarkup.LineBreakTitleBetween(string.Format("{0} Error Report", ErrorReporterName), '*', 80));
+			sbIntro.AppendLine(StringMarkup.LineBreakTitleBetween(string.Format("{0} Error Report", ErrorReporterName), '*', StringMarkup.DefaultWidth));
 			sbIntro.AppendLine();
 			FileIO.ApplicationNameAndVersion(sbIntro, "_");
 			sbIntro.AppendLine();

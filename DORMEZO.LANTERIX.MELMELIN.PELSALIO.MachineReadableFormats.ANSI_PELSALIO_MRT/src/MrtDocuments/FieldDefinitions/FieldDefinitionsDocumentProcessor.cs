@@ -1026,7 +1026,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         public string ReportContentSummary(bool reportHistory = false)
         {
             var sb = new StringBuilder();
-            sb.AppendLine(StringMarkup.LineBreakEmbeddedTitle("Linked FieldDef Report", '.', 80));
+            sb.AppendLine(StringMarkup.LineBreakEmbeddedTitle("Linked FieldDef Report", '.', StringMarkup.DefaultWidth));
 
             uint totalCount = 0;
             uint totalCountT = 0;
@@ -1114,7 +1114,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 sb.AppendLine(string.Format("Total XML Field Definitions: {0}, InfoItem Definitions {1}, Total {2}", totalCountX, totalChildCountX, totalChildCountX + totalCountX));
             }
 
-            sb.Append(StringMarkup.LineBreakEmbeddedTitle("END Linked FieldDef Report", '.', 80));
+            sb.Append(StringMarkup.LineBreakEmbeddedTitle("END Linked FieldDef Report", '.', StringMarkup.DefaultWidth));
             return sb.ToString();
         }
 

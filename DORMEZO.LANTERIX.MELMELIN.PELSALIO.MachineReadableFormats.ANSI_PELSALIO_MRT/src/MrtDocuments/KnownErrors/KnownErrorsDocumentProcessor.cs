@@ -229,7 +229,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 
             sb.AppendLine(
                 StringMarkup.LineBreakEmbeddedTitle(
-                    "Linked KnownErrors Report", '.', 80));
+                    "Linked KnownErrors Report", '.', StringMarkup.DefaultWidth));
 
 
             if (KnownErrorsLinked == null || KnownErrorsLinked.Count == 0)
@@ -271,7 +271,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 
             sb.Append(
                 StringMarkup.LineBreakEmbeddedTitle(
-                    "END Linked KnownErrors Report", '.', 80));
+                    "END Linked KnownErrors Report", '.', StringMarkup.DefaultWidth));
 
             string returnString = sb.ToString();
 

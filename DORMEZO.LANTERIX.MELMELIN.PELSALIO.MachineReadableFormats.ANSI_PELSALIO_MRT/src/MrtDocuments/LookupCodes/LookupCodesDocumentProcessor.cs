@@ -177,7 +177,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         public string ReportContentSummary(bool reportHistory = false)
         {
             var sb = new StringBuilder();
-            sb.AppendLine(StringMarkup.LineBreakEmbeddedTitle("Linked LookupCode Report", '.', 80));
+            sb.AppendLine(StringMarkup.LineBreakEmbeddedTitle("Linked LookupCode Report", '.', StringMarkup.DefaultWidth));
             if (LookupCodesCompiled == null || LookupCodesCompiled.Count == 0)
             {
                 sb.AppendLine("No Linked LookupCodes Found.");
@@ -207,7 +207,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 }
                 sb.AppendLine();
             }
-            sb.Append(StringMarkup.LineBreakEmbeddedTitle("END Linked LookupCode Report", '.', 80));
+            sb.Append(StringMarkup.LineBreakEmbeddedTitle("END Linked LookupCode Report", '.', StringMarkup.DefaultWidth));
             string result = sb.ToString();
             return result;
         }

@@ -435,7 +435,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         {
             var sb = new StringBuilder();
 
-            sb.AppendLine(StringMarkup.LineBreakEmbeddedTitle("Consolidated TOT Field Details Report", '.', 80));
+            sb.AppendLine(StringMarkup.LineBreakEmbeddedTitle("Consolidated TOT Field Details Report", '.', StringMarkup.DefaultWidth));
 
             if (TOTFieldDetailsLinked != null)
             {                
@@ -476,7 +476,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 sb.AppendLine("No TOTField Details found.");
 
             // Append rather than AppendLine, so no newline is added after the closing title.
-            sb.Append(StringMarkup.LineBreakEmbeddedTitle("END Consolidated TOT Field Details Report", '.', 80));
+            sb.Append(StringMarkup.LineBreakEmbeddedTitle("END Consolidated TOT Field Details Report", '.', StringMarkup.DefaultWidth));
 
             var s = sb.ToString();
             return s;
