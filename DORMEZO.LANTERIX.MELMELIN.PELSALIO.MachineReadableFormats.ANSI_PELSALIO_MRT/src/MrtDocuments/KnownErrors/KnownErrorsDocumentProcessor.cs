@@ -273,9 +273,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 StringMarkup.LineBreakEmbeddedTitle(
                     "END Linked KnownErrors Report", '.', StringMarkup.DefaultWidth));
 
-            string returnString = sb.ToString();
-
-            return returnString;
+            return sb.ToString();
         }
 
         public static string DocumentType()

@@ -208,8 +208,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 sb.AppendLine();
             }
             sb.Append(StringMarkup.LineBreakEmbeddedTitle("END Linked LookupCode Report", '.', StringMarkup.DefaultWidth));
-            string result = sb.ToString();
-            return result;
+            return sb.ToString();
         }
         #endregion
 

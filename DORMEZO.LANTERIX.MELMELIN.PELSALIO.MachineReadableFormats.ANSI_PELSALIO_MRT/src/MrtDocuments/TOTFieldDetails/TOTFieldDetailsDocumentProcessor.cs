@@ -478,8 +478,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             // Append rather than AppendLine, so no newline is added after the closing title.
             sb.Append(StringMarkup.LineBreakEmbeddedTitle("END Consolidated TOT Field Details Report", '.', StringMarkup.DefaultWidth));
 
-            var s = sb.ToString();
-            return s;
+            return sb.ToString();
         }
 
         /// <summary>

@@ -25,8 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             {
                 string invalidMessage;
                 // Passes true as the second argument, unlike CodeTable and CodeGroup.
-                var result = GetValueRaw(out invalidMessage, true);
-                return result;
+                return GetValueRaw(out invalidMessage, true);
             }
         }
 

@@ -25,8 +25,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             {
                 string invalidMessage;
                 // Only the bool result is used here, and the out string is dropped.
-                var result = GetValueRaw(out invalidMessage);
-                return result;
+                return GetValueRaw(out invalidMessage);
             }
         }
 

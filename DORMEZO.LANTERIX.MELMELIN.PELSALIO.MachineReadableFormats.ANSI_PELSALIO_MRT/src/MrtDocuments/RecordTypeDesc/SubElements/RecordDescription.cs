@@ -39,8 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 string value;
                 // This only reports whether the raw value can be read. The result is not stored,
                 // so Value changes only in PreparseData.
-                bool rVal = GetValueRaw(out value, false);
-                return rVal;
+                return GetValueRaw(out value, false);
             }
         }
         #endregion required specifications

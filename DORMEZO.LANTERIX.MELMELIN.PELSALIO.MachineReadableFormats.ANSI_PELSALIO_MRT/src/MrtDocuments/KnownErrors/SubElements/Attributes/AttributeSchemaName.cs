@@ -43,8 +43,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             {
                 string value;
                 // Only the success flag matters here; the parsed value is thrown away.
-                bool validReturn = GetValueRaw(out value, false);
-                return validReturn;
+                return GetValueRaw(out value, false);
             }
         }
 
