@@ -133,8 +133,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Reporting
                 }
             }
 
-            var result = mrtConfigStatsStr.ToString();
-            return result;
+            return mrtConfigStatsStr.ToString();
         }
 
         /// <summary>
@@ -174,8 +173,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Reporting
                 sb.AppendLine();
             }
 
-            var result = sb.ToString();
-            return result;
+            return sb.ToString();
         }
     }
 }

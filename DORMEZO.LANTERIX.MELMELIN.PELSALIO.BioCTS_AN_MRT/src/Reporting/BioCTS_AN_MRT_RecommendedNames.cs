@@ -37,8 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Reporting
 
         public virtual string ConformanceSingleFileSummaryFilePath(string resultsDirectory, string transactionPath)
         {
-            var rslt = FileIO.CombinePaths(ConformanceSummaryDirectory(resultsDirectory), string.Format("{0}{1}", FileIO.GetFileNameFromPath(transactionPath), SingleFileSummaryFileNameAddOn));
-            return rslt;
+            return FileIO.CombinePaths(ConformanceSummaryDirectory(resultsDirectory), string.Format("{0}{1}", FileIO.GetFileNameFromPath(transactionPath), SingleFileSummaryFileNameAddOn));
         }
 
         /// <summary>

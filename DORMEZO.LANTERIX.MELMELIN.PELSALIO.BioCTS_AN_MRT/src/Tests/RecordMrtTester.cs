@@ -755,8 +755,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 parentPrimary, ifcParent, (fd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value, ifc);
             string name = TestNameFormatter.TestNameFormat(fd, $"{InterFieldCount.ElementName}-{ifc}", 0);
             Result resultCond = ConditionalTests.TestIfThen(name, first, second, true);
-            ResultMrt result = new ResultMrt(resultCond, (MrtElement_Abs)fd.Ele_InterFieldCount);
-            return result;
+            return new ResultMrt(resultCond, (MrtElement_Abs)fd.Ele_InterFieldCount);
         }
         /// <summary>
         /// Inter-record form of the inter-field count test. The referenced count field is looked
@@ -814,8 +813,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 parentPrimary, ifoParent, (fd.Ele_FieldRef as ValueIsFieldRef_Abs).Values.Value, ifo);
             string name = TestNameFormatter.TestNameFormat(fd, $"{InterFieldOccur.ElementName}-{ifo}", 0);
             Result resultCond = ConditionalTests.TestIfThen(name, first, second, true);
-            ResultMrt result = new ResultMrt(resultCond, (MrtElement_Abs)fd.Ele_InterFieldOccur);
-            return result;
+            return new ResultMrt(resultCond, (MrtElement_Abs)fd.Ele_InterFieldOccur);
         }
         /// <summary>
         /// Inter-record form of the occurrence-equality test, combined over every record of the
@@ -952,8 +950,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             CondMrtEntityByFldRefPresent second = new CondMrtEntityByFldRefPresent(daParent, da, true, true);
             string name = TestNameFormatter.TestNameFormat(fd, $"{DependAbsence.ElementName}-{da}", 0);
             Result resultCond = ConditionalTests.TestIfThen(name, first, second, true);
-            ResultMrt result = new ResultMrt(resultCond, (MrtElement_Abs)fd.Ele_DependAbsence);
-            return result;
+            return new ResultMrt(resultCond, (MrtElement_Abs)fd.Ele_DependAbsence);
         }
         /// <summary>
         /// Presence must match both ways: this field is present exactly when the referenced field
@@ -965,8 +962,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             CondMrtEntityByFldRefPresent second = new CondMrtEntityByFldRefPresent(dprParent, dpr, false, true);
             string name = TestNameFormatter.TestNameFormat(fd, $"{DependPresenceReq.ElementName}-{dpr}", 0);
             Result resultCond = ConditionalTests.TestIfAndOnlyIf(name, first, second, true);
-            ResultMrt result = new ResultMrt(resultCond, (MrtElement_Abs)fd.Ele_DependPresenceReq);
-            return result;
+            return new ResultMrt(resultCond, (MrtElement_Abs)fd.Ele_DependPresenceReq);
         }
         /// <summary>
         /// One-way rule: if this field is present, then the referenced field must be present too.
@@ -977,8 +973,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             CondMrtEntityByFldRefPresent second = new CondMrtEntityByFldRefPresent(dpoParent, dpo, false, true);
             string name = TestNameFormatter.TestNameFormat(fd, $"{DependPresenceOpt.ElementName}-{dpo}", 0);
             Result resultCond = ConditionalTests.TestIfThen(name, first, second, true);
-            ResultMrt result = new ResultMrt(resultCond, (MrtElement_Abs)fd.Ele_DependPresenceOpt);
-            return result;
+            return new ResultMrt(resultCond, (MrtElement_Abs)fd.Ele_DependPresenceOpt);
         }
         /// <summary>
         /// Value dependency applied both ways (if and only if): this field is present exactly when
@@ -1040,8 +1035,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
                 interFieldValueTest);
             string name = TestNameFormatter.TestNameFormat(primaryEntity.FieldDef, $"{InterFieldValue.ElementName}-{interFieldValueTest.FldRef}", 0);
             Result resultCond = ConditionalTests.TestIfThen(name, first, second, true);
-            ResultMrt result = new ResultMrt(resultCond, (MrtElement_Abs)primaryEntity.FieldDef.Ele_InterFieldValue);
-            return result;
+            return new ResultMrt(resultCond, (MrtElement_Abs)primaryEntity.FieldDef.Ele_InterFieldValue);
         }
         /// <summary>
         /// Inter-record form of the value comparison for a single primary entity, combined over
@@ -1096,8 +1090,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
             CondMrtEntityValueTest second = new CondMrtEntityValueTest(dependValueParent, dependValueTests);
             string name = TestNameFormatter.TestNameFormat(fd, $"{refE.ExpectedName}-{(dependValueTests as FieldRefValueTests).FldRef}", 0);
             Result resultCond = cond(name, first, second, true);
-            ResultMrt result = new ResultMrt(resultCond, refE);
-            return result;
+            return new ResultMrt(resultCond, refE);
         }
         /// <summary>
         /// Inter-record version of the value dependency, combined over every record of the
