@@ -109,9 +109,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Conditionals
                     List<string> occur = this.CondUtils.GetOccurrenceList(this.Parent, grp);
                     // An empty occurrence list appends nothing, so the message then ends with
                     // "present".
-                    string o = occur.Any() ? string.Format(": {0}", CsvFormat.GetCsvFromList(occur, true)) : string.Empty;
+                    string occurrenceText = occur.Any() ? string.Format(": {0}", CsvFormat.GetCsvFromList(occur, true)) : string.Empty;
 
-                    bld.Append(o);
+                    bld.Append(occurrenceText);
                 }
 
                 results.Add(bld.ToString());

@@ -506,10 +506,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Tests
 
                 // For example, if both are found the message ends with "WARNING: The value
                 // contains whitespace and newlines."
-                string w = string.Format("{0}{1}", charTypeMessage, !extraWhiteSpace && !newLines ? string.Empty
+                string warningMessage = string.Format("{0}{1}", charTypeMessage, !extraWhiteSpace && !newLines ? string.Empty
                     : string.Format(" WARNING: The value contains {0}.", extraWhiteSpace ? newLines ? "whitespace and newlines" : "whitespace" : "newlines"));
 
-                fdv.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2, testName, DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.Warning, w));
+                fdv.Results.Add(new Result(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eLevel.L2, testName, DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations.eResult.Warning, warningMessage));
                 return;
             }
 
