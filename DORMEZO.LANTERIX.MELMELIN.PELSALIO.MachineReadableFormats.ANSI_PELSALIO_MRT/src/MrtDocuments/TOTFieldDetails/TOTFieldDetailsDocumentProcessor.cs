@@ -313,20 +313,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 // strikes rows inherited from the parent, never rows this document adds. A TOT or
                 // record type that is not in the linked set is skipped.
                 var rr = removeRow;
-                string t = rr.Ele_TOT.Value;
+                string tot = rr.Ele_TOT.Value;
                 uint rt = rr.Ele_RecordNum.Value;
 
-                if (!TOTFieldDetailsLinked.ContainsKey(t) || !TOTFieldDetailsLinked[t].ContainsKey(rt))
+                if (!TOTFieldDetailsLinked.ContainsKey(tot) || !TOTFieldDetailsLinked[tot].ContainsKey(rt))
                     continue;
 
-                var l = TOTFieldDetailsLinked[t][rt];                
-                // Matches are gathered with ToList before removing, because removing from l while
+                var linkedDetails = TOTFieldDetailsLinked[tot][rt];                
+                // Matches are gathered with ToList before removing, because removing from linkedDetails while
                 // the Where query enumerates it would throw. Every matching row is removed, not
                 // only the first.
-                var toRemove = l.Where(rr.EqualToTOTFieldDetail).ToList();
+                var toRemove = linkedDetails.Where(rr.EqualToTOTFieldDetail).ToList();
                 foreach (var remFld in toRemove)
                 {
-                    l.Remove(remFld);                    
+                    linkedDetails.Remove(remFld);                    
                     RemovedFromParent.Add(remFld);
                 }
             }
