@@ -123,21 +123,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 var theOnesMissing = elementsMissing == null
                     ? new List<string>()
                     : Elements.Where(elementsMissing.Contains).ToList();
-                var numTheRuleWasComprisedOf = Elements.Count - theOnesMissing.Count;
+                var numPresent = Elements.Count - theOnesMissing.Count;
                 // theOnesMissing is a subset of Elements, so the difference is never negative in
                 // practice. The clamp keeps the count at zero or above either way.
-                if (numTheRuleWasComprisedOf < 0)
-                    numTheRuleWasComprisedOf = 0;
-                var numThere = string.Format("{0} of {1} conditional sub-elements are present.",
-                    numTheRuleWasComprisedOf, Elements.Count);
+                if (numPresent < 0)
+                    numPresent = 0;
+                var presenceMessage = string.Format("{0} of {1} conditional sub-elements are present.",
+                    numPresent, Elements.Count);
                 if (theOnesMissing.Count != 0)
                 {
                     // there are missing, problem if 'all' and not if there is one...
                     if (All)
                     {
                         e = true;
-                        numThere = string.Format("{0} Missing elements: [{1}].",
-                            numThere, CsvFormat.GetCsvFromList(theOnesMissing, true));
+                        presenceMessage = string.Format("{0} Missing elements: [{1}].",
+                            presenceMessage, CsvFormat.GetCsvFromList(theOnesMissing, true));
                     }
                     else
                     {
@@ -150,7 +150,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                 // it only when the result is true.
                 errorMessage = string.Format("{0} {1}",
                     MessageRequirement(parentElement),
-                    numThere);
+                    presenceMessage);
                 return e;
             }
 
