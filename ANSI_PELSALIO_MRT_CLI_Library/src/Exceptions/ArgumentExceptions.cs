@@ -40,9 +40,9 @@ namespace ANSI_PELSALIO_MRT_CLI_Library.Exceptions
       string missing = string.Format("no {0} was specified", missingDesc);
       // Passing 0 for the position leaves it out of the message, giving "Parameter missing after
       // flag (-x): no path was specified".
-      string positionless = pos == 0 ? " " : string.Format(" at position {0} ", pos);
+      string positionText = pos == 0 ? " " : string.Format(" at position {0} ", pos);
       throw new Exception(string.Format("Parameter missing{0}after flag ({1}): {2}"
-          , positionless
+          , positionText
           , arg
           , missing));
     }
