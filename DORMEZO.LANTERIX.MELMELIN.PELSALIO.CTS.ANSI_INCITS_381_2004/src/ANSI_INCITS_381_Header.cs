@@ -79,12 +79,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
 
         private void Horizontal_Resolutions()
         {
-            IField field;
-            field = GetFirstFieldByType(typeof(ScanResolution_Horiz));
-            IField field2;
-            field2 = GetFirstFieldByType(typeof(ImageResolution_Horiz));
+            IField scanResolution;
+            scanResolution = GetFirstFieldByType(typeof(ScanResolution_Horiz));
+            IField imageResolution;
+            imageResolution = GetFirstFieldByType(typeof(ImageResolution_Horiz));
             // The image resolution must not exceed the scan resolution it was captured at.
-            field2.Results.Add(AssertTest.LessThanEqual(eLevel.L2, "Assertion 11.1: Image Resolution (Horiz.) vs. Scan Resolution (Horiz.)", field2.NumericValue, field.NumericValue));
+            imageResolution.Results.Add(AssertTest.LessThanEqual(eLevel.L2, "Assertion 11.1: Image Resolution (Horiz.) vs. Scan Resolution (Horiz.)", imageResolution.NumericValue, scanResolution.NumericValue));
         }
 
         /// <summary>
@@ -135,12 +135,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
 
         private void Vertical_Resolutions()
         {
-            IField field;
-            field = GetFirstFieldByType(typeof(ScanResolution_Vert));
-            IField field2;
-            field2 = GetFirstFieldByType(typeof(ImageResolution_Vert));
+            IField scanResolution;
+            scanResolution = GetFirstFieldByType(typeof(ScanResolution_Vert));
+            IField imageResolution;
+            imageResolution = GetFirstFieldByType(typeof(ImageResolution_Vert));
             // The vertical image resolution must likewise not exceed the vertical scan resolution.
-            field2.Results.Add(AssertTest.LessThanEqual(eLevel.L2, "Assertion 12.1: Image Resolution (Vert.) vs. Scan Resolution (Vert.)", field2.NumericValue, field.NumericValue));
+            imageResolution.Results.Add(AssertTest.LessThanEqual(eLevel.L2, "Assertion 12.1: Image Resolution (Vert.) vs. Scan Resolution (Vert.)", imageResolution.NumericValue, scanResolution.NumericValue));
         }
 	    #endregion
     }
