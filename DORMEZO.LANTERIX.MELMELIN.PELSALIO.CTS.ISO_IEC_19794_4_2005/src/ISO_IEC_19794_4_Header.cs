@@ -98,27 +98,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2005
         // Tests
         void Vertical_Resolutions()
         {
-            IField x;
+            IField scanResolution;
 
             // If either field is missing, the lookup result is used without a null check.
-            x = GetFirstFieldByType(typeof(ScanResolution_Vert));
-            IField y = GetFirstFieldByType(typeof(ImageResolution_Vert));
+            scanResolution = GetFirstFieldByType(typeof(ScanResolution_Vert));
+            IField imageResolution = GetFirstFieldByType(typeof(ImageResolution_Vert));
             // The result is attached to the image resolution field. It fails when the image
             // resolution is greater than the scan resolution, so 500 against 1000 passes and 1000
             // against 500 fails.
-            y.Results.Add(AssertTest.LessThanEqual(eLevel.L2, "Image Resolution (Vert.) vs. Scan Resolution (Vert.)", y.NumericValue, x.NumericValue));
+            imageResolution.Results.Add(AssertTest.LessThanEqual(eLevel.L2, "Image Resolution (Vert.) vs. Scan Resolution (Vert.)", imageResolution.NumericValue, scanResolution.NumericValue));
         }
 
         void Horizontal_Resolutions()
         {
-            IField x;
+            IField scanResolution;
 
             // If either field is missing, the lookup result is used without a null check.
-            x = GetFirstFieldByType(typeof(ScanResolution_Horiz));
-            IField y = GetFirstFieldByType(typeof(ImageResolution_Horiz));
+            scanResolution = GetFirstFieldByType(typeof(ScanResolution_Horiz));
+            IField imageResolution = GetFirstFieldByType(typeof(ImageResolution_Horiz));
             // The result is attached to the image resolution field. It fails when the image
             // resolution is greater than the scan resolution.
-            y.Results.Add(AssertTest.LessThanEqual(eLevel.L2, "Image Resolution (Horiz.) vs. Scan Resolution (Horiz.)", y.NumericValue, x.NumericValue));
+            imageResolution.Results.Add(AssertTest.LessThanEqual(eLevel.L2, "Image Resolution (Horiz.) vs. Scan Resolution (Horiz.)", imageResolution.NumericValue, scanResolution.NumericValue));
         }
     }
 }
