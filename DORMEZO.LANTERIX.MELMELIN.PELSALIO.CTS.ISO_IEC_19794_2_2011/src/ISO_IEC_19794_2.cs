@@ -358,7 +358,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
                     r.GetFirstFieldByType(typeof(QualityBlockCount));
 
                 // The count field's own byte length is added separately from the blocks it counts.
-                lengthExp += ((IByteRange)qualityBlockCount).Length;
+                lengthExp += qualityBlockCount.Length;
 
                 // Each quality block is 5 bytes and each certification block 3; for example 2
                 // quality blocks add 10 bytes plus the count field.
@@ -371,7 +371,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
                     IField certificationBlockCount =
                         r.GetFirstFieldByType(typeof(CertificationBlockCount));
 
-                    lengthExp += ((IByteRange)certificationBlockCount).Length;
+                    lengthExp += certificationBlockCount.Length;
 
                     lengthExp += certificationBlockCount.NumericValue * 3;
                 }

@@ -199,14 +199,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             
             // An empty data field has no last byte to inspect. The length mismatch is reported by
             // ZoneDataExpectedLength instead.
-            if (((IByteRange)data).Length == 0)
+            if (data.Length == 0)
                 return;
             // The shift moves the used bits of the last byte out of the low byte, and the byte
             // cast keeps only the padding bits. Example: 4 cells x 3 bits = 12 bits, leftover 4.
             // The last byte is shifted left by 4, and only its low 4 bits survive the cast. Those
             // bits must all be zero.
             var expectedPadding =
-                (byte)(leftoverBits == 0 ? 0 : (data.Data[((IByteRange)data).Length - 1] << leftoverBits));
+                (byte)(leftoverBits == 0 ? 0 : (data.Data[data.Length - 1] << leftoverBits));
 
             data.Results.Add(Library.AssertTest.Equal(Library.Enumerations.eLevel.L2,
                 "Padding Bits = 0", expectedPadding, 0u));
@@ -461,12 +461,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             // The expected size is derived only from the image size, the cell size and the bit
             // depth. Any trailing byte beyond that, or any shortfall, is reported as an error on
             // the data field.
-            if (((IByteRange)data).Length != totalBytesInCells)
+            if (data.Length != totalBytesInCells)
                 lengthTest = new Library.Classes.Result(Library.Enumerations.eLevel.L2,
-                    "Zone Quality Area Length = Expected", Library.Enumerations.eResult.Error, $"Actual ({((IByteRange)data).Length}) != Expected ({totalBytesInCells})");
+                    "Zone Quality Area Length = Expected", Library.Enumerations.eResult.Error, $"Actual ({data.Length}) != Expected ({totalBytesInCells})");
             else
                 lengthTest = new Library.Classes.Result(Library.Enumerations.eLevel.L2,
-                    "Zone Quality Area Length = Expected", Library.Enumerations.eResult.Ok, $"Actual ({((IByteRange)data).Length}) == Expected ({totalBytesInCells})");
+                    "Zone Quality Area Length = Expected", Library.Enumerations.eResult.Ok, $"Actual ({data.Length}) == Expected ({totalBytesInCells})");
 
             data.Results.Add(lengthTest);
         }
