@@ -245,7 +245,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011 {
         expected += quality_block_count.NumericValue * 5;
         var data_block_length =
             rep.GetFirstFieldBySpecial(eSpecial.Image);
-        expected += ((IByteRange)data_block_length).Length;
+        expected += data_block_length.Length;
       }
       if (expected == fld.NumericValue)
         return new Result(eLevel.L2, "Record Length Expected", eResult.Ok,
