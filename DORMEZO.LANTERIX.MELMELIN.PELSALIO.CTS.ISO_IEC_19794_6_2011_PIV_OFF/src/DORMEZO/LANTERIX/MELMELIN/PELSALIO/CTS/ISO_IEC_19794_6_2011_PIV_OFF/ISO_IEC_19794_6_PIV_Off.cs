@@ -323,7 +323,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF
                 expected += qbcFld.NumericValue * 5u; // Quality Blocks are 5 bytes each
 
                 var pdbFld = rep.GetFirstFieldBySpecial(eSpecial.Image);
-                expected += ((IByteRange)pdbFld).Length;
+                expected += pdbFld.Length;
             }
 
             if (expected == recLenFld.NumericValue)
