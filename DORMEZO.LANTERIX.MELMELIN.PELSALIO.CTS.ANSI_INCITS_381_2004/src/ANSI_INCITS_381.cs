@@ -290,8 +290,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_381_2004
             foreach (Representation r in this.Representations)
             {
                 expectedRecordLength += 14;
-                IField r2 = r.GetFirstFieldBySpecial(eSpecial.Image);
-                expectedRecordLength += r2.Length;
+                IField image = r.GetFirstFieldBySpecial(eSpecial.Image);
+                expectedRecordLength += image.Length;
             }
 
             IField field = GeneralHeader.GetFirstFieldBySpecial(eSpecial.RecordLength);
