@@ -243,9 +243,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011 {
         var quality_block_count =
             rep.GetFirstFieldByType(typeof(rfmt.QualityBlockCount));
         expected += quality_block_count.NumericValue * 5;
-        var data_block_length =
+        var data_block =
             rep.GetFirstFieldBySpecial(eSpecial.Image);
-        expected += data_block_length.Length;
+        expected += data_block.Length;
       }
       if (expected == fld.NumericValue)
         return new Result(eLevel.L2, "Record Length Expected", eResult.Ok,
