@@ -335,16 +335,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 			//calculate what we expect to see
 			ulong total = 16;	//general header
 
-			IField qlity;
-			IField extra;
+			IField qualityBlockCount;
+			IField image;
 			foreach (Representation rep in this.Representations) {
 				total = total + 52; //Rep header
 
-				qlity = rep.GetFirstFieldByType(typeof(Fields.Representation.QualityBlockCount));
-				total = total + (qlity.NumericValue * 5);  //multiple by size of block
+				qualityBlockCount = rep.GetFirstFieldByType(typeof(Fields.Representation.QualityBlockCount));
+				total = total + (qualityBlockCount.NumericValue * 5);  //multiple by size of block
 
-				extra = rep.GetFirstFieldBySpecial(eSpecial.Image);
-				total= total + extra.Length;
+				image = rep.GetFirstFieldBySpecial(eSpecial.Image);
+				total= total + image.Length;
 			}
 
 			//compare with actual
