@@ -180,8 +180,8 @@ public class ISO_IEC_19794_5_Representation : Representation
        // skipping or adding a field shifts where every later field is read.
        public override void Parse(byte[] data, ulong index)
        {
-           RepresentationLength ff1 = new RepresentationLength(data, index + this.Length);
-           Fields.Add(ff1);
+           RepresentationLength representationLength = new RepresentationLength(data, index + this.Length);
+           Fields.Add(representationLength);
 
            Fields.Add(new CaptureDateAndTime(data, index + this.Length));
            Fields.Add(new CaptureDeviceTechnologyIdentifier(data, index + this.Length));
@@ -240,7 +240,7 @@ public class ISO_IEC_19794_5_Representation : Representation
            // Whatever the declared representation length covers beyond the parsed 2D fields
            // becomes three-dimensional data. For example, a declared 5000 with 4800 bytes parsed
            // leaves 200 bytes.
-           ulong remainingLength = this.RemainingLength(ff1.NumericValue);
+           ulong remainingLength = this.RemainingLength(representationLength.NumericValue);
 
            if (remainingLength != 0)
            {
@@ -259,7 +259,7 @@ public class ISO_IEC_19794_5_Representation : Representation
        {
            string label = string.Format("{0}: Number of Landmark Points vs. Count of Landmark Fields", ISO_IEC_19794_5.GetFormattedAssertion(ISO_IEC_19794_5.eAssertion.AMD1_39773_A_33));
 
-           IField temp = GetFirstFieldByType(typeof(NumberOfLandmarkPoints));
+           IField numLandmarkPoints = GetFirstFieldByType(typeof(NumberOfLandmarkPoints));
            List<Field> landmarkFieldTypes = GetAllFieldsByType(typeof(LandmarkPointType));
 
            List<Field> landmarkFieldCodes = GetAllFieldsByType(typeof(LandmarkPointCode));
@@ -274,7 +274,7 @@ public class ISO_IEC_19794_5_Representation : Representation
                this.Results.Add(new Result(eLevel.L2, "Number of Landmark Fields doesn't match", eResult.Error));
            }
 
-           temp.Results.Add(AssertTest.Equal(eLevel.L2, label, temp.NumericValue, landmarkFieldTypes.Count));
+           numLandmarkPoints.Results.Add(AssertTest.Equal(eLevel.L2, label, numLandmarkPoints.NumericValue, landmarkFieldTypes.Count));
        }
 
        // The declared image data length must equal the byte length of the formatted image field.
@@ -352,24 +352,24 @@ public class ISO_IEC_19794_5_Representation : Representation
        {
            string label = string.Format("{0}: Property Mask Position 5 vs. Face Image Type", ISO_IEC_19794_5.GetFormattedAssertion(ISO_IEC_19794_5.eAssertion.AMD1_39773_A_39));
 
-           PropertyMask temp = (PropertyMask)GetFirstFieldByType(typeof(PropertyMask));
+           PropertyMask propertyMask = (PropertyMask)GetFirstFieldByType(typeof(PropertyMask));
            IField faceImageType = GetFirstFieldByType(typeof(FaceImageType));
 
-           if (temp.PupilOrIrisNotVisible == true)
+           if (propertyMask.PupilOrIrisNotVisible == true)
            {
                if (faceImageType.NumericValue == (byte)FaceImageType.eType.BASIC || faceImageType.NumericValue == (byte)FaceImageType.eType.FULL_FRONTAL)
                {
                    // The same Result instance is added to both fields, so a change to one shows on
                    // both.
-                   Result r1 = new Result(eLevel.L2, label, eResult.Error, string.Format("Face Image Type cannot be {0} or {1} when Property Mask Position 5 is set to 1", (int)FaceImageType.eType.BASIC, (int)FaceImageType.eType.FULL_FRONTAL));
-                   temp.Results.Add(r1);
-                   faceImageType.Results.Add(r1);
+                   Result errorResult = new Result(eLevel.L2, label, eResult.Error, string.Format("Face Image Type cannot be {0} or {1} when Property Mask Position 5 is set to 1", (int)FaceImageType.eType.BASIC, (int)FaceImageType.eType.FULL_FRONTAL));
+                   propertyMask.Results.Add(errorResult);
+                   faceImageType.Results.Add(errorResult);
                }
                else
                {
-                   Result r2 = new Result(eLevel.L2, label, eResult.Ok, "");
-                   temp.Results.Add(r2);
-                   faceImageType.Results.Add(r2);
+                   Result okResult = new Result(eLevel.L2, label, eResult.Ok, "");
+                   propertyMask.Results.Add(okResult);
+                   faceImageType.Results.Add(okResult);
                }
 
            }
