@@ -100,8 +100,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
         public sealed override void Parse(byte[] data, ulong index)
         {
             Fields.Add(new ExtendedDataAreaTypeCode(data, index + Length));
-            ExtendedDataAreaLength rcadl = new ExtendedDataAreaLength(data, index + Length);
-            Fields.Add(rcadl);
+            ExtendedDataAreaLength extendedDataAreaLength = new ExtendedDataAreaLength(data, index + Length);
+            Fields.Add(extendedDataAreaLength);
             NumberOfCores coreLength = new NumberOfCores(data, index + Length);
             Fields.Add(coreLength);
             for (int i = 0; i < coreLength.NumericValue; i++)

@@ -31,16 +31,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
         public sealed override void Parse(byte[] data, ulong index)
         {
             Fields.Add(new ExtendedDataAreaTypeCode(data, index + Length));
-            ExtendedDataAreaLength rcadl = new ExtendedDataAreaLength(data, index + Length);
-            Fields.Add(rcadl);
+            ExtendedDataAreaLength extendedDataAreaLength = new ExtendedDataAreaLength(data, index + Length);
+            Fields.Add(extendedDataAreaLength);
 
             // If the declared length is smaller than the bytes already read, the subtraction below
             // would wrap around as a ulong, so parsing stops after the header.
-            if (rcadl.NumericValue < Length)
+            if (extendedDataAreaLength.NumericValue < Length)
                 return;
 
-            ulong rcadlen = rcadl.NumericValue - Length;
-            Fields.Add(new Extended_Reserved(data, index + Length, rcadlen));
+            ulong length = extendedDataAreaLength.NumericValue - Length;
+            Fields.Add(new Extended_Reserved(data, index + Length, length));
         }
 
         /// <summary>

@@ -29,14 +29,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
         public sealed override void Parse(byte[] data, ulong index)
         {
             Fields.Add(new ExtendedDataAreaTypeCode(data, index + Length));
-            ExtendedDataAreaLength rcadl = new ExtendedDataAreaLength(data, index + Length);
-            Fields.Add(rcadl);
+            ExtendedDataAreaLength extendedDataAreaLength = new ExtendedDataAreaLength(data, index + Length);
+            Fields.Add(extendedDataAreaLength);
             Fields.Add(new RidgeCountExtractionMethod(data, index + Length));
             // Each entry is three one-byte fields, so the bytes left after the header are divided
             // by 3. For example, 9 remaining bytes give 3 entries, and 10 also give 3, leaving the
             // trailing byte unread.
-            ulong rcadlen = rcadl.NumericValue > Length ? (rcadl.NumericValue - Length) / 3 : 0;
-            for (ulong i = 0; i < rcadlen; i++)
+            ulong ridgeCounts = extendedDataAreaLength.NumericValue > Length ? (extendedDataAreaLength.NumericValue - Length) / 3 : 0;
+            for (ulong i = 0; i < ridgeCounts; i++)
             {
                 Fields.Add(new RidgeCountData_Index_1(data, index + Length));
                 Fields.Add(new RidgeCountData_Index_2(data, index + Length));

@@ -34,12 +34,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
         public sealed override void Parse(byte[] data, ulong index)
         {
             Fields.Add(new ExtendedDataAreaTypeCode(data, index + Length));
-            ExtendedDataAreaLength rcadl = new ExtendedDataAreaLength(data, index + Length);
-            Fields.Add(rcadl);
+            ExtendedDataAreaLength extendedDataAreaLength = new ExtendedDataAreaLength(data, index + Length);
+            Fields.Add(extendedDataAreaLength);
             // The declared area length covers the header fields already read, so subtracting
             // Length leaves the size of the vendor payload.
-            ulong rcadlen = rcadl.NumericValue - Length;
-            Fields.Add(new global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDataAreas.VendorSpecific.Fields.VendorSpecific(data, index + Length, rcadlen));
+            ulong length = extendedDataAreaLength.NumericValue - Length;
+            Fields.Add(new global::DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDataAreas.VendorSpecific.Fields.VendorSpecific(data, index + Length, length));
         }
 
         #endregion

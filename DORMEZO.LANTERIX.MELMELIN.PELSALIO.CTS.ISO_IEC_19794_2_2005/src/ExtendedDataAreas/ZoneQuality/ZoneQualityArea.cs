@@ -25,16 +25,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             // Each field is read at index + Length, so Length must grow as each field is added and
             // the order of adds fixes the byte layout.
             Fields.Add(new ExtendedDataAreaTypeCode(data, index + Length));
-            ExtendedDataAreaLength ll = new ExtendedDataAreaLength(data, index + Length);
-            Fields.Add(ll);
+            ExtendedDataAreaLength extendedDataAreaLength = new ExtendedDataAreaLength(data, index + Length);
+            Fields.Add(extendedDataAreaLength);
             Fields.Add(new ZoneQuality.Fields.CellWidth(data, index + Length));
             Fields.Add(new ZoneQuality.Fields.CellHeight(data, index + Length));
             Fields.Add(new ZoneQuality.Fields.CellInformationBitDepth(data, index + Length));
             // The declared area length minus the bytes already read gives the size of the cell
             // data. For example, 20 - 7 = 13. A declared value below Length wraps around in
             // unsigned subtraction.
-            ulong lng = ll.NumericValue - Length;
-            Fields.Add(new ZoneQuality.Fields.CellQualityData(data, index + Length, lng));
+            ulong dataLength = extendedDataAreaLength.NumericValue - Length;
+            Fields.Add(new ZoneQuality.Fields.CellQualityData(data, index + Length, dataLength));
         }
     }
 }
