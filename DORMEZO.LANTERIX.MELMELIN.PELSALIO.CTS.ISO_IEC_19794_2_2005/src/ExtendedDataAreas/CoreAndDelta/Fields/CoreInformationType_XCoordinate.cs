@@ -35,24 +35,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
         {
             get
             {
-                string tmpStr;
+                string description;
 
                 // A type of 1 makes Parse read an extra angle byte for this core, so this value
                 // also decides the layout of the bytes that follow.
                 switch (CoreInformationType)
                 {
                     case 0:
-                        tmpStr = "No Angular Information is present for the cores.";
+                        description = "No Angular Information is present for the cores.";
                         break;
                     case 1:
-                        tmpStr = "Core Has Angular Information.";
+                        description = "Core Has Angular Information.";
                         break;
                     default:
-                        tmpStr = "Core Information Type was not a valid value.";
+                        description = "Core Information Type was not a valid value.";
                         break;
                 }
 
-                return tmpStr + Environment.NewLine + Environment.NewLine + $"X Coordinate is: {X_Coordinate}";
+                return description + Environment.NewLine + Environment.NewLine + $"X Coordinate is: {X_Coordinate}";
             }
         }
 

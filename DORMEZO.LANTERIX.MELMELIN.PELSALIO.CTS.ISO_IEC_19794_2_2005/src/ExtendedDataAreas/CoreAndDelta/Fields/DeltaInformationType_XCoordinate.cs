@@ -40,14 +40,14 @@ public class DeltaInformationType_XCoordinate : Field
         {
             // Only 0 and 1 are named; a top-bit pair of 2 or 3 falls to the invalid text rather
             // than throwing.
-            string i1 = DeltaInformationType switch
+            string description = DeltaInformationType switch
             {
                 0 => "No Angular Information is present for the delta type.",
                 1 => "Delta Has Angular Information.",
                 _ => "Delta Information Type was not a valid value."
             };
 
-            return "Delta Information Type: " + i1 + Environment.NewLine
+            return "Delta Information Type: " + description + Environment.NewLine
                 + Environment.NewLine + $"X Coordinate is: {X_Coordinate}";
         }
     }

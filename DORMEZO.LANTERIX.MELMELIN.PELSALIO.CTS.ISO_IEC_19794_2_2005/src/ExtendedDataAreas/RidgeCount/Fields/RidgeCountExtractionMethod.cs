@@ -32,27 +32,27 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
         {
             get
             {
-                string tmpStr;
+                string description;
 
                 // Values outside 0 to 2 get an empty label; the range assertion in Value reports
                 // them instead.
                 switch (NumericValue)
                 {
                     case 0:
-                        tmpStr = "Non-specific.";
+                        description = "Non-specific.";
                         break;
                     case 1:
-                        tmpStr = "Four-neighbour (quadrants).";
+                        description = "Four-neighbour (quadrants).";
                         break;
                     case 2:
-                        tmpStr = "Eight-neighbour (octants).";
+                        description = "Eight-neighbour (octants).";
                         break;
                     default:
-                        tmpStr = string.Empty;
+                        description = string.Empty;
                         break;
                 }
 
-                return tmpStr;
+                return description;
             }
         }
         #endregion
