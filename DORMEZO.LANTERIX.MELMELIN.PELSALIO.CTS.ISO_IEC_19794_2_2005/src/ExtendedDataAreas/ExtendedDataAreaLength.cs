@@ -31,8 +31,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             get
             {
                 string s = NumericValue == 1 ? string.Empty : "s";
-                string ss = NumericValue == 1 ? "is" : "are";
-                return ($"There {ss} {NumericValue} core point{s} present.");
+                string verb = NumericValue == 1 ? "is" : "are";
+                return ($"There {verb} {NumericValue} core point{s} present.");
             }
         }
 
