@@ -278,9 +278,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
         {
             var imageWidth =
                 GetFirstFieldByType(typeof(Fields.Representation.SizeofScannedImageinXDirection));
-            var reses = GetAllFieldsByType(typeof(Fields.Representation.MinutiaType_MinutiaX));
+            var fields = GetAllFieldsByType(typeof(Fields.Representation.MinutiaType_MinutiaX));
 
-            foreach (var r in reses)
+            foreach (var r in fields)
             {
                 var minX = (Fields.Representation.MinutiaType_MinutiaX)r;
                 var res = Library.AssertTest.LessThanEqual(Library.Enumerations.eLevel.L2,
@@ -294,9 +294,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
         {
             var imgHeight =
                 GetFirstFieldByType(typeof(Fields.Representation.SizeofScannedImageinYDirection));
-            var reses = GetAllFieldsByType(typeof(Fields.Representation.Reserved_MinutiaY));
+            var fields = GetAllFieldsByType(typeof(Fields.Representation.Reserved_MinutiaY));
 
-            foreach (var r in reses)
+            foreach (var r in fields)
             {
                 var minY = (Fields.Representation.Reserved_MinutiaY)r;
                 var res = Library.AssertTest.LessThanEqual(Library.Enumerations.eLevel.L2,
@@ -404,9 +404,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
 
             // The same Result instance is attached to every field of every duplicate point. It is
             // shared, not copied.
-            var res = new Library.Classes.Result(Library.Enumerations.eLevel.L2,
+            var duplicateResult = new Library.Classes.Result(Library.Enumerations.eLevel.L2,
                 name, Library.Enumerations.eResult.Error, "Duplicate minutia point found (same X, Y, and angle)");
-            var res2 = new Library.Classes.Result(Library.Enumerations.eLevel.L2,
+            var uniqueResult = new Library.Classes.Result(Library.Enumerations.eLevel.L2,
                 name, Library.Enumerations.eResult.Ok, "Minutia point is unique");
 
             var dupsFound = new List<int>();
@@ -417,8 +417,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
                 for (var j = i + 1; j < xCoords.Count; j++)
                     if (points[i].Equals(points[j]))
                     {
-                        points[i].SetResult(res);
-                        points[j].SetResult(res);
+                        points[i].SetResult(duplicateResult);
+                        points[j].SetResult(duplicateResult);
                         dupsFound.Add(i);
                         dupsFound.Add(j);
                     }
@@ -427,7 +427,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
             // with either errors or one pass.
             for (var i = 0; i < xCoords.Count; i++)
                 if (!dupsFound.Contains(i))
-                    points[i].SetResult(res2);
+                    points[i].SetResult(uniqueResult);
         }
 
         private void ZoneDataExpectedLength(ExtendedData area)
