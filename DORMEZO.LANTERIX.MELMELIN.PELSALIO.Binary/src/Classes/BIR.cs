@@ -1076,7 +1076,7 @@ public class BIR
                 string testPrefix = isLastTest ? "+-" : "+-";
 
                 // Every result kind has its own icon. Unknown values show no icon.
-                string resultIcon2 = r.Results switch
+                string testIcon = r.Results switch
                 {
                     eResult.Ok => "✓",
                     eResult.Message => "ℹ",
@@ -1087,7 +1087,7 @@ public class BIR
                 };
 
                 string resultStr = r.Results.ToString();
-                sb.AppendLine($"{fieldContinuation}{testPrefix} {resultIcon2} [{resultStr}] {r.Test}");
+                sb.AppendLine($"{fieldContinuation}{testPrefix} {testIcon} [{resultStr}] {r.Test}");
 
                 // Add message if present
                 if (!string.IsNullOrEmpty(r.Message))
