@@ -76,7 +76,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             }
             else
             {
-                return new Result(eLevel.L1, assert, eResult.Message, (string)($"Value {NumericValue} is reserved."));
+                return new Result(eLevel.L1, assert, eResult.Message, $"Value {NumericValue} is reserved.");
             }
         }
     }

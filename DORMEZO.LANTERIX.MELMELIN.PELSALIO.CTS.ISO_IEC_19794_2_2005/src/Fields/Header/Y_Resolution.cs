@@ -64,7 +64,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
             }
             else
             {
-                return new Result(eLevel.L1, assert, eResult.Warning, (string)($"Value ({NumericValue}) is below minimum threshold of 98.45 pixels per centimeter."));
+                return new Result(eLevel.L1, assert, eResult.Warning, $"Value ({NumericValue}) is below minimum threshold of 98.45 pixels per centimeter.");
             }
         }
     }
