@@ -40,7 +40,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.Fields.Hea
         private UInt32 CaptureDeviceTypeID
         {
             // The low 12 bits give a range of 0 to 4095; 0x1ABC gives 0xABC.
-            get { return ((UInt32)(NumericValue & 0x0FFF)); }
+            get { return NumericValue & 0x0FFF; }
         }
 
         private UInt32 CaptureEquipmentCertification

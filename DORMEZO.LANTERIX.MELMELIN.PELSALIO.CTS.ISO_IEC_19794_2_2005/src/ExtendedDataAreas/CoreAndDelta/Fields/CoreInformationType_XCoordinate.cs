@@ -29,7 +29,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
         /// The top two bits of the 16-bit value are the type. For example, 0x4123 &gt;&gt; 14 gives
         /// 1.
         /// </summary>
-        public uint CoreInformationType => (uint) NumericValue >> 14;
+        public uint CoreInformationType => NumericValue >> 14;
 
         public override string DataValueContext
         {
@@ -56,7 +56,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             }
         }
 
-        public uint X_Coordinate => (uint) NumericValue & 0xffff3fff;
+        public uint X_Coordinate => NumericValue & 0xffff3fff;
         #endregion
 
         #region Methods

@@ -33,9 +33,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
         /// <summary>
         /// The top two bits must be 0, as checked in ReservedValue.
         /// </summary>
-        public uint Reserved => (uint) NumericValue >> 14;
+        public uint Reserved => NumericValue >> 14;
 
-        public uint Y_Coordinate => (uint) NumericValue & 0xffff3fff;
+        public uint Y_Coordinate => NumericValue & 0xffff3fff;
         #endregion
 
         #region Methods

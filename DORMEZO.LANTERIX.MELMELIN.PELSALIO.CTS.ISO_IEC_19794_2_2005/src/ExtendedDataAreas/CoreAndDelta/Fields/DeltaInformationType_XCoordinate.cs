@@ -67,7 +67,7 @@ public class DeltaInformationType_XCoordinate : Field
         get
         {
             // Masking with 0x3FFF keeps the low 14 bits, so 0x4005 gives X = 5.
-            return (uint)(NumericValue & 0x3FFF);
+            return NumericValue & 0x3FFF;
         }
     }
     #endregion

@@ -51,7 +51,7 @@ public class Delta_Reserved_YCoordinate : Field
         get
         {
             // The low 14 bits are kept, so 0xC010 gives Y = 16.
-            return (uint)(NumericValue & 0x3FFF);
+            return NumericValue & 0x3FFF;
         }
     }
     #endregion
