@@ -273,9 +273,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
 
 		public override System.Xml.Linq.XDocument ToXDocument()
 		{
-			System.Xml.Linq.XDocument xmlDocument = new System.Xml.Linq.XDocument();
-
-			return xmlDocument;
+			return new System.Xml.Linq.XDocument();
 		}
 	}
 }
