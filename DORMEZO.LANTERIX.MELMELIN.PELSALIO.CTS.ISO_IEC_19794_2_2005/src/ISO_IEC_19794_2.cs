@@ -132,9 +132,7 @@ public class ISO_IEC_19794_2 : DataFormat
 
     public override XDocument ToXDocument()
         {
-        var doc = new XDocument();
-
-        return doc;
+        return new XDocument();
         }
 
     private void CellHeight_Lte_ImageHeight(ExtendedData area)
