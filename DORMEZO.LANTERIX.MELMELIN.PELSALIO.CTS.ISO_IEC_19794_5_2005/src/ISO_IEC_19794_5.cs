@@ -65,9 +65,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005
 
         public override XDocument ToXDocument()
         {
-            var doc = new XDocument();
-
-            return doc;
+            return new XDocument();
         }
 
         /// <summary>
