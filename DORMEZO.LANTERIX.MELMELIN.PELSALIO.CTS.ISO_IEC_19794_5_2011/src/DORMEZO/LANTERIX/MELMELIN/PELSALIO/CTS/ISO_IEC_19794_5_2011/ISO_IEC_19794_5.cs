@@ -76,9 +76,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011
 
         public override System.Xml.Linq.XDocument ToXDocument()
         {
-            var doc = new System.Xml.Linq.XDocument();
-
-            return doc;
+            return new System.Xml.Linq.XDocument();
         }
 
         public override void Reset()
