@@ -412,8 +412,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON {
 		/// Converts the structured PELSALIO Segment into an XML structure that can be exported to XML
 		/// </summary>
 		public override XDocument ToXDocument() {
-			XDocument doc = new XDocument();
-			return doc;
+			return new XDocument();
 		}
 
 		/// <summary>
