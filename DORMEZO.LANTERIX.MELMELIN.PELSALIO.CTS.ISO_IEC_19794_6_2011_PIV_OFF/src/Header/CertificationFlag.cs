@@ -65,13 +65,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
         private Result Value()
         {
             // Only 0 passes. The value 1 has a description but still fails.
-            var result = AssertTest.Equal(
+            return AssertTest.Equal(
                 eLevel.L1,
                 "Value",
                 Data,
                 0u);
-
-            return result;
         }
     }
 } // End of namespace

@@ -64,26 +64,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             // in the wrong byte order.
             byte[] littleEndian = { 0x00, 0x52, 0x49, 0x49 };
 
-            var result = AssertTest.NotEqual(
+            return AssertTest.NotEqual(
                 eLevel.L1,
                 "Little Endian Value",
                 Data,
                 littleEndian);
-
-            return result;
         }
 
         private Result Value()
         {
             byte[] value = { 0x49, 0x49, 0x52, 0x00 };
 
-            var result = AssertTest.Equal(
+            return AssertTest.Equal(
                 eLevel.L1,
                 "Value",
                 Data,
                 value);
-
-            return result;
         }
     }
 } // End of namespace

@@ -62,14 +62,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             var assertionName = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(7)}: Value";
             // Only 1 or 2 pass, so 0 fails even though it has its own description of unknown
             // laterality.
-            var result = AssertTest.InclusiveRange(
+            return AssertTest.InclusiveRange(
                 eLevel.L1,
                 assertionName,
                 Data,
                 1u,
                 2u);
-
-            return result;
         }
     }
 } // End of namespace

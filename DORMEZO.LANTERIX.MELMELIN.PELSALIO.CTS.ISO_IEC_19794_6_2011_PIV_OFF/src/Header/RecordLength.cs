@@ -42,13 +42,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
         private Result Value()
         {
             // Lengths below 69 fail. The 69 also sets the ImageDataLength upper bound.
-            var result = AssertTest.GreaterThanEqual(
+            return AssertTest.GreaterThanEqual(
                 eLevel.L1,
                 "Value",
                 Data,
                 69u);
-
-            return result;
         }
     }
 } // End of namespace

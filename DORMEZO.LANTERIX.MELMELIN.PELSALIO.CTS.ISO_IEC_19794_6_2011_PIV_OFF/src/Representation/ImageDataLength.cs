@@ -43,14 +43,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
         {
             // The upper bound 4294967226 equals 4294967295 minus 69, and 69 is the minimum Record
             // Length. A length of zero fails.
-            var result = AssertTest.InclusiveRange(
+            return AssertTest.InclusiveRange(
                 eLevel.L1,
                 "Value",
                 Data,
                 1u,
                 4294967226);
-
-            return result;
         }
     }
 } // End of namespace

@@ -57,12 +57,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 		/// </summary>
 		private static Result Value()
         {
-            var result = AssertTest.Opaque(
+            return AssertTest.Opaque(
                 eLevel.L1,
                 "Value",
                 "");
-
-            return result;
         }
     }
 } // End of namespace

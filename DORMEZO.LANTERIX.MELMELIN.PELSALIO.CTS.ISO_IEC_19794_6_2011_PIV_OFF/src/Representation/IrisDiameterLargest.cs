@@ -55,13 +55,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             // The assertion name carries the formatted assertion number 30.
             var assertionName = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(30)}: Value";
             // The upper bound 280 is inclusive, so 280 passes and 281 fails.
-            var result = AssertTest.LessThanEqual(
+            return AssertTest.LessThanEqual(
                 eLevel.L1,
                 assertionName,
                 Data,
                 280u);
-                
-            return result;
         }
     }
 } // End of namespace

@@ -55,13 +55,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             // The assertion name carries the formatted assertion number 29.
             var assertionName = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(29)}: Value";
             // The lower bound 180 applies to the raw pixel count, so 179 fails and 180 passes.
-            var result = AssertTest.GreaterThanEqual(
+            return AssertTest.GreaterThanEqual(
                 eLevel.L1,
                 assertionName,
                 Data,
                 180u);
-
-            return result;
         }
     }
 } // End of namespace

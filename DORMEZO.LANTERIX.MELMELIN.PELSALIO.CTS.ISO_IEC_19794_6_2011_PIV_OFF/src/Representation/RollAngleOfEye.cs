@@ -60,13 +60,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
             // The assertion name carries the formatted assertion number 23.
             var assertionName = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(23)}: Value";
             // The raw stored value, not the converted degrees, must be at most 20.
-            var result = AssertTest.LessThanEqual(
+            return AssertTest.LessThanEqual(
                 eLevel.L1,
                 assertionName,
                 Data,
                 20u);
-                
-            return result;
         }
     }
 } // End of namespace

@@ -59,13 +59,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 			// The assertion name carries the formatted assertion number 24.
 			var assertionName = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(24)}: Value";			
 			// The raw stored value must be at most 5.
-			var result = AssertTest.LessThanEqual(
+			return AssertTest.LessThanEqual(
                 eLevel.L1,
                 assertionName,
                 Data,
                 5u);
-
-            return result;
         }
     }
 } // End of namespace
