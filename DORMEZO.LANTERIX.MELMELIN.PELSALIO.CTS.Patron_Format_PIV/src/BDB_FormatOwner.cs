@@ -36,14 +36,12 @@ public class BDB_FormatOwner : Field
         get
         {
             // Only the two listed owners are named; any other value gives an empty string.
-            string sDataValueContext = NumericValue switch
+            return NumericValue switch
             {
                 0x001B => "M1, The INCITS Technical Committee on Biometrics.",
                 0x0101 => "ISO/IEC JTC 1/SC 37 Biometrics.",
                 _ => string.Empty
             };
-
-            return sDataValueContext;
         }
     }
 

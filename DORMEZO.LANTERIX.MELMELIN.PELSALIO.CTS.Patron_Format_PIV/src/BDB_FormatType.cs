@@ -29,7 +29,7 @@ public class BDB_FormatType : Field
         get
         {
             // Only four codes are named; other values give an empty string, not an error.
-            string sDataValueContext = NumericValue switch
+            return NumericValue switch
             {
                 0x0401 => "The reported BDB Format Type is Fingerprint Image.",
                 0x0201 => "The reported BDB Format Type is Fingerprint Template.",
@@ -37,8 +37,6 @@ public class BDB_FormatType : Field
                 0x0501 => "The reported BDB Format Type is Facial Image.",
                 _ => string.Empty
             };
-
-            return sDataValueContext;
         }
     }
 

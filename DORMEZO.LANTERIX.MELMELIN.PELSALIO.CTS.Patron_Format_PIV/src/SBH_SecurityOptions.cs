@@ -29,14 +29,12 @@ public class SBH_SecurityOptions : Field
         {
             // Only 13 (0x0D) and 15 (0x0F) get a description; any other value yields an empty
             // string.
-            string sDataValueContext = NumericValue switch
+            return NumericValue switch
             {
                 13 => $"The value b{NumericValue:B8} (0x{NumericValue:X2}) indicates that the Biometric Data Block is digitally signed but not encrypted.",
                 15 => $"The value b{NumericValue:B8} (0x{NumericValue:X2}) indicates that the Biometric Data Block is digitally and encrypted.",
                 _ => string.Empty
             };
-
-            return sDataValueContext;
         }
     }
 
