@@ -57,9 +57,9 @@ public class DeltaAngle_1 : Field
 
     private static Result Value()
     {
-        string a = ISO_IEC_19794_2.GetFormattedAssertion("40") + " - All Values Allowed";
+        string assertion = ISO_IEC_19794_2.GetFormattedAssertion("40") + " - All Values Allowed";
         // Every byte value is accepted, so this result carries no value to compare against.
-        return AssertTest.Opaque(eLevel.L1, a, "");
+        return AssertTest.Opaque(eLevel.L1, assertion, "");
     }
 
     #endregion

@@ -55,9 +55,9 @@ public class DeltaAngle_2 : Field
 
     private static Result Value()
     {
-        string a = ISO_IEC_19794_2.GetFormattedAssertion("41") + " - All Values Allowed";
+        string assertion = ISO_IEC_19794_2.GetFormattedAssertion("41") + " - All Values Allowed";
         // All 256 byte values are allowed, so no range is checked.
-        return AssertTest.Opaque(eLevel.L1, a, "");
+        return AssertTest.Opaque(eLevel.L1, assertion, "");
     }
     #endregion
 }

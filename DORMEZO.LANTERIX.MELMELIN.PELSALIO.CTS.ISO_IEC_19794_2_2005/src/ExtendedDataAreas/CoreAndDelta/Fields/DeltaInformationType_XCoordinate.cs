@@ -89,15 +89,15 @@ public class DeltaInformationType_XCoordinate : Field
 
     private Result DeltaInformationTypeValue()
     {
-        string a = ISO_IEC_19794_2.GetFormattedAssertion("37") + " - Delta Information Type Value Within Range";
+        string assertion = ISO_IEC_19794_2.GetFormattedAssertion("37") + " - Delta Information Type Value Within Range";
         // The 2-bit field can hold 0 to 3, but this check accepts only 0 and 1.
-        return AssertTest.InclusiveRange(eLevel.L1, a, this.DeltaInformationType, 0u, 1u);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, this.DeltaInformationType, 0u, 1u);
     }
 
     private Result XCoordinateValue()
     {
-        string a = ISO_IEC_19794_2.GetFormattedAssertion("38") + " - X Coordinate Value Within Range";
-        return AssertTest.InclusiveRange(eLevel.L1, a, this.X_Coordinate, 0u, 0x3FFFu);
+        string assertion = ISO_IEC_19794_2.GetFormattedAssertion("38") + " - X Coordinate Value Within Range";
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, this.X_Coordinate, 0u, 0x3FFFu);
     }
 
     #endregion

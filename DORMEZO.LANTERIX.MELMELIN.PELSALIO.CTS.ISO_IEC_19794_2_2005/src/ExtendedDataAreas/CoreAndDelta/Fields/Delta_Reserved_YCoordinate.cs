@@ -78,9 +78,9 @@ public class Delta_Reserved_YCoordinate : Field
 
     private Result YCoordinateValue()
     {
-        string a = ISO_IEC_19794_2.GetFormattedAssertion("39") + " - Y Coordinate Value Within Range";
+        string assertion = ISO_IEC_19794_2.GetFormattedAssertion("39") + " - Y Coordinate Value Within Range";
         // 16383 equals 0x3FFF, the largest value that 14 bits can hold.
-        return AssertTest.InclusiveRange(eLevel.L1, a, Y_Coordinate, 0u, 16383u);
+        return AssertTest.InclusiveRange(eLevel.L1, assertion, Y_Coordinate, 0u, 16383u);
     }
 
     #endregion
