@@ -53,9 +53,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Hea
         {
             // Bytes 0x00 0x01, a count of one when read big-endian, the smallest value the range
             // test accepts.
-            byte[] Temp = new byte[2];
-            Temp[1] = 1;
-            Data = Temp;
+            byte[] data = new byte[2];
+            data[1] = 1;
+            Data = data;
         }
         #endregion
     }
