@@ -71,7 +71,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
 
             IField deltaField = GetFirstFieldByType(typeof(NumberOfDeltas));
             List<Field> deltaInfoFieldList = GetAllFieldsByType(typeof(DeltaInformationType_XCoordinate));
-            List<Field> deltaResByteXlist = GetAllFieldsByType(typeof(Delta_Reserved_YCoordinate));
+            List<Field> deltaResBytelist = GetAllFieldsByType(typeof(Delta_Reserved_YCoordinate));
             List<Field> deltaAngle1List = GetAllFieldsByType(typeof(DeltaAngle_1));
             List<Field> deltaAngle2List = GetAllFieldsByType(typeof(DeltaAngle_2));
             List<Field> deltaAngle3List = GetAllFieldsByType(typeof(DeltaAngle_3));
@@ -85,7 +85,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
                     actual += 4;
             }
             expected = deltaInfoFieldList.Aggregate(expected, (current, fld) => current + fld.Length);
-            expected = deltaResByteXlist.Aggregate(expected, (current, fld) => current + fld.Length);
+            expected = deltaResBytelist.Aggregate(expected, (current, fld) => current + fld.Length);
             expected = deltaAngle1List.Aggregate(expected, (current, fld) => current + fld.Length);
             expected = deltaAngle2List.Aggregate(expected, (current, fld) => current + fld.Length);
             expected = deltaAngle3List.Aggregate(expected, (current, fld) => current + fld.Length);
