@@ -486,15 +486,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_4_2011
             {
                 return;
             }
-            foreach (ExtendedData rdd in ExtendedDataAreas)
+            foreach (ExtendedData area in ExtendedDataAreas)
             {
-                uint dataCode = rdd.GetFirstFieldByType(typeof(ExtendedDataTypes.TypeIdentificationCode)).NumericValue;
+                uint dataCode = area.GetFirstFieldByType(typeof(ExtendedDataTypes.TypeIdentificationCode)).NumericValue;
                 // Only segmentation areas (type code 1) carry a segment count.
                 if (dataCode != 1) // segmentation code == 01h
                 {
                     continue;
                 }
-                IField segCount = rdd.GetFirstFieldByType(typeof(NumberOfSegments));
+                IField segCount = area.GetFirstFieldByType(typeof(NumberOfSegments));
                 segCount.Results.Add(AssertTest.Equal(eLevel.L2, "Finger Position GT 10 Has 0 Segments", segCount.NumericValue, 0u));
             }
         }
