@@ -339,7 +339,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2005
          ulong declaredImageLength = facialRecordDataLength.NumericValue > headerLength
             ? facialRecordDataLength.NumericValue - headerLength
             : 0;
-         ulong imageStart = (ulong)index + Length;
+         ulong imageStart = index + Length;
          ulong remaining = (ulong)data.LongLength > imageStart ? (ulong)data.LongLength - imageStart : 0;
          // The image length is clamped to the bytes actually left in the buffer, so a record
          // declaring more than the data holds cannot read past its end.
