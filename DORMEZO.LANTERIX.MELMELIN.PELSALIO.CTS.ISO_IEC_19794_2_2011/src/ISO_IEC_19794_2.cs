@@ -285,12 +285,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011
         {
             string assertion = GetFormattedAssertion(6) + ": Number of Representations";
 
-            uint found = GeneralHeader.NumberOfRepresentations.NumericValue;
+            uint declaredRepresentations = GeneralHeader.NumberOfRepresentations.NumericValue;
 
             return AssertTest.Equal(
                 eLevel.L2,
                 assertion,
-                found,
+                declaredRepresentations,
                     Representations.Count
             );
         }
