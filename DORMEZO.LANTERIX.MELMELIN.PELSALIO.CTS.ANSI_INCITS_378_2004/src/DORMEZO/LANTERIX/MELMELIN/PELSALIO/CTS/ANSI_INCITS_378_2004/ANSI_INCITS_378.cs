@@ -83,12 +83,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004
 
 		private Result NumberOfRepresentations()
 		{
-			uint diirNumberOfRepresentations = GeneralHeader.NumberOfRepresentations.NumericValue;
+			uint declaredRepresentations = GeneralHeader.NumberOfRepresentations.NumericValue;
 
 			return AssertTest.Equal(
 				eLevel.L2,
 				"Number of Representations Specified vs. Number of Representations Counted",
-				diirNumberOfRepresentations,
+				declaredRepresentations,
 				Representations.Count);
 		}
 
