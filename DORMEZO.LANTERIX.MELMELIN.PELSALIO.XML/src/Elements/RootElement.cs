@@ -310,9 +310,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 		{
 			// Only this element's own passes are counted here; child results go to the generator
 			// through Elements.
-			var resultsHtml = TotalResultsThisOnly(Library.Enumerations.eResult.Ok);
+			var okResultCount = TotalResultsThisOnly(Library.Enumerations.eResult.Ok);
 
-			return XmlReportGenerator.GenerateXmlReport(xmlFilePath, Results, Elements, resultsHtml);
+			return XmlReportGenerator.GenerateXmlReport(xmlFilePath, Results, Elements, okResultCount);
 		}
 
 		/// <summary>
