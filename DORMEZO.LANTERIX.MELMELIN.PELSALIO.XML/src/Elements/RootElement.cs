@@ -553,9 +553,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.XML.Classes.Elements
 		protected Result IsWellFormed()
 		{
 			// A malformed document is an ERROR at the STRUCTURE level, not CRITICAL.
-			eResult resul = _xmlValidator.IsWellFormed() ? eResult.Ok : eResult.Error;
+			eResult result = _xmlValidator.IsWellFormed() ? eResult.Ok : eResult.Error;
 
-			return new Result(eLevel.Parse, "Is XML File Well Formed?", resul, "");
+			return new Result(eLevel.Parse, "Is XML File Well Formed?", result, "");
 		}
 
 		/// <summary>
