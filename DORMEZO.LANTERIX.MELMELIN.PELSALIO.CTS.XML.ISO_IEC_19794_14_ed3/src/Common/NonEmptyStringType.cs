@@ -41,7 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
         {
             // XElement.Value joins the text of all descendant nodes, so an element with only child
             // elements that carry text still passes; whitespace counts toward the length.
-            int XMLLength = (int)RootNode.Value.Length;
+            int XMLLength = RootNode.Value.Length;
             // Empty content such as <x/> or <x></x> gives length 0 and fails this check at class
             // level.
             return AssertTest.GreaterThanEqual(eLevel.L2, "Is Length Greater or Equal to 1?", XMLLength, 1);
