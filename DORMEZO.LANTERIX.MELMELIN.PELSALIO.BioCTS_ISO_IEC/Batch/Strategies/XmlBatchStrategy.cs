@@ -77,13 +77,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.Batch.Strategies
 			// Generate report and text output
 			var reportText = await xmlTesterInterface.ToStringCompactAsync(false);
 			// The log is written before MakeReport, which takes the log path as an argument.
-			var fuzzOut = FileIO.TextOutput(filePath, outputDir, timestamp, reportText);
+			var logFilePath = FileIO.TextOutput(filePath, outputDir, timestamp, reportText);
 
 			// Make Report
-			var report = xmlTesterInterface.MakeReport(filePath, fuzzOut);
+			var report = xmlTesterInterface.MakeReport(filePath, logFilePath);
 
 			// Update output on UI thread
-			await Application.Current.Dispatcher.InvokeAsync(() => row[(int)Enumerations.eBioCtsBatchColumn.Output] = fuzzOut ?? string.Empty);
+			await Application.Current.Dispatcher.InvokeAsync(() => row[(int)Enumerations.eBioCtsBatchColumn.Output] = logFilePath ?? string.Empty);
 
 			// Thread-safe addition to results collection
 			lock (results.SyncRoot)
