@@ -68,8 +68,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             const string pattern = "^[A-Za-z0-9.\\\\*]+$";
             // This runs even after the empty check has failed, so Value reaches Regex.Match
             // whatever that check decided.
-            Match dw = Regex.Match(Value, pattern);
-            if (!dw.Success)
+            Match match = Regex.Match(Value, pattern);
+            if (!match.Success)
             {
                 Results.Add(new Result(eLevel.L1, "Quality Check Plan R-118 - " + "AlleleValue " +
                                                   "cannot " +
