@@ -47,7 +47,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Beta3GUI
         private static void InitializeMyComponents()
         {
             // Do your heavy stuff which will take time to execute
-            var x = Controller.Instance();
+            Controller.Instance();
             // Keeps the splash visible at least two seconds after modules load.
             System.Threading.Thread.Sleep(2000);
         }
