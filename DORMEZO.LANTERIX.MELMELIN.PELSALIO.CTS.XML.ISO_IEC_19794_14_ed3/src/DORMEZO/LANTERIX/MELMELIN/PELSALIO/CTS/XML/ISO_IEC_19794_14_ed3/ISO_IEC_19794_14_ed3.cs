@@ -453,7 +453,7 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
             var request = pedigree.GetElementByType<PedigreeType.Elems.Request>();
             var response = pedigree.GetElementByType<PedigreeType.Elems.Response>();
 
-            var result0 = request == null
+            var requestResult = request == null
                 ? new Result(eLevel.L2, "Quality Check Plan R-114 - When CommunicationDirection " +
                     "is \"Request\" and a Pedigree is present, then a Pedigree.Request " +
                     "shall exist. Pedigree.Response is an invalid field in this case.",
@@ -465,9 +465,9 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
                     "shall exist. Pedigree.Response is an invalid field in this case.",
                     eResult.Ok, "");
 
-            pedigree.Results.Add(result0);
+            pedigree.Results.Add(requestResult);
 
-            var result1 = response != null
+            var responseResult = response != null
                 ? new Result(eLevel.L2, "Quality Check Plan R-114 - When CommunicationDirection " +
                     "is \"Request\" and a Pedigree is present, then a Pedigree.Request " +
                     "shall exist. Pedigree.Response is an invalid field in this case.",
@@ -479,7 +479,7 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
                     eResult.Ok,
                     "CommunicationDirection is \"Request\"; Pedigree.Response field was not found.");
 
-            pedigree.Results.Add(result1);
+            pedigree.Results.Add(responseResult);
         }
     }
 
@@ -504,7 +504,7 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
             var response = pedigree.GetElementByType<PedigreeType.Elems.Response>();
             var request = pedigree.GetElementByType<PedigreeType.Elems.Request>();
 
-            var result0 = response == null
+            var responseResult = response == null
                 ? new Result(eLevel.L2, "Quality Check Plan R-115 - When CommunicationDirection " +
                     "is \"Response\" and a Pedigree is present, then a Pedigree.Response " +
                     "shall exist. Pedigree.Request is an invalid field in this case.",
@@ -516,9 +516,9 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
                     "shall exist. Pedigree.Request is an invalid field in this case.",
                     eResult.Ok, "");
 
-            pedigree.Results.Add(result0);
+            pedigree.Results.Add(responseResult);
 
-            var result1 = request != null
+            var requestResult = request != null
                 ? new Result(eLevel.L2, "Quality Check Plan R-115 - When CommunicationDirection " +
                     "is \"Response\" and a Pedigree is present, then a Pedigree.Response " +
                     "shall exist. Pedigree.Request is an invalid field in this case.",
@@ -530,7 +530,7 @@ public class ISO_IEC_19794_14_ed3 : RootElement, IXmlDataFormat
                     eResult.Ok,
                     "CommunicationDirection is \"Response\"; Pedigree.Request field was not found.");
 
-            pedigree.Results.Add(result1);
+            pedigree.Results.Add(requestResult);
         }
     }
 
