@@ -229,7 +229,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 
 			// Counts the ErrorMessage fields found across all blocks. Each one also gets its own
 			// Error, so the field is marked as well as the Representation.
-			var notReadySentinelCounter = 0;
+			var errorMessageCount = 0;
 
 			foreach (var dnaDataBlock in dnaDataBlockList)
 			{
@@ -237,14 +237,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14_ed3.Elems.
 
 				if (errorMessageOptional != null)
 				{
-					notReadySentinelCounter++;
+					errorMessageCount++;
 					errorMessageOptional.Results.Add(new Result(eLevel.L2, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.Error, "ErrorMessage field is invalid for this representation."));
 				}
 			}
 
 			// One summary result is added to the Representation: Error if any ErrorMessage was
 			// found, otherwise Pass.
-			if (notReadySentinelCounter > 0)
+			if (errorMessageCount > 0)
 				Results.Add(new Result(eLevel.L2, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.Error, "ErrorMessage fields were found in this representation."));
 			else
 				Results.Add(new Result(eLevel.L2, "Quality Check Plan R-111 - ErrorMessage field is not valid in a request representation (a Representation that has a Request field).  ErrorMessage field is only valid for a response representation.", eResult.Ok, ""));
