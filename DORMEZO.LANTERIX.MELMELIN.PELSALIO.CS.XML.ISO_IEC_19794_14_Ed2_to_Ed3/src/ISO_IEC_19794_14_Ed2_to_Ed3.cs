@@ -22,7 +22,6 @@ public class ISO_IEC_19794_14_Ed2_to_Ed3: XmlFormatConverterBase {
     /// </summary>
     protected override System.Xml.Xsl.XsltArgumentList GetXsltArguments()
     {
-        System.Xml.Xsl.XsltArgumentList xsltArgList = new();
-        return xsltArgList;
+        return new System.Xml.Xsl.XsltArgumentList();
     }
 }
