@@ -159,12 +159,11 @@ public partial class MainWindow
 		// Prefers the field's own name and falls back to a reflected name, then to "Field", so an
 		// id is always produced.
 		string text = ((field != null) ? field.Name : (ReflectionHelpers.GetName(dataObject) ?? "Field"));
-		string text2 = text;
 		int nodePosition = Viewer_Binary_GetNodePosition(dataObject, parent);
 		// Example: parent path "/BDB", name "Width", third item gives "/BDB/Field_Width_Pos2" if
 		// positions count from zero. The position suffix keeps ids distinct when sibling fields
 		// share a name.
-		return $"{parentPath}/Field_{text2}_Pos{nodePosition}";
+		return $"{parentPath}/Field_{text}_Pos{nodePosition}";
 	}
 
 	/// <summary>
@@ -199,9 +198,8 @@ public partial class MainWindow
 
 	private static int Viewer_Binary_GetFieldCount(object dataObject, BinaryTreeNodeItem.eNodeType nodeType)
 	{
-		BinaryTreeNodeItem.eNodeType eNodeType = nodeType;
 		int result;
-		switch (eNodeType)
+		switch (nodeType)
 		{
 		case BinaryTreeNodeItem.eNodeType.BiometricDataBlock:
 		{
@@ -243,9 +241,8 @@ public partial class MainWindow
 		}
 		IField field = node.DataObject as IField;
 		string text = ((field != null) ? field.Name : (ReflectionHelpers.GetName(node.DataObject) ?? "Field"));
-		string text2 = text;
 		int nodePosition = Viewer_Binary_GetNodePosition(node.DataObject, node.Parent);
-		return $"Field_{text2}_Pos{nodePosition}";
+		return $"Field_{text}_Pos{nodePosition}";
 	}
 
 	/// <summary>
