@@ -104,18 +104,18 @@ public partial class MainWindow
 			return;
 		}
 		// Column 3 holds the converted output path; it is empty until the file has been converted.
-		string text = (string)_batch_XmlFileConverter.FilesToTest.Rows[Dg_Converter_Xml_Files.SelectedIndex][3];
-		if (string.IsNullOrEmpty(text))
+		string outputPath = (string)_batch_XmlFileConverter.FilesToTest.Rows[Dg_Converter_Xml_Files.SelectedIndex][3];
+		if (string.IsNullOrEmpty(outputPath))
 		{
 			Library.UI.WarnUser("No Output File", "This file has not been converted yet, so there is no output file to open.");
 		}
-		else if (!File.Exists(text))
+		else if (!File.Exists(outputPath))
 		{
-			Library.UI.WarnUser("Output File Not Found", "The output file could not be found:\n" + text);
+			Library.UI.WarnUser("Output File Not Found", "The output file could not be found:\n" + outputPath);
 		}
 		else
 		{
-			Viewer_Xml_LoadFile(text);
+			Viewer_Xml_LoadFile(outputPath);
 			Main_ChangeTab(eBioCtsTab.XmlExplorer);
 		}
 	}
@@ -158,12 +158,12 @@ public partial class MainWindow
 		IField field = dataObject as IField;
 		// Prefers the field's own name and falls back to a reflected name, then to "Field", so an
 		// id is always produced.
-		string text = ((field != null) ? field.Name : (ReflectionHelpers.GetName(dataObject) ?? "Field"));
+		string fieldName = ((field != null) ? field.Name : (ReflectionHelpers.GetName(dataObject) ?? "Field"));
 		int nodePosition = Viewer_Binary_GetNodePosition(dataObject, parent);
 		// Example: parent path "/BDB", name "Width", third item gives "/BDB/Field_Width_Pos2" if
 		// positions count from zero. The position suffix keeps ids distinct when sibling fields
 		// share a name.
-		return $"{parentPath}/Field_{text}_Pos{nodePosition}";
+		return $"{parentPath}/Field_{fieldName}_Pos{nodePosition}";
 	}
 
 	/// <summary>
@@ -172,28 +172,28 @@ public partial class MainWindow
 	/// </summary>
 	private static string Viewer_Binary_GenerateTreeNodeId(object dataObject, BinaryTreeNodeItem.eNodeType nodeType, BinaryTreeNodeItem? parent)
 	{
-		string text = parent?.UniqueId ?? string.Empty;
+		string parentId = parent?.UniqueId ?? string.Empty;
 		return nodeType switch
 		{
-			BinaryTreeNodeItem.eNodeType.StandardBiometricHeader => text + "/SBH", 
-			BinaryTreeNodeItem.eNodeType.BiometricDataBlock => text + "/BDB", 
-			BinaryTreeNodeItem.eNodeType.SecurityBlock => text + "/SB", 
-			BinaryTreeNodeItem.eNodeType.GeneralHeader => text + "/GeneralHeader", 
-			BinaryTreeNodeItem.eNodeType.ExtendedData => text + "/ExtData_" + dataObject.GetType().Name, 
-			BinaryTreeNodeItem.eNodeType.Representation => Viewer_Binary_GenerateTreeNodeRepresentationId(dataObject, parent, text), 
-			BinaryTreeNodeItem.eNodeType.Field => Viewer_Binary_GenerateTreeNodeFieldId(dataObject, parent, text), 
-			_ => $"{text}/{nodeType}_Pos{Viewer_Binary_GetNodePosition(dataObject, parent)}", 
+			BinaryTreeNodeItem.eNodeType.StandardBiometricHeader => parentId + "/SBH", 
+			BinaryTreeNodeItem.eNodeType.BiometricDataBlock => parentId + "/BDB", 
+			BinaryTreeNodeItem.eNodeType.SecurityBlock => parentId + "/SB", 
+			BinaryTreeNodeItem.eNodeType.GeneralHeader => parentId + "/GeneralHeader", 
+			BinaryTreeNodeItem.eNodeType.ExtendedData => parentId + "/ExtData_" + dataObject.GetType().Name, 
+			BinaryTreeNodeItem.eNodeType.Representation => Viewer_Binary_GenerateTreeNodeRepresentationId(dataObject, parent, parentId), 
+			BinaryTreeNodeItem.eNodeType.Field => Viewer_Binary_GenerateTreeNodeFieldId(dataObject, parent, parentId), 
+			_ => $"{parentId}/{nodeType}_Pos{Viewer_Binary_GetNodePosition(dataObject, parent)}", 
 		};
 	}
 
 	private static string Viewer_Binary_GenerateTreeNodeRepresentationId(object dataObject, BinaryTreeNodeItem? parent, string parentPath)
 	{
-		string text = ReflectionHelpers.GetName(dataObject) ?? "Rep";
+		string repName = ReflectionHelpers.GetName(dataObject) ?? "Rep";
 		// A missing representation number falls back to "0", so two unnumbered representations are
 		// told apart only by their position.
-		string text2 = ReflectionHelpers.GetPropertyValue<string>(dataObject, "RepresentationNumber") ?? "0";
+		string repNumber = ReflectionHelpers.GetPropertyValue<string>(dataObject, "RepresentationNumber") ?? "0";
 		int nodePosition = Viewer_Binary_GetNodePosition(dataObject, parent);
-		return $"{parentPath}/Rep_{text}_{text2}_Pos{nodePosition}";
+		return $"{parentPath}/Rep_{repName}_{repNumber}_Pos{nodePosition}";
 	}
 
 	private static int Viewer_Binary_GetFieldCount(object dataObject, BinaryTreeNodeItem.eNodeType nodeType)
@@ -240,9 +240,9 @@ public partial class MainWindow
 			return "Field_Unknown";
 		}
 		IField field = node.DataObject as IField;
-		string text = ((field != null) ? field.Name : (ReflectionHelpers.GetName(node.DataObject) ?? "Field"));
+		string fieldName = ((field != null) ? field.Name : (ReflectionHelpers.GetName(node.DataObject) ?? "Field"));
 		int nodePosition = Viewer_Binary_GetNodePosition(node.DataObject, node.Parent);
-		return $"Field_{text}_Pos{nodePosition}";
+		return $"Field_{fieldName}_Pos{nodePosition}";
 	}
 
 	/// <summary>
@@ -312,9 +312,9 @@ public partial class MainWindow
 		{
 			return "Rep_Unknown";
 		}
-		string text = ReflectionHelpers.GetName(node.DataObject) ?? "Rep";
+		string repName = ReflectionHelpers.GetName(node.DataObject) ?? "Rep";
 		int nodePosition = Viewer_Binary_GetNodePosition(node.DataObject, node.Parent);
-		return $"Rep_{text}_Pos{nodePosition}";
+		return $"Rep_{repName}_Pos{nodePosition}";
 	}
 
 	private async void OnViewer_Binary_CollapseAllClick(object sender, RoutedEventArgs e)
