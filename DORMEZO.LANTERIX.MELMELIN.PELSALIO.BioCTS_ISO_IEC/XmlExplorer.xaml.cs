@@ -137,7 +137,7 @@ public partial class MainWindow
 			TxtEd_Converter_Xml_Output.Text = "No file selected";
 			return;
 		}
-		string key = (string)_batch_XmlFileConverter.FilesToTest.Rows[Dg_Converter_Xml_Files.SelectedIndex][2];
+		string key = (string)_batch_XmlFileConverter.FilesToTest.Rows[Dg_Converter_Xml_Files.SelectedIndex][(int)eBioCtsBatchColumn.Path];
 		if (!_batch_XmlFileConverter.Results.ContainsKey(key))
 		{
 			TxtEd_Converter_Xml_Output.Text = "No results available for this file";

@@ -104,7 +104,7 @@ public partial class MainWindow
 			return;
 		}
 		// Column 3 holds the converted output path; it is empty until the file has been converted.
-		string outputPath = (string)_batch_XmlFileConverter.FilesToTest.Rows[Dg_Converter_Xml_Files.SelectedIndex][3];
+		string outputPath = (string)_batch_XmlFileConverter.FilesToTest.Rows[Dg_Converter_Xml_Files.SelectedIndex][(int)eBioCtsBatchColumn.Output];
 		if (string.IsNullOrEmpty(outputPath))
 		{
 			Library.UI.WarnUser("No Output File", "This file has not been converted yet, so there is no output file to open.");

@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.Batch
 			{
 				// Column 0 holds the result icon value; an empty or null cell means the file was
 				// never processed and counts as not tested.
-				object? resultValue = row[0];
+				object? resultValue = row[(int)Enumerations.eBioCtsBatchColumn.ResultIcon];
 				if (resultValue == null || string.IsNullOrEmpty(resultValue.ToString()))
 				{
 					metrics.NotTested++;
