@@ -138,10 +138,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.FileViewer.ViewModel
 		/// </summary>
 		public bool ExpandPathsWithIssues()
 		{
-			bool flag = false;
+			bool hasIssues = false;
 			if (Element.OverallResultThisOnly != eOverallResult.Pass && Element.OverallResultThisOnly != eOverallResult.None)
 			{
-				flag = true;
+				hasIssues = true;
 			}
 			if (_children != null)
 			{
@@ -149,25 +149,25 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.FileViewer.ViewModel
 				{
 					if (child.ExpandPathsWithIssues())
 					{
-						flag = true;
+						hasIssues = true;
 					}
 				}
 			}
-			if (flag)
+			if (hasIssues)
 			{
 				IsExpanded = true;
 			}
-			return flag;
+			return hasIssues;
 		}
 		private static string FindBase64ImageData(XElement element)
 		{
 			// A leaf whose own text looks like image data is used before any named child is tried.
 			if (!element.HasElements && !string.IsNullOrWhiteSpace(element.Value))
 			{
-				string text = element.Value.Trim();
-				if (IsLikelyBase64ImageData(text))
+				string leafValue = element.Value.Trim();
+				if (IsLikelyBase64ImageData(leafValue))
 				{
-					return text;
+					return leafValue;
 				}
 			}
 			// Names are tried in this order and matched as substrings. Only the first child
@@ -179,10 +179,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.FileViewer.ViewModel
 				XElement xElement = element.Elements().FirstOrDefault((XElement e) => e.Name.LocalName.IndexOf(imageName, StringComparison.OrdinalIgnoreCase) >= 0);
 				if (xElement != null && !string.IsNullOrWhiteSpace(xElement.Value))
 				{
-					string text2 = xElement.Value.Trim();
-					if (IsLikelyBase64ImageData(text2))
+					string childValue = xElement.Value.Trim();
+					if (IsLikelyBase64ImageData(childValue))
 					{
-						return text2;
+						return childValue;
 					}
 				}
 			}
