@@ -74,11 +74,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
         /// </summary>
         private void R5_TransactionProcessingStatus_Present()
         {
-            var parentElement = GetElementByType<CommunicationDirection>();
-            if (parentElement == null) return;
+            var direction = GetElementByType<CommunicationDirection>();
+            if (direction == null) return;
             // This comparison is ordinal and case-sensitive, so "response" counts as not a
             // response and the rule is skipped.
-            if (!parentElement.Value.Equals("Response")) return;
+            if (!direction.Value.Equals("Response")) return;
             var element = GetElementByType<TransactionProcessingStatus>();
             // Only the presence of the element is checked. An empty TransactionProcessingStatus
             // still counts as present.
@@ -95,10 +95,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
         /// </summary>
         private void R6_TransactionProcessingMessage_Present()
         {
-            var parentElement = GetElementByType<CommunicationDirection>();
-            if (parentElement == null) return;
+            var direction = GetElementByType<CommunicationDirection>();
+            if (direction == null) return;
             // This is the same exact-match test on "Response" as in R-005.
-            if (!parentElement.Value.Equals("Response")) return;
+            if (!direction.Value.Equals("Response")) return;
             var element = GetElementByType<TransactionProcessingMessage>();
             if (element == null)
                 Results.Add(new Result(eLevel.L2, "Quality Check Plan R-006 - TransactionProcessingMessage Shall Be Present if CommunicationDirection Value is Response",
@@ -113,10 +113,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Gene
         /// </summary>
         private void R7_RespondingToRequestId_Present()
         {
-            var parentElement = GetElementByType<CommunicationDirection>();
-            if (parentElement == null) return;
+            var direction = GetElementByType<CommunicationDirection>();
+            if (direction == null) return;
             // This is the same exact-match test on "Response" as in R-005.
-            if (!parentElement.Value.Equals("Response")) return;
+            if (!direction.Value.Equals("Response")) return;
             // Presence alone is checked here. The value is checked only by the non-empty rule in
             // the element's own test.
             var element = GetElementByType<RespondingToRequestId>();
