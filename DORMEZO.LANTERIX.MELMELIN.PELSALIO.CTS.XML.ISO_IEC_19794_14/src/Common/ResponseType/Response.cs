@@ -234,9 +234,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Comm
                 !rc.Value.Equals("DataVerifiedNotExist") && !rc.Value.Equals("NonMatch") &&
                 !rc.Value.Equals("NoHit") && !rc.Value.Equals("KinshipNegated")) return;
 
-            var ev = GetElementByType<TC_MQ>();
+            var matchQuality = GetElementByType<TC_MQ>();
 
-            if (ev == null)
+            if (matchQuality == null)
             {
                 Results.Add(new Result(eLevel.L2,
                                        "Quality Check Plan R-113 - " +
