@@ -257,14 +257,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 return;
             }
 
-            List<DnaDataBlock> block = blocks.GetElementsByType<DnaDataBlock>();
-            if (block is null)
+            List<DnaDataBlock> dataBlocks = blocks.GetElementsByType<DnaDataBlock>();
+            if (dataBlocks is null)
             {
                 return;
             }
 
             int found = 0;
-            foreach (DnaDataBlock dataBlock in block)
+            foreach (DnaDataBlock dataBlock in dataBlocks)
             {
                 // Only one ErrorMessage per DnaDataBlock is looked up.
                 ErrorMessage error = dataBlock.GetElementByType<ErrorMessage>();
@@ -309,8 +309,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
                 return;
             }
 
-            List<DnaDataBlock> datablock = blocks.GetElementsByType<DnaDataBlock>();
-            if (datablock is null)
+            List<DnaDataBlock> dataBlocks = blocks.GetElementsByType<DnaDataBlock>();
+            if (dataBlocks is null)
             {
                 return;
             }
@@ -318,7 +318,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             // Every Amelogenin locus in every block is compared with the single DonorGender
             // separately. Two Amelogenin loci produce two pairs of results on the same DonorGender
             // element.
-            foreach (DnaDataBlock block in datablock)
+            foreach (DnaDataBlock block in dataBlocks)
             {
                 List<LociInformation> lociInformation = block.GetElementsByType<LociInformation>();
                 if (lociInformation is null)
