@@ -81,8 +81,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC
 
             // Empty input skips the preview, but confirmation is still asked.
             if (inputData.Length != 0) { GenerateSample(newData.ToArray(), idx, (uint)inputData.Length, sampleLimit); }
-            var result2 = Library.UI.QueryUser("Add new Field?", "Add this field?");
-            if (result2 != MessageBoxResult.Yes)
+            var addFieldAnswer = Library.UI.QueryUser("Add new Field?", "Add this field?");
+            if (addFieldAnswer != MessageBoxResult.Yes)
             {
                 return;
             }
