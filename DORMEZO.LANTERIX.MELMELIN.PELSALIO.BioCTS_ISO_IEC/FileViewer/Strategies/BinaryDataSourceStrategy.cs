@@ -196,25 +196,25 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.FileViewer.Strategie
 			{
 				list.AddRange(fields.Cast<object>());
 			}
-			if (ReflectionHelpers.GetPropertyValue<IEnumerable>(dataObject, "ExtendedDataAreas") is IEnumerable enumerable)
+			if (ReflectionHelpers.GetPropertyValue<IEnumerable>(dataObject, "ExtendedDataAreas") is IEnumerable extendedDataAreas)
 			{
 				// Results are read off the collection object itself. It has no length of its own,
 				// so Length is 0.
-				if (enumerable.GetType().GetProperty("Results")?.GetValue(enumerable) is IEnumerable results2)
+				if (extendedDataAreas.GetType().GetProperty("Results")?.GetValue(extendedDataAreas) is IEnumerable areasResults)
 				{
 					list.Add(new ContainerResultsItem
 					{
 						Name = "Extended Data Areas Level Results",
-						Results = results2,
+						Results = areasResults,
 						IsContainerResults = true,
 						Length = 0
 					});
 				}
 				// Each area adds a header row named after its runtime type, followed by its
 				// fields.
-				foreach (object item in enumerable)
+				foreach (object item in extendedDataAreas)
 				{
-					string text = item.GetType().Name;
+					string areaTypeName = item.GetType().Name;
 					IEnumerable itemResults = item.GetType().GetProperty("Results")?.GetValue(item) as IEnumerable;
 					if (itemResults == null)
 					{
@@ -224,15 +224,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_ISO_IEC.FileViewer.Strategie
 					}
 					list.Add(new ContainerResultsItem
 					{
-						Name = text + " Level Results",
+						Name = areaTypeName + " Level Results",
 						Results = itemResults,
 						IsContainerResults = true,
 						Length = DataSourceBuilder.GetContainerLength(item)
 					});
-					IEnumerable<Field> fields2 = DataSourceBuilder.GetFields(item);
-					if (fields2 != null)
+					IEnumerable<Field> areaFields = DataSourceBuilder.GetFields(item);
+					if (areaFields != null)
 					{
-						list.AddRange(fields2.Cast<object>());
+						list.AddRange(areaFields.Cast<object>());
 					}
 				}
 			}
