@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Converters
         {
             switch (value)
             {
-                case double d2:
+                case double doubleValue:
                 {
                     switch (parameter)
                     {
@@ -30,7 +30,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Converters
                         case string stringParam when double.TryParse(stringParam, out double numParam):
                             // The result is clamped at 0; for example 30 minus "50" gives 0, not
                             // -20.
-                            return Math.Max(0, d2 - numParam);
+                            return Math.Max(0, doubleValue - numParam);
                     }
 
                     break;
@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.Converters
                     {
                         // An int 100 with parameter "20" gives the double 80, so the result type
                         // can differ from the input type.
-                        case string paramStringX when value.ToString() is { Length: > 0 } valueStr && double.TryParse(valueStr, out double numValue) && double.TryParse(paramStringX, out double numParam):
+                        case string stringParam when value.ToString() is { Length: > 0 } valueStr && double.TryParse(valueStr, out double numValue) && double.TryParse(stringParam, out double numParam):
                             return Math.Max(0, numValue - numParam);
                     }
 
