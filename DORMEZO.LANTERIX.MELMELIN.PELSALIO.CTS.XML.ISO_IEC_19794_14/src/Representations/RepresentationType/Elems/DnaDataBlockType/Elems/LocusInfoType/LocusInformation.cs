@@ -89,18 +89,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
         /// </summary>
         private void R101_Amelogenin_X_XY()
         {
-            LocusHeader header = GetElementByType<LocusHeader>() as LocusHeader;
+            LocusHeader header = GetElementByType<LocusHeader>();
             if (header == null)
                 return;
 
-            LocusMarker marker = header.GetElementByType<LocusMarker>() as Elems.LocusHeaderType.Elems.LocusMarker;
+            LocusMarker marker = header.GetElementByType<LocusMarker>();
             if (marker == null)
                 return;
             // The comparison is exact and case-sensitive, so "amelogenin" skips the rule entirely.
             if (!marker.Value.Equals("Amelogenin"))
                 return;
 
-            AlleleCalls calls = GetElementByType<AlleleCalls>() as AlleleCalls;
+            AlleleCalls calls = GetElementByType<AlleleCalls>();
             if (calls == null)
                 return;
 
@@ -113,7 +113,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             {
                 // Calls without an AlleleValue are skipped, so they neither count nor shift
                 // positions.
-                Elems.AlleleCallType.Elems.AlleleValue value = s.GetElementByType<Elems.AlleleCallType.Elems.AlleleValue>() as Elems.AlleleCallType.Elems.AlleleValue;
+                Elems.AlleleCallType.Elems.AlleleValue value = s.GetElementByType<Elems.AlleleCallType.Elems.AlleleValue>();
                 if (value == null)
                     continue;
                 values.Add(value);
@@ -167,11 +167,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
         /// </summary>
         private void R107_AlleleValue_Cannot_Be_Wildcard_If_LocusStatus_Is_Normal()
         {
-            LocusHeader header = GetElementByType<LocusHeader>() as LocusHeader;
+            LocusHeader header = GetElementByType<LocusHeader>();
             if (header == null)
                 return;
 
-            LocusStatus status = header.GetElementByType<LocusStatus>() as LocusStatus;
+            LocusStatus status = header.GetElementByType<LocusStatus>();
             if (status == null)
                 return;
             // Any other status, including a different case of Normal, skips the rule so wildcards
@@ -179,7 +179,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (!status.Value.Equals("Normal"))
                 return;
 
-            AlleleCalls calls = GetElementByType<AlleleCalls>() as AlleleCalls;
+            AlleleCalls calls = GetElementByType<AlleleCalls>();
             if (calls == null)
                 return;
 
@@ -190,7 +190,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             List<Elems.AlleleCallType.Elems.AlleleValue> values = new List<Elems.AlleleCallType.Elems.AlleleValue>();
             foreach (AlleleCall s in call)
             {
-                Elems.AlleleCallType.Elems.AlleleValue value = s.GetElementByType<Elems.AlleleCallType.Elems.AlleleValue>() as Elems.AlleleCallType.Elems.AlleleValue;
+                Elems.AlleleCallType.Elems.AlleleValue value = s.GetElementByType<Elems.AlleleCallType.Elems.AlleleValue>();
                 if (value == null)
                     continue;
                 values.Add(value);
