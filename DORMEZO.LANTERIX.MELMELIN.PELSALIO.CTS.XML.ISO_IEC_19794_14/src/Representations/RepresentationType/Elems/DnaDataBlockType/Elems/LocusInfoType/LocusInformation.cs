@@ -104,16 +104,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (calls == null)
                 return;
 
-            List<AlleleCall> call = calls.GetElementsByType<AlleleCall>(false);
-            if (call == null)
+            List<AlleleCall> allCalls = calls.GetElementsByType<AlleleCall>(false);
+            if (allCalls == null)
                 return;
 
             List<Elems.AlleleCallType.Elems.AlleleValue> values = new List<Elems.AlleleCallType.Elems.AlleleValue>();
-            foreach (AlleleCall s in call)
+            foreach (AlleleCall call in allCalls)
             {
                 // Calls without an AlleleValue are skipped, so they neither count nor shift
                 // positions.
-                Elems.AlleleCallType.Elems.AlleleValue value = s.GetElementByType<Elems.AlleleCallType.Elems.AlleleValue>();
+                Elems.AlleleCallType.Elems.AlleleValue value = call.GetElementByType<Elems.AlleleCallType.Elems.AlleleValue>();
                 if (value == null)
                     continue;
                 values.Add(value);
@@ -183,14 +183,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             if (calls == null)
                 return;
 
-            List<AlleleCall> call = calls.GetElementsByType<AlleleCall>(false);
-            if (call == null)
+            List<AlleleCall> allCalls = calls.GetElementsByType<AlleleCall>(false);
+            if (allCalls == null)
                 return;
 
             List<Elems.AlleleCallType.Elems.AlleleValue> values = new List<Elems.AlleleCallType.Elems.AlleleValue>();
-            foreach (AlleleCall s in call)
+            foreach (AlleleCall call in allCalls)
             {
-                Elems.AlleleCallType.Elems.AlleleValue value = s.GetElementByType<Elems.AlleleCallType.Elems.AlleleValue>();
+                Elems.AlleleCallType.Elems.AlleleValue value = call.GetElementByType<Elems.AlleleCallType.Elems.AlleleValue>();
                 if (value == null)
                     continue;
                 values.Add(value);
