@@ -355,14 +355,14 @@ public sealed class Controller
 
         Controller_ReportProgress(10, "Scanning for test modules...");
 
-        var binaryFormatModules =
+        var testModules =
             Directory.GetFiles(modulePath, "DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.*.dll");
-        var convertorFormatModules =
+        var converterModules =
             Directory.GetFiles(modulePath, "DORMEZO.LANTERIX.MELMELIN.PELSALIO.CS.*.dll");
 
         // Test modules always load before converter modules, and both share one counter so the
         // progress bar covers them as one sequence.
-        var totalModules = binaryFormatModules.Length + convertorFormatModules.Length;
+        var totalModules = testModules.Length + converterModules.Length;
 
         // Checking for zero here also keeps the division in the progress formula from running with
         // a zero divisor.
@@ -374,7 +374,7 @@ public sealed class Controller
 
         var loadedCount = 0;
 
-        foreach (var dll in binaryFormatModules)
+        foreach (var dll in testModules)
         {
             var moduleName = Path.GetFileNameWithoutExtension(dll);
             // Progress runs from 10 up to, but never reaching, 90 across all modules; e.g. 3 of 4
@@ -386,7 +386,7 @@ public sealed class Controller
             loadedCount++;
         }
 
-        foreach (var dll in convertorFormatModules)
+        foreach (var dll in converterModules)
         {
             var moduleName = Path.GetFileNameWithoutExtension(dll);
             Controller_ReportProgress(10 + (int)((double)loadedCount / totalModules * 80),
