@@ -269,7 +269,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser
 		public IAnsiPelsalioStandardInfo GetStandardVersion()
 		{
 			var last = Index;
-			AnsiPelsalioVersion temp;
 
 			while(CanParse())
 			{
@@ -284,9 +283,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser
 
 				return parsed.InformationItemData.Count == 0 ? null : 
 					parsed.InformationItemData[0].Count == 0 ? null : 
-					(temp = new AnsiPelsalioVersion(parsed.InformationItemData[0][0], 
+					new AnsiPelsalioVersion(parsed.InformationItemData[0][0], 
 						CharacterEncoding.eCharacterEncoding.ASCII, 
-						eStandardTargetFormat.Traditional)).GetStandardInfo();
+						eStandardTargetFormat.Traditional).GetStandardInfo();
 			}
 
 			return null;

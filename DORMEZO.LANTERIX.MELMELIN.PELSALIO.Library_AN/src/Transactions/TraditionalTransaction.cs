@@ -471,8 +471,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Transactions
                     rtn.AddRange(((TaggedRecord)rec).TaggedFields);
                 }
             }
-            List<TaggedField> rtn2 = rtn;
-            return rtn2;
+            return rtn;
         }
 
         /// <summary>

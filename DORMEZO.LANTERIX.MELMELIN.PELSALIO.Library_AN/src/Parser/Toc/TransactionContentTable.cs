@@ -211,9 +211,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser.Toc
 
 			foreach(var item in Contents.ToList())
 			{
-				var ci = item;
-
-				if(RecInfo.BinaryTypes.Contains(ci.RecordType))
+				if(RecInfo.BinaryTypes.Contains(item.RecordType))
 				{
 					// Binary records carry their length in binary field 4 at the record start.
 					var lenTmp = binTypeParser.GetFieldAt(4, curIndex);
