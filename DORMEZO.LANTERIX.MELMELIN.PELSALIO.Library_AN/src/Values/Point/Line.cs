@@ -158,14 +158,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.Point
 				{
 					// On a shared vertical line, the segments miss only when one lies wholly above
 					// or wholly below the other.
-					bool p1YGeLnY = Point1.Y < ln.Point1.Y && Point1.Y < ln.Point2.Y && Point2.Y < ln.Point1.Y && Point2.Y < ln.Point2.Y;
-					bool p1YLeLnY = Point1.Y > ln.Point1.Y && Point1.Y > ln.Point2.Y && Point2.Y > ln.Point1.Y && Point2.Y > ln.Point2.Y;
-					return !p1YGeLnY && !p1YLeLnY;
+					bool allYLess = Point1.Y < ln.Point1.Y && Point1.Y < ln.Point2.Y && Point2.Y < ln.Point1.Y && Point2.Y < ln.Point2.Y;
+					bool allYGreater = Point1.Y > ln.Point1.Y && Point1.Y > ln.Point2.Y && Point2.Y > ln.Point1.Y && Point2.Y > ln.Point2.Y;
+					return !allYLess && !allYGreater;
 				}
 
-				bool p1XGeLnX = Point1.X < ln.Point1.X && Point1.X < ln.Point2.X && Point2.X < ln.Point1.X && Point2.X < ln.Point2.X;
-				bool p1XLeLnX = Point1.X > ln.Point1.X && Point1.X > ln.Point2.X && Point2.X > ln.Point1.X && Point2.X > ln.Point2.X;
-				return !p1XGeLnX && !p1XLeLnX;
+				bool allXLess = Point1.X < ln.Point1.X && Point1.X < ln.Point2.X && Point2.X < ln.Point1.X && Point2.X < ln.Point2.X;
+				bool allXGreater = Point1.X > ln.Point1.X && Point1.X > ln.Point2.X && Point2.X > ln.Point1.X && Point2.X > ln.Point2.X;
+				return !allXLess && !allXGreater;
 			}
 
 			// Vertical cases come first so that a null slope never reaches the intercept
