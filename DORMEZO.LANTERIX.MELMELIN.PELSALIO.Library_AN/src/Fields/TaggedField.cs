@@ -223,16 +223,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields
                         data.AddRange(new List<byte>());
                     }
                     
-                    data.Add(31);
+                    data.Add(Ascii.AsciiUs);
                 }
 
                 // A subfield with no items makes this remove the byte before it instead, such as
                 // the previous RS or the ':'.
                 data.RemoveAt(data.Count - 1);
-                data.Add(30);
+                data.Add(Ascii.AsciiRs);
             }
             data.RemoveAt(data.Count - 1);
-            data.Add(29);
+            data.Add(Ascii.AsciiGs);
             return data;
         }
 

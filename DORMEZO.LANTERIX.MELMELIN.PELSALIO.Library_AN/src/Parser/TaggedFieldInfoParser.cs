@@ -60,9 +60,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser
 
 			// Collects the record type up to the '.' byte (46). A separator (28 or 29) or end of
 			// data before it marks both numbers invalid and stops.
-			while(currentByte != 46)
+			while(currentByte != Ascii.AsciiPeriod)
 			{
-				if(currentByte != 29 && currentByte != 28 &&
+				if(currentByte != Ascii.AsciiGs && currentByte != Ascii.AsciiFs &&
 				   Data.HasBytes(Index + 1, 1))
 				{
 					rtBuffer.Add(currentByte);
@@ -111,9 +111,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser
 
 				// Collects the field number up to ':' (58), with the same separator and
 				// end-of-data rule.
-				while(currentByte != 58)
+				while(currentByte != Ascii.AsciiColon)
 				{
-					if(currentByte != 29 && currentByte != 28 &&
+					if(currentByte != Ascii.AsciiGs && currentByte != Ascii.AsciiFs &&
 					   Data.HasBytes(Index + 1, 1))
 					{
 						fnBuffer.Add(currentByte);
@@ -172,25 +172,25 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser
 				// "A\x1fB\x1eC\x1d" gives [[A,B],[C]].
 				while(true)
 				{
-					var addItem = currentByte == 31 || currentByte == 30 ||
-					              currentByte == 29 || currentByte == 28;
+					var addItem = currentByte == Ascii.AsciiUs || currentByte == Ascii.AsciiRs ||
+					              currentByte == Ascii.AsciiGs || currentByte == Ascii.AsciiFs;
 
 					if(addItem)
 					{
 						itemSection.Add(iiBuffContent.ToArray());
 					}
 
-					if(currentByte == 31)
+					if(currentByte == Ascii.AsciiUs)
 					{
 						iiBuffContent.Clear();
 					}
-					else if(currentByte == 30)
+					else if(currentByte == Ascii.AsciiRs)
 					{
 						iiBuffer.Add(new List<byte[]>(itemSection));
 						itemSection.Clear();
 						iiBuffContent.Clear();
 					}
-					else if(currentByte == 29 || currentByte == 28)
+					else if(currentByte == Ascii.AsciiGs || currentByte == Ascii.AsciiFs)
 					{
 						iiBuffer.Add(new List<byte[]>(itemSection));
 						itemSection.Clear();
@@ -199,8 +199,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser
 						break;
 					}
 
-					if(currentByte != 31 &&
-					   currentByte != 30)
+					if(currentByte != Ascii.AsciiUs &&
+					   currentByte != Ascii.AsciiRs)
 					{
 						// Note that 29 and 28 are appended to the current buffer before the break
 						// is reached only if not caught above; 31 and 30 are never kept.

@@ -143,7 +143,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records
 			//Remove last byte and add 28 to the end.
 			//Assure last field delimited...
 			listBytes.RemoveAt(listBytes.Count - 1);
-			listBytes.Add(28);
+			listBytes.Add(Ascii.AsciiFs);
 			return listBytes;
 		}
 		/// <summary>
