@@ -49,7 +49,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.AN2K13D
         /// </summary>
         public static byte[] NegativeDecimalSpecialChars()
         {
-            return new byte[] { 45, 46 };
+            return new byte[] { Ascii.AsciiDash, Ascii.AsciiPeriod };
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.AN2K13D
         /// </summary>
         public static byte[] PeriodSpecialChar()
         {
-            return new byte[] { 46 };
+            return new byte[] { Ascii.AsciiPeriod };
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.AN2K13D
         /// </summary>
         public static byte[] DashSpecialChar()
         {
-            return new byte[] { 45 };
+            return new byte[] { Ascii.AsciiDash };
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.AN2K13D
         /// </summary>
         public static byte[] UtcChars()
         {
-            return new byte[] { 45, 58, 84, 90 };
+            return new byte[] { Ascii.AsciiDash, Ascii.AsciiColon, Ascii.AsciiUpperT, Ascii.AsciiUpperZ };
         }
     }
 }

@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11D
         public static byte[] NegativeDecimalSpecialChars()
         {
             // These are the ASCII codes for '-' and '.'.
-            return new byte[] { 45, 46 };
+            return new byte[] { Ascii.AsciiDash, Ascii.AsciiPeriod };
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11D
         /// </summary>
         public static byte[] PeriodSpecialChar()
         {
-            return new byte[] { 46 };
+            return new byte[] { Ascii.AsciiPeriod };
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11D
         /// </summary>
         public static byte[] DashSpecialChar()
         {
-            return new byte[] { 45 };
+            return new byte[] { Ascii.AsciiDash };
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.An2K11D
         public static byte[] UtcChars()
         {
             // These are the ASCII codes for '-', ':', 'T' and 'Z'.
-            return new byte[] { 45, 58, 84, 90 };
+            return new byte[] { Ascii.AsciiDash, Ascii.AsciiColon, Ascii.AsciiUpperT, Ascii.AsciiUpperZ };
         }
 
         /// <summary>
