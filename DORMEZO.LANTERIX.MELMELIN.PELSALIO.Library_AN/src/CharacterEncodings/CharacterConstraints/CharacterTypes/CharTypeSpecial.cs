@@ -74,24 +74,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.CharacterEncodings.Chara
 
         public static byte[] DashSpecialChar()
         {
-            return new[] { (byte)45 };
+            return new[] { PELSALIO.Library.Ascii.AsciiDash };
         }
 
         public static byte[] NegativeDecimalSpecialChars()
         {
             // Dash and period, allowing a leading minus and a decimal point.
-            return new[] { (byte)45, (byte)46 };
+            return new[] { PELSALIO.Library.Ascii.AsciiDash, PELSALIO.Library.Ascii.AsciiPeriod };
         }
 
         public static byte[] PeriodSpecialChar()
         {
-            return new[] { (byte)46 };
+            return new[] { PELSALIO.Library.Ascii.AsciiPeriod };
         }
 
         public static byte[] UtcChars()
         {
             // Four bytes for UTC timestamps: dash, colon and the letters T and Z.
-            return new[] { (byte)45, (byte)58, (byte)84, (byte)90 };
+            return new[] { PELSALIO.Library.Ascii.AsciiDash, PELSALIO.Library.Ascii.AsciiColon, PELSALIO.Library.Ascii.AsciiUpperT, PELSALIO.Library.Ascii.AsciiUpperZ };
         }
 
         #endregion
