@@ -89,12 +89,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.Common
         {
             // The shared prefix opens every message, so all results for one call state the same
             // rule.
-            string css = mnemonic + " values shall be sequentially assigned positive Integers starting from " + startValue + " and incremented by 1, allowing duplicate values. ";
+            string shallBePreface = mnemonic + " values shall be sequentially assigned positive Integers starting from " + startValue + " and incremented by 1, allowing duplicate values. ";
             List<Result> res = new List<Result>();
 
             // This stays true until any gap is found. The Ok summary below then replaces whatever
             // is in res.
-            bool prevFailed = true;
+            bool noMissingValues = true;
             // An empty list passes: absent values are not treated as a sequence error.
             if (theList.Count == 0)
             {
@@ -105,7 +105,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.Common
                             eLevel.L2,
                             testName,
                             eResult.Ok,
-                            string.Format("{0}No {1} values found.", css, mnemonic)
+                            string.Format("{0}No {1} values found.", shallBePreface, mnemonic)
                         )
                 };
             }
@@ -129,7 +129,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.Common
                         eLevel.L2,
                         testName,
                         eResult.Error,
-                        string.Format("{0}The minimum {1} value is ({2}), but ({3}) is required.", css, mnemonic, theList[0], startValue)
+                        string.Format("{0}The minimum {1} value is ({2}), but ({3}) is required.", shallBePreface, mnemonic, theList[0], startValue)
                     )
                 };
             }
@@ -145,7 +145,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.Common
                 uint numPred = memLastValue + 1;
                 if (num > numPred)
                 {
-                    prevFailed = false;
+                    noMissingValues = false;
                     string remData = GetMissing(numPred, num);
 
                     res.Add
@@ -158,7 +158,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.Common
                             string.Format
                             (
                                 "{0}There is a gap in the {1} sequence [{2}] starting at value ({3}) and ending at {1} value ({4}). The {1} values not present are: [{5}].",
-                                css,
+                                shallBePreface,
                                 mnemonic,
                                 csv,
                                 memLastValue,
@@ -179,7 +179,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.Common
 
             // Results are reported only when there is no gap: then the list runs from the start
             // value to the maximum with every number present.
-            if (prevFailed)
+            if (noMissingValues)
             {
                 res.Clear();
                 res.Add
@@ -192,7 +192,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StandardInformation.Common
                         string.Format
                         (
                             "{0}The {1} values present [{2}] form a sequential list starting at ({3}) and ending at ({4}) with no missing numbers in the sequence.",
-                            css,
+                            shallBePreface,
                             mnemonic,
                             csv,
                             theList.Min(),
