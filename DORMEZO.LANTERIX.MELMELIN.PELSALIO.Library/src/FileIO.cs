@@ -726,8 +726,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library
         /// <returns>FolderBrowserDialog</returns>
         public static FolderBrowserDialog OpenFolderDialog()
         {
-            var dialog = new FolderBrowserDialog();
-            return dialog;
+            return new FolderBrowserDialog();
         }
 
         /// <summary>

@@ -75,8 +75,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats
                 return strListOut;
             }
 
-            var parts = strList.Split(separator).ToList();
-            return parts;
+            return strList.Split(separator).ToList();
         }
     }
 }
