@@ -199,7 +199,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
         {
             get
             {
-                bool status;
                 // With nothing to compare, the result is _negate: a negated condition passes and a
                 // plain one fails.
                 if (_theFirstVcs.Count == 0 || _secondVc == null)
@@ -253,8 +252,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                     }
 
                 }
-                status = equal;
-                return status;
+                return equal;
             }
         }
     }

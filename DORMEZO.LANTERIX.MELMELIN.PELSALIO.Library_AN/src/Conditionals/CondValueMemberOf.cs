@@ -70,9 +70,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
             {
                 // A null allowed list describes as an empty list instead of throwing.
                 string vString = (_validStringList == null) ? string.Empty : _validStringList.ToList().GetCsvFromList();
-                string cm = CondMessage.MemberOf;
-                string result = string.Format(cm, _VcName, vString);
-                return result;
+                return string.Format(CondMessage.MemberOf, _VcName, vString);
             }
         }
 
@@ -104,7 +102,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
         {
             get
             {
-                bool status;
                 // Missing value or missing list always fails, regardless of _negate, unlike
                 // CondValueCompare which returns _negate.
                 if (_theVcList.Count == 0 || _validStringList == null)
@@ -118,10 +115,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                 // Values and members compare as numbers unless either side reads as a string.
                 var valueType = new ValueSetCompareInfo(_theVcList.Select(vc => vc.GetValueString()).ToList(), _validStringList, true)
                     .CompareAsStrings ? eValueType.String : eValueType.Decimal;
-                status = _passIfAnyMemberOf
+                return _passIfAnyMemberOf
                              ? _theVcList.ToList().Any(vc => memberOfTest.ValidValue(string.Empty, vc.GetValueString(), valueType).Results == eResult.Ok)
                              : _theVcList.ToList().All(vc => memberOfTest.ValidValue(string.Empty, vc.GetValueString(), valueType).Results == eResult.Ok);
-                return status;
 
             }
         }

@@ -24,8 +24,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Cts
             // the most recently processed suite and is shared by all instances.
             StandardInfo = this.TransactionUnderTest.StandardUnderTest;
             // The cast throws if TransactionUnderTest is not a TraditionalTransaction.
-            var worked = ((TraditionalTransaction)this.TransactionUnderTest).Process();
-            return worked;
+            return ((TraditionalTransaction)this.TransactionUnderTest).Process();
         }
 
         protected virtual void PrintFileInfo(StringBuilder sb)

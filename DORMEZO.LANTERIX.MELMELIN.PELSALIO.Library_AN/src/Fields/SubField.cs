@@ -248,8 +248,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
                 sb.AppendLine(ResultsFormatter.PrintResults(ii.Results, true, null, false));
             }
 
-            string retStr = sb.ToString();
-            return retStr;
+            return sb.ToString();
         }
 
         #endregion

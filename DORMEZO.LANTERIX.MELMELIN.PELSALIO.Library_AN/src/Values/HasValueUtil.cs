@@ -38,8 +38,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
 			string value = GetValueString(hasValue, preserveWhiteSpace);
 			// A null or empty decoded value counts as length zero, so HasValue reports false for
 			// both.
-			uint length = String.IsNullOrEmpty(value) ? 0 : (uint)value.Length;
-			return length;
+			return String.IsNullOrEmpty(value) ? 0 : (uint)value.Length;
 		}
 		public string GetValueString(IHasValue hasValue, bool allowWhiteSpace = false)
 		{
@@ -62,14 +61,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
 			// Compares the decoded text with its trimmed form, so any leading or trailing white
 			// space makes the two differ.
 			string value = GetValueString(hasValue);
-			bool has = value != null && value != value.Trim();
-			return has;
+			return value != null && value != value.Trim();
 		}
 
 		public bool HasValue(IHasValue hasValue)
 		{
-			bool has = GetValueLength(hasValue) != 0;
-			return has;
+			return GetValueLength(hasValue) != 0;
 		}
 
 		public eValueType GetValueType(IHasValue hasValue, bool reportHexAsString, bool allowWhiteSpace = true)
@@ -130,8 +127,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
 
 		public bool ValueContainsNoLeadingZeroNumbers(IHasValue hasValue)
 		{
-			bool result = new RegExValueTests().TestContainsNoLeadingZeroNumbers(GetValueString(hasValue));
-			return result;
+			return new RegExValueTests().TestContainsNoLeadingZeroNumbers(GetValueString(hasValue));
 		}
 		#endregion
 	}

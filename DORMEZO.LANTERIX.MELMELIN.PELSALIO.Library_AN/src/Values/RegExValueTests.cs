@@ -55,8 +55,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
 		{
 			// Null passes. Each digit run must be 0 alone or start with 1 to 9, so "12 07" fails
 			// and "0.07" passes.
-			bool result = value == null || Regex.IsMatch(value, @"^\D*((0|[1-9]\d*){0,1}(\.\d*){0,1})(\D+((0|[1-9]\d*){0,1}(\.\d*){0,1}))*$");
-			return result;
+			return value == null || Regex.IsMatch(value, @"^\D*((0|[1-9]\d*){0,1}(\.\d*){0,1})(\D+((0|[1-9]\d*){0,1}(\.\d*){0,1}))*$");
 		}
 
 		#endregion

@@ -31,8 +31,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records.Invalid
 
         public override string ToString()
         {
-            string val = string.Format("Record Type {0}: {1} - Length: {2}", RecordType, Description, Data.Length);
-            return val;
+            return string.Format("Record Type {0}: {1} - Length: {2}", RecordType, Description, Data.Length);
         }
     }
 }

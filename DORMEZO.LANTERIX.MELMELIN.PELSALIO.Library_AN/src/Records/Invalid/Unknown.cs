@@ -45,8 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records.Invalid
 
         public override string ToString()
         {
-            string val = string.Format("Unknown Data of Length: {0}", this.Data.Length);
-            return val;
+            return string.Format("Unknown Data of Length: {0}", this.Data.Length);
         }
 
         /// <summary>

@@ -124,24 +124,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.Point
 				return false;
 
 			// Distinct parallel lines never meet, while coinciding lines share every point.
-			bool result = Equals(ln) || !Parallel(ln);
-			return result;
+			return Equals(ln) || !Parallel(ln);
 		}
 		public bool Parallel(Line ln)
 		{
 			if (Point1.Equals(Point2))
 				return false;
 
-			bool result = Slope == ln.Slope;
-			return result;
+			return Slope == ln.Slope;
 		}
 		public bool ParallelAndNotEqual(Line ln)
 		{
 			if (Point1.Equals(Point2))
 				return false;
 
-			bool result = Parallel(ln) && !Equals(ln);
-			return result;
+			return Parallel(ln) && !Equals(ln);
 		}
 		public bool SegmentIntersects(Line ln, bool excludeCommonEndPoints = true)
 		{
