@@ -205,7 +205,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                 {
                     return _negate;
                 }
-                bool equal = false;
+                bool passed = false;
                 // Both sides compare as numbers unless either reads as a string.
                 var valueType = new ValueSetCompareInfo(_theFirstVcs.Select(x => x.GetValueString()).ToList(),
                     new List<string> { _secondVc.GetValueString() }, true).CompareAsStrings ? eValueType.String : eValueType.Decimal;
@@ -215,14 +215,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                     // The negate flag goes into Equals itself, while LessThan and GreaterThan are
                     // negated below by inverting each result.
                     var equalTest = new Equals(_secondVc.GetValueString(), _negate);
-                    equal = _passIfAnyValid ?
+                    passed = _passIfAnyValid ?
                             _theFirstVcs.ToList().Any(x => equalTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok) :
                             _theFirstVcs.ToList().All(x => equalTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok);
 
                 }
                 // Falls through to the ordering test only when the equality test did not pass; a
                 // zero compare type has no ordering test, so equality alone decides.
-                if ((equal == false) && (_compareType != 0))
+                if ((passed == false) && (_compareType != 0))
                 {
                     if (_compareType < 0)
                     {
@@ -230,7 +230,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                         // With negate on, each value's less-than result is inverted before the
                         // any/all combination, so "not less than" needs every value (or any value)
                         // to fail LessThan.
-                        equal = _negate
+                        passed = _negate
                                     ? _passIfAnyValid
                                           ? _theFirstVcs.ToList().Any(x => !(lessThanTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok))
                                           : _theFirstVcs.ToList().All(x => !(lessThanTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok))
@@ -242,7 +242,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                     {
                         // Mirrors the less-than branch for positive compare types.
                         var greaterThanTest = new GreaterThan(_secondVc.GetValueString());
-                        equal = _negate ?
+                        passed = _negate ?
                                    _passIfAnyValid ?
                                                           _theFirstVcs.ToList().Any(x => !(greaterThanTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok)) :
                                                           _theFirstVcs.ToList().All(x => !(greaterThanTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok)) :
@@ -252,7 +252,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                     }
 
                 }
-                return equal;
+                return passed;
             }
         }
     }
