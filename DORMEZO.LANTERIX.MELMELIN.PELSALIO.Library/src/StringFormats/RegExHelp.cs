@@ -13,17 +13,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.StringFormats
         public static string FormatAsList(string regExStr, string listSeparator,
             bool allowWhiteSpace = true)
         {
-            var strList = string.Format(@"{2}{0}({2}{1}{2}{0})*{2}", regExStr, listSeparator,
+            return string.Format(@"{2}{0}({2}{1}{2}{0})*{2}", regExStr, listSeparator,
                 allowWhiteSpace ? @"\s*" : string.Empty);
-            return strList;
         }
 
         public static string FormatAsList(string regExStr, char listSeparator,
                    bool allowWhiteSpace = true)
         {
-            var strList = string.Format(@"{2}{0}({2}{1}{2}{0})*{2}", regExStr, listSeparator,
+            return string.Format(@"{2}{0}({2}{1}{2}{0})*{2}", regExStr, listSeparator,
                 allowWhiteSpace ? @"\s*" : string.Empty);
-            return strList;
         }
 
         /// <summary>
