@@ -89,18 +89,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables
                 {
                     // A null limit always prints the data; otherwise data longer than the limit is
                     // left out and only the name is returned.
-                    string retStr = ((dontShowDataIfLongerThan != null) && (condensedList.Count > dontShowDataIfLongerThan) && dontShowDataIfLongerThan.HasValue)
+                    return ((dontShowDataIfLongerThan != null) && (condensedList.Count > dontShowDataIfLongerThan) && dontShowDataIfLongerThan.HasValue)
                         ? this.GetTableName()
                         : $"{this.GetTableName()}: [{CsvFormat.GetCsvFromList(condensedList, true)}]";
-                    return (retStr);
                 }
             }
             // Reached for non-numeric tables and when condensing fails, with the limit then
             // applied to the raw count.
-            string ret_Str = ((dontShowDataIfLongerThan != null) && (this.TableData.Count > dontShowDataIfLongerThan) && dontShowDataIfLongerThan.HasValue)
+            return ((dontShowDataIfLongerThan != null) && (this.TableData.Count > dontShowDataIfLongerThan) && dontShowDataIfLongerThan.HasValue)
                         ? this.GetTableName()
                         : $"{this.GetTableName()}: [{CsvFormat.GetCsvFromList(this.TableData, true)}]";
-            return (ret_Str);
 
         }
 
@@ -139,9 +137,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Tables
                 valueInTable = ((lowerCaseValue != null) && lowerCaseList.Contains(lowerCaseValue.ToLower()));
             }
             // A missing value is reported as invalid content at field level, and a match as OK.
-            var result = (valueInTable) ? (new Result(eLevel.L1, testName, eResult.Ok, message))
+            return (valueInTable) ? (new Result(eLevel.L1, testName, eResult.Ok, message))
                 : (new Result(eLevel.L1, testName, eResult.Error, message));
-            return (result);
         }
 
     } // class Table<T>
