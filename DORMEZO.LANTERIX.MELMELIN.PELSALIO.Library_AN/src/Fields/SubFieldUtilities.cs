@@ -93,9 +93,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
             // ArgumentOutOfRangeException.
             if (informationItemNumber >= infoItems.Count()) return null;
 
-            InformationItem ii = infoItems[informationItemNumber];
-
-            return ii;
+            return infoItems[informationItemNumber];
         }
 
         /// <summary>
@@ -110,18 +108,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
 
             if (informationItemNumber >= infoItems.Count()) return default(T);
 
-            T ii = infoItems[informationItemNumber];
-
-            return ii;
+            return infoItems[informationItemNumber];
         }
 
         public static InformationItem GetInformationItemAt(this TraditionalField field, int subfieldNumber, int informationItemNumber) {
             SubField sf = GetSubFieldAt(field, subfieldNumber);
             if (sf == null) return null;
 
-            InformationItem ii = GetInformationItemAt(sf, informationItemNumber);
-
-            return ii;
+            return GetInformationItemAt(sf, informationItemNumber);
         }
 
         public static T GetInformationItemAt<T>(this TraditionalField field, int subfieldNumber, int informationItemNumber)
@@ -129,9 +123,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
             SubField sf = GetSubFieldAt(field, subfieldNumber);
             if (sf == null) return default(T);
 
-            T ii = GetInformationItemAt<T>(sf, informationItemNumber);
-
-            return ii;
+            return GetInformationItemAt<T>(sf, informationItemNumber);
         }
         public static List<InformationItem> GetInformationItemsAt(this TraditionalField field, int informationItemNumber) {
             List<InformationItem> infoItems = new List<InformationItem>();
@@ -155,28 +147,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields {
         }
 
         public static InformationItem GetSingleInformationItem(this TraditionalField field) {
-            InformationItem ii = GetInformationItemAt(field, 0, 0);
-
-            return ii;
+            return GetInformationItemAt(field, 0, 0);
         }
         public static T GetSingleInformationItem<T>(this TraditionalField field)
         {
-            T ii = GetInformationItemAt<T>(field, 0, 0);
-
-            return ii;
+            return GetInformationItemAt<T>(field, 0, 0);
         }
 
         public static InformationItem GetSingleInformationItem(this ISubField sf) {
-            InformationItem ii = GetInformationItemAt(sf, 0);
-
-            return ii;
+            return GetInformationItemAt(sf, 0);
         }
 
         public static ISubField GetSingleSubField(this TaggedField field)
         {
-            SubField sf = GetSubFieldAt(field, 0);
-
-            return sf;
+            return GetSubFieldAt(field, 0);
         }
 
         /// <summary>

@@ -20,17 +20,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
 			string sValue = GetValueString(hasValue, preserveWhiteSpace);
 			// TryParse uses the invariant culture, so the decimal separator accepted here is the
 			// dot regardless of the thread culture.
-			bool result = Double.TryParse(sValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out doubleValue);
-
-			return result;
+			return Double.TryParse(sValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out doubleValue);
 		}
 
 		public bool GetValueInt(IHasValue hasValue, out int intValue, bool preserveWhiteSpace = false)
 		{
 			string sValue = GetValueString(hasValue, preserveWhiteSpace);
-			bool result = Int32.TryParse(sValue, out intValue);
-
-			return result;
+			return Int32.TryParse(sValue, out intValue);
 		}
 
 		public uint GetValueLength(IHasValue hasValue, bool preserveWhiteSpace = false)
@@ -52,9 +48,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
 		public bool GetValueUint(IHasValue hasValue, out uint uintValue, bool preserveWhiteSpace = false)
 		{
 			string value = GetValueString(hasValue, preserveWhiteSpace);
-			bool result = UInt32.TryParse(value, out uintValue);
-
-			return result;
+			return UInt32.TryParse(value, out uintValue);
 		}
 		public bool HasLeadingOrTrailingWhiteSpace(IHasValue hasValue)
 		{

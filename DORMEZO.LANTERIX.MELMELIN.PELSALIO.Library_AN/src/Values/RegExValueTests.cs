@@ -46,9 +46,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values
 
 			// A null value never matches, while an empty string also fails because the pattern
 			// needs at least one character.
-			bool result = value != null && Regex.IsMatch(value, patternFormat);
-
-			return result;
+			return value != null && Regex.IsMatch(value, patternFormat);
 		}
 
 		public virtual bool TestContainsNoLeadingZeroNumbers(string value)

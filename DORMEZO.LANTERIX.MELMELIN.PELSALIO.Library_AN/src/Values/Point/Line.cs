@@ -41,9 +41,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.Point
 
 				// Solves 0 = m x + b, so x = -b / m; for points (0,2) and (2,0) the slope is -1, b
 				// is 2 and x is 2.
-				double? result = -1 * InterceptY / Slope;
-
-				return result;
+				return -1 * InterceptY / Slope;
 			}
 		}
 		public double? InterceptY
@@ -59,9 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.Point
 				double p1Y = Point1.Y;
 				double? Slope_Point1_X = Slope * Point1.X;
 
-				double? result = p1Y - Slope_Point1_X;
-
-				return result;
+				return p1Y - Slope_Point1_X;
 			}
 		}
 		public Point Point1 { get; private set; }
