@@ -275,8 +275,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             else
             {
                 var duplicate = (from totRec in TOTRecordList[tempTot.Value]
-                            where totRec.Duplicate(tempTotRec, true)
-                            select totRec).FirstOrDefault();
+                                 where totRec.Duplicate(tempTotRec, true)
+                                 select totRec).FirstOrDefault();
 
                 if(duplicate != null)
                 {
