@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
     /// <summary>050's traditional parsing, value tests and character rules through its concrete classes.</summary>
     public class LibraryAnTests
     {
-        private static byte[] Data(string name) => File.ReadAllBytes(Path.Combine("data", "050", name));
+        private static byte[] Data(string name) => File.ReadAllBytes(Path.Combine("data", "library_an", name));
 
         private static string Text(InformationItem ii) => Encoding.ASCII.GetString(ii.Data);
 

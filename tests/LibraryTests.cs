@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 {
     public class LibraryTests
     {
-        private static string Data(string name) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "049", name);
+        private static string Data(string name) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "library", name);
 
         [Fact]
         public void BytesAreReadAndWrittenBigEndian()
