@@ -321,11 +321,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
             // count the idc elements. they must match the CntRec objects.
             int idcType4Count = idcElements.Count(idc => idc != null);
 
-            // Get the list of specified IDC values.
-            List<uint> idcListSpecified = GetIdcValues();
+            // Get the IDC values of the records present.
+            List<uint> idcPresentVals = GetIdcValues();
 
-            // create an idc value types list
-            List<uint> idcValueTypes = new List<uint>();
+            // The IDC values specified in the elements.
+            List<uint> idcSpecifiedVals = new List<uint>();
 
             // Only parseable IDC values enter this list, and it feeds the report text. The
             // comparison below reads each element again.
@@ -334,12 +334,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
                 uint n;
                 if (idc.GetValueUint(out n))
                 {
-                    idcValueTypes.Add(n);
+                    idcSpecifiedVals.Add(n);
                 }
 
             }
-            string idcPresentCsv = CsvFormat.GetCsvFromList(idcValueTypes);
-            string idcSpecifiedCsv = CsvFormat.GetCsvFromList(idcListSpecified);
+            string idcSpecifiedCsv = CsvFormat.GetCsvFromList(idcSpecifiedVals);
+            string idcPresentCsv = CsvFormat.GetCsvFromList(idcPresentVals);
 
             // verify that the number of cntRec type elements matches the number of IDC elements present in the record.
             if (idcType4Count != cntRecTypes.Count)
@@ -347,9 +347,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
                 r = new Result(eLevel.L2, testName, eResult.Error, message.Append(String.Format("The number of <{0}> elements ({1}) does not equal the number of <{2}> elements ({3})", idcInfo.FullyQualifiedElementName, idcType4Count, typeInfo.FullyQualifiedElementName, cntRecTypes.Count)).ToString());
             }
             // Verify the IDC elements match the number of specified IDC values
-            else if (idcType4Count != idcListSpecified.Count())
+            else if (idcType4Count != idcPresentVals.Count())
             {
-                r = new Result(eLevel.L2, testName, eResult.Error, message.Append(String.Format("The number of <{0}> elements ({1}) does not equal the number of IDC values present ({2})", idcInfo.FullyQualifiedElementName, idcType4Count, idcListSpecified.Count())).ToString());
+                r = new Result(eLevel.L2, testName, eResult.Error, message.Append(String.Format("The number of <{0}> elements ({1}) does not equal the number of IDC values present ({2})", idcInfo.FullyQualifiedElementName, idcType4Count, idcPresentVals.Count())).ToString());
             }
             else
             {
@@ -366,10 +366,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
                     
                     // IDC values are compared position by position, so the right values in a
                     // different order fail.
-                    if (n != idcListSpecified[i])
+                    if (n != idcPresentVals[i])
                     {
                         return new List<Result> { new Result(eLevel.L2, testName, eResult.Error, message.Append(String.Format("IDC value {0} was found at position {1} in the transaction (not including Record Type-1), but IDC value {2} is specified in the related <{3}> element. " +
-                        "The specified IDC values are [{4}] and the IDC values present are [{5}]. ", n, i + 1, idcListSpecified[i], idcInfo.FullyQualifiedElementName, idcSpecifiedCsv, idcPresentCsv)).ToString()) };
+                        "The specified IDC values are [{4}] and the IDC values present are [{5}]. ", n, i + 1, idcPresentVals[i], idcInfo.FullyQualifiedElementName, idcPresentCsv, idcSpecifiedCsv)).ToString()) };
                     }
                 }
             }
@@ -384,7 +384,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K13_XML
             else
             {
                 if (r == null) r = new Result(eLevel.L2, testName, eResult.Ok, message.Append(String.Format("The ({4}) specified records [{5}] match the ({6}) records that are present [{7}]. The ({0}) specified IDC values [{1}] match the ({2}) IDC values that are present [{3}]. ", 
-                    cntRecCount, idcSpecifiedCsv, idcListSpecified.Count, idcPresentCsv, cntRecTypes.Count, cntRecCsv, actualTypes.Count, actualTypesCsv)).ToString());
+                    cntRecCount, idcPresentCsv, idcPresentVals.Count, idcSpecifiedCsv, cntRecTypes.Count, cntRecCsv, actualTypes.Count, actualTypesCsv)).ToString());
                 // Every path through this method returns a list holding exactly one result.
                 return new List<Result> { r };
             }
