@@ -43,22 +43,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             List<Field> coreInfoFieldList = GetAllFieldsByType(typeof(CoreInformationType_XCoordinate));
             List<Field> coreResBytelist = GetAllFieldsByType(typeof(Core_Reserved_YCoordinate));
             List<Field> coreAngleList = GetAllFieldsByType(typeof(CoreAngle));
-            ulong actual = coreField.Length;
-            ulong expected = coreField.Length;
+            ulong coreLength = coreField.Length;
+            ulong dataLength = coreField.Length;
             // The index into coreInfoFieldList relies on Parse having added one type/X field per
             // counted core.
             for (int i = 0; i < coreField.NumericValue; i++)
             {
                 if (((CoreInformationType_XCoordinate)coreInfoFieldList[i]).CoreInformationType == 1)
-                    actual += 5;
+                    coreLength += 5;
                 else
-                    actual += 4;
+                    coreLength += 4;
             }
-            expected = coreInfoFieldList.Aggregate(expected, (current, fld) => current + fld.Length);
-            expected = coreResBytelist.Aggregate(expected, (current, fld) => current + fld.Length);
-            expected = coreAngleList.Aggregate(expected, (current, fld) => current + fld.Length);
+            dataLength = coreInfoFieldList.Aggregate(dataLength, (current, fld) => current + fld.Length);
+            dataLength = coreResBytelist.Aggregate(dataLength, (current, fld) => current + fld.Length);
+            dataLength = coreAngleList.Aggregate(dataLength, (current, fld) => current + fld.Length);
 
-            coreField.Results.Add(AssertTest.Equal(eLevel.L2, assertion, actual, expected));
+            coreField.Results.Add(AssertTest.Equal(eLevel.L2, assertion, coreLength, dataLength));
         }
 
         /// <summary>
@@ -75,22 +75,22 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2005.ExtendedDa
             List<Field> deltaAngle1List = GetAllFieldsByType(typeof(DeltaAngle_1));
             List<Field> deltaAngle2List = GetAllFieldsByType(typeof(DeltaAngle_2));
             List<Field> deltaAngle3List = GetAllFieldsByType(typeof(DeltaAngle_3));
-            ulong actual = deltaField.Length;
-            ulong expected = deltaField.Length;
+            ulong deltaLength = deltaField.Length;
+            ulong dataLength = deltaField.Length;
             for (int i = 0; i < deltaField.NumericValue; i++)
             {
                 if (((DeltaInformationType_XCoordinate)deltaInfoFieldList[i]).DeltaInformationType == 1)
-                    actual += 7;
+                    deltaLength += 7;
                 else
-                    actual += 4;
+                    deltaLength += 4;
             }
-            expected = deltaInfoFieldList.Aggregate(expected, (current, fld) => current + fld.Length);
-            expected = deltaResBytelist.Aggregate(expected, (current, fld) => current + fld.Length);
-            expected = deltaAngle1List.Aggregate(expected, (current, fld) => current + fld.Length);
-            expected = deltaAngle2List.Aggregate(expected, (current, fld) => current + fld.Length);
-            expected = deltaAngle3List.Aggregate(expected, (current, fld) => current + fld.Length);
+            dataLength = deltaInfoFieldList.Aggregate(dataLength, (current, fld) => current + fld.Length);
+            dataLength = deltaResBytelist.Aggregate(dataLength, (current, fld) => current + fld.Length);
+            dataLength = deltaAngle1List.Aggregate(dataLength, (current, fld) => current + fld.Length);
+            dataLength = deltaAngle2List.Aggregate(dataLength, (current, fld) => current + fld.Length);
+            dataLength = deltaAngle3List.Aggregate(dataLength, (current, fld) => current + fld.Length);
 
-            deltaField.Results.Add(AssertTest.Equal(eLevel.L2, assertion, actual, expected));
+            deltaField.Results.Add(AssertTest.Equal(eLevel.L2, assertion, deltaLength, dataLength));
         }
 
         /// <summary>
