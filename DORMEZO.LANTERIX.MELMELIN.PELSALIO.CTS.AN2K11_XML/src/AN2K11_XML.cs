@@ -109,12 +109,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
         protected override bool CheckReservedCharTypes(out string cleanedFile)
         {
             // Step 1 - Claim all participating objects.
-            var antireservedCharacters =
+            var reservedCharacters =
                 new ReservedCharacters();
                 // This text is shared by the success result and the conditional result, so both of
                 // them name the same rule.
                 string level3Error = string.Format("The XML document shall not contain {0}. ",
-                               antireservedCharacters.Description);
+                               reservedCharacters.Description);
             List<int> invalidCharacters = new List<int>();
 
 
@@ -125,7 +125,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11_XML
                     new FileStream(FileUnderTestPath, FileMode.Open)))
             {
                 // Step 2 - Read the file.
-                cleanedFile = cleanFileStream.ReadToEnd(invalidCharacters,antireservedCharacters.ReservedUnicodePoints);
+                cleanedFile = cleanFileStream.ReadToEnd(invalidCharacters,reservedCharacters.ReservedUnicodePoints);
             }
 
             // An empty list means the sanitizer found no reserved code point anywhere in the file.
