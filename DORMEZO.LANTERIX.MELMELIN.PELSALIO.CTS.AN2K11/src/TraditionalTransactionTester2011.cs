@@ -536,10 +536,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.AN2K11
             var fld04Isi1CondTest = new CondValueTest(new ValueTests.Equals(typeSubField, false), fld04_005,
                                                     new Info_04_005_ISR_2011()); // field = typical.value
 
-            var fld04Isi1CondTestName = String.Format(@"Field 1.011 Value {0} {1}, So Field 4.005 Value {2} Equals {3}",
+            var fld04Isi1CondMessage = String.Format(@"Field 1.011 Value {0} {1}, So Field 4.005 Value {2} Equals {3}",
                                                     fld11fValStrVal, fld11CondStr, iiImpRes, typeSubField);
 
-            tradTx.Results.Add(new Classes.Result(eLevel.L2, conditionalTestName, fld04Isi1CondTest.Status ? eResult.Ok : eResult.Error, fld04Isi1CondTestName));
+            tradTx.Results.Add(new Classes.Result(eLevel.L2, conditionalTestName, fld04Isi1CondTest.Status ? eResult.Ok : eResult.Error, fld04Isi1CondMessage));
         }
 
         /// <summary>
