@@ -230,19 +230,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
                 foreach (InformationItem informationItem in subField.InformationItems)
                 {
                     bytes.AddRange(informationItem.Data);
-                    bytes.Add(Constants.US); // US
+                    bytes.Add(Constants.US);
                 }
                 // Swaps the US after the subfield's last item for an RS. This assumes every
                 // subfield holds at least one item, because otherwise the byte before it is
                 // removed.
                 bytes.RemoveAt(bytes.Count - 1);
-                bytes.Add(Constants.RS); // RS
+                bytes.Add(Constants.RS);
             }
 
             // Swaps the final RS for GS. For one subfield with items "A" and "B" the tail is ":A"
             // US "B" GS.
             bytes.RemoveAt(bytes.Count - 1);
-            bytes.Add(Constants.GS); // GS
+            bytes.Add(Constants.GS);
 
             return bytes;
         }

@@ -320,9 +320,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                     continue;
 
                 var linkedDetails = TOTFieldDetailsLinked[tot][rt];                
-                // Matches are gathered with ToList before removing, because removing from linkedDetails while
-                // the Where query enumerates it would throw. Every matching row is removed, not
-                // only the first.
+                // Matches are gathered with ToList before removing, because removing from
+                // linkedDetails while the Where query enumerates it would throw. Every matching row
+                // is removed, not only the first.
                 var toRemove = linkedDetails.Where(rr.EqualToTOTFieldDetail).ToList();
                 foreach (var remFld in toRemove)
                 {
