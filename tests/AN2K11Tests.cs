@@ -196,6 +196,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
         }
 
         [Fact]
+        public void EachOcclusionSubfieldIsCountedAgainstItsPairs()
+        {
+            // 17.037 holds two occlusions of nine items each: the first rightly gives 3 pairs, the second wrongly 4.
+            string neo = "17.001:63\u001d17.002:00\u001d17.037:1\u001fL\u001f3\u001f1\u001f1\u001f2\u001f2\u001f3\u001f3" +
+                "\u001e1\u001fL\u001f4\u001f1\u001f1\u001f2\u001f2\u001f3\u001f3";
+            var an2k = Check(Replace(Replace(Replace(File_("run/good.an2"), "2.001:30\u001d2.002:00\u001d2.003:HELLO", neo),
+                "\u001e2\u001f00", "\u001e17\u001f00"), "1.001:131", "1.001:132"));
+
+            var counts = an2k.Records[1].GetFirstOccurrenceByNumber(37).Results.Where(r => r.Test == "17.037-InfoItemCount");
+            Assert.Equal(new[] { eResult.Ok, eResult.Warning }, counts.Select(r => r.Results).ToArray());
+        }
+
+        [Fact]
         public void FieldFailureRisesToRecordAndTransaction()
         {
             Assert.Equal(eOverallResult.Pass, Check(File_("run/good.an2")).OverallResult);

@@ -120,27 +120,30 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type17.Fields
 		}
 
 		/// <summary>
-		/// Records nothing when the pair count item is absent or empty. Success needs every item
-		/// present and a total of 3 + 2 × pairs, so a pair count of "4" needs 11 items.
+		/// Checks each sub-field, one result apiece. Records nothing for a sub-field whose pair
+		/// count item is absent or empty. Success needs every item present and a total of
+		/// 3 + 2 × pairs, so a pair count of "4" needs 11 items.
 		/// </summary>
 		private void InfoItemCount()
 		{
-			SubField single = SubFieldUtilities.GetSingleSubField(this);
-			InformationItem ii = SubFieldUtilities.GetInformationItemAt(single, 2);
-
-			// data is missing so return
-			if (ii == null || ByteUtilities.IsNullOrEmpty(ii.Data))
+			foreach (SubField single in SubFields)
 			{
-				return;
-			}
+				InformationItem ii = SubFieldUtilities.GetInformationItemAt(single, 2);
 
-			uint number = Ascii.ToNumber(ii.Data);
-			int iiCount = single.InformationItems.Count;
-			int iiDefined = SubFieldUtilities.CountInfoItemsPresent(single);
-			eResult result = (iiCount == iiDefined && iiDefined == (3 + 2 * number)) ? eResult.Ok : eResult.Warning;
-			// Reports the larger of the raw item count and the present item count.
-			string description = $"{(iiCount > iiDefined ? iiCount : iiDefined)} Equals 3 + 2 * number of pairs ({number})";
-			Results.Add(new Result(eLevel.L1, "17.037-InfoItemCount", result, description));
+				// data is missing so go on to the next sub-field
+				if (ii == null || ByteUtilities.IsNullOrEmpty(ii.Data))
+				{
+					continue;
+				}
+
+				uint number = Ascii.ToNumber(ii.Data);
+				int iiCount = single.InformationItems.Count;
+				int iiDefined = SubFieldUtilities.CountInfoItemsPresent(single);
+				eResult result = (iiCount == iiDefined && iiDefined == (3 + 2 * number)) ? eResult.Ok : eResult.Warning;
+				// Reports the larger of the raw item count and the present item count.
+				string description = $"{(iiCount > iiDefined ? iiCount : iiDefined)} Equals 3 + 2 * number of pairs ({number})";
+				Results.Add(new Result(eLevel.L1, "17.037-InfoItemCount", result, description));
+			}
 		}
 	}
 }

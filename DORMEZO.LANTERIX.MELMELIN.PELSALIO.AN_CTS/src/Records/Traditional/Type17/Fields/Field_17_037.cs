@@ -153,38 +153,39 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type17.F
         /// </summary>
         public void InfoItemCount()
         {
-            // Only the single subfield returned here is checked, even when the field repeats.
-            SubField subfield = SubFieldUtilities.GetSingleSubField(this);
-
-            InformationItem numPoints = SubFieldUtilities.GetInformationItemAt(subfield, 2);
-
-            // A missing or empty NOP item adds no result, leaving the gap to other tests.
-            if (numPoints == null || ByteUtilities.IsNullOrEmpty(numPoints.Data))
-                return;
-
-            uint n;
-            if (!Ascii.ToNumber(numPoints.Data, out n))
+            // Each subfield of the repeating field is checked in turn.
+            foreach (SubField subfield in this.SubFields)
             {
-                this.Results.Add(new Result(
-                    eLevel.Field,
-                    "17.037-InfoItemCount",
-                    eResult.Fail,
-                    String.Format("NOP Value Present ({0}) Is Not A Positive Integer", Ascii.ToString(numPoints.Data))
-                    ));
-                return;
+                InformationItem numPoints = SubFieldUtilities.GetInformationItemAt(subfield, 2);
+
+                // A missing or empty NOP item adds no result, leaving the gap to other tests.
+                if (numPoints == null || ByteUtilities.IsNullOrEmpty(numPoints.Data))
+                    continue;
+
+                uint n;
+                if (!Ascii.ToNumber(numPoints.Data, out n))
+                {
+                    this.Results.Add(new Result(
+                        eLevel.Field,
+                        "17.037-InfoItemCount",
+                        eResult.Fail,
+                        String.Format("NOP Value Present ({0}) Is Not A Positive Integer", Ascii.ToString(numPoints.Data))
+                        ));
+                    continue;
+                }
+
+                int items = subfield.InformationItems.Count;
+                int itemsPresent = SubFieldUtilities.CountInfoItemsPresent(subfield);
+
+                // Passes only when every item is present and the count equals 3 + 2*n, e.g. n = 4
+                // needs 11 items.
+                eResult r = ((items == itemsPresent) && (itemsPresent == 3 + 2 * n)) ? eResult.Success : eResult.Fail; ;
+                string rM = String.Format("{0} Equals 3 + 2 * number of pairs ({1})",
+                                    Math.Max(items, itemsPresent),
+                                    n);
+
+                this.Results.Add(new Result(eLevel.Field, "17.037-InfoItemCount", r, rM));
             }
-
-            int items = subfield.InformationItems.Count;
-            int itemsPresent = SubFieldUtilities.CountInfoItemsPresent(subfield);
-
-            // Passes only when every item is present and the count equals 3 + 2*n, e.g. n = 4
-            // needs 11 items.
-            eResult r = ((items == itemsPresent) && (itemsPresent == 3 + 2 * n)) ? eResult.Success : eResult.Fail; ;
-            string rM = String.Format("{0} Equals 3 + 2 * number of pairs ({1})",
-                                Math.Max(items, itemsPresent),
-                                n);
-
-            this.Results.Add(new Result(eLevel.Field, "17.037-InfoItemCount", r, rM));
         }
 
         #endregion
