@@ -386,11 +386,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type19
         {
             FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Width, 6, 999, false, "Matches Image Metadata");
             FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Height, 7, 999, false, "Matches Image Metadata");
-            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.BitDepth, 8, 999, false, "Matches Image Metadata");
+            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ScaleUnits, 8, 999, false, "Matches Image Metadata");
             FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorizontalPixelScale, 9, 999, false, "Matches Image Metadata");
             FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VerticalPixelScale, 10, 999, false, "Matches Image Metadata");
             FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.CompressionAlgorithm, 11, 999, false, "Matches Image Metadata");
-            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Resolution, 12, 999, false, "Matches Image Metadata");
+            FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.BitDepth, 12, 999, false, "Matches Image Metadata");
         }
 
         // Applies the HPO/VPO value checks to record type 19 only.
