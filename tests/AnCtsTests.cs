@@ -168,6 +168,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var udd = Niem("</biom:ImageReferenceIdentification>\n  </melmelin:PackageDescriptiveTextRecord>",
                 "</biom:ImageReferenceIdentification><melmelin:UserDefinedDescriptiveDetail><nc:Note>x</nc:Note></melmelin:UserDefinedDescriptiveDetail>\n  </melmelin:PackageDescriptiveTextRecord>");
             Assert.Equal(2, udd.FindAll(r => r.Test == "2.003-User-Defined").Count);
+            // In both Type-2 records a user-defined detail stands between the category code and the IDC.
+            Fails(Niem("</biom:RecordCategoryCode>\n    <biom:ImageReferenceIdentification>",
+                "</biom:RecordCategoryCode><melmelin:UserDefinedDescriptiveDetail><nc:Note>x</nc:Note></melmelin:UserDefinedDescriptiveDetail>\n    <biom:ImageReferenceIdentification>"), "NIEM-Type2-2.002-Second");
         }
     }
 }

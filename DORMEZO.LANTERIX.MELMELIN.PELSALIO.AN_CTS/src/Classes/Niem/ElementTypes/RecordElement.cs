@@ -217,13 +217,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes
 		{
 			var testName = TestNameFormat($"{RecordType}.002-Second", SharedConstants.Niem);
 
-			// Get a list of valid elements by Name, unordered.
-			var elements = GetElementsByName(ImageReferenceIdentificationBase.Info, false);
+			// Get the list of elements in the record.
+			var allElements = Elements.ToList();
 
-			// This only checks that an ImageReferenceIdentification element exists somewhere in
-			// the record, not that it is the second element, so it passes whatever position the
-			// element holds.
-			var result = (elements.Count > 0);
+			// The record must hold a second element, and it must be the ImageReferenceIdentification,
+			// compared by fully qualified name as in Test001First.
+			var result = allElements.Count > 1 && allElements[1].GetRootName() == ImageReferenceIdentificationBase.Info.FullyQualifiedElementName;
 
 			return new Result(eLevel.L1, testName, result ? eResult.Ok : eResult.Error, "The second element in every record (other than Type-1) shall be <biom:ImageReferenceIdentification>.");
 		}
