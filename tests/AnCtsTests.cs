@@ -171,6 +171,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             // In both Type-2 records a user-defined detail stands between the category code and the IDC.
             Fails(Niem("</biom:RecordCategoryCode>\n    <biom:ImageReferenceIdentification>",
                 "</biom:RecordCategoryCode><melmelin:UserDefinedDescriptiveDetail><nc:Note>x</nc:Note></melmelin:UserDefinedDescriptiveDetail>\n    <biom:ImageReferenceIdentification>"), "NIEM-Type2-2.002-Second");
+
+            // 014's conditionals on the category codes 2 (the last Type-2 record) and 1 (the Type-1 record).
+            var tx = new CTS.AN2K11_XML.NiemTransaction2011(XElement.Parse(File.ReadAllText(Path.Combine(Data, "n11.xml"))));
+            Assert.True(tx.Parse());
+            var code = (AN_CTS.Classes.Niem.ElementTypes.ValueElement)tx.Elements[2].Elements[0];
+            var one = (AN_CTS.Classes.Niem.ElementTypes.ValueElement)tx.Elements[0].Elements[0];
+            var info = AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple.RecordCategoryCodeBase.Info;
+            // Negated membership of tables {1, 2} and {3}: 2 is a member of the first.
+            var tables = new List<Library_AN.Tables.Table<string>>
+            {
+                new Library_AN.Tables.Table<string>(Library_AN.Tables.TableTypes.TableType.Table, "A", new List<string> { "1", "2" }),
+                new Library_AN.Tables.Table<string>(Library_AN.Tables.TableTypes.TableType.Table, "B", new List<string> { "3" })
+            };
+            Assert.False(new AN_CTS.Conditionals.Niem.CondElementValueMemberOfTables(info, code, tables, true).Status);
+            Assert.True(new AN_CTS.Conditionals.Niem.CondElementValueMemberOfTables(info, one, tables.GetRange(1, 1), true).Status);
         }
     }
 }

@@ -288,15 +288,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                     {
                     if (_passIfAnyMemberOf)
                         {
-                        // Negation is applied per table, not to the whole result: an element
-                        // counts when any one table does not pass it. With two tables A and B and
-                        // a value found only in A, the element still counts, because B does not
-                        // pass it.
+                        // Negation is applied per element: an element counts when no table passes
+                        // it. With two tables A and B and a value found only in A, the element
+                        // does not count, because it is a member of A.
                         if (_negate)
                             {
                             status = this._theElementList.ToList()
                                 .Any(e => this._validStringTables.ToList()
-                                    .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Ok));
+                                    .All(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Ok));
                             }
                         else
                             {
@@ -307,13 +306,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                         }
                     else
                         {
-                        // Every element must have at least one table that does not pass it. A
-                        // value present in every table makes this false.
+                        // No table may pass any element. A value present in any one table makes
+                        // this false.
                         if (_negate)
                             {
                             status = this._theElementList.ToList()
                                 .All(e => this._validStringTables.ToList()
-                                    .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Ok));
+                                    .All(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Ok));
                             }
                         else
                             {
@@ -329,11 +328,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                     {
                     if (_negate)
                         {
-                        // Same per-table negation as the string branch: true when any element is
-                        // missing from any one of the value tables.
+                        // Same per-element negation as the string branch: true when any element is
+                        // missing from every one of the value tables.
                         status = this._theElementList.ToList()
                            .Any(e => this._validValueTables.ToList()
-                               .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Ok));
+                               .All(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Ok));
                         }
                     else
                         {
@@ -346,10 +345,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                     {
                     if (_negate)
                         {
-                        // Every element must be absent from at least one value table.
+                        // Every element must be absent from every value table.
                         status = this._theElementList.ToList()
                                .All(e => this._validValueTables.ToList()
-                                   .Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Ok));
+                                   .All(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != eResult.Ok));
                         }
                     else
                         {
