@@ -178,6 +178,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var code = (AN_CTS.Classes.Niem.ElementTypes.ValueElement)tx.Elements[2].Elements[0];
             var one = (AN_CTS.Classes.Niem.ElementTypes.ValueElement)tx.Elements[0].Elements[0];
             var info = AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple.RecordCategoryCodeBase.Info;
+            // Negated greater-or-equal: 2 is not below 1 or 2, but is below 3.
+            Assert.False(new AN_CTS.Conditionals.Niem.CondElementValueCompare(info, code, 1, 1u, true, true).Status);
+            Assert.False(new AN_CTS.Conditionals.Niem.CondElementValueCompare(info, code, 1, 2u, true, true).Status);
+            Assert.True(new AN_CTS.Conditionals.Niem.CondElementValueCompare(info, code, 1, 3u, true, true).Status);
+            Assert.False(new AN_CTS.Conditionals.Niem.CondElementsValueCompare(info, info, code, one, 1, true, false, true).Status);
             // Negated membership of tables {1, 2} and {3}: 2 is a member of the first.
             var tables = new List<Library_AN.Tables.Table<string>>
             {

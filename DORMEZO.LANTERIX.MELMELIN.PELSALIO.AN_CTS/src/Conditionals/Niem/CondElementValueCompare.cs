@@ -101,7 +101,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
         /// Status is false whenever no elements are held, even when negated. Each comparison's
         /// result is combined over the whole set before the next comparison runs, not per element.
         /// For example, with "all" mode, values 5 and 7 against 5 with greater-or-equal give false:
-        /// the equality test fails on 7, and the greater test fails on 5.
+        /// the equality test fails on 7, and the greater test fails on 5. Negated, "not greater or
+        /// equal" needs both the negated equality test and the negated ordered test to pass.
         /// </summary>
         public bool Status
         {
@@ -116,9 +117,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                     returnBool = _passIfAnyValid ? _negate ? _theElements.Any(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.Any(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _negate ? _theElements.All(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results != eResult.Ok) : _theElements.All(e => AssertTest.Equal(eLevel.L2, string.Empty, e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok);
                 }
 
-                // A true equality result short-circuits. With _compareType 0 the equality result
+                // A passed equality test short-circuits, and so does a failed negated one, since
+                // "not equal" is then already false. With _compareType 0 the equality result
                 // alone decides, so if _equalToPasses is false the result is false.
-                if (returnBool || _compareType == 0)
+                if ((_equalToPasses && returnBool != _negate) || _compareType == 0)
                     return returnBool;
 
                 // Only the sign of _compareType matters. Positive means greater than, negative

@@ -208,8 +208,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Conditionals.Niem
                     // The ordered check runs only when the equality step did not already pass.
                     // With equalToPasses the outcome is equality OR ordering. For example, with
                     // compareType 1, a first value of 5 and a second value of 5, the equality step
-                    // passes and GreaterThan is never asked.
-                    if (toReturn == false && _compareType != 0)
+                    // passes and GreaterThan is never asked. Negated, the outcome is not-equal AND
+                    // not-ordered, so the ordered check runs only when the negated equality step
+                    // passed.
+                    if ((!_equalToPasses || toReturn == _negate) && _compareType != 0)
                     {
                         if (_compareType > 0)
                         {
