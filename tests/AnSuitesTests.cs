@@ -139,6 +139,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             string end = "</melmelin:PELSALIOBiometricInformationExchangePackage>";
             string errors = Niem(typeof(CTS.AN2K13_XML.AN2K13_Xml), Variant("an2k13xml_good.xml", end, records + end)).PrintResultsReport(true);
             Assert.Contains("14.013-FGP-Value", errors);
+            // A 2013 Type-10 whose face image bounding square has a six-digit bottom coordinate: it is field 10.014's BVC.
+            records = "<melmelin:PackageFacialAndSMTImageRecord><biom:RecordCategoryCode>10</biom:RecordCategoryCode><biom:ImageReferenceIdentification><nc:IdentificationID>1</nc:IdentificationID></biom:ImageReferenceIdentification>" +
+                "<biom:FaceImage><biom:FaceImageBoundingSquare><biom:SegmentBottomVerticalCoordinateValue>100000</biom:SegmentBottomVerticalCoordinateValue></biom:FaceImageBoundingSquare></biom:FaceImage></melmelin:PackageFacialAndSMTImageRecord>";
+            errors = Niem(typeof(CTS.AN2K13_XML.AN2K13_Xml), Variant("an2k13xml_good.xml", end, records + end)).PrintResultsReport(true);
+            Assert.Contains("10.014-BVC-", errors);
         }
 
         [Fact]

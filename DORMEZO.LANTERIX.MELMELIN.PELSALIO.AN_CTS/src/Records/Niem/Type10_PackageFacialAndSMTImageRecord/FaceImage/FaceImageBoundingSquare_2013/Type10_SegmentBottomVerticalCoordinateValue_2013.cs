@@ -4,7 +4,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Classes.Niem.ElementTypes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions;
-using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Common;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDescriptions.FieldDescriptions.Type10;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Utilities.NiemUtils;
 
 #endregion
@@ -15,7 +15,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type10_PackageF
     ///     Type 10 Package Facial and SMT Image Record, Face Image, Face Image Bounding Square, Segment Bottom Vertical
     ///     Coordinate Value.
     /// </summary>
-    [XmlInclude(typeof(Info_XX_YYY_BVC_2011))]
+    [XmlInclude(typeof(Info_10_014_BVC_2013))]
     public class Type10_SegmentBottomVerticalCoordinateValue_2013 : ValueElement
     {
         #region Fields
@@ -51,11 +51,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type10_PackageF
         /// </summary>
         public override ValueDescriptions ValueDescriptions
         {
-            // Unlike the other 2013 coordinates, this description is built from the element's own
-            // RecordType and FieldNumber, so it follows the record and field this instance was
-            // read in. A new description object is created on every read, so callers never share
-            // one instance through this property.
-            get { return new Info_XX_YYY_BVC_2011(RecordType, FieldNumber); }
+            // Like the other 2013 coordinates, this description is field 10.014's own. A new
+            // description object is created on every read, so callers never share one instance
+            // through this property.
+            get { return new Info_10_014_BVC_2013(); }
         }
 
         #endregion

@@ -10,7 +10,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 	/// <summary>
 	/// Definition of the element and its metadata.
 	/// </summary>
-	[XmlInclude(typeof(FieldDescriptions.Common.Info_XX_YYY_BVC_2011))]
+	[XmlInclude(typeof(FieldDescriptions.Type10.Info_10_014_BVC_2013))]
 	public class Type10_SegmentBottomVerticalCoordinateValue_2013 : Classes.Niem.ElementTypes.ValueElement
 	{
 		/// <summary />
@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		/// in the Information.xsd via the f:Info and v:Value elements.
 		/// </remarks>
 		/// <value>The value description.</value>
-		public override Library_AN.Values.ValueDescriptions.ValueDescriptions ValueDescriptions => new FieldDescriptions.Common.Info_XX_YYY_BVC_2011(RecordType, FieldNumber);
+		public override Library_AN.Values.ValueDescriptions.ValueDescriptions ValueDescriptions => new FieldDescriptions.Type10.Info_10_014_BVC_2013();
 
 		#endregion
 	}
