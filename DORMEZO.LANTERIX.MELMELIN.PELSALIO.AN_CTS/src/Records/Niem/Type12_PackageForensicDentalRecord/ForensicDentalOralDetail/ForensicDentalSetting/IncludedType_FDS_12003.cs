@@ -304,8 +304,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Niem.Type12_PackageF
 		XmlInclude( typeof( UndefinedElement ) ),
         XmlInclude(typeof(Type12_ForensicSourceCountryISO3166NumericCode_2013)),
         XmlInclude(typeof(Type12_ForensicSourceCountryGENCAlpha2Code_2013)),
-        XmlInclude(typeof(Type12_ForensicSourceCountryGENCAlpha2Code_2013)),
-        XmlInclude(typeof(Type12_ForensicSourceCountryGENCAlpha2Code_2013))
+        XmlInclude(typeof(Type12_ForensicSourceCountryGENCAlpha3Code_2013)),
+        XmlInclude(typeof(Type12_ForensicSourceCountryGENCNumericCode_2013))
 	]
 	public class Type12_ForensicDentalSetting_2013 : FieldTypeElement
 	{

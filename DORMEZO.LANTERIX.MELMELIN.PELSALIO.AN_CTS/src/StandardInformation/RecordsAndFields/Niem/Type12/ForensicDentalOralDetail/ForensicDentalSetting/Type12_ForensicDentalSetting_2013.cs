@@ -18,13 +18,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
    [XmlInclude(typeof(Type12_ForensicSourceCountryGENCAlpha2Code_2013))]
    [XmlInclude(typeof(IdentificationID))]
    [XmlInclude(typeof(UndefinedElement))]
-   [XmlInclude(typeof(Type12_ForensicSourceCountryGENCAlpha2Code_2013))]
+   [XmlInclude(typeof(Type12_ForensicSourceCountryGENCAlpha3Code_2013))]
    [XmlInclude(typeof(Type12_OrganizationPrimaryContactInformation_2013))]
    [XmlInclude(typeof(Type12_ContactInformationDescriptionText_2013))]
    [XmlInclude(typeof(Type12_ForensicSourceCountryISO3166Alpha2Code_2013))]
    [XmlInclude(typeof(Type12_ForensicSourceCountryISO3166Alpha3Code_2013))]
    [XmlInclude(typeof(Type12_ForensicSourceCountryISO3166NumericCode_2013))]
-   [XmlInclude(typeof(Type12_ForensicSourceCountryGENCAlpha2Code_2013))]
+   [XmlInclude(typeof(Type12_ForensicSourceCountryGENCNumericCode_2013))]
    [XmlInclude(typeof(Type12_ForensicAnalystCategoryCode_2013))]
    public class Type12_ForensicDentalSetting_2013 : FieldTypeElement
    {
