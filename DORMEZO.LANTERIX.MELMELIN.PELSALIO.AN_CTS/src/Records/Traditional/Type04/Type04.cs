@@ -148,12 +148,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type04
             Field004Occurrence();
             ByteCount4_009();
             // Takes fields 8, 6 and 7 with image field 9. The metadata checks then pair 6 with
-            // resolution, 7 with color space and 8 with bit depth against the image in field 9.
+            // width, 7 with height and 8 with compression against the image in field 9.
             TraditionalCts.FieldLevelTester.ImageDataUncompressedLength(this, 8, 6, 7, 9, true);
             TraditionalCts.FieldLevelTester.ImageFormatValid(this, 9, true);
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Ppi, 6, 9);
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ColorSpace, 7, 9);
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.BitDepth, 8, 9);
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Width, 6, 9, true);
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.Height, 7, 9, true);
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.CompressionAlgorithm, 8, 9, true);
         }
 
         protected virtual void MandatoryFields()
