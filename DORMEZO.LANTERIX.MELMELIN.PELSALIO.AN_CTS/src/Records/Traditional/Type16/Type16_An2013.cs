@@ -172,7 +172,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type16
             // same way.
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorzLineLength, 6, 999, false, "Value-Dependent-Image");
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VertLineLength, 7, 999, false, "Value-Dependent-Image");
-            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.BitsPerPixel, 8, 999, false, "Value-Dependent-Image");
+            TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.ScaleUnits, 8, 999, false, "Value-Dependent-Image");
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.HorzPixelScale, 9, 999, false, "Value-Dependent-Image");
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.VertPixelScale, 10, 999, false, "Value-Dependent-Image");
             TraditionalCts.FieldLevelTester.AddTestMatchesImageMetadata(this, eImageFeature.CompressionAlgorithm, 11, 999, false, "Value-Dependent-Image");
