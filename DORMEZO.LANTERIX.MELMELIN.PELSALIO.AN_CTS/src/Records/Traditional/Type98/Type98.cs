@@ -187,15 +187,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type98
         /// <remarks/>
         protected virtual void FieldsNotPresent()
         {
-            Results.Add(TraditionalCts.RecordLevelTester.CommonFieldNotPresent(TaggedFields, 995, string.Format("Type{0}-Field995NotPresent", RecordType)));
-
             Results.Add(TraditionalCts.RecordLevelTester.CommonFieldNotPresent(TaggedFields, 996, string.Format("Type{0}-Field996NotPresent", RecordType)));
 
-            Results.Add(TraditionalCts.RecordLevelTester.CommonFieldNotPresent(TaggedFields, 997, string.Format("Type{0}-Field997NotPresent", RecordType)));
-
             Results.Add(TraditionalCts.RecordLevelTester.CommonFieldNotPresent(TaggedFields, 998, string.Format("Type{0}-Field998NotPresent", RecordType)));
-
-            Results.Add(TraditionalCts.RecordLevelTester.CommonFieldNotPresent(TaggedFields, 999, string.Format("Type{0}-Field999NotPresent", RecordType)));
         }
 
         /// <remarks/>

@@ -91,8 +91,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
 			TraditionalCts.RecordLevelTester.AddTestTaggedRecordHeaderEqLength(this, "Field001EqualsRecordLength");
 
-			// Fields 995, 997 and 999 were already checked in FieldsNotPresent, so these three
-			// checks add duplicate results.
+			// Fields 995, 997 and 999 are checked here, not in FieldsNotPresent, so these three
+			// checks still apply when a subclass overrides it to do nothing.
 			Results.Add(TraditionalCts.RecordLevelTester.CommonFieldNotPresent(TaggedFields, 995, string.Format("Type{0}-Field995NotPresent", RecordType)));
 			Results.Add(TraditionalCts.RecordLevelTester.CommonFieldNotPresent(TaggedFields, 997, string.Format("Type{0}-Field997NotPresent", RecordType)));
 			Results.Add(TraditionalCts.RecordLevelTester.CommonFieldNotPresent(TaggedFields, 999, string.Format("Type{0}-Field999NotPresent", RecordType)));
@@ -124,16 +124,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 		}
 
 		/// <summary>
-		/// Fields 995 to 999 must all be absent from this record type, each adding its own named
-		/// result.
+		/// Fields 996 and 998 must be absent from this record type, each adding its own named
+		/// result; Test checks 995, 997 and 999.
 		/// </summary>
 		protected virtual void FieldsNotPresent()
 		{
-			Results.Add(TraditionalCts.RecordLevelTester.CommonFieldNotPresent(TaggedFields, 995, string.Format("Type{0}-Field995NotPresent", RecordType)));
 			Results.Add(TraditionalCts.RecordLevelTester.CommonFieldNotPresent(TaggedFields, 996, string.Format("Type{0}-Field996NotPresent", RecordType)));
-			Results.Add(TraditionalCts.RecordLevelTester.CommonFieldNotPresent(TaggedFields, 997, string.Format("Type{0}-Field997NotPresent", RecordType)));
 			Results.Add(TraditionalCts.RecordLevelTester.CommonFieldNotPresent(TaggedFields, 998, string.Format("Type{0}-Field998NotPresent", RecordType)));
-			Results.Add(TraditionalCts.RecordLevelTester.CommonFieldNotPresent(TaggedFields, 999, string.Format("Type{0}-Field999NotPresent", RecordType)));
 		}
 
 		protected virtual void MandatoryFields()
