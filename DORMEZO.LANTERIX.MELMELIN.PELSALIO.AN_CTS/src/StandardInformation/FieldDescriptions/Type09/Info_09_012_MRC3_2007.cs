@@ -62,7 +62,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get {
                 // Only 0 to 63 inclusive pass, so "64" fails here even though it fits the length.
-                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.String, new InclusiveRange("0", "63", false, false));
+                return new ValueConstraints(DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.eValueType.NonNegativeInteger, new InclusiveRange("0", "63", false, false));
             }
         }
 
