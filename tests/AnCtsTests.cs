@@ -129,12 +129,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                 // A Type-9 record with 9.320 COR and 9.323 CPR but no 9.300 ROI: the missing ROI is reported, not a crash, and a
                 // core that leaves its optional CDI, RPU and DUY empty is complete.
                 var efs = Traditional(false, file, "1.001:149", "1.001:153", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e9\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
-                    "WORLD\u001c", "WORLD\u001c9.001:111\u001d9.002:2\u001d9.003:0\u001d9.004:S\u001d9.012:1\u001f01000100090\u001f7\u001fA\u001e2\u001f02000200090\u001f64\u001fA\u001d" +
-                    "9.320:100\u001f100\u001f\u001f\u001f\u001d9.323:1\u001f100\u001f100\u001f\u001c");
+                    "WORLD\u001c", "WORLD\u001c9.001:140\u001d9.002:2\u001d9.003:0\u001d9.004:S\u001d9.012:1\u001f01000100090\u001f7\u001fA\u001e2\u001f02000200090\u001f64\u001fA\u001d" +
+                    "9.139:100\u001f100\u001f45\u001e200\u001f200\u001f180\u001d9.320:100\u001f100\u001f\u001f\u001f\u001d9.323:1\u001f100\u001f100\u001f\u001c");
                 Fails(efs, "Type9-EFS Block-MandatoryCondCode");
                 Assert.Contains(efs, r => r.Test == "SubField-9.320-InfoItemCount" && r.Results == eResult.Ok);
-                // It also holds a 9.012 quality measure of 7 and 64: a range of numbers, not of text.
-                foreach (string test in new[] { "9.012-\"MRC3\"-Value" })
+                // It also holds a 9.012 quality measure of 7 and 64 and a 9.139 core angle of 45 and 180: ranges of numbers, not of text.
+                foreach (string test in new[] { "9.012-\"MRC3\"-Value", "9.139-ANGC-Value" })
                 {
                     Assert.Contains(efs, r => r.Test == test && r.Results == eResult.Ok);
                     Fails(efs, test);

@@ -51,7 +51,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
             {
                 // Values from 0 to 179 are accepted. Values from 180 to 999 fit the three-digit
                 // format but fail this range.
-                return new ValueConstraints(eValueType.String,
+                return new ValueConstraints(eValueType.NonNegativeInteger,
                     new InclusiveRange("0", "179", false, false));
             }
         }
