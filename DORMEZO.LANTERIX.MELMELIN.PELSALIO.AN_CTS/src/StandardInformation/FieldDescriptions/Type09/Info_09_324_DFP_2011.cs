@@ -36,6 +36,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         /// The content is marked as complex, so its value is not checked by a simple range or table
         /// test here.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(Values.eValueType.Hexadecimal, new Complex()); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(Values.eValueType.PositiveInteger, new Complex()); } }
     }
 }
