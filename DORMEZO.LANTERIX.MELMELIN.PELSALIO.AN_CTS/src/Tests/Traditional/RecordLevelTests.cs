@@ -836,8 +836,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             string testName = string.Format("Type{0}-{1}", rec.RecordType, testNameStr);
 
             IHasValueDescription statedLen = rec.GetFirstOccurrenceByNumber<IHasValueDescription>(1);
-            // This dereferences field 1 without a null check, so a record lacking it throws
-            // instead of returning INDETERMINATE.
+            // A record lacking field 1 gives empty data here (GetData is null-safe), so it
+            // reports Cannot Test below.
             byte[] statedLenBytes = statedLen.GetData();
 
             if (ByteUtilities.IsNullOrEmpty(statedLenBytes))
@@ -876,7 +876,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             }
 
             BinaryField len = rec.GetFirstOccurrenceByNumber<BinaryField>(1);
-            // As in the tagged case, a missing binary field 1 throws here.
+            // As in the tagged case, a missing binary field 1 gives no data here.
             byte[] lenByteArray = len.GetData();
 
             if (ByteUtilities.IsNullOrEmpty(lenByteArray))
