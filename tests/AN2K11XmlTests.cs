@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type15_PackagePalmprintImageRecord;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Exceptions;
@@ -98,6 +99,21 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.NotEqual(string.Empty, written);
             Assert.Contains("GeodeticDatumCoordinateSystemNameBase", File.ReadAllText(written));
         }
+
+        [Theory]
+        [InlineData(Code15 + Idc15 + "<biom:Extra/>", "UserDefined")]
+        [InlineData("<biom:Extra/>" + Code15 + Idc15, "Undefined")]
+        public void UnknownPalmprintElementIsUserDefinedOnlyAfterCategoryAndReference(string children, string testTitle)
+        {
+            const string end = "</melmelin:PELSALIOBiometricInformationExchangePackage>";
+            var xml = Run(Variant(end, "<melmelin:PackagePalmprintImageRecord>" + children + "</melmelin:PackagePalmprintImageRecord>" + end));
+            var record = xml.Transaction.GetRecordsByName(Type15PackagePalmprintImageRecord.Info).Single();
+
+            Assert.Equal(testTitle, record.Elements.Single(e => e.RootNode.Name == "biom:Extra").TestTitle);
+        }
+
+        private const string Code15 = "<biom:RecordCategoryCode>15</biom:RecordCategoryCode>";
+        private const string Idc15 = "<biom:ImageReferenceIdentification><nc:IdentificationID>1</nc:IdentificationID></biom:ImageReferenceIdentification>";
 
         [Theory]
         [InlineData("<biom:ContentRecordQuantity>1<", "<biom:ContentRecordQuantity>2<", "Transaction-CRCEqualsRecordCount")]

@@ -58,8 +58,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
         }
 
         /// <summary>
-        /// An unknown node directly after the category code and the image reference is undefined;
-        /// anywhere else it is kept as user defined.
+        /// An unknown node directly after the category code and the image reference is user
+        /// defined; anywhere else it is undefined.
         /// </summary>
         public override void Parse()
         {
@@ -95,9 +95,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type10_PackageFa
                 {
                     position--;
                     if (hasCategoryCode && hasReferenceId && position == 2)
-                        Elements.Add(new UndefinedElement(childNode, Info, RecordType));
-                    else
                         Elements.Add(new UserDefinedElement(childNode, RecordType));
+                    else
+                        Elements.Add(new UndefinedElement(childNode, Info, RecordType));
                 }
             }
         }

@@ -180,11 +180,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type14_PackageFi
                         position--;
                         if (hasCategoryCode && hasReferenceId && position == 2)
                         {
-                            Elements.Add(new UndefinedElement(node, Info, RecordType));
+                            Elements.Add(new UserDefinedElement(node, RecordType));
                         }
                         else
                         {
-                            Elements.Add(new UserDefinedElement(node, RecordType));
+                            Elements.Add(new UndefinedElement(node, Info, RecordType));
                         }
                     }
                 }

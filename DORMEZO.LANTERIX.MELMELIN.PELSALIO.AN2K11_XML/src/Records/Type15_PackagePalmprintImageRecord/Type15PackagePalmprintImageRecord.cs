@@ -128,16 +128,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type15_PackagePa
 				{
 					elementCount--;
 
-					// An unknown node becomes an UndefinedElement only when a category code, then
+					// An unknown node becomes a UserDefinedElement only when a category code, then
 					// an image reference, were seen and exactly two counted nodes come before it.
-					// In every other position it is kept as user-defined content.
+					// In every other position it is reported as undefined.
 					if (hasRecordCategory && hasImageReference && elementCount == 2)
 					{
-						Elements.Add( new UndefinedElement( node , Info , RecordType ) );
+						Elements.Add( new UserDefinedElement( node , RecordType ) );
 					}
 					else
 					{
-						Elements.Add( new UserDefinedElement( node , RecordType ) );
+						Elements.Add( new UndefinedElement( node , Info , RecordType ) );
 					}
 				}
 			}

@@ -120,15 +120,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type16_PackageUs
                     // Takes back the increment for this unmatched node, so the count below covers
                     // the nodes before it plus any comments.
                     lElementCount--;
-                    // A node becomes undefined only when both flags are set and exactly two
-                    // children came before it; every other unknown node becomes user-defined.
+                    // A node becomes user-defined only when both flags are set and exactly two
+                    // children came before it; every other unknown node becomes undefined.
                     if (lHasRecordCategoryCode && (lHasImageReferenceId != false) && lElementCount == 2)
                     {
-                        Elements.Add(new UndefinedElement(lNode, Info, RecordType));
+                        Elements.Add(new UserDefinedElement(lNode, RecordType));
                     }
                     else 
                     {
-                        Elements.Add(new UserDefinedElement(lNode, RecordType));
+                        Elements.Add(new UndefinedElement(lNode, Info, RecordType));
                     }
                 }
             }

@@ -136,17 +136,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type17_PackageIr
                 else if (xn.Name != An2K11_Xml.CommentId)
                 {
                     count--;
-                    // An unknown node becomes an UndefinedElement only when exactly two counted
+                    // An unknown node becomes a UserDefinedElement only when exactly two counted
                     // nodes precede it and the code and reference flags are both set. For example,
                     // code, reference, unknown gives a count of 3, then 2 after the decrement.
-                    // Every other unknown node becomes a UserDefinedElement.
+                    // Every other unknown node becomes an UndefinedElement.
                     if ((elements && imageReferenceId != false) && ((count == 2)))
                     {
-                        Elements.Add(new UndefinedElement(xn, Info, RecordType));
+                        Elements.Add(new UserDefinedElement(xn, RecordType));
                     }
                     else
                     {
-                        Elements.Add(new UserDefinedElement(xn, RecordType));
+                        Elements.Add(new UndefinedElement(xn, Info, RecordType));
                     }
                 }
             }

@@ -87,17 +87,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type18_PackageDN
                     // elements seen so far, with comments also counted because the comment branch
                     // skips this decrement.
                     elementCount --;
-                    // An unknown node is undefined only when exactly two counted nodes precede it
-                    // and both the category code and a following image reference were seen. Every
-                    // other unknown node, including any after a third recognised element, becomes
-                    // user-defined.
+                    // An unknown node is user-defined only when exactly two counted nodes precede
+                    // it and both the category code and a following image reference were seen.
+                    // Every other unknown node, including any after a third recognised element,
+                    // becomes undefined.
                     if (foundRecordCategoryCode && foundSourceImageReference && elementCount == 2)
                     {
-                        Elements.Add(new UndefinedElement(node, Info, RecordType));
+                        Elements.Add(new UserDefinedElement(node, RecordType));
                     }
                     else
                     {
-                        Elements.Add(new UserDefinedElement(node, RecordType));
+                        Elements.Add(new UndefinedElement(node, Info, RecordType));
                     }
                 }
             }

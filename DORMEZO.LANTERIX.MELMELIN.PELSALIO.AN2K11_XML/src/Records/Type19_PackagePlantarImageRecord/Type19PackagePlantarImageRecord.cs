@@ -120,17 +120,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type19_PackagePl
                     // Undoes the increment so unknown nodes never count toward elementCount.
                     // Comment nodes stay counted because their branch continues before this point.
                     elementCount --;
-                    // Undefined only if exactly two counted nodes came before this one and they
+                    // User-defined only if exactly two counted nodes came before this one and they
                     // include the category code followed by the image reference. For example,
-                    // category code, image reference, unknown gives undefined. Adding a hash value
-                    // before the unknown makes the count 3, so it becomes user-defined.
+                    // category code, image reference, unknown gives user-defined. Adding a hash
+                    // value before the unknown makes the count 3, so it becomes undefined.
                     if (foundRecordCategoryCode && foundSourceImageReference && elementCount == 2)
                     {
-                        Elements.Add(new UndefinedElement(node, Info, RecordType));
+                        Elements.Add(new UserDefinedElement(node, RecordType));
                     }
                     else
                     {
-                        Elements.Add(new UserDefinedElement(node, RecordType));
+                        Elements.Add(new UndefinedElement(node, Info, RecordType));
                     }
                 }
             }

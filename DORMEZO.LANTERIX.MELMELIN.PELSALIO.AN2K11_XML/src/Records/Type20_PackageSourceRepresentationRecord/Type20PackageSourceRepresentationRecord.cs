@@ -146,9 +146,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type20_PackageSo
                 {
                     --idx;
                     if (hasRc && (hasIrid != false) && (idx == 2))
-                        Elements.Add(new UndefinedElement(node, Info, RecordType));
-                    else
                         Elements.Add(new UserDefinedElement(node, RecordType));
+                    else
+                        Elements.Add(new UndefinedElement(node, Info, RecordType));
                 }
             }
         }

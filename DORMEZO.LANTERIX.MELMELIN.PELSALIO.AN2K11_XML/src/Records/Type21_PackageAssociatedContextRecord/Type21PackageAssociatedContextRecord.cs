@@ -102,17 +102,17 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type21_PackageAs
 				else if (node.Name != An2K11_Xml.CommentId)
 				{
 					nodeNumber--;
-					// An unknown node counts as undefined only after a category code and then an
-					// image reference, with the count at 2; every other unknown node becomes
-					// user-defined.
+					// An unknown node counts as user-defined only after a category code and then
+					// an image reference, with the count at 2; every other unknown node becomes
+					// undefined.
 					if ((recordCategoryCodeFound && imageReferenceIdentificationFound != false) && (nodeNumber == 2))
 					{
-						Elements.Add(new UndefinedElement(node, Info, RecordType));
+						Elements.Add(new UserDefinedElement(node, RecordType));
 						continue;
 					}
 
-					//User Defined Element
-					Elements.Add(new UserDefinedElement(node, RecordType));
+					//Undefined Element
+					Elements.Add(new UndefinedElement(node, Info, RecordType));
 				}
 			}
 		}

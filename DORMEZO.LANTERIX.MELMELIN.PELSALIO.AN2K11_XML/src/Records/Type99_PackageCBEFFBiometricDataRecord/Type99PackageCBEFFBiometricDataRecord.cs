@@ -99,18 +99,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type99_PackageCB
                 {
                     // Undo the increment so unknown nodes never count toward the position test.
                     i--;
-                    // An unknown node becomes UndefinedElement only when exactly two counted nodes
-                    // precede it and a category code was followed by a reference id. Example:
-                    // category code, reference id, unknown gives i == 2 and UndefinedElement. A
-                    // comment node between them raises i to 3, which gives UserDefinedElement.
+                    // An unknown node becomes UserDefinedElement only when exactly two counted
+                    // nodes precede it and a category code was followed by a reference id. Example:
+                    // category code, reference id, unknown gives i == 2 and UserDefinedElement. A
+                    // comment node between them raises i to 3, which gives UndefinedElement.
                     if (checkOrder1 && checkOrder2 && i == 2)
                     {
-                        Elements.Add(new UndefinedElement(node, Info, RecordType));
+                        Elements.Add(new UserDefinedElement(node, RecordType));
                     }
                     else
                     {
-                        // Every other unknown node is kept as user-defined rather than rejected.
-                        Elements.Add(new UserDefinedElement(node, RecordType));
+                        // Every other unknown node is reported as undefined.
+                        Elements.Add(new UndefinedElement(node, Info, RecordType));
                     }
                 }
             }
