@@ -112,6 +112,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(testTitle, record.Elements.Single(e => e.RootNode.Name == "biom:Extra").TestTitle);
         }
 
+        [Fact]
+        public void UserDefinedElementMakesTheTransactionWarn()
+        {
+            var xml = Run(Variant("</biom:ImageReferenceIdentification>", "</biom:ImageReferenceIdentification><biom:Extra/>"));
+
+            Assert.Equal(eOverallResult.Warning, xml.OverallResults);
+        }
+
         private const string Code15 = "<biom:RecordCategoryCode>15</biom:RecordCategoryCode>";
         private const string Idc15 = "<biom:ImageReferenceIdentification><nc:IdentificationID>1</nc:IdentificationID></biom:ImageReferenceIdentification>";
 

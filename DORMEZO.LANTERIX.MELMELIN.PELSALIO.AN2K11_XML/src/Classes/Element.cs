@@ -69,7 +69,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
         {
             // Order matters: the element's own Error or Critical results decide first, then any
             // child in Fail. With no children, All over an empty list is true, so a childless
-            // element without failures is Pass whatever else its own results hold. Each call
+            // element is Pass unless its own results hold a failure or a warning. Each call
             // re-walks the subtree, up to twice per child.
             get
             {
@@ -80,8 +80,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Classes
                 else if (Elements.Any(e => e.OverallResult == eOverallResult.Fail))
                     return eOverallResult.Fail;
                 
-                //Else if all TestResult are True, return Pass
-                else if (Elements.All(e => e.OverallResult == eOverallResult.Pass))
+                //Else if all TestResult are True and none of its own is a Warning, return Pass
+                else if (Elements.All(e => e.OverallResult == eOverallResult.Pass) && Results.All(res => res.Results != eResult.Warning))
                     return eOverallResult.Pass;
                 else
                     return eOverallResult.Warning;
