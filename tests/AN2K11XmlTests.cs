@@ -1,7 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Xml;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type15_PackagePalmprintImageRecord;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -118,6 +121,24 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var xml = Run(Variant("</biom:ImageReferenceIdentification>", "</biom:ImageReferenceIdentification><biom:Extra/>"));
 
             Assert.Equal(eOverallResult.Warning, xml.OverallResults);
+        }
+
+        [Theory]
+        [InlineData("10", false)]
+        [InlineData("5", false)]
+        [InlineData("3", true)]
+        public void NegatedGreaterOrEqualHoldsOnlyBelowTheLimit(string value, bool holds)
+        {
+            var hll = Hll(value);
+
+            Assert.Equal(holds, new CondElementValueCompare(ImageHorizontalLineLengthPixelQuantityBase.Info, hll, 1, 5u, true, true).Status);
+        }
+
+        private static ImageHorizontalLineLengthPixelQuantityBase Hll(string value)
+        {
+            var document = new XmlDocument();
+            document.LoadXml("<biom:ImageHorizontalLineLengthPixelQuantity xmlns:biom=\"http://niem.gov/niem/biometrics/1.0\">" + value + "</biom:ImageHorizontalLineLengthPixelQuantity>");
+            return new ImageHorizontalLineLengthPixelQuantityBase(document.DocumentElement, 14);
         }
 
         private const string Code15 = "<biom:RecordCategoryCode>15</biom:RecordCategoryCode>";

@@ -122,10 +122,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
                 if (_equalToPasses)
                     tssVal = !_passIfAnyValid ? !_negate ? _theElements.All(e => AssertTest.Equal(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _theElements.All(e => !(AssertTest.Equal(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok))
                                        : !_negate ? _theElements.Any(e => AssertTest.Equal(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _theElements.Any(e => !(AssertTest.Equal(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok));
-                // The ordered test only runs if equality did not already pass. In all-mode, values
-                // that pass only by a mix of equal and greater do not pass either test, because
-                // each test must hold for every element.
-                if (!tssVal && _compareType != 0)
+                // The ordered test only runs if equality did not already pass. Negated, both tests
+                // must hold, so it runs only if the negated equality test passed or did not run.
+                // In all-mode, values that pass only by a mix of equal and greater do not pass
+                // either test, because each test must hold for every element.
+                if ((_negate ? tssVal || !_equalToPasses : !tssVal) && _compareType != 0)
                 {
                     if (_compareType > 0)
                         tssVal = !_passIfAnyValid ? (!_negate ? _theElements.All(e => AssertTest.GreaterThan(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok) : _theElements.All(e => !(AssertTest.GreaterThan(eLevel.L2, "", e.GetValueString(e.AllowWhiteSpace), _compareVal).Results == eResult.Ok)))
