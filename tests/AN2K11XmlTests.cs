@@ -132,6 +132,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var hll = Hll(value);
 
             Assert.Equal(holds, new CondElementValueCompare(ImageHorizontalLineLengthPixelQuantityBase.Info, hll, 1, 5u, true, true).Status);
+            Assert.Equal(holds, new CondElementsValueCompare(ImageHorizontalLineLengthPixelQuantityBase.Info, ImageHorizontalLineLengthPixelQuantityBase.Info, hll, Hll("5"), 1, true, false, true).Status);
         }
 
         private static ImageHorizontalLineLengthPixelQuantityBase Hll(string value)

@@ -194,8 +194,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
 											_secondElement.GetValueString(_secondElement.AllowWhiteSpace)).Results != eResult.Ok);
 					}
 					// The ordering test runs only if equality did not already pass, so greater or
-					// equal means either check may succeed.
-					if (!b && _compareType != 0)
+					// equal means either check may succeed. Negated, both checks must succeed, so it
+					// runs only if the negated equality check passed or did not run.
+					if ((_negate ? b || !_equalToPasses : !b) && _compareType != 0)
 					{
 						if (_compareType > 0)
 						{
