@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple;
@@ -133,6 +135,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 
             Assert.Equal(holds, new CondElementValueCompare(ImageHorizontalLineLengthPixelQuantityBase.Info, hll, 1, 5u, true, true).Status);
             Assert.Equal(holds, new CondElementsValueCompare(ImageHorizontalLineLengthPixelQuantityBase.Info, ImageHorizontalLineLengthPixelQuantityBase.Info, hll, Hll("5"), 1, true, false, true).Status);
+        }
+
+        [Theory]
+        [InlineData("10", false)]
+        [InlineData("30", true)]
+        public void NegatedMemberOfTablesHoldsOnlyOutsideEveryTable(string value, bool holds)
+        {
+            var tables = new List<Table<string>> { new Table<string>(TableType.Table, 1, new List<string> { "10" }), new Table<string>(TableType.Table, 2, new List<string> { "20" }) };
+
+            Assert.Equal(holds, new CondElementValueMemberOfTables(ImageHorizontalLineLengthPixelQuantityBase.Info, Hll(value), tables, true).Status);
         }
 
         private static ImageHorizontalLineLengthPixelQuantityBase Hll(string value)

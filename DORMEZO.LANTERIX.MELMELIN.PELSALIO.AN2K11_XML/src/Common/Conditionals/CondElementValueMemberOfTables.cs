@@ -165,15 +165,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals
 
         // Exactly one of the two table lists is non-null, set by the constructor overload; string
         // tables are tried first. Each element passes if any table accepts it (or, when negated,
-        // if any table rejects it); _passIfAnyMemberOf then picks Any versus All over the
+        // if every table rejects it); _passIfAnyMemberOf then picks Any versus All over the
         // elements.
         var status = this._validStringTables != null ?
                this._passIfAnyMemberOf ?
-                     this._negate ? this._theElementList.Any(e => this._validStringTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Ok)) : this._theElementList.Any(e => this._validStringTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Ok))
-               : this._negate ? this._theElementList.All(e => this._validStringTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Ok)) : this._theElementList.All(e => this._validStringTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Ok))
+                     this._negate ? this._theElementList.Any(e => this._validStringTables.All(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Ok)) : this._theElementList.Any(e => this._validStringTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Ok))
+               : this._negate ? this._theElementList.All(e => this._validStringTables.All(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Ok)) : this._theElementList.All(e => this._validStringTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Ok))
                : this._passIfAnyMemberOf ?
-               this._negate ? this._theElementList.Any(e => this._validValueTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Ok)) : this._theElementList.Any(e => this._validValueTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Ok))
-               : this._negate ? this._theElementList.All(e => this._validValueTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Ok)) : this._theElementList.All(e => this._validValueTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Ok));
+               this._negate ? this._theElementList.Any(e => this._validValueTables.All(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Ok)) : this._theElementList.Any(e => this._validValueTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Ok))
+               : this._negate ? this._theElementList.All(e => this._validValueTables.All(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results != Library.Enumerations.eResult.Ok)) : this._theElementList.All(e => this._validValueTables.Any(t => ValueElementTests.TestValueInTable(e, string.Empty, t).Results == Library.Enumerations.eResult.Ok));
         return status;
       }
     }
