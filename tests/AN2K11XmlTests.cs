@@ -1,7 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Xml;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type15_PackagePalmprintImageRecord;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Exceptions;
@@ -98,6 +104,58 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.NotEqual(string.Empty, written);
             Assert.Contains("GeodeticDatumCoordinateSystemNameBase", File.ReadAllText(written));
         }
+
+        [Theory]
+        [InlineData(Code15 + Idc15 + "<biom:Extra/>", "UserDefined")]
+        [InlineData("<biom:Extra/>" + Code15 + Idc15, "Undefined")]
+        public void UnknownPalmprintElementIsUserDefinedOnlyAfterCategoryAndReference(string children, string testTitle)
+        {
+            const string end = "</melmelin:PELSALIOBiometricInformationExchangePackage>";
+            var xml = Run(Variant(end, "<melmelin:PackagePalmprintImageRecord>" + children + "</melmelin:PackagePalmprintImageRecord>" + end));
+            var record = xml.Transaction.GetRecordsByName(Type15PackagePalmprintImageRecord.Info).Single();
+
+            Assert.Equal(testTitle, record.Elements.Single(e => e.RootNode.Name == "biom:Extra").TestTitle);
+        }
+
+        [Fact]
+        public void UserDefinedElementMakesTheTransactionWarn()
+        {
+            var xml = Run(Variant("</biom:ImageReferenceIdentification>", "</biom:ImageReferenceIdentification><biom:Extra/>"));
+
+            Assert.Equal(eOverallResult.Warning, xml.OverallResults);
+        }
+
+        [Theory]
+        [InlineData("10", false)]
+        [InlineData("5", false)]
+        [InlineData("3", true)]
+        public void NegatedGreaterOrEqualHoldsOnlyBelowTheLimit(string value, bool holds)
+        {
+            var hll = Hll(value);
+
+            Assert.Equal(holds, new CondElementValueCompare(ImageHorizontalLineLengthPixelQuantityBase.Info, hll, 1, 5u, true, true).Status);
+            Assert.Equal(holds, new CondElementsValueCompare(ImageHorizontalLineLengthPixelQuantityBase.Info, ImageHorizontalLineLengthPixelQuantityBase.Info, hll, Hll("5"), 1, true, false, true).Status);
+        }
+
+        [Theory]
+        [InlineData("10", false)]
+        [InlineData("30", true)]
+        public void NegatedMemberOfTablesHoldsOnlyOutsideEveryTable(string value, bool holds)
+        {
+            var tables = new List<Table<string>> { new Table<string>(TableType.Table, 1, new List<string> { "10" }), new Table<string>(TableType.Table, 2, new List<string> { "20" }) };
+
+            Assert.Equal(holds, new CondElementValueMemberOfTables(ImageHorizontalLineLengthPixelQuantityBase.Info, Hll(value), tables, true).Status);
+        }
+
+        private static ImageHorizontalLineLengthPixelQuantityBase Hll(string value)
+        {
+            var document = new XmlDocument();
+            document.LoadXml("<biom:ImageHorizontalLineLengthPixelQuantity xmlns:biom=\"http://niem.gov/niem/biometrics/1.0\">" + value + "</biom:ImageHorizontalLineLengthPixelQuantity>");
+            return new ImageHorizontalLineLengthPixelQuantityBase(document.DocumentElement, 14);
+        }
+
+        private const string Code15 = "<biom:RecordCategoryCode>15</biom:RecordCategoryCode>";
+        private const string Idc15 = "<biom:ImageReferenceIdentification><nc:IdentificationID>1</nc:IdentificationID></biom:ImageReferenceIdentification>";
 
         [Theory]
         [InlineData("<biom:ContentRecordQuantity>1<", "<biom:ContentRecordQuantity>2<", "Transaction-CRCEqualsRecordCount")]

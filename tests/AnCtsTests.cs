@@ -129,12 +129,23 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                 // A Type-9 record with 9.320 COR and 9.323 CPR but no 9.300 ROI: the missing ROI is reported, not a crash, and a
                 // core that leaves its optional CDI, RPU and DUY empty is complete.
                 var efs = Traditional(false, file, "1.001:149", "1.001:153", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e9\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
-                    "WORLD\u001c", "WORLD\u001c9.001:67\u001d9.002:2\u001d9.003:0\u001d9.004:S\u001d9.320:100\u001f100\u001f\u001f\u001f\u001d9.323:1\u001f100\u001f100\u001f\u001c");
+                    "WORLD\u001c", "WORLD\u001c9.001:140\u001d9.002:2\u001d9.003:0\u001d9.004:S\u001d9.012:1\u001f01000100090\u001f7\u001fA\u001e2\u001f02000200090\u001f64\u001fA\u001d" +
+                    "9.139:100\u001f100\u001f45\u001e200\u001f200\u001f180\u001d9.320:100\u001f100\u001f\u001f\u001f\u001d9.323:1\u001f100\u001f100\u001f\u001c");
                 Fails(efs, "Type9-EFS Block-MandatoryCondCode");
                 Assert.Contains(efs, r => r.Test == "SubField-9.320-InfoItemCount" && r.Results == eResult.Ok);
+                // It also holds a 9.012 quality measure of 7 and 64 and a 9.139 core angle of 45 and 180: ranges of numbers, not of text.
+                foreach (string test in new[] { "9.012-\"MRC3\"-Value", "9.139-ANGC-Value" })
+                {
+                    Assert.Contains(efs, r => r.Test == test && r.Results == eResult.Ok);
+                    Fails(efs, test);
+                }
+                Assert.Contains(efs, r => r.Test == "9.012-\"MRC1\"-Value" && r.Results == eResult.Ok);
                 // A Type-18 record whose 18.021 GAP names locus 5, within 1 to 200.
                 Assert.Contains(Traditional(false, file, "1.001:149", "1.001:154", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e18\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
                     "WORLD\u001c", "WORLD\u001c18.001:36\u001d18.002:2\u001d18.021:5\u001f12,13\u001f1\u001c"), r => r.Test == "18.021-GLR-Value" && r.Results == eResult.Ok);
+                // A Type-98 record: each of fields 995 to 999 is checked for absence once.
+                Assert.Single(Traditional(false, file, "1.001:149", "1.001:154", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e98\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
+                    "WORLD\u001c", "WORLD\u001c98.001:28\u001d98.002:2\u001d98.003:1\u001c"), r => r.Test == "Type98-Field995NotPresent");
             }
         }
 
@@ -168,6 +179,29 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var udd = Niem("</biom:ImageReferenceIdentification>\n  </melmelin:PackageDescriptiveTextRecord>",
                 "</biom:ImageReferenceIdentification><melmelin:UserDefinedDescriptiveDetail><nc:Note>x</nc:Note></melmelin:UserDefinedDescriptiveDetail>\n  </melmelin:PackageDescriptiveTextRecord>");
             Assert.Equal(2, udd.FindAll(r => r.Test == "2.003-User-Defined").Count);
+            // In both Type-2 records a user-defined detail stands between the category code and the IDC.
+            Fails(Niem("</biom:RecordCategoryCode>\n    <biom:ImageReferenceIdentification>",
+                "</biom:RecordCategoryCode><melmelin:UserDefinedDescriptiveDetail><nc:Note>x</nc:Note></melmelin:UserDefinedDescriptiveDetail>\n    <biom:ImageReferenceIdentification>"), "NIEM-Type2-2.002-Second");
+
+            // 014's conditionals on the category codes 2 (the last Type-2 record) and 1 (the Type-1 record).
+            var tx = new CTS.AN2K11_XML.NiemTransaction2011(XElement.Parse(File.ReadAllText(Path.Combine(Data, "n11.xml"))));
+            Assert.True(tx.Parse());
+            var code = (AN_CTS.Classes.Niem.ElementTypes.ValueElement)tx.Elements[2].Elements[0];
+            var one = (AN_CTS.Classes.Niem.ElementTypes.ValueElement)tx.Elements[0].Elements[0];
+            var info = AN_CTS.StandardInformation.RecordsAndFields.Niem.Common.Simple.RecordCategoryCodeBase.Info;
+            // Negated greater-or-equal: 2 is not below 1 or 2, but is below 3.
+            Assert.False(new AN_CTS.Conditionals.Niem.CondElementValueCompare(info, code, 1, 1u, true, true).Status);
+            Assert.False(new AN_CTS.Conditionals.Niem.CondElementValueCompare(info, code, 1, 2u, true, true).Status);
+            Assert.True(new AN_CTS.Conditionals.Niem.CondElementValueCompare(info, code, 1, 3u, true, true).Status);
+            Assert.False(new AN_CTS.Conditionals.Niem.CondElementsValueCompare(info, info, code, one, 1, true, false, true).Status);
+            // Negated membership of tables {1, 2} and {3}: 2 is a member of the first.
+            var tables = new List<Library_AN.Tables.Table<string>>
+            {
+                new Library_AN.Tables.Table<string>(Library_AN.Tables.TableTypes.TableType.Table, "A", new List<string> { "1", "2" }),
+                new Library_AN.Tables.Table<string>(Library_AN.Tables.TableTypes.TableType.Table, "B", new List<string> { "3" })
+            };
+            Assert.False(new AN_CTS.Conditionals.Niem.CondElementValueMemberOfTables(info, code, tables, true).Status);
+            Assert.True(new AN_CTS.Conditionals.Niem.CondElementValueMemberOfTables(info, one, tables.GetRange(1, 1), true).Status);
         }
     }
 }
