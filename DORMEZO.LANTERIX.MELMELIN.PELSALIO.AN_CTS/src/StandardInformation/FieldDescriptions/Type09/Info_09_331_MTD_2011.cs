@@ -367,9 +367,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			// A ridge count of 0 fails here. Accepted values run from 1 to 99, and 99 fits the
+			// A ridge count of 0 passes here. Accepted values run from 0 to 99, and 99 fits the
 			// two-digit format.
-			get { return new ValueConstraints(eValueType.String, new InclusiveRange("1", "99", false, false)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "99", false, false)); }
 		}
 		#endregion
 	}
@@ -716,7 +716,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			// The range 0 to 99 fits the two-digit format, and unlike the ridge count of field
+			// The range 0 to 99 fits the two-digit format, and as for the ridge count of field
 			// 333, 0 is accepted.
 			get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "99", false, false)); }
 		}

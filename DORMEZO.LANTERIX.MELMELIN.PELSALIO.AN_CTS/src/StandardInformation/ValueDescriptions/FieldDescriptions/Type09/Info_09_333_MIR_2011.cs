@@ -20,7 +20,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
 		/// <summary>
 		/// Non Numeric Character will produce an invalid result, thus data constraints need to be checked before character format constraints can be tested for validity.
 		/// </summary>
-		public override ValueConstraints.ValueConstraints ValueConstraints { get { return new ValueConstraints.ValueConstraints (eValueType.PositiveInteger, new InclusiveRange ("1", "99")); } }
+		public override ValueConstraints.ValueConstraints ValueConstraints { get { return new ValueConstraints.ValueConstraints (eValueType.NonNegativeInteger, new InclusiveRange ("0", "99")); } }
 
 		/// <summary>
 		/// Mnemonic is field Name
@@ -38,8 +38,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
 		public override string ContentDescription { get { return "Ridge Count"; } }
 
 		/// <summary>
-		/// Mandatory in field 333. Up to 2 digits with a range of 1 to 99, so a ridge count of zero
-		/// is rejected, and 100 fails the 2-character length limit as well as the range.
+		/// Mandatory in field 333. Up to 2 digits with a range of 0 to 99, so a ridge count of zero
+		/// passes, and 100 fails the 2-character length limit as well as the range.
 		/// </summary>
 		public override uint FieldNumber { get { return 333; } }
 
