@@ -284,7 +284,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 			// The lower bound is 1, so an index of 0 fails, although the coordinates of field 331
 			// accept 0. The upper bound 9999 has four digits, matching the format's maximum length
 			// of 4.
-			get { return new ValueConstraints(eValueType.String, new InclusiveRange("1", "9999", false, false)); }
+			get { return new ValueConstraints(eValueType.PositiveInteger, new InclusiveRange("1", "9999", false, false)); }
 		}
 
 		#endregion
@@ -326,7 +326,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 
 		public override ValueConstraints ValueConstraints
 		{
-			get { return new ValueConstraints(eValueType.String, new InclusiveRange("1", "9999", false, false)); }
+			get { return new ValueConstraints(eValueType.PositiveInteger, new InclusiveRange("1", "9999", false, false)); }
 		}
 		#endregion
 	}
@@ -416,7 +416,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
 		{
 			// The bounds 0 to 7 sit inside the one-digit format, so an 8 or a 9 passes the
 			// character check but fails this range.
-			get { return new ValueConstraints(eValueType.String, new InclusiveRange("0", "7", false, false)); }
+			get { return new ValueConstraints(eValueType.NonNegativeInteger, new InclusiveRange("0", "7", false, false)); }
 		}
 		#endregion
 	}
