@@ -141,12 +141,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                 }
                 Assert.Contains(efs, r => r.Test == "9.012-\"MRC1\"-Value" && r.Results == eResult.Ok);
                 // A Type-9 record whose 9.333 lists a ridge count of 0, as between minutiae on adjacent ridges: within 0 to 99;
-                // then minutia indexes of 0 (from 1) and a reference number of 8 (0 to 7).
-                string mrc = "9.001:00\u001d9.002:2\u001d9.003:0\u001d9.004:S\u001d9.333:1\u001f2\u001f0\u001f0\u001f0\u001e0\u001f0\u001f5\u001f8\u001f0\u001c";
+                // then minutia indexes of 0 (from 1) and a reference number of 8 (0 to 7); its 9.323 center point lies at 20000, 20000,
+                // past the 2011 maximum of 10000.
+                string mrc = "9.001:00\u001d9.002:2\u001d9.003:0\u001d9.004:S\u001d9.323:1\u001f20000\u001f20000\u001f\u001d9.333:1\u001f2\u001f0\u001f0\u001f0\u001e0\u001f0\u001f5\u001f8\u001f0\u001c";
                 var ridges = Traditional(false, file, "1.001:149", "1.001:153", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e9\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
                     "WORLD\u001c", "WORLD\u001c" + mrc.Replace("9.001:00", "9.001:" + mrc.Length));
                 Assert.Contains(ridges, r => r.Test == "9.333-MIR-Value" && r.Results == eResult.Ok);
-                foreach (string test in new[] { "9.333-MIA-Value", "9.333-MIB-Value", "9.333-MRN-Value" })
+                foreach (string test in new[] { "9.333-MIA-Value", "9.333-MIB-Value", "9.333-MRN-Value", "9.323-PXC-Value" })
                     Fails(ridges, test);
                 // A Type-18 record whose 18.021 GAP names locus 5, within 1 to 200.
                 Assert.Contains(Traditional(false, file, "1.001:149", "1.001:154", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e18\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",

@@ -23,7 +23,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
             get
             {
                 // Five characters, with the minus sign allowed, fit both ends of the range:
-                // "-9999" and "50000" are each five long. -10000 would need six.
+                // "-9999" and "10000" are each five long. -10000 would need six.
                 return new CharacterConstraints(1, 5,
                     new NumericSpecial(new byte[] { (byte)'-' }));
             }
@@ -37,7 +37,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
                 // The type is Integer rather than PositiveInteger because the range starts below
                 // zero.
                 return new ValueConstraints(eValueType.Integer,
-                    new InclusiveRange("-9999", "50000", true));
+                    new InclusiveRange("-9999", "10000", true));
             }
         }
 
