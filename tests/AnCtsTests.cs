@@ -147,7 +147,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                 var ridges = Traditional(false, file, "1.001:149", "1.001:153", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e9\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
                     "WORLD\u001c", "WORLD\u001c" + mrc.Replace("9.001:00", "9.001:" + mrc.Length));
                 Assert.Contains(ridges, r => r.Test == "9.333-MIR-Value" && r.Results == eResult.Ok);
-                foreach (string test in new[] { "9.333-MIA-Value", "9.333-MIB-Value", "9.333-MRN-Value", "9.323-PXC-Value" })
+                foreach (string test in new[] { "9.333-MIA-Value", "9.333-MIB-Value", "9.333-MRN-Value", "9.323-PXC-Value", "9.323-PYC-Value" })
                     Fails(ridges, test);
                 // A Type-18 record whose 18.021 GAP names locus 5, within 1 to 200.
                 Assert.Contains(Traditional(false, file, "1.001:149", "1.001:154", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e18\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",

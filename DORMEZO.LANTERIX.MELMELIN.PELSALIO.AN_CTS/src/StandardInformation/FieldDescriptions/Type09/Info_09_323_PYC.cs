@@ -33,10 +33,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         public override uint RecordType { get { return 9; } }
 
         /// <summary>
-        /// The two flags make the 2011 range differ from the 2013 one, which drops them and keeps
-        /// the same bounds of -9999 and 50000.
+        /// The 2011 maximum is 10000; the 2013 range raises it to 50000 and drops the two flags,
+        /// keeping the lower bound of -9999.
         /// </summary>
-        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(Values.eValueType.Decimal, new InclusiveRange("-9999", "50000", true, false)); } }
+        public override ValueConstraints ValueConstraints { get { return new ValueConstraints(Values.eValueType.Decimal, new InclusiveRange("-9999", "10000", true, false)); } }
     }
 
     /// <summary>
@@ -45,7 +45,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public class Info_09_323_PYC_2013 : Info_09_323_PYC_2011
     {
         /// <summary>
-        /// Same bounds as 2011 but with the default range behaviour instead of the two flags.
+        /// The 2011 maximum of 10000 raised to 50000, with the default range behaviour instead of the two flags.
         /// </summary>
         public override ValueConstraints ValueConstraints { get { return new ValueConstraints(Values.eValueType.Decimal, new InclusiveRange("-9999", "50000")); } }
     }

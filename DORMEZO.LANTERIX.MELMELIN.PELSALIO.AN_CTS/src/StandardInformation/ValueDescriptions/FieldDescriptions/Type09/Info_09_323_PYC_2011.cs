@@ -21,7 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
         {
             get
             {
-                // Up to five digits, with the minus sign allowed. "-9999" and "50000" are both
+                // Up to five digits, with the minus sign allowed. "-9999" and "10000" are both
                 // exactly five characters, so both ends of the range fit.
                 return new CharacterConstraints(1, 5,
                     new NumericSpecial(new byte[] { (byte)'-' }));
@@ -36,7 +36,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.ValueDes
                 // Integer type with a range that starts below zero. The range and the length bound
                 // have to be kept in step.
                 return new ValueConstraints(eValueType.Integer,
-                    new InclusiveRange("-9999", "50000", true));
+                    new InclusiveRange("-9999", "10000", true));
             }
         }
 
