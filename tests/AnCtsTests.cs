@@ -120,7 +120,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Fails(Traditional(an2013, file, "1.015:3", "1.015:2"), an2013 ? "1.015-CSN-Value-Dependent" : "1.015-CSN-Dependent");
             Fails(Traditional(an2013, file, "1.015:3", "1.015:5"), "1.015-CSI-Value");
             if (an2013)
+            {
                 Fails(Traditional(true, file, "1.018:ISO", "1.018:ISX"), "1.018-GNS-Value");
+                // A Type-11 record whose 11.038 channel subfield leaves out its mandatory segment identifier list.
+                Fails(Traditional(true, file, "1.001:159", "1.001:164", "2\u001f1\u001d", "2\u001f1\u001e11\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
+                    "WORLD\u001c", "WORLD\u001c11.001:35\u001d11.002:2\u001d11.038:\u001f\u001f\u001f\u001f\u001f\u001f\u001fX\u001c"), "11.038-SIL-CharCount");
+            }
             else
             {
                 // Table 7 (friction ridge impression types): 1 is listed, 9 is not.

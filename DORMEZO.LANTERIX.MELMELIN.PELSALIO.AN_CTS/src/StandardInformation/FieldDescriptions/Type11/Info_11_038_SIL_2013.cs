@@ -38,9 +38,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
         {
             get
             {
-                // Optional, unlike the conditional elements around it, so its absence is never an
-                // error from this description.
-                return eCondition.Optional;
+                // Mandatory, unlike the conditional elements around it, so its absence is an error
+                // from this description.
+                return eCondition.Mandatory;
             }
         }
         /// <summary>
