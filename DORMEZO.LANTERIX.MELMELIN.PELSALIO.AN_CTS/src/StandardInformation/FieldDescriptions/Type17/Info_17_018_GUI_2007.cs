@@ -18,12 +18,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.FieldDes
     public class Info_17_018_GUI_2007 : ValueDescriptions
     {
         /// <summary>
-        /// Exactly 16 characters, each of which must pass the Alphabetic character check; no
+        /// Exactly 16 characters, each of which must pass the Hexadecimal character check; no
         /// shorter or longer value is accepted.
         /// </summary>
         public override CharacterConstraints CharFormat
         {
-            get { return new CharacterConstraints(16, 16, new Alphabetic()); }
+            get { return new CharacterConstraints(16, 16, new Hexadecimal()); }
         }
 
         public override ValueConstraints ValueConstraints
