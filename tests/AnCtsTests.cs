@@ -125,6 +125,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                 // A Type-11 record whose 11.038 channel subfield leaves out its mandatory segment identifier list.
                 Fails(Traditional(true, file, "1.001:159", "1.001:164", "2\u001f1\u001d", "2\u001f1\u001e11\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
                     "WORLD\u001c", "WORLD\u001c11.001:35\u001d11.002:2\u001d11.038:\u001f\u001f\u001f\u001f\u001f\u001f\u001fX\u001c"), "11.038-SIL-CharCount");
+                // A Type-11 record whose 11.014 codec leaves its mandatory codec item empty.
+                var t11 = Traditional(true, file, "1.001:159", "1.001:164", "1.003:1\u001f2", "1.003:1\u001f3", "2\u001f1\u001d", "2\u001f1\u001e11\u001f2\u001d",
+                    "WORLD\u001c", "WORLD\u001c11.001:34\u001d11.002:2\u001d11.014:\u001f\u001f\u001f\u001f\u001f\u001f\u001f\u001c");
+                Fails(t11, "11.014-CDC-InfoItemCount");
             }
             else
             {

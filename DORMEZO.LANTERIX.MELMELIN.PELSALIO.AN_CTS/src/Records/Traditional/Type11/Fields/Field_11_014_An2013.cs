@@ -93,9 +93,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type11.F
         public override void Test()
         {
             base.Test();
-            // All eight items are optional, so this only bounds the count at eight. It runs before
-            // the shape check, so a bad count is still reported.
-            Results.Add(FieldLevelTester.InfoItemCountAllOptional(this, 8));
+            // The codec item at position 1 is mandatory and the other seven are optional. It runs
+            // before the shape check, so a bad count is still reported.
+            Results.Add(FieldLevelTester.InfoItemCountMandatoryAndOptional(this, 8, new List<uint>() { 2, 3, 4, 5, 6, 7, 8 }));
 
             // Per-item and conditional checks index positions directly and are skipped on a bad
             // layout.

@@ -77,8 +77,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             base.Test();
 
             // The count result is recorded even when the shape is wrong, so a malformed field
-            // still reports why it failed before the later tests are skipped.
-            base.Results.Add(TraditionalCts.FieldLevelTester.InfoItemCountAllOptional(this, 8u));
+            // still reports why it failed before the later tests are skipped. The codec item at
+            // position 1 is mandatory; positions 2 to 8 are optional.
+            base.Results.Add(TraditionalCts.FieldLevelTester.InfoItemCountMandatoryAndOptional(this, 8u, new List<uint>() { 2, 3, 4, 5, 6, 7, 8 }));
 
             // Item and conditional tests read items by position, so they are skipped on a
             // malformed field.
