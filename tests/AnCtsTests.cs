@@ -135,6 +135,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                 // Table 7 (friction ridge impression types): 1 is listed, 9 is not.
                 Assert.Contains(Traditional(false, "t11_14.an2"), r => r.Test == "14.003-IMP-Value" && r.Results == eResult.Ok);
                 Fails(Traditional(false, "t11_14.an2", "14.003:1", "14.003:9"), "14.003-IMP-Value");
+                // A 14.014 PPD of one item where two are required.
+                Fails(Traditional(false, "t11_14.an2", "14.001:28", "14.001:37", "14.003:1\u001c", "14.003:1\u001d14.014:1\u001c"), "14.014-PPD-InfoItemCount");
                 // A Type-9 record with 9.320 COR and 9.323 CPR but no 9.300 ROI: the missing ROI is reported, not a crash, and a
                 // core that leaves its optional CDI, RPU and DUY empty is complete.
                 var efs = Traditional(false, file, "1.001:149", "1.001:153", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e9\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",

@@ -87,7 +87,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type14.F
 
             base.Test();
 
-            FieldLevelTester.InfoItemCountAllMandatory(this, 2);
+            Results.Add(FieldLevelTester.InfoItemCountAllMandatory(this, 2));
 
             // Item tests run only when each subfield has both items; a malformed field stops after
             // the count checks.

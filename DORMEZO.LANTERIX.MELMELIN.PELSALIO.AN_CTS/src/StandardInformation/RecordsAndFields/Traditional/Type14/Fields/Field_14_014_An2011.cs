@@ -61,7 +61,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             // the typed descriptions in place.
             RefineInfoItems();
             base.Test();
-            FieldLevelTester.InfoItemCountAllMandatory(this, 2);
+            Results.Add(FieldLevelTester.InfoItemCountAllMandatory(this, 2));
             // Item tests index items by position, so they run only when the count and shape checks
             // passed; count failures are already recorded above.
             if (!ProperShape) { return; }
