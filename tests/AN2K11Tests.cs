@@ -217,6 +217,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var type20 = Replace(Replace(Replace(File_("run/good.an2"), "2.001:30\u001d2.002:00\u001d2.003:HELLO", geo),
                 "\u001e2\u001f00", "\u001e20\u001f00"), "1.001:131", "1.001:132");
             Assert.Equal(eOverallResult.Pass, Check(type20).OverallResult);
+            // 10.023 names the photo source "UNKNOWN PHOTO", a Table 61 code.
+            var type10 = Replace(Replace(Replace(File_("run/good.an2"), "2.001:30\u001d2.002:00\u001d2.003:HELLO", "10.001:42\u001d10.002:00\u001d10.023:UNKNOWN PHOTO\u001f"),
+                "\u001e2\u001f00", "\u001e10\u001f00"), "1.001:131", "1.001:132");
+            Assert.Equal(eOverallResult.Pass, Check(type10).Records[1].GetFirstOccurrenceByNumber(23).OverallResult);
 
             var an2k = Check(Replace(File_("run/good.an2"), "1.002:0500", "1.002:0400"));
             var ver = an2k.Records[0].GetFirstOccurrenceByNumber(2);

@@ -335,7 +335,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common
 
             // Entries are compared exactly as written here, including their spelling, so a
             // submitted value passes only if it matches these strings character for character.
-            Table61Data = new List<string>() { "UNSPECIFIED", "UNKOWN PHOTO", "DIGITAL CAMERA", "SCANNER", "UNKNOWN VIDEO", "ANALOG VIDEO", "DIGITAL VIDEO", "VENDOR", "TYPE20", "OTHER" };
+            Table61Data = new List<string>() { "UNSPECIFIED", "UNKNOWN PHOTO", "DIGITAL CAMERA", "SCANNER", "UNKNOWN VIDEO", "ANALOG VIDEO", "DIGITAL VIDEO", "VENDOR", "TYPE20", "OTHER" };
 
             Table61 = new Table<string>(TableType.Table,61, Table61Data);
 
