@@ -71,7 +71,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTS_AN_MRT.Fields {
 
         public TaggedFieldMrt() {
             FieldPosition = 1;
-            Initialize();
+            if (FieldDef != null) Initialize();
         }
 
         public TaggedFieldMrt(TraditionalField baseField, FieldDef fldDef, ITraditionalRecordMrt parent, uint fieldPosition = 1, FieldDefChildInfo childInfo = null) : base(baseField) {
