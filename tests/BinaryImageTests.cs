@@ -124,6 +124,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal("2020-01-02T03:04:05.006", (string)rep.Element(fir + "CaptureDateTime"));
             Assert.Equal(new byte[] { 10, 11, 12, 13, 14, 15, 16, 17 }, Convert.FromBase64String((string)rep.Element(fir + "FingerImageData")));
             Assert.Equal("60", rep.Descendants().First(e => e.Name.LocalName == "Score").Value);
+
+            var rolled = Data("fir2011.bin");
+            rolled[53] = 9; // impression type 9, live-scan vertical roll
+            Assert.Equal("LiveScanVerticalRoll", (string)Run("fir2011.bin", rolled).BDB.ToXDocument().Root.Descendants(fir + "Impression").Single());
         }
     }
 }

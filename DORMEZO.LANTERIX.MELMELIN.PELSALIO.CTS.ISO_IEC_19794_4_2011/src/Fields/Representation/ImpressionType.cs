@@ -100,6 +100,7 @@ public class ImpressionType : Field {
             6 => "LatentPhoto",
             7 => "LatentLift",
             8 => "LiveScanVerticalSwipe",
+            9 => "LiveScanVerticalRoll",
             10 => "LiveScanPalm",
             11 => "NonLiveScanPalm",
             12 => "LatentPalmImpression",

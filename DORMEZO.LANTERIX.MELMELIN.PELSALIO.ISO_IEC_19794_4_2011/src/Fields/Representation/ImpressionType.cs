@@ -50,7 +50,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_4_2011.Fields.Represe
         }
 
         /// <summary>
-        /// The export table is narrower than the allowed set: 9, 0x10 and up to 0x17, and 0x19
+        /// The export table is narrower than the allowed set: 0x10 up to 0x17 and 0x19
         /// through 0x1b have no entry.
         /// </summary>
         private static string MapNumericToString(uint value)
@@ -66,6 +66,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_4_2011.Fields.Represe
                 {0x06u, "LatentPhoto"},
                 {0x07u, "LatentLift"},
                 {0x08u, "LiveScanVerticalSwipe"},
+                {0x09u, "LiveScanVerticalRoll"},
                 {0x0au, "LiveScanPalm"},
                 {0x0bu, "NonLiveScanPalm"},
                 {0x0cu, "LatentPalmImpression"},
