@@ -4,6 +4,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Binary.Classes;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
 using Xunit;
 using Fmr2011 = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_2_2011.ISO_IEC_19794_2;
+using Fac2011 = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.ISO_IEC_19794_5;
 using Iir2011 = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011.ISO_IEC_19794_6;
 using IirOff = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.ISO_IEC_19794_6_PIV_Off;
 using IirOn = DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.ISO_IEC_19794_6_PIV_On;
@@ -12,7 +13,7 @@ using Opaque = DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.Opaque.Opaque;
 
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 {
-    /// <summary>The 2011 ISO/IEC 19794 modules (028, 033, 034, 048), as 006 drives them.</summary>
+    /// <summary>The 2011 ISO/IEC 19794 modules (028, 032, 033, 034, 048), as 006 drives them.</summary>
     public class BinaryIso2011Tests
     {
         private static byte[] Data(string name) => File.ReadAllBytes(Path.Combine("data", "binary", name));
@@ -54,6 +55,19 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.True(Has(bir, "T-9", eResult.Error));
             bir.AutoFix();
             Assert.Equal(Data("fmr2011.bin"), Bytes(bir));
+        }
+
+        // 19794-5:2011: fac2011.bin's view holds a yaw of 91 at byte 47; encoded angles run 1 to 181 and
+        // 0 is unspecified.
+        [Theory]
+        [InlineData(47, "T-41")]
+        public void Fac2011PoseAngleTakes1To181AndWarnsOnUnspecified(int offset, string test)
+        {
+            var bytes = Data("fac2011.bin");
+            bytes[offset] = 181;
+            Assert.Equal(eOverallResult.Pass, Run(new Fac2011(), bytes).OverallResult);
+            bytes[offset] = 0;
+            Assert.True(Has(Run(new Fac2011(), bytes), test, eResult.Warning));
         }
 
         // 19794-6:2011: 16-byte header, two 4x4 iris views: 16 raw bytes (image format 2) and a 44-byte JP2 skeleton (10).
