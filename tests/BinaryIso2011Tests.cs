@@ -57,10 +57,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(Data("fmr2011.bin"), Bytes(bir));
         }
 
-        // 19794-5:2011: fac2011.bin's view holds a yaw of 91 at byte 47; encoded angles run 1 to 181 and
-        // 0 is unspecified.
+        // 19794-5:2011: fac2011.bin's view holds yaw, pitch and roll of 91 at bytes 47 to 49; encoded
+        // angles run 1 to 181 and 0 is unspecified.
         [Theory]
         [InlineData(47, "T-41")]
+        [InlineData(48, "T-42")]
+        [InlineData(49, "T-43")]
         public void Fac2011PoseAngleTakes1To181AndWarnsOnUnspecified(int offset, string test)
         {
             var bytes = Data("fac2011.bin");

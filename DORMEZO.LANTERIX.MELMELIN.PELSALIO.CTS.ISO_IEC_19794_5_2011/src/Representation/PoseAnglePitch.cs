@@ -36,8 +36,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_5_2011.Fields.Rep
             var assertion = string.Format("{0}: {1}", ISO_IEC_19794_5.GetFormattedAssertion(42),
                 TestType.WithinRange);
 
-            // Accepted encoded pitch values are 0 through 180 inclusive.
-            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 0u, 180u);
+            // 0 means unspecified and gives a warning; encoded pitch values are 1 through 181
+            // inclusive.
+            if (NumericValue == 0)
+                return new Result(eLevel.L1, assertion, eResult.Warning, "Value was Unspecified.");
+
+            return AssertTest.InclusiveRange(eLevel.L1, assertion, Data, 1u, 181u);
         }
     }
 }
