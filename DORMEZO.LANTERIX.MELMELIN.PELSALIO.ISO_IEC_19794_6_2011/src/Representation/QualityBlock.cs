@@ -159,14 +159,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011.Fields.Represe
         }
 
         /// <summary>
-        /// The value 255 is tested first as the unspecified marker. Only when that passes is the
-        /// score held to the range 0 to 100.
+        /// The value 255 is tested first as the unspecified marker. Only a score that is not the
+        /// marker (HALT) is held to the range 0 to 100.
         /// </summary>
         public static Library.Classes.Result ScoreTest(uint score)
         {
             Library.Classes.Result unspecified = AssertTest.Unspecified(Library.Enumerations.eLevel.Field, "Quality Score", score, 255u, true);
 
-            if (unspecified.Results != Library.Enumerations.eResult.PASS)
+            if (unspecified.Results != Library.Enumerations.eResult.HALT)
                 return unspecified;
 
             return AssertTest.InclusiveRange(Library.Enumerations.eLevel.Field, "Quality Score", score, 0u, 100u, true);
