@@ -125,10 +125,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                 // A Type-11 record whose 11.038 channel subfield leaves out its mandatory segment identifier list.
                 Fails(Traditional(true, file, "1.001:159", "1.001:164", "2\u001f1\u001d", "2\u001f1\u001e11\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
                     "WORLD\u001c", "WORLD\u001c11.001:35\u001d11.002:2\u001d11.038:\u001f\u001f\u001f\u001f\u001f\u001f\u001fX\u001c"), "11.038-SIL-CharCount");
-                // A Type-11 record whose 11.014 codec leaves its mandatory codec item empty.
-                var t11 = Traditional(true, file, "1.001:159", "1.001:164", "1.003:1\u001f2", "1.003:1\u001f3", "2\u001f1\u001d", "2\u001f1\u001e11\u001f2\u001d",
-                    "WORLD\u001c", "WORLD\u001c11.001:34\u001d11.002:2\u001d11.014:\u001f\u001f\u001f\u001f\u001f\u001f\u001f\u001c");
+                // A Type-11 record whose 11.014 codec leaves its mandatory codec item empty, and a Type-19 record whose 19.019 is
+                // tested once.
+                var t11 = Traditional(true, file, "1.001:159", "1.001:169", "1.003:1\u001f2", "1.003:1\u001f4", "2\u001f1\u001d", "2\u001f1\u001e11\u001f2\u001e19\u001f3\u001d",
+                    "WORLD\u001c", "WORLD\u001c11.001:34\u001d11.002:2\u001d11.014:\u001f\u001f\u001f\u001f\u001f\u001f\u001f\u001c" +
+                    "19.001:43\u001d19.002:3\u001d19.019:64\u001f3\u001f1\u001f1\u001f5\u001f1\u001f5\u001f5\u001c");
                 Fails(t11, "11.014-CDC-InfoItemCount");
+                Assert.Single(t11, r => r.Test == "19.019-FSP-SubfieldCount");
             }
             else
             {

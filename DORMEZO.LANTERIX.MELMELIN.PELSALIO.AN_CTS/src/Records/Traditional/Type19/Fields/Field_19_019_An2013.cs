@@ -30,13 +30,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Records.Traditional.Type19.F
         }
 
         /// <summary>
-        /// TestVertices is virtual, so both this sequence and the one inside base.Test use the
-        /// override below.
+        /// TestVertices is virtual, so this sequence uses the override below.
         /// </summary>
         public override void Test()
         {
             RefineInfoItems();
-            base.Test();
 
             Results.Add(FieldLevelTester.SubFieldCountRange(this, 1, 5));
             SubFieldLevelTester.TestNopInfoItemCount(this, 1, 3, false);

@@ -134,13 +134,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
         #region Utility methods
         /// <summary>
-        /// Calls base.Test, which repeats the 2011 checks and then the override of TestVertices;
-        /// everything after that call runs a second time.
+        /// Runs the 2011 checks once, with the override of TestVertices.
         /// </summary>
         public override void Test()
         {
             RefineInfoItems();
-            base.Test();
             Results.Add(FieldLevelTester.SubFieldCountRange(this, 1, 5));
             SubFieldLevelTester.TestNopInfoItemCount(this, 1, 3, false);
             if (!ProperShape) return;
