@@ -316,8 +316,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             TraditionalField fld13 = rec.GetFirstOccurrenceByNumber<TraditionalField>(13);
             TraditionalField fld21 = rec.GetFirstOccurrenceByNumber<TraditionalField>(21);
 
-            // Field 13 is dereferenced before the field 21 check, so a record without field 13
-            // throws here even when field 21 is absent.
+            // GetSubFieldAt returns null for a missing field 13, so a record without it does not
+            // throw here; ifData is then null.
             IHasValueDescription ifData = fld13 is IHasValueDescription ?
                 fld13 as IHasValueDescription : (ValueSubField)fld13.GetSubFieldAt(0);
 
