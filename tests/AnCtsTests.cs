@@ -120,12 +120,26 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Fails(Traditional(an2013, file, "1.015:3", "1.015:2"), an2013 ? "1.015-CSN-Value-Dependent" : "1.015-CSN-Dependent");
             Fails(Traditional(an2013, file, "1.015:3", "1.015:5"), "1.015-CSI-Value");
             if (an2013)
+            {
                 Fails(Traditional(true, file, "1.018:ISO", "1.018:ISX"), "1.018-GNS-Value");
+                // A Type-11 record whose 11.038 channel subfield leaves out its mandatory segment identifier list.
+                Fails(Traditional(true, file, "1.001:159", "1.001:164", "2\u001f1\u001d", "2\u001f1\u001e11\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
+                    "WORLD\u001c", "WORLD\u001c11.001:35\u001d11.002:2\u001d11.038:\u001f\u001f\u001f\u001f\u001f\u001f\u001fX\u001c"), "11.038-SIL-CharCount");
+                // A Type-11 record whose 11.014 codec leaves its mandatory codec item empty, and a Type-19 record whose 19.019 is
+                // tested once.
+                var t11 = Traditional(true, file, "1.001:159", "1.001:169", "1.003:1\u001f2", "1.003:1\u001f4", "2\u001f1\u001d", "2\u001f1\u001e11\u001f2\u001e19\u001f3\u001d",
+                    "WORLD\u001c", "WORLD\u001c11.001:34\u001d11.002:2\u001d11.014:\u001f\u001f\u001f\u001f\u001f\u001f\u001f\u001c" +
+                    "19.001:43\u001d19.002:3\u001d19.019:64\u001f3\u001f1\u001f1\u001f5\u001f1\u001f5\u001f5\u001c");
+                Fails(t11, "11.014-CDC-InfoItemCount");
+                Assert.Single(t11, r => r.Test == "19.019-FSP-SubfieldCount");
+            }
             else
             {
                 // Table 7 (friction ridge impression types): 1 is listed, 9 is not.
                 Assert.Contains(Traditional(false, "t11_14.an2"), r => r.Test == "14.003-IMP-Value" && r.Results == eResult.Ok);
                 Fails(Traditional(false, "t11_14.an2", "14.003:1", "14.003:9"), "14.003-IMP-Value");
+                // A 14.014 PPD of one item where two are required.
+                Fails(Traditional(false, "t11_14.an2", "14.001:28", "14.001:37", "14.003:1\u001c", "14.003:1\u001d14.014:1\u001c"), "14.014-PPD-InfoItemCount");
                 // A Type-9 record with 9.320 COR and 9.323 CPR but no 9.300 ROI: the missing ROI is reported, not a crash, and a
                 // core that leaves its optional CDI, RPU and DUY empty is complete.
                 var efs = Traditional(false, file, "1.001:149", "1.001:153", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e9\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
@@ -140,6 +154,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                     Fails(efs, test);
                 }
                 Assert.Contains(efs, r => r.Test == "9.012-\"MRC1\"-Value" && r.Results == eResult.Ok);
+                // A Type-9 record whose 9.333 lists a ridge count of 0, as between minutiae on adjacent ridges: within 0 to 99;
+                // then minutia indexes of 0 (from 1) and a reference number of 8 (0 to 7); its 9.323 center point lies at 20000, 20000,
+                // past the 2011 maximum of 10000.
+                string mrc = "9.001:00\u001d9.002:2\u001d9.003:0\u001d9.004:S\u001d9.323:1\u001f20000\u001f20000\u001f\u001d9.333:1\u001f2\u001f0\u001f0\u001f0\u001e0\u001f0\u001f5\u001f8\u001f0\u001c";
+                var ridges = Traditional(false, file, "1.001:149", "1.001:153", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e9\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
+                    "WORLD\u001c", "WORLD\u001c" + mrc.Replace("9.001:00", "9.001:" + mrc.Length));
+                Assert.Contains(ridges, r => r.Test == "9.333-MIR-Value" && r.Results == eResult.Ok);
+                foreach (string test in new[] { "9.333-MIA-Value", "9.333-MIB-Value", "9.333-MRN-Value", "9.323-PXC-Value", "9.323-PYC-Value" })
+                    Fails(ridges, test);
                 // A Type-18 record whose 18.021 GAP names locus 5, within 1 to 200.
                 Assert.Contains(Traditional(false, file, "1.001:149", "1.001:154", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e18\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
                     "WORLD\u001c", "WORLD\u001c18.001:36\u001d18.002:2\u001d18.021:5\u001f12,13\u001f1\u001c"), r => r.Test == "18.021-GLR-Value" && r.Results == eResult.Ok);
