@@ -254,7 +254,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                     if (_equalToPasses)
                     {
                         // Negation is applied to each element inside Any or All, not to the
-                        // combined outcome. With any plus negate, the rule passes if at least one
+                        // combined outcome. With any plus negate, this step holds if at least one
                         // first value fails the equality test. With all plus negate, every first
                         // value must fail it.
                         result = _passIfAnyValid
@@ -270,9 +270,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                                     _secondVc.GetValueString()).Results == _rt.Ok));
                     }
                     // The ordered test runs only when the equality step gave false, so an
-                    // inclusive rule that matched on equality never reaches it. A compareType of 0
-                    // stops after the equality step.
-                    if (!result && _compareType != 0)
+                    // inclusive rule that matched on equality never reaches it. Negated, both tests
+                    // must hold, so it runs only if the negated equality step passed or did not
+                    // run. A compareType of 0 stops after the equality step.
+                    if ((_negate ? result || !_equalToPasses : !result) && _compareType != 0)
                     {
                         // Any positive compareType means greater than, and any negative one means
                         // less than, so the magnitude is ignored.
