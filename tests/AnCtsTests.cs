@@ -218,6 +218,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.True(new AN_CTS.Conditionals.Niem.CondElementValueCompare(info, code, 1, 3u, true, true).Status);
             Assert.False(new AN_CTS.Conditionals.Niem.CondElementsValueCompare(info, info, code, one, 1, true, false, true).Status);
             Assert.False(new Library_AN.Conditionals.CondVcValueCompare(code, one, 1, true, false, true).Status);
+            Assert.False(new Library_AN.Conditionals.CondValueCompare(code, one, 1, true, false, true).Status);
             // Negated membership of tables {1, 2} and {3}: 2 is a member of the first.
             var tables = new List<Library_AN.Tables.Table<string>>
             {

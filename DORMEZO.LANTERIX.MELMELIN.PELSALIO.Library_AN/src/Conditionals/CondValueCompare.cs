@@ -220,9 +220,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Conditionals
                             _theFirstVcs.ToList().All(x => equalTest.ValidValue(string.Empty, x.GetValueString(), valueType).Results == eResult.Ok);
 
                 }
-                // Falls through to the ordering test only when the equality test did not pass; a
-                // zero compare type has no ordering test, so equality alone decides.
-                if ((passed == false) && (_compareType != 0))
+                // Falls through to the ordering test only when the equality test did not pass;
+                // negated, both tests must hold, so only when the negated equality test passed or
+                // did not run. A zero compare type has no ordering test, so equality alone decides.
+                if ((_negate ? passed || !_equalToPasses : passed == false) && (_compareType != 0))
                 {
                     if (_compareType < 0)
                     {
