@@ -10,6 +10,8 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Standards.AnsiPelsalio;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Standards.AnsiPelsalio.Versions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
 using Xunit;
@@ -82,6 +84,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var badNumber = new TaggedFieldInfoParser(Encoding.ASCII.GetBytes("2.0x3:A\x1D\x1C")).GetField();
             Assert.Contains(eInvalidType.FieldNumberInvalid, badNumber.InvalidTypes);
             Assert.DoesNotContain(eInvalidType.RecordTypeInvalid, badNumber.InvalidTypes);
+
+            // The parser looks 1.002 up as traditional; in an XML transaction 0400 is the 2008 edition.
+            Assert.IsType<AnsiPelsalioStandardInfo2008>(new AnsiPelsalioVersion("0400", eStandardTargetFormat.Xml).GetStandardInfo());
         }
 
         [Fact]

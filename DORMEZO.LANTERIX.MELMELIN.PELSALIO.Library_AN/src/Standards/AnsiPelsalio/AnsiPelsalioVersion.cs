@@ -21,6 +21,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Standards.AnsiPelsalio
                 new AnsiPelsalioStandardInfo1997(),
                 new AnsiPelsalioStandardInfo2000(),
                 new AnsiPelsalioStandardInfo2007(),
+                new AnsiPelsalioStandardInfo2008(),
                 new AnsiPelsalioStandardInfo2011(),
                 new AnsiPelsalioStandardInfo2013(),
                 new AnsiPelsalioStandardInfo2015(),
@@ -94,7 +95,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Standards.AnsiPelsalio
             {
                 return (null);
             }
-            // Returns null when no edition matches, for example "0400" with the Xml format,
+            // Returns null when no edition matches, for example "0300" with the Xml format,
             // because no listed entry pairs that code with Xml.
             return (this._validStandardVersions.FirstOrDefault(v => v.VersionMajor == this.VersionMajor && v.VersionMinor == this.VersionMinor && v.TargetFormat.Contains(this.FormatOfTransaction)));
         }

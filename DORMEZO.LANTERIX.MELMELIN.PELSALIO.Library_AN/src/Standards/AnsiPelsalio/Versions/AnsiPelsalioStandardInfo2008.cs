@@ -48,8 +48,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Standards.AnsiPelsalio.V
         }
 
         /// <summary>
-        /// Xml only; this class is absent from the AnsiPelsalioVersion candidate list, so lookups
-        /// there never return it.
+        /// Xml only; an AnsiPelsalioVersion lookup of "0400" returns this edition for the Xml
+        /// format and the 2007 edition for the traditional one.
         /// </summary>
         public eStandardTargetFormat[] TargetFormat
         {
