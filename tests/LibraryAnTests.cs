@@ -140,6 +140,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(eResult.Ok, new MemberOf(set).ValidValue("t", "10", eValueType.Hexadecimal).Results);
             Assert.Equal(eResult.Error, new MemberOf(set, true).ValidValue("t", "2", eValueType.PositiveInteger).Results);
             Assert.Equal(eResult.Message, new MemberOf(set).ValidValue("t", "x", eValueType.PositiveInteger).Results);
+            Assert.Equal("The value present (x) is not a valid PositiveInteger type.", new MemberOf(set).ValidValue("t", "x", eValueType.PositiveInteger).Message);
 
             Assert.Equal(eResult.Ok, new ListMemberOf(new List<string> { "A", "B" }).ValidValue("t", "A|B", eValueType.String).Results);
             Assert.Equal(eResult.Error, new ListMemberOf(new List<string> { "A", "B" }).ValidValue("t", "A|C", eValueType.String).Results);

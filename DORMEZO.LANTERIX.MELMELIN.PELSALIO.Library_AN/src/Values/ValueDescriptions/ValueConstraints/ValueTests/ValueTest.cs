@@ -162,9 +162,14 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions
 				return new Result(eLevel.L1, testName, result, message);
 			}
 
-			// An unparsable value is INDETERMINATE, yet unlike the constraint case it still gets
-			// the normal message.
-			if (valueParsed == false) result = eResult.Message;
+			// An unparsable value is INDETERMINATE, with a message naming the value, as the
+			// constraint case below names the constraint.
+			if (valueParsed == false)
+			{
+				result = eResult.Message;
+				message = string.Format(ValueInvalidTypeMessage, testValue, valueType);
+				return new Result(eLevel.L1, testName, result, message);
+			}
 
 			// ReSharper disable once InvertIf
 			if (constraintParsed == false)
