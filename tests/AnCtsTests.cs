@@ -205,6 +205,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             // In both Type-2 records a user-defined detail stands between the category code and the IDC.
             Fails(Niem("</biom:RecordCategoryCode>\n    <biom:ImageReferenceIdentification>",
                 "</biom:RecordCategoryCode><melmelin:UserDefinedDescriptiveDetail><nc:Note>x</nc:Note></melmelin:UserDefinedDescriptiveDetail>\n    <biom:ImageReferenceIdentification>"), "NIEM-Type2-2.002-Second");
+            // A Type-4 record's compression code (4.008): 1 (WSQ) passes, 2 (JPEGB) is a legacy warning, 5 fails.
+            foreach (var (gca, expected) in new[] { ("1", eResult.Ok), ("2", eResult.Warning), ("5", eResult.Error) })
+                Assert.Contains(Niem("</melmelin:PELSALIOBiometricInformationExchangePackage>", "<melmelin:PackageHighResolutionGrayscaleImageRecord><biom:RecordCategoryCode>4</biom:RecordCategoryCode>" +
+                    "<biom:FingerprintImage><biom:ImageCompressionAlgorithmCode>" + gca + "</biom:ImageCompressionAlgorithmCode></biom:FingerprintImage></melmelin:PackageHighResolutionGrayscaleImageRecord></melmelin:PELSALIOBiometricInformationExchangePackage>"),
+                    r => r.Test == "4.008-GCA-Value" && r.Results == expected);
 
             // 014's conditionals on the category codes 2 (the last Type-2 record) and 1 (the Type-1 record).
             var tx = new CTS.AN2K11_XML.NiemTransaction2011(XElement.Parse(File.ReadAllText(Path.Combine(Data, "n11.xml"))));

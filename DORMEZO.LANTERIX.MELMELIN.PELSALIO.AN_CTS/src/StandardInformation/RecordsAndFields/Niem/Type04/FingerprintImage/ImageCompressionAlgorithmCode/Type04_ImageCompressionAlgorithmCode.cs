@@ -70,7 +70,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
             };
 
 
-            // The legacy codes "2" and "3" are tested first. A hit here counts as INVALID from
+            // The legacy codes "2" and "3" are tested first. A hit here counts as Ok from
             // MemberOf, meaning the value is a member of this list.
             Result quickTest = AssertTest.MemberOf(eLevel.L1, name, GetValueString(), invalidStrings.ToArray());
             
@@ -78,7 +78,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.StandardInformation.RecordsA
 
             // A legacy value fails the valid-list check but is downgraded to a WARNING with a note
             // appended. For example, "2" gives a warning, while "5" stays a plain failure.
-            if (quickTest.Results == eResult.Error)
+            if (quickTest.Results == eResult.Ok)
             {
                 retVal.Results = eResult.Warning;
                 retVal.Message += String.Format(". Legacy value ({0}) present.",GetValueString());
