@@ -206,6 +206,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 
             var counts = an2k.Records[1].GetFirstOccurrenceByNumber(37).Results.Where(r => r.Test == "17.037-InfoItemCount");
             Assert.Equal(new[] { eResult.Ok, eResult.Warning }, counts.Select(r => r.Results).ToArray());
+
+            // 14.025's pairs (1,1) (2,2) (1,1) repeat a vertex: one failure, and no pass beside it.
+            string aseg = "14.001:43\u001d14.002:00\u001d14.025:2\u001f3\u001f1\u001f1\u001f2\u001f2\u001f1\u001f1";
+            var type14 = Check(Replace(Replace(Replace(File_("run/good.an2"), "2.001:30\u001d2.002:00\u001d2.003:HELLO", aseg),
+                "\u001e2\u001f00", "\u001e14\u001f00"), "1.001:131", "1.001:132"));
+            var unique = type14.Records[1].GetFirstOccurrenceByNumber(25).SubFields[0].Results.Where(r => r.Test == "14.025-ASEG Vertices Unique");
+            Assert.Equal(new[] { eResult.Error }, unique.Select(r => r.Results).ToArray());
         }
 
         [Fact]

@@ -158,6 +158,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14.Fields
                     continue;
 
                 List<Point> list = new List<Point>();
+                bool duplicateFound = false;
 
                 for (int i = 2; i < currentSubFieldInfoItemCount; i++)
                 {
@@ -183,6 +184,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14.Fields
                     {
                         string message = string.Format("Found Duplicate Vertex ({0},{1})", existingPoint.x, existingPoint.y);
                         currentSubField.Results.Add(new Result(eLevel.L1, "14.025-ASEG Vertices Unique", eResult.Error, message));
+                        duplicateFound = true;
 
                         // Setting i to the count ends the loop, so pairs after the first duplicate
                         // are not examined.
@@ -192,6 +194,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Records.Type14.Fields
                     else
                         list.Add(newPoint);
                 }
+
+                if (duplicateFound)
+                    continue;
 
                 string messageEnd = string.Format("{0} Unique Vertices Found", list.Count());
                 currentSubField.Results.Add(new Result(eLevel.L1, "14.025-ASEG Vertices Unique", eResult.Ok, messageEnd));
