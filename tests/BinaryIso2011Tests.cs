@@ -95,7 +95,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 
         // 88 bytes of 036 header, then the iris record, then 4 bytes of 035 block. Off-card: one
         // 640x480 view holding a 57-byte PNG skeleton (image format 14, type 2); on-card: one
-        // 320x240 view holding a 44-byte JP2 skeleton (image format 10, type 7).
+        // 320x240 view holding a 44-byte JP2 skeleton (image format 10, type 7). Both views'
+        // image property bits are 0x45 (base orientations, reserved 00, lossless history).
         [Theory]
         [InlineData("piv_iir_off_sb.bin", "Table 11")]
         [InlineData("piv_iir_on_sb.bin", "Table 9")]
@@ -111,6 +112,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(eOverallResult.Pass, Run(Make(), bytes, true).OverallResult);
             bytes[88 + 16 + 22] = 3; // image type -> 3 (cropped), which neither profile allows
             Assert.True(Has(Run(Make(), bytes, true), table, eResult.Error));
+            bytes[88 + 16 + 24] = 0x55; // image property bits 0x45 -> 0x55: reserved bits 00 -> 01
+            Assert.True(Has(Run(Make(), bytes, true), "Reserved", eResult.Error));
         }
     }
 }

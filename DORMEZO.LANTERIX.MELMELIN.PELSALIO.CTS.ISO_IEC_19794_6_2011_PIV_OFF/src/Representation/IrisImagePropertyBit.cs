@@ -113,8 +113,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ISO_IEC_19794_6_2011_PIV_OFF.Fi
 		private static Result TestReserved(UInt32 value)
 		{
 			String assertion = $"{ISO_IEC_19794_6_PIV_Off.GetPIVFormattedAssertion(18)}: Reserved";
-			// The scan-type bits must equal 1, the value shown as progressive.
-			return AssertTest.Equal(eLevel.L1, assertion, value, 1, true);
+			// The reserved bits must equal 0; 1 to 3 are reserved for future use.
+			return AssertTest.Equal(eLevel.L1, assertion, value, 0, true);
 		}
 
 		private static Result TestVert(UInt32 value)

@@ -42,7 +42,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         }
 
         /// <summary>
-        /// Bits 0–1 hold the horizontal orientation. For example, 0x55 &amp; 0x03 gives 1, which
+        /// Bits 0–1 hold the horizontal orientation. For example, 0x45 &amp; 0x03 gives 1, which
         /// passes.
         /// </summary>
         private static Result TestHoriz(uint value)
@@ -57,7 +57,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         }
 
         /// <summary>
-        /// Bits 2–3 hold the vertical orientation. For example, (0x55 &amp; 0x0C) &gt;&gt; 2 gives
+        /// Bits 2–3 hold the vertical orientation. For example, (0x45 &amp; 0x0C) &gt;&gt; 2 gives
         /// 1, which passes.
         /// </summary>
         private static Result TestVert(uint value)
@@ -73,7 +73,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
         }
 
         /// <summary>
-        /// Bits 4–5 are required to equal 1. For example, (0x55 &amp; 0x30) &gt;&gt; 4 gives 1.
+        /// Bits 4–5 are reserved and required to equal 0. For example, (0x45 &amp; 0x30) &gt;&gt; 4
+        /// gives 0.
         /// </summary>
         private static Result TestReserved(uint value)
         {
@@ -82,12 +83,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.ISO_IEC_19794_6_2011_PIV_ON.Fields.
             uint convertedValue = value & 0x30;
             convertedValue >>= 4;
             return
-                AssertTest.Equal(eLevel.L1, assertion, convertedValue, 1);
+                AssertTest.Equal(eLevel.L1, assertion, convertedValue, 0);
         }
 
         /// <summary>
-        /// Bits 6–7 hold the compression history, which must be 1. For example, (0x55 &amp; 0xC0)
-        /// &gt;&gt; 6 gives 1, so 0x55 passes all four checks.
+        /// Bits 6–7 hold the compression history, which must be 1. For example, (0x45 &amp; 0xC0)
+        /// &gt;&gt; 6 gives 1, so 0x45 passes all four checks.
         /// </summary>
         private static Result TestCompression(uint value)
         {
