@@ -39,7 +39,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 
         [Theory]
         [InlineData(typeof(Ed3), "ed3", "R-001", "R-004", "R-308", "R-352")]
-        [InlineData(typeof(Ed2), "ed2", "R-001", "R-004", "R-093", "R-352")]
+        [InlineData(typeof(Ed2), "ed2", "R-001", "R-004", "R-093", "R-352", "R-308")]
         [InlineData(typeof(Fir), "fir", "XML Schema Validation", "X1 ", "X8 ")]
         public void ConformantRecordPassesAndBrokenOneFailsWithTheModulesRules(Type module, string name, params string[] rules)
         {

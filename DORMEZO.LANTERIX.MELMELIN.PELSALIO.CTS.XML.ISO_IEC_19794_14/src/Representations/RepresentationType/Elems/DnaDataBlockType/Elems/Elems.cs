@@ -22,8 +22,8 @@ using M = DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Classes.Result;
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems
 {
     /// <summary>
-    /// Value element for the analysis timestamp. The class name and the Info name share the same
-    /// spelling, so both must change together or the element will stop matching.
+    /// Value element for the analysis timestamp. The child is matched by the Info name, the
+    /// standard's DateAndTimeOfAnalysis, and not by the class name.
     /// </summary>
     public sealed class DateAndTimeOfAnalaysis : ValueElement
     {
@@ -74,9 +74,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
 
         #region Info
         /// <summary>
-        /// The element name matched against the XML, with the same spelling as the class name.
+        /// The element name matched against the XML.
         /// </summary>
-        public static Xml_Information Info = new Xml_Information("DateAndTimeOfAnalaysis", Xml_Namespace.DNADataRecord);
+        public static Xml_Information Info = new Xml_Information("DateAndTimeOfAnalysis", Xml_Namespace.DNADataRecord);
         #endregion
     }
 
