@@ -46,6 +46,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var ok = Test(module, Path.Combine(Data, name + "_ok.xml"));
             Assert.Equal(eOverallResult.Pass, ok.OverallResult);
             Assert.Empty(FailedTests(ok));
+            // ed2_ok's locus header leaves out AnalyzedBy, which is optional.
+            Assert.DoesNotContain(((XML.Classes.Element)ok).GetMissingMandatoryElements(), m => m.Contains("AnalyzedBy"));
 
             string file = Path.Combine(Data, name + "_bad.xml");
             var bad = Test(module, file);

@@ -301,8 +301,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
 namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Representations.RepresentationType.Elems.DnaDataBlockType.Elems.LocusInfoType.Elems.LocusHeaderType
 {
     /// <summary>
-    /// Container for one locus header; LocusMarker, LocusStatus, AnalyzedBy and LocusCategory are
-    /// mandatory, BatchId and KitId optional, and it also checks that marker and category agree.
+    /// Container for one locus header; LocusMarker, LocusStatus and LocusCategory are mandatory,
+    /// AnalyzedBy, BatchId and KitId optional, and it also checks that marker and category agree.
     /// </summary>
     public sealed class LocusHeader : ContainerElement
     {
@@ -319,7 +319,6 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.XML.ISO_IEC_19794_14.Elems.Repr
             {
                 LocusMarker.Info,
                 LocusStatus.Info,
-                AnalyzedBy.Info,
                 LocusCategory.Info
             };
         }
