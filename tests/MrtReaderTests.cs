@@ -1,8 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.Exceptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.TOTFields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.Reporting;
 using Xunit;
 
@@ -30,6 +32,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(new[] { "CAR", "MAP" }, agency.ProcessorLookupCodes.LookupCodesCompiled["TOT"].Select(c => c.Ele_Code.Value));
             Assert.Equal(new uint[] { 1, 2 }, agency.ProcessorTOTRecords.TOTRecordsLinked_ReqsConsolidated["MAP"].Keys);
             Assert.Equal(10, agency.ProcessorFieldDefinitions.FieldDefsLinked.Values.Sum(d => d.Count));
+            // An entry built without parsing its children has no identifier, and building it does not throw.
+            Assert.Null(new TOTField(XElement.Load(Path.Combine(Data, "base", "TOTFields.xml")).Elements().First(), false).Id);
         }
 
         [Fact]

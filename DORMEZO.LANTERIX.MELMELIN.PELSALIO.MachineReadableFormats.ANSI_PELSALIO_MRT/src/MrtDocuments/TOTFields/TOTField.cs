@@ -93,13 +93,16 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
 
 		/// <summary>
 		/// The identifier is built right after the base constructor has parsed the children. It
-		/// needs RecordNum, FieldNum and Mnemonic, so the constructor depends on those children
-		/// having been parsed.
+		/// needs RecordNum, FieldNum and Mnemonic, so it is built only when the children are
+		/// parsed; with parseSubElements false, Id stays null.
 		/// </summary>
 		public TOTField(XElement recordDesc, bool parseSubElements = true)
 			: base(recordDesc, false, parseSubElements, false, false)
 		{
-			Id = new FieldIdentifier(Ele_RecordNum.Value, Ele_FieldNum.Value, Ele_Mnemonic.Value);
+			if (parseSubElements)
+			{
+				Id = new FieldIdentifier(Ele_RecordNum.Value, Ele_FieldNum.Value, Ele_Mnemonic.Value);
+			}
 		}
 
 		public override string ExpectedName { get { return ElementName; } }
