@@ -45,9 +45,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
         public FieldDef(XElement fieldDef, bool parseSubElements = true) :
             base(fieldDef, parseSubElements: parseSubElements)
         {
-            // The type is computed once, after the base constructor has parsed the sub-elements.
-            // Later changes to the Ele_ properties do not update FieldDefType.
-            FieldDefType = Type;
+            // The type is computed once, after the base constructor has parsed the sub-elements;
+            // with parseSubElements false it stays Undetermined. Later changes to the Ele_
+            // properties do not update FieldDefType.
+            if (parseSubElements)
+            {
+                FieldDefType = Type;
+            }
         }
 
         public FieldDef()

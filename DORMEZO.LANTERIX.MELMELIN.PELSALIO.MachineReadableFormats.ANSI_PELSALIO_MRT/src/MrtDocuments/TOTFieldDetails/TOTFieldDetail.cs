@@ -56,8 +56,11 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
             : base(recordDesc, parseSubElements: parseSubElements, logExceptions: false)
         {
             // Runs after the base constructor has parsed the sub-elements; with parseSubElements
-            // false the three properties stay null and this line throws.
-            Id = new FieldIdentifier(Ele_RecordNum.Value, Ele_FieldNum.Value, Ele_Mnemonic.Value);
+            // false the three properties stay null, so Id is left null too.
+            if (parseSubElements)
+            {
+                Id = new FieldIdentifier(Ele_RecordNum.Value, Ele_FieldNum.Value, Ele_Mnemonic.Value);
+            }
         }
 
         #endregion // Constructor(s)
