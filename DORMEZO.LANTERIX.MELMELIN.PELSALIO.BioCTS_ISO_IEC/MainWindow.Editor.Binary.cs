@@ -375,12 +375,15 @@ public partial class MainWindow
         }
 
         // The saved file is built the same way as the hex view: every field's bytes joined in
-        // GetAllFields order.
+        // GetAllFields order, skipping fields with no data.
         var allFields = _viewer_Binary_LoadedBIR.GetAllFields;
         var dataList = new List<byte>();
         foreach (var field in allFields)
         {
-            dataList.AddRange(field.Data);
+            if (field.Data != null)
+            {
+                dataList.AddRange(field.Data);
+            }
         }
 
         var updatedData = dataList.ToArray();
