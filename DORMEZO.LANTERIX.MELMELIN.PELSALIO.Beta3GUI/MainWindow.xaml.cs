@@ -739,14 +739,14 @@
         }
         /// <summary>
         /// The saved file is the data of every field concatenated in GetAllFields order. For
-        /// example, fields of 4, 2 and 10 bytes give a 16-byte file.
+        /// example, fields of 4, 2 and 10 bytes give a 16-byte file; a field with no data adds nothing.
         /// </summary>
         private void SaveEntireFile()
         {
         if(_loadedBIR == null) return;
         List<Field> allFields = _loadedBIR.GetAllFields;
         List<byte> dataList = new List<byte>();
-        foreach(Field field in allFields) dataList.AddRange(field.Data);
+        foreach(Field field in allFields) if(field.Data != null) dataList.AddRange(field.Data);
         byte[] data = dataList.ToArray();
         SaveFileDialog dlg = FileIO.SaveFileDialog(DefaultExtension, FileTypes);
         dlg.ShowDialog();
