@@ -391,8 +391,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
         /// <param name="config">Button configuration object.</param>
         public static void SetButtonsLoaded(ButtonStateConfig config)
         {
-            // In the loaded state only Open is enabled; Test, Save, Reload and Report stay off,
-            // despite the summary's wording.
+            // In the loaded state only Open and Test are enabled; Save, Reload and Report stay off.
             if (config == null) throw new ArgumentNullException(nameof(config));
 
             if (config.StopTestButton is not null)
@@ -407,7 +406,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
 
             if (config.TestButton is not null)
             {
-                Library.UI.DisableElement(config.TestButton);
+                Library.UI.EnableElement(config.TestButton);
             }
 
             if (config.ReloadButton is not null)
@@ -422,7 +421,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.BioCTSCore.UI.WPF.FileOperations
 
             SetTreeButtonsEnabled(config, false);
 
-            // Open is enabled last, after every other button has been turned off.
+            // Open is enabled last, after the other buttons have been set.
             if (config.OpenButton is not null)
             {
                 Library.UI.EnableElement(config.OpenButton);
