@@ -7,6 +7,7 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Common;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Conditionals;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Common.Elements.Simple;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHighResolutionGrayscaleImageRecord.FingerprintImage.ImageCompressionAlgorithmCode;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type15_PackagePalmprintImageRecord;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library.Enumerations;
@@ -145,6 +146,20 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var tables = new List<Table<string>> { new Table<string>(TableType.Table, 1, new List<string> { "10" }), new Table<string>(TableType.Table, 2, new List<string> { "20" }) };
 
             Assert.Equal(holds, new CondElementValueMemberOfTables(ImageHorizontalLineLengthPixelQuantityBase.Info, Hll(value), tables, true).Status);
+        }
+
+        [Theory]
+        [InlineData("1", eResult.Ok)]
+        [InlineData("2", eResult.Warning)]
+        [InlineData("5", eResult.Error)]
+        public void Type4CompressionWarnsOnlyOnLegacyCodes(string code, eResult expected)
+        {
+            var document = new XmlDocument();
+            document.LoadXml("<biom:ImageCompressionAlgorithmCode xmlns:biom=\"http://niem.gov/niem/biometrics/1.0\">" + code + "</biom:ImageCompressionAlgorithmCode>");
+            var gca = new Type04_ImageCompressionAlgorithmCode(document.DocumentElement, 4);
+            gca.Test();
+
+            Assert.Equal(expected, gca.Results.Last().Results);
         }
 
         private static ImageHorizontalLineLengthPixelQuantityBase Hll(string value)

@@ -37,9 +37,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHi
 		protected override Result TestValue()
 		{
 			string testName = TestNameFormat(ValueTitle);
-			// Codes 0 and 1 are still accepted but give a warning; 2 and 3 pass outright.
-			var legacyAlgors = new List<string> { "0", "1" };
-			var allowedAlgors = new List<string> { "2", "3" };
+			// Codes 2 and 3 are still accepted but give a warning; 0 and 1 pass outright.
+			var legacyAlgors = new List<string> { "2", "3" };
+			var allowedAlgors = new List<string> { "0", "1" };
 
 			var value = GetValueString(AllowWhiteSpace);
 			Result result = AssertTest.MemberOf(eLevel.L3,
@@ -49,13 +49,13 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type04_PackageHi
 				testName, value,
 				legacyAlgors.ToArray());
 			// An allowed value returns its passing result. A value in neither list returns the
-			// failure from the allowed-code test, so the message lists 2 and 3.
+			// failure from the allowed-code test, so the message lists 0 and 1.
 			if (result.Results == eResult.Ok || resultlegacy.Results != eResult.Ok)
 			{
 				return result;
 			}
 			// A legacy value keeps its own result object, lowered to a warning and with the value
-			// added to the message, e.g. "... Legacy value (0) present."
+			// added to the message, e.g. "... Legacy value (2) present."
 			resultlegacy.Results = eResult.Warning;
 			resultlegacy.Message += string.Format(". Legacy value ({0}) present.", value);
 			return resultlegacy;
