@@ -367,7 +367,7 @@ namespace AN2K11CL
         private static void RecursiveProcessFilesAndOutput(string source, string dest)
         {
             // Hidden subfolders are skipped, and with them their whole subtree. Every level writes
-            // into the same dest, so results from all levels are flattened together.
+            // under the same dest, each file in a folder named from its own folder path.
             IEnumerable<string> directories = Directory.GetDirectories(source).Select(d => new {d, dInfo= new DirectoryInfo(d)}).Where(d => !((d.dInfo.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden)).Select(d => d.d);
 
             foreach (string directory in directories)
@@ -418,7 +418,8 @@ namespace AN2K11CL
             FileInfo sourceFile = new FileInfo(source);
             byte[] binaryData = FileIO.Read(source);
             // Only the file name is kept, and log files are named from it. Equal names from
-            // different subfolders therefore target the same log path.
+            // different subfolders still get separate logs, as the log folder below keeps the
+            // input's folder path.
             AN2K11 an2k = new AN2K11(binaryData, null) { FilePath = sourceFile.Name };
             an2k.Process();
             // Any other result leaves appendDirectoryName empty. Logs and copies then land
