@@ -10,6 +10,8 @@ using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Enumerations;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Fields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Parser;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Records;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Standards.AnsiPelsalio;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Standards.AnsiPelsalio.Versions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.Library_AN.Values.ValueDescriptions.ValueConstraints.ValueTests;
 using Xunit;
@@ -82,6 +84,9 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             var badNumber = new TaggedFieldInfoParser(Encoding.ASCII.GetBytes("2.0x3:A\x1D\x1C")).GetField();
             Assert.Contains(eInvalidType.FieldNumberInvalid, badNumber.InvalidTypes);
             Assert.DoesNotContain(eInvalidType.RecordTypeInvalid, badNumber.InvalidTypes);
+
+            // The parser looks 1.002 up as traditional; in an XML transaction 0400 is the 2008 edition.
+            Assert.IsType<AnsiPelsalioStandardInfo2008>(new AnsiPelsalioVersion("0400", eStandardTargetFormat.Xml).GetStandardInfo());
         }
 
         [Fact]
@@ -135,6 +140,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(eResult.Ok, new MemberOf(set).ValidValue("t", "10", eValueType.Hexadecimal).Results);
             Assert.Equal(eResult.Error, new MemberOf(set, true).ValidValue("t", "2", eValueType.PositiveInteger).Results);
             Assert.Equal(eResult.Message, new MemberOf(set).ValidValue("t", "x", eValueType.PositiveInteger).Results);
+            Assert.Equal("The value present (x) is not a valid PositiveInteger type.", new MemberOf(set).ValidValue("t", "x", eValueType.PositiveInteger).Message);
 
             Assert.Equal(eResult.Ok, new ListMemberOf(new List<string> { "A", "B" }).ValidValue("t", "A|B", eValueType.String).Results);
             Assert.Equal(eResult.Error, new ListMemberOf(new List<string> { "A", "B" }).ValidValue("t", "A|C", eValueType.String).Results);

@@ -39,13 +39,15 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
 
         [Theory]
         [InlineData(typeof(Ed3), "ed3", "R-001", "R-004", "R-308", "R-352")]
-        [InlineData(typeof(Ed2), "ed2", "R-001", "R-004", "R-093", "R-352")]
+        [InlineData(typeof(Ed2), "ed2", "R-001", "R-004", "R-093", "R-352", "R-308")]
         [InlineData(typeof(Fir), "fir", "XML Schema Validation", "X1 ", "X8 ")]
         public void ConformantRecordPassesAndBrokenOneFailsWithTheModulesRules(Type module, string name, params string[] rules)
         {
             var ok = Test(module, Path.Combine(Data, name + "_ok.xml"));
             Assert.Equal(eOverallResult.Pass, ok.OverallResult);
             Assert.Empty(FailedTests(ok));
+            // ed2_ok's locus header leaves out AnalyzedBy, which is optional.
+            Assert.DoesNotContain(((XML.Classes.Element)ok).GetMissingMandatoryElements(), m => m.Contains("AnalyzedBy"));
 
             string file = Path.Combine(Data, name + "_bad.xml");
             var bad = Test(module, file);
