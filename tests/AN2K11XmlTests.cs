@@ -126,6 +126,18 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(eOverallResult.Warning, xml.OverallResults);
         }
 
+        [Fact]
+        public void UserDefinedDescriptiveDetailIsField2003InEveryParse()
+        {
+            const string end = "</melmelin:PELSALIOBiometricInformationExchangePackage>";
+            string file = Variant(end, "<melmelin:PackageDescriptiveTextRecord><biom:RecordCategoryCode>2</biom:RecordCategoryCode>" + Idc15 +
+                "<melmelin:UserDefinedDescriptiveDetail><nc:Note>x</nc:Note></melmelin:UserDefinedDescriptiveDetail></melmelin:PackageDescriptiveTextRecord>" + end);
+
+            // 004's XML batch parses each file in the same process.
+            Assert.Contains("2.003: <melmelin:UserDefinedDescriptiveDetail>", Run(file).ToString());
+            Assert.Contains("2.003: <melmelin:UserDefinedDescriptiveDetail>", Run(file).ToString());
+        }
+
         [Theory]
         [InlineData("10", false)]
         [InlineData("5", false)]

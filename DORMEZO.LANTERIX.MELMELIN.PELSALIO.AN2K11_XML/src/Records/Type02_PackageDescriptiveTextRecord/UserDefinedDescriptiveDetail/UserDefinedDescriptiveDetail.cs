@@ -13,8 +13,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type02_PackageDe
 		public static readonly Xml_Information Info = new Xml_Information("UserDefinedDescriptiveDetail", Xml_Namespace.Melmelin);
 
 		/// <summary>
-		/// Static counter shared by every instance, so field numbers keep rising across records and
-		/// parses and are never reset.
+		/// Static and shared by all instances. Every detail takes field number 3.
 		/// </summary>
 		private static uint _fldNum = 3u;
 
@@ -28,9 +27,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11_XML.Records.Type02_PackageDe
 			// The recType argument is replaced by the Type 2 record type whatever the caller
 			// passes.
 			RecordType = Type02PackageDescriptiveTextRecord.RecType;
-			// Each detail takes the next number and then increments it: the first gets 3, the
-			// second 4, and so on.
-			FieldNumber = _fldNum++;
+			FieldNumber = _fldNum;
 			Mnemonic = An2K11_Xml.NoMnemonic;
 			Parse();
 		}
