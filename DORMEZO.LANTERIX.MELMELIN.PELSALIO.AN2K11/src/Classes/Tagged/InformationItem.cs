@@ -130,12 +130,12 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN2K11.Classes.Tagged
         /// <remarks>
         /// The default overall result value of an information item is
         /// Pass.  Any result with the result value of Warning or Error will change this
-        /// item's overall result value to BadContents.
+        /// item's overall result value to Fail.
         /// </remarks>
         public eOverallResult OverallResult
         {
             // The result is worked out from Results on every read, so it never goes stale. Any
-            // Warning or Error entry gives BadContents. An empty list gives Pass.
+            // Warning or Error entry gives Fail. An empty list gives Pass.
             get
             {
                 // Results must not be null here. Enumerable.Any throws on a null source, and the
