@@ -166,6 +166,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
                 // A Type-18 record whose 18.021 GAP names locus 5, within 1 to 200.
                 Assert.Contains(Traditional(false, file, "1.001:149", "1.001:154", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e18\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
                     "WORLD\u001c", "WORLD\u001c18.001:36\u001d18.002:2\u001d18.021:5\u001f12,13\u001f1\u001c"), r => r.Test == "18.021-GLR-Value" && r.Results == eResult.Ok);
+                // A Type-16 record (friction ridge data or not) whose 16.009 THPS of 501 ppi is off the migration path: a warning with its note.
+                Assert.Contains(Traditional(false, file, "1.001:149", "1.001:154", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e16\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
+                    "WORLD\u001c", "WORLD\u001c16.001:50\u001d16.002:2\u001d16.008:1\u001d16.009:501\u001d16.010:500\u001c"),
+                    r => r.Test == "16.009-THPS-Value-Dependent-MigrationPath" && r.Results == eResult.Warning && r.Message.StartsWith("NOTE:"));
                 // A Type-98 record: each of fields 995 to 999 is checked for absence once.
                 Assert.Single(Traditional(false, file, "1.001:149", "1.001:154", "\u001e2\u001f1\u001d", "\u001e2\u001f1\u001e98\u001f2\u001d", "1.003:1\u001f2", "1.003:1\u001f3",
                     "WORLD\u001c", "WORLD\u001c98.001:28\u001d98.002:2\u001d98.003:1\u001c"), r => r.Test == "Type98-Field995NotPresent");

@@ -302,12 +302,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             var recType = rec.RecordType;
 
-            // The warningForNonFrictionRidge argument is not passed through here; false is always
-            // sent.
             AddTestTransResMigration(rec,
                 new Info_XX_009_THPS_2011(recType),
                 new Info_XX_010_TVPS_2011(recType),
-                tolPercentAsNumber, tolDesc, false);
+                tolPercentAsNumber, tolDesc, warningForNonFrictionRidge);
         }
 
         public virtual void AddTest_Conditional_XX_021_013(TraditionalRecord rec,
