@@ -11,6 +11,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
     /// </summary>
     public class Y_Vertical_Resolution : Binary.Classes.Field
     {
+        private byte[] xData;
+
         #region Constructor
         public Y_Vertical_Resolution()
         {
@@ -24,6 +26,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
             : this()
         {
             this.Data = Parse(data, index);
+            // The record's X resolution is the two bytes just before this field.
+            xData = new X_Horizontal_Resolution(data, index - 2).Data;
         }
         #endregion
 
@@ -40,9 +44,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.CTS.ANSI_INCITS_378_2004.Fields.Hea
         private Result EqualToXValue()
         {
             string Assertion = String.Format("{0}: Y & X Resolution must be the same", ANSI_INCITS_378.GetScientificFormattedAssertion(29, 1, "a"));
-            // The comparison uses a new, unparsed X_Horizontal_Resolution, not the X field read
-            // from this record, so its result depends on the default Data of that instance.
-            return Library.AssertTest.Equal(eLevel.Type1, Assertion, Data, new X_Horizontal_Resolution().Data);
+            return Library.AssertTest.Equal(eLevel.Type1, Assertion, Data, xData);
         }
         #endregion
     }
