@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.Exceptions;
+using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.FieldDefinitions;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.MrtDocuments.TOTFields;
 using DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALIO_MRT.Reporting;
 using Xunit;
@@ -34,6 +35,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.Tests
             Assert.Equal(10, agency.ProcessorFieldDefinitions.FieldDefsLinked.Values.Sum(d => d.Count));
             // An entry built without parsing its children has no identifier, and building it does not throw.
             Assert.Null(new TOTField(XElement.Load(Path.Combine(Data, "base", "TOTFields.xml")).Elements().First(), false).Id);
+            // The repeating set 1.003 with InfoItemsVary No is a field of several information item sets.
+            var cnt = XElement.Load(Path.Combine(Data, "base", "FieldDefinition.xml")).Elements().ElementAt(3);
+            cnt.Add(new XElement("InfoItemsVary", "No"));
+            Assert.Equal(FieldDef.eFieldDefType.FieldMultipleInfoItemSets, new FieldDef(cnt).FieldDefType);
         }
 
         [Fact]

@@ -193,6 +193,8 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.MachineReadableFormats.ANSI_PELSALI
                             eFieldDefType.FieldUdfSubfields;
                     else if (Ele_InfoItemsVary != null && Ele_InfoItemsVary.ValueType == InfoItemsVary.eInfoItemsVaryType.Num)
                         return eFieldDefType.FieldMultipleInfoItemSets_EntriesMayRepeat;
+                    else if (Ele_InfoItemsVary != null && Ele_InfoItemsVary.ValueType == InfoItemsVary.eInfoItemsVaryType.No)
+                        return eFieldDefType.FieldMultipleInfoItemSets;
                 }
                 // Reached for InfoItem kinds other than Child or Set, and for the multi-occurrence
                 // set combinations not handled above.
