@@ -155,7 +155,7 @@ public partial class MainWindow
 
     private async Task Viewer_Binary_LoadFileAsync(string filePath)
     {
-        await Task.Run(() => Viewer_Binary_LoadFile(filePath));
+        await Dispatcher.InvokeAsync(() => Viewer_Binary_LoadFile(filePath));
     }
 
     // Opens the File. It will call Viewer_Binary_LoadFile.
