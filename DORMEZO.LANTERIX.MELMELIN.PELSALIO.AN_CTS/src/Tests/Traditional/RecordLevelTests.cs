@@ -692,7 +692,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             ValueDescriptions abcDesc, string testName)
         {
             TraditionalField fld10 = rec.GetFirstOccurrenceByNumber<TraditionalField>(abcDesc.FieldNumber);
-            // Item index 1 of the compression field is tested for "UP". The image field is
+            // Item index 1 of the amputated or bandaged code field is tested for "UP". The image field is
             // required only when that value matches.
             List<TaggedInformationItem> jcs = fld10.GetInformationItemsAt<TaggedInformationItem>(1);
 
