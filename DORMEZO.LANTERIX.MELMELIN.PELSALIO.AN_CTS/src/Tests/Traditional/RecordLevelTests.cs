@@ -302,12 +302,10 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
 
             var recType = rec.RecordType;
 
-            // The warningForNonFrictionRidge argument is not passed through here; false is always
-            // sent.
             AddTestTransResMigration(rec,
                 new Info_XX_009_THPS_2011(recType),
                 new Info_XX_010_TVPS_2011(recType),
-                tolPercentAsNumber, tolDesc, false);
+                tolPercentAsNumber, tolDesc, warningForNonFrictionRidge);
         }
 
         public virtual void AddTest_Conditional_XX_021_013(TraditionalRecord rec,
@@ -694,7 +692,7 @@ namespace DORMEZO.LANTERIX.MELMELIN.PELSALIO.AN_CTS.Tests.Traditional
             ValueDescriptions abcDesc, string testName)
         {
             TraditionalField fld10 = rec.GetFirstOccurrenceByNumber<TraditionalField>(abcDesc.FieldNumber);
-            // Item index 1 of the compression field is tested for "UP". The image field is
+            // Item index 1 of the amputated or bandaged code field is tested for "UP". The image field is
             // required only when that value matches.
             List<TaggedInformationItem> jcs = fld10.GetInformationItemsAt<TaggedInformationItem>(1);
 
